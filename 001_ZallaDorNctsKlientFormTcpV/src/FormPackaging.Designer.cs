@@ -1,0 +1,167 @@
+namespace ZallaDor.Ncts.Klient.FormTcpV
+{
+    partial class FormPackaging
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vlastní kód vytvořený pomocí Návrháře
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormPackaging));
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.gcTypeOfPackages = new ZallaDor.Ncts.Klient.Frm.GridCombo();
+            this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.teNumberOfPackages = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.meShippingMarks = new DevExpress.XtraEditors.MemoEdit();
+            this.btStorno = new DevExpress.XtraEditors.SimpleButton();
+            this.btUlozit = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gcTypeOfPackages.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teNumberOfPackages.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.meShippingMarks.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.labelControl5.Location = new System.Drawing.Point(15, 15);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(111, 13);
+            this.labelControl5.TabIndex = 220;
+            this.labelControl5.Text = "Druh nákladových kusů";
+            // 
+            // gcTypeOfPackages
+            // 
+            this.gcTypeOfPackages.DataSource = null;
+            this.gcTypeOfPackages.DisplayMember = "";
+            this.gcTypeOfPackages.DropDownWidth = 0;
+            this.gcTypeOfPackages.Location = new System.Drawing.Point(146, 12);
+            this.gcTypeOfPackages.Name = "gcTypeOfPackages";
+            this.gcTypeOfPackages.Properties.AllowMouseWheel = false;
+            this.gcTypeOfPackages.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.gcTypeOfPackages.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.gcTypeOfPackages.Properties.NullText = "";
+            this.gcTypeOfPackages.Properties.PopupView = this.gridView2;
+            this.gcTypeOfPackages.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.DoubleClick;
+            this.gcTypeOfPackages.SelectedValue = null;
+            this.gcTypeOfPackages.Size = new System.Drawing.Size(70, 20);
+            this.gcTypeOfPackages.TabIndex = 0;
+            this.gcTypeOfPackages.ValueMember = "";
+            // 
+            // gridView2
+            // 
+            this.gridView2.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridView2.Name = "gridView2";
+            this.gridView2.OptionsBehavior.AutoPopulateColumns = false;
+            this.gridView2.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView2.OptionsView.ShowAutoFilterRow = true;
+            this.gridView2.OptionsView.ShowGroupPanel = false;
+            // 
+            // teNumberOfPackages
+            // 
+            this.teNumberOfPackages.EditValue = "";
+            this.teNumberOfPackages.Location = new System.Drawing.Point(146, 38);
+            this.teNumberOfPackages.Name = "teNumberOfPackages";
+            this.teNumberOfPackages.Properties.MaxLength = 100;
+            this.teNumberOfPackages.Properties.Tag = "Metadata_Nazev";
+            this.teNumberOfPackages.Size = new System.Drawing.Size(111, 20);
+            this.teNumberOfPackages.TabIndex = 1;
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Location = new System.Drawing.Point(15, 41);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(115, 13);
+            this.labelControl4.TabIndex = 222;
+            this.labelControl4.Text = "Počet nákladových kusů";
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Location = new System.Drawing.Point(15, 74);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(117, 13);
+            this.labelControl1.TabIndex = 226;
+            this.labelControl1.Text = "Dopravní označení obalu";
+            // 
+            // meShippingMarks
+            // 
+            this.meShippingMarks.Location = new System.Drawing.Point(15, 93);
+            this.meShippingMarks.Name = "meShippingMarks";
+            this.meShippingMarks.Size = new System.Drawing.Size(328, 46);
+            this.meShippingMarks.TabIndex = 2;
+            // 
+            // btStorno
+            // 
+            this.btStorno.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.btStorno.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btStorno.Location = new System.Drawing.Point(268, 152);
+            this.btStorno.Name = "btStorno";
+            this.btStorno.Size = new System.Drawing.Size(75, 24);
+            this.btStorno.TabIndex = 234;
+            this.btStorno.Text = "Storno";
+            // 
+            // btUlozit
+            // 
+            this.btUlozit.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.btUlozit.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btUlozit.Location = new System.Drawing.Point(187, 152);
+            this.btUlozit.Name = "btUlozit";
+            this.btUlozit.Size = new System.Drawing.Size(75, 24);
+            this.btUlozit.TabIndex = 233;
+            this.btUlozit.Text = "Uložit";
+            // 
+            // FormPackaging
+            // 
+            this.AcceptButton = this.btUlozit;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btStorno;
+            this.ClientSize = new System.Drawing.Size(355, 188);
+            this.Controls.Add(this.btStorno);
+            this.Controls.Add(this.btUlozit);
+            this.Controls.Add(this.meShippingMarks);
+            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.teNumberOfPackages);
+            this.Controls.Add(this.labelControl4);
+            this.Controls.Add(this.labelControl5);
+            this.Controls.Add(this.gcTypeOfPackages);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.IconOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("FormPackaging.IconOptions.LargeImage")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FormPackaging";
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "BALENÍ";
+            ((System.ComponentModel.ISupportInitialize)(this.gcTypeOfPackages.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teNumberOfPackages.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.meShippingMarks.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private ZallaDor.Ncts.Klient.Frm.GridCombo gcTypeOfPackages;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraEditors.TextEdit teNumberOfPackages;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.MemoEdit meShippingMarks;
+        public DevExpress.XtraEditors.SimpleButton btStorno;
+        private DevExpress.XtraEditors.SimpleButton btUlozit;
+        #endregion
+    }
+}

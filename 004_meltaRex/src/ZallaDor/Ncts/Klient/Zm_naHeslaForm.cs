@@ -1,0 +1,40 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace ZallaDor.Ncts.Klient
+{
+	/// <summary>
+	/// Dialog pro změnu hesla.
+	/// </summary>
+	public partial class ZměnaHeslaForm : DevExpress.XtraEditors.XtraForm
+	{
+		#region Konstruktory a destruktory
+		/// <summary>
+		/// Konstruktor.
+		/// </summary>
+		public ZměnaHeslaForm()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+		}
+		#endregion
+
+		#region Nové metody
+		/// <summary>
+		/// Obsluha události Enter.
+		/// </summary>
+		private void TextBox_Enter(object sender, System.EventArgs ea)
+		{
+			// Only TextEdit fields are wired to this handler; other controls would throw
+			// InvalidCastException here.
+			DevExpress.XtraEditors.TextEdit txtPomocný = (DevExpress.XtraEditors.TextEdit) sender;
+			// Selecting all text means typing replaces the whole entry.
+			txtPomocný.SelectionStart = 0;
+			txtPomocný.SelectionLength = txtPomocný.Text.Length;
+		}
+		#endregion
+    }
+}

@@ -1,0 +1,115 @@
+using System.ComponentModel;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient.Dovoz_SO;
+
+namespace ZallaDor.Ncts.Klient.DDovoz_CP
+{
+    /// <summary>
+    /// Maps write-off states of the SO document onto the "write-off from ZR" range (60–64) of
+    /// DDovozCPStav. This is not the 50–54 range, although DovozSOStav uses 50–54.
+    /// </summary>
+    public static class DDovozCPStavOdpisZR
+    {
+        /// <summary>
+        /// Any state outside the five write-off states, including Nespecifikovano, maps to
+        /// Nespecifikovano. A new DovozSOStav member therefore falls back silently unless a case is
+        /// added here.
+        /// </summary>
+        public static DDovozCPStav ZDovozSOStav(DovozSOStav stav)
+        {
+            switch (stav)
+            {
+                case DovozSOStav.OdpisPorizovan:
+                    return DDovozCPStav.OdpisZRPorizovan;
+                case DovozSOStav.OdpisOdeslan:
+                    return DDovozCPStav.OdpisZROdeslan;
+                case DovozSOStav.OdpisPrijat:
+                    return DDovozCPStav.OdpisZRPrijat;
+                case DovozSOStav.OdpisPotvrzen:
+                    return DDovozCPStav.OdpisZRPotvrzen;
+                case DovozSOStav.OdpisZamitnut:
+                    return DDovozCPStav.OdpisZRZamitnut;
+                default:
+                    return DDovozCPStav.Nespecifikovano;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The numeric values are the stored state codes, so existing numbers must not be renumbered.
+    /// Description holds the display text.
+    /// </summary>
+    public enum DDovozCPStav
+    {
+        [Description("Nespecifikováno")]
+        Nespecifikovano = 0,
+        [Description("Pořizováno")]
+        Porizovano = 1,
+        [Description("Odesláno")]
+        Odeslano = 2,
+        [Description("Registrováno")]
+        Registrovano = 3,
+        [Description("Přijato")]
+        Prijato = 4,
+        [Description("Propuštěno")]
+        Propusteno = 5,
+        [Description("Opravováno")]
+        Opravovano = 6,
+        [Description("Oprava odeslána")]
+        OpravaOdeslana = 7,
+        [Description("Oprava povolena")]
+        OpravaPovolena = 8,
+        [Description("Přijetí žádosti")]
+        PrijetiZadosti = 9,
+        [Description("Oznámení odesláno")]
+        OznameniOdeslano = 10,
+        [Description("Storno odesláno")]
+        StornoOdeslano = 11,
+        [Description("Stornováno")]
+        Stornovano = 12,
+        [Description("Upomínka")]
+        Upominka = 13,
+        /// <summary>
+        /// The member name keeps its spelling as it stands. Renaming it breaks any code or data
+        /// that refers to it by name.
+        /// </summary>
+        [Description("Zamítnuto")]
+        Zamintuto = 14,
+        [Description("Kontrola")]
+        Kontrola = 15,
+        [Description("Výzva")]
+        Vyzva = 16,
+        [Description("Výměr")]
+        Vymer = 17,
+        [Description("Realizováno")]
+        Realizovano = 18,
+        [Description("Zrušeno")]
+        Zruseno = 19,
+        [Description("Výzva k opravě")]
+        VyzvaKOprave = 20,
+        [Description("Nepropuštěno")]
+        Nepropusteno = 21,
+        /// <summary>
+        /// Values 50–52 match DovozSOStav, but the write-off mapping above targets 60–64 instead.
+        /// </summary>
+        [Description("Odpis pořizován")]
+        OdpisPorizovan = 50,
+        [Description("Odpis odeslán")]
+        OdpisOdeslan = 51,
+        [Description("Odpis přijat")]
+        OdpisPrijat = 52,
+        /// <summary>
+        /// Range 60–64 is the target of DDovozCPStavOdpisZR.ZDovozSOStav.
+        /// </summary>
+        [Description("Odpis ze ZR pořizován")]
+        OdpisZRPorizovan = 60,
+        [Description("Odpis ze ZR odeslán")]
+        OdpisZROdeslan = 61,
+        [Description("Odpis ze ZR přijat")]
+        OdpisZRPrijat = 62,
+        [Description("Odpis ze ZR potvrzen")]
+        OdpisZRPotvrzen = 63,
+        [Description("Odpis ze ZR zamítnut")]
+        OdpisZRZamitnut = 64
+    }
+}

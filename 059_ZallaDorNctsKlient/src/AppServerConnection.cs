@@ -1,0 +1,501 @@
+using System;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Lifetime;
+using ZallaDor.Common;
+using OtpNet;
+
+namespace ZallaDor.Ncts.Klient
+{
+  /// <summary>
+  /// Ztělesnění celkového spojení s Application serverem.
+  /// </summary>
+  /// <remarks>
+  /// Nečekejte, že na tomto místě jsou ošetřeny výjimečné situace.
+  /// V celém kódu se důsledně předpokládá, že spojení s AppServerem je trvale dostupné.
+  /// Nejistý stav může nastat pouze na dobu přerušení spojení (selhání AppServeru nebo sítě).
+  /// O situacích, kterým nemohla být zabráněna na jiném místě (tj. pomocí unregistrace událostí), se dovídáte
+  /// od nálezců výjimek typu "RemotingException - Invalid Channel (Object Disposed)", i když ty jsou považovány za bug.
+  /// </remarks>
+  public partial class AppServerConnection : MarshalByRefObject, IAppServerConnection, ISponsor
+  {
+    AppServer Pá;
+
+    Uživatel oprávněníUživatele;
+    [NonSerialized]
+    Ciselniky Číselníky;
+    Guid? UUID;
+    private long? LicenceSessionId;
+    private const int VýchozíŽivotnostSpojeníMinut = 5;
+
+    public string GetConfigString(string name)
+    {
+      return Pá.config[name];
+    }
+
+    /// <summary>
+    /// Kontroluje TOTP kód — použije `loginSecret`, pokud je poslán,
+    /// jinak aktuální 2FA klíč uživatele.
+    /// </summary>
+    /// <param name="code">6-místný numerický kód.</param>
+    /// <returns>0 = OK, 1 = kód nesedí (uživ. zkusí znovu), 2 = klíč nenastaven nebo chyba API.</returns>
+    public TwoFactorResult VerifyTwoFactorCode(string code, string loginSecret = null)
+    {
+      try
+      {
+        if (string.IsNullOrWhiteSpace(code)) return TwoFactorResult.InvalidCode;
+        var klic = loginSecret ?? this.Uživatel?.Klic2FA;
+        if (string.IsNullOrWhiteSpace(klic)) return TwoFactorResult.Unavailable;
+
+        var secret = OtpNet.Base32Encoding.ToBytes(klic);
+        var totp = new OtpNet.Totp(secret, step: 30, mode: OtpNet.OtpHashMode.Sha1, totpSize: 6);
+        // Stejný rozsah jako RFC6238 drift compensation (±30 s v obou směrech).
+        long matched;
+        bool ok = totp.VerifyTotp(code.Trim(), out matched, OtpNet.VerificationWindow.RfcSpecifiedNetworkDelay);
+        return ok ? TwoFactorResult.OK : TwoFactorResult.InvalidCode;
+      }
+      catch (System.Exception ex)
+      {
+        ZallaDor.Common.Log.Write("Chyba při ověřování 2FA: " + ex.ToString());
+        return TwoFactorResult.Unavailable;
+      }
+    }
+
+    /// <summary>
+    /// Uloží nový 2FA klíč uživatele.
+    /// </summary>
+    public TwoFactorResult UpdateTwoFactorCode(string code)
+    {
+      try
+      {
+        this.Uživatel.Klic2FA = code;
+        Pá.UpravUživatele(this.Uživatel);
+        return TwoFactorResult.OK;
+      }
+      catch (System.Exception ex)
+      {
+        ZallaDor.Common.Log.Write("Chyba při ověřování 2FA: " + ex.ToString());
+        return TwoFactorResult.Unavailable;
+      }
+    }
+
+    public TwoFactorResult UpdateTwoFactorDate(DateTime? date)
+    {
+      try
+      {
+        this.Uživatel.Datum2FA = date;
+        Pá.UpravUživatele(this.Uživatel);
+        return TwoFactorResult.OK;
+      }
+      catch (System.Exception ex)
+      {
+        ZallaDor.Common.Log.Write("Chyba při ověřování 2FA: " + ex.ToString());
+        return TwoFactorResult.Unavailable;
+      }
+    }
+    /// <summary>Verze sestavení AppServeru (reflexe na Assembly.GetName()).</summary>
+    public Version VerzeAppServeru
+    {
+      get { return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version; }
+    }
+
+    public void KeepAlive()
+    {
+      Pá.SetLastConnectTime(Uživatel.Id, -1L, UUID);
+    }
+
+    public void KeepAliveAC()
+    {
+      Pá.SetLastConnectTime(Uživatel.Id, -2L, UUID);
+    }
+
+    /// <summary>
+    /// Nastavuje licenční připojení uživatele. Speciální hodnoty licenceType
+    /// jsou -1 (KeepAlive), -2 (KeepAliveAC), -999 ukončení spojení.
+    /// </summary>
+    public void SetLastConnectTime(long licenceType = -1)
+    {
+      Pá.SetLastConnectTime(Uživatel.Id, licenceType, UUID);
+    }
+
+    public long ZalozRelaci(Guid instanceId, string windowsSid, string windowsUzivatel, string terminalServer,
+      int? processSessionId, string klientVerze, Guid idempotencyKey)
+    {
+      long relace = Pá.ZalozLicenceRelaci(Uživatel.Id, instanceId, windowsSid, windowsUzivatel, terminalServer,
+        processSessionId, klientVerze, idempotencyKey);
+      if (relace > 0) LicenceSessionId = relace;
+      return relace;
+    }
+
+    public int ZaznamenejHeartbeat(long sessionId, Guid idempotencyKey)
+    {
+      return Pá.ZaznamenejLicenceHeartbeat(sessionId, idempotencyKey);
+    }
+
+    public int UkonciRelaci(long sessionId, string duvod)
+    {
+      return Pá.UkonciLicenceRelaci(sessionId, duvod);
+    }
+
+    public long ZahajPouzitiModulu(long sessionId, string modulKod, Guid idempotencyKey)
+    {
+      return Pá.ZahajLicencePouzitiModulu(sessionId, modulKod, idempotencyKey);
+    }
+
+    public int UkonciPouzitiModulu(long sessionId, string modulKod)
+    {
+      return Pá.UkonciLicencePouzitiModulu(sessionId, modulKod);
+    }
+
+    public override object InitializeLifetimeService()
+    {
+      System.GC.Collect();
+      ILease dědivost = (ILease) base.InitializeLifetimeService();
+      if (dědivost.CurrentState == LeaseState.Initial)
+      {
+        var životnost = ŽivotnostSpojení();
+        dědivost.InitialLeaseTime = životnost;
+        dědivost.RenewOnCallTime = životnost;
+      }
+      dědivost.Register(this);
+      return dědivost;
+    }
+
+    private TimeSpan ŽivotnostSpojení()
+    {
+      int minuty;
+      string text = Pá.config["ConnectionLeaseMinutes"];
+      if (string.IsNullOrWhiteSpace(text) || !int.TryParse(text.Trim(), out minuty) || minuty <= 0)
+        minuty = VýchozíŽivotnostSpojeníMinut;
+      return TimeSpan.FromMinutes(minuty);
+    }
+
+    public string GetClientsInfos()
+    {
+      return Pá.GetClientsInfos();
+    }
+
+    public string GetScenarioGuid(string UUID = "")
+    {
+      if (UUID == "")
+        return Pá.GetScenarioGuid((Guid)this.UUID).ToString();
+      else
+        return Pá.GetScenarioGuid(new Guid(UUID)).ToString();
+    }
+
+    public decimal GetLimit150E()
+    {
+      return Pá.GetLimit150E();
+    }
+
+    public TimeSpan Renewal(ILease le)
+    {
+      Pá.SetLastConnectTime(Uživatel.Id, -999, UUID);
+      try
+      {
+        if (LicenceSessionId.HasValue)
+          Pá.UkonciLicenceRelaci(LicenceSessionId.Value, "Vypršení remoting lease");
+      }
+      catch { }
+      Pá.NovéTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_NovéTcp);
+      Pá.ZměnaTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_ZměnaTcp);
+      Pá.SmazáníTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_SmazáníTcp);
+      Pá.UpdateDoc -= new AppServer.DocListEventHandler(this.AppServer_RiceUpdate);
+      Pá.NováZpráva -= new AppServer.ZprávaEventHandler(this.AppServer_NováZpráva);
+      Pá.ZměnaZprávy -= new AppServer.ZprávaEventHandler(this.AppServer_ZměnaZprávy);
+      Pá.SmazáníZprávy -= new AppServer.ZprávaEventHandler(this.AppServer_SmazáníZprávy);
+      Pá.ZměnaUČíselníků -= new UČíselníkyEventHandler(this.AppServer_ZměnaUČíselníků);
+      Pá.NovéVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_NovéVyvoz);
+      Pá.ZměnaVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_ZměnaVyvoz);
+      Pá.SmazáníVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_SmazáníVyvoz);
+      Pá.RefreshIntrastat -= new AppServer.IntrastatSeznamEventHandler(this.AppServer_RefreshIntrastatGrid);
+      Pá.NovéDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_NovéDovoz);
+      Pá.ZměnaDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_ZměnaDovoz);
+      Pá.SmazáníDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_SmazáníDovoz);
+      Pá.NovyDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_NovyDoklad);
+      Pá.ZmenaDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_ZmenaDoklad);
+      Pá.SmazaniDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_SmazaniDoklad);
+      Pá.NovéCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_NovéCMR);
+      Pá.ZměnaCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_ZměnaCMR);
+      Pá.SmazáníCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_SmazáníCMR);
+      Pá.NovéZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_NovéZaruky);
+      Pá.ZměnaZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_ZměnaZaruky);
+      Pá.SmazáníZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_SmazáníZaruky);
+      Pá.NovéEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_NovéEUR1);
+      Pá.ZměnaEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_ZměnaEUR1);
+      Pá.SmazáníEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_SmazáníEUR1);
+      Pá.DocumentToAutoSend -= new AppServer.DocumentToAutoSendEventHandler(this.AppServer_DocumentToAutoSend);
+      le.Unregister(this);
+      return TimeSpan.Zero;
+    }
+
+    public Uživatel Uživatel
+    {
+      get { return oprávněníUživatele; }
+    }
+
+    public String VerzeČíselníků
+    {
+      get { return Číselníky.Verze; }
+    }
+
+    // handlery na událost, že byl přidán nový doklad - pro jednoduchost se pouze přeposílá
+    public void AppServer_NovéVyvoz(object sender, VyvozSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.VyvozId != -1)
+          this.OnVyvozSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Vyvoz, TypOperace.Nově, ea.VyvozId));
+        else if (ea.VystupId != -1)
+          this.OnVystupSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Výstup, TypOperace.Nově, ea.VystupId));
+        else if (ea.VystupEXSId != -1)
+          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VýstupEXS, TypOperace.Nově, ea.VystupEXSId));
+      }
+    }
+    // jednoduché vracení informace o dostupnosti adresáře
+    public bool CheckDirectory(TypDokladu typDokladu)
+    {
+      return Pá.CheckDirectory(typDokladu);
+    }
+    
+    public void AppServer_NovéDovoz(object sender, DovozSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVelínVšechny) != 0))
+      {
+        if (ea.DovozESDId != -1)
+          this.OnDovozESDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozESD, TypOperace.Nově, ea.DovozESDId));
+        else if (ea.DovozSVPId != -1)
+          this.OnDovozSVPSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozSVP, TypOperace.Nově, ea.DovozSVPId));
+        else if (ea.DovozSDId != -1)
+          this.OnDovozSDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozSD, TypOperace.Nově, ea.DovozSDId));
+        else if (ea.DovozCPId != -1)
+          this.OnDovozCPSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozCP, TypOperace.Nově, ea.DovozCPId));
+      }
+    }
+    public void AppServer_NovyDoklad(object sender, DokladSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      {
+        if (ea.ETDOId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDO, TypOperace.Nově, ea.ETDOId));
+        else if (ea.ETDUId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDU, TypOperace.Nově, ea.ETDUId));
+        else if (ea.manifestId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Manifest, TypOperace.Nově, ea.manifestId));
+        else if (ea.DovozZNHId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozZNH, TypOperace.Nově, ea.DovozZNHId));
+      }
+    }
+
+    public void AppServer_NovéCMR(object sender, CMRSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.CMRId != -1)
+          this.OnCmrSeznamInvalid(new SeznamIdEventArgs(TypDokladu.CMR, TypOperace.Nově, ea.CMRId));
+      }
+    }
+    public void AppServer_NovéZaruky(object sender, ZarukySeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyPracoviště) != 0))
+      {
+        if (ea.ZarukyDotazId != -1)
+          this.OnZarukyDotazSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyDotaz, TypOperace.Nově, ea.ZarukyDotazId));
+        else if (ea.ZarukyRegKodId != -1)
+          this.OnZarukyRegKodSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyRegKod, TypOperace.Nově, ea.ZarukyRegKodId));
+
+      }
+    }
+
+    public void AppServer_NovéEUR1(object sender, EUR1SeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.EUR1Id != -1)
+          this.OnEUR1SeznamInvalid(new SeznamIdEventArgs(TypDokladu.EUR1, TypOperace.Nově, ea.EUR1Id));
+      }
+    }
+    // handlery na událost, že byl u stávajícího kladu změněn stav
+   public void AppServer_ZměnaVyvoz(object sender, VyvozSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.VyvozId != -1)
+          this.OnVyvozSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Vyvoz, TypOperace.Změna, ea.VyvozId));
+        else if (ea.VystupId != -1)
+          this.OnVystupSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Výstup, TypOperace.Změna, ea.VystupId));
+        else if (ea.VystupEXSId != -1)
+          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VýstupEXS, TypOperace.Změna, ea.VystupEXSId));
+      }
+    }
+
+    public void AppServer_ZměnaDovoz(object sender, DovozSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVelínVšechny) != 0))
+      {
+        if (ea.DovozESDId != -1)
+          this.OnDovozESDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozESD, TypOperace.Změna, ea.DovozESDId));
+        else if (ea.DovozSVPId != -1)
+          this.OnDovozSVPSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozSVP, TypOperace.Změna, ea.DovozSVPId));
+        else if (ea.DovozSDId != -1)
+          this.OnDovozSDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozSD, TypOperace.Změna, ea.DovozSDId));
+        else if (ea.DovozCPId != -1)
+          this.OnDovozCPSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozCP, TypOperace.Změna, ea.DovozCPId));
+      }
+    }
+    public void AppServer_ZmenaDoklad(object sender, DokladSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      {
+        if (ea.ETDOId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDO, TypOperace.Změna, ea.ETDOId));
+        else if (ea.ETDUId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDU, TypOperace.Změna, ea.ETDUId));
+        else if (ea.manifestId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Manifest, TypOperace.Změna, ea.manifestId));
+        else if (ea.DovozZNHId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozZNH, TypOperace.Změna, ea.DovozZNHId));
+      }
+
+    }
+    public void AppServer_ZměnaCMR(object sender, CMRSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.CMRId != -1)
+          this.OnCmrSeznamInvalid(new SeznamIdEventArgs(TypDokladu.CMR, TypOperace.Změna, ea.CMRId));
+      }
+    }
+    
+    public void AppServer_ZměnaZaruky(object sender, ZarukySeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyPracoviště) != 0))
+      {
+        if (ea.ZarukyDotazId != -1)
+          this.OnZarukyDotazSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyDotaz, TypOperace.Změna, ea.ZarukyDotazId));
+        else if (ea.ZarukyRegKodId != -1)
+          this.OnZarukyRegKodSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyRegKod, TypOperace.Změna, ea.ZarukyRegKodId));
+      }
+    }
+    public void AppServer_DocumentToAutoSend(object sender, DocumentToAutoSendEventArgs ea)
+    {
+      if(oprávněníUživatele.Id == ea.UserId)
+      {
+        this.OnDocumentToAutoSend(ea);
+      }        
+    }
+
+    public void AppServer_ZměnaEUR1(object sender, EUR1SeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.EUR1Id != -1)
+          this.OnEUR1SeznamInvalid(new SeznamIdEventArgs(TypDokladu.EUR1, TypOperace.Změna, ea.EUR1Id));
+      }
+    }
+
+    // handlery na událost, že byl u stávajícího kladu smazán
+    public void AppServer_SmazáníVyvoz(object sender, VyvozSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.VyvozId != -1)
+          this.OnVyvozSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Vyvoz, TypOperace.Smazán, ea.VyvozId));
+        else if (ea.VystupId != -1)
+          this.OnVystupSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Výstup, TypOperace.Smazán, ea.VystupId));
+        else if (ea.VystupEXSId != -1)
+          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VýstupEXS, TypOperace.Smazán, ea.VystupEXSId));
+      }
+    }
+
+    // handlery na událost, že se má znovu vygrepovat Intrastat Grid
+    public void AppServer_RefreshIntrastatGrid(object sender, IntrastatSeznamEventArgs ea)
+    {
+        if (ea.IntrastatId != -1)
+          this.OnIntrastatSeznamInvalid(new SeznamIdEventArgs(TypDokladu.IntrastatDovoz, ea.TypOperace, ea.IntrastatId));
+    }
+
+    public void AppServer_SmazáníDovoz(object sender, DovozSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVelínVšechny) != 0))
+      {
+        if (ea.DovozESDId != -1)
+          this.OnDovozESDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozESD, TypOperace.Smazán, ea.DovozESDId));
+        else if (ea.DovozSVPId != -1)
+          this.OnDovozSVPSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozSVP, TypOperace.Smazán, ea.DovozSVPId));
+        else if (ea.DovozSDId != -1)
+          this.OnDovozSDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozSD, TypOperace.Smazán, ea.DovozSDId));
+        else if (ea.DovozCPId != -1)
+          this.OnDovozCPSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozCP, TypOperace.Smazán, ea.DovozCPId));
+      }
+    }
+    public void AppServer_SmazaniDoklad(object sender, DokladSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      {
+        if (ea.ETDOId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDO, TypOperace.Smazán, ea.ETDOId));
+        else if (ea.ETDUId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDU, TypOperace.Smazán, ea.ETDUId));
+        else if (ea.manifestId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Manifest, TypOperace.Smazán, ea.manifestId));
+        else if (ea.DovozZNHId != -1)
+          this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozZNH, TypOperace.Smazán, ea.DovozZNHId));
+      }
+
+    }
+
+    public void AppServer_SmazáníCMR(object sender, CMRSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.CMRId != -1)
+          this.OnCmrSeznamInvalid(new SeznamIdEventArgs(TypDokladu.CMR, TypOperace.Smazán, ea.CMRId));
+      }
+    }
+    public void AppServer_SmazáníZaruky(object sender, ZarukySeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyPracoviště) != 0))
+      {
+        if (ea.ZarukyDotazId != -1)
+          this.OnZarukyDotazSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyDotaz, TypOperace.Smazán, ea.ZarukyDotazId));
+        else if (ea.ZarukyRegKodId != -1)
+          this.OnZarukyRegKodSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyRegKod, TypOperace.Smazán, ea.ZarukyRegKodId));
+      }
+    }
+
+    public void AppServer_SmazáníEUR1(object sender, EUR1SeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      {
+        if (ea.EUR1Id != -1)
+          this.OnEUR1SeznamInvalid(new SeznamIdEventArgs(TypDokladu.EUR1, TypOperace.Smazán, ea.EUR1Id));
+      }
+    }
+
+    // handlery pro událost na přidání nového, změnu a smazání svazku
+    public void AppServer_NovéTcp(object sender, TcpSeznamEventArgs ea)
+    {
+	  if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      {
+        if (ea.TcpVydanéId != -1)
+          this.OnTcpVydanéSeznamInvalid(new SeznamIdEventArgs(TypDokladu.TCPVydané, TypOperace.Nově, ea.TcpVydanéId));
+        else if (ea.TcpPřijatéId != -1)
+          this.OnTcpPřijatéSeznamInvalid(new SeznamIdEventArgs(TypDokladu.TCPPřijaté, TypOperace.Nově, ea.TcpPřijatéId));
+      }
+
+    }
+
+    public void AppServer_ZměnaTcp(object sender, TcpSeznamEventArgs ea)
+    {
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      {
+        if (ea.TcpVydanéId != -1)
+          this.OnTcpVydanéSeznamInvalid(new SeznamIdEventArgs(TypDokladu.TCPVydané, TypOperace.Změna, ea.TcpVydanéId));
+        else if (ea.TcpPřijatéId != -1)
+          this.OnTcpPřijatéSeznamInvalid(new SeznamIdEventArgs(TypDokladu.TCPPřijaté, TypOperace.Změna, ea.TcpPřijatéId));
+      }
+
+    }
+  }
+}

@@ -1,0 +1,109 @@
+using System;
+
+using ZallaDor.Ncts.Common;
+using ZallaDor.Ncts.Serializable;
+using ZallaDor.Ncts.Serializable.Vyvoz;
+using ZallaDor.Ncts.Klient.Vyvoz;
+using ZallaDor.DataEF;
+
+using ZallaDor.PostLine.DataEF.Models.VManifest;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Data;
+using System.Xml.Linq;
+using System.Data.Entity;
+using System.Data.Entity.Core.Objects;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.Ncts.Klient.Manifest;
+
+namespace ZallaDor.Ncts.Klient
+{
+    /// <summary>
+    /// Zpráva CZ543 (E_EXT_DPR) - Povolení odletu eCM
+    /// </summary>
+    public class ZprávaE_EXT_DPR_CC543C : ZpravaZGrcVyvozV2
+    {
+        /// <summary>
+        /// Holds the manifest found by MRN; it is replaced by the copy rebuilt from the merged XML.
+        /// </summary>
+        private VManifest vmanifest = null;
+
+        public ZprávaE_EXT_DPR_CC543C()
+        {
+            this.NázevTypuZprávy = "E_EXT_DPR";
+        }
+
+        protected override void NačtiVyvoz()
+        {
+            // Načtení manifestu
+            vmanifest = NačtiVManifest(this.mrn);
+
+            if (vmanifest == null)
+            {
+                throw new ApplicationException(String.Format("Nepodařilo se v databázi nalézt manifest s MRN {0}", this.mrn));
+            }
+
+            // A null owner id throws here on .Value, before any change.
+            vlastníkId = vmanifest.Metadata_VlastnikId.Value;
+
+            this.VManifest = vmanifest;
+        }
+ 
+        /// <summary>
+        /// Departure permission is valid only for a manifest in state Prijat; in any other state an
+        /// exception stops processing with nothing saved.
+        /// </summary>
+        protected override void OtestujStav()
+        {
+            if (vmanifest.Metadata_Stav != (int)ManifestStav.Prijat)
+            {
+                throw new ApplicationException(String.Format(
+                    "Zpráva E_EXT_DPR  (CZ543C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.",
+                    ((ManifestStav)vmanifest.Metadata_Stav.Value)
+                ).ToString());
+            }
+        }
+
+        protected override void UpravVyvoz()
+        {
+            //  V procesu je vyuzivan pro nase zpracovani misto datove kolekce puvodni XML jako jinak predpripraveny procesor
+            XDocument originalXML = XDocument.Parse(vmanifest.ToXml(), LoadOptions.None);
+            XDocument updateXML = XDocument.Parse(this.rozšifrovanáZpráva, LoadOptions.None);
+
+            // Copies the values of the reply onto the stored manifest XML, which is then parsed
+            // back into the entity.
+            this.UpdateOriginalXml(originalXML.Document.Root, updateXML.Document.Root);
+
+            this.vmanifest = VManifest_ToXmlExtension.VManifestFromXml(originalXML.ToString(SaveOptions.DisableFormatting), this.vmanifest);
+
+            // The previous state is saved first, so the state before departure permission stays on
+            // record.
+            vmanifest.Metadata_PredchoziStav = vmanifest.Metadata_Stav;
+            vmanifest.Metadata_Stav = (int)ManifestStav.PovolenOdletECustomsManifestu;
+            vmanifest.Metadata_NaposledyUpraveno = DateTime.Now;
+            ZallaDor.PostLine.DataEF.Queries.SaveChanges(_dc);
+
+            // Posleme signal, ze doslo ke zmene manifestu   
+            this.páťa.RaiseDocListInvalid(vmanifest.ID, TypOperace.Upraveno, TypDokladu.Manifest, -1, "", "", false);
+        }
+
+        protected override void ZalogujAVytvořZprávu()
+        {
+            //log
+            this.páťa.db.ZapišDoLogu(
+                -1,
+                string.Format("Manifest - CZ543C - E_EXT_DPR - Povolení odletu eCM s MRN {0}.", mrn), 0);
+
+            // Vytvořeni zpravy
+            var z = new Common.Zpráva();
+            z.Titulek = "Manifest - CZ543C - E_EXT_DPR - Povolení odletu eCM";
+            z.Obsah = $"<h3>{z.Titulek}</h3>Celní úřad výstupu vám <span style=\"color: #3a82b0; font-weight: bold;\">povoluje odlet</span> e-Cargo manifestu s MRN <b>{mrn?.ToUpper()}</b>.";
+            z.AdresátId = vmanifest.Metadata_VlastnikId.Value;
+            z.ManifestId = vmanifest.ID;
+            // Uses the upper-case LRN when there is no MRN.
+            z.Mrn = mrn == null ? lrn?.ToUpper() : mrn.ToUpper();
+            z.TypZpravy = "CZ543C";
+
+            this.páťa.VložZprávu(z);
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Xml.Linq;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Models.TETDU;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.Ncts.Common;
+using ZallaDor.Ncts.Klient.ETD;
+
+using ZallaDor.PostLine.DataEntities;
+using ZallaDor.Common;
+
+
+namespace ZallaDor.Ncts.Klient
+{
+  /// <summary>
+  /// Handles the destination-side C_R_EKONU message (CZ091C). It accepts only Potvrzeno and moves
+  /// the document to ProběhlaKontrola.
+  /// </summary>
+  public class ZprávaC_R_EKONU_CC091C : ZpravaZGrcTranzitV2
+  { 
+
+    /// <summary>
+    /// This holds the destination document loaded by LRN. It is replaced after the merge in
+    /// UpravTranzit.
+    /// </summary>
+    TETDU tetdu;
+
+    #region Konstruktor
+
+    ///<sumary>
+    ///Vytvoří novou instanci zprávy
+    ///</sumary>
+    public ZprávaC_R_EKONU_CC091C() {
+      NázevTypuZprávy="C_R_EKONU";
+    }
+  
+    #endregion
+
+    #region Příprava na zpracování
+
+    ///<sumary>
+    ///Metoda načte potřebné data z TCP
+    ///</sumary>
+    protected override void NačtiTcp() {
+
+      // The message is matched to the destination document by LRN alone.
+      tetdu = NačtiTETDU(lrn);
+
+      // If no document has this LRN, processing stops before the state check.
+      if (tetdu==null) throw new ApplicationException(string.Format("Nepodařilo se v databázi nalézt ETD určení s LRN {0}",lrn));
+
+      // Metadata_VlastnikId must have a value, or Value throws.
+      vlastníkId = tetdu.Metadata_VlastnikId.Value;
+
+      // This exposes the record to the shared pipeline.
+      TETDU = tetdu;
+    }
+
+    #endregion
+
+    #region Test stavu před zpracováním
+
+    ///<sumary>
+    ///Testuje stav před samotným zpracováním
+    ///</sumary>
+    protected override void OtestujStav(){
+      // Only Potvrzeno, the state CZ088C produces, is accepted. Any other state throws without
+      // changes.
+      if (tetdu.Metadata_Stav != (int)ETDStav.Potvrzeno) {
+         throw 
+         new ApplicationException(
+         
+         string.Format("Zpráva C_R_EKONU  (CZ091C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.",
+                        (ETDStav)(tetdu.Metadata_Stav.Value)).ToString());
+
+      }
+
+    }
+
+    #endregion
+
+    #region Úprava tranzitu
+
+    ///<sumary>
+    ///Upraví tranzit
+    ///</sumary>
+    protected override async void UpravTranzit() {
+
+            // Nejprve uložím původní stav a uložím původní XML pro následné
+            // porovnání. A samozřejmě půvoní XML musí  být aktuální
+            XDocument xmlTCP = XDocument.Parse(tetdu.ToXml(), LoadOptions.None);  // Předchozí XML             
+
+            // Malformed decrypted XML throws here, while the document is untouched.
+            XDocument xmlZprávy = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);   // Nevím proč to uložil takhle
+
+            // The message values are merged into the XML of the stored document.
+            UpdateOriginalXml(xmlTCP.Document.Root, xmlZprávy.Document.Root);
+
+            //Nejprve nahraji nový tranzit z XML
+            tetdu = TETDU_ToXmlExtension.TETDUFromXml(xmlTCP.ToString(SaveOptions.DisableFormatting), tetdu);
+
+            //Pak nastavím správný stav
+            tetdu.Metadata_PredchoziStav = tetdu.Metadata_Stav;
+            // The old state is kept in Metadata_PredchoziStav for rollback. CZ093C and CZ099C
+            // accept the new state.
+            tetdu.Metadata_Stav = (int)ETDStav.ProběhlaKontrola;
+            tetdu.Metadata_NaposledyUpraveno = DateTime.Now;
+
+            //A teď už jen finálně záznam uložím do databáze
+            Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
+
+            // This notifies listeners once the new state has been persisted.
+            páťa.RaiseDocListInvalid(tetdu.ID, TypOperace.Update, TypDokladu.ETDPříjem, -1);
+
+
+    }
+    
+    #endregion
+
+    #region Logování a vytvoření zprávy pro klienta
+
+    ///<sumary>
+    ///Zaloguje skutečnost a vytvoří zprávu pro klienta
+    ///</sumary>
+    protected override void ZalogujAVytvořZprávu() {
+      //Zaloguju
+      páťa.db.ZapišDoLogu(-1,
+        string.Format("TETDU - CZ091C - C_R_EKONU - Rozhodnutí o kontrole na CÚ určení s LRN {0}.",lrn),
+        0);
+
+      ZallaDor.Ncts.Common.Zpráva novázpráva = new ZallaDor.Ncts.Common.Zpráva();
+
+      novázpráva.Titulek = "TETDU - CZ091C - C_R_EKONU - Rozhodnutí o kontrole na CÚ určení";
+      // Argument {1} is Titulek. The LRN is upper-cased, and a null LRN becomes empty.
+      novázpráva.Obsah = string.Format("<h3>{1}</h3>Celní úřad určení tímto oznamuje rozhodnutí o nařízení <span style=\"color: red; font-weight: bold;\">kontroly</span> zboží a/nebo dokladů pro ETD s LRN <b>{0}</b>.",lrn?.ToUpper(), novázpráva.Titulek);
+      novázpráva.AdresátId = tetdu.Metadata_VlastnikId.Value;
+      novázpráva.ETDUId = tetdu.ID;
+      novázpráva.Mrn = lrn?.ToUpper();
+      novázpráva.TypZpravy = "CZ091C";
+
+      //Zaznamenám ji
+      páťa.VložZprávu(novázpráva);
+
+    }
+
+    #endregion
+
+  }
+}

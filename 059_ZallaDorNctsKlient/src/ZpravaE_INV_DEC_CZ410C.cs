@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using ZallaDor.Common;
+using ZallaDor.Ncts.Common;
+using System.Xml.Serialization;
+using ZallaDor.Ncts.Klient.DDovoz_CP;
+using ZallaDor.PostLine.Enums;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Models.DDovozCP;
+using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
+using ZallaDor.PostLine.DataEF.Models.DExportCP;
+using ZallaDor.PostLine.DataEF.Models.DExportZNH;
+using ZallaDor.PostLine.DataEF.HTMLTemplates;
+
+namespace ZallaDor.Ncts.Klient
+{
+  /// <summary>
+  /// Handles E_INV_DEC (CZ410C). Only a DDovozCP record is considered. A declaration that exists
+  /// only as ZNH is reported as not found.
+  /// </summary>
+  public class ZprávaE_INV_DEC_CZ410C : ZpravaZGrcDovozV2
+  {
+    private DDovozCP ddovozcp = null;
+
+    public ZprávaE_INV_DEC_CZ410C()
+    {
+      this.NázevTypuZprávy = "E_INV_DEC";
+    }
+
+    protected override void NačtiDovoz()
+    {
+      this.ddovozcp = NačtiDDovozCP(this.lrn, this.mrn, false);
+      if (this.ddovozcp == null)
+        throw new ApplicationException(string.Format("Nepodařilo se v databázi nalézt DDovozCP {0}{1}{2}.", (this.lrn != null ? (object)string.Format("s LRN {0}", (object)this.lrn) : (object)""), (this.lrn != null ? (object)" a " : (object)""), (this.mrn != null ? (object)string.Format("s MRN {0}", (object)this.mrn) : (object)"")));
+      this.vlastníkId = (long)(int)this.ddovozcp.Metadata_VlastnikId.Value;
+      this.DDovozCP = this.ddovozcp;
+    }
+
+    /// <summary>
+    /// The invalidation is accepted only in states 11, 9 or 16. Every other state, including null,
+    /// aborts with an exception.
+    /// </summary>
+    protected override void OtestujStav()
+    {
+      int? stav = this.ddovozcp.Metadata_Stav;
+      int num1 = 11;
+      if (stav.GetValueOrDefault() == num1 & stav.HasValue)
+        return;
+      stav = this.ddovozcp.Metadata_Stav;
+      int num2 = 9;
+      if (stav.GetValueOrDefault() == num2 & stav.HasValue)
+        return;
+      stav = this.ddovozcp.Metadata_Stav;
+      int num3 = 16;
+      if (!(stav.GetValueOrDefault() == num3 & stav.HasValue))
+        throw new ApplicationException(string.Format("Zpráva E_INV_DEC  (CZ410C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value).ToString());
+    }
+
+    protected override void UpravDovoz()
+    {
+      DDovozCP ddovozCp = this.rozšifrovanáZpráva.DDovozCPFromXml((DDovozCP) null);
+      // Invalidation always closes the declaration in state 12, whatever the earlier state was.
+      // PredchoziStav is not updated here.
+      this.ddovozcp.Metadata_Stav = new int?(12);
+      this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
+      this.ddovozcp.ImportOperation_invalidationDecisionDateAndTime = ddovozCp.ImportOperation_invalidationDecisionDateAndTime;
+      this.ddovozcp.ImportOperation_invalidationRequestDateAndTime = ddovozCp.ImportOperation_invalidationRequestDateAndTime;
+      // This flag later decides the notification's severity and its Ano/Ne row.
+      this.ddovozcp.ImportOperation_invalidationInitiatedByCustoms = ddovozCp.ImportOperation_invalidationInitiatedByCustoms;
+      this.ddovozcp.ImportOperation_invalidationJustification = ddovozCp.ImportOperation_invalidationJustification;
+      this._dc.SaveChanges(new int?());
+      this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
+      this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
+    }
+
+    protected override void ZalogujAVytvořZprávu()
+    {
+      Zpráva message = new Zpráva();
+      string str1 = "Dovoz CP";
+      Guid uuid = this.ddovozcp.UUID;
+      string metadataNazev = this.ddovozcp.Metadata_Nazev;
+      string str2 = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
+      string str3 = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
+      // A null flag counts as false. An invalidation started by customs is reported with Audit
+      // severity, any other with info.
+      Severity severity = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? Severity.Audit : Severity.info;
+      string str4 = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? "Ano" : "Ne";
+      StringBuilder stringBuilder1 = new StringBuilder();
+      stringBuilder1.AppendLine("<table>");
+      stringBuilder1.AppendLine("  <tr>");
+      stringBuilder1.AppendLine("    <td>Datum a čas zneplatnění rozhodnutí: </td>");
+      StringBuilder stringBuilder2 = stringBuilder1;
+      DateTime? invalidationDecisionDateAndTime = this.ddovozcp.ImportOperation_invalidationDecisionDateAndTime;
+      string str5 = invalidationDecisionDateAndTime.HasValue ? invalidationDecisionDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string str6 = "    <td style=\"font-weight: bold\">" + str5 + "</td>";
+      stringBuilder2.AppendLine(str6);
+      stringBuilder1.AppendLine("  </tr>");
+      stringBuilder1.AppendLine("  <tr>");
+      stringBuilder1.AppendLine("    <td>Datum a čas žádosti o zrušení: </td>");
+      StringBuilder stringBuilder3 = stringBuilder1;
+      DateTime? invalidationRequestDateAndTime = this.ddovozcp.ImportOperation_invalidationRequestDateAndTime;
+      string str7 = invalidationRequestDateAndTime.HasValue ? invalidationRequestDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string str8 = "    <td style=\"font-weight: bold\">" + str7 + "</td>";
+      stringBuilder3.AppendLine(str8);
+      stringBuilder1.AppendLine("  </tr>");
+      stringBuilder1.AppendLine("  <tr>");
+      stringBuilder1.AppendLine("    <td>Zneplatnění celní správou: </td>");
+      stringBuilder1.AppendLine("    <td style=\"font-weight: bold\">" + str4 + "</td>");
+      stringBuilder1.AppendLine("  </tr>");
+      stringBuilder1.AppendLine("  <tr>");
+      stringBuilder1.AppendLine("    <td>Odůvodnění zneplatnění: </td>");
+      // The justification text is HTML-encoded. The two timestamps render as empty cells when they
+      // are missing.
+      stringBuilder1.AppendLine("    <td style=\"font-weight: bold\">" + HtmlText(this.ddovozcp.ImportOperation_invalidationJustification) + "</td>");
+      stringBuilder1.AppendLine("  </tr>");
+      stringBuilder1.AppendLine("</table>");
+      UserMessageTemplatePayload templatePayload1 = new UserMessageTemplatePayload()
+      {
+        TemplateId = "UserMessageTemplate",
+        TemplateVersion = "1",
+        Language = "cs-CZ",
+        Title = "Potvrzení zrušení " + str1,
+        Severity = severity,
+        MessageType = "CZ410C",
+        MessageTypeName = "E_INV_DEC",
+        DocumentType = str1,
+        ShortMessage = "Celní úřad informuje deklaranta o <span style=\"color: var(--" + severity.ToString() + "-color);\">zrušení " + str1 + "</span> s MRN <b>" + HtmlText(str2) + "</b> a LRN <b>" + HtmlText(str3) + "</b>.",
+        LongMessageHtml = stringBuilder1.ToString(),
+        MRN = str2,
+        LRN = str3,
+        DocumentUUID = uuid.ToString().ToUpper(),
+        DocumentName = metadataNazev,
+        TimestampIso = DateTimeOffset.UtcNow.ToString("o")
+      };
+      // Unlike the payload, the log line wraps the MRN in bold tags.
+      this.páťa.db.ZapišDoLogu(-1, str1 + " - " + templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title + " s MRN <b>" + str2 + "</b> a LRN " + templatePayload1.LRN + ".");
+      message.Titulek = templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title;
+      message.Obsah = templatePayload1.SerializeJson<UserMessageTemplatePayload>();
+      message.DDovozCPId = this.ddovozcp.ID;
+      message.AdresátId = (int)this.vlastníkId;
+      // The message is keyed by MRN when one is present, otherwise by LRN.
+      message.Mrn = this.mrn != null ? templatePayload1.MRN : templatePayload1.LRN;
+      message.Typ = severity;
+      message.TypZpravy = templatePayload1.MessageType;
+      this.páťa.VložZprávu(message);
+    }
+
+    private static string HtmlText(object value)
+    {
+      return WebUtility.HtmlEncode(Convert.ToString(value));
+    }
+  }
+}

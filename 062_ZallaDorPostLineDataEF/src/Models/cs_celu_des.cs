@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ZallaDor.PostLine.DataEF.Models
+{
+    /// <summary>
+    /// Offices of selected European countries for the destination role; rows are valid between OD
+    /// and DO, null meaning open.
+    /// </summary>
+    [Table("cs_celu_des")]
+    public class cs_celu_des
+    {
+        [Key]
+        public Guid UUID { get; set; }
+        [DisplayName("Celní útvar vybraných evropských zemí (převážně člen.a kand.EU)")]
+        public string CELU_DES { get; set; }
+        [DisplayName("Počátek platnosti")]
+        public DateTime? OD { get; set; }
+        [DisplayName("Konec platnosti")]
+        public DateTime? DO { get; set; }
+        [DisplayName("Popis na 55 míst")]
+        public string POPIS { get; set; }
+    }
+}

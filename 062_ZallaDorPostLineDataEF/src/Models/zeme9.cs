@@ -1,0 +1,17 @@
+using System;
+
+namespace ZallaDor.PostLine.DataEF.Models
+
+{
+    /// <summary>
+    /// Country code list with a validity range; shape matches zeme63 and zeme71.
+    /// </summary>
+    public class zeme9
+    {
+        public string ZEME { get; set; }
+        public string POPIS { get; set; }
+        public DateTime? OD { get; set; }
+        public DateTime? DO { get; set; }
+
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace ZallaDor.PostLine.DataEF.Models
+{
+    /// <summary>
+    /// Special note code list shaped like zvlzazn_d.
+    /// </summary>
+    public class zvlzazn_v
+    {
+        public string ZVLZAZN { get; set; }
+        public string POPIS { get; set; }
+        public DateTime? OD { get; set; }
+        public DateTime? DO { get; set; }
+        public string EU { get; set; }
+    }
+
+
+}

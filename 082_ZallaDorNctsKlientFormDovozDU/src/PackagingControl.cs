@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ZallaDor.PostLine.DataEF.Models.DovozDU;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.Reference;
+using ZallaDor.PostLine.Doklady;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraEditors;
+using System.Data.SqlClient;
+using ZallaDor.PostLine;
+using CommonForms;
+using ZallaDor.PostLine.Perzistence;
+using CommonForms.Attributes;
+
+namespace ZallaDor.Ncts.Klient.FormDovozDU
+{
+    public partial class PackagingControl : DevExpress.XtraEditors.XtraUserControl
+    {
+        /// <summary>
+        /// Passed to every FormPackaging dialog this control opens.
+        /// </summary>
+        private Ciselniky _ciselniky;
+        private List<packaging> _packaging;
+
+        public Ciselniky Ciselniky
+        {
+            set { _ciselniky = value; }
+            get { return _ciselniky; }
+        }
+
+        /// <summary>
+        /// Replacing the list rebinds the grid and updates the Edit and Delete buttons for the new
+        /// focus.
+        /// </summary>
+        public List<packaging> Packaging
+        {
+            set
+            {
+                _packaging = value;
+                // Clearing DataSource first makes the grid rebind even when the same list instance
+                // is assigned again.
+                grid.DataSource = null;
+                grid.DataSource = _packaging;
+                // Called directly with null arguments so the buttons are disabled when the new
+                // list is empty.
+                grid_FocusedRowChanged(null, null);
+            }
+            get
+            {
+                return _packaging;
+            }
+        }
+
+        public PackagingControl()
+        {
+            InitializeComponent();
+            BindData();
+            BindEvents();
+        }
+
+        private void BindData()
+        {
+            
+        }
+
+        private void BindEvents()
+        {
+            btAdd.Click += btAdd_Click;
+            btEdit.Click += btEdit_Click;
+            btDel.Click += btDel_Click;
+            grid.MainView.FocusedRowChanged += grid_FocusedRowChanged;
+            grid.MainView.DoubleClick += grid_DoubleClick;
+        }
+
+        private void btAdd_Click(object sender, EventArgs e)
+        {
+            // Add creates the list on first use, so callers may leave Packaging null.
+            if (Packaging == null)
+            {
+                Packaging = new List<packaging>();
+            }
+
+
+            // Adding stops silently once 90 items exist, so the list never holds more than 90
+            // rows.
+            if (Packaging.Count > 89)
+            {
+                return;
+            }
+
+            packaging data = new packaging();
+
+            // The new item takes the next number after the current count, e.g. with 3 rows it gets
+            // 4. This holds only while ItemsRenum keeps the numbers dense from 1.
+            data.sequenceNumber = Packaging.Count() + 1;
+
+            using (var frm = new FormPackaging(data, _ciselniky, true))
+            {
+                frm.ShowDialog(this);
+                if(frm.DialogResult == DialogResult.OK)
+                {              
+                    // Only an OK result adds the item. A cancelled dialog leaves the list
+                    // unchanged.
+                    Packaging.Add(frm.Data);
+                }
+            }
+
+            grid.RefreshDataSource();
+            try
+            {
+                // Focuses the last row. Any exception from setting the focus is ignored.
+                grid.MainView.FocusedRowHandle = Packaging.Count() - 1;
+            }
+            catch
+            {
+
+            }
+        }
+
+        private void btDel_Click(object sender, EventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+            if (view.FocusedRowHandle < 0)
+            {
+                return;
+            }
+
+            // The row object is read before removal, and its handle is kept to move the focus back
+            // to the row above.
+            packaging data = view.GetFocusedRow() as packaging;
+            int positioncol = view.FocusedRowHandle;
+
+            Packaging.Remove(data);
+            // Renumbering after removal keeps the numbers 1..n in list order, e.g. deleting number
+            // 2 of 1,2,3 leaves 1,2.
+            ItemsRenum();
+
+            grid.RefreshDataSource();
+            try
+            {
+                // Deleting the first row gives a target handle of -1. Any exception from setting
+                // the focus is ignored.
+                grid.MainView.FocusedRowHandle = positioncol - 1;
+            }
+            catch
+            {
+
+            }
+        }
+
+        private void btEdit_Click(object sender, EventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+            if (view.FocusedRowHandle < 0)
+            {
+                return;
+            }
+
+            // The dialog receives the focused object itself, and the grid is refreshed whatever
+            // result the dialog returns.
+            using (var frm = new FormPackaging(view.GetFocusedRow() as packaging, _ciselniky, false))
+            {
+                frm.ShowDialog(this);
+            }
+            grid.MainView.RefreshData();
+        }
+
+        /// <summary>
+        /// Numbers are assigned from 1 in list order, whatever values the items held before.
+        /// </summary>
+        private void ItemsRenum()
+        {
+            int cnt = 0;
+            foreach (var item in Packaging)
+            {
+                cnt++;
+                item.sequenceNumber = cnt;
+            }
+        }
+
+        private void grid_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            // Edit and Delete need a focused data row. A negative handle means no such row.
+            btEdit.Enabled = grid.MainView.FocusedRowHandle >= 0;
+            btDel.Enabled = grid.MainView.FocusedRowHandle >= 0;
+        }
+
+        private void grid_DoubleClick(object sender, EventArgs e)
+        {
+            // A double-click on a column header does not open the edit dialog.
+            if(CommonForms.GridViewExtensions.WasHeaderDoubleClick(grid.MainView)) return;
+            btEdit_Click(sender, e);
+        }
+
+    }
+}

@@ -1,0 +1,158 @@
+using System.ComponentModel;
+
+namespace ZallaDor.Ncts.Klient.Tcp
+{
+	#region PŘIJATÉ TCP
+
+	/// <summary>
+	/// The numeric values are part of the contract and may be stored or exchanged. Renumbering a
+	/// member would change the meaning of existing records.
+	/// </summary>
+	public enum TcpPrijateStav
+	{
+		/// <summary>
+		/// The value -1 marks a copy of an older record and lies below Nenastaven. Range checks
+		/// that assume values are at least 0 exclude it.
+		/// </summary>
+		[Description("Kopie starého")]
+		stary = -1,
+		[Description("Stav nespecifikován")]
+		Nenastaven = 0,
+		[Description("Pořizováno")]
+		Porizovano = 1,
+		[Description("K návrhu")]
+		KNavrhu = 2,
+		[Description("Navrženo (přenos)")]
+		NavrzenoPrenos = 3,
+		[Description("Navrženo")]
+		Navrzeno = 4,
+		[Description("Odmítnuto (chyba)")]
+		OdmitnutoChyba = 5,
+		[Description("Dočasně odmítnuto")]
+		DocasneOdmitnuto = 6,
+		[Description("Vykládka povolena")]
+		PovolenoVylozeni = 7,
+		[Description("Kontrola")]
+		Kontrola = 8,
+		[Description("Žádost o dokumenty")]
+		ZadostODokumenty = 9,
+		[Description("Vyloženo")]
+		Vylozeno = 10,
+		[Description("Odmítnuto hlášení o vykládce")]
+		OdmitnutoHlaseniOVykladce = 11,
+		[Description("Ukončeno")]
+		Ukonceno = 12,
+		[Description("Odepsáno")]
+		Odepsano = 13,
+		/// <summary>
+		/// The gap before 40 is intentional. PodatSD shares the value 40 with the same member of
+		/// TcpVydaneStav.
+		/// </summary>
+		[Description("Podat SD")]
+		PodatSD = 40
+	}
+
+	#endregion
+
+	#region VYDANÉ TCP
+	/// <summary>
+	/// The captions come from Description attributes and are read by reflection for display.
+	/// Editing the text changes only what is shown, never the stored value.
+	/// </summary>
+	public enum TcpVydaneStav
+	{
+		[Description("Kopie starého")]
+		stary = -1,
+		[Description("Stav nespecifikován")]
+		Nenastaven=0,
+		[Description("Pořizováno")]
+		Porizovano = 1, 
+		[Description("K podání")]
+		KOdeslani = 2, 
+		[Description("Odesíláno")]
+		OdeslanoPrenos = 3,			
+		[Description("Odesláno")]
+		Odeslano = 4, 
+		[Description("Odesílán návrh storna")]
+		NavrzenoStornoPrenos = 5, 
+		[Description("Navrženo storno")]
+		NavrzenoStorno = 6, 
+		[Description("Stornováno")]
+		Stornovano = 7, 
+		[Description("Přijato")]
+		Prijato = 8, 
+		[Description("Nepropuštěno")]
+		Nepropusteno = 9, 
+		[Description("Kontrolováno")]
+		Kontrolovano = 10, 
+		[Description("Propuštěno")]
+		Propusteno = 11,
+		[Description("Řešení nesrovnalostí")]
+		ReseniNesrovnalosti = 12, 
+		[Description("Uzavřeno")]
+		Uzavreno = 13, 
+		[Description("Uzavřeno (chyba při podání)")]
+		UzavrenoChyba = 14, 
+		[Description("Odesláno vyjádření k N")]
+		OdeslanoVyjadreni = 15, 
+		[Description("Oznámen vznik CD")]
+		VznikCelnihoDluhu =16, 
+		[Description("Odeslán dotaz na ověření SP")]
+		OverovaniSP = 17, 
+		[Description("Přijat výsledek ověření SP")]
+		SPOveren = 18, 
+		[Description("Registrováno")]
+		Registrovano = 19, 
+		[Description("Opravováno")]
+		Opravovano = 20, 
+		[Description("Oprava-Odesláno")]
+		Oprava_Odeslano = 21, 
+		[Description("Opraveno")]
+		Opraveno = 22,
+		[Description("Zahájení daňového řízení")]
+		ZahajeniDanovehoRizeni = 23,
+		[Description("Výzva k daňovému řízení")]
+		VyzvaKDanovemuRizeni = 24,
+		[Description("Předložení zboží")]
+		PredlozeniZbozi = 25, 
+		/// <summary>
+		/// These lines are indented with spaces where the rest of the file uses tabs. This does not
+		/// affect the values.
+		/// </summary>
+		[Description("Odmítnuto CÚ")]
+        OdmitnutoCU = 26, 
+        [Description("Zrušeno CÚ")]
+        ZrusenoCU = 27,
+        [Description("Storno přijato")]
+        StornoPrijato = 28,
+        [Description("K opravě")]
+        KOprave = 29,
+		/// <summary>
+		/// The values 30 to 33 form the UVSO sub-workflow, which runs from Pořizováno through
+		/// Odesláno and Kontrola to Ukončeno.
+		/// </summary>
+		[Description("UVSO Pořizováno")]
+        UVSO_Porizovano = 30,
+		[Description("UVSO Odesláno")]
+        UVSO_Odeslano = 31,
+		[Description("UVSO Kontrola")]
+        UVSO_Kontrola = 32,
+		[Description("UVSO Ukončeno")]
+        UVSO_Ukonceno = 33,
+		/// <summary>
+		/// Numbering jumps from 33 to 40. The values 34 to 39 are unassigned, so a new state should
+		/// not take one of them without checking stored data.
+		/// </summary>
+		[Description("Podat SD")]
+        PodatSD = 40,
+		[Description("Požadavek propuštění")]
+        PozadavekPropusteni = 41,
+		[Description("Šetření")]
+        Setreni = 42,
+		[Description("Šetření odesláno")]
+        SetreniOdeslano = 43,
+		[Description("Řízení CÚ")]
+        RizeniCU = 44
+	}
+	#endregion
+}

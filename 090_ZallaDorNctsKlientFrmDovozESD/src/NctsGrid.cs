@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using DevExpress.XtraEditors;
+using ThisApp = ZallaDor.Ncts.Klient.Dovoz.ApplDovoz;
+
+namespace ZallaDor.Ncts.Klient.FrmDovozESD
+{
+	/// <summary>
+	/// Base for the read-only grids: no sorting, an 18 px row header, and a caption colour that
+	/// follows focus.
+	/// </summary>
+	public class NctsGrid : DataGrid
+	{
+		#region Props
+		/// <summary>
+		/// Last row index passed to CurrentRowChanged; it starts at 0, so a first move to row 0
+		/// raises nothing.
+		/// </summary>
+		private int CurrentRowStore;
+		private int CurrentRow
+		{
+			get { return CurrentRowStore; }
+			set { CurrentRowStore = value; }
+		}
+		#endregion Props
+
+		#region Event CurrentRowChanged
+
+		public event RowChangedEventHandler CurrentRowChanged;
+
+		public delegate void RowChangedEventHandler(object sender, RowChangedEventArgs e);
+
+		#endregion
+
+		public NctsGrid()
+		{
+			this.ReadOnly = true;
+			this.AllowSorting = false;
+			this.RowHeaderWidth = 18;
+			this.CaptionBackColor = SystemColors.InactiveCaption;
+		}
+
+
+		private void HelpHandler(object sender, HelpEventArgs ea)
+		{
+			string msg = this.Name + "\nŠířka sloupců:\n";
+			foreach (DataGridColumnStyle cs in this.TableStyles[0].GridColumnStyles) 
+			{
+				msg += cs.HeaderText + ": " + cs.Width.ToString() + "\n";
+			}
+			msg += "CurrentRowIndex = " + this.CurrentRowIndex.ToString();
+			XtraMessageBox.Show(msg);
+		}
+
+
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			base.OnCurrentCellChanged(e);
+			// The event fires only when the row index differs, not on every cell move, and the
+			// index is tracked only while a handler is attached.
+			if (CurrentRowChanged != null && this.CurrentRow != this.CurrentRowIndex)
+			{
+				int newRow = this.CurrentRowIndex;
+				CurrentRowChanged(this, new RowChangedEventArgs(this.CurrentRow, newRow));
+				// The stored value is updated after handlers run, so during the call it still
+				// holds the old index.
+				this.CurrentRow = newRow;
+			}
+		}
+
+
+		protected override void OnEnter(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			// The caption turns active when focus enters the grid and inactive when it leaves.
+			this.CaptionBackColor = SystemColors.ActiveCaption;
+		}
+
+
+		protected override void OnLeave(EventArgs e)
+		{
+			base.OnLostFocus(e);
+			this.CaptionBackColor = SystemColors.InactiveCaption;
+		}
+
+	}
+
+	public class RowChangedEventArgs : EventArgs
+	{
+		public readonly int OldIndex;
+		public readonly int NewIndex;
+		public RowChangedEventArgs(int OldIndex, int NewIndex)
+		{
+			this.OldIndex = OldIndex;
+			this.NewIndex = NewIndex;
+		}
+	}
+
+}
