@@ -128,15 +128,14 @@ namespace SBXMLSig
         public SBXMLAdESIntf.TElXAdESVerifier XAdESProcessor { get; set; }
         public TElXMLReferenceList References { get; } = new TElXMLReferenceList();
 
-        /// <summary>Reads the signature enveloped in signedNode; the check runs on signedNode as a document of its own, as it was signed.</summary>
+        /// <summary>Reads the first signature at or below signedNode; the check runs on the element that envelops it, as a document of its own, as it was signed.</summary>
         public void Load(TElXMLDOMElement signedNode)
         {
-            XmlElement signedElement = signedNode.Element;
-            signature = FirstSignature(signedElement);
+            signature = FirstSignature(signedNode.Element);
             if (signature == null)
                 throw new CryptographicException("The element holds no Signature.");
             copy = new XmlDocument { PreserveWhitespace = true };
-            copy.AppendChild(copy.ImportNode(signedElement, true));
+            copy.AppendChild(copy.ImportNode(signature.ParentNode, true));
             copiedSignature = FirstSignature(copy.DocumentElement);
 
             var signed = new SignedXml(copy);
