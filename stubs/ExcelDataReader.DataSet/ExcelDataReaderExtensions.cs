@@ -43,7 +43,8 @@ namespace ExcelDataReader
             while (reader.Read())
             {
                 var values = new object[reader.FieldCount];
-                reader.GetValues(values);
+                for (int c = 0; c < values.Length; c++)
+                    values[c] = reader.GetValue(c);
                 if (tableConfiguration.UseHeaderRow && header == null)
                     header = values;
                 else

@@ -2,7 +2,6 @@
 // and the calls that turn a filled T3 import or export request into the XML document the callers show
 // through their own "T3Import"/"T3Export" transforms. The stand-in serializes the request as it is
 // (no tariff data is at hand here to compute from).
-using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -30,11 +29,8 @@ namespace TARICObjects.TARIC3CZ
         private static XmlDocument AsXmlDocument(object request)
         {
             var document = new XmlDocument();
-            using (var writer = new StringWriter())
-            {
+            using (XmlWriter writer = document.CreateNavigator().AppendChild())
                 new XmlSerializer(request.GetType()).Serialize(writer, request);
-                document.LoadXml(writer.ToString());
-            }
             return document;
         }
     }
