@@ -12,6 +12,7 @@ namespace SourceGrid
         private readonly DataGridView view = new DataGridView();
         private Cell[,] cells = new Cell[0, 0];
         private bool redraw = true;
+        private bool redimming;
 
         public Grid()
         {
@@ -25,7 +26,10 @@ namespace SourceGrid
             view.MultiSelect = false;
             view.SelectionMode = DataGridViewSelectionMode.CellSelect;
             view.BackgroundColor = SystemColors.Window;
-            view.CurrentCellChanged += (s, e) => OnCellFocusChange(new CellEventArgs(FocusCell));
+            view.CurrentCellChanged += (s, e) =>
+            {
+                if (!redimming) OnCellFocusChange(new CellEventArgs(FocusCell));
+            };
             Controls.Add(view);
         }
 
@@ -74,13 +78,22 @@ namespace SourceGrid
             for (int r = 0; r < Math.Min(rows, old.GetLength(0)); r++)
                 for (int c = 0; c < Math.Min(cols, old.GetLength(1)); c++)
                     cells[r, c] = old[r, c];
-            view.CurrentCell = null;
-            view.Rows.Clear();
-            view.ColumnCount = cols;
-            if (cols > 0) view.RowCount = rows;
-            for (int r = 0; r < rows && cols > 0; r++)
-                for (int c = 0; c < cols; c++)
-                    ShowCell(r, c);
+            redimming = true;
+            try
+            {
+                view.CurrentCell = null;
+                view.Rows.Clear();
+                view.ColumnCount = cols;
+                if (cols > 0) view.RowCount = rows;
+                for (int r = 0; r < rows && cols > 0; r++)
+                    for (int c = 0; c < cols; c++)
+                        ShowCell(r, c);
+                view.CurrentCell = null;
+            }
+            finally
+            {
+                redimming = false;
+            }
             OnCellFocusChange(new CellEventArgs(null));
         }
 
