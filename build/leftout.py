@@ -13,7 +13,7 @@ ROOT = os.path.dirname(HERE)
 ARGS = [a for a in sys.argv[1:] if not a.startswith('--')]
 NAME = ARGS[0] if ARGS else 'PostLine'
 PROJ = os.path.join(HERE, NAME + '.csproj')
-ERR = re.compile(r'^(.+?\.cs)\(\d+,\d+\): error (CS\d+): (.*?) \[')
+ERR = re.compile(r'^(.+?\.cs)\(\d+,\d+\): error (CS\d+): (.*?) \[(.+?)\]$')
 BEGIN, END = '<!-- LeftOut: begin -->', '<!-- LeftOut: end -->'
 
 
@@ -90,6 +90,8 @@ def build():
     other = False
     for line in r.stdout.splitlines():
         m = ERR.match(line.strip())
+        if m and os.path.normpath(m.group(4)) != os.path.normpath(PROJ):
+            sys.exit('another project fails to build: ' + line.strip())
         if m:
             errs[os.path.normpath(m.group(1))].append((m.group(2), m.group(3)))
         elif ': error ' in line:
