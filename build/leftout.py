@@ -2,8 +2,9 @@
 """Makes the left-out list of a project in this folder exact.
 
 Usage: python3 build/leftout.py [PostLine] [--write]
-Builds the project, takes out each file that fails (with the reason its errors give), builds again until the
-build passes, then tries to put back what was taken out and keeps all that then compiles. The list is written
+Builds the project with every file, takes out each file that fails (with the reason its errors give), builds
+again until the build passes, then tries to put back what clashed with a file taken out later, and keeps all that
+then compiles. The list is written
 between the LeftOut markers of the project file and of README.md; the build prints it.
 """
 import collections, os, re, subprocess, sys
@@ -22,7 +23,7 @@ def rel(path):
 
 
 def reason(errors):
-    needs, repeats, other = [], [], []
+    needs, repeats, ambiguous, other = [], [], [], []
     for code, msg in errors:
         names = re.findall(r"'([^']+)'", msg)
         if code in ('CS0246', 'CS0234', 'CS0400') and names:
@@ -34,6 +35,8 @@ def reason(errors):
             repeats.append(names[0] + '.' + names[1])
         elif code == 'CS0260' and names:
             repeats.append(names[0] + ' (partial)')
+        elif code in ('CS0104', 'CS0229', 'CS0121') and names:
+            ambiguous.append(names[0])
         elif code in ('CS1061', 'CS0117') and len(names) > 1:
             needs.append(names[0] + '.' + names[1])
         elif code == 'CS0103' and names:
@@ -43,6 +46,8 @@ def reason(errors):
     parts = []
     if repeats:
         parts.append('repeats ' + ', '.join(list(dict.fromkeys(repeats))[:3]))
+    if ambiguous:
+        parts.append('ambiguous ' + ', '.join(list(dict.fromkeys(ambiguous))[:3]))
     if needs:
         parts.append('cannot compile yet: needs ' + ', '.join(list(dict.fromkeys(needs))[:4]))
     if other and not parts:
@@ -118,9 +123,22 @@ def main():
         # Only writes the list as the project file holds it into README.md.
         write(out)
         return
+    # Start afresh: every file in, then take out what fails, round by round.
+    out = {}
     settle(out)
-    # Put back: try all that is out; keep out only what fails again, until a round changes nothing.
-    trial = dict(out)
+    # A file that clashed with another (a repeat, an ambiguous name) may fit once the other went out: try each alone.
+    back = False
+    for p in [p for p, r in out.items() if r.startswith(('repeats', 'ambiguous'))]:
+        keep = {q: r for q, r in out.items() if q != p}
+        write(keep)
+        errs = build()
+        if not errs:
+            out, back = keep, True
+            print('put back ' + p, flush=True)
+        elif list(errs) == [p]:
+            out[p] = reason(errs[p])
+    # What needed a file put back may compile now: try the rest again, keeping out only what fails.
+    trial = dict(out) if back else {}
     while trial:
         keep = {p: r for p, r in out.items() if p not in trial}
         write(keep)
@@ -140,17 +158,6 @@ def main():
             trial.pop(p, None)
             out[p] = reason(e)
         print('put back trial %d' % len(trial), flush=True)
-    settle(out)
-    # A repeat whose other copy went out later may fit alone: try each by itself.
-    for p in [p for p, r in out.items() if r.startswith('repeats')]:
-        keep = {q: r for q, r in out.items() if q != p}
-        write(keep)
-        errs = build()
-        if not errs:
-            out = keep
-            print('put back ' + p, flush=True)
-        elif list(errs) == [p]:
-            out[p] = reason(errs[p])
     settle(out)
     print('left out: %d files' % len(out))
 
