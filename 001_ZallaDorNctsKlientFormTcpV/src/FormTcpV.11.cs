@@ -49,13 +49,6 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
 		DevExpress.XtraGrid.GridControl gridTransportDocument;
 		DevExpress.XtraGrid.GridControl gridCountryOfRoutingOfConsignment;
 		DevExpress.XtraGrid.GridControl gridSupportingDocument;
-		PostLineContext formDataContext;
-		/// <summary>
-		/// hc and ci are expected to hold a single HouseConsignment and a single ConsignmentItem;
-		/// the handlers cast their DataSource directly.
-		/// </summary>
-		BindingSource hc;
-		BindingSource ci;
         #endregion
         #region Event Handlers
         void btCountryOfRoutingOfConsignmentAdd_Click(object sender, EventArgs e)

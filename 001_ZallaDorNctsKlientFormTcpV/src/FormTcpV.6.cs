@@ -228,11 +228,6 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
             btPrilohy.Click += btPrilohy_Click;
         }
 
-        /// <summary>
-        /// Holds the description text as it was when the editor was entered. It is set on Enter and
-        /// read on the matching Leave.
-        /// </summary>
-        string lastDescription = null;
 
         private void MeCommodity_descriptionOfGoods_Enter(object sender, System.EventArgs e)
         {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient;
 
-namespace ZallaDor.Ncts.Statistics
+namespace ZallaDor.Ncts.Statistics.Vykon
 {
   /// <summary>
   /// Filter dialog for usage statistics; the caller reads deOd, deDo, FiltrIndex and the public

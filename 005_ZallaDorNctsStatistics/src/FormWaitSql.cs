@@ -8,7 +8,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ZallaDor.Ncts.Statistics
+namespace ZallaDor.Ncts.Statistics.Vykon
 {
     /// <summary>
     /// Wait dialog that runs the workload query on a worker thread as soon as it becomes visible

@@ -46,7 +46,7 @@ namespace ZallaDor.Ncts.Statistics
             VUResult result;
 
             //Show the filter form
-            using (FormFilter fFilter = new FormFilter(typDokladu))
+            using (Vykon.FormFilter fFilter = new Vykon.FormFilter(typDokladu))
             {
                 fFilter.Icon = icon;
 
@@ -103,7 +103,7 @@ namespace ZallaDor.Ncts.Statistics
                     else
                     {
                         //Show the splash form - with SQL 
-                        using (FormWaitSql fWaitSql = new FormWaitSql(typDokladu, appServer, fFilter.deOd.DateTime, fFilter.deDo.DateTime, fFilter.FiltrIndex, fFilter.textEdit_Zastupce.Text, fFilter.chkPrihlasenyUzivatel.Checked))
+                        using (Vykon.FormWaitSql fWaitSql = new Vykon.FormWaitSql(typDokladu, appServer, fFilter.deOd.DateTime, fFilter.deDo.DateTime, fFilter.FiltrIndex, fFilter.textEdit_Zastupce.Text, fFilter.chkPrihlasenyUzivatel.Checked))
                         {
                             fWaitSql.ShowDialog(owner);
 

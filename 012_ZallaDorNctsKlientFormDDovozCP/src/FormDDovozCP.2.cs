@@ -31,7 +31,6 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private BindingSource bsGoodsShipment = new System.Windows.Forms.BindingSource { DataSource = typeof(GoodsShipment) };
         private BindingSource bsGoodsShipmentItem = new System.Windows.Forms.BindingSource { DataSource = typeof(GoodsShipmentItem) };
 
-        private string lastDescription = string.Empty;
 
         public Guid? UUID { get; set; }
 

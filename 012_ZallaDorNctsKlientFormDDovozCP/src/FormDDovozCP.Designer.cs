@@ -6,10 +6,6 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
     partial class FormDDovozCP
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary> 
         /// Clean up any resources being used.

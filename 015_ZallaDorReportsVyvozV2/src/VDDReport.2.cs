@@ -53,13 +53,6 @@ namespace ZallaDor.Reports.Vyvoz_V2
 
         public string State { get; set; }
 
-        public VDDReport()
-        {
-            InitializeComponent();
-
-            PrepareReport();
-        }
-
         public VDDReport(
             ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz data,
             int stampSetting,

@@ -108,16 +108,6 @@ namespace ZallaDor.Reports.Vyvoz_V2
 
         #region Public props
 
-        /// <summary>
-        /// Инструмент печати для предварительного просмотра
-        /// </summary>
-        public DevExpress.XtraReports.UI.ReportPrintTool PrintTool
-        {
-            // The tool is created on first access and cached. Every later read returns the same
-            // instance bound to this report, so settings made on it carry over between reads,
-            // which a new tool per read would lose.
-            get => (_PrintTool = _PrintTool ?? new DevExpress.XtraReports.UI.ReportPrintTool(this));
-        }
 
         /// <summary>
         /// Признак того, что в форме есть несохранённые изменения

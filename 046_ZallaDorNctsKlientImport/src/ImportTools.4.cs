@@ -365,17 +365,6 @@ namespace ZallaDor.Ncts.Klient.Import
             return pd;
         }
 
-        /// <summary>
-        /// The numeric values do not follow declaration order: Legacy is 1 and
-        /// WithAdditionalReference is 2.
-        /// </summary>
-        private enum PolozkyFormat
-        {
-            Single = 0,
-            FourGroupsWithAdditionalReference = 2,
-            FourGroupsLegacy = 1
-        }
-
         private static PolozkyFormat DetectPolozkyFormat(List<Dictionary<string, string>> shipmentItems)
         {
             // The sheet layout is detected from the first item row only: without column U it is

@@ -8,15 +8,15 @@ using ZallaDor.Ncts.Klient.Evidence;
 using ZallaDor.Ncts.Klient.Vykazy;
 using ZallaDor.Ncts.Klient.Import.Def;
 using ZallaDor.Ncts.Klient.Xml;
-using ZallaDor.JalveNix.DataEF;
-using ZallaDor.JalveNix.DataEF.Extensions;
-using ZallaDor.JalveNix.DataEF.Models;
-using ZallaDor.JalveNix.DataEF.Models.CommonFunctions;
-using ZallaDor.JalveNix.DataEF.Models.Dovoz;
-using ZallaDor.JalveNix.DataEF.Models.TcpV;
-using ZallaDor.JalveNix.DataEF.Models.TcpV.TCPV004;
-using ZallaDor.JalveNix.DataEF.Models.Vyvoz;
-using ZallaDor.JalveNix.DataEF.Models.VVyvoz;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models.CommonFunctions;
+using ZallaDor.PostLine.DataEF.Models.Dovoz;
+using ZallaDor.PostLine.DataEF.Models.TcpV;
+using ZallaDor.PostLine.DataEF.Models.TcpV.TCPV004;
+using ZallaDor.PostLine.DataEF.Models.Vyvoz;
+using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Services;
 using DevExpress.XtraSpreadsheet.Services.Implementation;
@@ -31,8 +31,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using TcpV = ZallaDor.JalveNix.DataEF.Models.TcpV;
-using VVyvoz = ZallaDor.JalveNix.DataEF.Models.VVyvoz;
+using TcpV = ZallaDor.PostLine.DataEF.Models.TcpV;
+using VVyvoz = ZallaDor.PostLine.DataEF.Models.VVyvoz;
 
 namespace ZallaDor.Ncts.Klient.Import
 {
@@ -221,7 +221,7 @@ namespace ZallaDor.Ncts.Klient.Import
             if (VVyvozLookupForTest != null)
                 return VVyvozLookupForTest(ucr);
 
-            JalveNixContext context = Queries.GetNewDbContext();
+            PostLineContext context = Queries.GetNewDbContext();
             try
             {
                 // The active transport column value is cast to an export state and used as a

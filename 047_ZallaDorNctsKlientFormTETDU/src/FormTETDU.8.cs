@@ -25,33 +25,10 @@ namespace ZallaDor.Ncts.Klient.FormTETDU {
     using DevExpress.XtraTab;
 
     public partial class FormTETDU : XtraForm, Frm.IDocumentForm {
-        IAppServerConnection serverConnection;
-        Ciselniky cis;
 
-        private XtraTabPage tabConsignmentItem;
 
-        private SimpleButton btConsignmentItemDown;
-        private SimpleButton btConsignmentItemUp;
-        private SimpleButton btConsignmentItemDel;
-        private GridControl gridConsignmentItem;
-        private GridControl gridHC_AdditionalSupplyChainActor;
-        private SimpleButton btCopyItem;
-        private GridControl gridCI_AdditionalInformation;
-        private GridControl gridCI_AdditionalReference;
-        private GridControl gridCI_SupportingDocument;
-        private GridControl gridCI_PreviousDocument;
-        private GridControl gridCI_Packaging;
-        private GridControl gridCI_AdditionalSupplyChainActor;
-        ZallaDor.PostLine.DataEF.Models.PostLineContext formDataContext;
 
         // BindingSource pro jednotlivé tabulky
-        private BindingSource hc;
-        /// <summary>
-        /// ci holds a single ConsignmentItem, not a list: the one focused in gridConsignmentItem,
-        /// or a blank one when nothing is focused. Every item handler casts its DataSource back to
-        /// ConsignmentItem.
-        /// </summary>
-        private BindingSource ci;
 
         private void gvConsignmentItem_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e) {
             DevExpress.XtraGrid.Views.Base.ColumnView View = (DevExpress.XtraGrid.Views.Base.ColumnView)gridConsignmentItem.MainView;

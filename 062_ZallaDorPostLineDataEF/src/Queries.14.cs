@@ -19,16 +19,9 @@ using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
 
 namespace ZallaDor.PostLine.DataEF
 {
-    public static class Queries {
+    public static partial class Queries {
 
-        /// <summary>
-        /// Shared contexts are held in static fields, so every caller in the process uses the same
-        /// instance.
-        /// </summary>
-        public static PostLineContext dc;
 
-        public static PostLineContext dcGridTcpV;
-        public static PostLineContext dcGridTcpP;
 
 
         /// <summary>

@@ -32,11 +32,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public partial class FormDovozCP : PostLineBaseForm
     {
-        /// <summary>
-        /// Declaration being edited; DataXML serializes it, so it must be set before DataXML is
-        /// read.
-        /// </summary>
-        private Dovoz_CP.DovozCP dovoz;
 
         /// <summary>
         /// Refreshes the declaration from the controls before serializing, so the XML reflects

@@ -7,8 +7,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public partial class FormDovozCP : PostLineBaseForm
     {
-        private ZallaDor.Ncts.Klient.Frm.GridCombo cmbTRAN04;
-        private ZallaDor.Ncts.Klient.Frm.GridCombo cmbUDV;
         private void cmbUDV_Leave(object sender, System.EventArgs e)
         {
             // Clearing on leave means the combined field only acts as a one-shot entry shortcut,
@@ -17,8 +15,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             this.PO271_SetEnabled(null, null);
         }
 
-        private TextEdit txtG23;
-        private TextEdit txtG24;
         private void cmbUDV_TextChanged(object sender, System.EventArgs e)
         {
             // detekce jestli se ve sloučeném poli udala dostatečná data

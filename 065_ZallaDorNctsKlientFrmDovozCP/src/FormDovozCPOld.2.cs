@@ -17,11 +17,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public partial class FormDovozCPOld : PostLineBaseForm
     {
-        /// <summary>
-        /// Declaration data that DataXML serialises; UpdateDovoz refreshes it from the form before
-        /// each export.
-        /// </summary>
-        private Dovoz_CP.DovozCP dovoz;
 
         public string DataXML
         {

@@ -716,11 +716,6 @@ namespace ZallaDor.Reports.TDDReport {
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell242;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell246;
         
-        public TBDDFullReport() {
-            // Every designer field above is null until this call has run, so nothing in the
-            // constructor may touch them before it.
-            this.InitializeComponent();
-        }
         
         
         #region Public methods

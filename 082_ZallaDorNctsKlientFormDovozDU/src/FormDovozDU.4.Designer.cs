@@ -6,10 +6,6 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 
 
 
-        /// 
-        /// Vyžaduje se proměnná návrháře.
-        /// 
-        private System.ComponentModel.IContainer components = null;
 
         /// 
         /// Uvolněte všechny používané prostředky.

@@ -215,14 +215,5 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 				_isLoadingRestOfConsignmentHouseLevels = false;
 			}
 		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if(disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

@@ -8,20 +8,6 @@ using Datum=ZallaDor.Common.Datum;
 namespace ZallaDor.Ncts.Klient.Tcp
 {
 	/// <summary>
-	/// Records store these values by name (see ToXml), so the names matter as much as the numbers.
-	/// </summary>
-	public enum TcpPrijateStav
-	{
-		Nenastaven=0,
-		CcaPripravaPrijetiNezahajeno=1,
-		CcaProbihaPrijeti=2,
-		CcaPripravaPrijetiPozastaveno=3,
-		CcaPrijetiUkonceno=4,
-		CcaPrijetiUkonceno_s_vysledkem=5,
-		CcaPrijetiUkonceno_s_rozdilem=6,
-		PreruseniPrihranicnimUradem=7
-	}
-	/// <summary>
 	/// A transit record at its destination office. It rebuilds itself from XML written by ToXml and
 	/// exports its goods items as one CSV row each.
 	/// </summary>

@@ -285,6 +285,7 @@ namespace ZallaDor.Ncts.Klient
 
     /// <summary>
     /// Report změn
+    /// One entry per changed element, holding its old and new value as text.
     /// </summary>
     public class ChangesReportModelItem
     {
@@ -299,6 +300,10 @@ namespace ZallaDor.Ncts.Klient
     public class ChangesReportModel
     {
         public List<ChangesReportModelItem> Items { get; set; }
+
+        /// <summary>
+        /// Items starts as an empty list, so a new report is never null.
+        /// </summary>
         public ChangesReportModel()
         {
             Items = new List<ChangesReportModelItem>();

@@ -7,7 +7,6 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz {
             }
             base.Dispose(disposing);
         }
-        private System.ComponentModel.IContainer components = null;
 
         private void GoodItem_BindDecimalData()
         {
@@ -20,16 +19,5 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz {
             Frm.Bind.DecimalOnLeave(teMetadata_Cena, gi.DataSource, "Metadata_Cena", formDataContext, true, cis);
             Frm.Bind.DecimalOnLeave(teMetadata_Dopravne, gi.DataSource, "Metadata_Dopravne", formDataContext, true, cis);
         }
-        private DevExpress.XtraEditors.TextEdit teGI_statisticalValue;
-        private DevExpress.XtraEditors.TextEdit teGI_Commodity_GoodsMeasure_supplementaryUnits;
-        private DevExpress.XtraEditors.TextEdit teGI_Commodity_GoodsMeasure_netMass;
-        private DevExpress.XtraEditors.TextEdit teGI_Commodity_GoodsMeasure_grossMass;
-        private DevExpress.XtraEditors.TextEdit teMetadata_Dopravne;
-        private DevExpress.XtraEditors.TextEdit teMetadata_Cena;
-        private DevExpress.XtraEditors.TextEdit teMetadata_CenaCizi;
-        private DevExpress.XtraEditors.TextEdit teGI_Commodity_GoodsMeasure_SpecialWriteOffMeasurementUnit_Quantity;
-        private ZallaDor.PostLine.DataEF.Models.PostLineContext formDataContext;
-        private System.Windows.Forms.BindingSource gi;
-        private Ciselniky cis;
     }
 }

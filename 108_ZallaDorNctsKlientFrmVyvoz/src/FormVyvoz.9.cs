@@ -24,31 +24,8 @@ using ZallaDor.Ncts.Klient.CommonForms;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {
-    public class FormVyvoz : ZallaDor.CommonForms.PostLineBaseForm
+    public partial class FormVyvoz : ZallaDor.CommonForms.PostLineBaseForm
     {
-        private DevExpress.XtraEditors.SimpleButton btnZavrit;
-        private DPHraniceGrid gridDPHranice;
-        private DPOdjezdGrid gridDPOdjezd;
-        private OznaceniZaverGrid gridOznaceniZaver;
-        private NewCombo cmbH17;
-        private NewCombo cmbH17H;
-        private FrmVyvoz.Ciselniky cis;
-        private VyvozData vyvoz;
-        private IAppServerConnection Páťa;
-        private Uživatel Uživatel;
-        private Form FormMain;
-        private string obsahDokladu;
-        private bool zavíráníHlavníhoFormuláře;
-        private string status; // PŘIDÁNO 11.5.2018
-        private bool šablona;
-        private BrowserForm bf;
-        private bool formKontrolaShown = false;
-        private TrasaGrid gridTrasa;
-        private DataTable dtTrasa;
-        private NctsGrid gridGH;
-        private DataTable dtGH;
-        private DataTable dtCOSUP;
-        private NctsGrid gridCOSUP;
 
 
 

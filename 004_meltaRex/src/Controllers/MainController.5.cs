@@ -24,14 +24,11 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.PostLine.DataEF.HTMLTemplates;
 
 namespace meltaRex.Controllers {
-  public class MainController {
+  public partial class MainController {
     #region instance properties/fileds
 
-    public meltaRex.Forms.XtraFormMain mainForm { get; set; }
 
-    public IAppServerConnection Páťa;
 
-    public Icon meltaRexIcon;
 
     #endregion
 

@@ -12,7 +12,7 @@ namespace ZallaDor.PostLine.DataEF.Extensions
   /// calls below is the element order of the output, so moving a call moves that element in the
   /// document.
   /// </summary>
-  public static class DDovozCP_ToXmlExtension
+  public static partial class DDovozCP_ToXmlExtension
   {
     /// <summary>
     /// The result is UTF-8 text with an XML declaration and no byte-order mark. Every collection

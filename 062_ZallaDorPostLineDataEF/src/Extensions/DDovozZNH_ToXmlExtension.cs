@@ -12,7 +12,7 @@ namespace ZallaDor.PostLine.DataEF.Extensions
 	/// same overall shape for every declaration. Each repeated group is written only when its
 	/// collection is non-null and has at least one entry.
 	/// </summary>
-	public static class DDovozZNH_ToXmlExtension
+	public static partial class DDovozZNH_ToXmlExtension
 	{
 		/// <summary>
 		/// Returns the XML text, including the XML declaration, with any leading byte order mark

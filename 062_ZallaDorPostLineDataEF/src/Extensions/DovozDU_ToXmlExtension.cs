@@ -6,7 +6,7 @@ using System.Xml;
 
 namespace ZallaDor.PostLine.DataEF.Extensions
 {
-    public static class DovozDU_ToXmlExtension
+    public static partial class DovozDU_ToXmlExtension
     {
         /// <summary>
         /// Serializes one DovozDU record into a single XML string with the element root as its only

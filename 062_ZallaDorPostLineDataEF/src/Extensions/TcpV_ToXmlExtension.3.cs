@@ -6,7 +6,7 @@ namespace ZallaDor.PostLine.DataEF.Extensions;
 /// Holds extension methods on the TcpV model. The only one here empties a record in place so the
 /// same instance can be filled again.
 /// </summary>
-public static class TcpV_ToXmlExtension
+public static partial class TcpV_ToXmlExtension
 {
     /// <summary>
     /// Resets every property assigned below and returns the same instance it was given, so a call

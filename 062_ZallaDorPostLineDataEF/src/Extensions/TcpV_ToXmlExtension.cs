@@ -12,7 +12,7 @@ namespace ZallaDor.PostLine.DataEF.Extensions
     /// the prefixes of the TcpV property names: a property named A_B_c becomes element c inside B
     /// inside A.
     /// </summary>
-    public static class TcpV_ToXmlExtension
+    public static partial class TcpV_ToXmlExtension
     {
         
         /// <summary>

@@ -8,7 +8,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
     /// format, pattern, code list name and rule codes. Checking a value against them is left to the
     /// code that reads the table.
     /// </summary>
-    public static class CZ085C_Validation
+    public static partial class CZ085C_Validation
     {
         /// <summary>
         /// The collection initializer calls Add once per entry, so every key must be unique. A

@@ -6,7 +6,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
     using ZallaDor.PostLine.ReferenceTables;
     using ZallaDor.PostLine.Tcp.Validation;
 
-    public static class CZ087C_Validation
+    public static partial class CZ087C_Validation
     {
         public static Dictionary<string, ValidationInfo> ValidationInfoDictionary = new Dictionary<string, ValidationInfo>
         {

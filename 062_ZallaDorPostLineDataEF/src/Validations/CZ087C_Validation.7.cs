@@ -23,12 +23,5 @@ namespace ZallaDor.PostLine.DataEF.Validations
 {
 public static partial class CZ087C_Validation
 {
-/// <summary>
-/// Lookup of per-field validation rules keyed by XML path such as
-/// "/TemporaryStorage/LocationOfGoods/PostcodeAddress/postcode". It starts as null, so every method
-/// that indexes it throws until it has been filled; a path missing from it throws
-/// KeyNotFoundException rather than skipping the field.
-/// </summary>
-public static Dictionary<string, ValidationInfo> ValidationInfoDictionary = null;
 }
 }

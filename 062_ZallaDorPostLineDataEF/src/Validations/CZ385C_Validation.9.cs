@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {
-	public static class CZ385C_Validation
+	public static partial class CZ385C_Validation
 	{
 		public static Dictionary<String, ValidationInfo> ValidationInfoDictionary = new Dictionary<String, ValidationInfo>
 		{
@@ -209,6 +209,111 @@ namespace ZallaDor.PostLine.DataEF.Validations
 			{"/guarantee/guaranteeReference/amountToBeCovered", new ValidationInfo() {ElementName="amountToBeCovered", ValidationType="amountToBeCovered", Summary="Navržená výše zajištění", Required=true, Range=(0, 99999999999999.99m), Precision=16, Scale=2, DataType="decimal", ValidationFormat="xs:decimal", RegEx="^[\\u0030-\\u0039\\u002D\\u002B\\u002E]+$", Codelist=null, Constraints=null }},
 			{"/guarantee/guaranteeReference/amount", new ValidationInfo() {ElementName="amount", ValidationType="amount", Summary="Hodnota záručního dokladu", Required=false, Range=(0, 99999999999999.99m), Precision=16, Scale=2, DataType="decimal", ValidationFormat="xs:decimal", RegEx="^[\\u0030-\\u0039\\u002D\\u002B\\u002E]+$", Codelist=null, Constraints="CN008" }},
 			{"/guarantee/guaranteeReference/variableSymbol", new ValidationInfo() {ElementName="variableSymbol", ValidationType="variableSymbol", Summary="Variabilní symbol", Required=false, Range=(1, 10), Precision=null, Scale=null, DataType="string", ValidationFormat="xs:string", RegEx=null, Codelist=null, Constraints="CN015" }},
+    {"/declarant/address/streetAndNumber", new ValidationInfo {
+        ElementName = "streetAndNumber", 
+        ValidationType = "string70", 
+        Summary = "Tvořeno údaji vztahujícími se k ulici, číslu a poštovnímu směrovacímu číslu",
+        Required = true,
+        Constraints = null
+    }},
+    {"/declarant/address/postcode", new ValidationInfo {
+        ElementName = "postcode", 
+        ValidationType = "string9", 
+        Summary = "Tvořeno údaji vztahujícími se k PSČ",
+        Required = true,
+        Constraints = null
+    }},
+    {"/declarant/communication/a/contact", new ValidationInfo {
+        ElementName = "contact", 
+        ValidationType = "string512", 
+        Summary = "Údaje vztahujících se ke komunikaci",
+        Required = true,
+        Constraints = null
+    }},
+    {"/declarant/communication/a/typeOfContact", new ValidationInfo {
+        ElementName = "typeOfContact", 
+        ValidationType = "code3", 
+        Summary = "Typ komunikace",
+        Required = true,
+        Constraints = null
+    }},
+    {"/declarant/communication/b/contact", new ValidationInfo {
+        ElementName = "contact", 
+        ValidationType = "string512", 
+        Summary = "Údaje vztahujících se ke komunikaci",
+        Required = true,
+        Constraints = null
+    }},
+    {"/declarant/communication/b/typeOfContact", new ValidationInfo {
+        ElementName = "typeOfContact", 
+        ValidationType = "code3", 
+        Summary = "Typ komunikace",
+        Required = true,
+        Constraints = null
+    }},
+    {"/declarant/communication/c/contact", new ValidationInfo {
+        ElementName = "contact", 
+        ValidationType = "string512", 
+        Summary = "Údaje vztahujících se ke komunikaci",
+        Required = true,
+        Constraints = null
+    }},
+    {"/declarant/communication/c/typeOfContact", new ValidationInfo {
+        ElementName = "typeOfContact", 
+        ValidationType = "code3", 
+        Summary = "Typ komunikace",
+        Required = true,
+        Constraints = null
+    }},
+    {"/representative/contact/a/contact", new ValidationInfo {
+        ElementName = "contact", 
+        ValidationType = "string512", 
+        Summary = "Údaje vztahujících se ke komunikaci",
+        Required = true,
+        Constraints = null
+    }},
+    {"/representative/contact/a/typeOfContact", new ValidationInfo {
+        ElementName = "typeOfContact", 
+        ValidationType = "code3", 
+        Summary = "Typ komunikace",
+        Required = true,
+        Constraints = null
+    }},
+    {"/representative/contact/b/contact", new ValidationInfo {
+        ElementName = "contact", 
+        ValidationType = "string512", 
+        Summary = "Údaje vztahujících se ke komunikaci",
+        Required = true,
+        Constraints = null
+    }},
+    {"/representative/contact/b/typeOfContact", new ValidationInfo {
+        ElementName = "typeOfContact", 
+        ValidationType = "code3", 
+        Summary = "Typ komunikace",
+        Required = true,
+        Constraints = null
+    }},
+    {"/representative/contact/c/contact", new ValidationInfo {
+        ElementName = "contact", 
+        ValidationType = "string512", 
+        Summary = "Údaje vztahujících se ke komunikaci",
+        Required = true,
+        Constraints = null
+    }},
+    {"/representative/contact/c/typeOfContact", new ValidationInfo {
+        ElementName = "typeOfContact", 
+        ValidationType = "code3", 
+        Summary = "Typ komunikace",
+        Required = true,
+        Constraints = null
+    }},
+    {"/guarantee/identificationNumberOfMainCustomsOffice/code", new ValidationInfo {
+        ElementName = "identificationNumberOfMainCustomsOffice", 
+        ValidationType = "apiIdentifier18", 
+        Summary = "Kód",
+        Required = true,
+        Constraints = null
+    }},
 		};
 	}
 }

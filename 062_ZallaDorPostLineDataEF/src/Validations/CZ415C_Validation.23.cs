@@ -6,7 +6,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
     /// regex, code list name and rule codes. The class holds no logic. Each entry is data, so a
     /// changed rule means editing only that entry's initializer.
     /// </summary>
-    public static class CZ415C_Validation
+    public static partial class CZ415C_Validation
     {
         public static System.Collections.Generic.Dictionary<string, ValidationInfo> ValidationInfoDictionary = new() {
         { "/ImportOperation/LRN",new ValidationInfo{ElementName="LRN",ValidationType="LRN",Summary="LRN",Required=true,Range=((decimal)1, (decimal)22),DataType="string",ValidationFormat="xs:string",RegEx="^[!-~]{1,22}$",Constraints="RN0891"} },

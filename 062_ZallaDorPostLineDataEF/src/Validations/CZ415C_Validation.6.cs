@@ -11,7 +11,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
     /// a ValidationResult with a single Error failure carrying the rule name, the element name and
     /// the element's path.
     /// </summary>
-    public static class CZ415C_Validation
+    public static partial class CZ415C_Validation
     {
         public static ValidationResult ValidateG0930(string constraint, object value, ParentInfo parent, DDovozCP document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {

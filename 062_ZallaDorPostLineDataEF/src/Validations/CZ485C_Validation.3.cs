@@ -10,12 +10,6 @@ namespace ZallaDor.PostLine.DataEF.Validations
 public static partial class CZ485C_Validation
 {
 
-/// <summary>
-/// Lookup table of field rules keyed by schema path, such as "/Guarantee/sequenceNumber". It must
-/// be filled before any Validate method runs, because every lookup below uses the indexer, and a
-/// missing key throws KeyNotFoundException instead of skipping the field.
-/// </summary>
-public static Dictionary<string, ValidationInfo> ValidationInfoDictionary;
 
         /// <summary>
         /// Validates one guarantee entry. The index is its one-based position in the list, so error

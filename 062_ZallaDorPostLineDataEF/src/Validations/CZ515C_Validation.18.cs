@@ -4,7 +4,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
     /// <summary>
     /// Házaná data pro validační filtr
     /// </summary>
-    public static class CZ515C_Validation
+    public static partial class CZ515C_Validation
     {
         /// <summary>
         /// Lookup table of validation settings for the fields of the export declaration, keyed by

@@ -10,8 +10,8 @@ using ZallaDor.Ncts.Klient.FormTcpP;
 using DevExpress.XtraEditors;
 using CommonForms;
 using meltaRex.Controllers;
-using ZallaDor.JalveNix.DataEF;
-using ZallaDor.JalveNix.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Extensions;
 using vl = meltaRex.UserControls.OldCustomControls;
 using ZallaDor.Ncts.Klient;
 
@@ -79,19 +79,19 @@ namespace meltaRex.UserControls.Moduly
             try
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                id = ((ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)
+                id = ((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)
                     mc.GridTcpP_v2.FocusedDataRow).ID;
 
-                Guid uuid = ZallaDor.JalveNix.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
+                Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
 
-                ZallaDor.JalveNix.DataEF.Models.JalveNixContext dbContext = new ZallaDor.JalveNix.DataEF.Models.JalveNixContext();
+                ZallaDor.PostLine.DataEF.Models.PostLineContext dbContext = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
 
 
-                ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP dovozSet = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid, dbContext);
+                ZallaDor.PostLine.DataEF.Models.TcpP.TcpP dovozSet = ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid, dbContext);
                 // Restoring only sets the active flag back. State and owner stay as they were.
                 dovozSet.Metadata_Aktivni = true;
 
-                ZallaDor.JalveNix.DataEF.Queries.SaveChanges(dbContext, null);
+                ZallaDor.PostLine.DataEF.Queries.SaveChanges(dbContext, null);
 
                 mc.Databáze.ZapišDoLogu(mc.Uživatel.Id,
                     string.Format("Uživatel obnovil smazaný TcpP s id {0}", dovozSet.ID),
@@ -209,7 +209,7 @@ namespace meltaRex.UserControls.Moduly
 
             if (uuid == Guid.Empty) return;
 
-            ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcpp = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid);
+            ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcpp = ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid);
 
             if (!tcpp.Metadata_Aktivni.Value) return;
 
@@ -397,7 +397,7 @@ namespace meltaRex.UserControls.Moduly
             // This is captured before the uuid is replaced by the focused one, so it still tells a
             // single send from a batch item further down.
             bool isOne = uuid == Guid.Empty;
-            ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcpP = null;
+            ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcpP = null;
 
             // The menu is refreshed once here so it reflects the disabled send action, and again
             // in finally when the action is enabled.
@@ -424,9 +424,9 @@ namespace meltaRex.UserControls.Moduly
 
                 if (uuid == Guid.Empty) uuid = mc.GridTcpP_v2.FocusedUUID;
 
-                ZallaDor.JalveNix.DataEF.Models.JalveNixContext dbContext = ZallaDor.JalveNix.DataEF.Queries.GetNewDbContext();
+                ZallaDor.PostLine.DataEF.Models.PostLineContext dbContext = ZallaDor.PostLine.DataEF.Queries.GetNewDbContext();
 
-                tcpP = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid, dbContext, true);
+                tcpP = ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid, dbContext, true);
 
                 // Status "D" is the value status() gives new documents when the core agent licence
                 // is off. Such documents can never be sent.
@@ -515,7 +515,7 @@ namespace meltaRex.UserControls.Moduly
                         case System.Windows.Forms.DialogResult.No: // chce dál
                         default:
                             // kontrola, že doklad mezitím nebyl odeslán
-                            int? state = ZallaDor.JalveNix.DataEF.Queries.GetDocState(uuid, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
+                            int? state = ZallaDor.PostLine.DataEF.Queries.GetDocState(uuid, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
 
                             if (state != 1)
                             {
@@ -571,7 +571,7 @@ namespace meltaRex.UserControls.Moduly
                         tcpP.Metadata_VlastnikPracoviste = mc.Uživatel.Pracoviště;
                     }
 
-                    ZallaDor.JalveNix.DataEF.Queries.SaveChanges(dbContext);
+                    ZallaDor.PostLine.DataEF.Queries.SaveChanges(dbContext);
 
                     return true;
                 }
@@ -602,7 +602,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnProhlednout()
         {
-            Guid TcpPrijateUUID = ((ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.gridView.GetFocusedRow()).UUID;
+            Guid TcpPrijateUUID = ((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.gridView.GetFocusedRow()).UUID;
 
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -611,13 +611,13 @@ namespace meltaRex.UserControls.Moduly
             {
                 string htmlContent;
 
-                ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcPrijate = null;
+                ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcPrijate = null;
 
                 try
                 {
                     // If loading fails, tcPrijate is still null when the log entry below is
                     // written.
-                    tcPrijate = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(TcpPrijateUUID, null, true);
+                    tcPrijate = ZallaDor.PostLine.DataEF.Queries.TcpPGet(TcpPrijateUUID, null, true);
                     htmlContent = tcPrijate.ToXml().Transform("ViewTcpP");
                 }
                 catch (Exception Ex)
@@ -649,7 +649,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnKopirovat()
         {
-           int id =  ZallaDor.JalveNix.DataEF.Queries.CopyDoc(mc.GridTcpP_v2.FocusedUUID, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate, mc.Uživatel.Id);
+           int id =  ZallaDor.PostLine.DataEF.Queries.CopyDoc(mc.GridTcpP_v2.FocusedUUID, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate, mc.Uživatel.Id);
 
             mc.RaiseListInvalid(id, TypOperace.Add, TypDokladu.TcpPrijate);
         }
@@ -706,7 +706,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 else
                 {
-                    int id = ((ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).ID;
+                    int id = ((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).ID;
                     SendInfoOvykladce(id, frm);
                 }
             }
@@ -719,11 +719,11 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public void SendInfoOvykladce(int id, FormVykladka sf)
         {
-            Guid uuid = ZallaDor.JalveNix.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
+            Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
 
-            ZallaDor.JalveNix.DataEF.Models.JalveNixContext dbContext = new ZallaDor.JalveNix.DataEF.Models.JalveNixContext();
+            ZallaDor.PostLine.DataEF.Models.PostLineContext dbContext = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
 
-            ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcpP = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid, dbContext, true);
+            ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcpP = ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid, dbContext, true);
 
             if (tcpP.Metadata_Stav != 7) return;
 
@@ -776,7 +776,7 @@ namespace meltaRex.UserControls.Moduly
 
             // A seal count only counts when it is set and above zero. A null count or 0 is treated
             // as no seal.
-            foreach (ZallaDor.JalveNix.DataEF.Models.TcpP.TransportEquipment i in tcpP.Consignment_TransportEquipment)
+            foreach (ZallaDor.PostLine.DataEF.Models.TcpP.TransportEquipment i in tcpP.Consignment_TransportEquipment)
             {
                 if (i.numberOfSeals != null && i.numberOfSeals > 0)
                 {
@@ -787,9 +787,9 @@ namespace meltaRex.UserControls.Moduly
 
             bool hasSealInIncidentTransportEquipment = false;
 
-            foreach (ZallaDor.JalveNix.DataEF.Models.TcpP.Incident i in tcpP.Consignment_Incident)
+            foreach (ZallaDor.PostLine.DataEF.Models.TcpP.Incident i in tcpP.Consignment_Incident)
             {
-                foreach (ZallaDor.JalveNix.DataEF.Models.TcpP.TransportEquipment j in i.TransportEquipment)
+                foreach (ZallaDor.PostLine.DataEF.Models.TcpP.TransportEquipment j in i.TransportEquipment)
                 {
                     if (j.numberOfSeals != null && j.numberOfSeals > 0)
                     {
@@ -854,7 +854,7 @@ namespace meltaRex.UserControls.Moduly
                         tcpP.Metadata_VlastnikPracoviste = mc.Uživatel.Pracoviště;
                     }
 
-                    ZallaDor.JalveNix.DataEF.Queries.SaveChanges(dbContext);
+                    ZallaDor.PostLine.DataEF.Queries.SaveChanges(dbContext);
 
                     mc.RaiseListInvalid(id, TypOperace.Update, TypDokladu.TcpPrijate);
                 }
@@ -929,8 +929,8 @@ namespace meltaRex.UserControls.Moduly
                         }
 
                         //deserializace načteného xmlDocumentu na třídu TcpP
-                        ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP prepsanyDokl = 
-                            (ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)ZallaDor.JalveNix.DataEF.Queries.DeserializeXml(xmlDocument.OuterXml, typeof(ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP));
+                        ZallaDor.PostLine.DataEF.Models.TcpP.TcpP prepsanyDokl = 
+                            (ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)ZallaDor.PostLine.DataEF.Queries.DeserializeXml(xmlDocument.OuterXml, typeof(ZallaDor.PostLine.DataEF.Models.TcpP.TcpP));
 
                         // nastavení id na 0, plnění a stavu dokladu
                         prepsanyDokl.ID = 0;
@@ -939,7 +939,7 @@ namespace meltaRex.UserControls.Moduly
                         prepsanyDokl.Metadata_NaposledyUpraveno = mc.Páťa.AppServerNow();
 
                         // Uložíme do DB a získáme ID dokladu
-                        int tcpPrijateImportID = ZallaDor.JalveNix.DataEF.Queries.DocAdd(prepsanyDokl, TypDokladu.TcpPrijate);
+                        int tcpPrijateImportID = ZallaDor.PostLine.DataEF.Queries.DocAdd(prepsanyDokl, TypDokladu.TcpPrijate);
 
                         // The grid is reloaded for each file, so each imported row can be focused
                         // and scrolled to the top before the next file is read.
@@ -980,7 +980,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpP_v2.DataRowCount == default)
                     return;
 
-                ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcpP = (ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow;
+                ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcpP = (ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow;
 
                 string defaultFileName = tcpP.Metadata_Nazev;
 
@@ -1004,7 +1004,7 @@ namespace meltaRex.UserControls.Moduly
 
                 // The focused grid row is only used for its uuid. The exported XML comes from a
                 // fresh load of the full document.
-                string fullDocument = ZallaDor.JalveNix.DataEF.Queries.SerializeXml(ZallaDor.JalveNix.DataEF.Queries.TcpPGet(tcpP.UUID, null, true));
+                string fullDocument = ZallaDor.PostLine.DataEF.Queries.SerializeXml(ZallaDor.PostLine.DataEF.Queries.TcpPGet(tcpP.UUID, null, true));
 
                 try
                 {
@@ -1060,10 +1060,10 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpP_v2.DataRowCount == default) return;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                var uuid = ((ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).UUID;
+                var uuid = ((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).UUID;
 
-                ZallaDor.JalveNix.DataEF.Models.JalveNixContext dbContext = new ZallaDor.JalveNix.DataEF.Models.JalveNixContext();
-                ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcpP = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid, dbContext, true);
+                ZallaDor.PostLine.DataEF.Models.PostLineContext dbContext = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
+                ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcpP = ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid, dbContext, true);
 
                 if (tcpP.Metadata_Status == "D")
                 {
@@ -1108,10 +1108,10 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpP_v2.DataRowCount == default) return;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                var uuid = ((ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).UUID;
+                var uuid = ((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).UUID;
 
-                ZallaDor.JalveNix.DataEF.Models.JalveNixContext dbContext = new ZallaDor.JalveNix.DataEF.Models.JalveNixContext();
-                ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcpP = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid, dbContext, true);
+                ZallaDor.PostLine.DataEF.Models.PostLineContext dbContext = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
+                ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcpP = ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid, dbContext, true);
 
                 if (tcpP.Metadata_Status == "D")
                 {
@@ -1147,11 +1147,11 @@ namespace meltaRex.UserControls.Moduly
         /// <summary>
         /// True when any authorisation has type C521. A null authorisation collection gives false.
         /// </summary>
-        public bool JeZjednodusenyPostup(ZallaDor.JalveNix.DataEF.Models.TcpV.TcpV tcpV)
+        public bool JeZjednodusenyPostup(ZallaDor.PostLine.DataEF.Models.TcpV.TcpV tcpV)
         {
             if (tcpV.Authorisation != null)
             {
-                foreach (ZallaDor.JalveNix.DataEF.Models.TcpV.Authorisation a in tcpV.Authorisation)
+                foreach (ZallaDor.PostLine.DataEF.Models.TcpV.Authorisation a in tcpV.Authorisation)
                     if (a.type != null && a.type == "C521")
                         return true;
 
@@ -1228,7 +1228,7 @@ namespace meltaRex.UserControls.Moduly
             return result;
         }
 
-        private bool MamTisknoutRazitko(ZallaDor.JalveNix.DataEF.Models.TcpV.TcpV t)
+        private bool MamTisknoutRazitko(ZallaDor.PostLine.DataEF.Models.TcpV.TcpV t)
         {
             // The stamp needs the simplified procedure, meaning an authorisation of type C521, and
             // the TisknoutRazitko setting set to "true". Case and surrounding spaces are ignored.
@@ -1259,13 +1259,13 @@ namespace meltaRex.UserControls.Moduly
 
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tPrejatySet =
-                    (ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.gridView.GetFocusedRow();
+                ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tPrejatySet =
+                    (ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.gridView.GetFocusedRow();
 
                 if (tPrejatySet == null) return;
 
-                ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP tcpP =
-                    ZallaDor.JalveNix.DataEF.Queries.TcpPGet(tPrejatySet.UUID, null, true);
+                ZallaDor.PostLine.DataEF.Models.TcpP.TcpP tcpP =
+                    ZallaDor.PostLine.DataEF.Queries.TcpPGet(tPrejatySet.UUID, null, true);
 
                 if (tcpP.Metadata_Status == "D")
                 {
@@ -1277,7 +1277,7 @@ namespace meltaRex.UserControls.Moduly
 
                 // The transit document report takes an outgoing transit model, so the received
                 // document goes through its XML form and is read back as TcpV.
-                ZallaDor.JalveNix.DataEF.Models.TcpV.TcpV tV = ZallaDor.JalveNix.DataEF.Extensions.TcpV_ToXmlExtension.TcpVFromXml(tcpP.ToXml());
+                ZallaDor.PostLine.DataEF.Models.TcpV.TcpV tV = ZallaDor.PostLine.DataEF.Extensions.TcpV_ToXmlExtension.TcpVFromXml(tcpP.ToXml());
 
                 // Documents marked for the fallback procedure are not printed, and no message is
                 // shown.
@@ -1417,8 +1417,8 @@ namespace meltaRex.UserControls.Moduly
 
                 if (uuid == Guid.Empty) return;
 
-                ZallaDor.JalveNix.DataEF.Models.DovozDU.DovozDU dovozDUSet =
-                    ZallaDor.JalveNix.DataEF.ConvertTcpPrijate.ToDovozDU(ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid, null, true));
+                ZallaDor.PostLine.DataEF.Models.DovozDU.DovozDU dovozDUSet =
+                    ZallaDor.PostLine.DataEF.ConvertTcpPrijate.ToDovozDU(ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid, null, true));
 
 
 
@@ -1429,7 +1429,7 @@ namespace meltaRex.UserControls.Moduly
                 dovozDUSet.Metadata_VlastnikId = mc.Uživatel.Id;
                 dovozDUSet.Metadata_VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
-                int id = ZallaDor.JalveNix.DataEF.Queries.DocAdd(dovozDUSet, TypDokladu.DovozDU);
+                int id = ZallaDor.PostLine.DataEF.Queries.DocAdd(dovozDUSet, TypDokladu.DovozDU);
 
                 mc.RaiseListInvalid(id, TypOperace.Add, TypDokladu.DovozDU);
             }
@@ -1464,7 +1464,7 @@ namespace meltaRex.UserControls.Moduly
 
                 if (uuid == Guid.Empty) return;
 
-                ZallaDor.Ncts.Klient.Dovoz.DovozSD dovozSDSet = ZallaDor.JalveNix.DataEF.ConvertTcpPrijate.ToDovozSD(ZallaDor.JalveNix.DataEF.Queries.TcpPGet(uuid, null, true), mc.Číselníky);
+                ZallaDor.Ncts.Klient.Dovoz.DovozSD dovozSDSet = ZallaDor.PostLine.DataEF.ConvertTcpPrijate.ToDovozSD(ZallaDor.PostLine.DataEF.Queries.TcpPGet(uuid, null, true), mc.Číselníky);
 
                 dovozSDSet.Nazev = "Kopie " + dovozSDSet.Nazev;
                 dovozSDSet.Stav = ZallaDor.Ncts.Klient.Dovoz.DovozSDStav.Priprava;
@@ -1553,7 +1553,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 // A missing or wrongly typed focused row leaves the MRN empty instead of stopping
                 // the jump to the message list.
-                mrn = ((ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).TransitOperation_MRN;
+                mrn = ((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).TransitOperation_MRN;
             }
             catch { }
 
@@ -1613,7 +1613,7 @@ namespace meltaRex.UserControls.Moduly
             }
             else
             {
-                var tcpp = ZallaDor.JalveNix.DataEF.Queries.TcpPGet(((ZallaDor.JalveNix.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).UUID, null, true);
+                var tcpp = ZallaDor.PostLine.DataEF.Queries.TcpPGet(((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)mc.GridTcpP_v2.FocusedDataRow).UUID, null, true);
                 if (tcpp.TransitOperation_MRN == null || tcpp.TransitOperation_MRN.Trim().Length == 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("K dokladu bez MRN nelze pořizovat záznamy !!!", "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1669,7 +1669,7 @@ namespace meltaRex.UserControls.Moduly
                 //Převedeme vybrané id na uuid
                 foreach (int id in mc.GridTcpP_v2.selectedId)
                 {
-                    Guid uuid = ZallaDor.JalveNix.DataEF.Queries.DocUUIDById(id, TypDokladu.TcpPrijate);
+                    Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, TypDokladu.TcpPrijate);
                     // Ids whose uuid cannot be found are left out. If none is found,
                     // BuildTcpV006Document returns null and the warning below is shown.
                     if (uuid != Guid.Empty) listUUIDTcpPrijate.Add(uuid);
@@ -1677,7 +1677,7 @@ namespace meltaRex.UserControls.Moduly
 
                 //Vygenerujeme nový doklad Tranzit vydaný z seznamu TcpP přijatých podle daného def nastavení
                 //Nastavíme vlastníka dokladu
-                ZallaDor.JalveNix.DataEF.Models.TcpV.TcpV newDoc = new ZallaDor.Ncts.Klient.Import.ImportTools(mc.Číselníky) 
+                ZallaDor.PostLine.DataEF.Models.TcpV.TcpV newDoc = new ZallaDor.Ncts.Klient.Import.ImportTools(mc.Číselníky) 
                 { VlastnikId = mc.Uživatel.Id, VlastnikPracoviste = mc.Uživatel.Pracoviště }.
                     BuildTcpV006Document(listUUIDTcpPrijate, def);
 
@@ -1697,7 +1697,7 @@ namespace meltaRex.UserControls.Moduly
                 newDoc.Metadata_Vytvoreno = newDoc.Metadata_NaposledyUpraveno;
 
                 //Uložíme
-                int newId = ZallaDor.JalveNix.DataEF.Queries.DocAdd(newDoc, ZallaDor.Ncts.Klient.TypDokladu.TcpVydany);
+                int newId = ZallaDor.PostLine.DataEF.Queries.DocAdd(newDoc, ZallaDor.Ncts.Klient.TypDokladu.TcpVydany);
                 // The count shown is the number of house consignments in the new document, which
                 // is used as the number of merged received transits.
                 DevExpress.XtraEditors.XtraMessageBox.Show(string.Format("Vytvořen nový doklad Tranzit vydaný z {0} dokladu/dokladů Tranzit přijatý.",

@@ -19,10 +19,10 @@ using ZallaDor.Ncts.Klient.FormVVystupZ;
 using ZallaDor.Ncts.Klient.FrmVystup;
 using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Statistics;
-using ZallaDor.JalveNix.DataEF;
-using ZallaDor.JalveNix.DataEF.Extensions;
-using ZallaDor.JalveNix.DataEF.Models;
-using ZallaDor.JalveNix.DataEF.Models.VVystup;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models.VVystup;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -68,7 +68,7 @@ namespace meltaRex.UserControls.Moduly
         // does not check rights or the current state.
         Id = ((VVystup)this.mc.GridVystup_v2.FocusedDataRow).ID;
         Guid uuid = Queries.DocUUIDById(Id, TypDokladu.VVystup);
-        JalveNixContext jalveNixContext = new JalveNixContext();
+        PostLineContext jalveNixContext = new PostLineContext();
         VVystup doc = Queries.VVystupGet(uuid, jalveNixContext, false, true);
         doc.Metadata_Aktivni = new bool?(true);
         Queries.SaveChanges(jalveNixContext, null);
@@ -294,7 +294,7 @@ namespace meltaRex.UserControls.Moduly
       // reason. Only then is the validation dialog shown and the list refreshed afterwards in
       // finally.
       bool flag = uuid == Guid.Empty && duvodStorna == null;
-      JalveNixContext context = Queries.GetNewDbContext();
+      PostLineContext context = Queries.GetNewDbContext();
       VVystup vVystup = null;
       this.AplikujRychlouZmenuDoMenu();
       try
@@ -679,7 +679,7 @@ namespace meltaRex.UserControls.Moduly
     /// </summary>
     public bool SendOznameni(Guid uuid = default(Guid), ExportOperationInfo infoData = null, bool isSilent = false)
     {
-      JalveNixContext jalveNixContext = Queries.GetNewDbContext();
+      PostLineContext jalveNixContext = Queries.GetNewDbContext();
       VVystup dok = Queries.VVystupGet(uuid, jalveNixContext, true, true);
       int? nullable;
       if ((nullable = dok.Metadata_Stav) != 7)

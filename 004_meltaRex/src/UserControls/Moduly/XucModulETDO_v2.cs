@@ -11,8 +11,8 @@ using meltaRex.Base;
 using meltaRex.Controllers;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.ETD;
-using ZallaDor.JalveNix.DataEF;
-using ZallaDor.JalveNix.DataEF.Models.TETDO;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Models.TETDO;
 using meltaRex.Base.Enums;
 
 namespace meltaRex.UserControls.Moduly
@@ -113,7 +113,7 @@ namespace meltaRex.UserControls.Moduly
             mc.AkceVsechny[MoznostiEnum.VyberFiltr].Text = "Výběr filtr (" + mc.GridETDO_v2.selectedId.Count + ") " +
                                                       (mc.GridETDO_v2.showSelected ? "- aktivní" : "");
             _modulController.IsEnabledObnovitSmazany = false;
-            if ((Uživatel.Oprávnění & ZallaDor.JalveNix.DataEF.Oprávnění.OdusiNovyDokl) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.PostLine.DataEF.Oprávnění.OdusiNovyDokl) != 0)
             {
                 _modulController.IsEnabledNovySpolecnyTranzit = true;
                 _modulController.IsEnabledImport = true;
@@ -199,7 +199,7 @@ namespace meltaRex.UserControls.Moduly
             // holding SpravaVsechDoklad.
             if (stav == ETDStav.Rozpracovany || stav == ETDStav.OdeslanyNezpracovany ||
                 stav == ETDStav.AktivniCzam || stav == ETDStav.Zadna_akce ||
-                (Uživatel.Oprávnění & ZallaDor.JalveNix.DataEF.Oprávnění.SpravaVsechDoklad) != 0)
+                (Uživatel.Oprávnění & ZallaDor.PostLine.DataEF.Oprávnění.SpravaVsechDoklad) != 0)
             {
                 _modulController.IsEnabledSmazat = true;
             }
@@ -306,7 +306,7 @@ namespace meltaRex.UserControls.Moduly
             if (GridETDO_v2.DataRowCount == 0)
                 return;
 
-            if ((Uživatel.Oprávnění & ZallaDor.JalveNix.DataEF.Oprávnění.OsobniOmezeni) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.PostLine.DataEF.Oprávnění.OsobniOmezeni) != 0)
                 return;
 
             if (GridETDO_v2.FocusedDataRow == null)

@@ -12,11 +12,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraNavBar;
 using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
-using ZallaDor.JalveNix.DataEF.Models.TcpP;
-using ZallaDor.JalveNix.DataEF;
+using ZallaDor.PostLine.DataEF.Models.TcpP;
+using ZallaDor.PostLine.DataEF;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ZallaDor.JalveNix.DataEF.Views.TcpP;
+using ZallaDor.PostLine.DataEF.Views.TcpP;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Tcp;
 

@@ -6,8 +6,8 @@ using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Vystup_EXS;
-using ZallaDor.JalveNix.DataEF.Models;
-using ZallaDor.JalveNix.DataEF.Models.VExs;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models.VExs;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -245,7 +245,7 @@ namespace meltaRex.UserControls.Moduly
             {
                          // Only the changed document is refreshed before the grid reloads; the
                          // returned user id decides below whether to focus it.
-                         var userId = ZallaDor.JalveNix.DataEF.Queries.RefreshGridVExs(sa.Id);
+                         var userId = ZallaDor.PostLine.DataEF.Queries.RefreshGridVExs(sa.Id);
                           GridVystupEXS_v2.Reload(true, -1);
 
                             // A new document is focused and scrolled to the top only for the user
@@ -260,7 +260,7 @@ namespace meltaRex.UserControls.Moduly
             }
                 // When showSelected is on, the source is limited to the selected ids; otherwise
                 // null is passed for the id list.
-                GridVystupEXS_v2.DataSource = ZallaDor.JalveNix.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.EXS, mc.GridVystupEXS_v2.showSelected ? mc.GridVystupEXS_v2.selectedId : null);
+                GridVystupEXS_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.EXS, mc.GridVystupEXS_v2.showSelected ? mc.GridVystupEXS_v2.selectedId : null);
         }
 
         #region GridVVystup_events

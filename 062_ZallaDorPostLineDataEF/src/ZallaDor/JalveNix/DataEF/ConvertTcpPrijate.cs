@@ -2,10 +2,10 @@ using System;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz;
-using ZallaDor.JalveNix.DataEF.Models.DovozDU;
-using ZallaDor.JalveNix.DataEF.Models.TcpP;
+using ZallaDor.PostLine.DataEF.Models.DovozDU;
+using ZallaDor.PostLine.DataEF.Models.TcpP;
 
-namespace ZallaDor.JalveNix.DataEF
+namespace ZallaDor.PostLine.DataEF
 {
     public static class ConvertTcpPrijate
     {

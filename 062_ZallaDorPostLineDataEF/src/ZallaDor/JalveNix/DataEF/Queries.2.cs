@@ -4,7 +4,7 @@ using System.Linq;
 using Microsoft.EntityFrameworkCore;
 
 
-namespace ZallaDor.JalveNix.DataEF
+namespace ZallaDor.PostLine.DataEF
 {
     using Models;
     using ZallaDor.Ncts.Klient;
@@ -208,7 +208,7 @@ namespace ZallaDor.JalveNix.DataEF
         /// </summary>
         public static bool VVyvozNameExists(string name)
         {
-            using (var dc = new JalveNixContext())
+            using (var dc = new PostLineContext())
             {
                 var query = dc.VVyvoz.Select(s => s.Metadata_Nazev).Where(w => w == name).FirstOrDefault();
                 return name == query;
@@ -227,7 +227,7 @@ namespace ZallaDor.JalveNix.DataEF
                 return 0;
             }
             // Owns the context, so the new record is committed and disposed inside this call.
-            using (var dc = new JalveNixContext())
+            using (var dc = new PostLineContext())
             {
                 var id = DocAdd(doc, typDokladu, dc, identityInsert);
                 return id;
@@ -238,7 +238,7 @@ namespace ZallaDor.JalveNix.DataEF
         /// Casts doc to the model for typDokladu, so a mismatched type throws InvalidCastException.
         /// Returns the saved ID, or -1 for an unknown type without saving anything.
         /// </summary>
-        public static int DocAdd(object doc, TypDokladu typDokladu, JalveNixContext dc,bool identityInsert=true)
+        public static int DocAdd(object doc, TypDokladu typDokladu, PostLineContext dc,bool identityInsert=true)
         {
             // The connection is opened by hand so that SET IDENTITY_INSERT and the later
             // SaveChanges share one session; the setting lasts only for that session.

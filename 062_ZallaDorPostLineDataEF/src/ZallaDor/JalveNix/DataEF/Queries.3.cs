@@ -1,10 +1,10 @@
 using Microsoft.EntityFrameworkCore;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.JalveNix.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models;
 using System;
 using System.Linq;
 
-namespace ZallaDor.JalveNix.DataEF
+namespace ZallaDor.PostLine.DataEF
 {
     /// <summary>
     /// Tento objekt slouží k operacím v entity frameworku.
@@ -108,7 +108,7 @@ namespace ZallaDor.JalveNix.DataEF
             }
             // The context is created for this one call and disposed by the using on every return
             // path, including the early returns from each case.
-            using (var dcGrid = new JalveNixContext())
+            using (var dcGrid = new PostLineContext())
                 switch (typDokladu)
                 {
                     // The cases follow the same pattern as DocUUIDById, but every query filters on

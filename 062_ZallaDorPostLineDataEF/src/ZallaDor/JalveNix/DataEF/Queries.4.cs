@@ -3,11 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
-using ZallaDor.JalveNix.DataEF.Models;
-using ZallaDor.JalveNix.DataEF.Models.DDovozZNH;
-using ZallaDor.JalveNix.DataEF.Models.DDovozCP;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
+using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 
-namespace ZallaDor.JalveNix.DataEF
+namespace ZallaDor.PostLine.DataEF
 {
     public static partial class Queries
     {
@@ -15,7 +15,7 @@ namespace ZallaDor.JalveNix.DataEF
         /// Finds the active ZNH import record whose LRN matches, ignoring case, by lowering both
         /// sides of the comparison.
         /// </summary>
-        public static Guid? ZjistiUuidDovozZNH(JalveNixContext context, string lrn)
+        public static Guid? ZjistiUuidDovozZNH(PostLineContext context, string lrn)
         {
             // A null Metadata_Aktivni counts as inactive. There is no ordering, so if several
             // active records share the LRN, the one returned is not fixed.
@@ -30,7 +30,7 @@ namespace ZallaDor.JalveNix.DataEF
         /// Asynchronous form of ZjistiUuidDovozZNH. Keep the filter identical to the blocking
         /// version so both return the same record.
         /// </summary>
-        public static async Task<Guid?> ZjistiUuidDovozZNHAsync(JalveNixContext context, string lrn)
+        public static async Task<Guid?> ZjistiUuidDovozZNHAsync(PostLineContext context, string lrn)
         {
             var result = await context.DDovozZNH
                                       .Where(e => e.ImportOperation_LRN.ToLower() == lrn.ToLower()
@@ -44,7 +44,7 @@ namespace ZallaDor.JalveNix.DataEF
         /// Finds the active CP record matched by MRN, ignoring case. Records whose
         /// Metadata_DovozSOId is set are already linked to another declaration and are skipped.
         /// </summary>
-        public static Guid? ZjistiUuidDovozCPMRN(JalveNixContext context, string mrn)
+        public static Guid? ZjistiUuidDovozCPMRN(PostLineContext context, string mrn)
         {
             return context.DDovozCP
                     .Where(e => e.ImportOperation_MRN.ToLower() == mrn.ToLower()
@@ -54,7 +54,7 @@ namespace ZallaDor.JalveNix.DataEF
                     .FirstOrDefault();
         }
 
-        public static async Task<Guid?> ZjistiUuidDovozCPMRNAsync(JalveNixContext context, string mrn)
+        public static async Task<Guid?> ZjistiUuidDovozCPMRNAsync(PostLineContext context, string mrn)
         {
             var result = await context.DDovozCP
                                       .Where(e => e.ImportOperation_MRN.ToLower() == mrn.ToLower()
@@ -68,7 +68,7 @@ namespace ZallaDor.JalveNix.DataEF
         /// <summary>
         /// Same as ZjistiUuidDovozCPMRN, but matches on the LRN instead of the MRN.
         /// </summary>
-        public static Guid? ZjistiUuidDovozCPLRN(JalveNixContext context, string lrn)
+        public static Guid? ZjistiUuidDovozCPLRN(PostLineContext context, string lrn)
         {
             return context.DDovozCP
                           .Where(e => e.ImportOperation_LRN.ToLower() == lrn.ToLower()
@@ -82,7 +82,7 @@ namespace ZallaDor.JalveNix.DataEF
         /// Asynchronous form of ZjistiUuidDovozCPLRN. Keep the filter identical to the blocking
         /// version.
         /// </summary>
-        public static async Task<Guid?> ZjistiUuidDovozCPLRNAsync(JalveNixContext context, string lrn)
+        public static async Task<Guid?> ZjistiUuidDovozCPLRNAsync(PostLineContext context, string lrn)
         {
             var result = await context.DDovozCP
                                       .Where(e => e.ImportOperation_LRN.ToLower() == lrn.ToLower()

@@ -1,12 +1,12 @@
 using Microsoft.EntityFrameworkCore;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.JalveNix.DataEF.Models;
-using ZallaDor.JalveNix.DataEF.Models.VExs;
-using ZallaDor.JalveNix.DataEF.Models.DovozPN;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models.VExs;
+using ZallaDor.PostLine.DataEF.Models.DovozPN;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-namespace ZallaDor.JalveNix.DataEF
+namespace ZallaDor.PostLine.DataEF
 {    
     public static partial class Queries
     {        

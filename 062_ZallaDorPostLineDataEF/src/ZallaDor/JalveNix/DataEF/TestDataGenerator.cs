@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace ZallaDor.JalveNix.DataEF
+namespace ZallaDor.PostLine.DataEF
 {
     public static class TestDataGenerator
     {

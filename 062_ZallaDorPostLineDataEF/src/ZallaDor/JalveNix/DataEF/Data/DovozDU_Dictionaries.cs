@@ -1,4 +1,4 @@
-namespace ZallaDor.JalveNix.DataEF.Data
+namespace ZallaDor.PostLine.DataEF.Data
 {
     /// <summary>
     /// Maps element names from temporary storage declaration messages to Czech display labels.

@@ -1,4 +1,4 @@
-namespace ZallaDor.JalveNix.DataEF.Data
+namespace ZallaDor.PostLine.DataEF.Data
 {
     /// <summary>
     /// Maps element names from goods presentation notification messages to Czech display labels. It

@@ -2,7 +2,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 
-namespace ZallaDor.JalveNix.DataEF.Extensions
+namespace ZallaDor.PostLine.DataEF.Extensions
 {
     public static class CompressionExtensions
     {

@@ -1,8 +1,8 @@
-using ZallaDor.JalveNix.DataEF.Models.DDovozCP;
+using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-namespace ZallaDor.JalveNix.DataEF.Extensions
+namespace ZallaDor.PostLine.DataEF.Extensions
 {
     /// <summary>
     /// Rule methods that clean a declaration before submission. By default each works on a copy

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
-using ZallaDor.JalveNix.DataEF.Models.DovozDU;
+using ZallaDor.PostLine.DataEF.Models.DovozDU;
 
 
 
 
-namespace ZallaDor.JalveNix.DataEF.Extensions
+namespace ZallaDor.PostLine.DataEF.Extensions
 {
     public static partial class DovozDU_ToXmlExtension
     {

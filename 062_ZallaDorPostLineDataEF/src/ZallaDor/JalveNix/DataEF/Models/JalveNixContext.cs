@@ -2,9 +2,9 @@ using System;
 using Microsoft.EntityFrameworkCore;
 using ZallaDor.Ncts.Klient.DatabaseRef;
 
-namespace ZallaDor.JalveNix.DataEF.Models
+namespace ZallaDor.PostLine.DataEF.Models
 {
-	public partial class JalveNixContext : DbContext
+	public partial class PostLineContext : DbContext
 	{
     /// <summary>
     /// Runs each time a context instance is configured, including instances built with options

@@ -2,14 +2,14 @@ using DataTypes.Generators;
 using DataTypes.KrizoveValidace;
 using DataTypes.ReferenceTableModels;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.JalveNix.DataEF.Data;
-using ZallaDor.JalveNix.DataEF.Extensions;
-using ZallaDor.JalveNix.DataEF.Models.TcpV;
+using ZallaDor.PostLine.DataEF.Data;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models.TcpV;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace ZallaDor.JalveNix.DataEF.Validations
+namespace ZallaDor.PostLine.DataEF.Validations
 {
     public static partial class CZ015C_Validation
     {

@@ -1,10 +1,10 @@
-using ZallaDor.JalveNix.DataEF.Data;
-using ZallaDor.JalveNix.DataEF.Extensions;
-using ZallaDor.JalveNix.DataEF.Models.TETDU;
-using ZallaDor.JalveNix.DataTypes.Validate;
+using ZallaDor.PostLine.DataEF.Data;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models.TETDU;
+using ZallaDor.PostLine.DataTypes.Validate;
 using System.Collections.Generic;
 
-namespace ZallaDor.JalveNix.DataEF.Validations
+namespace ZallaDor.PostLine.DataEF.Validations
 {
     public static partial class CZ087C_Validation
     {

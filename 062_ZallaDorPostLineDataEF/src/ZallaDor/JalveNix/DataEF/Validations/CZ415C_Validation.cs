@@ -1,10 +1,10 @@
 using ZallaDor.Common.Validations;
-using ZallaDor.JalveNix.DataEF.Models.DDovozCP;
+using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace ZallaDor.JalveNix.DataEF.Validations
+namespace ZallaDor.PostLine.DataEF.Validations
 {
     public static partial class CZ415C_Validation
     {

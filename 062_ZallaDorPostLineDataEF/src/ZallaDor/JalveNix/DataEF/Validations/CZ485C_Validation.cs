@@ -1,14 +1,14 @@
 using Common;
 using Syviria.Utils.Extensions;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.JalveNix.DataEF.Models.DDovozZNH;
-using ZallaDor.JalveNix.DataEF.Utils;
+using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
+using ZallaDor.PostLine.DataEF.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-namespace ZallaDor.JalveNix.DataEF.Validations
+namespace ZallaDor.PostLine.DataEF.Validations
 {
     public static partial class CZ485C_Validation
     {

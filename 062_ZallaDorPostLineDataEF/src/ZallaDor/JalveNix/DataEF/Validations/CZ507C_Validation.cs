@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Configuration;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.JalveNix.DataEF.Data;
-using ZallaDor.JalveNix.DataEF.Extensions;
-using ZallaDor.JalveNix.DataEF.Models.VVystup;
-using static ZallaDor.JalveNix.DataEF.Extensions.TransformExtension;
+using ZallaDor.PostLine.DataEF.Data;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models.VVystup;
+using static ZallaDor.PostLine.DataEF.Extensions.TransformExtension;
 
-namespace ZallaDor.JalveNix.DataEF.Validations
+namespace ZallaDor.PostLine.DataEF.Validations
 {
     /// <summary>
     /// Validation rules for the CZ507C export-exit notice. The entry point is CZ507C_Validate,

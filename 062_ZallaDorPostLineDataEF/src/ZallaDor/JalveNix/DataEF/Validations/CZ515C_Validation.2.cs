@@ -1,11 +1,11 @@
 using ZallaDor.Ncts.Klient;
-using ZallaDor.JalveNix.DataEF.Data;
-using ZallaDor.JalveNix.DataEF.Extensions;
-using ZallaDor.JalveNix.DataEF.Models;
-using ZallaDor.JalveNix.DataEF.Models.VVyvoz;
+using ZallaDor.PostLine.DataEF.Data;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using System.Collections.Generic;
 
-namespace ZallaDor.JalveNix.DataEF.Validations
+namespace ZallaDor.PostLine.DataEF.Validations
 {
     public static partial class CZ515C_Validation
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace ZallaDor.JalveNix.DataEF.Validations
+namespace ZallaDor.PostLine.DataEF.Validations
 {
     public static partial class CZ515C_Validation
     {
@@ -11,13 +11,13 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// case the item's own gross mass must be present. parent.Value must be a GoodsItem, or the
         /// cast throws.
         /// </summary>
-        public static ValidationResult ValidateB1808(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1808(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             bool valid = true;
             // The value must be a boxed decimal or null; any other boxed type makes this unboxing
             // cast throw.
             decimal? element = (decimal?)value;
-            var parentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
+            var parentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
 
             // This is false when the presentation date is null, so every check below is skipped
             // and the rule passes.
@@ -63,27 +63,27 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateB1810(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1810(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateB1816(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1816(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateB1817(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1817(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateB1818(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1818(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateB1819(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1819(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
@@ -93,11 +93,11 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// element. After TPendDate, or with no date, the value is required whenever the item's
         /// previous procedure contains "71" or "78".
         /// </summary>
-        public static ValidationResult ValidateB1837(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1837(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             bool valid = true;
             string element = (string)value;
-            var parentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
+            var parentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
 
             var TPendePresentationDate = document.ExportOperation_presentationOfTheGoodsDateAndTime is not null && document.ExportOperation_presentationOfTheGoodsDateAndTime <= TPendDate;
             var hasCountryOfDestination = !string.IsNullOrWhiteSpace(document.GoodsShipment_countryOfDestination);
@@ -140,7 +140,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateB1838(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1838(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
@@ -149,11 +149,11 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// This is a declaration-level check: parent.Value must be the whole VVyvoz. Unlike B1808,
         /// the procedures are compared by exact equality, so "7600" does not count here.
         /// </summary>
-        public static ValidationResult ValidateB1844(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1844(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             var valid = true;
             decimal? element = (decimal?)value;
-            var parentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz)parent.Value;
+            var parentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz)parent.Value;
 
             var TPendePresentationDate = document.ExportOperation_presentationOfTheGoodsDateAndTime is not null && document.ExportOperation_presentationOfTheGoodsDateAndTime <= TPendDate;
 
@@ -194,7 +194,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateB1846(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1846(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
@@ -204,11 +204,11 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// Without an export country, the value is required unless the specific circumstance
         /// indicator is exactly "A20".
         /// </summary>
-        public static ValidationResult ValidateB1855(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1855(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             var valid = true;
             string element = (string)value;
-            var parentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
+            var parentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
 
             var TPendePresentationDate = document.ExportOperation_presentationOfTheGoodsDateAndTime is not null && document.ExportOperation_presentationOfTheGoodsDateAndTime <= TPendDate;
             var hasCountryOfExport = !string.IsNullOrWhiteSpace(document.GoodsShipment_countryOfExport);
@@ -249,7 +249,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateB1856(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1856(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
@@ -259,7 +259,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// of B, C, E or F, and the element has a value. For example, type "C" with a value fails,
         /// and type "A" with a value passes.
         /// </summary>
-        public static ValidationResult ValidateB1857(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1857(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             bool valid = true;
             int? element = (int?)value;
@@ -300,10 +300,10 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// Both flags come from consignee checks. The failing case is an item that carries its own
         /// consignee while the consignment also has one.
         /// </summary>
-        public static ValidationResult ValidateB1865(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1865(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             var valid = true;
-            var parentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
+            var parentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
 
             var TPendePresentationDate = document.ExportOperation_presentationOfTheGoodsDateAndTime is not null && document.ExportOperation_presentationOfTheGoodsDateAndTime <= TPendDate;
             var hasConsignor = ValidateGoodsShipment_Consignment_ConsigneeIsUsed(document);
@@ -339,10 +339,10 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// consignment-level consignee must be absent. If no item has one, the rule passes either
         /// way.
         /// </summary>
-        public static ValidationResult ValidateB1866(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1866(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             var valid = true;
-            var parentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz)parent.Value;
+            var parentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz)parent.Value;
 
             var TPendePresentationDate = document.ExportOperation_presentationOfTheGoodsDateAndTime is not null && document.ExportOperation_presentationOfTheGoodsDateAndTime <= TPendDate;
             var anyHasConsignor = document.GoodsShipment_GoodsItem.Any(item => ValidateConsigneeIsUsed(item));
@@ -378,7 +378,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// not on both. For example, a consignment number plus one item with a number fails. A
         /// consignment number alone passes, and so do item numbers alone.
         /// </summary>
-        public static ValidationResult ValidateB1871(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1871(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             var valid = true;
 
@@ -410,22 +410,22 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateB1872(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1872(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateB1873(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1873(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateB1878(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1878(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateB1879(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1879(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
@@ -434,7 +434,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// With inland mode 3, one to three departure transport means are allowed. Any other mode
         /// requires exactly one. A null mode passes.
         /// </summary>
-        public static ValidationResult ValidateB1884(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1884(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             var valid = true;
 
@@ -469,11 +469,11 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// The value is required on or before TPendDate unless the requested procedure contains one
         /// of these codes. Like B1808, this is a substring match.
         /// </summary>
-        public static ValidationResult ValidateB1887(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1887(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             bool valid = true;
             decimal? element = (decimal?)value;
-            var parentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
+            var parentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
 
             string[] dovozProcedures = { "31", "71", "76", "77", "78" };
             var containsDovoz = dovozProcedures.Any(type => !string.IsNullOrWhiteSpace(parentData.Procedure_requestedProcedure) && parentData.Procedure_requestedProcedure.Contains(type));
@@ -505,7 +505,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateB1971(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB1971(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
@@ -514,7 +514,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// The only rule here that uses the date strictly after TPendDate. From then on the value
         /// is required. A null date never triggers it.
         /// </summary>
-        public static ValidationResult ValidateB2101(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB2101(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             bool valid = true;
             decimal? element = (decimal?)value;
@@ -543,12 +543,12 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateB2400(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateB2400(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
 
-        public static ValidationResult ValidateBN001(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateBN001(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             return null;
         }
@@ -558,7 +558,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
         /// address fields must all be non-blank. Which party is checked is decided only by
         /// substrings of parentPath, and the first matching branch wins.
         /// </summary>
-        public static ValidationResult ValidateC0050(string constraint, object value, ParentInfo parent, ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateC0050(string constraint, object value, ParentInfo parent, ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             // The GoodsItem test must come first: item paths also contain "Consignor" or
             // "Consignee", and parent.Value is a GoodsItem there rather than the declaration.
@@ -567,7 +567,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             var hasData = false;
             if (isGoodsItem)
             {
-                var goodsData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
+                var goodsData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem)parent.Value;
                 if (parentPath.Contains("Consignor"))
                 {
                     hasIdentificationNumber = !string.IsNullOrWhiteSpace(goodsData.Consignor_identificationNumber);
@@ -599,7 +599,7 @@ namespace ZallaDor.JalveNix.DataEF.Validations
             }
             else
             {
-                var documentData = (ZallaDor.JalveNix.DataEF.Models.VVyvoz.VVyvoz)parent.Value;
+                var documentData = (ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz)parent.Value;
                 // Declarant and exporter are tested before the consignment branches, so a path
                 // that contains both words is treated as declarant or exporter.
                 if (parentPath.Contains("Declarant"))

@@ -1,4 +1,4 @@
-namespace ZallaDor.JalveNix.DataEF.Models.DDovozCP
+namespace ZallaDor.PostLine.DataEF.Models.DDovozCP
 {
     using System;
     using System.Collections.Generic;

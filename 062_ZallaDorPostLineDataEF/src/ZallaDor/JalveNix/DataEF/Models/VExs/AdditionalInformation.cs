@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VExs
+namespace ZallaDor.PostLine.DataEF.Models.VExs
 {
     /// <summary>
     /// Stores special-remark records. A record can point to the declaration header, to one

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VExs
+namespace ZallaDor.PostLine.DataEF.Models.VExs
 {
     /// <summary>
     /// Stores a further supply-chain party, given by a role code and an identification number. It

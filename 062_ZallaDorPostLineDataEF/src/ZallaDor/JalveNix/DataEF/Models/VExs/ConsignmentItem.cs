@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VExs
+namespace ZallaDor.PostLine.DataEF.Models.VExs
 {
     /// <summary>
     /// Stores one goods item of a declaration. Consignor, consignee, commodity and transport-charge

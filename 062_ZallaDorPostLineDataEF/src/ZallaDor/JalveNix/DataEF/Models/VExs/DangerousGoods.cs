@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VExs
+namespace ZallaDor.PostLine.DataEF.Models.VExs
 {
     /// <summary>
     /// Stores a dangerous-goods entry of a goods item. The UN number is kept as a string, so

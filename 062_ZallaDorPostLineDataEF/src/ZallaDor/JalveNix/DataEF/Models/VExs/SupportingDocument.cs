@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VExs
+namespace ZallaDor.PostLine.DataEF.Models.VExs
 {
     /// <summary>
     /// Stores a supporting document. It has the same shape and the same optional dual ownership as

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VManifest
+namespace ZallaDor.PostLine.DataEF.Models.VManifest
 {
     /// <summary>
     /// EF Core entity for one line of an export manifest; the trailing numbers on string properties

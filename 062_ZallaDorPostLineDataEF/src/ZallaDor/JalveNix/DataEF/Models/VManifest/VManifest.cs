@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VManifest
+namespace ZallaDor.PostLine.DataEF.Models.VManifest
 {
     /// <summary>
     /// Root document of an export manifest; owns the layover airports, manifest items and

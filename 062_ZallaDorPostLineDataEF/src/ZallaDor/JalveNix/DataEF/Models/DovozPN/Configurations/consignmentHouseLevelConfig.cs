@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-namespace ZallaDor.JalveNix.DataEF.Models.DovozPN.Configurations
+namespace ZallaDor.PostLine.DataEF.Models.DovozPN.Configurations
 {
     /// <summary>
     /// Maps a house-level consignment; the party and address lengths repeat the master-level

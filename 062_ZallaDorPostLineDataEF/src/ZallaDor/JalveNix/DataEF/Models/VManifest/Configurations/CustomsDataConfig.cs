@@ -2,7 +2,7 @@ using Dovoz.DataEF.Models.Dovoz;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VManifest.Configurations
+namespace ZallaDor.PostLine.DataEF.Models.VManifest.Configurations
 {
     /// <summary>
     /// Database mapping for customs records: sequential Guid key, column lengths and the gross-mass

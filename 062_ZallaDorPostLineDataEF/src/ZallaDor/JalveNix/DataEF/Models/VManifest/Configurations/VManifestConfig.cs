@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VManifest.Configurations
+namespace ZallaDor.PostLine.DataEF.Models.VManifest.Configurations
 {
     /// <summary>
     /// Maps the VManifest entity to its SQL Server table: key, surrogate number, lookup indexes,

@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-namespace ZallaDor.JalveNix.DataEF.Models.VVyvoz.Configurations
+namespace ZallaDor.PostLine.DataEF.Models.VVyvoz.Configurations
 {
     public class TransportDocumentConfig : IEntityTypeConfiguration<TransportDocument>
     {
