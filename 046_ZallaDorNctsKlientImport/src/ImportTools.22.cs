@@ -22,6 +22,7 @@ using ZallaDor.Ncts.Klient.Tcp;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Runtime.CompilerServices;
+using MI = ZallaDor.Ncts.Klient.Manifest.MI;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.VisualBasic;
+using TcpVydane = ZallaDor.Ncts.Klient.Tcp.TcpVydane;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -19,6 +19,9 @@ using ZallaDor.PostLine.DataEF.Models.TcpV;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
+using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using TcpVydane = ZallaDor.Ncts.Klient.Tcp.TcpVydane;
+using VystupEXS = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS;
 namespace ZallaDor.Ncts.Klient
 {
     class PřijetíZprávy

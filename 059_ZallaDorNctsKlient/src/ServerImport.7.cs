@@ -21,6 +21,7 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Xml;
 using System.Xml.Linq;
+using TcpVydane = ZallaDor.Ncts.Klient.Tcp.TcpVydane;
 
 namespace ZallaDor.Ncts.Klient {
     public static partial class ServerImport {

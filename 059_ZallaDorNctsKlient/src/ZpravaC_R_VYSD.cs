@@ -6,6 +6,7 @@ using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.TcpP;
+using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
 
 namespace ZallaDor.Ncts.Klient
 {

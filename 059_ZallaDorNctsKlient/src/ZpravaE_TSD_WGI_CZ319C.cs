@@ -8,6 +8,7 @@ using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.PostLine.DataEF.Models.DovozPN;
+using goodsItem = ZallaDor.PostLine.DataEF.Models.DovozDU.goodsItem;
 
 namespace ZallaDor.Ncts.Klient
 {

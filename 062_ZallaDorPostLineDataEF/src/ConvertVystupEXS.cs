@@ -3,6 +3,7 @@ using ZallaDor.Ncts.Klient.Vystup_EXS;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.VExs;
 using System;
+using VystupEXS = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS;
 
 namespace ZallaDor.PostLine.DataEF
 {

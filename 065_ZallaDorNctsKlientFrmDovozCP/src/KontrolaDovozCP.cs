@@ -8,6 +8,7 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
+using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

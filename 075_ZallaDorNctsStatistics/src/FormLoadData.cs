@@ -18,6 +18,7 @@ using Tcp = ZallaDor.Ncts.Klient.Tcp;
 using Vyvoz = ZallaDor.Ncts.Klient.Vyvoz;
 using Dovoz = ZallaDor.Ncts.Klient.Dovoz;
 using Dovoz_CP = ZallaDor.Ncts.Klient.Dovoz_CP;
+using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 
 namespace ZallaDor.Ncts.Statistics
 {

@@ -6,6 +6,7 @@ using ZallaDor.Ncts.Klient.Gui;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Ciselniky;
+using GC = ZallaDor.Ncts.Klient.Dovoz.GC;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD
 {

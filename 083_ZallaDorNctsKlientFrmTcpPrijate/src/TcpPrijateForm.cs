@@ -9,6 +9,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
     using System.ComponentModel;
     using System.Data;
     using System.Windows.Forms;
+    using NctsLookUpEdit = ZallaDor.Ncts.Klient.Frm.NctsLookUpEdit;
 
     public partial class TcpPrijateForm : PostLineBaseForm
     {

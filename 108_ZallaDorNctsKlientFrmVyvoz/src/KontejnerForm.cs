@@ -7,6 +7,7 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Common;
 using ZallaDor.Ncts.Klient.Common.Forms;
 using ZallaDor.Ncts.Klient.Vyvoz;
+using GC = ZallaDor.Ncts.Klient.Vyvoz.GC;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

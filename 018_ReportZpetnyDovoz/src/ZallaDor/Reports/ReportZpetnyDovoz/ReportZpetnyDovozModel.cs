@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 
 namespace ZallaDor.Reports.ReportZpetnyDovoz
 {
