@@ -5,7 +5,7 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using System.Data;
 using System.Windows.Forms;
-using User;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormTcpV
 {

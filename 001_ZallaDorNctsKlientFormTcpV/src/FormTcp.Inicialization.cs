@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using Gui;
 using Gui.konvertory;
 using Gui.Utils;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using Common;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormTcpV
 {

@@ -10,7 +10,7 @@ using System.ComponentModel.DataAnnotations;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Frm.UsrCtrls;
 using ZallaDor.PostLine;
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 using ClientComm;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.ReferenceTables;

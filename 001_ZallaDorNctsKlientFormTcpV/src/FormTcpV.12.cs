@@ -8,7 +8,7 @@ using ZallaDor.Ncts.Common.Wise.WiseXDManifestCustomsForm;
 using ZallaDor.Ncts.Common.Wise.WiseXDManifestCustomsFormReply;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Tcp;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Zaznamy;
 using ZallaDor.Ncts.XmlFunctions;
 using ZallaDor.PostLine.DataEF;

@@ -1,5 +1,5 @@
 using Common;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

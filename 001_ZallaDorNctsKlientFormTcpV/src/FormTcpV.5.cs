@@ -16,7 +16,7 @@ using ZallaDor.Ncts.Klient.Z.Data;
 using ZallaDor.Ncts.Klient.Messaging;
 using DevExpress.XtraEditors.Repository;
 using ZallaDor.Pn;
-using ZallaDor.Tcp;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Utils;
 using ZallaDor.Ncts.Klient.Data;
 using ZallaDor.Ncts.Klient.Z;

@@ -18,7 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using Helper = ZallaDor.Ncts.Klient.Frm.FormHelper;
 using Bind = ZallaDor.Ncts.Klient.Frm.Bind;

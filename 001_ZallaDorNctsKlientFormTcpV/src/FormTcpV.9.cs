@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using ZallaDor.ExceptionsNcts;
-using ZallaDor.IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.FrmZaznamy;
 using ZallaDor.PostLine.DataEF.Models;

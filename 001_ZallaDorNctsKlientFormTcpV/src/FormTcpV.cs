@@ -25,7 +25,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
     using ZallaDor.PostLine.DataEF.Models.CancellationCancellationDecision;
     using Microsoft.EntityFrameworkCore;
     using DevExpress.XtraPrinting;
-    using ReferenceTables;
+    using ZallaDor.Ncts.Klient;
 
     /// <summary>
     /// Formulář pro editaci tranzitního prohlášení.

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using DataEF.Report;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.G2.GuiForms.PlatnostForm;

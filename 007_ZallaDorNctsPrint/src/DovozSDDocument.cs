@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
 
 using BarcodeLib;
 
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Common;
 using ZallaDor.Ncts.Klient;

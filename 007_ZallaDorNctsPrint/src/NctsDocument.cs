@@ -7,7 +7,7 @@ using System.Xml;
 using Common = ZallaDor.Common;
 using Xml = ZallaDor.Ncts.Klient.Tcp;
 using Lorrobex.Win;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using Tcp = ZallaDor.Ncts.Klient.Tcp;
 using Vyvoz = ZallaDor.Ncts.Klient.Vyvoz;
 using Dovoz = ZallaDor.Ncts.Klient.Dovoz;

@@ -22,7 +22,7 @@ using ZallaDor.Ncts.Klient.DataTypes.Report;
 using ZallaDor.Ncts.Klient.DataEF;
 using ZallaDor.Ncts.Klient.DovozCPReport;
 using ZallaDor.Ncts.Klient.DataEF.AppserverStoredProcedures;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.DataEF.NctsSystematicModel;
 using System.Drawing.Printing;
 using static ZallaDor.Ncts.Klient.Common.LoadDataHelper;

@@ -9,9 +9,9 @@ using DE = DataEF;
 using DevExpress.XtraGrid;
 using ZallaDor.App.DataTypes;
 using ZallaDor.DataSet.ReferenceTables;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using System.Windows.Forms.Layout;
-using User;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {

@@ -20,6 +20,33 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             base.Dispose(disposing);
         }
 
+        private void InitializeComponent()
+        {
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+            InitializeComponentPart7();
+            InitializeComponentPart8();
+            InitializeComponentPart9();
+            InitializeComponentPart10();
+            InitializeComponentPart11();
+            InitializeComponentPart12();
+            InitializeComponentPart13();
+            InitializeComponentPart14();
+            InitializeComponentPart15();
+            InitializeComponentPart16();
+            InitializeComponentPart17();
+            InitializeComponentPart18();
+            InitializeComponentPart19();
+            InitializeComponentPart20();
+            InitializeComponentPart21();
+            InitializeComponentPart22();
+            InitializeComponentPart23();
+            InitializeComponentPart24();
+        }
+
         #region Properties
         private void SetProperties()
         {

@@ -34,7 +34,7 @@ using DevExpress.XtraTab;
 using DovozCPReport;
 using System.ComponentModel;
 using FormDovozCP;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using Ciselniky=ZallaDor.Ncts.Klient.Ciselniky;
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
@@ -90,12 +90,12 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private IAppServerConnection serverConnection;
         private Ciselniky cis;
         private System.Data.DataSet uCis;
-        private User.Uživatel uzivatel;
+        private Uživatel uzivatel;
         /// <summary>
         /// Null until assigned, which is not the same as an empty string; compare with AWB below.
         /// </summary>
         private string status;
-        private User.UživatelskéNastavení nastaveni;
+        private UživatelskéNastavení nastaveni;
         private DDovozCPEditorService _editorService;
         /// <summary>
         /// Initialised to an empty string instead of being left null. String members such as Length

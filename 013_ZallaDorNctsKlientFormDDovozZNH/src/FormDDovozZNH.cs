@@ -34,7 +34,7 @@ using System.Runtime;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using User;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 {
@@ -84,7 +84,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 
         private DataSet uCis;
 
-        private User.Uživatel uzivatel;
+        private Uživatel uzivatel;
 
         private string status;
 

@@ -18,7 +18,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN {
     using DevExpress.XtraGrid.Views.Base.ViewInfo;
     using DevExpress.XtraGrid.Views.BandedGrid;
     using ZallaDor;
-    using ZallaDor.Gui;
+    using ZallaDor.Ncts.Klient.Frm;
     using ZallaDor.Tcp.Klient;
     using ZallaDor.Tcp.Klient.KlientServer;
     using ZallaDor.Ncts.Klient;

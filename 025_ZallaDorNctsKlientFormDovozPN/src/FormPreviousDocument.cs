@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using DataEF;
 using DokladyCommon.Xml;
 using ZallaDor.Ciselniky;

@@ -7,7 +7,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystup
     public partial class FormOznameni : DevExpress.XtraEditors.XtraForm
     {
         IAppServerConnection serverConnection;
-        ReferenceTables.Ciselniky cis;
+        Ciselniky cis;
         System.Data.DataSet uCis;
         /// <summary>
         /// Each read builds a fresh value from the current editor states, so read it after the
@@ -41,7 +41,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystup
             }
         }
 
-        public FormOznameni(IAppServerConnection Páťa, ReferenceTables.Ciselniky cis, System.Data.DataSet uživatelskéČíselníky)
+        public FormOznameni(IAppServerConnection Páťa, Ciselniky cis, System.Data.DataSet uživatelskéČíselníky)
         {
             serverConnection = Páťa;
             this.cis = cis;
@@ -60,7 +60,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystup
             gcExportOperation_additionalDeclarationType.DropDownWidth = 300;
             gcExportOperation_additionalDeclarationType.AddColumn("DODPTYP_V", 60, "Číslo CÚ");
             gcExportOperation_additionalDeclarationType.AddColumn("POPIS", 150, "Název CÚ");
-            gcExportOperation_additionalDeclarationType.DataSource = ReferenceTables.Ciselniky.CreateOptional(cis.Tables["cs_DODPTYP_V"], new string[] { "POPIS", "DODPTYP_V" }, null, false);
+            gcExportOperation_additionalDeclarationType.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_DODPTYP_V"], new string[] { "POPIS", "DODPTYP_V" }, null, false);
             gcExportOperation_additionalDeclarationType.DisplayMember = "DODPTYP_V";
             gcExportOperation_additionalDeclarationType.ValueMember = "DODPTYP_V";
             // Typed input is limited to one character.

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using ZallaDor.CommonForms;
-using ZallaDor.IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.ReferenceTables;
 using ZallaDor.Ncts.Data;
 using ZallaDor.Ncts.Doklady;

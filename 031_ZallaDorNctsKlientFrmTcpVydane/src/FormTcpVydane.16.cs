@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Gui;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -11,7 +11,7 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.FrmTcpPrijate;
 using ZallaDor.Ncts.Klient.FrmVyvoz;
 using ZallaDor.Ncts.Klient.ReferenceTables;
-using ZallaDor.Tcp;
+using ZallaDor.Ncts.Klient;
 using DateTime = System.DateTime;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane

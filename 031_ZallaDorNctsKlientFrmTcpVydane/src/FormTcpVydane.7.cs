@@ -1,5 +1,5 @@
 using Common;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -9,11 +9,11 @@ using Dovoz;
 using DovozReport;
 using FormVyvoz.TCP;
 using ZallaDor.CommonForms;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using User;
+using ZallaDor.Ncts.Klient;
 using Tcp;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane

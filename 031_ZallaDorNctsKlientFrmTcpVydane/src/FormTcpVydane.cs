@@ -6,7 +6,7 @@ using System.Data.Common;
 using System.Resources;
 
 using ZallaDor.Common;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Gui.Properties;
 using ZallaDor.Ncts.Klient.Dovoz.Zaznamy;
 using ZallaDor.Ncts.Klient.Dovoz.Ciselniky;

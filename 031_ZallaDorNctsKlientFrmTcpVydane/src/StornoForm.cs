@@ -19,7 +19,7 @@ using ReportUtils;
 
 
 using ZallaDor.Ncts.Klient.Gui;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 
 
 using DevExpress.XtraEditors;

@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using ZallaDor.Common;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.ETD;
-using ZallaDor.User;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormETD
 {

@@ -11,7 +11,7 @@ using ZallaDor.Ncts.Klient.ETD;
 using ZallaDor.ReferenceTables;
 using ZallaDor.Server.KomunikačníVrstvaKlienta;
 using ZallaDor.Server.CommonRoutines;
-using ZallaDor.User;
+using ZallaDor.Ncts.Klient;
 using System.Windows.Forms;
 
 namespace ZallaDor.Ncts.Klient.FormETD

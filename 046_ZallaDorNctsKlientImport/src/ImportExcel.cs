@@ -5,7 +5,7 @@ using Common;
 using DatabazeEF;
 using DataEF;
 using DataEF.Models;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using ExcelDataReader;
 using OurCommon.Functions;
 using ZallaDor.Refer;

@@ -12,7 +12,7 @@ using ZallaDor.Common;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

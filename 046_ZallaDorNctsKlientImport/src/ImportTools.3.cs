@@ -10,7 +10,7 @@ using DataEF.Models.DCommon.ReferenceTables.CL;
 using DataEF.Models.DDovozCP;
 using DataEF.Models.DDovozDU;
 using DataEF.Models.PostLine;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
 using ExcelDataReader;

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using ZallaDor.PostLine.DataEF;
 using System.Data;
 using CommonForms;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;

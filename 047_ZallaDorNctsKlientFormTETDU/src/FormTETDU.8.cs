@@ -19,7 +19,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU {
     using ZallaDor.Ncts.Klient.Gui;
     using ZallaDor.Ncts.Klient.Frm;
     using static ZallaDor.Ncts.Klient.FormTETDU.FormTETDU;
-    using ZallaDor.IAppServer;
+    using ZallaDor.Ncts.Klient;
     using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraTab;

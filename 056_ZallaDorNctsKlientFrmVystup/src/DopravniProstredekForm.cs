@@ -180,7 +180,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 		}
 
 
-		public DopravniProstredekForm(ReferenceTables.Ciselniky cis, string druhDopravy)
+		public DopravniProstredekForm(Ciselniky cis, string druhDopravy)
 		{
             InitializeComponent();
 
@@ -196,7 +196,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			/************/
 		}
 
-		public DopravniProstredekForm(ReferenceTables.Ciselniky cis, QDORS qdors, string druhDopravy)
+		public DopravniProstredekForm(Ciselniky cis, QDORS qdors, string druhDopravy)
 		{
             InitializeComponent();
 

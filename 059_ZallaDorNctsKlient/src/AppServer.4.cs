@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Vyvoz_V2;
@@ -32,7 +32,7 @@ namespace ZallaDor.Ncts.Klient
     /// <summary>
     /// Server comunication with Client application
     /// </summary>
-    public partial class AppServer : MarshalByRefObject, IAppServer.IAppServer
+    public partial class AppServer : MarshalByRefObject, IAppServer
     {     
         #region Vývoz - Novy
         internal UpravaVysledek VložVyvoz(

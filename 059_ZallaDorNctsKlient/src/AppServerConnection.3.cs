@@ -7,7 +7,7 @@ using ZallaDor.Ncts.Klient.VyvozEUR1;
 
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz;
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_SVP;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;

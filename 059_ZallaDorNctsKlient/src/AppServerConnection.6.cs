@@ -11,7 +11,7 @@ using Vyvoz = ZallaDor.Ncts.Klient.Vyvoz;
 using vyvoz2lib = ZallaDor.Ncts.Klient.Vyvoz_V2;
 using VNJ = ZallaDor.Ncts.Klient.Vyvoz.VNJ;
 using ZallaDor.Ncts.Klient.Zaruky_kl;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.User.Skupina;
 using ZallaDor.Ncts.Klient.Common;
 using ZallaDor.Ncts.Klient.Common.DbInformace;

@@ -13,7 +13,7 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Transit_V2;
 using ZallaDor.Ncts.Klient.VyvozCMR;
 using ZallaDor.Ncts.Klient.VyvozEUR1;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Zaruky;
 
 

@@ -153,7 +153,7 @@ namespace ZallaDor.Ncts.Klient
             }
             
             string documentFile = "";
-            TiskNT.ZprávaC_R_PRONH tisk = new TiskNT.ZprávaC_R_PRONH();
+            ZprávaC_R_PRONH tisk = new ZprávaC_R_PRONH();
             // The printed output goes into a base64 DocumentData element, so it must already be
             // base64 text.
             documentFile = tisk.TiskZNH(dovozZNH,  cis,db, true);
@@ -187,7 +187,7 @@ namespace ZallaDor.Ncts.Klient
             }
 
             string documentFile = "";
-            TiskNT.ZprávaC_R_PRONH tisk = new TiskNT.ZprávaC_R_PRONH();
+            ZprávaC_R_PRONH tisk = new ZprávaC_R_PRONH();
             // The assessment document uses the same naming rule with a ZNHVymer prefix, so the two
             // PDFs differ only in their prefix.
             documentFile = tisk.TiskZHNCelniVymer(dovozZNH, cis, true);

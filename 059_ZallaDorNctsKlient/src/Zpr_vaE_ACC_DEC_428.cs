@@ -11,7 +11,7 @@ using ZallaDor.Ncts.Klient.DDovoz_CP;
 using ZallaDor.Ncts.Klient.Sablony;
 using ExportImportBridge;
 using System.Xml.Serialization;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
 using ZallaDor.Ncts.Klient.DDovoz_ZNH;
 
@@ -92,7 +92,7 @@ namespace ZallaDor.Ncts.Klient
       
       _dc.SaveChanges();
 
-      páťa.RaiseDocListInvalid(ddovozcp.ID, ExportImportBridge.TypOperace.Aktualizace, ReferenceTables.TypDokladu.NCTS_Dovoz_CP, -1, "", "", false);
+      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.NCTS_Dovoz_CP, -1, "", "", false);
 
       //status zprávy
       this.SaveGeniusClearanceStatusMessage(ddovozcp);

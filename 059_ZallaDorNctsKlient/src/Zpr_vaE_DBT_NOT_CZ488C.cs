@@ -6,7 +6,7 @@ using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.HTMLTemplates;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
-using static ZallaDor.Ncts.Klient.DDovoz_CP;
+using ZallaDor.Ncts.Klient.DDovoz_CP;
 using Zprava = ZallaDor.Ncts.Common.Zpráva;
 
 namespace ZallaDor.Ncts.Klient

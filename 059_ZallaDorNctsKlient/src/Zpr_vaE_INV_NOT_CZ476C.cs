@@ -9,7 +9,7 @@ namespace ZallaDor.Ncts.Klient
     using ZallaDor.PostLine.DataEF.Extensions;
     using ZallaDor.PostLine.DataEF.HTMLTemplates;
     using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
-    using static ZallaDor.Ncts.Klient.DDovoz_ZNH;
+    using ZallaDor.Ncts.Klient.DDovoz_ZNH;
 
     /// <summary>
     /// Handles the E_INV_NOT (CZ476C) notice that a ZNH import declaration has been invalidated.

@@ -10,7 +10,7 @@ using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.Ncts.Klient.DDovoz_CP;
 using ExportImportBridge;
 using System.Xml.Serialization;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient
 {
@@ -96,7 +96,7 @@ namespace ZallaDor.Ncts.Klient
       // Changes are saved before the document lists are refreshed, so the refresh reads the new
       // state.
       _dc.SaveChanges();
-      páťa.RaiseDocListInvalid(ddovozcp.ID, ExportImportBridge.TypOperace.Aktualizace, ReferenceTables.TypDokladu.NCTS_Dovoz_CP, -1, "", "", false);
+      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.NCTS_Dovoz_CP, -1, "", "", false);
 
       //status zprávy
       this.SaveGeniusClearanceStatusMessage(ddovozcp);

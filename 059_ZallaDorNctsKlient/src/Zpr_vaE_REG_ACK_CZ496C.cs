@@ -11,8 +11,8 @@ namespace ZallaDor.Ncts.Klient
     using ZallaDor.PostLine.DataEF.HTMLTemplates;
     using ZallaDor.PostLine.DataEF.Models.DDovozCP;
     using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
-    using static ZallaDor.Ncts.Klient.DDovoz_CP;
-    using static ZallaDor.Ncts.Klient.DDovoz_ZNH;
+    using ZallaDor.Ncts.Klient.DDovoz_CP;
+    using ZallaDor.Ncts.Klient.DDovoz_ZNH;
 
     /// <summary>
     /// Handles the E_REG_ACK (CZ496C) acknowledgement, which may refer either to a DDovozCP or a

@@ -125,14 +125,14 @@ namespace ZallaDor.Ncts.Klient
             if (GenerateGeniusMessages == false) return;
 
             string cs = "";
-            switch ((Dovoz_ZNH.DDovozZNHStav)ddovozZNH.Metadata_Stav.Value)
+            switch ((DDovoz_ZNH.DDovozZNHStav)ddovozZNH.Metadata_Stav.Value)
             {
-                case Dovoz_ZNH.DDovozZNHStav.Otevřenze:
-                case Dovoz_ZNH.DDovozZNHStav.Předáno: cs = "Submited"; break;
-                case Dovoz_ZNH.DDovozZNHStav.Propuštěno: cs = "Cleared"; break;
-                case Dovoz_ZNH.DDovozZNHStav.Zastaven: 
-                case Dovoz_ZNH.DDovozZNHStav.Odeslání_Výzvy_Předložit_RZ: cs = "Exam"; break;
-                case Dovoz_ZNH.DDovozZNHStav.Zrušeno: cs = "Rejected"; break;
+                case DDovoz_ZNH.DDovozZNHStav.Otevřenze:
+                case DDovoz_ZNH.DDovozZNHStav.Předáno: cs = "Submited"; break;
+                case DDovoz_ZNH.DDovozZNHStav.Propuštěno: cs = "Cleared"; break;
+                case DDovoz_ZNH.DDovozZNHStav.Zastaven: 
+                case DDovoz_ZNH.DDovozZNHStav.Odeslání_Výzvy_Předložit_RZ: cs = "Exam"; break;
+                case DDovoz_ZNH.DDovozZNHStav.Zrušeno: cs = "Rejected"; break;
             }
             try
             {
@@ -146,7 +146,7 @@ namespace ZallaDor.Ncts.Klient
                         new XElement("AwbNumber", ddovozZNH.GoodsShipment_Consignment_referenceNumberUCR),
                         new XElement("Clearance",
                             new XElement("CustomsStatus", cs),
-                            new XElement("CustomsStatusInfo", ((Dovoz_ZNH.DDovozZNHStav)ddovozZNH.Metadata_Stav.Value).ToString()),
+                            new XElement("CustomsStatusInfo", ((DDovoz_ZNH.DDovozZNHStav)ddovozZNH.Metadata_Stav.Value).ToString()),
                             new XElement("CustomsEntryNumber", ddovozZNH.ImportOperation_MRN),
                             new XElement("CustomsEntryDate", ddovozZNH.ImportOperation_releaseDate.HasValue ? ddovozZNH.ImportOperation_releaseDate.Value.ToString("yyyy-MM-dd") : "")
                         )));

@@ -8,7 +8,7 @@ namespace ZallaDor.Ncts.Klient
     using ZallaDor.PostLine.DataEF.Extensions;
     using ZallaDor.PostLine.DataEF.HTMLTemplates;
     using ZallaDor.PostLine.DataEF.Models.DDovozCP;
-    using static ZallaDor.Ncts.Klient.DDovoz_CP;
+    using ZallaDor.Ncts.Klient.DDovoz_CP;
 
     /// <summary>
     /// Handles the E_SPE_WELNORO (CZ490C) message: closes the special procedure on a DDovozCP

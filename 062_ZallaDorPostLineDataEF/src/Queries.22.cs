@@ -1,5 +1,5 @@
 using Common;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.Ncts.Klient;
 using Microsoft.EntityFrameworkCore;

@@ -1,7 +1,7 @@
 using DataEF.Models.DovozDU;
 using DataEF.Models.ValueObjects;
 using DataEF.Models.Výjimky;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Storage;

@@ -6,7 +6,7 @@ using ZallaDor.Gui.AddOn;
 using System.Windows.Forms;
 using ZallaDor.Gui.DovozCP;
 using ZallaDor.Dovoz;
-using ZallaDor.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.ReportDovozManipulace;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP

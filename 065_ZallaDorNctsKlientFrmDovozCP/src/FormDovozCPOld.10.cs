@@ -8,7 +8,7 @@ using ZallaDor.Common;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using SourceGrid;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Menu;

@@ -29,7 +29,7 @@ using ZallaDor.Ncts.Klient.Common;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Wcf;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using ReportUtils.Events;
 using ReportUtils.XtraForm;
 using SourceGrid;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using WF = System.Windows.Forms;
 using Nz = ZallaDor;
 using ZallaDor;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.CommonForms;
 using SourceGrid;
 using SourceGrid.Cells.Editors;

@@ -7,7 +7,7 @@ using System.Data;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Dovoz;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using ZallaDor.Common;
 

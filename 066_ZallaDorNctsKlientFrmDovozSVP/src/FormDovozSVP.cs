@@ -16,7 +16,7 @@ using ZallaDor.Ncts.Klient.Dovoz_SVP;
 using ZallaDor.Ncts.Klient.Frm;
 
 using Dovoz;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 

@@ -5,17 +5,18 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
     using ZallaDor.CommonForms;
     using ZallaDor.Database;
     using ZallaDor.Db;
-    using ZallaDor.Gui;
+    using ZallaDor.Ncts.Klient.Frm;
     using ZallaDor.Ncts;
     using ZallaDor.Ncts.Klient;
     using ZallaDor.Ncts.Klient.Dovoz;
     using ZallaDor.Ncts.Klient.FrmVolba;
     using ZallaDor.Ncts.Klient.FrmVyvoz;
-    using ZallaDor.Tcp;
+    using ZallaDor.Ncts.Klient;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
+    using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 
     public partial class FormDovozSD: PostLineBaseForm
     {

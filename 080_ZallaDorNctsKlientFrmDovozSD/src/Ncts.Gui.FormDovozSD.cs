@@ -20,7 +20,7 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.ReferenceTables;
 using ZallaDor.AppServerInterface;
 using ZallaDor.ClassHelpers;
-using ZallaDor.Tcp;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraTab; 
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD

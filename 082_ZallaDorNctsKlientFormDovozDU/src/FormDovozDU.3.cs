@@ -10,7 +10,7 @@ using ZallaDor.Ncts.Klient.Lib;
 using ZallaDor.Ncts.Klient.Gui;
 using ZallaDor.Ncts.Klient.Tisk;
 using ZallaDor.Ncts.Klient.Tisk.DovFrm;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.PostLine.DataEF.Models.DovozDU.Ncts;
 using ZallaDor.PostLine.DataEF.Models.DovozDU.Ncts.Common;

@@ -22,6 +22,15 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 
         #region Kód vygenerovaný pomocí Návrháře Windows Form
 
+        private void InitializeComponent()
+        {
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+        }
+
         /// 
         /// Metoda vyžadovaná pro podporu Návrháře - neupravovat
         /// obsah této metody v editoru kódu.

@@ -16,9 +16,9 @@ using ZallaDor.PostLine.DataEF.Models.ZadostyV1;
 
 using ZallaDor.Ncts.Klient.Frm;
 using Gui;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormDovozDU
 {

@@ -14,7 +14,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF.Models;
-using ZallaDor.Tcp;
+using ZallaDor.Ncts.Klient;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -2,7 +2,7 @@
 
 namespace ZallaDor.Ncts.Klient.FormDovozDU
 {
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DataTypes.TableTypes;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;

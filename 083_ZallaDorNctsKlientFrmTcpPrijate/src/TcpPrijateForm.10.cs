@@ -12,7 +12,7 @@ using ZallaDor.Ncts.Klient.DocumentsTasks.FormKontrolaDokladu;
 using ZallaDor.Ncts.Klient.Gui;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Tcp.Export;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Rep;
 using ReferenceTablesClient;
 using System;

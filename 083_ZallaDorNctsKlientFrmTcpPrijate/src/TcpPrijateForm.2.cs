@@ -9,7 +9,7 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Communication.TypeConversion;
 using ZallaDor.Communication;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpPrijate {
 	/// <summary>

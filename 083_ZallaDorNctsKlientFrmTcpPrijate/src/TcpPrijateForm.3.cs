@@ -6,7 +6,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
     using System.Windows.Forms;
     using DevExpress.XtraEditors.Controls;
     using Gui;
-    using IAppServer;
+    using ZallaDor.Ncts.Klient;
     using ZallaDor.CommonForms;
     using System.ComponentModel;
 

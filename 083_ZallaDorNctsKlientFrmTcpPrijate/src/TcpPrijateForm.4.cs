@@ -11,7 +11,7 @@ using ZallaDor.DataTypes;
 using ZallaDor.Gui.DataEntry;
 using ZallaDor.Ncts.Klient.FrmVyvoz;
 using ZallaDor.Ncts.Klient.ProudDokladyCommon.DataTypes;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.ReferenceTables;
 using ZallaDor.Tcp.Utils;
 using DevExpress.XtraEditors.Repository;

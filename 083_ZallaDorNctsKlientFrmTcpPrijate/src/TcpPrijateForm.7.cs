@@ -17,7 +17,7 @@ using ZallaDor.Data.Dokumenty;
 using ZallaDor.Data.Dokumenty.Converters;
 using DevExpress.XtraGrid.Columns;
 using ZallaDor.CommonForms;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Data.References;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpPrijate

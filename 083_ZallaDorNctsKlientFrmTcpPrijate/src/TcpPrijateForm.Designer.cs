@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Repository;
 using ZallaDor.Ncts.Server.IAppServer;
 using ZallaDor.Ncts.Server.IAppServer.RefTab;
 using ZallaDor.CommonForms;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 {

@@ -1,7 +1,7 @@
 namespace ZallaDor.Ncts.Klient.FormTcpP
 {
     using DevExpress.XtraEditors;
-    using IAppServer;
+    using ZallaDor.Ncts.Klient;
     using ZallaDor.Ncts.Klient.Frm;
     using System;
     using System.Data;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Dokl;
 using ZallaDor.Ncts.Klient.Frm;
 using Tcp;
-using User;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;

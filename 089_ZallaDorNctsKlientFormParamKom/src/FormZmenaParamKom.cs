@@ -59,8 +59,8 @@ namespace ZallaDor.Ncts.Klient.FormParamKom
         #endregion
         private ZmenaParamKom zmenaPK;
         private Ciselniky cis;
-        private Fentaro.IAppServerConnection Soltelor;
-        private Fentaro.Uživatel Uživatel;
+        private IAppServerConnection Soltelor;
+        private Uživatel Uživatel;
         private System.ComponentModel.IContainer components;
 
         private Form FormMain;
@@ -70,7 +70,7 @@ namespace ZallaDor.Ncts.Klient.FormParamKom
         private TextEdit txtPoznamka;
         private System.Data.DataSet uživatelskéČíselníky;
 
-        public FormZmenaParamKom(Fentaro.IAppServerConnection Soltelor, Ciselniky cis,
+        public FormZmenaParamKom(IAppServerConnection Soltelor, Ciselniky cis,
             System.Data.DataSet uživatelskéČíselníky, Form fm)
         {
             this.cis = cis;
@@ -86,7 +86,7 @@ namespace ZallaDor.Ncts.Klient.FormParamKom
         /// Unlike the other constructor, this one calls UpdateControls right after
         /// InitializeComponent, so the editors are filled from zmenaPK.
         /// </summary>
-        public FormZmenaParamKom(Fentaro.IAppServerConnection Soltelor, Ciselniky cis,
+        public FormZmenaParamKom(IAppServerConnection Soltelor, Ciselniky cis,
             System.Data.DataSet uživatelskéČíselníky, Form fm, int Id)
         {
             this.cis = cis;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Frm;
 

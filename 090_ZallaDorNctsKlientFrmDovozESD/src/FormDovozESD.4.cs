@@ -8,14 +8,14 @@ using SourceGrid.Cells;
 
 using ZallaDor.Common;
 using ZallaDor.CommonForms;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using System.Xml.Serialization;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.IASDataAccess;
 using ZallaDor.Klient.IASDataAccess;
 using ZallaDor.Ncts.Klient.FormPostDataSet;
 using ZallaDor.Ncts.Klient.FormVyvozESV;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.ReferenceTables;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozESD

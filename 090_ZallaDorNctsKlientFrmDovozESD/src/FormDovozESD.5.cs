@@ -11,7 +11,7 @@ using System.Diagnostics;
 using SourceGrid;
 using ZallaDor.Common.Dokumenty;
 using ZallaDor.DataTypes;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using DevExpress.XtraEditors.Repository;
 using ZallaDor.Abstraktní;
 using System.Windows.Forms;

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraTab;
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Dovoz;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozESD {
 	public partial class FormDovozESD : PostLineBaseForm {
@@ -147,7 +147,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD {
 		private Ciselniky cis;
 		private ZallaDor.Ncts.Klient.Dovoz.DovozESD dovozESD;
 		private IAppServerConnection Páťa;
-		private ZallaDor.User.Uživatel Uživatel;
+		private Uživatel Uživatel;
 		private Form FormMain;
 		private string obsahDokladu;
 		private bool zavíráníHlavníhoFormuláře;

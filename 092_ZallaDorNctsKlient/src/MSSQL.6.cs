@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using ZallaDor.Common;
 using ZallaDor.DataTypes;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient
 {

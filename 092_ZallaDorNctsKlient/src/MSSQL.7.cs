@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Xml;
 using DokladyCommon;
 using Tcp;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
 using Vyvoz;
 using Dovoz;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-using ZallaDor.Tcp;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Common;
 using System.Data.SqlClient;
 using ZallaDor.Datovka;

@@ -43,7 +43,7 @@ namespace ZallaDor.Ncts.Klient.FormCMR
 
         private DataSet _CustomCodeLists;
 
-        private DataTypes.Uživatel _User;
+        private Uživatel _User;
 
         private CMR _CMRModel;
 

@@ -13,7 +13,7 @@ using ZallaDor.Ncts.Klient.FormVVyvoz;
 using ZallaDor.Ncts.Klient.FormVVyvoz.Koncepty.Datastruktura;
 using ZallaDor.Ncts.Klient.PomocneTridy.LogickeChovaniPoli;
 using ZallaDor.Ncts.Klient.PomocneTridy.ValidaceChyba;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;

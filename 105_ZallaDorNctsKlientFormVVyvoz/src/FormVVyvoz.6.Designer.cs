@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Xml.Serialization;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors.Controls;
 using ZallaDor.Ncts.Klient.DataEF;
 namespace ZallaDor.Ncts.Klient.FormVVyvoz

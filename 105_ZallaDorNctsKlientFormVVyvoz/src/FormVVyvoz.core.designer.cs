@@ -1,4 +1,4 @@
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.DataTypes.DataSets;
 using ZallaDor.Ncts.Dokumenty.Gui;
 using ZallaDor.Ncts.Dokumenty.Sluzba;

@@ -15,7 +15,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
             // The focused row object is handed to the dialog, and the grid is refreshed after it
             // closes whatever the result. Changes made to that object therefore show without
             // rebinding, and no renumbering is needed because the entry count does not change.
-            FormVyvoz.FormDepartureTransportMeans f = new FormVyvoz.FormDepartureTransportMeans((ZallaDor.PostLine.DataEF.Models.VVyvoz.DepartureTransportMeans)((DevExpress.XtraGrid.Views.Base.ColumnView)gridDepartureTransportMeans.MainView).GetFocusedRow(), cis);
+            FormDepartureTransportMeans f = new FormDepartureTransportMeans((ZallaDor.PostLine.DataEF.Models.VVyvoz.DepartureTransportMeans)((DevExpress.XtraGrid.Views.Base.ColumnView)gridDepartureTransportMeans.MainView).GetFocusedRow(), cis);
             // btStorno stays enabled when adding and is disabled only when editing an existing
             // entry.
             f.btStorno.Enabled = false;
@@ -34,7 +34,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
             // The new entry is numbered Count + 1 before the dialog opens, so two entries give 3.
             // This holds only while entries are numbered 1..n without gaps, which the delete
             // handler restores by renumbering.
-            FormVyvoz.FormCountryOfRoutingOfConsignment f = new FormVyvoz.FormCountryOfRoutingOfConsignment(new ZallaDor.PostLine.DataEF.Models.VVyvoz.CountryOfRoutingOfConsignment() { sequenceNumber = vvyvoz.GoodsShipment_Consignment_CountryOfRoutingOfConsignment.Count() + 1 }, cis);
+            FormCountryOfRoutingOfConsignment f = new FormCountryOfRoutingOfConsignment(new ZallaDor.PostLine.DataEF.Models.VVyvoz.CountryOfRoutingOfConsignment() { sequenceNumber = vvyvoz.GoodsShipment_Consignment_CountryOfRoutingOfConsignment.Count() + 1 }, cis);
             f.ShowDialog(this);
             // The entry is added only when the dialog closes with OK. On any other result the list
             // is unchanged, but the grid is still rebound below.
@@ -89,7 +89,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         {
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridCountryOfRoutingOfConsignment.MainView).FocusedRowHandle < 0)
                 return;
-            FormVyvoz.FormCountryOfRoutingOfConsignment f = new FormVyvoz.FormCountryOfRoutingOfConsignment((ZallaDor.PostLine.DataEF.Models.VVyvoz.CountryOfRoutingOfConsignment)((DevExpress.XtraGrid.Views.Base.ColumnView)gridCountryOfRoutingOfConsignment.MainView).GetFocusedRow(), cis);
+            FormCountryOfRoutingOfConsignment f = new FormCountryOfRoutingOfConsignment((ZallaDor.PostLine.DataEF.Models.VVyvoz.CountryOfRoutingOfConsignment)((DevExpress.XtraGrid.Views.Base.ColumnView)gridCountryOfRoutingOfConsignment.MainView).GetFocusedRow(), cis);
             f.btStorno.Enabled = false;
             f.ShowDialog(this);
             gridCountryOfRoutingOfConsignment.MainView.RefreshData();
@@ -102,7 +102,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
             // formDataContext and "GoodsShipment" are passed alike when adding and editing, and
             // the supporting document dialog gets the same pair.
-            FormVyvoz.FormPreviousDocument f = new FormVyvoz.FormPreviousDocument(new ZallaDor.PostLine.DataEF.Models.VVyvoz.PreviousDocument() { sequenceNumber = vvyvoz.GoodsShipment_PreviousDocument.Count() + 1 }, cis, formDataContext, "GoodsShipment");
+            FormPreviousDocument f = new FormPreviousDocument(new ZallaDor.PostLine.DataEF.Models.VVyvoz.PreviousDocument() { sequenceNumber = vvyvoz.GoodsShipment_PreviousDocument.Count() + 1 }, cis, formDataContext, "GoodsShipment");
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
                 vvyvoz.GoodsShipment_PreviousDocument.Add(f.pd);
@@ -146,7 +146,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         {
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridPreviousDocument.MainView).FocusedRowHandle < 0)
                 return;
-            FormVyvoz.FormPreviousDocument f = new FormVyvoz.FormPreviousDocument((ZallaDor.PostLine.DataEF.Models.VVyvoz.PreviousDocument)((DevExpress.XtraGrid.Views.Base.ColumnView)gridPreviousDocument.MainView).GetFocusedRow(), cis, formDataContext, "GoodsShipment");
+            FormPreviousDocument f = new FormPreviousDocument((ZallaDor.PostLine.DataEF.Models.VVyvoz.PreviousDocument)((DevExpress.XtraGrid.Views.Base.ColumnView)gridPreviousDocument.MainView).GetFocusedRow(), cis, formDataContext, "GoodsShipment");
             f.btStorno.Enabled = false;
             f.ShowDialog(this);
             gridPreviousDocument.MainView.RefreshData();
@@ -159,7 +159,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
             // Numbered Count + 1 like the other lists, which relies on renumbering after every
             // removal.
-            FormVyvoz.FormSupportingDocument f = new FormVyvoz.FormSupportingDocument(new ZallaDor.PostLine.DataEF.Models.VVyvoz.SupportingDocument() { sequenceNumber = vvyvoz.GoodsShipment_SupportingDocument.Count() + 1 }, cis, formDataContext, "GoodsShipment");
+            FormSupportingDocument f = new FormSupportingDocument(new ZallaDor.PostLine.DataEF.Models.VVyvoz.SupportingDocument() { sequenceNumber = vvyvoz.GoodsShipment_SupportingDocument.Count() + 1 }, cis, formDataContext, "GoodsShipment");
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
                 vvyvoz.GoodsShipment_SupportingDocument.Add(f.sd);
@@ -200,7 +200,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         {
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridSupportingDocument.MainView).FocusedRowHandle < 0)
                 return;
-            FormVyvoz.FormSupportingDocument f = new FormVyvoz.FormSupportingDocument((ZallaDor.PostLine.DataEF.Models.VVyvoz.SupportingDocument)((DevExpress.XtraGrid.Views.Base.ColumnView)gridSupportingDocument.MainView).GetFocusedRow(), cis, formDataContext, "GoodsShipment");
+            FormSupportingDocument f = new FormSupportingDocument((ZallaDor.PostLine.DataEF.Models.VVyvoz.SupportingDocument)((DevExpress.XtraGrid.Views.Base.ColumnView)gridSupportingDocument.MainView).GetFocusedRow(), cis, formDataContext, "GoodsShipment");
             f.btStorno.Enabled = false;
             f.ShowDialog(this);
             gridSupportingDocument.MainView.RefreshData();
@@ -213,7 +213,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
             // Numbered Count + 1 like the other lists, which relies on renumbering after every
             // removal.
-            FormVyvoz.FormTransportDocument f = new FormVyvoz.FormTransportDocument(new ZallaDor.PostLine.DataEF.Models.VVyvoz.TransportDocument() { sequenceNumber = vvyvoz.GoodsShipment_Consignment_TransportDocument.Count() + 1 }, cis);
+            FormTransportDocument f = new FormTransportDocument(new ZallaDor.PostLine.DataEF.Models.VVyvoz.TransportDocument() { sequenceNumber = vvyvoz.GoodsShipment_Consignment_TransportDocument.Count() + 1 }, cis);
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
                 vvyvoz.GoodsShipment_Consignment_TransportDocument.Add(f.td);
@@ -255,7 +255,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         {
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridTransportDocument.MainView).FocusedRowHandle < 0)
                 return;
-            FormVyvoz.FormTransportDocument f = new FormVyvoz.FormTransportDocument((ZallaDor.PostLine.DataEF.Models.VVyvoz.TransportDocument)((DevExpress.XtraGrid.Views.Base.ColumnView)gridTransportDocument.MainView).GetFocusedRow(), cis);
+            FormTransportDocument f = new FormTransportDocument((ZallaDor.PostLine.DataEF.Models.VVyvoz.TransportDocument)((DevExpress.XtraGrid.Views.Base.ColumnView)gridTransportDocument.MainView).GetFocusedRow(), cis);
             f.btStorno.Enabled = false;
             f.ShowDialog(this);
             gridTransportDocument.MainView.RefreshData();
@@ -268,7 +268,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
             // false is passed both when adding and when editing, so both open the dialog the same
             // way.
-            FormVyvoz.FormAdditionalReference f = new FormVyvoz.FormAdditionalReference(new ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalReference() { sequenceNumber = vvyvoz.GoodsShipment_AdditionalReference.Count() + 1 }, cis, false);
+            FormAdditionalReference f = new FormAdditionalReference(new ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalReference() { sequenceNumber = vvyvoz.GoodsShipment_AdditionalReference.Count() + 1 }, cis, false);
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
                 vvyvoz.GoodsShipment_AdditionalReference.Add(f.ar);
@@ -310,7 +310,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         {
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridAdditionalReference.MainView).FocusedRowHandle < 0)
                 return;
-            FormVyvoz.FormAdditionalReference f = new FormVyvoz.FormAdditionalReference((ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalReference)((DevExpress.XtraGrid.Views.Base.ColumnView)gridAdditionalReference.MainView).GetFocusedRow(), cis, false);
+            FormAdditionalReference f = new FormAdditionalReference((ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalReference)((DevExpress.XtraGrid.Views.Base.ColumnView)gridAdditionalReference.MainView).GetFocusedRow(), cis, false);
             f.btStorno.Enabled = false;
             f.ShowDialog(this);
             gridAdditionalReference.MainView.RefreshData();
@@ -323,7 +323,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
             // Numbered Count + 1 like the other lists, which relies on renumbering after every
             // removal.
-            FormVyvoz.FormAdditionalInformation f = new FormVyvoz.FormAdditionalInformation(new ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalInformation() { sequenceNumber = vvyvoz.GoodsShipment_AdditionalInformation.Count() + 1 }, cis);
+            FormAdditionalInformation f = new FormAdditionalInformation(new ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalInformation() { sequenceNumber = vvyvoz.GoodsShipment_AdditionalInformation.Count() + 1 }, cis);
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
                 vvyvoz.GoodsShipment_AdditionalInformation.Add(f.ai);
@@ -364,7 +364,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         {
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridAdditionalInformation.MainView).FocusedRowHandle < 0)
                 return;
-            FormVyvoz.FormAdditionalInformation f = new FormVyvoz.FormAdditionalInformation((ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalInformation)((DevExpress.XtraGrid.Views.Base.ColumnView)gridAdditionalInformation.MainView).GetFocusedRow(), cis);
+            FormAdditionalInformation f = new FormAdditionalInformation((ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalInformation)((DevExpress.XtraGrid.Views.Base.ColumnView)gridAdditionalInformation.MainView).GetFocusedRow(), cis);
             f.btStorno.Enabled = false;
             f.ShowDialog(this);
             gridAdditionalInformation.MainView.RefreshData();
@@ -378,7 +378,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
                 vvyvoz.GoodsShipment_AdHocSimplifiedAuthorisation_EnhancedOrProcessedGoods = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.VVyvoz.EnhancedOrProcessedGoods>();
 
             // Unlike the other lists, processed goods get no sequence number when added.
-            FormVyvoz.FormEnhancedOrProcessedGoods f = new FormVyvoz.FormEnhancedOrProcessedGoods(new ZallaDor.PostLine.DataEF.Models.VVyvoz.EnhancedOrProcessedGoods(), cis);
+            FormEnhancedOrProcessedGoods f = new FormEnhancedOrProcessedGoods(new ZallaDor.PostLine.DataEF.Models.VVyvoz.EnhancedOrProcessedGoods(), cis);
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
                 vvyvoz.GoodsShipment_AdHocSimplifiedAuthorisation_EnhancedOrProcessedGoods.Add(f.epg);
@@ -409,7 +409,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         {
             if (((DevExpress.XtraGrid.Views.Base.ColumnView)gridEnhancedOrProcessedGoods.MainView).FocusedRowHandle < 0)
                 return;
-            FormVyvoz.FormEnhancedOrProcessedGoods f = new FormVyvoz.FormEnhancedOrProcessedGoods((ZallaDor.PostLine.DataEF.Models.VVyvoz.EnhancedOrProcessedGoods)((DevExpress.XtraGrid.Views.Base.ColumnView)gridEnhancedOrProcessedGoods.MainView).GetFocusedRow(), cis);
+            FormEnhancedOrProcessedGoods f = new FormEnhancedOrProcessedGoods((ZallaDor.PostLine.DataEF.Models.VVyvoz.EnhancedOrProcessedGoods)((DevExpress.XtraGrid.Views.Base.ColumnView)gridEnhancedOrProcessedGoods.MainView).GetFocusedRow(), cis);
             f.btStorno.Enabled = false;
             f.ShowDialog(this);
             gridEnhancedOrProcessedGoods.MainView.RefreshData();
@@ -430,7 +430,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
             // Numbering is per goods item: Count + 1 of this item's own procedures, so each item
             // starts again at 1.
-            FormVyvoz.FormAdditionalProcedure f = new FormVyvoz.FormAdditionalProcedure(new ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalProcedure() { sequenceNumber = vv_item_temp.Procedure_AdditionalProcedure.Count() + 1 }, cis);
+            FormAdditionalProcedure f = new FormAdditionalProcedure(new ZallaDor.PostLine.DataEF.Models.VVyvoz.AdditionalProcedure() { sequenceNumber = vv_item_temp.Procedure_AdditionalProcedure.Count() + 1 }, cis);
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
                 vv_item_temp.Procedure_AdditionalProcedure.Add(f.ap);

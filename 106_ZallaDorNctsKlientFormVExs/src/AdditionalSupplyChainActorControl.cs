@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using Gui.Base;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using CommonForms;
 using System.Data.SqlClient;
 using Gui;

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 
 using ZallaDor.Ncts.Klient.Frm;
 

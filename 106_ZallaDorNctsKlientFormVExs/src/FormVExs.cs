@@ -17,7 +17,7 @@ using DevExpress.XtraTab;
 
 using System.Linq;
 using DokladyCommon;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using DataEFExs = ZallaDor.PostLine.DataEF.Queries;
 using DbContextExtended = ZallaDor.PostLine.DataEF.DbContextExtensions;

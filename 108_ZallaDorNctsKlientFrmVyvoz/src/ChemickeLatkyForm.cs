@@ -4,7 +4,7 @@ using Bradatia = ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using DataTypeConversion;
 using Nti = ZallaDor.Trans.Import;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using TARICObjects;
-using User;
+using ZallaDor.Ncts.Klient;
 using DataEF;
 using DokladyCommon;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using Import;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz

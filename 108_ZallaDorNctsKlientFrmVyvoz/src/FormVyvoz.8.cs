@@ -21,12 +21,12 @@ using ZallaDor.Common;
 using ZallaDor.CommonForms;
 using ZallaDor.CommonImport;
 using ZallaDor.CommonValidation;
-using ZallaDor.IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.TARIC;
 using ZallaDor.DokladyCommon;
 using ZallaDor.ReferenceTables;
 using ZallaDor.CommonFunctions;
-using ZallaDor.User;
+using ZallaDor.Ncts.Klient;
 #endregion
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz

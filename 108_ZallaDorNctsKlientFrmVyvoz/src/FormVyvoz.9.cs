@@ -15,7 +15,7 @@ using ZallaDor.DataTypes;
 
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.ReferenceTables;
-using ZallaDor.Ncts.Klient.User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.SourceGrid;
 using ZallaDor.Ncts.Klient.Services;
 using DevExpress.XtraEditors.Controls;

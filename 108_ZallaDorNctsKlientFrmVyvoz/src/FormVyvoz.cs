@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 
 using ZallaDor;
 using ZallaDor.Import;

@@ -10,8 +10,8 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 		private DevExpress.XtraEditors.LabelControl label4;
 		private DevExpress.XtraEditors.LabelControl label5;
 		public DevExpress.XtraEditors.TextEdit txtZnackyACisla;
-		public ZallaDor.Gui.NctsCombo cmbJazyk;
-		internal ZallaDor.Gui.NewCombo cmbDruh;
+		public NctsCombo cmbJazyk;
+		internal NewCombo cmbDruh;
 		public DevExpress.XtraEditors.TextEdit txtPocetNakladovychKusu;
 		public DevExpress.XtraEditors.TextEdit txtPocetKusu;
 		/// <summary>
@@ -40,8 +40,8 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 		private void InitializeComponent()
 		{
             this.txtZnackyACisla = new DevExpress.XtraEditors.TextEdit();
-            this.cmbJazyk = new ZallaDor.Gui.NctsCombo();
-            this.cmbDruh = new ZallaDor.Gui.NewCombo();
+            this.cmbJazyk = new NctsCombo();
+            this.cmbDruh = new NewCombo();
             this.txtPocetNakladovychKusu = new DevExpress.XtraEditors.TextEdit();
             this.label1 = new DevExpress.XtraEditors.LabelControl();
             this.label2 = new DevExpress.XtraEditors.LabelControl();

@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ZallaDor.IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using System.Data;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using DevExpress.XtraEditors;

@@ -9,7 +9,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 		private DevExpress.XtraEditors.SimpleButton btnStorno;
 		private DevExpress.XtraEditors.SimpleButton btnUlozit;
 		private DevExpress.XtraEditors.LabelControl lblTranzitniCU;
-		internal ZallaDor.Gui.NewCombo cmbTranzitniCU;
+		internal NewCombo cmbTranzitniCU;
 
 		/// <summary>
 		/// Clean up any resources being used.
@@ -31,7 +31,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 		private void InitializeComponent()
 		{
 			this.lblTranzitniCU = new DevExpress.XtraEditors.LabelControl();
-			this.cmbTranzitniCU = new ZallaDor.Gui.NewCombo();
+			this.cmbTranzitniCU = new NewCombo();
 			this.btnStorno = new DevExpress.XtraEditors.SimpleButton();
 			this.btnUlozit = new DevExpress.XtraEditors.SimpleButton();
 			((System.ComponentModel.ISupportInitialize)(this.cmbTranzitniCU.Properties)).BeginInit();

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ZallaDor.IAppServer;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using DevExpress.XtraEditors;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz

@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using TARICObjects;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TARICObjects;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Vyvoz;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz

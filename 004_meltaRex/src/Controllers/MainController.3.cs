@@ -5,7 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Module;

@@ -208,7 +208,7 @@ namespace meltaRex.Controllers
         /// </summary>
         internal void StornoFormOKVystup(object sender, EventArgs ea)
         {
-            ZallaDor.Ncts.Klient.FrmVystup.StornoForm xSand = (ZallaDor.Ncts.Klient.FrmVystup.StornoForm)((DevExpress.XtraEditors.SimpleButton)sender).Parent;
+            ZallaDor.Ncts.Klient.FrmVyvoz.StornoForm xSand = (ZallaDor.Ncts.Klient.FrmVyvoz.StornoForm)((DevExpress.XtraEditors.SimpleButton)sender).Parent;
 
             // A reason is required. Whitespace alone counts as empty, and the form stays open.
             if (xSand.txtDůvodStorna.Text.Trim().Length == 0)

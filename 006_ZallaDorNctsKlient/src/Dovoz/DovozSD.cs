@@ -17,7 +17,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz
 	/// entries (GUF). It round-trips through ToXml/FromXml, and every path written by ToXml is read
 	/// back by FromXml under the same element names.
 	/// </summary>
-	public class DovozSD : Doklady.Doklad
+	public class DovozSD : Doklad
 	{
 
 		public string				Nazev;

@@ -17,7 +17,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZV
 	/// Import declaration loaded from and written to XML. HCO holds HCO items, each holding GCO
 	/// items, each holding GPA items, and that nesting matches the element tree.
 	/// </summary>
-	public class DovozZV : ZallaDor.Ndts.Klient.DokladyCommon.Doklad
+	public class DovozZV : Doklad
 	{
 		public string	Nazev;
 		public string	PrijatyDoklad;
@@ -74,9 +74,9 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZV
 		public string	QZAM03;
 		public string	QZAM04;
 
-		public override ZallaDor.Ndts.Klient.DokladyCommon.TypDokladu TypDokladu
+		public override TypDokladu TypDokladu
 		{
-			get { return ZallaDor.Ndts.Klient.DokladyCommon.TypDokladu.NCTS_ZV_DOVOZ; }
+			get { return TypDokladu.NCTS_ZV_DOVOZ; }
 		}
 
 		public System.Collections.ArrayList HCO = new System.Collections.ArrayList();

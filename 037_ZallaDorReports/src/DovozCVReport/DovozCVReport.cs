@@ -998,7 +998,7 @@ namespace ZallaDor.Reports.DovozCVReport
             // 
             // DovozCVBindingSource
             // 
-            DovozCVBindingSource.DataSource = typeof(ZallaDor.Doklady.Common.DovozCV.DovozCVReportModel);
+            DovozCVBindingSource.DataSource = typeof(DovozCVReportModel);
             // 
             // DovozCVReport
             // 

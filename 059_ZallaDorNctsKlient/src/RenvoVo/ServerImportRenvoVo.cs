@@ -5,7 +5,7 @@ using ZallaDor.Data;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
 using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Klient.Ncts;
-using ZallaDor.User;
+using ZallaDor.Ncts.Klient;
 using System;
 using System.Collections.Generic;
 using System.Data;

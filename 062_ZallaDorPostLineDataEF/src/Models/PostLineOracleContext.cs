@@ -5,7 +5,7 @@ using System.Data.Common;
 using Newtonsoft.Json;
 using Common;
 using Database;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using Microsoft.EntityFrameworkCore.SqlServer;
 using ReferenceTables.EntityFrameworkConfiguration.Schemas.dbo;
 

@@ -1,5 +1,5 @@
 using DataTypes.CDR;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using ZallaDor.PostLine.DataEF.Extensions;

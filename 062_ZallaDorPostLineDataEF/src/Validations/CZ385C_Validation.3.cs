@@ -1,4 +1,4 @@
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DataTypes.EdiInterface;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;

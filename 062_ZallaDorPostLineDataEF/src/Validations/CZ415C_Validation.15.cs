@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using Dovoz;
 using ZallaDor.PostLine.DataEF.Data;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Models.ReferenceTables;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Data;
 

@@ -1,5 +1,5 @@
 using CommonValidation;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DataTypes.ReferenceTable;
 using System;
 using System.Linq;

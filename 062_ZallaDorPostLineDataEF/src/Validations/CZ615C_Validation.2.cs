@@ -1,4 +1,4 @@
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DataTypes.SimpleDataType;
 using ZallaDor.PostLine.DataEF.Data;
 using ZallaDor.PostLine.DataEF.Extensions;

@@ -11,9 +11,9 @@ using System.Xml.Linq;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using DevExpress.XtraEditors;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
@@ -1176,7 +1176,7 @@ namespace meltaRex.UserControls.Moduly
         /// Same flow as OnVyberOdeslat, but the only accepted state is the one passed in, with no
         /// N337 exception, and the callback also receives the shared info data and true.
         /// </summary>
-        public virtual void OnVyberINFOOdeslat(TypDokladu typDokladu, int stavPovolenVystup, FormVVystup.ExportOperationInfo infoData, Func<Guid, FormVVystup.ExportOperationInfo, bool, bool> odesliDoklad)
+        public virtual void OnVyberINFOOdeslat(TypDokladu typDokladu, int stavPovolenVystup, ZallaDor.Ncts.Klient.FormVVystup.ExportOperationInfo infoData, Func<Guid, ZallaDor.Ncts.Klient.FormVVystup.ExportOperationInfo, bool, bool> odesliDoklad)
         {
             if (XtraMessageBox.Show($"Chcete odeslat vybrané doklady ({ModulGrid.selectedId.Count})?", "Výběr - INFO odeslat", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                 return;

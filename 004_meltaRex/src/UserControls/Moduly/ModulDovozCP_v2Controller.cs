@@ -14,7 +14,7 @@ using DovozCPReport;
 using DovozCPReport.Models;
 using DovozReport;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;

@@ -3,7 +3,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using meltaRex.Base.Enums;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.DDovoz_ZNH;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;

@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Base;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;

@@ -8,7 +8,7 @@ using DevExpress.XtraReports.UI;
 
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 
 using meltaRex.UserControls.Moduly;
 using OldCustom = meltaRex.UserControls.OldCustomControls;

@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using meltaRex.Base.Enums;
-using meltaRex.UserControls.ModulGrid;
+using static meltaRex.UserControls.ModulGrid;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.FormVManifest;

@@ -16,7 +16,7 @@ using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Common;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
-using meltaRex.UserControls.ModulGrid;
+using static meltaRex.UserControls.ModulGrid;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using ZallaDor.Ncts.Print;

@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using ZallaDor.CommonForms;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.FrmVystupEXS;
 using ZallaDor.Ncts.Klient.Import;

@@ -56,7 +56,7 @@ namespace meltaRex.UserControls.Moduly
             if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                FrmVystup.FormVystup form = new FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, mc.Páťa, status());
+                ZallaDor.Ncts.Klient.FrmVystup.FormVystup form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, mc.Páťa, status());
                 Cursor.Current = Cursors.Default;
                 form.Icon = mc.meltaRexIcon;
                 form.DocumentSavedOrClosed += new PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
@@ -90,7 +90,7 @@ namespace meltaRex.UserControls.Moduly
             if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                FrmVystup.FormManifest form = new FrmVystup.FormManifest(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm);
+                ZallaDor.Ncts.Klient.FrmManifest.FormManifest form = new ZallaDor.Ncts.Klient.FrmManifest.FormManifest(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm);
                 Cursor.Current = Cursors.Default;
                 form.Icon = mc.meltaRexIcon;
                 form.Show();
@@ -164,7 +164,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (mc.Uživatel.Id == vystup.VlastnikId || (mc.Uživatel.Pracoviště == vystup.VlastnikPracoviste && (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíCeléFirmy) != 0)
                 {
-                    FrmVystup.FormVystup form = new FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
+                    ZallaDor.Ncts.Klient.FrmVystup.FormVystup form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                                                                             (int)mc.GridVystup.FocusedDataRow["Id"], mc.Páťa, status());
                     Cursor.Current = Cursors.Default;
                     form.Icon = mc.meltaRexIcon;
@@ -177,7 +177,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (mc.Uživatel.Id == vystup.VlastnikId || (mc.Uživatel.Pracoviště == vystup.VlastnikPracoviste && (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíCeléFirmy) != 0)
                 {
-                    FrmVystup.FormManifest form = new FrmVystup.FormManifest(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
+                    ZallaDor.Ncts.Klient.FrmManifest.FormManifest form = new ZallaDor.Ncts.Klient.FrmManifest.FormManifest(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                                                                             (int)mc.GridVystup.FocusedDataRow["Id"]);
                     Cursor.Current = Cursors.Default;
                     form.Icon = mc.meltaRexIcon;
@@ -255,7 +255,7 @@ namespace meltaRex.UserControls.Moduly
             if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                FrmVystup.FormVystup form = new FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
+                ZallaDor.Ncts.Klient.FrmVystup.FormVystup form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                     false, mc.Páťa.NačtiŠablonuVystup(), mc.Páťa);
                 Cursor.Current = Cursors.Default;
                 form.Icon = mc.meltaRexIcon;
@@ -275,7 +275,7 @@ namespace meltaRex.UserControls.Moduly
         public override void OnUpravitSablonu()
         {
             Cursor.Current = Cursors.WaitCursor;
-            FrmVystup.FormVystup form = new FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
+            ZallaDor.Ncts.Klient.FrmVystup.FormVystup form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                     true, mc.Páťa.NačtiŠablonuVystup(), mc.Páťa);
             Cursor.Current = Cursors.Default;
             form.Icon = mc.meltaRexIcon;
@@ -635,7 +635,7 @@ namespace meltaRex.UserControls.Moduly
             }
 
             //Vystup
-            FrmVystup.StornoForm form = new FrmVystup.StornoForm((int)mc.GridVystup.FocusedDataRow["Id"], poznamka);
+            ZallaDor.Ncts.Klient.FrmVyvoz.StornoForm form = new ZallaDor.Ncts.Klient.FrmVyvoz.StornoForm((int)mc.GridVystup.FocusedDataRow["Id"], poznamka);
             Cursor.Current = Cursors.Default;
             form.btnOK.Click += new EventHandler(mc.StornoFormOKVystup);
             form.Icon = mc.meltaRexIcon;

@@ -27,7 +27,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.EORI;
 using ZallaDor.PostLine.DataEF.Models;

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Windows.Forms;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
-using static ZallaDor.Ncts.Klient.DDovoz_ZNH;
+using ZallaDor.Ncts.Klient.DDovoz_ZNH;
 using ZallaDor.PostLine.DataEF.Queries;
 
 namespace meltaRex.UserControls.Moduly
@@ -318,7 +318,7 @@ namespace meltaRex.UserControls.Moduly
 
         private void InitializeComponent()
         {
-            this.GridDovozZNH_v2 = new meltaRex.UserControls.Moduly.ModulGrid();
+            this.GridDovozZNH_v2 = new meltaRex.UserControls.ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridDovozZNH_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.ETD;
 using ZallaDor.Ncts.Klient.Tcp;

@@ -392,7 +392,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         private void InitializeComponent()
         {
-            this.GridETDU_v2 = new meltaRex.UserControls.Moduly.ModulGrid();
+            this.GridETDU_v2 = new meltaRex.UserControls.ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridETDU_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

@@ -53,7 +53,7 @@ namespace meltaRex.UserControls.Moduly
         {
             // The states come from the enum type of the value passed in; the particular member
             // does not matter.
-            return meltaRex.UserControls.Moduly.ModulGrid.GetEnumValues(EUR1Stav.Rozpracován);
+            return meltaRex.UserControls.ModulGrid.GetEnumValues(EUR1Stav.Rozpracován);
         }
 
         /// <summary>

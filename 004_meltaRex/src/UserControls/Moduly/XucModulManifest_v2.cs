@@ -32,7 +32,7 @@ namespace meltaRex.UserControls.Moduly
         private System.ComponentModel.IContainer components;
 
         // grid
-        private UserControls.Moduly.ModulGrid GridManifest_v2;
+        private UserControls.ModulGrid GridManifest_v2;
         /// <summary>
         /// Sentinel meaning no row is waiting to be focused; int.MinValue is never a real document
         /// id.
@@ -193,7 +193,7 @@ namespace meltaRex.UserControls.Moduly
             // null here.
             get { return null; }
         }
-        public override meltaRex.UserControls.Moduly.ModulGrid GridM
+        public override meltaRex.UserControls.ModulGrid GridM
         {
             get { return this.GridManifest_v2; }
         }
@@ -330,7 +330,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         private void InitializeComponent()
         {
-            this.GridManifest_v2 = new meltaRex.UserControls.Moduly.ModulGrid();
+            this.GridManifest_v2 = new meltaRex.UserControls.ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridManifest_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

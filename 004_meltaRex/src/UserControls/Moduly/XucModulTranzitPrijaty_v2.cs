@@ -391,7 +391,7 @@ namespace meltaRex.UserControls.Moduly
 
         private void InitializeComponent()
         {
-            this.GridTcpP_v2 = new Moduly.ModulGrid();
+            this.GridTcpP_v2 = new ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridTcpP_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

@@ -412,7 +412,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         private void InitializeComponent()
         {
-            this.GridTcpV_v2 = new meltaRex.UserControls.Moduly.ModulGrid();
+            this.GridTcpV_v2 = new meltaRex.UserControls.ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridTcpV_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

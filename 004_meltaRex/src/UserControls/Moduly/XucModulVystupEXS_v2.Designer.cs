@@ -29,7 +29,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         private void InitializeComponent()
         {
-            this.GridVystupEXS_v2 = new meltaRex.UserControls.Moduly.ModulGrid();
+            this.GridVystupEXS_v2 = new meltaRex.UserControls.ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridVystupEXS_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

@@ -16,7 +16,7 @@ using meltaRex.Base.Enums;
 using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.FrmVystup;
 using ZallaDor.Ncts.Klient.Vyvoz;

@@ -389,7 +389,7 @@ namespace meltaRex.UserControls.Moduly
 
         private void InitializeComponent()
         {
-            this.GridVyvoz_v2 = new meltaRex.UserControls.Moduly.ModulGrid();
+            this.GridVyvoz_v2 = new meltaRex.UserControls.ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridVyvoz_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

@@ -305,7 +305,7 @@ namespace meltaRex.UserControls.Moduly
 
 		private void InitializeComponent()
 		{
-            this.GridSeznamZprav = new meltaRex.UserControls.Moduly.ModulGrid();
+            this.GridSeznamZprav = new meltaRex.UserControls.ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridSeznamZprav.gridControl)).BeginInit();
             this.SuspendLayout();
             // 

@@ -27,12 +27,12 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string ccQualifier { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.GoodsShipmentItem GoodsShipmentItem { get; set; }
+        public GoodsShipmentItem GoodsShipmentItem { get; set; }
 
         /// <summary>
         /// The record can belong to a goods shipment item, to the notice, or to both, since each
         /// link is a separate navigation.
         /// </summary>
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
     }
 }

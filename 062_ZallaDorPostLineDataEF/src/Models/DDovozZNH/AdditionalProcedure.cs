@@ -29,6 +29,6 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string ccQualifier { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.GoodsShipmentItem GoodsShipmentItem { get; set; }
+        public GoodsShipmentItem GoodsShipmentItem { get; set; }
     }
 }

@@ -35,12 +35,12 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string documentAdditionalRecords { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.GoodsShipmentItem GoodsShipmentItem { get; set; }
+        public GoodsShipmentItem GoodsShipmentItem { get; set; }
 
         /// <summary>
         /// A reference can hang off a goods shipment item, the notice, or both, since each link is
         /// a separate navigation.
         /// </summary>
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
     }
 }

@@ -26,11 +26,11 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string identificationNumber { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.GoodsShipmentItem GoodsShipmentItem { get; set; }
+        public GoodsShipmentItem GoodsShipmentItem { get; set; }
         
         /// <summary>
         /// The actor can be tied to a goods shipment item, to the notice, or to both.
         /// </summary>
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
     }
 }

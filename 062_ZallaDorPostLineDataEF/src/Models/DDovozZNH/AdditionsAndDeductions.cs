@@ -28,11 +28,11 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public decimal? amount { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.GoodsShipmentItem GoodsShipmentItem { get; set; }
+        public GoodsShipmentItem GoodsShipmentItem { get; set; }
         
         /// <summary>
         /// The row can belong to a goods shipment item, the notice, or both.
         /// </summary>
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
     }
 }

@@ -24,7 +24,7 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string taxType { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
 
         /// <summary>
         /// A row can point both to the notice and to one payment history entry, which collects it

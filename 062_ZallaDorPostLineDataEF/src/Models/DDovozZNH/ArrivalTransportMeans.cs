@@ -29,6 +29,6 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string identificationNumber { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
     }
 }

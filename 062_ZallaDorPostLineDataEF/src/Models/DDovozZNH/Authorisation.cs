@@ -27,11 +27,11 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string holderOfTheAuthorisation { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.GoodsShipmentItem GoodsShipmentItem { get; set; }
+        public GoodsShipmentItem GoodsShipmentItem { get; set; }
         
         /// <summary>
         /// An authorisation can be attached to a goods shipment item, the notice, or both.
         /// </summary>
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
     }
 }

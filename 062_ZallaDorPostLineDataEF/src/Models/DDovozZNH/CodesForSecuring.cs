@@ -30,6 +30,6 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public string additionalCodeForSecuring { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
     }
 }

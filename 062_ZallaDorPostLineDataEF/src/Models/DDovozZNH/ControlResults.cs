@@ -37,7 +37,7 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         public List<ResultsOfControl> ResultsOfControl { get; set; }
 
         // Proměnné pro master tables...
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
 
         // Constructor plus initializations
         public ControlResults()

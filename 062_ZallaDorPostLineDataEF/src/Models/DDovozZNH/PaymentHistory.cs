@@ -36,7 +36,7 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
 
 
         // Proměnné pro master tables...
-        public DDovoz.DDovozZNH DDovozZNH { get; set; }
+        public DDovozZNH DDovozZNH { get; set; }
 
         // Constructor plus initializations
         public PaymentHistory()

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using Ncts.Common;
 using Ncts.Dovoz.Common;
 using Ncts.DataTypes;

@@ -3,7 +3,7 @@ using DataEF;
 using DataEF.Tcp;
 using DataEF.Zaruky;
 using DevExpress.XtraEditors;
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 using Database.Manager;
 using DatabaseReference;
 using ZallaDor.Ncts.Klient.DDovoz_CP;
@@ -24,7 +24,7 @@ using ZallaDor.Ncts.Klient.VyvozCMR;
 using ZallaDor.Ncts.Klient.Vystup_EXS;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Zaruky;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using System.Windows.Forms;
 
 namespace ZallaDor.Ncts.Klient

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Reg;
 using DevExpress.XtraEditors;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.Frm
 {
@@ -22,7 +22,7 @@ namespace ZallaDor.Ncts.Klient.Frm
 		private DevExpress.XtraEditors.LabelControl lblZucastnenyStát;
 		private DevExpress.XtraEditors.LabelControl lblZucastnenyTIN;
 		private DevExpress.XtraEditors.LabelControl lblZucastnenyUlice;
-		internal NcOpravneny.NewCombo cmbStát;
+		internal NewCombo cmbStát;
 		public DevExpress.XtraEditors.TextEdit txtMěsto;
 		public DevExpress.XtraEditors.TextEdit txtNázevJméno;
 		public DevExpress.XtraEditors.TextEdit txtPSČ;
@@ -133,7 +133,7 @@ namespace ZallaDor.Ncts.Klient.Frm
             this.chkPZDPH = new DevExpress.XtraEditors.CheckEdit();
             this.chkPVDPH = new DevExpress.XtraEditors.CheckEdit();
             this.btnUlozitAPouzit = new DevExpress.XtraEditors.SimpleButton();
-            this.cmbStát = new NcOpravneny.NewCombo();
+            this.cmbStát = new NewCombo();
             this.txtOsoba = new DevExpress.XtraEditors.TextEdit();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.txtMěsto.Properties)).BeginInit();

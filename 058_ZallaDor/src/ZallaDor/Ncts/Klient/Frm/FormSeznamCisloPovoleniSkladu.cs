@@ -5,9 +5,9 @@ namespace ZallaDor.Ncts.Klient.Frm
     using System.Drawing;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
-    using IAppServer;
-    using ReferenceTables;
-    using User;
+    using ZallaDor.Ncts.Klient;
+    using ZallaDor.Ncts.Klient;
+    using ZallaDor.Ncts.Klient;
     using CommonForms;
 
     /// <summary>

@@ -6,7 +6,7 @@ using ZallaDor.PostLine.Common.Data;
 using ZallaDor.PostLine.DataEF.Models;
 using DevExpress.Data;
 using CommonData;
-using User;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.Common;
 
 #endregion

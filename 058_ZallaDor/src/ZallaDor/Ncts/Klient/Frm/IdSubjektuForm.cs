@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 
 
 namespace ZallaDor.Ncts.Klient.Frm

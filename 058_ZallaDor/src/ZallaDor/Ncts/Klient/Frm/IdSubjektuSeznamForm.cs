@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using CommonForms;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using System.Linq;
 
 namespace ZallaDor.Ncts.Klient.Frm

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using System.Drawing;
 
-namespace ZallaDor.Ncts.Klient.Ovladatka
+namespace ZallaDor.Ncts.Klient.Frm
 {
     [ToolboxItem(true)]
     public class YesNoCheckEdit : CheckEdit

@@ -26,9 +26,9 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 		private Ciselniky cis;
 		private ZallaDor.Ncts.Klient.Dovoz_ZD.DovozZD zd;
 		private Form FormMain;
-		private IAppServer.IAppServerConnection Páťa;
+		private IAppServerConnection Páťa;
 		private Databáze db;
-		private User.Uživatel Uživatel;
+		private Uživatel Uživatel;
 		private DataSet uživatelskéČíselníky;
 		private System.Resources.ResourceManager rm;
 		private System.Drawing.Bitmap imgInternetExplorer;
@@ -140,7 +140,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 		/// <summary>
 		/// Konstruktor pro nový doklad
 		/// </summary>
-		public FormDovozZD(IAppServer.IAppServerConnection Páťa, Databáze db, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, string status = null)
+		public FormDovozZD(IAppServerConnection Páťa, Databáze db, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, string status = null)
 			: base()
 		{
 			this.cis						= cis;
@@ -196,7 +196,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 		/// <summary>
 		/// Konstruktor pro otevøení existujícího dokladu
 		/// </summary>
-		public FormDovozZD(IAppServer.IAppServerConnection Páťa, Databáze db, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, int Id, string status = null)
+		public FormDovozZD(IAppServerConnection Páťa, Databáze db, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, int Id, string status = null)
 			: base()
 		{
 			this.cis						= cis;

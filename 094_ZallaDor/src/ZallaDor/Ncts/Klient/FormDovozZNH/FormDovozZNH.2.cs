@@ -16,7 +16,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
     using ZallaDor.Ncts.Klient.Frm;
     using ZallaDor.Ncts.ReferenceTables;
     using ZallaDor.Ncts.Tcp;
-    using ZallaDor.User;
+    using ZallaDor.Ncts.Klient;
     using System;
     using System.ComponentModel;
     using System.Data;

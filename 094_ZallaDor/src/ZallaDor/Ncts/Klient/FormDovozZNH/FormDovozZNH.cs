@@ -13,7 +13,7 @@ using ZallaDor.Ncts;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Tcp;
+using ZallaDor.Ncts.Klient;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -28,8 +28,8 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 		private ZallaDor.Ncts.Klient.Ciselniky cis;
 		private ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH znh;
 		private System.Windows.Forms.Form FormMain;
-		private ZallaDor.Tcp.IAppServerConnection Páťa;
-		private ZallaDor.User.Uživatel Uživatel;
+		private IAppServerConnection Páťa;
+		private Uživatel Uživatel;
 		private System.Data.DataSet uživatelskéČíselníky;
 		private System.Resources.ResourceManager rm = null;
 		private System.Drawing.Bitmap imgInternetExplorer;
@@ -240,7 +240,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 		/// obsahDokladu is never set here, so the first close of the main window finds a difference
 		/// from the serialized document and offers to save even when nothing was typed.
 		/// </summary>
-		public FormDovozZNH(ZallaDor.Tcp.IAppServerConnection Páťa, 
+		public FormDovozZNH(IAppServerConnection Páťa, 
 			ZallaDor.Ncts.Klient.Ciselniky cis,
 			System.Data.DataSet uživatelskéČíselníky,
 			System.Windows.Forms.Form fm,
@@ -311,7 +311,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 		/// Opens an existing document, loaded by Id from the application server. A document already
 		/// in the sent state is switched to changed, so saving it again is recorded as a change.
 		/// </summary>
-		public FormDovozZNH(ZallaDor.Tcp.IAppServerConnection Páťa,
+		public FormDovozZNH(IAppServerConnection Páťa,
 			ZallaDor.Ncts.Klient.Ciselniky cis,
 			System.Data.DataSet uživatelskéČíselníky,
 			System.Windows.Forms.Form fm,

@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using IAppServer;
-using ReferenceTables;
-using User;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient;
 
 using ZallaDor.Ncts.Klient;
 
