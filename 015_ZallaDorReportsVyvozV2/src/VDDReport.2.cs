@@ -111,7 +111,7 @@ namespace ZallaDor.Reports.Vyvoz_V2
         /// <summary>
         /// Nastavení Reportu a následně zobrazení pdf v aplikaci pdfViewer...
         /// </summary>
-        public void Show(ZallaDor.Common.PrintSettings settings, string watermark = "")
+        public void Show(ZallaDor.Reports.PrintSettings settings, string watermark = "")
         {
             ZallaDor.Common.Log.Write("VDDReport.Show: Příprava reportu");
 
@@ -170,7 +170,7 @@ namespace ZallaDor.Reports.Vyvoz_V2
                 // nothing to save.
                 if (_IsDirty)
                 {
-                    this.PrintSettings = new ZallaDor.Common.PrintSettings()
+                    this.PrintSettings = new ZallaDor.Reports.PrintSettings()
                     {
                         ReportPrinterSettings = this.ReportPrinterSettings,
                         ReportMargins = this.PrintingSystem.PageSettings.Margins,

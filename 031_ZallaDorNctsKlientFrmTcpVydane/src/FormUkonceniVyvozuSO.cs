@@ -44,14 +44,14 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 		private DevExpress.XtraEditors.SimpleButton btnCUTranzitniPridat;
 		private DevExpress.XtraEditors.SimpleButton btnCUTranzitniOdebrat;
 		private DevExpress.XtraTab.XtraTabPage tabHlavicka;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtH01;
+		private NctsTextBox txtH01;
 		private DevExpress.XtraTab.XtraTabPage tabOsoby;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtH30;
+		private NctsTextBox txtH30;
 		private DevExpress.XtraEditors.GroupControl grpUmisteniZboziPriPrijezdu;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtH60;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtH62;
-		private ZallaDor.Ncts.Klient.Frm.NctsButtonEdit txtH61;
-		private ZallaDor.Ncts.Klient.Frm.NctsButtonEdit txtH63;
+		private NctsTextBox txtH60;
+		private NctsTextBox txtH62;
+		private NctsButtonEdit txtH61;
+		private NctsButtonEdit txtH63;
 		private DevExpress.XtraEditors.LabelControl lblH63;
 		private DevExpress.XtraEditors.LabelControl lblH30;
 		private DevExpress.XtraEditors.LabelControl lblH62;
@@ -65,13 +65,13 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 		private DevExpress.XtraTab.XtraTabPage tabDopravniProstredky;
 		private DevExpress.XtraEditors.GroupControl grpTP;
 		private DevExpress.XtraEditors.LabelControl lblTP05;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtTP04;
+		private NctsTextBox txtTP04;
 		private DevExpress.XtraEditors.LabelControl lblTP04;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtTP03;
+		private NctsTextBox txtTP03;
 		private DevExpress.XtraEditors.LabelControl lblTP03;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtTP02;
+		private NctsTextBox txtTP02;
 		private DevExpress.XtraEditors.LabelControl lblTP02;
-		private ZallaDor.Ncts.Klient.Frm.NctsTextBox txtTP07;
+		private NctsTextBox txtTP07;
 		private DevExpress.XtraEditors.LabelControl lblTP07;
 		private DevExpress.XtraEditors.LabelControl lblTP01;
 		private DevExpress.XtraEditors.LabelControl lblCOP01;
@@ -82,7 +82,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
-		private ZallaDor.Ncts.Klient.Frm.Ciselniky cis;
+		private Ciselniky cis;
 		ZallaDor.Ncts.Klient.Tcp.TcpVydane tcpv;
 		private DevExpress.XtraEditors.SimpleButton btnKontrola;
 		private DevExpress.XtraEditors.SimpleButton btnQDORSUpravit;
@@ -2126,7 +2126,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             #region txtRE01N
             // txtRE01N
 
-            this.txtREP01N = new ZallaDor.Ncts.Klient.Frm.NctsButtonEdit();
+            this.txtREP01N = new NctsButtonEdit();
             this.txtREP01N.Location = new System.Drawing.Point(144, 24);
             this.txtREP01N.Name = "txtREP01N";
             this.txtREP01N.Size = new System.Drawing.Size(160, 21);

@@ -1559,7 +1559,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
                 return;
             }
 
-            ZallaDor.Ncts.Klient.Frm.Adresa adresa = adresarForm.ZkratAdresu(adresarForm.VybranáAdresa);
+            Adresa adresa = adresarForm.ZkratAdresu(adresarForm.VybranáAdresa);
 
             if ((object)adresa == null)
             {

@@ -14,7 +14,7 @@ using ZallaDor.PostLine.DataEF;
 
 namespace ZallaDor.Ncts.Klient
 {
-    public partial class AppServer : MarshalByRefObject, ZallaDor.Ncts.Common.IAppServer
+    public partial class AppServer : MarshalByRefObject, IAppServer
     {
         #region ÚDAJE O VÝVODU ====================================================================
 

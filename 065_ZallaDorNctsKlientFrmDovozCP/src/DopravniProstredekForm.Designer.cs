@@ -20,7 +20,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			this.txtTotoznost = new DevExpress.XtraEditors.TextEdit();
 			this.btnStorno = new DevExpress.XtraEditors.SimpleButton();
 			this.btnUlozit = new DevExpress.XtraEditors.SimpleButton();
-			this.cmbStatniPrislusnost = new ZallaDor.Ncts.Klient.NewCombo();
+			this.cmbStatniPrislusnost = new ZallaDor.Ncts.Klient.Frm.NewCombo();
 			((System.ComponentModel.ISupportInitialize)(this.txtTotoznost.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.cmbStatniPrislusnost.Properties)).BeginInit();
 			this.SuspendLayout();
@@ -118,6 +118,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 		public DevExpress.XtraEditors.TextEdit txtTotoznost;
 		private DevExpress.XtraEditors.SimpleButton btnStorno;
 		private DevExpress.XtraEditors.SimpleButton btnUlozit;
-		internal ZallaDor.Ncts.Klient.NewCombo cmbStatniPrislusnost;
+		internal ZallaDor.Ncts.Klient.Frm.NewCombo cmbStatniPrislusnost;
 	}
 }

@@ -38,7 +38,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
     #region Windows Form Designer generated code
         private void InitializeComponent()
         {
-            this.cmbCOSUP01 = new ZallaDor.Ncts.Klient.NewCombo();
+            this.cmbCOSUP01 = new ZallaDor.Ncts.Klient.Frm.NewCombo();
             this.lblCOSUP01 = new DevExpress.XtraEditors.LabelControl();
             this.btnUlozit = new DevExpress.XtraEditors.SimpleButton();
             this.btnStorno = new DevExpress.XtraEditors.SimpleButton();

@@ -51,7 +51,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             this.txtGUF02VS = new DevExpress.XtraEditors.TextEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.txtGUF01Z = new DevExpress.XtraEditors.TextEdit();
-            this.cmbGUF08 = new global::ZallaDor.Ncts.Klient.NewCombo();
+            this.cmbGUF08 = new global::ZallaDor.Ncts.Klient.Frm.NewCombo();
             this.lblGUF08 = new DevExpress.XtraEditors.LabelControl();
             this.lblGUF09 = new DevExpress.XtraEditors.LabelControl();
             this.txtGUF09 = new DevExpress.XtraEditors.TextEdit();

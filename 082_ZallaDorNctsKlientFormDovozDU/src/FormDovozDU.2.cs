@@ -333,7 +333,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 AdresarFrm.Dispose();
                 return null;
             }
-            ZallaDor.Ncts.Klient.Frm.Adresa Adr = AdresarFrm.VybranáAdresa;
+            Adresa Adr = AdresarFrm.VybranáAdresa;
             if (Adr == null)
             {
                 AdresarFrm.Dispose();

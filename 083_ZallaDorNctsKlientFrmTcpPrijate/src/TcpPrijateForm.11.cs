@@ -216,7 +216,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
         private void InitializeComponent()
         {
             this.lblOznaceni = new DevExpress.XtraEditors.LabelControl();
-            this.txtOznaceni = new ZallaDor.Ncts.Klient.Frm.NctsTextBox();
+            this.txtOznaceni = new NctsTextBox();
             this.btnUlozit = new DevExpress.XtraEditors.SimpleButton();
             this.btnStorno = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.txtOznaceni.Properties)).BeginInit();

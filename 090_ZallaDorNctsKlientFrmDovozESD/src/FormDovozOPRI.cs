@@ -158,7 +158,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 		System.Resources.ResourceManager rm;
 		Ciselniky cis;
 		private ZallaDor.Ncts.Klient.Dovoz.DovozESD dovozOPRI;
-		ZallaDor.Common.IAppServerConnection Páťa;
+		IAppServerConnection Páťa;
 		Uživatel Uživatel;
 		System.Windows.Forms.Form FormMain;
 		string obsahDokladu;
@@ -1525,7 +1525,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 		/// <summary>
 		/// Creates a new, empty notice. obsahDokladu stays null, so any close prompts to save.
 		/// </summary>
-		public FormDovozOPRI( bool národníTranzit, ZallaDor.Common.IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, System.Windows.Forms.Form fm )
+		public FormDovozOPRI( bool národníTranzit, IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, System.Windows.Forms.Form fm )
 		{
 			this.cis=cis;
 			this.Páťa=Páťa;
@@ -1554,7 +1554,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 		/// Opens an existing notice by its Id. The baseline for change detection is taken only
 		/// after the controls are filled.
 		/// </summary>
-		public FormDovozOPRI( ZallaDor.Common.IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, System.Windows.Forms.Form fm, int Id )
+		public FormDovozOPRI( IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, System.Windows.Forms.Form fm, int Id )
 		{
 			this.cis=cis;
 			this.Páťa=Páťa;
@@ -1585,7 +1585,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
         /// non-template opened this way always prompts.
         /// </summary>
         public FormDovozOPRI(
-            ZallaDor.Common.IAppServerConnection Páťa,
+            IAppServerConnection Páťa,
             Ciselniky cis,
             DataSet uživatelskéČíselníky,
             System.Windows.Forms.Form fm,

@@ -77,7 +77,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 
 		private void InitializeComponent() {
 			this.txtZnackyACisla = new DevExpress.XtraEditors.TextEdit();
-			this.cmbDruh = new ZallaDor.Ncts.Klient.NewCombo();
+			this.cmbDruh = new NewCombo();
 			this.txtPocetNakladovychKusu = new DevExpress.XtraEditors.TextEdit();
 			this.label1 = new DevExpress.XtraEditors.LabelControl();
 			this.label3 = new DevExpress.XtraEditors.LabelControl();

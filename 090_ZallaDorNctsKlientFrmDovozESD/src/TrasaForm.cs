@@ -52,7 +52,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 			this.lblZeme = new DevExpress.XtraEditors.LabelControl();
 			this.btnUlozit = new DevExpress.XtraEditors.SimpleButton();
 			this.btnStorno = new DevExpress.XtraEditors.SimpleButton();
-			this.cmbZeme = new ZallaDor.Ncts.Klient.NewCombo();
+			this.cmbZeme = new NewCombo();
 			((System.ComponentModel.ISupportInitialize)(this.cmbZeme.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 

@@ -181,9 +181,9 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 			this.txtQGPA09 = new DevExpress.XtraEditors.TextEdit();
 			this.lblQGPA07 = new DevExpress.XtraEditors.LabelControl();
 			this.txtQGPA07 = new DevExpress.XtraEditors.TextEdit();
-			this.cmbDruhDokladu = new ZallaDor.Common.NewCombo();
-			this.cmbKategorieDokladu = new ZallaDor.Common.NewCombo();
-			this.cmbEMJ = new ZallaDor.Common.NewCombo();
+			this.cmbDruhDokladu = new NewCombo();
+			this.cmbKategorieDokladu = new NewCombo();
+			this.cmbEMJ = new NewCombo();
 			(this.txtOznaceniDokladu.Properties as System.ComponentModel.ISupportInitialize).BeginInit();
 			(this.txtDatumPropuštění.Properties as System.ComponentModel.ISupportInitialize).BeginInit();
 			(this.txtMnožstvíEMJ.Properties as System.ComponentModel.ISupportInitialize).BeginInit();

@@ -348,7 +348,7 @@ namespace ZallaDor.Reports.DovozReport
         }
 
         public System.Drawing.Printing.PrinterSettings ReportPrinterSettings { get; set; }
-        public ZallaDor.PrintSettings PrintSettings { get; set; }
+        public ZallaDor.Reports.PrintSettings PrintSettings { get; set; }
         public bool WasPrinted { get; set; }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace ZallaDor.Reports.DovozReport
         /// printer. Afterwards PrintSettings holds either a new snapshot or null, so the caller's
         /// settings object is never handed back as it came in.
         /// </summary>
-        public void Show(ZallaDor.PrintSettings settings)
+        public void Show(ZallaDor.Reports.PrintSettings settings)
         {
             if (Model == null)
             {
@@ -430,7 +430,7 @@ namespace ZallaDor.Reports.DovozReport
                 // The snapshot holds the margins, paper kind and orientation from the preview's
                 // page settings. It also holds the printer settings captured on the last
                 // BeginPrint, or the ones loaded above if no print began.
-                PrintSettings = new ZallaDor.PrintSettings()
+                PrintSettings = new ZallaDor.Reports.PrintSettings()
                 {
                     ReportPrinterSettings = ReportPrinterSettings,
                     ReportMargins = PrintingSystem.PageSettings.Margins,

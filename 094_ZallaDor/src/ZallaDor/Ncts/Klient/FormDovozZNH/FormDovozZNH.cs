@@ -329,7 +329,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 
 			// The document is parsed from the server's reply before InitializeComponent. Any
 			// failure to load or parse throws out of the constructor before the window exists.
-			znh = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH.Parse(Páťa.NactiDoklad(Id, ZallaDor.Ncts.TypDokladu.DovozZNH));
+			znh = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH.Parse(Páťa.NactiDoklad(Id, TypDokladu.DovozZNH));
 
 			if (znh.Stav == DovozZNHStav.Odeslaný)
 				znh.Stav = DovozZNHStav.Změněný;
