@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZallaDor.Ncts.Klient.Data;
+using static ZallaDor.Ncts.Klient.Data;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using System.Data;

@@ -13,7 +13,7 @@ using ZallaDor.Ncts.Klient.Zaznamy;
 using ZallaDor.Ncts.XmlFunctions;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
-using ZallaDor.PostLine.DataEF.Functions;
+using static ZallaDor.PostLine.DataEF.Functions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.CommonData;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;

@@ -18,7 +18,7 @@ using DevExpress.XtraEditors.Repository;
 using ZallaDor.Pn;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Utils;
-using ZallaDor.Ncts.Klient.Data;
+using static ZallaDor.Ncts.Klient.Data;
 using ZallaDor.Ncts.Klient.Z;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;

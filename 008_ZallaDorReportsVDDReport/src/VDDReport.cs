@@ -10,7 +10,7 @@ namespace ZallaDor.Reports.VDDReport
     using DevExpress.XtraPrinting.Export.Pdf;
     using DevExpress.XtraPrinting.Native;
     using DevExpress.XtraReports.UI;
-    using ReportUtils;
+    using static ReportUtils;
 
     #endregion
 

@@ -5,7 +5,7 @@ using ZallaDor.Ncts.ReferenceTables.Data;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
-using ZallaDor.PostLine.DataEF.Models.DovozCP;
+using static ZallaDor.PostLine.DataEF.Models.DovozCP;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.Ncts.Klient.FrmDovozCP;
 using ZallaDor.Ncts.Klient.FrmExportCP;

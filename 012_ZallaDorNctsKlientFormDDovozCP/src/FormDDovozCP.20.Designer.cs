@@ -14,7 +14,7 @@ using CommonForms;
 using DataEF;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Klient.Data;
+using static ZallaDor.Ncts.Klient.Data;
 using ZallaDor.Ncts.Klient.Report;
 using ZallaDor.Ncts.Klient.FormInvoice;
 using ZallaDor.Ncts.Klient;

@@ -15,7 +15,7 @@ using ZallaDor.PostLine.DataEF.Models.CommonFunctions;
 using ZallaDor.PostLine.DataEF.Models.Dovoz;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using ZallaDor.PostLine.DataEF.Models.TcpV.TCPV004;
-using ZallaDor.PostLine.DataEF.Models.Vyvoz;
+using static ZallaDor.PostLine.DataEF.Models.Vyvoz;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Services;

@@ -8,7 +8,7 @@ using ZallaDor.Ncts.Klient.Vyvoz.BR;
 using ZallaDor.Ncts.Klient.Report;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Dovoz.Report;
-using ZallaDor.Ncts.Klient.Databáze;
+using static ZallaDor.Ncts.Klient.Databáze;
 using ZallaDor.Ncts.Common;
 
 namespace ZallaDor.Ncts.Klient

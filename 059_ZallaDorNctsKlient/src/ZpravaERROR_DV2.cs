@@ -5,7 +5,7 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Common;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.HTMLTemplates;
-using ZallaDor.PostLine.DataEF.Queries;
+using static ZallaDor.PostLine.DataEF.Queries;
 
 namespace ZallaDor.Ncts.Klient
 {

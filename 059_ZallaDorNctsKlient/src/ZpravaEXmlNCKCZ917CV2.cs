@@ -8,7 +8,7 @@ using ZallaDor.PostLine.DataEF;
 using mpow = ZallaDor.Ncts.Common.MessagePostObraduv;
 using ZallaDor.Ncts.Klient.ETD;
 using ZallaDor.PostLine.DataEF.HTMLTemplates;
-using ZallaDor.PostLine.DataEF.Queries;
+using static ZallaDor.PostLine.DataEF.Queries;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -5,7 +5,7 @@ using ZallaDor.Ncts.Common.Messages;
 using ZallaDor.Ncts.Komponenta;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
-using ZallaDor.PostLine.DataEF.Queries;
+using static ZallaDor.PostLine.DataEF.Queries;
 using System;
 using System.Net;
 using System.Xml.Linq;

@@ -10,7 +10,7 @@ using ZallaDor.PostLine.DataEF.Data;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
-using ZallaDor.PostLine.DataEF.Queries;
+using static ZallaDor.PostLine.DataEF.Queries;
 using System;
 using System.Data.SqlClient;
 using System.Net;

@@ -5,7 +5,7 @@ using ZallaDor.PostLine.DataEF.Models.DVyvozDekl;
 using ZallaDor.PostLine.DataEF.Models.Gr4DovozCP;
 using ZallaDor.PostLine.DataEF.Models.Gr4VyvozCP;
 using ZallaDor.PostLine.DataEF.Models.StatusMsg;
-using ZallaDor.PostLine.DataEF.Models.Vyvoz;
+using static ZallaDor.PostLine.DataEF.Models.Vyvoz;
 using ZallaDor.VyvozCP.DataEF.Models;
 using System;
 using System.Collections.Generic;

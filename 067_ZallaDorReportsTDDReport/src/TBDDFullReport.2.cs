@@ -8,7 +8,7 @@ using DevExpress.XtraReports.UI;
 using System;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
-using ZallaDor.Reports.ReportUtils;
+using static ZallaDor.Reports.ReportUtils;
 
 namespace ZallaDor.Reports.TDDReport {
     public partial class TBDDFullReport : DevExpress.XtraReports.UI.XtraReport {

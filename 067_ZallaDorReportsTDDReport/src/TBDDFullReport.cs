@@ -8,7 +8,7 @@ namespace ZallaDor.Reports.TDDReport {
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraPrinting;
     using ClassUtils;
-    using ZallaDor.Reports.ReportUtils;
+    using static ZallaDor.Reports.ReportUtils;
     
     public partial class TBDDFullReport : DevExpress.XtraReports.UI.XtraReport {
         

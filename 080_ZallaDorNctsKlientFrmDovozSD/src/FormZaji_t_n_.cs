@@ -7,7 +7,7 @@ using System.ComponentModel;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz;
 using DevExpress.XtraEditors;
-using ZallaDor.Ncts.Klient.Ciselniky;
+using static ZallaDor.Ncts.Klient.Ciselniky;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD
 {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using ZallaDor.Ncts.Klient.Gui;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Dovoz;
-using ZallaDor.Ncts.Klient.Ciselniky;
+using static ZallaDor.Ncts.Klient.Ciselniky;
 using GC = ZallaDor.Ncts.Klient.Dovoz.GC;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD

@@ -7,7 +7,7 @@ using System.Collections.Specialized;
 using ZallaDor.Ncts.Klient.Gui;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz;
-using ZallaDor.Ncts.Klient.Ciselniky;
+using static ZallaDor.Ncts.Klient.Ciselniky;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD
 {

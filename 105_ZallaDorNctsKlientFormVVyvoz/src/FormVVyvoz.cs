@@ -11,7 +11,7 @@ using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Noris;
 using ZallaDor.PostLine.Common;
-using ZallaDor.PostLine.DataEF.Tools;
+using static ZallaDor.PostLine.DataEF.Tools;
 using TARICObjects;
 
 namespace ZallaDor.Ncts.Klient.FormVVyvoz

@@ -1,7 +1,7 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZallaDor.Ncts.Klient.Data;
+using static ZallaDor.Ncts.Klient.Data;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Frm.Helpers;
 using ZallaDor.PostLine.DataEF.Enums;

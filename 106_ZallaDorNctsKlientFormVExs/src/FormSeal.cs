@@ -1,6 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using ZallaDor.Ncts.Klient.Data;
+using static ZallaDor.Ncts.Klient.Data;
 using ZallaDor.Ncts.Klient.Frm.Helpers;
 using ZallaDor.PostLine.DataEF.Exceptions;
 using ZallaDor.PostLine.DataEF.Extensions;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using ZallaDor.Ncts.Common.BA;
-using ZallaDor.Ncts.Klient.Ciselniky;
+using static ZallaDor.Ncts.Klient.Ciselniky;
 using ZallaDor.Ncts.Klient.Tasks;
 using ZallaDor.Ncts.Klient.ValidationAladin.FormVExs;
 using ZallaDor.Ncts.Klient.ValidationAladin.Ro;

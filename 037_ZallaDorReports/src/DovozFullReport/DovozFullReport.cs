@@ -3,7 +3,7 @@ namespace ZallaDor.Reports.DovozFullReport
     using System.Windows.Forms;
     using DevExpress.XtraReports.UI;
     using System.ComponentModel;
-    using ReportUtils;
+    using static ReportUtils;
 
     public partial class DovozFullReport : XtraReport
     {

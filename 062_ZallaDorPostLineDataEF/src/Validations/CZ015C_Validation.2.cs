@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 using ZallaDor.PostLine.DataEF.Resources;
 using ZallaDor.PostLine.DataEF.Context;
 using Microsoft.EntityFrameworkCore;
-using ZallaDor.PostLine.DataEF.Queries;
+using static ZallaDor.PostLine.DataEF.Queries;
 using ZallaDor.PostLine.DataEF.Models;
 using Vyvoz.Zpravy;
 using System.Linq.Expressions;

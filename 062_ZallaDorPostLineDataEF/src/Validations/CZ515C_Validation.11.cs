@@ -7,7 +7,7 @@ using ZallaDor.Common.Extensions;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Validations.Constraints;
 using ZallaDor.PostLine.DataEF.Extensions;
-using ZallaDor.PostLine.DataEF.Models.Vyvoz;
+using static ZallaDor.PostLine.DataEF.Models.Vyvoz;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {

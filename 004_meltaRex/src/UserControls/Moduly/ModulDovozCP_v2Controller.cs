@@ -29,7 +29,7 @@ using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Statistics;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
-using ZallaDor.PostLine.DataEF.Functions;
+using static ZallaDor.PostLine.DataEF.Functions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.Reports;

@@ -11,7 +11,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
 using ZallaDor.Ncts.Klient.DDovoz_ZNH;
-using ZallaDor.PostLine.DataEF.Queries;
+using static ZallaDor.PostLine.DataEF.Queries;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using ZallaDor.Post.DataEF.Configurations;
-using ZallaDor.PostLine.DataEF.Tools;
+using static ZallaDor.PostLine.DataEF.Tools;
 
 namespace ZallaDor.PostLine.DataEF.Models.DovozPN.Configurations
 {

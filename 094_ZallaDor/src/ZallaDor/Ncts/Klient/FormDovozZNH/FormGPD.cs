@@ -9,7 +9,7 @@ using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
 
-using ZallaDor.Ncts.Klient.Ciselniky;
+using static ZallaDor.Ncts.Klient.Ciselniky;
 using System.Collections.Generic;
 
 
