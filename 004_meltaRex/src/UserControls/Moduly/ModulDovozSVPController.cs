@@ -37,7 +37,7 @@ namespace meltaRex.UserControls.Moduly
                 ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP frmovozSVP = new ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP(false, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm);
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 frmovozSVP.Icon = mc.meltaRexIcon;
-                frmovozSVP.DocumentSavedOrClosed += new JalveNixBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
+                frmovozSVP.DocumentSavedOrClosed += new PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
                 frmovozSVP.Show(mc.mainForm);
             }
             else
@@ -102,7 +102,7 @@ namespace meltaRex.UserControls.Moduly
                 ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP frmDovozSVP = new ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridDovozSVP.FocusedDataRow["Id"]);
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 frmDovozSVP.Icon = mc.meltaRexIcon;
-                frmDovozSVP.DocumentSavedOrClosed += new JalveNixBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
+                frmDovozSVP.DocumentSavedOrClosed += new PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
                 frmDovozSVP.Show(mc.mainForm);
             }
             else
@@ -489,7 +489,7 @@ namespace meltaRex.UserControls.Moduly
                         // report. They are saved back only when the report returns settings and
                         // the NeukladatNastaveniTisku app setting is not "true", in any letter
                         // case.
-                        string settingsPath = Path.Combine(JalveNixDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
+                        string settingsPath = Path.Combine(PostLineDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
                         report.Show(PrintSettings.Load(settingsPath));
 
                         if (report.PrintSettings != null)

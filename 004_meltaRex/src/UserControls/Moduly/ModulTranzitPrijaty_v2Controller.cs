@@ -289,7 +289,7 @@ namespace meltaRex.UserControls.Moduly
 
                         // Printer settings are kept next to the data in a file used only by this
                         // report.
-                        string tmpPrinterFileName = System.IO.Path.Combine(BaseModulController.JalveNixDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
+                        string tmpPrinterFileName = System.IO.Path.Combine(BaseModulController.PostLineDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
 
                         ZallaDor.Reports.PrintSettings pSettings = ZallaDor.Reports.PrintSettings.Load(tmpPrinterFileName);
 
@@ -335,7 +335,7 @@ namespace meltaRex.UserControls.Moduly
 
                 frm.Icon = mc.meltaRexIcon;
                 frm.ShowInTaskbar = false;
-                frm.DocumentSavedOrClosed += new ZallaDor.CommonForms.JalveNixBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
+                frm.DocumentSavedOrClosed += new ZallaDor.CommonForms.PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
                 FormUtils.ShowCenteredOnScreen(frm, mc.mainForm);
             }
             else
@@ -352,7 +352,7 @@ namespace meltaRex.UserControls.Moduly
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             frm.Icon = mc.meltaRexIcon;
             frm.ShowInTaskbar = false;
-            frm.DocumentSavedOrClosed += new ZallaDor.CommonForms.JalveNixBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
+            frm.DocumentSavedOrClosed += new ZallaDor.CommonForms.PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
             // The template is edited in a modal dialog, while a new document from the template
             // opens as a non-modal window.
             frm.ShowDialog(mc.mainForm);
@@ -1123,7 +1123,7 @@ namespace meltaRex.UserControls.Moduly
 
                 ZallaDor.Reports.ReportStitekM.ReportStitekM stitekM = new ZallaDor.Reports.ReportStitekM.ReportStitekM(tcpP);
 
-                string tmpPrinterFileName = System.IO.Path.Combine(BaseModulController.JalveNixDataDirectoryPath, "JalveNixPrinterSettingsStitekM.xml");
+                string tmpPrinterFileName = System.IO.Path.Combine(BaseModulController.PostLineDataDirectoryPath, "JalveNixPrinterSettingsStitekM.xml");
 
                 ZallaDor.Reports.PrintSettings pSettings = ZallaDor.Reports.PrintSettings.Load(tmpPrinterFileName);
 
@@ -1301,7 +1301,7 @@ namespace meltaRex.UserControls.Moduly
                 // Printer settings are loaded from and saved to a file for each report type.
                 // Saving is skipped when NeukladatNastaveniTisku is "true" (any case). The same
                 // rule applies to the user performance report and the M label.
-                string tmpPrinterFileName = System.IO.Path.Combine(BaseModulController.JalveNixDataDirectoryPath, "JalveNixPrinterSettingsTDD2.xml");
+                string tmpPrinterFileName = System.IO.Path.Combine(BaseModulController.PostLineDataDirectoryPath, "JalveNixPrinterSettingsTDD2.xml");
 
                 ZallaDor.Reports.PrintSettings pSettings = ZallaDor.Reports.PrintSettings.Load(tmpPrinterFileName);
 

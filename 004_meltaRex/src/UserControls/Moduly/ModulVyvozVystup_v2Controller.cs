@@ -1060,7 +1060,7 @@ namespace meltaRex.UserControls.Moduly
           try
           {
             VUReport vUReport = new VUReport(vUResult.DataSource, $"{vUResult.DocumentTypeName} za období od {vUResult.DateFrom.ToString("dd.MM.yyyy")} do {vUResult.DateTo.ToString("dd.MM.yyyy")}", $"Filtr: Stav {vUResult.State}");
-            string text = System.IO.Path.Combine(BaseModulController.JalveNixDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
+            string text = System.IO.Path.Combine(BaseModulController.PostLineDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
             vUReport.Show(PrintSettings.Load(text));
             // Print settings are saved back after preview unless the app setting
             // NeukladatNastaveniTisku is "true", in any letter case.
