@@ -35,6 +35,7 @@ using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using ZallaDor.Ncts.Klient;
+using GoodsShipmentItem = ZallaDor.PostLine.DataEF.Models.DDovozZNH.GoodsShipmentItem;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 {

@@ -15,6 +15,7 @@ using System.IO;
 using System.Reflection;
 using System.Resources;
 using System.Xml;
+using G = ZallaDor.Ncts.Klient.Tcp.G;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 {

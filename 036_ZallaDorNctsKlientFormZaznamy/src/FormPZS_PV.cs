@@ -18,6 +18,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using PreviousDocument = ZallaDor.PostLine.DataEF.Models.DDovozCP.PreviousDocument;
 
 namespace ZallaDor.Ncts.Klient.FormZaznamy
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using Constants = ZallaDor.Intrastat.ImportExport.Database.Constants;
 
 namespace ZallaDor.Intrastat.ImportExport
 {

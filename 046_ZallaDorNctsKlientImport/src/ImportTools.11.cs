@@ -16,6 +16,11 @@ using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Models.VVystup;
 using ZallaDor.PostLine.DataEF.ObjectExtensions;
 using DialogResult = System.Windows.Forms.DialogResult;
+using PreviousDocument = ZallaDor.PostLine.DataEF.Models.TcpV.PreviousDocument;
+using Packaging = ZallaDor.PostLine.DataEF.Models.TcpV.Packaging;
+using SupportingDocument = ZallaDor.PostLine.DataEF.Models.TcpV.SupportingDocument;
+using GoodsItem = ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem;
+using DepartureTransportMeans = ZallaDor.PostLine.DataEF.Models.VVyvoz.DepartureTransportMeans;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -23,6 +23,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using MI = ZallaDor.Ncts.Klient.Manifest.MI;
+using MICD = ZallaDor.Ncts.Klient.Manifest.MICD;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -19,6 +19,8 @@ using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.PostLine.DataEF.Models.VExs;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Extensions;
+using Packaging = ZallaDor.PostLine.DataEF.Models.VExs.Packaging;
+using SupportingDocument = ZallaDor.PostLine.DataEF.Models.VExs.SupportingDocument;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -11,6 +11,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
+using Packaging = ZallaDor.PostLine.DataEF.Models.VVyvoz.Packaging;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -14,6 +14,8 @@ using System.IO;
 using System.Data.SqlClient;
 using System.Reflection;
 using ZallaDor.Ncts.Klient.Vyvoz;
+using MI = ZallaDor.Ncts.Klient.Manifest.MI;
+using MICD = ZallaDor.Ncts.Klient.Manifest.MICD;
 
 namespace ZallaDor.Ncts.Klient.FrmManifest
 {

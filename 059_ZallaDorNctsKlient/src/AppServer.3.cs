@@ -26,6 +26,7 @@ namespace ZallaDor.Ncts.Klient
     using ZallaDor.Ncts.Klient.Dovoz_SO;
     using System.ServiceProcess;
     using ZallaDor.Ncts.Klient.Dovoz;
+    using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
 
     public partial class AppServer : MarshalByRefObject, IAppServer
     {

@@ -35,6 +35,7 @@ using BX509Allowed = SBX509;
 using ZallaDor.PipeCom;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.VExs;
+using GC = System.GC;
 
 namespace ZallaDor.Ncts.Klient
 {

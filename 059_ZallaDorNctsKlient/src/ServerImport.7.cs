@@ -22,6 +22,7 @@ using System.ServiceProcess;
 using System.Xml;
 using System.Xml.Linq;
 using TcpVydane = ZallaDor.Ncts.Klient.Tcp.TcpVydane;
+using VystupEXS = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS;
 
 namespace ZallaDor.Ncts.Klient {
     public static partial class ServerImport {

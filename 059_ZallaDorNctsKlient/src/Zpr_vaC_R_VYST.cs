@@ -24,6 +24,8 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraReports.Design;
 using System.Data.Common;
 using System.Windows.Forms;
+using MI = ZallaDor.Ncts.Klient.Manifest.MI;
+using MICD = ZallaDor.Ncts.Klient.Manifest.MICD;
 
 namespace ZallaDor.Ncts.Klient
 {

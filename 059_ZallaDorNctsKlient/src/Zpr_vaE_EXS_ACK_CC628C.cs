@@ -17,6 +17,7 @@ using System.Data.SqlClient;
 using ZallaDor.Ncts.Klient.Vystup_EXS;
 using DevExpress.Office.Model;
 using ZallaDor21.common.Db.dataTables;
+using VystupEXS = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS;
 
 
 namespace ZallaDor.Ncts.Klient

@@ -12,6 +12,8 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF;
 using VDDReport;
+using GoodsItem = ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem;
+using Packaging = ZallaDor.PostLine.DataEF.Models.VVyvoz.Packaging;
 
 namespace ZallaDor.Ncts.Klient
 {

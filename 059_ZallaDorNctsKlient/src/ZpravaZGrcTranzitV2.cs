@@ -25,6 +25,9 @@ using ZallaDor.PostLine.DataEF.Extensions;
 using System.Collections.Generic;
 using ZallaDor.Reports.Tranzit_V2;
 using ZallaDor.Reports;
+using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
+using HouseConsignment = ZallaDor.PostLine.DataEF.Models.TcpV.HouseConsignment;
+using PreviousDocument = ZallaDor.PostLine.DataEF.Models.TcpV.PreviousDocument;
 
 
 namespace ZallaDor.Ncts.Klient

@@ -15,6 +15,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using Microsoft.EntityFrameworkCore;
+using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
 
 namespace ZallaDor.PostLine.DataEF
 {   

@@ -19,6 +19,7 @@ using Vyvoz = ZallaDor.Ncts.Klient.Vyvoz;
 using Dovoz = ZallaDor.Ncts.Klient.Dovoz;
 using Dovoz_CP = ZallaDor.Ncts.Klient.Dovoz_CP;
 using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
 
 namespace ZallaDor.Ncts.Statistics
 {

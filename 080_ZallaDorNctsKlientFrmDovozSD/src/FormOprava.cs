@@ -7,6 +7,8 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Gui;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Tcp;
+using G = ZallaDor.Ncts.Klient.Tcp.G;
+using GP = ZallaDor.Ncts.Klient.Tcp.GP;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD
 {

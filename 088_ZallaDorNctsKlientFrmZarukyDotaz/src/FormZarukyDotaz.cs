@@ -15,6 +15,7 @@ using ZallaDor.Ncts.Klient.Obec;
 using ZallaDor.Ncts.Klient.Zaruky;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using GUF = ZallaDor.Ncts.Klient.Zaruky.GUF;
 
 namespace ZallaDor.Ncts.Klient.FrmZarukyDotaz
 {

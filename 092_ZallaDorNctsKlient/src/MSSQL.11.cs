@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Resources;
 using System.Xml;
+using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -7,6 +7,7 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Dovoz;
 using System.Text;
+using G = ZallaDor.Ncts.Klient.Vyvoz.G;
 
 namespace ZallaDor.Ncts.Klient
 {

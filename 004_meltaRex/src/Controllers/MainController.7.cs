@@ -8,6 +8,7 @@ using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using System;
 using System.Windows.Forms;
+using GC = System.GC;
 
 namespace meltaRex.Controllers
 {

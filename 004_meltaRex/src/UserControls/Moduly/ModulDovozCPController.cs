@@ -52,6 +52,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
+using FormDovozCP = ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -33,6 +33,7 @@ using static ZallaDor.PostLine.DataEF.Functions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.Reports;
+using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -30,6 +30,8 @@ using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.PostLine.DataEF.ObjectExtensions;
+using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
+using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -21,6 +21,7 @@ using meltaRex.Libraries.EntityFrameworkClasses;
 using ZallaDor.Intrastat;
 using ZallaDor.Intrastat.ImportExport;
 using System.Configuration;
+using FormWait = ZallaDor.Intrastat.FormWait;
 
 
 namespace meltaRex.UserControls.Moduly

@@ -19,6 +19,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using FormStorno = ZallaDor.Ncts.Klient.FrmVManifest.FormStorno;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -33,6 +33,8 @@ using DataRow = System.Data.DataRow;
 using DevExpress.XtraReports.UI;
 using ZallaDor.Ncts.Klient.FormZaznamy;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
+using FormTcpVydane = ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane;
+using G = ZallaDor.Ncts.Klient.Tcp.G;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -32,6 +32,7 @@ using System.Windows.Forms;
 using System.Xml;
 using MeltaRexLicenseManager = ZallaDor.Common.MeltaRexLicenseManager;
 using LicenseType = ZallaDor.Common.MeltaRexLicenseManager.LicenseType;
+using FormVystup = ZallaDor.Ncts.Klient.FrmVystup.FormVystup;
 
 #endregion
 

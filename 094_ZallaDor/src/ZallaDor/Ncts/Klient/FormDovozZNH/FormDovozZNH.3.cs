@@ -10,6 +10,9 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Data;
 using System.Windows.Forms;
+using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
+using GPA = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPA;
+using GPD = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPD;
 
 namespace ZallaDor.Ncts.Klient.FormDovozZNH
 {

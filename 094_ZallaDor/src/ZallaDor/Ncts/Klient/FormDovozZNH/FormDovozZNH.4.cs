@@ -10,6 +10,8 @@ using ZallaDor.Ncts.Klient.Dovoz_ZNH;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF;
+using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
+using GPD = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPD;
 
 namespace ZallaDor.Ncts.Klient.FormDovozZNH
 {
