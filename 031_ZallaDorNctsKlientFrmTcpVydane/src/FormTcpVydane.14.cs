@@ -8,6 +8,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
     using System;
     using System.Data;
     using System.Windows.Forms;
+    using GC = ZallaDor.Ncts.Klient.Tcp.GC;
 
     public partial class FormTcpVydane : PostLineBaseForm
     {

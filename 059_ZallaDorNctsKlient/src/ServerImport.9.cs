@@ -31,6 +31,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using TextReader = System.IO.TextReader;
+using GC = ZallaDor.Ncts.Klient.Vyvoz.GC;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.Controls;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Common;
+using GC = ZallaDor.Ncts.Klient.Dovoz.GC;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD
 {

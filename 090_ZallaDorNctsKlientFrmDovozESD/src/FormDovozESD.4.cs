@@ -17,6 +17,7 @@ using ZallaDor.Ncts.Klient.FormPostDataSet;
 using ZallaDor.Ncts.Klient.FormVyvozESV;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.ReferenceTables;
+using GC = ZallaDor.Ncts.Klient.Dovoz.GC;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozESD
 {

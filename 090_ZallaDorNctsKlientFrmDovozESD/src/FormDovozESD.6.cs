@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.CommonForms;
 using ZallaDor.Common;
+using GC = ZallaDor.Ncts.Klient.Dovoz.GC;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozESD
 {

@@ -8,6 +8,7 @@ using ZallaDor.Ncts;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Vyvoz;
+using GC = System.GC;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -53,6 +53,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using FormDovozCP = ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP;
+using GC = System.GC;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -32,6 +32,7 @@ using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.PostLine.DataEF.ObjectExtensions;
 using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
 using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
+using GC = System.GC;
 
 namespace meltaRex.UserControls.Moduly
 {
