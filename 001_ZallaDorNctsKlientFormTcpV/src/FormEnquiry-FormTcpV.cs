@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZallaDor.Ncts.Klient.Data;
+using static ZallaDor.Ncts.Klient.Data;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using System.Data;
 using System.Windows.Forms;
-using User;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormTcpV
 {

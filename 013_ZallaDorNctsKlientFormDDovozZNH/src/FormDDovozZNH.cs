@@ -34,7 +34,8 @@ using System.Runtime;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using User;
+using ZallaDor.Ncts.Klient;
+using GoodsShipmentItem = ZallaDor.PostLine.DataEF.Models.DDovozZNH.GoodsShipmentItem;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 {
@@ -84,7 +85,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 
         private DataSet uCis;
 
-        private User.Uživatel uzivatel;
+        private Uživatel uzivatel;
 
         private string status;
 

@@ -11,7 +11,7 @@ using DovozReport;
 using Frm;
 using ZallaDor.Dovoz;
 using Dovoz_;
-using ZallaDor.Gui;
+using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Gui.Button;
 using ZallaDor.Gui.GridCombo;
 using ZallaDor.Gui.Label;
@@ -22,7 +22,7 @@ using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Dovoz_MRN;
 using ZallaDor.Reference;
 using ZallaDor.TariCData;
-using ZallaDor.User;
+using ZallaDor.Ncts.Klient;
 using static ZallaDor.Konstanta.PELVAVIO;
 using AuthorityManagement;
 using Dovoz_;
@@ -32,11 +32,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public partial class FormDovozCP : PostLineBaseForm
     {
-        /// <summary>
-        /// Declaration being edited; DataXML serializes it, so it must be set before DataXML is
-        /// read.
-        /// </summary>
-        private Dovoz_CP.DovozCP dovoz;
 
         /// <summary>
         /// Refreshes the declaration from the controls before serializing, so the XML reflects

@@ -52,6 +52,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
+using FormDovozCP = ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP;
+using GC = System.GC;
 
 namespace meltaRex.UserControls.Moduly
 {

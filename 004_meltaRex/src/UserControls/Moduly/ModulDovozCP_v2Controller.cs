@@ -14,7 +14,7 @@ using DovozCPReport;
 using DovozCPReport.Models;
 using DovozReport;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;
@@ -29,10 +29,11 @@ using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Statistics;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
-using ZallaDor.PostLine.DataEF.Functions;
+using static ZallaDor.PostLine.DataEF.Functions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.Reports;
+using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 
 namespace meltaRex.UserControls.Moduly
 {
