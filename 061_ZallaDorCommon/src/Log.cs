@@ -66,6 +66,14 @@ namespace ZallaDor.Common
         }
 
         /// <summary>
+        /// Typy akcí, které server zapisuje do logu v databázi (ZapišDoLogu) mimo LogTypAkce.
+        /// </summary>
+        public enum OznámeníDB
+        {
+            Uložení_do_tabulky_z_TCP = 200
+        }
+
+        /// <summary>
         /// Zapsat záznam do logovacího souboru
         /// </summary>
         public static void Write(string zpráva)
