@@ -69,7 +69,7 @@ namespace ZallaDor.Common
 
         public static void RecordException(string operation, Exception exception, string detail = null)
         {
-            Statistika s = Přičti(výjimky, operation, null, detail, true);
+            Statistika s = Přičti(výjimky, operation, null, detail, false);
             if (s != null && exception != null)
                 s.PosledníChyba = exception.GetType().Name + ": " + exception.Message + (detail != null ? " (" + detail + ")" : "");
         }
@@ -81,7 +81,7 @@ namespace ZallaDor.Common
 
         public static void RecordSqlFailure(string operation, string source, Exception exception)
         {
-            Statistika s = Přičti(sql, source + " " + operation, null, null, true);
+            Statistika s = Přičti(sql, source + " " + operation, null, null, true, false);
             if (s != null && exception != null)
                 s.PosledníChyba = exception.GetType().Name + ": " + exception.Message;
         }
