@@ -22,7 +22,11 @@ namespace ZallaDor.Ncts.Common
         public string Refc { get; set; }
         public string PodepsanaZprava { get; set; }
 
-        public int AdresátId { get; set; } = -1;
+        /// <summary>
+        /// Uživatel, kterému zpráva patří. Obsluhy ho berou z vlastníka dokladu (Metadata_VlastnikId
+        /// typu long?, starší doklady int), proto long?.
+        /// </summary>
+        public long? AdresátId { get; set; } = -1;
         public string AdresátJméno { get; set; }
         public int OdesilatelId { get; set; } = -1;
         public string OdesilatelJméno { get; set; }
