@@ -70,7 +70,7 @@ namespace ZallaDor.Common
         /// </summary>
         public enum OznámeníDB
         {
-            Uložení_do_tabulky_z_TCP = 200
+            Uložení_do_tabulky_z_TCP = 300
         }
 
         /// <summary>
