@@ -4,7 +4,7 @@
 Usage: python3 build/leftout.py [PostLine] [--write]
 Builds the project with every file, takes out each file that fails (with the reason its errors give), builds
 again until the build passes, then tries to put back what clashed with a file taken out later, and keeps all that
-then compiles. The list is written
+then compiles. An entry with Pinned="true" (a file that only repeats another) stays out. The list is written
 between the LeftOut markers of the project file and of README.md; the build prints it.
 """
 import collections, os, re, subprocess, sys
@@ -15,6 +15,8 @@ ARGS = [a for a in sys.argv[1:] if not a.startswith('--')]
 NAME = ARGS[0] if ARGS else 'PostLine'
 PROJ = os.path.join(HERE, NAME + '.csproj')
 ERR = re.compile(r'^(.+?\.cs)\(\d+,\d+\): error (CS\d+): (.*?) \[(.+?)\]$')
+# Files left out by choice (a repeat of another file): Pinned="true" in the project file; they stay out.
+PINNED = set()
 BEGIN, END = '<!-- LeftOut: begin -->', '<!-- LeftOut: end -->'
 
 
@@ -57,7 +59,8 @@ def reason(errors):
 
 def write(out):
     text = open(PROJ, encoding='utf-8').read()
-    lines = ['    <LeftOut Include="%s" Reason="%s" />' % (rel(p), esc(r)) for p, r in sorted(out.items())]
+    lines = ['    <LeftOut Include="%s" Reason="%s"%s />' % (rel(p), esc(r), ' Pinned="true"' if p in PINNED else '')
+             for p, r in sorted(out.items())]
     block = BEGIN + '\n' + '\n'.join(lines) + ('\n' if lines else '') + '    ' + END
     start = re.search(r'<StartFile>([^<]+)</StartFile>', text)
     if start:
@@ -82,8 +85,10 @@ def esc(s):
 def read():
     text = open(PROJ, encoding='utf-8').read()
     out = {}
-    for inc, why in re.findall(r'<LeftOut Include="([^"]+)" Reason="([^"]*)"', text):
+    for inc, why, pin in re.findall(r'<LeftOut Include="([^"]+)" Reason="([^"]*)"( Pinned="true")?', text):
         path = os.path.normpath(os.path.join(HERE, inc.replace('\\', '/')))
+        if pin:
+            PINNED.add(path)
         out[path] = why.replace('&quot;', '"').replace('&lt;', '<').replace('&gt;', '>').replace('&amp;', '&')
     return out
 
@@ -123,8 +128,8 @@ def main():
         # Only writes the list as the project file holds it into README.md.
         write(out)
         return
-    # Start afresh: every file in, then take out what fails, round by round.
-    out = {}
+    # Start afresh: every file in but the pinned ones, then take out what fails, round by round.
+    out = {p: r for p, r in out.items() if p in PINNED}
     settle(out)
     # A file that clashed with another (a repeat, an ambiguous name) may fit once the other went out: try each alone.
     back = False
