@@ -55,9 +55,11 @@ namespace DevExpress.Utils
 
     public class TextOptions
     {
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
+        HorzAlignment h; VertAlignment v; WordWrap w;
+        public event EventHandler Changed;
+        public HorzAlignment HAlignment { get { return h; } set { h = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public VertAlignment VAlignment { get { return v; } set { v = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public WordWrap WordWrap { get { return w; } set { w = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Trimming Trimming { get; set; }
 
         public StringFormat GetStringFormat()
@@ -86,6 +88,7 @@ namespace DevExpress.Utils
     {
         Font font; Color backColor = Color.Empty, backColor2 = Color.Empty, foreColor = Color.Empty, borderColor = Color.Empty;
         public event EventHandler Changed;
+        public AppearanceObject() { TextOptions.Changed += (s, e) => OnChanged(); }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Font Font { get { return font ?? Control.DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
@@ -122,7 +125,6 @@ namespace DevExpress.Utils
             Options.UseFont = o.Options.UseFont; Options.UseBackColor = o.Options.UseBackColor; Options.UseForeColor = o.Options.UseForeColor;
             Options.UseTextOptions = o.Options.UseTextOptions; Options.UseImage = o.Options.UseImage;
             TextOptions.HAlignment = o.TextOptions.HAlignment; TextOptions.VAlignment = o.TextOptions.VAlignment; TextOptions.WordWrap = o.TextOptions.WordWrap;
-            OnChanged();
         }
         /// <summary>Puts the kept colours and font on a native control.</summary>
         public void ApplyTo(System.Windows.Forms.Control c)

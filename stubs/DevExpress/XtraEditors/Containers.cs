@@ -1,0 +1,303 @@
+// Stand-in for the DevExpress WinForms suite (DevExpress.XtraEditors): forms, user controls, buttons, labels, panels,
+// group boxes, split containers, list boxes, the message box and the save dialog, each over the nearest native control.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical, UseControlBounds, UseMaximumSize }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
+
+    public class FormIconOptions
+    {
+        readonly Form form;
+        Image image, largeImage;
+        internal FormIconOptions(Form form) { this.form = form; }
+        public Icon Icon { get { return form.Icon; } set { form.Icon = value; } }
+        public Image Image { get { return image; } set { image = value; SetIconFrom(value); } }
+        public Image LargeImage { get { return largeImage; } set { largeImage = value; if (image == null) SetIconFrom(value); } }
+        void SetIconFrom(Image img)
+        {
+            if (img is Bitmap b) try { form.Icon = Icon.FromHandle(new Bitmap(b, 32, 32).GetHicon()); } catch { }
+        }
+    }
+
+    public class XtraForm : Form
+    {
+        public XtraForm()
+        {
+            IconOptions = new FormIconOptions(this);
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FormIconOptions IconOptions { get; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public bool AllowFormSkin { get; set; }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+    }
+
+    public class SimpleButtonImageOptions
+    {
+        readonly Button button;
+        internal SimpleButtonImageOptions(Button b) { button = b; }
+        public Image Image { get { return button.Image; } set { button.Image = value; if (value != null) button.TextImageRelation = TextImageRelation.ImageBeforeText; } }
+        public ContentAlignment Location { get { return button.ImageAlign; } set { button.ImageAlign = value; } }
+    }
+
+    public class SimpleButton : Button
+    {
+        ToolTip tip; string toolTip;
+        public SimpleButton()
+        {
+            ImageOptions = new SimpleButtonImageOptions(this);
+            Appearance.Changed += (s, e) => ApplyAppearance();
+            UseVisualStyleBackColor = true;
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public SimpleButtonImageOptions ImageOptions { get; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); TabStop = value; } }
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; if (tip == null) tip = new ToolTip(); tip.SetToolTip(this, value); }
+        }
+        void ApplyAppearance()
+        {
+            Appearance.ApplyTo(this);
+            if (Appearance.Options.UseTextOptions) TextAlign = Appearance.TextOptions.ToContentAlignment();
+        }
+        protected override void Dispose(bool disposing) { if (disposing) tip?.Dispose(); base.Dispose(disposing); }
+    }
+
+    public class LabelControl : Label
+    {
+        LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
+        ToolTip tip; string toolTip;
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance.Changed += (s, e) => ApplyAppearance();
+            ApplyAppearance();
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowHtmlString { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public new BorderStyles BorderStyle
+        {
+            get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.Default : BorderStyles.Simple; }
+            set { base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        bool lineVisible;
+        /// <summary>Draws a horizontal line after the text (a separator label).</summary>
+        public bool LineVisible { get { return lineVisible; } set { lineVisible = value; Invalidate(); } }
+        /// <summary>Default/Horizontal: the label grows with its text; Vertical: the width stays and the text wraps; None: the size stays.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
+        }
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; if (tip == null) tip = new ToolTip(); tip.SetToolTip(this, value); }
+        }
+        void ApplyAppearance()
+        {
+            Appearance.ApplyTo(this);
+            if (Appearance.Options.UseTextOptions || Appearance.TextOptions.HAlignment != HorzAlignment.Default || Appearance.TextOptions.VAlignment != VertAlignment.Default)
+            {
+                var t = Appearance.TextOptions;
+                // an unset vertical alignment keeps the label's text at the top, as a plain label does
+                TextAlign = new TextOptions { HAlignment = t.HAlignment, VAlignment = t.VAlignment == VertAlignment.Default ? VertAlignment.Top : t.VAlignment }.ToContentAlignment();
+            }
+        }
+        void FitHeight()
+        {
+            if (autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            var size = TextRenderer.MeasureText(Text ?? "", Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak);
+            int h = size.Height + Padding.Vertical;
+            if (h != Height) Height = h;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (lineVisible)
+            {
+                int x = AutoSize ? Width : TextRenderer.MeasureText(Text ?? "", Font).Width + 4;
+                int y = Height / 2;
+                if (x < Width) e.Graphics.DrawLine(SystemPens.ControlDark, x, y, Width, y);
+            }
+        }
+        protected override void Dispose(bool disposing) { if (disposing) tip?.Dispose(); base.Dispose(disposing); }
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        BorderStyles borderStyle;
+        public PanelControl()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(true); }
+    }
+
+    /// <summary>A panel with a caption band at its top (the band is painted; children keep the places the designer gave them).</summary>
+    public class GroupControl : PanelControl
+    {
+        bool showCaption = true;
+        public GroupControl()
+        {
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            base.BorderStyle = BorderStyles.Default;
+            AppearanceCaption.Changed += (s, e) => Invalidate();
+        }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
+        public bool AllowHtmlText { get; set; }
+        public int ScrollBarSmallChange { get { return VerticalScroll.SmallChange; } set { VerticalScroll.SmallChange = value; } }
+        DevExpress.Utils.ToolTipController toolTipController;
+        public DevExpress.Utils.ToolTipController ToolTipController { get { return toolTipController ?? (toolTipController = new DevExpress.Utils.ToolTipController()); } set { toolTipController = value; } }
+        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
+        int CaptionHeight => showCaption ? AppearanceCaption.GetFont().Height + 6 : 0;
+        public override Rectangle DisplayRectangle
+        {
+            get { var r = base.DisplayRectangle; int h = CaptionHeight; return new Rectangle(r.X, r.Y + h, r.Width, Math.Max(0, r.Height - h)); }
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var r = ClientRectangle;
+            if (r.Width <= 0 || r.Height <= 0) return;
+            int h = CaptionHeight;
+            if (showCaption)
+            {
+                var band = new Rectangle(0, 0, r.Width, h);
+                using (var b = new SolidBrush(SystemColors.Control)) e.Graphics.FillRectangle(b, band);
+                var color = AppearanceCaption.Options.UseForeColor ? AppearanceCaption.ForeColor : SystemColors.ControlText;
+                TextRenderer.DrawText(e.Graphics, Text ?? "", AppearanceCaption.GetFont(), new Rectangle(5, 0, r.Width - 10, h), color,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                e.Graphics.DrawLine(SystemPens.ControlDark, 0, h - 1, r.Width, h - 1);
+            }
+            if (BorderStyle != BorderStyles.NoBorder)
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, r.Width - 1, r.Height - 1);
+        }
+        protected override void OnCreateControl() { base.BorderStyle = BorderStyle; base.OnCreateControl(); }
+    }
+
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl()
+        {
+            AutoScroll = true;
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A horizontal line across the middle of the control.</summary>
+    public class SeparatorControl : Control, ISupportInitialize
+    {
+        public SeparatorControl() { SetStyle(ControlStyles.ResizeRedraw, true); Padding = new Padding(9); }
+        public Color LineColor { get; set; } = SystemColors.ControlDark;
+        public int LineThickness { get; set; } = 1;
+        public Orientation LineOrientation { get; set; } = Orientation.Horizontal;
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var p = new Pen(LineColor, LineThickness))
+            {
+                if (LineOrientation == Orientation.Horizontal) e.Graphics.DrawLine(p, Padding.Left, Height / 2, Width - Padding.Right, Height / 2);
+                else e.Graphics.DrawLine(p, Width / 2, Padding.Top, Width / 2, Height - Padding.Bottom);
+            }
+        }
+        public void BeginInit() { }
+        public void EndInit() { Invalidate(); }
+    }
+
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    {
+        public SplitContainerControl() { Orientation = Orientation.Vertical; }
+        /// <summary>True: the panels stand side by side (a vertical splitter).</summary>
+        public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { int max = (Horizontal ? Width : Height) - Panel2MinSize - SplitterWidth; if (value > 0 && (max <= Panel1MinSize || value <= max)) try { SplitterDistance = value; } catch (ArgumentException) { } }
+        }
+        public DefaultBoolean ShowSplitGlyph { get; set; }
+        public new void BeginInit() { SuspendLayout(); }
+        public new void EndInit() { ResumeLayout(true); }
+    }
+
+    public class ListBoxControl : ListBox, ISupportInitialize
+    {
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
+    }
+
+    /// <summary>The suite's message box: shows the standard MessageBox.</summary>
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+    }
+
+    /// <summary>The suite's save dialog: hands on to the standard SaveFileDialog.</summary>
+    public class XtraSaveFileDialog : Component
+    {
+        public XtraSaveFileDialog() { }
+        public XtraSaveFileDialog(IContainer container) { container?.Add(this); }
+        public string FileName { get; set; } = "";
+        public string Filter { get; set; } = "";
+        public string Title { get; set; } = "";
+        public string DefaultExt { get; set; } = "";
+        public string InitialDirectory { get; set; } = "";
+        public int FilterIndex { get; set; } = 1;
+        public bool OverwritePrompt { get; set; } = true;
+        public DialogResult ShowDialog() => ShowDialog(null);
+        public DialogResult ShowDialog(IWin32Window owner)
+        {
+            using (var d = new SaveFileDialog { FileName = FileName, Filter = Filter, Title = Title, DefaultExt = DefaultExt, InitialDirectory = InitialDirectory, FilterIndex = FilterIndex, OverwritePrompt = OverwritePrompt })
+            {
+                var r = owner == null ? d.ShowDialog() : d.ShowDialog(owner);
+                if (r == DialogResult.OK) { FileName = d.FileName; FilterIndex = d.FilterIndex; }
+                return r;
+            }
+        }
+    }
+}
