@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>An editor whose Combo button (or a click, by ShowDropDown) opens a popup.</summary>
-    public abstract class PopupBaseEdit : ButtonEdit
+    public abstract class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
     {
         ToolStripDropDown dropDown;
         public PopupBaseEdit()
@@ -140,14 +140,21 @@ namespace DevExpress.XtraEditors
             var content = CreatePopupControl();
             if (content == null) return;
             content.Size = PopupSize(content);
+            popupContent = content;
+            // the Popup handlers may still resize the popup window before it is shown
+            Properties.RaisePopup(EventArgs.Empty);
             var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
             dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
             dropDown.Items.Add(host);
-            dropDown.Closed += (s, e) => { Properties.RaiseCloseUp(EventArgs.Empty); OnPopupClosed(); };
+            dropDown.Closed += (s, e) => { popupContent = null; Properties.RaiseCloseUp(EventArgs.Empty); OnPopupClosed(); };
+            content.Show();
             dropDown.Show(this, new Point(0, Height));
             content.Focus();
-            Properties.RaisePopup(EventArgs.Empty);
         }
+        Control popupContent;
+        /// <summary>The window of the open popup (null while closed).</summary>
+        public Control PopupWindow => popupContent;
+        Control DevExpress.Utils.Win.IPopupControl.PopupWindow => popupContent;
         public void ClosePopup()
         {
             var d = dropDown;
@@ -276,7 +283,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>A grid of the rows; a click or Enter chooses one.</summary>
-        protected DataGridView CreateRowGrid(IList rows, System.Collections.Generic.IList<Tuple<string, string, int>> columns, bool showHeader)
+        protected internal DataGridView CreateRowGrid(IList rows, System.Collections.Generic.IList<Tuple<string, string, int>> columns, bool showHeader)
         {
             var grid = new DataGridView
             {
@@ -313,29 +320,13 @@ namespace DevExpress.XtraEditors
         protected void AcceptRow(object row) => AcceptPopupValue(RepositoryItemLookUpEditBase.GetFieldValue(row, Properties.ValueMember));
     }
 
-    /// <summary>The list of a lookup editor while it is open.</summary>
-    public class PopupLookUpEditForm
-    {
-        readonly DataGridView grid;
-        internal PopupLookUpEditForm(DataGridView grid) { this.grid = grid; }
-        public int SelectedIndex
-        {
-            get { return grid.CurrentRow?.Index ?? -1; }
-            set
-            {
-                grid.ClearSelection();
-                if (value >= 0 && value < grid.Rows.Count) { grid.CurrentCell = grid.Rows[value].Cells[0]; grid.Rows[value].Selected = true; }
-            }
-        }
-    }
-
     public class LookUpEdit : LookUpEditBase
     {
-        PopupLookUpEditForm popupForm;
+        DevExpress.XtraEditors.Popup.PopupLookUpEditForm popupForm;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
         public string AutoSearchText { get; set; } = "";
-        public PopupLookUpEditForm PopupForm => IsPopupOpen ? popupForm : null;
+        public DevExpress.XtraEditors.Popup.PopupLookUpEditForm PopupForm => IsPopupOpen ? popupForm : null;
 
         /// <summary>Index of the first row whose display text equals (or, when partial, begins with) the text; -1 if none.</summary>
         public int FindItem(string text, bool partial, int startIndex)
@@ -375,8 +366,8 @@ namespace DevExpress.XtraEditors
             int rows = Math.Max(1, Math.Min(Properties.DropDownRows, Math.Max(1, grid.Rows.Count)));
             grid.Height = rows * 22 + (grid.ColumnHeadersVisible ? 24 : 2);
             if (Properties.PopupWidth > 0) grid.Width = Math.Max(grid.Width, Properties.PopupWidth);
-            popupForm = new PopupLookUpEditForm(grid);
-            return grid;
+            popupForm = new DevExpress.XtraEditors.Popup.PopupLookUpEditForm(this, grid);
+            return popupForm;
         }
         protected override void OnPopupClosed() { popupForm = null; }
     }

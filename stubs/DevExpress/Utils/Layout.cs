@@ -1,0 +1,85 @@
+// Stand-in for the DevExpress WinForms suite (DevExpress.Utils.Layout): TablePanel, a TableLayoutPanel whose
+// Columns/Rows lists become the native column and row styles.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.Utils.Layout
+{
+    public enum TablePanelEntityStyle { Absolute, Relative, AutoSize, Share }
+
+    public abstract class TablePanelEntity
+    {
+        TablePanelEntityStyle style; float size; bool visible = true;
+        protected TablePanelEntity(TablePanelEntityStyle style, float size) { this.style = style; this.size = size; }
+        internal TablePanel Owner { get; set; }
+        public TablePanelEntityStyle Style { get { return style; } set { style = value; Owner?.ApplyStyles(); } }
+        public bool Visible { get { return visible; } set { visible = value; Owner?.ApplyStyles(); } }
+        protected float Size { get { return size; } set { size = value; Owner?.ApplyStyles(); } }
+        internal SizeType SizeType => !visible ? SizeType.Absolute : style == TablePanelEntityStyle.Absolute ? SizeType.Absolute : style == TablePanelEntityStyle.AutoSize ? SizeType.AutoSize : SizeType.Percent;
+        internal float NativeSize => !visible ? 0 : size;
+    }
+    public class TablePanelColumn : TablePanelEntity
+    {
+        public TablePanelColumn() : base(TablePanelEntityStyle.Relative, 1) { }
+        public TablePanelColumn(TablePanelEntityStyle style, float width) : base(style, width) { }
+        public float Width { get { return Size; } set { Size = value; } }
+    }
+    public class TablePanelRow : TablePanelEntity
+    {
+        public TablePanelRow() : base(TablePanelEntityStyle.Relative, 1) { }
+        public TablePanelRow(TablePanelEntityStyle style, float height) : base(style, height) { }
+        public float Height { get { return Size; } set { Size = value; } }
+    }
+
+    public class TablePanelEntityCollection<T> : CollectionBase where T : TablePanelEntity
+    {
+        readonly TablePanel owner;
+        internal TablePanelEntityCollection(TablePanel owner) { this.owner = owner; }
+        public T this[int index] => (T)List[index];
+        public T Add(T item) { List.Add(item); return item; }
+        public void AddRange(T[] items) { foreach (var i in items) List.Add(i); }
+        public void Remove(T item) => List.Remove(item);
+        public void Insert(int index, T item) => List.Insert(index, item);
+        protected override void OnInsertComplete(int index, object value) { ((T)value).Owner = owner; owner.ApplyStyles(); }
+        protected override void OnRemoveComplete(int index, object value) { ((T)value).Owner = null; owner.ApplyStyles(); }
+        protected override void OnClearComplete() => owner.ApplyStyles();
+    }
+
+    public class TablePanel : TableLayoutPanel, ISupportInitialize
+    {
+        BorderStyles borderStyle;
+        int initCount;
+        public TablePanel()
+        {
+            Columns = new TablePanelEntityCollection<TablePanelColumn>(this);
+            Rows = new TablePanelEntityCollection<TablePanelRow>(this);
+        }
+        public TablePanelEntityCollection<TablePanelColumn> Columns { get; }
+        public TablePanelEntityCollection<TablePanelRow> Rows { get; }
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool UseSkinIndents { get; set; }
+
+        internal void ApplyStyles()
+        {
+            if (initCount > 0) return;
+            SuspendLayout();
+            ColumnStyles.Clear();
+            RowStyles.Clear();
+            ColumnCount = Math.Max(1, Columns.Count);
+            RowCount = Math.Max(1, Rows.Count);
+            foreach (TablePanelColumn c in Columns) ColumnStyles.Add(new ColumnStyle(c.SizeType, c.NativeSize));
+            foreach (TablePanelRow r in Rows) RowStyles.Add(new RowStyle(r.SizeType, r.NativeSize));
+            ResumeLayout(true);
+        }
+        public void BeginInit() { initCount++; }
+        public void EndInit() { if (initCount > 0 && --initCount == 0) ApplyStyles(); }
+    }
+}
