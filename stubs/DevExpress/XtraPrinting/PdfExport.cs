@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PdfSharpCore.Drawing;
-using PdfSharpCore.Drawing.Layout;
 using PdfSharpCore.Pdf;
 
 namespace DevExpress.XtraPrinting
@@ -15,6 +14,28 @@ namespace DevExpress.XtraPrinting
     /// <summary>Writes the pages' bricks (text, fills, borders, lines, watermark) to a PDF through PdfSharpCore.</summary>
     static class PdfExport
     {
+        static PdfExport()
+        {
+            try { if (PdfSharpCore.Fonts.GlobalFontSettings.FontResolver == null) PdfSharpCore.Fonts.GlobalFontSettings.FontResolver = new FallbackFontResolver(); }
+            catch (InvalidOperationException) { }
+        }
+
+        /// <summary>Installed fonts by family; a family that is not installed (Times New Roman on Linux) falls back to DejaVu Serif or Sans in the same style.</summary>
+        class FallbackFontResolver : PdfSharpCore.Fonts.IFontResolver
+        {
+            readonly PdfSharpCore.Utils.FontResolver inner = new PdfSharpCore.Utils.FontResolver { NullIfFontNotFound = true };
+            public string DefaultFontName => inner.DefaultFontName;
+            public byte[] GetFont(string faceName) => inner.GetFont(faceName);
+            public PdfSharpCore.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+            {
+                bool serif = familyName.IndexOf("Times", StringComparison.OrdinalIgnoreCase) >= 0 || familyName.IndexOf("Serif", StringComparison.OrdinalIgnoreCase) >= 0 && familyName.IndexOf("Sans", StringComparison.OrdinalIgnoreCase) < 0 || familyName.IndexOf("Georgia", StringComparison.OrdinalIgnoreCase) >= 0;
+                return inner.ResolveTypeface(familyName, isBold, isItalic)
+                    ?? inner.ResolveTypeface(serif ? "DejaVu Serif" : "DejaVu Sans", isBold, isItalic)
+                    ?? inner.ResolveTypeface(serif ? "Liberation Serif" : "Liberation Sans", isBold, isItalic)
+                    ?? new PdfSharpCore.Utils.FontResolver().ResolveTypeface(familyName, isBold, isItalic);
+            }
+        }
+
         static readonly Dictionary<(string, float, FontStyle), XFont> fonts = new Dictionary<(string, float, FontStyle), XFont>();
 
         static XFont GetFont(Font font)
@@ -67,13 +88,28 @@ namespace DevExpress.XtraPrinting
             var font = GetFont(b.Font);
             var brush = new XSolidBrush(ToX(b.ForeColor.A == 0 ? Color.Black : b.ForeColor));
             string text = b.Text.Replace("\r\n", "\n").Replace('\r', '\n').Replace("\t", "    ");
-            // Text that needs more lines than the rectangle holds is laid out in a taller one, so no value is cut off.
-            double lineHeight = font.GetHeight();
-            int lines = text.Split('\n').Sum(l => Math.Max(1, (int)Math.Ceiling(g.MeasureString(l, font).Width / Math.Max(1, r.Width))));
-            var box = new XRect(r.X, r.Y, Math.Max(r.Width, 1), Math.Max(r.Height, lines * lineHeight + 1));
-            var tf = new XTextFormatter(g) { Alignment = b.HorzAlignment == StringAlignment.Center ? XParagraphAlignment.Center : b.HorzAlignment == StringAlignment.Far ? XParagraphAlignment.Right : XParagraphAlignment.Left };
-            if (r.Width <= 0) box = new XRect(r.X, r.Y, g.MeasureString(text, font).Width + 2, box.Height);
-            tf.DrawString(text, font, brush, box);
+            // Lines are wrapped at the rectangle's width and may run below it, so no value is cut off.
+            var lines = new List<string>();
+            double width = r.Width > 0 ? r.Width : double.MaxValue;
+            foreach (var para in text.Split('\n'))
+            {
+                string line = "";
+                foreach (var word in para.Split(' '))
+                {
+                    var next = line.Length == 0 ? word : line + " " + word;
+                    if (line.Length > 0 && g.MeasureString(next, font).Width > width) { lines.Add(line); line = word; }
+                    else line = next;
+                }
+                lines.Add(line);
+            }
+            double lineHeight = font.GetHeight(), height = lines.Count * lineHeight;
+            double y = b.VertAlignment == StringAlignment.Center ? r.Y + Math.Max(0, (r.Height - height) / 2) : b.VertAlignment == StringAlignment.Far ? r.Y + Math.Max(0, r.Height - height) : r.Y;
+            var format = b.HorzAlignment == StringAlignment.Center ? XStringFormats.TopCenter : b.HorzAlignment == StringAlignment.Far ? XStringFormats.TopRight : XStringFormats.TopLeft;
+            foreach (var line in lines)
+            {
+                g.DrawString(line, font, brush, new XRect(r.X, y, Math.Max(r.Width, 1), lineHeight), format);
+                y += lineHeight;
+            }
         }
 
         static void DrawWatermark(XGraphics g, Page p, Drawing.Watermark w)

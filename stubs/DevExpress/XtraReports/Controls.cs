@@ -53,7 +53,7 @@ namespace DevExpress.XtraReports.UI
         public void AddRange(XRBinding[] bindings) { foreach (var b in bindings) Add(b); }
         public void Remove(XRBinding binding) => List.Remove(binding);
         public XRBinding this[int index] => (XRBinding)List[index];
-        public XRBinding this[string propertyName] => List.Cast<XRBinding>().FirstOrDefault(b => b.PropertyName == propertyName);
+        public XRBinding this[string propertyName] => InnerList.Cast<XRBinding>().FirstOrDefault(b => b.PropertyName == propertyName);
     }
 
     public class XRControlCollection : CollectionBase, IEnumerable<XRControl>
@@ -65,8 +65,8 @@ namespace DevExpress.XtraReports.UI
         public void Remove(XRControl control) { List.Remove(control); }
         public bool Contains(XRControl control) => List.Contains(control);
         public XRControl this[int index] => (XRControl)List[index];
-        public XRControl this[string name] => List.Cast<XRControl>().FirstOrDefault(c => c.Name == name);
-        public new IEnumerator<XRControl> GetEnumerator() => List.Cast<XRControl>().GetEnumerator();
+        public XRControl this[string name] => InnerList.Cast<XRControl>().FirstOrDefault(c => c.Name == name);
+        public new IEnumerator<XRControl> GetEnumerator() => InnerList.Cast<XRControl>().GetEnumerator();
     }
 
     public class PrintOnPageEventArgs : EventArgs
@@ -112,7 +112,7 @@ namespace DevExpress.XtraReports.UI
         public int Add(T item) => List.Add(item);
         public void AddRange(T[] items) { foreach (var i in items) List.Add(i); }
         public T this[int index] => (T)List[index];
-        public new IEnumerator<T> GetEnumerator() => List.Cast<T>().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => InnerList.Cast<T>().GetEnumerator();
     }
     public class FormattingRuleSheet : ReportComponentCollection<FormattingRule> { }
     public class XRControlStyleSheet : ReportComponentCollection<XRControlStyle>
@@ -292,7 +292,7 @@ namespace DevExpress.XtraReports.UI
         public XRTableRow this[int index] => (XRTableRow)List[index];
         public XRTableRow FirstRow => Count > 0 ? this[0] : null;
         public XRTableRow LastRow => Count > 0 ? this[Count - 1] : null;
-        public new IEnumerator<XRTableRow> GetEnumerator() => List.Cast<XRTableRow>().GetEnumerator();
+        public new IEnumerator<XRTableRow> GetEnumerator() => InnerList.Cast<XRTableRow>().GetEnumerator();
     }
 
     public class XRTableRow : XRControl
@@ -311,7 +311,7 @@ namespace DevExpress.XtraReports.UI
         public void AddRange(XRTableCell[] cells) { foreach (var c in cells) Add(c); }
         public void Remove(XRTableCell cell) => List.Remove(cell);
         public XRTableCell this[int index] => (XRTableCell)List[index];
-        public new IEnumerator<XRTableCell> GetEnumerator() => List.Cast<XRTableCell>().GetEnumerator();
+        public new IEnumerator<XRTableCell> GetEnumerator() => InnerList.Cast<XRTableCell>().GetEnumerator();
     }
 
     public class XRTableCell : XRLabel
@@ -354,7 +354,7 @@ namespace DevExpress.XtraReports.UI
         public Band this[string name] => this.FirstOrDefault(b => b.Name == name);
         public Band this[BandKind kind] => this.FirstOrDefault(b => b.BandKind == kind);
         public Band GetBandByType(Type type) => this.FirstOrDefault(b => type.IsInstanceOfType(b));
-        public new IEnumerator<Band> GetEnumerator() => List.Cast<Band>().ToList().GetEnumerator();
+        public new IEnumerator<Band> GetEnumerator() => InnerList.Cast<Band>().ToList().GetEnumerator();
     }
 
     public class ReportPrintOptions

@@ -290,6 +290,8 @@ namespace DevExpress.XtraReports.UI
                     var cellRect = new RectangleF(xAt, yAt, w, rowHeight);
                     xAt += w;
                     var brick = TextBrickOf(cell, cellRect);
+                    // A cell that holds controls is their container: its own text does not print.
+                    if (cell.Controls.Count > 0) brick.Text = "";
                     // A hidden or cancelled cell keeps its place in the row, empty.
                     if (ce.Cancel || !cell.Visible) { brick.Text = ""; rowBricks.Add((null, brick)); continue; }
                     tallest = Math.Max(tallest, brick.Rect.Height);
@@ -315,6 +317,7 @@ namespace DevExpress.XtraReports.UI
             brick.Sides = c.Borders; brick.Value = c.Tag;
             var a = c.TextAlignment.ToString();
             brick.HorzAlignment = a.EndsWith("Center") ? StringAlignment.Center : a.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Near;
+            brick.VertAlignment = a.StartsWith("Middle") ? StringAlignment.Center : a.StartsWith("Bottom") ? StringAlignment.Far : StringAlignment.Near;
             var pad = c.Padding; float pscale = pad.Dpi > 0 ? 72f / pad.Dpi : scale;
             float textWidth = Math.Max(1, rect.Width - (pad.Left + pad.Right) * pscale);
             brick.Rect = rect;
@@ -408,6 +411,8 @@ namespace DevExpress.XtraReports.UI
                 if (source is DataView dv) return dv;
                 return list ?? (IList)new[] { current[""] };
             }
+            // The list is looked up afresh for the current parent row, not taken from the previous parent's rows.
+            foreach (var key in current.Keys.Where(k => k.Equals(member, StringComparison.OrdinalIgnoreCase) || k.StartsWith(member + ".", StringComparison.OrdinalIgnoreCase)).ToList()) current.Remove(key);
             value = Resolve(null, member, listWanted: true);
             if (value == Missing || value == null) return new object[0];
             if (value is DataTable t) return t.DefaultView;
