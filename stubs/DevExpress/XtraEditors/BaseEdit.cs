@@ -145,6 +145,14 @@ namespace DevExpress.XtraEditors
             if (!e.Cancel) properties.RaiseValidating(e);
         }
 
+        /// <summary>Puts the native children's sizes on their new windows again (Mono gives a plain control's child window a default height).</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            foreach (Control c in Controls) { var b = c.Bounds; c.Bounds = Rectangle.Empty; c.Bounds = b; }
+            PerformLayout();
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
@@ -192,11 +200,12 @@ namespace DevExpress.XtraEditors
     [DefaultEvent("EditValueChanged")]
     public class TextEdit : BaseEdit
     {
-        protected readonly TextBoxMaskBox maskBox = new TextBoxMaskBox();
+        protected readonly TextBoxMaskBox maskBox;
         string textBeforeChange = "";
 
         public TextEdit()
         {
+            maskBox = CreateMaskBox();
             maskBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             maskBox.Dock = DockStyle.Fill;
             Controls.Add(maskBox);
@@ -208,6 +217,7 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
+        protected virtual TextBoxMaskBox CreateMaskBox() => new TextBoxMaskBox();
         protected internal override Control InnerControl => maskBox;
         public TextBoxMaskBox MaskBox => maskBox;
 
@@ -351,12 +361,11 @@ namespace DevExpress.XtraEditors
     {
         public MemoEdit()
         {
-            maskBox.Multiline = true;
-            maskBox.AcceptsReturn = true;
             OnPropertiesChanged();
             Size = new Size(100, 96);
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
+        protected override TextBoxMaskBox CreateMaskBox() => new TextBoxMaskBox { Multiline = true, AcceptsReturn = true };
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         protected override void OnPropertiesChanged()
         {

@@ -150,7 +150,9 @@ namespace DevExpress.XtraEditors
             content.Show();
             dropDown.Show(this, new Point(0, Height));
             content.Focus();
+            OnPopupShown();
         }
+        protected virtual void OnPopupShown() { }
         Control popupContent;
         /// <summary>The window of the open popup (null while closed).</summary>
         public Control PopupWindow => popupContent;
@@ -285,7 +287,7 @@ namespace DevExpress.XtraEditors
         /// <summary>A grid of the rows; a click or Enter chooses one.</summary>
         protected internal DataGridView CreateRowGrid(IList rows, System.Collections.Generic.IList<Tuple<string, string, int>> columns, bool showHeader)
         {
-            var grid = new DataGridView
+            var grid = popupGrid = new DataGridView
             {
                 ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false,
                 RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
@@ -318,6 +320,17 @@ namespace DevExpress.XtraEditors
             return grid;
         }
         protected void AcceptRow(object row) => AcceptPopupValue(RepositoryItemLookUpEditBase.GetFieldValue(row, Properties.ValueMember));
+        DataGridView popupGrid;
+        /// <summary>The row of the current value becomes the highlighted row of the open list.</summary>
+        protected override void OnPopupShown()
+        {
+            var grid = popupGrid;
+            if (grid == null || grid.IsDisposed) return;
+            foreach (DataGridViewRow r in grid.Rows)
+                if (RepositoryItemLookUpEditBase.ValuesEqual(RepositoryItemLookUpEditBase.GetFieldValue(r.Tag, Properties.ValueMember), EditValue))
+                { grid.CurrentCell = r.Cells[0]; r.Selected = true; return; }
+            grid.ClearSelection();
+        }
     }
 
     public class LookUpEdit : LookUpEditBase

@@ -93,7 +93,14 @@ namespace DevExpress.XtraEditors.Controls
         public event CollectionChangeEventHandler CollectionChanged;
         public EditorButton this[int index] => (EditorButton)List[index];
         public int Add(EditorButton b) => List.Add(b);
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) List.Add(b); }
+        /// <summary>A range replaces the button an editor starts with (designer code lists all the buttons it wants).</summary>
+        public void AddRange(EditorButton[] buttons)
+        {
+            if (Count == 1 && this[0] == DefaultButton) Clear();
+            DefaultButton = null;
+            foreach (var b in buttons) List.Add(b);
+        }
+        internal EditorButton DefaultButton { get; set; }
         public void Insert(int index, EditorButton b) => List.Insert(index, b);
         public void Remove(EditorButton b) => List.Remove(b);
         public int IndexOf(EditorButton b) => List.IndexOf(b);

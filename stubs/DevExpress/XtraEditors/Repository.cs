@@ -190,7 +190,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
-            if (DefaultButtonKind.HasValue) Buttons.Add(new EditorButton(DefaultButtonKind.Value));
+            if (DefaultButtonKind.HasValue) Buttons.Add(Buttons.DefaultButton = new EditorButton(DefaultButtonKind.Value));
         }
         protected virtual ButtonPredefines? DefaultButtonKind => ButtonPredefines.Ellipsis;
         public override string EditorTypeName => "ButtonEdit";
