@@ -276,7 +276,7 @@ namespace DevExpress.XtraReports.UI
                 ApplyBindings(row);
                 var e = new PrintEventArgs();
                 row.OnBeforePrint(e);
-                if (e.Cancel || !row.Visible) { continue; }
+                if (e.Cancel || !row.Visible) { grow -= rowHeight; continue; }
                 var cells = row.Cells.ToList();
                 double cellWeight = cells.Sum(c => c.Weight);
                 float xAt = rect.X, tallest = rowHeight;
