@@ -225,7 +225,6 @@ namespace DevExpress.XtraReports.UI
             foreach (var c in band.Controls.OrderBy(c => c.TopF).ToList())
             {
                 // Controls below one that grew move down by the growth.
-                float before = list.Count;
                 float g = RenderControl(c, 0, c.TopF * scale + grow, list);
                 grow += g;
                 bottomMost = Math.Max(bottomMost, (c.TopF + c.HeightF) * scale + grow);
@@ -395,25 +394,26 @@ namespace DevExpress.XtraReports.UI
         {
             var source = r.DataSource ?? (r == root ? null : (r.Report as XtraReportBase)?.DataSource ?? root.DataSource);
             if (source == null) { paths[r] = ""; return new object[] { null }; }
-            if (r != root && source != rootSource && r.DataSource != null)
-            {
-                // A detail report over another source: its rows start from that source's root.
-                var obj = RootObject(source, out var own);
-                current[r.DataMember ?? ""] = obj;
-            }
             string member = r.DataMember ?? "";
             paths[r] = member;
-            object value;
+            if (r != root && r.DataSource != null && r.DataSource != rootSource)
+            {
+                // A detail report over another source: its rows start from that source's root.
+                var baseObject = RootObject(source, out var own);
+                return AsList(member.Length == 0 ? (source is DataTable dt1 ? dt1.DefaultView : (object)own ?? baseObject) : Walk(baseObject, member.Split('.'), 0));
+            }
             if (member.Length == 0)
             {
                 RootObject(source, out var list);
-                if (source is DataTable dt) return dt.DefaultView;
-                if (source is DataView dv) return dv;
-                return list ?? (IList)new[] { current[""] };
+                return AsList(source is DataTable dt ? dt.DefaultView : source is DataView dv ? dv : (object)list ?? new[] { current[""] });
             }
             // The list is looked up afresh for the current parent row, not taken from the previous parent's rows.
             foreach (var key in current.Keys.Where(k => k.Equals(member, StringComparison.OrdinalIgnoreCase) || k.StartsWith(member + ".", StringComparison.OrdinalIgnoreCase)).ToList()) current.Remove(key);
-            value = Resolve(null, member, listWanted: true);
+            return AsList(Resolve(null, member));
+        }
+
+        static IList AsList(object value)
+        {
             if (value == Missing || value == null) return new object[0];
             if (value is DataTable t) return t.DefaultView;
             if (value is IListSource ls) return ls.GetList();
@@ -429,7 +429,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The value a binding shows: from its own data source (a DataTable: its current row) or from the report's rows.</summary>
-        internal object Resolve(object source, string member, bool listWanted = false)
+        internal object Resolve(object source, string member)
         {
             member = member ?? "";
             if (source != null && source != rootSource)
@@ -439,9 +439,9 @@ namespace DevExpress.XtraReports.UI
                 {
                     row = current.Values.OfType<DataRowView>().LastOrDefault(v => v.Row.Table == dt);
                     if (row == null && dt.Rows.Count > 0) row = dt.DefaultView[0];
-                    return Walk(row, member.Split('.'), 0, listWanted);
+                    return Walk(row, member.Split('.'), 0);
                 }
-                return Walk(RootObject(source, out _), member.Split('.'), 0, listWanted);
+                return Walk(RootObject(source, out _), member.Split('.'), 0);
             }
             var segs = member.Length == 0 ? new string[0] : member.Split('.');
             for (int n = segs.Length; n >= 0; n--)
@@ -449,20 +449,20 @@ namespace DevExpress.XtraReports.UI
                 var key = string.Join(".", segs.Take(n));
                 if (current.TryGetValue(key, out var obj))
                 {
-                    var v = Walk(obj, segs, n, listWanted);
+                    var v = Walk(obj, segs, n);
                     if (v != Missing) return v;
                 }
             }
             // A member named relative to the innermost current row.
             foreach (var kv in current.Reverse())
             {
-                var v = Walk(kv.Value, segs, 0, listWanted);
+                var v = Walk(kv.Value, segs, 0);
                 if (v != Missing) return v;
             }
             return Missing;
         }
 
-        static object Walk(object obj, string[] segs, int from, bool listWanted)
+        static object Walk(object obj, string[] segs, int from)
         {
             for (int i = from; i < segs.Length; i++)
             {
@@ -472,7 +472,6 @@ namespace DevExpress.XtraReports.UI
                 obj = Member(obj, segs[i]);
                 if (obj == Missing) return Missing;
             }
-            if (!listWanted && obj is IList l && !(obj is string) && !(obj is DataRowView) && !(obj is Array)) return obj;
             return obj;
         }
 
