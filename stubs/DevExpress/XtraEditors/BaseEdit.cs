@@ -33,7 +33,6 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItem Properties => properties;
-        public virtual string EditorTypeName => properties.EditorTypeName;
 
         /// <summary>The native control that shows and edits the value.</summary>
         protected internal virtual Control InnerControl => null;
@@ -52,7 +51,6 @@ namespace DevExpress.XtraEditors
         }
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
-        public bool IsLoading => properties.IsLoading;
 
         /// <summary>Changes the value: EditValueChanging may cancel it; the display follows; EditValueChanged is raised.</summary>
         protected bool SetEditValue(object value, bool byUser)
@@ -77,8 +75,10 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged()
         {
             properties.RaiseEditValueChanged(EventArgs.Empty);
-            OnTextChanged(EventArgs.Empty);
+            if (RaisesTextChangedWithValue) OnTextChanged(EventArgs.Empty);
         }
+        /// <summary>False where the native control's text changes raise TextChanged themselves.</summary>
+        protected virtual bool RaisesTextChangedWithValue => true;
 
         /// <summary>Shows the current value in the native control.</summary>
         protected virtual void UpdateDisplay() { }
@@ -127,13 +127,10 @@ namespace DevExpress.XtraEditors
             get { return tip; }
             set { tip = value; if (toolTip == null) toolTip = new ToolTip(); toolTip.SetToolTip(this, value); if (InnerControl != null) toolTip.SetToolTip(InnerControl, value); }
         }
-        public string ToolTipTitle { get; set; }
 
         public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
         public virtual void SelectAll() { }
-        public virtual void Reset() { EditValue = null; }
-        public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
 
         /// <summary>Puts typed text into EditValue (ParseEditValue handlers may convert it).</summary>
         protected virtual void CommitText() { }
@@ -159,8 +156,10 @@ namespace DevExpress.XtraEditors
             var inner = InnerControl;
             if (inner != null && inner.CanFocus && !inner.Focused) inner.Focus();
         }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(e); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(e); }
+        bool entered;
+        /// <summary>Enter/Leave once per visit, also when focus passes from the editor to its native control.</summary>
+        protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); properties.RaiseEnter(e); }
+        protected override void OnLeave(EventArgs e) { if (!entered) return; entered = false; base.OnLeave(e); properties.RaiseLeave(e); }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (!e.Handled) properties.RaiseKeyDown(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); if (!e.Handled) properties.RaiseKeyPress(e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(e); }
@@ -218,6 +217,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected virtual TextBoxMaskBox CreateMaskBox() => new TextBoxMaskBox();
+        protected override bool RaisesTextChangedWithValue => false;
         protected internal override Control InnerControl => maskBox;
         public TextBoxMaskBox MaskBox => maskBox;
 
@@ -227,7 +227,6 @@ namespace DevExpress.XtraEditors
             maskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             maskBox.CharacterCasing = p.CharacterCasing;
             maskBox.PasswordChar = p.PasswordChar;
-            maskBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
             maskBox.ReadOnly = p.ReadOnly || IsTextReadOnly;
             var h = p.Appearance.TextOptions.HAlignment;
             maskBox.TextAlign = h == HorzAlignment.Far ? HorizontalAlignment.Right : h == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
@@ -251,8 +250,10 @@ namespace DevExpress.XtraEditors
         }
         protected void SetMaskText(string text)
         {
+            text = text ?? "";
+            if (maskBox.Text == text) return;
             isUpdating = true;
-            try { maskBox.Text = text ?? ""; textBeforeChange = maskBox.Text; }
+            try { maskBox.Text = text; textBeforeChange = maskBox.Text; }
             finally { isUpdating = false; }
             base.OnTextChanged(EventArgs.Empty);
         }
@@ -346,15 +347,6 @@ namespace DevExpress.XtraEditors
         public int SelectionLength { get { return maskBox.SelectionLength; } set { maskBox.SelectionLength = value; } }
         public string SelectedText { get { return maskBox.SelectedText; } set { maskBox.SelectedText = value; } }
         public void DeselectAll() => maskBox.DeselectAll();
-        public void Copy() => maskBox.Copy();
-        public void Paste() => maskBox.Paste();
-        public void Cut() => maskBox.Cut();
-        public void Undo() => maskBox.Undo();
-
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-        }
     }
 
     public class MemoEdit : TextEdit
@@ -373,7 +365,6 @@ namespace DevExpress.XtraEditors
             {
                 maskBox.ScrollBars = p.ScrollBars;
                 maskBox.WordWrap = p.WordWrap;
-                maskBox.AcceptsTab = p.AcceptsTab;
             }
             base.OnPropertiesChanged();
         }

@@ -164,7 +164,6 @@ namespace DevExpress.XtraEditors
             if (d != null) { d.Close(); d.Dispose(); }
             if (CanFocus) Focus();
         }
-        public void CancelPopup() => ClosePopup();
         protected virtual void OnPopupClosed() { }
         /// <summary>The value chosen in the popup becomes EditValue.</summary>
         protected void AcceptPopupValue(object value)
@@ -396,7 +395,6 @@ namespace DevExpress.XtraEditors
             get { return EditValue is DateTime d ? d : EditValue is string s && DateTime.TryParse(s, out d) ? d : DateTime.MinValue; }
             set { EditValue = value; }
         }
-        public DateTime DateOnly => DateTime.Date;
 
         protected override object ParseText(string text)
         {

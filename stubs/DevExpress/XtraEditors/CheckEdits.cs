@@ -73,7 +73,6 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); box.ForeColor = ForeColor; }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); box.Font = Font; }
-        public void Toggle() => Checked = !Checked;
     }
 
     [DefaultEvent("SelectedIndexChanged")]
@@ -175,12 +174,9 @@ namespace DevExpress.XtraEditors
         public int Position
         {
             get { return Value; }
-            set { Apply(); Value = Math.Max(Minimum, Math.Min(Maximum, value)); PositionChanged?.Invoke(this, EventArgs.Empty); }
+            set { Apply(); Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         }
         public object EditValue { get { return Position; } set { Position = value == null ? 0 : Convert.ToInt32(value); } }
-        public event EventHandler PositionChanged;
-        public void Increment(int value) => Position += value;
-        public new void PerformStep() => Position += Properties.Step;
     }
 
     public class MarqueeProgressBarControl : ProgressBarControl

@@ -37,15 +37,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public FormIconOptions IconOptions { get; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public bool AllowFormSkin { get; set; }
     }
 
     public class XtraUserControl : UserControl
     {
         public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
     public class SimpleButtonImageOptions
@@ -162,7 +159,6 @@ namespace DevExpress.XtraEditors
             get { return borderStyle; }
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public void BeginInit() { SuspendLayout(); }
         public void EndInit() { ResumeLayout(true); }
     }

@@ -27,7 +27,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase
     {
-        public override string EditorTypeName => "GridLookUpEdit";
         public GridView View { get { return PopupView as GridView; } set { PopupView = value; } }
         /// <summary>These settings themselves (the settings of the editor that uses them).</summary>
         public RepositoryItemGridLookUpEdit Properties => this;
@@ -36,7 +35,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
-        public override string EditorTypeName => "SearchLookUpEdit";
         public GridView View { get { return PopupView as GridView; } set { PopupView = value; } }
         public RepositoryItemSearchLookUpEdit Properties => this;
         public override BaseEdit CreateEditor() { var e = new SearchLookUpEdit(); e.Properties.Assign(this); return e; }

@@ -29,7 +29,6 @@ namespace DevExpress.XtraEditors.Repository
         public BaseEdit OwnerEdit { get; internal set; }
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public virtual string EditorTypeName => "BaseEdit";
         public string NullText { get { return nullText; } set { nullText = value ?? ""; OnPropertiesChanged(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
         public bool AllowMouseWheel { get; set; } = true;
@@ -133,17 +132,13 @@ namespace DevExpress.XtraEditors.Repository
     {
         int maxLength; CharacterCasing casing; char passwordChar;
         public RepositoryItemTextEdit() { Mask.Changed += (s, e) => OnPropertiesChanged(); }
-        public override string EditorTypeName => "TextEdit";
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
         public CharacterCasing CharacterCasing { get { return casing; } set { casing = value; OnPropertiesChanged(); } }
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
-        public bool UseSystemPasswordChar { get; set; }
         public MaskProperties Mask { get; } = new MaskProperties();
         public DefaultBoolean AllowNullInput { get; set; }
         public string NullValuePrompt { get; set; } = "";
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ValidateOnEnterKey { get; set; }
-        public bool HideSelection { get; set; } = true;
         public Padding MaskBoxPadding { get; set; }
 
         protected override string FormatValue(FormatInfo format, object value)
@@ -170,12 +165,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
-        public override string EditorTypeName => "MemoEdit";
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
         public override BaseEdit CreateEditor() { var e = new MemoEdit(); e.Properties.Assign(this); return e; }
         public override void Assign(RepositoryItem item)
         {
@@ -193,7 +185,6 @@ namespace DevExpress.XtraEditors.Repository
             if (DefaultButtonKind.HasValue) Buttons.Add(Buttons.DefaultButton = new EditorButton(DefaultButtonKind.Value));
         }
         protected virtual ButtonPredefines? DefaultButtonKind => ButtonPredefines.Ellipsis;
-        public override string EditorTypeName => "ButtonEdit";
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
         public event ButtonPressedEventHandler ButtonClick;
@@ -219,9 +210,7 @@ namespace DevExpress.XtraEditors.Repository
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
-        public bool ShowPopupShadow { get; set; } = true;
         public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
-        public bool ImmediatePopup { get; set; }
         public event EventHandler Popup;
         public event EventHandler QueryPopUp;
         public event EventHandler CloseUp;
@@ -238,7 +227,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public RepositoryItemComboBox() { Items.Changed += (s, e) => OnPropertiesChanged(); }
-        public override string EditorTypeName => "ComboBoxEdit";
         public ComboBoxItemCollection Items { get; } = CreateItems();
         static ComboBoxItemCollection CreateItems() => new ComboBoxItemCollection();
         public bool Sorted { get; set; }
@@ -267,7 +255,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
         public RepositoryItemImageComboBox() { Items.Changed += (s, e) => OnPropertiesChanged(); }
-        public override string EditorTypeName => "ImageComboBoxEdit";
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
         public HorzAlignment GlyphAlignment { get; set; }
         public ImageList SmallImages { get; set; }
@@ -374,7 +361,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public RepositoryItemLookUpEdit() { }
-        public override string EditorTypeName => "LookUpEdit";
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public int DropDownRows { get; set; } = 7;
         public int PopupWidth { get; set; }
@@ -382,9 +368,6 @@ namespace DevExpress.XtraEditors.Repository
         public SearchMode SearchMode { get; set; }
         public BestFitMode BestFitMode { get; set; }
         public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public bool CaseSensitiveSearch { get; set; }
         public new object GetDisplayValueByKeyValue(object keyValue) => base.GetDisplayValueByKeyValue(keyValue);
         public void PopulateColumns()
         {
@@ -415,23 +398,19 @@ namespace DevExpress.XtraEditors.Repository
             DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "d";
             EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "d";
         }
-        public override string EditorTypeName => "DateEdit";
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public DefaultBoolean CalendarTimeEditing { get; set; }
         public CalendarView CalendarView { get; set; }
         public bool ShowToday { get; set; } = true;
-        public bool ShowClear { get; set; } = true;
         public bool ShowWeekNumbers { get; set; }
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         protected override string FormatValue(FormatInfo format, object value)
         {
             if (value is string s && DateTime.TryParse(s, out var d)) value = d;
-            if (value is DateTime dt && dt == NullDate && NullDate == DateTime.MinValue) return NullText;
+            if (value is DateTime dt && dt == DateTime.MinValue) return NullText;
             return base.FormatValue(format, value);
         }
         public override BaseEdit CreateEditor() { var e = new DateEdit(); e.Properties.Assign(this); return e; }
@@ -450,13 +429,11 @@ namespace DevExpress.XtraEditors.Repository
             DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "t";
             EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "t";
         }
-        public override string EditorTypeName => "TimeEdit";
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         protected override ButtonPredefines? DefaultButtonKind => null;
-        public override string EditorTypeName => "SpinEdit";
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1m;
@@ -482,7 +459,6 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
-        public override string EditorTypeName => "CheckEdit";
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         protected internal void RaiseCheckedChanged(EventArgs e) { CheckedChanged?.Invoke((object)OwnerEdit ?? this, e); CheckStateChanged?.Invoke((object)OwnerEdit ?? this, e); }
@@ -508,10 +484,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemRadioGroup : RepositoryItem
     {
         public RepositoryItemRadioGroup() { Items.Changed += (s, e) => OnPropertiesChanged(); }
-        public override string EditorTypeName => "RadioGroup";
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public event EventHandler SelectedIndexChanged;
         protected internal void RaiseSelectedIndexChanged(EventArgs e) => SelectedIndexChanged?.Invoke((object)OwnerEdit ?? this, e);
         protected override string FormatValue(FormatInfo format, object value)
@@ -529,23 +503,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
-        public override string EditorTypeName => "ProgressBarControl";
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public ProgressViewStyle ProgressViewStyle { get; set; }
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
-        public event EventHandler PropertiesRangeChanged;
-        internal void RaiseRangeChanged() { PropertiesRangeChanged?.Invoke(this, EventArgs.Empty); OnPropertiesChanged(); }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar
     {
-        public override string EditorTypeName => "MarqueeProgressBarControl";
-        public int MarqueeAnimationSpeed { get; set; } = 100;
-        public bool Stopped { get; set; }
     }
 }
