@@ -114,7 +114,12 @@ namespace DevExpress.XtraGrid
             table.CellContentClick += Table_CellContentClick;
             table.CellMouseClick += Table_CellMouseClick;
             table.ColumnHeaderMouseClick += Table_ColumnHeaderMouseClick;
-            table.ColumnHeaderMouseDoubleClick += (s, e) => (mainView as GridView)?.OnHeaderDoubleClick();
+            table.ColumnHeaderMouseDoubleClick += (s, e) => View?.OnHeaderDoubleClick();
+            table.CellErrorTextNeeded += (s, e) =>
+            {
+                int h = ToHandle(e.RowIndex);
+                if (View != null && h >= 0 && e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count) e.ErrorText = View.GetColumnError(h, shownColumns[e.ColumnIndex]);
+            };
             table.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c) c.Width = e.Column.Width; };
             table.Click += (s, e) => { mainView?.RaiseClick(e); OnClick(e); };
             table.DoubleClick += (s, e) => { mainView?.RaiseDoubleClick(e); OnDoubleClick(e); };

@@ -213,8 +213,8 @@ namespace DevExpress.XtraGrid.Columns
         {
             base.InsertItem(index, item);
             item.View = View;
-            if (item.Visible && item.VisibleIndex < 0) item.VisibleIndex = View?.NextVisibleIndex(item) ?? 0;
-            View?.OnColumnsChanged();
+            if (item.Visible) View?.OnColumnVisibilityChanged(item);
+            else View?.OnColumnsChanged();
         }
         protected override void RemoveItem(int index)
         {

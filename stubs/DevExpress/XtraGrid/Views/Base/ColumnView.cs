@@ -197,7 +197,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int next = rows.Count == 0 ? GridControl.InvalidRowHandle
                 : prev == GridControl.AutoFilterRowHandle ? prev
                 : prev < 0 ? 0 : Math.Min(prev, rows.Count - 1);
-            if (next != prev) SetFocusedRow(next);
+            if (next != prev) SetFocusedRow(next, false);
             else GridControl?.OnViewFocusChanged(this);
         }
 
@@ -377,7 +377,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal string GetDisplayText(int listIndex, GridColumn column, object value)
         {
             string text;
-            if (column.ColumnEdit != null && !(column.ColumnEdit is BaseRepositoryItemCheckEdit))
+            var custom = column.DisplayFormat.Format?.GetFormat(typeof(ICustomFormatter)) as ICustomFormatter;
+            if (custom != null && value != null) text = custom.Format(column.DisplayFormat.FormatString, value, column.DisplayFormat.Format);
+            else if (column.ColumnEdit != null && !(column.ColumnEdit is BaseRepositoryItemCheckEdit))
                 text = !column.DisplayFormat.IsEmpty ? column.DisplayFormat.GetDisplayText(value) : column.ColumnEdit.GetDisplayText(value);
             else text = column.DisplayFormat.GetDisplayText(value);
             if (CustomColumnDisplayText != null)
@@ -414,16 +416,16 @@ namespace DevExpress.XtraGrid.Views.Base
             set
             {
                 if (value != GridControl.AutoFilterRowHandle && value != GridControl.InvalidRowHandle)
-                    value = rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(value, rows.Count - 1));
-                if (value != focusedRowHandle) SetFocusedRow(value);
+                    value = rows.Count == 0 || value < 0 ? GridControl.InvalidRowHandle : Math.Min(value, rows.Count - 1);
+                if (value != focusedRowHandle) SetFocusedRow(value, true);
             }
         }
 
-        void SetFocusedRow(int value)
+        void SetFocusedRow(int value, bool validate)
         {
             CloseEditor();
             int prev = focusedRowHandle;
-            if (IsValidRowHandle(prev) && prev != value && !UpdateCurrentRowCore(prev)) return;
+            if (validate && IsValidRowHandle(prev) && prev != value && !UpdateCurrentRowCore(prev)) return;
             focusedRowHandle = value;
             if (!IsMultiSelect) { selected.Clear(); if (IsValidRowHandle(value)) selected.Add(GetRow(value)); }
             GridControl?.OnViewFocusChanged(this);
@@ -481,7 +483,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = rows.Count - 1;
         public void MoveNext() => FocusedRowHandle = focusedRowHandle + 1;
-        public void MovePrev() => FocusedRowHandle = focusedRowHandle - 1;
+        public void MovePrev() => FocusedRowHandle = Math.Max(0, focusedRowHandle - 1);
         public void MoveNextPage() => FocusedRowHandle = focusedRowHandle + Math.Max(1, GridControl?.VisibleRowCount ?? 10);
         public void MovePrevPage() => FocusedRowHandle = Math.Max(0, focusedRowHandle - Math.Max(1, GridControl?.VisibleRowCount ?? 10));
         public void MakeRowVisible(int rowHandle) => GridControl?.MakeRowVisible(this, rowHandle);
@@ -927,6 +929,37 @@ namespace DevExpress.XtraGrid.Views.Base
             catch (InvalidCastException) { }
             return null;
         }
+
+        bool headerDoubleClicked;
+        internal void OnHeaderDoubleClick() => headerDoubleClicked = true;
+        /// <summary>True once after a double click on a column header.</summary>
+        public bool WasHeaderDoubleClick()
+        {
+            bool r = headerDoubleClicked;
+            headerDoubleClicked = false;
+            return r;
+        }
+
+        /// <summary>Gives the grid the input focus.</summary>
+        public bool Focus() => GridControl?.Focus() ?? false;
+
+        readonly Dictionary<Tuple<object, GridColumn>, string> columnErrors = new Dictionary<Tuple<object, GridColumn>, string>();
+        /// <summary>Marks a cell of the focused row with an error text (null or empty clears it).</summary>
+        public void SetColumnError(GridColumn column, string errorText)
+        {
+            var row = GetFocusedRow();
+            if (row == null) return;
+            var key = Tuple.Create(Key(row), column);
+            if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(key); else columnErrors[key] = errorText;
+            GridControl?.OnViewDataChanged(this);
+        }
+        public string GetColumnError(int rowHandle, GridColumn column)
+        {
+            var row = GetRow(rowHandle);
+            return row != null && columnErrors.TryGetValue(Tuple.Create(Key(row), column), out var e) ? e : "";
+        }
+        public bool HasColumnErrors => columnErrors.Count > 0;
+        public void ClearColumnErrors() { columnErrors.Clear(); GridControl?.OnViewDataChanged(this); }
 
         // ---- painting hooks used by the GridControl ----------------------------------------------------------
 

@@ -125,15 +125,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo CalcHitInfo(Point pt) => GridControl?.CalcHitInfo(this, pt) ?? new GridHitInfo(GridHitTest.None, GridControl.InvalidRowHandle, null);
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
 
-        internal void OnHeaderDoubleClick() => headerDoubleClicked = true;
-        /// <summary>True once after a double click on a column header.</summary>
-        public bool WasHeaderDoubleClick()
-        {
-            bool r = headerDoubleClicked;
-            headerDoubleClicked = false;
-            return r;
-        }
-
         public void ShowFindPanel() { OptionsFind.AlwaysVisible = true; GridControl?.OnViewColumnsChanged(this); }
         public void HideFindPanel() { OptionsFind.AlwaysVisible = false; FindFilterText = ""; GridControl?.OnViewColumnsChanged(this); }
         public bool IsFindPanelVisible => OptionsFind.AlwaysVisible;
