@@ -55,7 +55,7 @@ namespace DevExpress.XtraPrinting
         {
             var doc = new PdfDocument();
             var o = ps.ExportOptions.Pdf.DocumentOptions;
-            doc.Info.Title = o.Title ?? ""; doc.Info.Subject = o.Subject ?? ""; doc.Info.Author = o.Author ?? ""; doc.Info.Keywords = o.Keywords ?? "";
+            doc.Info.Title = o.Title ?? ""; doc.Info.Subject = o.Subject ?? "";
             var pages = ps.Pages.Count > 0 ? ps.Pages.ToList() : new List<Page> { new Page { PageSize = ps.PageSettings.PageSizePoints } };
             foreach (var p in pages)
             {
@@ -149,6 +149,7 @@ namespace DevExpress.XtraPrinting.Preview
             var bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             void Add(string caption, PrintingSystemCommand command) { var b = new Button { Text = caption, AutoSize = true }; b.Click += (s, e) => ps.ExecCommand(command, control, this); bar.Controls.Add(b); }
             Add("Tisk", PrintingSystemCommand.Print);
+            Add("Export", PrintingSystemCommand.ExportFile);
             Add("PDF", PrintingSystemCommand.ExportPdf);
             Add("XLSX", PrintingSystemCommand.ExportFileXlsx);
             Add("CSV", PrintingSystemCommand.ExportCsv);

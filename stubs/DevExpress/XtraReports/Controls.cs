@@ -48,12 +48,7 @@ namespace DevExpress.XtraReports.UI
         readonly XRControl owner;
         internal XRBindingCollection(XRControl owner) { this.owner = owner; }
         public int Add(XRBinding binding) { binding.Control = owner; return List.Add(binding); }
-        public XRBinding Add(string propertyName, object dataSource, string dataMember) { var b = new XRBinding(propertyName, dataSource, dataMember); Add(b); return b; }
-        public XRBinding Add(string propertyName, object dataSource, string dataMember, string formatString) { var b = new XRBinding(propertyName, dataSource, dataMember, formatString); Add(b); return b; }
         public void AddRange(XRBinding[] bindings) { foreach (var b in bindings) Add(b); }
-        public void Remove(XRBinding binding) => List.Remove(binding);
-        public XRBinding this[int index] => (XRBinding)List[index];
-        public XRBinding this[string propertyName] => InnerList.Cast<XRBinding>().FirstOrDefault(b => b.PropertyName == propertyName);
     }
 
     public class XRControlCollection : CollectionBase, IEnumerable<XRControl>
@@ -62,10 +57,6 @@ namespace DevExpress.XtraReports.UI
         internal XRControlCollection(XRControl owner) { this.owner = owner; }
         public int Add(XRControl control) { control.Parent = owner; return List.Add(control); }
         public void AddRange(XRControl[] controls) { foreach (var c in controls) Add(c); }
-        public void Remove(XRControl control) { List.Remove(control); }
-        public bool Contains(XRControl control) => List.Contains(control);
-        public XRControl this[int index] => (XRControl)List[index];
-        public XRControl this[string name] => InnerList.Cast<XRControl>().FirstOrDefault(c => c.Name == name);
         public new IEnumerator<XRControl> GetEnumerator() => InnerList.Cast<XRControl>().GetEnumerator();
     }
 
@@ -89,36 +80,25 @@ namespace DevExpress.XtraReports.UI
     public class FormattingRule : Component
     {
         public string Name { get; set; }
-        public string Condition { get; set; } = "";
-        public string DataMember { get; set; }
-        public object DataSource { get; set; }
     }
 
     public class XRControlStyle : Component
     {
         public string Name { get; set; }
         public Color BackColor { get; set; } = Color.Empty;
-        public Color ForeColor { get; set; } = Color.Empty;
-        public Color BorderColor { get; set; } = Color.Empty;
         public BorderSide Borders { get; set; }
         public float BorderWidth { get; set; }
-        public Font Font { get; set; }
         public PaddingInfo Padding { get; set; }
-        public TextAlignment TextAlignment { get; set; }
     }
 
     public class ReportComponentCollection<T> : CollectionBase, IEnumerable<T>
     {
-        public int Add(T item) => List.Add(item);
         public void AddRange(T[] items) { foreach (var i in items) List.Add(i); }
         public T this[int index] => (T)List[index];
         public new IEnumerator<T> GetEnumerator() => InnerList.Cast<T>().GetEnumerator();
     }
     public class FormattingRuleSheet : ReportComponentCollection<FormattingRule> { }
-    public class XRControlStyleSheet : ReportComponentCollection<XRControlStyle>
-    {
-        public XRControlStyle this[string name] => this.FirstOrDefault(s => s.Name == name);
-    }
+    public class XRControlStyleSheet : ReportComponentCollection<XRControlStyle> { }
 
     /// <summary>A report control: place and size in report units, look, data bindings and print events.</summary>
     public class XRControl : Component, ISupportInitialize
@@ -131,19 +111,15 @@ namespace DevExpress.XtraReports.UI
         public XRControlCollection Controls { get; }
         public XRBindingCollection DataBindings { get; }
         public StylePriority StylePriority { get; } = new StylePriority();
-        public FormattingRuleSheet FormattingRules { get; } = new FormattingRuleSheet();
         public XRControl Parent { get; internal set; }
         public float Dpi { get; set; } = 100f;
         public PointFloat LocationFloat { get; set; }
         public PointF LocationF { get { return LocationFloat.ToPointF(); } set { LocationFloat = new PointFloat(value.X, value.Y); } }
         public SizeF SizeF { get; set; }
         public virtual float HeightF { get { return SizeF.Height; } set { SizeF = new SizeF(SizeF.Width, value); } }
-        public virtual float WidthF { get { return SizeF.Width; } set { SizeF = new SizeF(value, SizeF.Height); } }
-        public float LeftF { get { return LocationFloat.X; } set { LocationFloat = new PointFloat(value, LocationFloat.Y); } }
-        public float TopF { get { return LocationFloat.Y; } set { LocationFloat = new PointFloat(LocationFloat.X, value); } }
-        public RectangleF BoundsF { get { return new RectangleF(LocationF, SizeF); } set { LocationF = value.Location; SizeF = value.Size; } }
-        public float BottomF => TopF + HeightF;
-        public float RightF => LeftF + WidthF;
+        internal float WidthF => SizeF.Width;
+        internal float LeftF => LocationFloat.X;
+        internal float TopF => LocationFloat.Y;
         public Font Font { get; set; }
         public Color ForeColor { get; set; } = Color.Empty;
         public Color BackColor { get; set; } = Color.Empty;
@@ -151,33 +127,24 @@ namespace DevExpress.XtraReports.UI
         BorderSide? bordersValue;
         public BorderSide Borders { get { return bordersValue ?? Parent?.Borders ?? BorderSide.None; } set { bordersValue = value; } }
         public float BorderWidth { get; set; } = 1f;
-        public DashStyle BorderDashStyle { get; set; }
         public PaddingInfo Padding { get; set; }
         TextAlignment? alignment;
         public TextAlignment TextAlignment { get { return alignment ?? Parent?.TextAlignment ?? TextAlignment.TopLeft; } set { alignment = value; } }
         public string TextFormatString { get; set; } = "";
-        public string NullValueText { get; set; } = "";
         public bool Visible { get; set; } = true;
         public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
         public bool KeepTogether { get; set; }
         public bool Multiline { get; set; }
         public bool WordWrap { get; set; } = true;
-        public bool AutoWidth { get; set; }
         public float Angle { get; set; }
-        public string StyleName { get; set; } = "";
-        public virtual string Html { get { return Text; } set { Text = HtmlText(value); } }
         public event PrintEventHandler BeforePrint;
         public event EventHandler AfterPrint;
         public event PrintOnPageEventHandler PrintOnPage;
         public event DrawEventHandler Draw;
         internal bool HasPrintOnPage => PrintOnPage != null;
 
-        /// <summary>The band this control lies in (itself for a band).</summary>
-        public Band Band { get { XRControl c = this; while (c != null && !(c is Band)) c = c.Parent; return c as Band; } }
         /// <summary>The report this control belongs to (the nearest report or detail report up the chain).</summary>
         public XtraReportBase Report { get { XRControl c = this is XtraReportBase ? Parent : this; while (c != null && !(c is XtraReportBase)) c = c.Parent; return (c as XtraReportBase) ?? this as XtraReportBase; } }
-        public XtraReport RootReport { get { XRControl c = this; while (c.Parent != null) c = c.Parent; return c as XtraReport; } }
 
         internal Font EffectiveFont => Font ?? Parent?.EffectiveFont ?? new Font("Times New Roman", 9.75f);
         internal Color EffectiveForeColor => !ForeColor.IsEmpty ? ForeColor : Parent?.EffectiveForeColor ?? Color.Black;
@@ -210,37 +177,28 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRLabel : XRControl
-    {
-        public XRLabel() { CanGrow = true; }
-        public XRSummary Summary { get; set; } = new XRSummary();
-    }
-    public class XRSummary { public bool Running { get; set; } public string FormatString { get; set; } }
+    public class XRLabel : XRControl { }
 
+    /// <summary>Prints the page number "of total" (or the date, by PageInfo) through TextFormatString.</summary>
     public class XRPageInfo : XRLabel
     {
         public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
-        public int StartPageNumber { get; set; } = 1;
-        public string Format { get { return TextFormatString; } set { TextFormatString = value; } }
     }
 
-    public class XRCheckBox : XRControl
-    {
-        public bool Checked { get { return CheckState == System.Windows.Forms.CheckState.Checked; } set { CheckState = value ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked; } }
-        public System.Windows.Forms.CheckState CheckState { get; set; }
-    }
+    public class XRCheckBox : XRControl { }
 
     public class XRRichText : XRControl
     {
-        string rtf = "";
-        public string Rtf { get { return rtf; } set { rtf = value ?? ""; base.Text = RtfText(rtf); } }
-        /// <summary>The designer's stored RTF (base64 or plain).</summary>
+        /// <summary>The designer's stored RTF (base64 or plain); its text prints.</summary>
         public string SerializableRtfString
         {
-            get { return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(rtf)); }
-            set { try { Rtf = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(value ?? "")); } catch (FormatException) { Rtf = value; } }
+            set
+            {
+                string rtf;
+                try { rtf = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(value ?? "")); } catch (FormatException) { rtf = value; }
+                Text = RtfText(rtf);
+            }
         }
-        public override string Html { get { return Text; } set { Text = HtmlText(value); } }
     }
 
     public class XRLine : XRControl
@@ -253,28 +211,13 @@ namespace DevExpress.XtraReports.UI
     public class XRShape : XRControl
     {
         public XtraPrinting.Shape.ShapeBase Shape { get; set; }
-        public Color FillColor { get; set; } = Color.Empty;
-        public int LineWidth { get; set; } = 1;
     }
 
-    public class XRBarCode : XRControl
-    {
-        public object Symbology { get; set; }
-        public bool ShowText { get; set; } = true;
-        public bool AutoModule { get; set; }
-        public float Module { get; set; } = 2f;
-        public byte[] BinaryData { get; set; }
-    }
+    public class XRBarCode : XRControl { }
 
     public class XRPageBreak : XRControl { }
 
-    public class XRCrossBandBox : XRControl
-    {
-        public Band StartBand { get; set; }
-        public Band EndBand { get; set; }
-        public PointFloat StartPointFloat { get; set; }
-        public PointFloat EndPointFloat { get; set; }
-    }
+    public class XRCrossBandBox : XRControl { }
 
     public class XRTable : XRControl
     {
@@ -288,10 +231,6 @@ namespace DevExpress.XtraReports.UI
         internal XRTableRowCollection(XRTable table) { this.table = table; }
         public int Add(XRTableRow row) { row.Parent = table; return List.Add(row); }
         public void AddRange(XRTableRow[] rows) { foreach (var r in rows) Add(r); }
-        public void Remove(XRTableRow row) => List.Remove(row);
-        public XRTableRow this[int index] => (XRTableRow)List[index];
-        public XRTableRow FirstRow => Count > 0 ? this[0] : null;
-        public XRTableRow LastRow => Count > 0 ? this[Count - 1] : null;
         public new IEnumerator<XRTableRow> GetEnumerator() => InnerList.Cast<XRTableRow>().GetEnumerator();
     }
 
@@ -300,7 +239,6 @@ namespace DevExpress.XtraReports.UI
         public XRTableRow() { Cells = new XRTableCellCollection(this); }
         public XRTableCellCollection Cells { get; }
         public double Weight { get; set; } = 1d;
-        public XRTable Table => Parent as XRTable;
     }
 
     public class XRTableCellCollection : CollectionBase, IEnumerable<XRTableCell>
@@ -309,17 +247,13 @@ namespace DevExpress.XtraReports.UI
         internal XRTableCellCollection(XRTableRow row) { this.row = row; }
         public int Add(XRTableCell cell) { cell.Parent = row; return List.Add(cell); }
         public void AddRange(XRTableCell[] cells) { foreach (var c in cells) Add(c); }
-        public void Remove(XRTableCell cell) => List.Remove(cell);
-        public XRTableCell this[int index] => (XRTableCell)List[index];
         public new IEnumerator<XRTableCell> GetEnumerator() => InnerList.Cast<XRTableCell>().GetEnumerator();
     }
 
     public class XRTableCell : XRLabel
     {
         public double Weight { get; set; } = 1d;
-        public XRTableRow Row => Parent as XRTableRow;
-        public object Value { get { return Text; } set { Text = Convert.ToString(value); } }
-        public int RowSpan { get; set; } = 1;
+        public object Value { set { Text = Convert.ToString(value); } }
     }
 
     /// <summary>A band: a horizontal strip of the page holding controls; its kind says where it prints.</summary>
@@ -330,8 +264,6 @@ namespace DevExpress.XtraReports.UI
         public abstract BandKind BandKind { get; }
         public bool KeepTogetherWithDetailReports { get; set; }
         public PrintOnPages PrintOn { get; set; }
-        public bool RepeatEveryPage { get; set; }
-        public bool PageBreak { get; set; }
     }
     public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
     public class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
@@ -339,8 +271,6 @@ namespace DevExpress.XtraReports.UI
     public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
     public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
     public class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
-    public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
-    public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; }
     public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
 
     public class BandCollection : CollectionBase, IEnumerable<Band>
@@ -349,19 +279,13 @@ namespace DevExpress.XtraReports.UI
         internal BandCollection(XtraReportBase owner) { this.owner = owner; }
         public int Add(Band band) { band.Parent = owner; return List.Add(band); }
         public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
-        public void Remove(Band band) => List.Remove(band);
-        public Band this[int index] => (Band)List[index];
-        public Band this[string name] => this.FirstOrDefault(b => b.Name == name);
         public Band this[BandKind kind] => this.FirstOrDefault(b => b.BandKind == kind);
-        public Band GetBandByType(Type type) => this.FirstOrDefault(b => type.IsInstanceOfType(b));
         public new IEnumerator<Band> GetEnumerator() => InnerList.Cast<Band>().ToList().GetEnumerator();
     }
 
     public class ReportPrintOptions
     {
         public bool PrintOnEmptyDataSource { get; set; } = true;
-        public int DetailCountOnEmptyDataSource { get; set; } = 1;
-        public int DetailCount { get; set; }
     }
 
     /// <summary>A report or detail report: bands over the rows of DataSource/DataMember.</summary>
@@ -371,15 +295,7 @@ namespace DevExpress.XtraReports.UI
         public BandCollection Bands { get; }
         public object DataSource { get; set; }
         public string DataMember { get; set; } = "";
-        public string FilterString { get; set; } = "";
         public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
-        internal object CurrentRow { get; set; }
-        internal int CurrentRowIndex { get; set; } = -1;
-        /// <summary>The current row's value of a column (property) of this report's data.</summary>
-        public object GetCurrentColumnValue(string columnName) => ReportData.Member(CurrentRow, columnName) is var v && v == ReportData.Missing ? null : v;
-        public T GetCurrentColumnValue<T>(string columnName) { var v = GetCurrentColumnValue(columnName); return v == null || v is DBNull ? default(T) : (T)Convert.ChangeType(v, typeof(T)); }
-        public object GetCurrentRow() => CurrentRow;
-        public int RowCount { get; internal set; }
     }
 
     public class DetailReportBand : XtraReportBase

@@ -24,7 +24,12 @@ namespace DevExpress.XtraReports.UI
         {
             get
             {
-                if (printingSystem == null) { printingSystem = new XtraPrinting.PrintingSystem(); printingSystem.EnsureDocument = () => CreateDocument(); }
+                if (printingSystem == null)
+                {
+                    printingSystem = new XtraPrinting.PrintingSystem();
+                    printingSystem.EnsureDocument = () => CreateDocument();
+                    printingSystem.StartPrint += (s, e) => OnStartPrint(e);
+                }
                 return printingSystem;
             }
         }
@@ -36,8 +41,6 @@ namespace DevExpress.XtraReports.UI
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public FormattingRuleSheet FormattingRuleSheet { get; } = new FormattingRuleSheet();
         public ReportComponentCollection<IComponent> ComponentStorage { get; } = new ReportComponentCollection<IComponent>();
-        public Parameters.ParameterCollection Parameters { get; } = new Parameters.ParameterCollection();
-        public bool RequestParameters { get; set; } = true;
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public PaperKind PaperKind { get { return PrintingSystem.PageSettings.PaperKind; } set { PrintingSystem.PageSettings.PaperKind = value; } }
         public bool Landscape { get { return PrintingSystem.PageSettings.Landscape; } set { PrintingSystem.PageSettings.Landscape = value; } }
@@ -49,9 +52,7 @@ namespace DevExpress.XtraReports.UI
         public string Version { get; set; }
         public string DisplayName { get; set; } = "";
         public string DesignerStartupFolder { get; set; } = "";
-        public string ScriptLanguage { get; set; }
         public event PrintProgressEventHandler PrintProgress;
-        public event EventHandler ParametersRequestSubmit;
 
         protected virtual void OnStartPrint(PrintDocumentEventArgs e) { }
 
@@ -65,7 +66,6 @@ namespace DevExpress.XtraReports.UI
             new ReportBuilder(this).Build(ps.Pages);
             for (int i = 0; i < ps.Pages.Count; i++) PrintProgress?.Invoke(this, new PrintProgressEventArgs(i));
             OnAfterPrint(EventArgs.Empty);
-            ps.RaiseAfterBuildPages();
         }
 
         void ILink.CreateDocument(bool buildForInstantPreview) => CreateDocument(buildForInstantPreview);
@@ -73,12 +73,8 @@ namespace DevExpress.XtraReports.UI
         public void ExportToPdf(string path) { EnsurePages(); PrintingSystem.ExportToPdf(path); }
         public void ExportToPdf(Stream stream) { EnsurePages(); PrintingSystem.ExportToPdf(stream); }
         public void ExportToCsv(string path) { EnsurePages(); PrintingSystem.ExportToCsv(path); }
-        public void ExportToCsv(Stream stream) { EnsurePages(); PrintingSystem.ExportToCsv(stream); }
-        public void ExportToXlsx(string path) { EnsurePages(); PrintingSystem.ExportToXlsx(path); }
-        public void ExportToXlsx(Stream stream) { EnsurePages(); PrintingSystem.ExportToXlsx(stream); }
         void EnsurePages() { if (Pages.Count == 0) CreateDocument(); }
 
-        internal void RaiseStartPrint(PrintDocumentEventArgs e) => OnStartPrint(e);
     }
 
     /// <summary>Lays a report out on pages (points from the page's top left corner).</summary>
@@ -169,12 +165,10 @@ namespace DevExpress.XtraReports.UI
             {
                 if (BandOf(r, BandKind.ReportHeader) is Band h) PlaceBand(h);
             }
-            r.RowCount = rows.Count;
             int count = rows.Count == 0 ? (r.ReportPrintOptions.PrintOnEmptyDataSource ? 1 : 0) : rows.Count;
             for (int i = 0; i < count; i++)
             {
-                r.CurrentRowIndex = i; r.CurrentRow = i < rows.Count ? rows[i] : null;
-                data.SetCurrent(r, r.CurrentRow);
+                data.SetCurrent(r, i < rows.Count ? rows[i] : null);
                 if (detail != null) PlaceBand(detail);
                 foreach (var sub in subReports) PrintRows(sub);
             }
@@ -190,7 +184,6 @@ namespace DevExpress.XtraReports.UI
         {
             var bricks = RenderBand(band, out float height);
             if (bricks == null) return;
-            if (band.PageBreak && y > top) NewPage();
             float limit = bottom - FooterHeight;
             if (y + height > limit && y > top && band.BandKind != BandKind.PageHeader) NewPage();
             Put(bricks, y);
@@ -310,10 +303,9 @@ namespace DevExpress.XtraReports.UI
         Brick TextBrickOf(XRControl c, RectangleF rect)
         {
             string text = c.Text;
-            if (c is XRCheckBox cb) text = (cb.Checked ? "[X] " : "[ ] ") + cb.Text;
             var brick = c is XRPageInfo pi ? new PageInfoBrick { PageInfo = pi.PageInfo, Format = pi.TextFormatString } : new TextBrick();
             brick.Text = text; brick.Font = c.EffectiveFont; brick.ForeColor = c.EffectiveForeColor; brick.BackColor = c.EffectiveBackColor;
-            brick.Sides = c.Borders; brick.Value = c.Tag;
+            brick.Sides = c.Borders;
             var a = c.TextAlignment.ToString();
             brick.HorzAlignment = a.EndsWith("Center") ? StringAlignment.Center : a.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Near;
             brick.VertAlignment = a.StartsWith("Middle") ? StringAlignment.Center : a.StartsWith("Bottom") ? StringAlignment.Far : StringAlignment.Near;
@@ -341,12 +333,12 @@ namespace DevExpress.XtraReports.UI
                 var value = data.Resolve(b.DataSource, b.DataMember);
                 if (value == ReportData.Missing) continue;
                 string fmt = !string.IsNullOrEmpty(b.FormatString) ? b.FormatString : c.TextFormatString;
-                string Text() => value == null || value is DBNull ? c.NullValueText ?? "" : !string.IsNullOrEmpty(fmt) ? (fmt.Contains("{0") ? string.Format(fmt, value) : value is IFormattable f ? f.ToString(fmt, null) : value.ToString()) : Convert.ToString(value);
+                string Text() => value == null || value is DBNull ? "" : !string.IsNullOrEmpty(fmt) ? (fmt.Contains("{0") ? string.Format(fmt, value) : value is IFormattable f ? f.ToString(fmt, null) : value.ToString()) : Convert.ToString(value);
                 switch (b.PropertyName)
                 {
                     case "Text": c.Text = Text(); break;
-                    case "Html": c.Html = Convert.ToString(value); break;
-                    case "Rtf": if (c is XRRichText rt) rt.Rtf = Convert.ToString(value); else c.Text = Text(); break;
+                    case "Html": c.Text = XRControl.HtmlText(Convert.ToString(value)); break;
+                    case "Rtf": c.Text = XRControl.RtfText(Convert.ToString(value)); break;
                     case "Tag": c.Tag = value; break;
                     default:
                         var p = TypeDescriptor.GetProperties(c)[b.PropertyName];
@@ -503,21 +495,10 @@ namespace DevExpress.XtraReports.UI
         public XtraReport Report { get; }
         public void ShowPreview() { Ensure(); PrintingSystem.ShowPreview(null, false, this); }
         public void ShowPreviewDialog() { Ensure(); PrintingSystem.ShowPreview(null, true, this); }
-        public void ShowPreview(IWin32Window owner) { Ensure(); PrintingSystem.ShowPreview(owner, false, this); }
-        public void ShowPreviewDialog(IWin32Window owner) { Ensure(); PrintingSystem.ShowPreview(owner, true, this); }
         public void ShowRibbonPreview() => ShowPreview();
         public void ShowRibbonPreviewDialog() => ShowPreviewDialog();
-        public void Print() { Ensure(); Hook(() => PrintingSystem.Print()); }
-        public void Print(string printerName) { Ensure(); Hook(() => PrintingSystem.Print(printerName)); }
-        public bool? PrintDialog() { Ensure(); Hook(() => PrintingSystem.PrintDlg()); return true; }
+        public void Print() { Ensure(); PrintingSystem.Print(); }
         void Ensure() { if (Report.Pages.Count == 0) Report.CreateDocument(); }
-        /// <summary>The report's OnStartPrint sees each print document before it prints.</summary>
-        void Hook(Action print)
-        {
-            PrintDocumentEventHandler h = (s, e) => Report.RaiseStartPrint(e);
-            PrintingSystem.StartPrint += h;
-            try { print(); } finally { PrintingSystem.StartPrint -= h; }
-        }
     }
 
     public static class XtraReportPreviewExtensions
@@ -526,8 +507,6 @@ namespace DevExpress.XtraReports.UI
         public static void ShowPreviewDialog(this IReport report) => new ReportPrintTool((XtraReport)report).ShowPreviewDialog();
         public static void ShowRibbonPreview(this IReport report) => new ReportPrintTool((XtraReport)report).ShowRibbonPreview();
         public static void ShowRibbonPreviewDialog(this IReport report) => new ReportPrintTool((XtraReport)report).ShowRibbonPreviewDialog();
-        public static void Print(this IReport report) => new ReportPrintTool((XtraReport)report).Print();
-        public static void Print(this IReport report, string printerName) => new ReportPrintTool((XtraReport)report).Print(printerName);
     }
 
     public interface IReport : IComponent { PrintingSystemBase PrintingSystem { get; } }
@@ -535,17 +514,6 @@ namespace DevExpress.XtraReports.UI
 
 namespace DevExpress.XtraReports.Parameters
 {
-    public class Parameter : Component
-    {
-        public string Name { get; set; }
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public Type Type { get; set; } = typeof(string);
-        public bool Visible { get; set; } = true;
-    }
-    public class ParameterCollection : System.Collections.ObjectModel.Collection<Parameter>
-    {
-        public Parameter this[string name] => this.FirstOrDefault(p => p.Name == name);
-        public void AddRange(Parameter[] parameters) { foreach (var p in parameters) Add(p); }
-    }
+    /// <summary>A report parameter (the reports declare them; none is read).</summary>
+    public class Parameter : Component { }
 }

@@ -13,16 +13,9 @@ namespace DevExpress.XtraSpreadsheet
         public SpreadsheetControl() { Controls.Add(view); }
         public IWorkbook Document => document;
         public void LoadDocument(string fileName) { document.LoadDocument(fileName); RefreshView(); }
-        public void LoadDocument(string fileName, Spreadsheet.DocumentFormat format) { document.LoadDocument(fileName, format); RefreshView(); }
-        public void SaveDocument(string fileName) => document.SaveDocument(fileName);
-        public void SaveDocument(string fileName, Spreadsheet.DocumentFormat format) => document.SaveDocument(fileName, format);
-        public void CreateNewDocument() { document.CreateNewDocument(); RefreshView(); }
-        public void ShowPrintPreview() => RefreshView();
-        public void ShowPrintDialog() => RefreshView();
 
-        /// <summary>Shows the first sheet's used cells.</summary>
-        public override void Refresh() { RefreshView(); base.Refresh(); }
         protected override void OnVisibleChanged(System.EventArgs e) { if (Visible) RefreshView(); base.OnVisibleChanged(e); }
+        /// <summary>Shows the first sheet's used cells.</summary>
         void RefreshView()
         {
             var used = document.Worksheets[0].GetUsedRange();
