@@ -79,7 +79,7 @@ namespace DevExpress.XtraPrinting
             var pen = new XPen(ToX(b.ForeColor), 0.5);
             if (b.IsLine) { g.DrawLine(pen, b.Rect.Left, b.Rect.Top, b.Rect.Right, b.Rect.Bottom); return; }
             if (b.BackColor.A > 0 && b.BackColor != Color.White && r.Width > 0 && r.Height > 0) g.DrawRectangle(new XSolidBrush(ToX(b.BackColor)), r);
-            var border = new XPen(XColors.Black, 0.5);
+            var border = new XPen(ToX(b.BorderColor), Math.Max(0.5, b.BorderWidth * 0.5));
             if ((b.Sides & BorderSide.Left) != 0) g.DrawLine(border, r.Left, r.Top, r.Left, r.Bottom);
             if ((b.Sides & BorderSide.Top) != 0) g.DrawLine(border, r.Left, r.Top, r.Right, r.Top);
             if ((b.Sides & BorderSide.Right) != 0) g.DrawLine(border, r.Right, r.Top, r.Right, r.Bottom);

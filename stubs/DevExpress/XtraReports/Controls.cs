@@ -149,6 +149,7 @@ namespace DevExpress.XtraReports.UI
         internal Font EffectiveFont => Font ?? Parent?.EffectiveFont ?? new Font("Times New Roman", 9.75f);
         internal Color EffectiveForeColor => !ForeColor.IsEmpty ? ForeColor : Parent?.EffectiveForeColor ?? Color.Black;
         internal Color EffectiveBackColor => !BackColor.IsEmpty ? BackColor : Parent?.EffectiveBackColor ?? Color.Transparent;
+        internal Color EffectiveBorderColor => !BorderColor.IsEmpty ? BorderColor : Parent?.EffectiveBorderColor ?? Color.Black;
 
         protected internal virtual void OnBeforePrint(PrintEventArgs e) => BeforePrint?.Invoke(this, e);
         protected internal virtual void OnAfterPrint(EventArgs e) => AfterPrint?.Invoke(this, e);

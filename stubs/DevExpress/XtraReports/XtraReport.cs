@@ -305,7 +305,7 @@ namespace DevExpress.XtraReports.UI
             string text = c.Text;
             var brick = c is XRPageInfo pi ? new PageInfoBrick { PageInfo = pi.PageInfo, Format = pi.TextFormatString } : new TextBrick();
             brick.Text = text; brick.Font = c.EffectiveFont; brick.ForeColor = c.EffectiveForeColor; brick.BackColor = c.EffectiveBackColor;
-            brick.Sides = c.Borders;
+            brick.Sides = c.Borders; brick.BorderColor = c.EffectiveBorderColor; brick.BorderWidth = c.BorderWidth * 72f / (c.Dpi > 0 ? c.Dpi : 100f);
             var a = c.TextAlignment.ToString();
             brick.HorzAlignment = a.EndsWith("Center") ? StringAlignment.Center : a.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Near;
             brick.VertAlignment = a.StartsWith("Middle") ? StringAlignment.Center : a.StartsWith("Bottom") ? StringAlignment.Far : StringAlignment.Near;
