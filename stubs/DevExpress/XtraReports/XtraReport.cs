@@ -491,7 +491,7 @@ namespace DevExpress.XtraReports.UI
     /// <summary>Previews, prints and exports one report.</summary>
     public class ReportPrintTool : PrintToolBase
     {
-        public ReportPrintTool(XtraReport report) : base(report.PrintingSystem) { Report = report; }
+        public ReportPrintTool(IReport report) : base(report.PrintingSystem) { Report = (XtraReport)report; }
         public XtraReport Report { get; }
         public void ShowPreview() { Ensure(); PrintingSystem.ShowPreview(null, false, this); }
         public void ShowPreviewDialog() { Ensure(); PrintingSystem.ShowPreview(null, true, this); }
@@ -503,13 +503,17 @@ namespace DevExpress.XtraReports.UI
 
     public static class XtraReportPreviewExtensions
     {
-        public static void ShowPreview(this IReport report) => new ReportPrintTool((XtraReport)report).ShowPreview();
-        public static void ShowPreviewDialog(this IReport report) => new ReportPrintTool((XtraReport)report).ShowPreviewDialog();
-        public static void ShowRibbonPreview(this IReport report) => new ReportPrintTool((XtraReport)report).ShowRibbonPreview();
-        public static void ShowRibbonPreviewDialog(this IReport report) => new ReportPrintTool((XtraReport)report).ShowRibbonPreviewDialog();
+        public static void ShowPreview(this IReport report) => new ReportPrintTool(report).ShowPreview();
+        public static void ShowPreviewDialog(this IReport report) => new ReportPrintTool(report).ShowPreviewDialog();
+        public static void ShowRibbonPreview(this IReport report) => new ReportPrintTool(report).ShowRibbonPreview();
+        public static void ShowRibbonPreviewDialog(this IReport report) => new ReportPrintTool(report).ShowRibbonPreviewDialog();
     }
 
-    public interface IReport : IComponent { PrintingSystemBase PrintingSystem { get; } }
+}
+
+namespace DevExpress.XtraReports
+{
+    public interface IReport : IComponent { XtraPrinting.PrintingSystemBase PrintingSystem { get; } }
 }
 
 namespace DevExpress.XtraReports.Parameters
