@@ -266,8 +266,17 @@ namespace DevExpress.XtraReports.UI
         public bool KeepTogetherWithDetailReports { get; set; }
         public PrintOnPages PrintOn { get; set; }
     }
-    public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
-    public class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
+    /// <summary>The top margin: its height is the report's top margin once the band is in a report.</summary>
+    public class TopMarginBand : Band
+    {
+        public override BandKind BandKind => BandKind.TopMargin;
+        public override float HeightF { get { return base.HeightF; } set { base.HeightF = value; if (Parent is XtraReport r && r.Margins != null) r.Margins.Top = (int)Math.Round(value); } }
+    }
+    public class BottomMarginBand : Band
+    {
+        public override BandKind BandKind => BandKind.BottomMargin;
+        public override float HeightF { get { return base.HeightF; } set { base.HeightF = value; if (Parent is XtraReport r && r.Margins != null) r.Margins.Bottom = (int)Math.Round(value); } }
+    }
     public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
     public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
     public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
