@@ -81,6 +81,7 @@ namespace DevExpress.XtraGrid
         readonly FlowLayoutPanel navigatorBar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 26, Visible = false, WrapContents = false };
         readonly Label navigatorText = new Label { AutoSize = true, Padding = new Padding(4, 5, 4, 0) };
         readonly TextBox findBox = new TextBox { Dock = DockStyle.Top, Visible = false };
+        readonly Label captionLabel = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleCenter };
         readonly ToolTip toolTip = new ToolTip();
         object dataSource;
         string dataMember = "";
@@ -136,6 +137,7 @@ namespace DevExpress.XtraGrid
             findBox.TextChanged += (s, e) => { if (!syncing && mainView is ColumnView v) v.FindFilterText = findBox.Text; };
             Controls.Add(table);
             Controls.Add(findBox);
+            Controls.Add(captionLabel);
             Controls.Add(navigatorBar);
             Size = new Size(400, 200);
         }
@@ -173,7 +175,7 @@ namespace DevExpress.XtraGrid
                 mainView = value;
                 if (value != null && !Views.Contains(value)) Views.Add(value);
                 if (value != null && value.GridControl != this) value.GridControl = this;
-                value?.RefreshData();
+                if (initLock == 0) value?.RefreshData();
                 SyncColumns();
             }
         }
@@ -316,7 +318,10 @@ namespace DevExpress.XtraGrid
                     table.RowHeadersVisible = g.OptionsView.ShowIndicator;
                     table.MultiSelect = g.OptionsSelection.MultiSelect;
                     table.AutoSizeColumnsMode = g.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-                    table.SelectionMode = g.FocusRectStyle == DrawFocusRectStyle.CellFocus ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+                    table.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                    captionLabel.Text = g.ViewCaption;
+                    captionLabel.Visible = g.OptionsView.ShowViewCaption;
+                    if (g.Appearance.ViewCaption.Options.UseFont) captionLabel.Font = g.Appearance.ViewCaption.Font;
                     if (g.RowHeight > 0) table.RowTemplate.Height = g.RowHeight;
                     if (g.Appearance.HeaderPanel.Options.UseFont) table.ColumnHeadersDefaultCellStyle.Font = g.Appearance.HeaderPanel.Font;
                     if (g.Appearance.Row.Options.UseFont) table.DefaultCellStyle.Font = g.Appearance.Row.Font;

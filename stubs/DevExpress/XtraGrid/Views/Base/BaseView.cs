@@ -15,7 +15,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public string ViewCaption { get; set; } = "";
+        string viewCaption = "";
+        public string ViewCaption { get { return viewCaption; } set { viewCaption = value ?? ""; GridControl?.OnViewLayoutChanged(this); } }
         public string PaintStyleName { get; set; } = "";
         public bool IsDetailView => false;
         public virtual bool IsEditing => false;

@@ -122,7 +122,9 @@ namespace DevExpress.XtraGrid.Views.Base
             IList newList = null;
             if (source != null)
             {
-                object l = ListBindingHelper.GetList(source, string.IsNullOrEmpty(grid.DataMember) ? null : grid.DataMember);
+                object l;
+                try { l = ListBindingHelper.GetList(source, string.IsNullOrEmpty(grid.DataMember) ? null : grid.DataMember); }
+                catch (ArgumentException) { l = null; }
                 if (l is IList il) newList = il;
                 else if (l is IEnumerable en && !(l is string))
                 {
@@ -427,7 +429,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focusedRowHandle;
             if (validate && IsValidRowHandle(prev) && prev != value && !UpdateCurrentRowCore(prev)) return;
             focusedRowHandle = value;
-            if (!IsMultiSelect) { selected.Clear(); if (IsValidRowHandle(value)) selected.Add(GetRow(value)); }
+            selected.Clear();
+            if (IsValidRowHandle(value)) selected.Add(GetRow(value));
             GridControl?.OnViewFocusChanged(this);
             RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(prev, value));
         }
