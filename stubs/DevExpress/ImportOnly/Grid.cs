@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress WinForms suite: grid and data namespaces that the program's files only import.
 namespace DevExpress.Data.Filtering { }
 namespace DevExpress.Data.Helpers { }
+namespace DevExpress.DataProcessing { }
 namespace DevExpress.Data.Linq.Helpers { }
 namespace DevExpress.Data.WcfLinq { }
 namespace DevExpress.Export.Xl { }
