@@ -382,7 +382,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var custom = column.DisplayFormat.Format?.GetFormat(typeof(ICustomFormatter)) as ICustomFormatter;
             if (custom != null && value != null) text = custom.Format(column.DisplayFormat.FormatString, value, column.DisplayFormat.Format);
             else if (column.ColumnEdit != null && !(column.ColumnEdit is BaseRepositoryItemCheckEdit))
-                text = !column.DisplayFormat.IsEmpty ? column.DisplayFormat.GetDisplayText(value) : column.ColumnEdit.GetDisplayText(value);
+                text = column.ColumnEdit.GetDisplayText(column.DisplayFormat.IsEmpty ? column.ColumnEdit.DisplayFormat : column.DisplayFormat, value);
             else text = column.DisplayFormat.GetDisplayText(value);
             if (CustomColumnDisplayText != null)
             {
