@@ -148,7 +148,8 @@ namespace DevExpress.XtraExport
                         bool plain = v is DateTime || v is bool || (v != null && (v.GetType().IsPrimitive || v is decimal));
                         ws.Cell(r + 2, c + 1).Value = plain ? v : t.Texts[r][c];
                     }
-                wb.SaveAs(filePath);
+                // Saved through a stream: an .xls name gets the same workbook (ClosedXML refuses other extensions by name).
+                using (var fs = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite)) wb.SaveAs(fs);
             }
         }
     }
