@@ -180,6 +180,7 @@ namespace DevExpress.XtraGrid
             }
         }
         public BaseView DefaultView => MainView;
+        internal bool IsMainView(BaseView view) => mainView == view;
         public BaseView FocusedView { get { return MainView; } set { } }
         public BaseView KeyboardFocusView { get { return MainView; } set { } }
 

@@ -118,7 +118,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (IsUpdateLocked) { dataPending = true; return; }
             dataPending = false;
             var grid = GridControl;
-            object source = grid == null || grid.MainView != this ? null : grid.DataSource;
+            object source = grid == null || !grid.IsMainView(this) ? null : grid.DataSource;
             IList newList = null;
             if (source != null)
             {
