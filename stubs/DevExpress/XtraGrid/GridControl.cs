@@ -81,6 +81,7 @@ namespace DevExpress.XtraGrid
         readonly FlowLayoutPanel navigatorBar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 26, Visible = false, WrapContents = false };
         readonly Label navigatorText = new Label { AutoSize = true, Padding = new Padding(4, 5, 4, 0) };
         readonly TextBox findBox = new TextBox { Dock = DockStyle.Top, Visible = false };
+        readonly Panel footer = new Panel { Dock = DockStyle.Bottom, Height = 20, Visible = false };
         readonly Label captionLabel = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleCenter };
         readonly ToolTip toolTip = new ToolTip();
         object dataSource;
@@ -138,7 +139,11 @@ namespace DevExpress.XtraGrid
             Controls.Add(table);
             Controls.Add(findBox);
             Controls.Add(captionLabel);
+            Controls.Add(footer);
             Controls.Add(navigatorBar);
+            footer.Paint += Footer_Paint;
+            table.Scroll += (s, e) => footer.Invalidate();
+            table.ColumnWidthChanged += (s, e) => footer.Invalidate();
             Size = new Size(400, 200);
         }
 
@@ -327,6 +332,8 @@ namespace DevExpress.XtraGrid
                     if (g.Appearance.HeaderPanel.Options.UseFont) table.ColumnHeadersDefaultCellStyle.Font = g.Appearance.HeaderPanel.Font;
                     if (g.Appearance.Row.Options.UseFont) table.DefaultCellStyle.Font = g.Appearance.Row.Font;
                     findBox.Visible = g.OptionsFind.AlwaysVisible;
+                    if (findBox.Text != g.FindFilterText) findBox.Text = g.FindFilterText;
+                    footer.Visible = g.OptionsView.ShowFooter;
                 }
                 var sort = view?.SortInfo.ToList() ?? new List<GridColumnSortInfo>();
                 foreach (DataGridViewColumn col in table.Columns)
@@ -357,6 +364,7 @@ namespace DevExpress.XtraGrid
                     if (count == 0) table.Rows.Clear(); else table.RowCount = count;
                 }
                 table.Invalidate();
+                footer.Invalidate();
             }
             finally { syncing = false; }
             OnViewFocusChanged(view);
@@ -528,7 +536,9 @@ namespace DevExpress.XtraGrid
             var c = shownColumns[e.ColumnIndex];
             int handle = ToHandle(e.RowIndex);
             if (handle < 0 || !v.CanEdit(c)) return;
-            var ce = new CancelEventArgs();
+            v.FocusedRowHandle = handle;
+            v.FocusedColumn = c;
+            if (v.FocusedRowHandle != handle || !v.RaiseShowingEditor()) return;
             var old = v.GetRowCellValue(handle, c);
             bool now = !(old is bool b && b);
             v.SetRowCellValue(handle, c, now);
@@ -706,6 +716,21 @@ namespace DevExpress.XtraGrid
                     TextRenderer.DrawText(e.Graphics, args.DisplayText ?? "", e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -2, 0), app.GetForeColor(), TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 else e.Paint(e.CellBounds, DataGridViewPaintParts.ContentForeground);
                 e.Handled = true;
+            }
+        }
+
+        /// <summary>The footer shows each shown column's summaries under the column.</summary>
+        void Footer_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.Clear(SystemColors.Control);
+            for (int i = 0; i < shownColumns.Count && i < table.Columns.Count; i++)
+            {
+                var texts = shownColumns[i].Summary.Where(si => si.SummaryType != Data.SummaryItemType.None).Select(si => si.GetDisplayText(si.SummaryValue)).ToList();
+                if (texts.Count == 0) continue;
+                var r = table.GetColumnDisplayRectangle(i, false);
+                if (r.Width <= 0) continue;
+                TextRenderer.DrawText(e.Graphics, string.Join(" ", texts), Font, new Rectangle(r.Left, 0, r.Width, footer.Height), ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Right | TextFormatFlags.EndEllipsis);
             }
         }
 

@@ -608,9 +608,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var col = FocusedColumn;
             if (activeEditor != null || !IsValidRowHandle(focusedRowHandle) || !CanEdit(col) || GridControl == null) return;
-            var ce = new CancelEventArgs();
-            ShowingEditor?.Invoke(this, ce);
-            if (ce.Cancel) return;
+            if (!RaiseShowingEditor()) return;
             var item = GetEditItem(focusedRowHandle, col) ?? new RepositoryItemTextEdit();
             var editor = item.CreateEditor();
             editor.EditValue = GetRowCellValue(focusedRowHandle, col);
@@ -619,6 +617,14 @@ namespace DevExpress.XtraGrid.Views.Base
             activeEditor = editor;
             if (!GridControl.PlaceEditor(this, editor, focusedRowHandle, col)) { activeEditor = null; editor.Dispose(); return; }
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Raises ShowingEditor; false when a handler cancels the edit of the focused cell.</summary>
+        internal bool RaiseShowingEditor()
+        {
+            var ce = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, ce);
+            return !ce.Cancel;
         }
 
         /// <summary>Writes the open editor's value to its cell (ValidatingEditor may refuse it).</summary>
