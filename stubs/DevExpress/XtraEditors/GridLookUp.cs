@@ -29,14 +29,14 @@ namespace DevExpress.XtraEditors.Repository
     {
         public GridView View { get { return PopupView as GridView; } set { PopupView = value; } }
         /// <summary>These settings themselves (the settings of the editor that uses them).</summary>
-        public RepositoryItemGridLookUpEdit Properties => this;
+        public new RepositoryItemGridLookUpEdit Properties => this;
         public override BaseEdit CreateEditor() { var e = new GridLookUpEdit(); e.Properties.Assign(this); return e; }
     }
 
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
         public GridView View { get { return PopupView as GridView; } set { PopupView = value; } }
-        public RepositoryItemSearchLookUpEdit Properties => this;
+        public new RepositoryItemSearchLookUpEdit Properties => this;
         public override BaseEdit CreateEditor() { var e = new SearchLookUpEdit(); e.Properties.Assign(this); return e; }
     }
 }

@@ -207,6 +207,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         protected override ButtonPredefines? DefaultButtonKind => ButtonPredefines.Combo;
+        /// <summary>These settings themselves (the settings of the editor that uses them).</summary>
+        public RepositoryItemPopupBase Properties => this;
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
@@ -361,6 +363,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public RepositoryItemLookUpEdit() { }
+        public new RepositoryItemLookUpEdit Properties => this;
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public int DropDownRows { get; set; } = 7;
         public int PopupWidth { get; set; }
