@@ -91,6 +91,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- data source -------------------------------------------------------------------------------------
 
+        /// <summary>For a detail view: the child rows of its master row, read instead of the grid's DataSource.</summary>
+        internal object DetailSource { get; set; }
+        /// <summary>For a detail view: the master view it belongs to.</summary>
+        public BaseView ParentView { get; internal set; }
+
         /// <summary>The rows' list as bound (DataView for tables).</summary>
         public object DataSource => list;
         public int RowCount => rows.Count;
@@ -118,12 +123,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (IsUpdateLocked) { dataPending = true; return; }
             dataPending = false;
             var grid = GridControl;
-            object source = grid == null || !grid.IsMainView(this) ? null : grid.DataSource;
+            bool main = grid != null && grid.IsMainView(this);
+            object source = DetailSource ?? (main ? grid.DataSource : null);
             IList newList = null;
             if (source != null)
             {
                 object l;
-                try { l = ListBindingHelper.GetList(source, string.IsNullOrEmpty(grid.DataMember) ? null : grid.DataMember); }
+                try { l = ListBindingHelper.GetList(source, !main || string.IsNullOrEmpty(grid.DataMember) ? null : grid.DataMember); }
                 catch (ArgumentException) { l = null; }
                 if (l is IList il) newList = il;
                 else if (l is IEnumerable en && !(l is string))

@@ -133,10 +133,47 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
 
-        /// <summary>Master-detail: the stand-in keeps the expanded state; detail views are not shown.</summary>
-        public bool IsMasterRow(int rowHandle) => IsValidRowHandle(rowHandle) && (GridControl?.LevelTree.Nodes.Count ?? 0) > 0;
-        public void SetMasterRowExpanded(int rowHandle, bool expand) { if (IsMasterRow(rowHandle)) expandedMasterRows[rowHandle] = expand; }
-        public bool GetMasterRowExpanded(int rowHandle) => expandedMasterRows.TryGetValue(rowHandle, out var e) && e;
-        public BaseView GetVisibleDetailView(int rowHandle) => null;
+        /// <summary>Master-detail: an expanded master row gets a detail view (a copy of the level's template view) over
+        /// its child rows (the relation of the first level). Detail views are not drawn; they answer for their rows.</summary>
+        public bool IsMasterRow(int rowHandle) => IsValidRowHandle(rowHandle) && DetailLevel != null;
+        GridLevelNode DetailLevel => GridControl == null || ParentView != null ? null : GridControl.LevelTree.Nodes.FirstOrDefault(n => n.LevelTemplate is ColumnView);
+        readonly Dictionary<object, ColumnView> detailViews = new Dictionary<object, ColumnView>();
+
+        public void SetMasterRowExpanded(int rowHandle, bool expand)
+        {
+            if (!IsMasterRow(rowHandle)) return;
+            var row = GetRow(rowHandle);
+            if (!expand) { detailViews.Remove(row); return; }
+            if (!detailViews.ContainsKey(row)) detailViews[row] = CreateDetailView(row, DetailLevel);
+        }
+        public bool GetMasterRowExpanded(int rowHandle) => IsValidRowHandle(rowHandle) && detailViews.ContainsKey(GetRow(rowHandle));
+        public BaseView GetVisibleDetailView(int rowHandle) => IsValidRowHandle(rowHandle) && detailViews.TryGetValue(GetRow(rowHandle), out var v) ? v : null;
+        public BaseView GetDetailView(int rowHandle, int relationIndex) => GetVisibleDetailView(rowHandle);
+
+        ColumnView CreateDetailView(object row, GridLevelNode level)
+        {
+            var template = (ColumnView)level.LevelTemplate;
+            var view = (ColumnView)Activator.CreateInstance(template.GetType());
+            view.Name = template.Name;
+            view.OptionsBehavior.Editable = template.OptionsBehavior.Editable;
+            view.BeginUpdate();
+            foreach (var c in template.Columns)
+            {
+                var copy = (Columns.GridColumn)Activator.CreateInstance(c.GetType());
+                copy.Name = c.Name; copy.FieldName = c.FieldName; copy.Caption = c.Caption; copy.Width = c.Width;
+                copy.ColumnEdit = c.ColumnEdit; copy.DisplayFormat.Assign(c.DisplayFormat);
+                copy.UnboundType = c.UnboundType; copy.UnboundExpression = c.UnboundExpression;
+                copy.OptionsColumn.AllowEdit = c.OptionsColumn.AllowEdit; copy.OptionsColumn.ReadOnly = c.OptionsColumn.ReadOnly;
+                view.Columns.Add(copy);
+                copy.VisibleIndex = c.VisibleIndex;
+            }
+            view.ParentView = this;
+            view.DetailSource = row is System.Data.DataRowView drv && !string.IsNullOrEmpty(level.RelationName)
+                ? drv.CreateChildView(level.RelationName)
+                : ListBindingHelper.GetList(row, level.RelationName);
+            view.EndUpdate();
+            view.RefreshData();
+            return view;
+        }
     }
 }
