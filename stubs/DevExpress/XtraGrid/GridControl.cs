@@ -284,8 +284,12 @@ namespace DevExpress.XtraGrid
         GridView Grid => mainView as GridView;
         bool HasFilterRow => Grid?.OptionsView.ShowAutoFilterRow ?? false;
         int Offset => HasFilterRow ? 1 : 0;
-        int ToHandle(int tableRow) => HasFilterRow && tableRow == 0 ? AutoFilterRowHandle : tableRow - Offset;
-        int ToTableRow(int handle) => handle == AutoFilterRowHandle ? (HasFilterRow ? 0 : -1) : handle < 0 ? -1 : handle + Offset;
+        /// <summary>An empty row under the data rows where a new row is begun (NewItemRowPosition.Bottom, editable view).</summary>
+        bool HasNewItemRow => Grid != null && Grid.OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom && Grid.IsEditable && Grid.OptionsBehavior.AllowAddRows != DefaultBoolean.False;
+        int ToHandle(int tableRow) => HasFilterRow && tableRow == 0 ? AutoFilterRowHandle
+            : HasNewItemRow && View != null && tableRow == View.RowCount + Offset ? NewItemRowHandle : tableRow - Offset;
+        int ToTableRow(int handle) => handle == AutoFilterRowHandle ? (HasFilterRow ? 0 : -1)
+            : handle == NewItemRowHandle ? (HasNewItemRow && View != null ? View.RowCount + Offset : -1) : handle < 0 ? -1 : handle + Offset;
 
         /// <summary>Builds the table's columns from the view's shown columns.</summary>
         void SyncColumns()
@@ -357,7 +361,7 @@ namespace DevExpress.XtraGrid
             syncing = true;
             try
             {
-                int count = table.Columns.Count == 0 || v == null ? 0 : v.RowCount + Offset;
+                int count = table.Columns.Count == 0 || v == null ? 0 : v.RowCount + Offset + (HasNewItemRow ? 1 : 0);
                 if (table.RowCount != count)
                 {
                     table.CancelEdit();
@@ -505,6 +509,7 @@ namespace DevExpress.XtraGrid
             {
                 int handle = ToHandle(table.CurrentCell.RowIndex);
                 int ci = table.CurrentCell.ColumnIndex;
+                if (handle == NewItemRowHandle) { BeginInvoke((Action)(() => v.AddNewRow())); return; }
                 if (ci >= 0 && ci < shownColumns.Count) v.FocusedColumn = shownColumns[ci];
                 v.FocusedRowHandle = handle;
             }
