@@ -32,7 +32,8 @@ namespace DevExpress.XtraEditors
         public XtraForm()
         {
             IconOptions = new FormIconOptions(this);
-            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            // the form's font passes on to its controls; its colours stay the form's own (the controls keep theirs)
+            Appearance.Changed += (s, e) => { if (Appearance.Options.UseFont) Font = Appearance.Font; };
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -41,8 +42,6 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
-        public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class SimpleButtonImageOptions
@@ -91,7 +90,10 @@ namespace DevExpress.XtraEditors
             ApplyAppearance();
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowHtmlString { get; set; }
+        bool allowHtml;
+        /// <summary>Text may carry &lt;b&gt;, &lt;i&gt;, &lt;u&gt; and &lt;br&gt; tags, drawn as bold, italic, underlined and line breaks.</summary>
+        public bool AllowHtmlString { get { return allowHtml; } set { allowHtml = value; Invalidate(); } }
+        bool HtmlText => allowHtml && (Text ?? "").IndexOf('<') >= 0;
         public ImageAlignToText ImageAlignToText { get; set; }
         public new BorderStyles BorderStyle
         {
@@ -125,16 +127,67 @@ namespace DevExpress.XtraEditors
         void FitHeight()
         {
             if (autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
-            var size = TextRenderer.MeasureText(Text ?? "", Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak);
-            int h = size.Height + Padding.Vertical;
+            int h;
+            if (HtmlText) using (var g = CreateGraphics()) h = LayoutHtml(g, Width, true, false).Height;
+            else h = TextRenderer.MeasureText(Text ?? "", Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
             if (h != Height) Height = h;
         }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
+        /// <summary>The runs of an HTML text with their font styles; null marks a line break.</summary>
+        System.Collections.Generic.List<Tuple<string, FontStyle>> HtmlRuns()
+        {
+            var runs = new System.Collections.Generic.List<Tuple<string, FontStyle>>();
+            var style = Font.Style;
+            var parts = System.Text.RegularExpressions.Regex.Split(Text ?? "", "(<[^>]*>)");
+            foreach (var part in parts)
+            {
+                if (part.Length == 0) continue;
+                if (part[0] != '<') { runs.Add(Tuple.Create(System.Net.WebUtility.HtmlDecode(part), style)); continue; }
+                string tag = part.Trim('<', '>', ' ').ToLowerInvariant();
+                bool close = tag.StartsWith("/");
+                tag = tag.TrimStart('/');
+                FontStyle flag = tag == "b" ? FontStyle.Bold : tag == "i" ? FontStyle.Italic : tag == "u" ? FontStyle.Underline : tag == "s" ? FontStyle.Strikeout : FontStyle.Regular;
+                if (tag == "br" || tag == "br/") runs.Add(Tuple.Create((string)null, style));
+                else if (flag != FontStyle.Regular) style = close ? style & ~flag : style | flag;
+            }
+            return runs;
+        }
+        /// <summary>Lays the HTML runs out word by word (wrapping at the width when wrap is on); returns the size used.</summary>
+        Size LayoutHtml(Graphics g, int width, bool wrap, bool draw)
+        {
+            int x = Padding.Left, y = Padding.Top, lineH = Font.Height, maxX = 0;
+            var flags = TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix;
+            foreach (var run in HtmlRuns())
+            {
+                if (run.Item1 == null) { x = Padding.Left; y += lineH; continue; }
+                using (var f = new Font(Font, run.Item2))
+                    foreach (var word in System.Text.RegularExpressions.Regex.Split(run.Item1, @"(?<=\s)"))
+                    {
+                        if (word.Length == 0) continue;
+                        var sz = TextRenderer.MeasureText(g, word, f, new Size(int.MaxValue, int.MaxValue), flags);
+                        if (wrap && x > Padding.Left && x + sz.Width > width - Padding.Right) { x = Padding.Left; y += lineH; }
+                        if (draw) TextRenderer.DrawText(g, word, f, new Point(x, y), ForeColor, flags);
+                        x += sz.Width; maxX = Math.Max(maxX, x);
+                        lineH = Math.Max(lineH, sz.Height);
+                    }
+            }
+            return new Size(maxX + Padding.Right, y + lineH + Padding.Bottom);
+        }
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (!HtmlText) return base.GetPreferredSize(proposedSize);
+            using (var g = CreateGraphics()) return LayoutHtml(g, int.MaxValue, false, false);
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            if (HtmlText)
+            {
+                bool wrap = autoSizeMode == LabelAutoSizeMode.Vertical || Appearance.TextOptions.WordWrap == WordWrap.Wrap;
+                LayoutHtml(e.Graphics, Width, wrap, true);
+            }
+            else base.OnPaint(e);
             if (lineVisible)
             {
                 int x = AutoSize ? Width : TextRenderer.MeasureText(Text ?? "", Font).Width + 4;
@@ -150,7 +203,8 @@ namespace DevExpress.XtraEditors
         BorderStyles borderStyle;
         public PanelControl()
         {
-            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            // the panel's back colour shows behind its controls; its fore colour and font stay its own (the controls keep theirs)
+            Appearance.Changed += (s, e) => { if (Appearance.Options.UseBackColor) BackColor = Appearance.BackColor; Invalidate(); };
             base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -196,7 +250,7 @@ namespace DevExpress.XtraEditors
             {
                 var band = new Rectangle(0, 0, r.Width, h);
                 using (var b = new SolidBrush(SystemColors.Control)) e.Graphics.FillRectangle(b, band);
-                var color = AppearanceCaption.Options.UseForeColor ? AppearanceCaption.ForeColor : SystemColors.ControlText;
+                var color = AppearanceCaption.Options.UseForeColor ? AppearanceCaption.ForeColor : Appearance.Options.UseForeColor ? Appearance.ForeColor : SystemColors.ControlText;
                 TextRenderer.DrawText(e.Graphics, Text ?? "", AppearanceCaption.GetFont(), new Rectangle(5, 0, r.Width - 10, h), color,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 e.Graphics.DrawLine(SystemPens.ControlDark, 0, h - 1, r.Width, h - 1);
