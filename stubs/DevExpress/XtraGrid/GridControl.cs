@@ -457,7 +457,7 @@ namespace DevExpress.XtraGrid
                 if (e.KeyCode == Keys.Enter) { view.CloseEditor(); table.Focus(); e.Handled = true; }
                 else if (e.KeyCode == Keys.Escape) { view.HideEditor(); table.Focus(); e.Handled = true; }
             };
-            editor.Leave += (s, e) => BeginInvoke((Action)(() => { if (view.ActiveEditor == editor) view.CloseEditor(); }));
+            editor.Leave += (s, e) => Later(() => { if (view.ActiveEditor == editor) view.CloseEditor(); });
             table.Controls.Add(editor);
             editor.Focus();
             return true;
@@ -466,6 +466,12 @@ namespace DevExpress.XtraGrid
         {
             table.Controls.Remove(editor);
             table.InvalidateRow(Math.Max(0, table.CurrentCell?.RowIndex ?? 0));
+        }
+
+        /// <summary>Runs an action after the current event, if the control still exists.</summary>
+        void Later(Action action)
+        {
+            if (IsHandleCreated && !IsDisposed) BeginInvoke(action);
         }
 
         // ---- table events ------------------------------------------------------------------------------------
@@ -488,7 +494,7 @@ namespace DevExpress.XtraGrid
             if (v == null || e.ColumnIndex >= shownColumns.Count || ToHandle(e.RowIndex) != AutoFilterRowHandle) return;
             var c = shownColumns[e.ColumnIndex];
             var text = Convert.ToString(e.Value);
-            BeginInvoke((Action)(() => v.SetRowCellValue(AutoFilterRowHandle, c, text)));
+            Later(() => v.SetRowCellValue(AutoFilterRowHandle, c, text));
         }
 
         void Table_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -497,7 +503,7 @@ namespace DevExpress.XtraGrid
             if (ToHandle(e.RowIndex) == AutoFilterRowHandle && !(table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) return;
             e.Cancel = true;
             if (View != null && e.ColumnIndex < shownColumns.Count && View.CanEdit(shownColumns[e.ColumnIndex]) && !(table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
-                BeginInvoke((Action)(() => View?.ShowEditor()));
+                Later(() => View?.ShowEditor());
         }
 
         void Table_CurrentCellChanged(object sender, EventArgs e)
@@ -509,12 +515,12 @@ namespace DevExpress.XtraGrid
             {
                 int handle = ToHandle(table.CurrentCell.RowIndex);
                 int ci = table.CurrentCell.ColumnIndex;
-                if (handle == NewItemRowHandle) { BeginInvoke((Action)(() => v.AddNewRow())); return; }
+                if (handle == NewItemRowHandle) { Later(() => v.AddNewRow()); return; }
                 if (ci >= 0 && ci < shownColumns.Count) v.FocusedColumn = shownColumns[ci];
                 v.FocusedRowHandle = handle;
             }
             finally { syncing = false; }
-            if (ToTableRow(v.FocusedRowHandle) != table.CurrentCell.RowIndex) BeginInvoke((Action)(() => OnViewFocusChanged(v)));
+            if (ToTableRow(v.FocusedRowHandle) != table.CurrentCell.RowIndex) Later(() => OnViewFocusChanged(v));
         }
 
         void Table_SelectionChanged(object sender, EventArgs e)
@@ -530,7 +536,7 @@ namespace DevExpress.XtraGrid
             int handle = ToHandle(e.RowIndex);
             var c = shownColumns[e.ColumnIndex];
             if (handle >= 0 && v.CanEdit(c) && !(table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
-                BeginInvoke((Action)(() => { if (v.FocusedRowHandle == handle && v.FocusedColumn == c) v.ShowEditor(); }));
+                Later(() => { if (v.FocusedRowHandle == handle && v.FocusedColumn == c) v.ShowEditor(); });
         }
 
         /// <summary>A click on a check cell flips its value (the column's editor raises EditValueChanged).</summary>
