@@ -164,7 +164,7 @@ namespace DevExpress.XtraEditors.Popup
         public PopupSearchLookUpEditForm(SearchLookUpEdit ownerEdit, DataGridView grid) : base(ownerEdit, grid)
         {
             Controls.Add(search);
-            ClientSize = new Size(grid.Width, grid.Height + search.Height);
+            ClientSize = new Size(grid.Width, grid.Height + search.PreferredHeight + 4);
             search.TextChanged += (s, e) => ApplySearch();
             search.KeyDown += (s, e) =>
             {

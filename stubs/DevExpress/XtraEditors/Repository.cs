@@ -346,7 +346,8 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (value == null || value is DBNull) return NullText;
             var row = GetRowByKeyValue(value);
-            if (row == null) return dataSource == null ? base.FormatValue(format, value) : "";
+            // a value that is no row's key shows as itself only where typed text may stand as a new value
+            if (row == null) return dataSource == null || AcceptEditorTextAsNewValue == DefaultBoolean.True ? base.FormatValue(format, value) : "";
             return base.FormatValue(format, GetFieldValue(row, string.IsNullOrEmpty(displayMember) ? valueMember : displayMember));
         }
         public override void Assign(RepositoryItem item)
