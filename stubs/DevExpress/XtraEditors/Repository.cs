@@ -132,6 +132,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         int maxLength; CharacterCasing casing; char passwordChar;
         public RepositoryItemTextEdit() { Mask.Changed += (s, e) => OnPropertiesChanged(); }
+        /// <summary>These settings themselves (the settings of the editor that uses them).</summary>
+        public RepositoryItemTextEdit Properties => this;
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
         public CharacterCasing CharacterCasing { get { return casing; } set { casing = value; OnPropertiesChanged(); } }
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
@@ -207,8 +209,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         protected override ButtonPredefines? DefaultButtonKind => ButtonPredefines.Combo;
-        /// <summary>These settings themselves (the settings of the editor that uses them).</summary>
-        public RepositoryItemPopupBase Properties => this;
+        public new RepositoryItemPopupBase Properties => this;
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
