@@ -24,6 +24,8 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             SetStyle(ControlStyles.Selectable | ControlStyles.ContainerControl, true);
+            // the native control takes part in the tab order in the editor's place
+            base.TabStop = false;
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
@@ -166,9 +168,22 @@ namespace DevExpress.XtraEditors
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); properties.RaiseDoubleClick(e); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); UpdateDisplay(); }
 
+        bool tabStop = true;
+        public new bool TabStop
+        {
+            get { return tabStop; }
+            set { tabStop = value; foreach (Control c in Controls) if (c is TextBoxBase || c is ButtonBase || c is Panel) SetTabStop(c, value); }
+        }
+        static void SetTabStop(Control c, bool value)
+        {
+            if (c is Panel p) { foreach (Control k in p.Controls) if (k is RadioButton || k is CheckBox) k.TabStop = value; }
+            else if (!(c is Button)) c.TabStop = value;
+        }
+
         /// <summary>Hooks the native control's input events so that they are raised on the editor.</summary>
         protected void HookInner(Control inner)
         {
+            if (!(inner is Button)) inner.TabStop = tabStop;
             inner.KeyDown += (s, e) => OnKeyDown(e);
             inner.KeyUp += (s, e) => OnKeyUp(e);
             inner.KeyPress += (s, e) => OnKeyPress(e);
