@@ -80,7 +80,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The press of an editor button: ButtonPressed, then ButtonClick.</summary>
         public void PerformButtonPressed(EditorButton button)
         {
-            if (ReadOnly && !(button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown)) return;
+            if (!Enabled) return;
             Properties.RaiseButtonPressed(new ButtonPressedEventArgs(button));
         }
         public void PerformButtonClick(EditorButton button)
@@ -456,11 +456,29 @@ namespace DevExpress.XtraEditors
                 foreach (EditorButton b in Properties.Buttons) b.Visible = b.Kind != ButtonPredefines.Combo && b.Kind != ButtonPredefines.Ellipsis && b.Kind != ButtonPredefines.Glyph;
             }
             base.RebuildButtons();
-            var up = new Button { Text = "▲", Width = 18, Dock = DockStyle.Right, FlatStyle = FlatStyle.Flat, TabStop = false, Font = new Font(Font.FontFamily, 6f) };
-            var down = new Button { Text = "▼", Width = 18, Dock = DockStyle.Right, FlatStyle = FlatStyle.Flat, TabStop = false, Font = new Font(Font.FontFamily, 6f) };
+            // the up and down buttons stand one above the other in one narrow column
+            var column = new Panel { Dock = DockStyle.Right, Width = 17, Margin = Padding.Empty, Padding = Padding.Empty };
+            var up = new SpinButton(true) { Dock = DockStyle.Top, Height = Math.Max(8, Height / 2) };
+            var down = new SpinButton(false) { Dock = DockStyle.Fill };
             up.Click += (s, e) => DoSpin(true);
             down.Click += (s, e) => DoSpin(false);
-            buttonPanel.Controls.Add(up); buttonPanel.Controls.Add(down); buttonPanel.Width += 36;
+            column.Controls.Add(down); column.Controls.Add(up);
+            buttonPanel.Controls.Add(column); buttonPanel.Width += column.Width;
+        }
+        /// <summary>A flat button painting an up or down triangle.</summary>
+        sealed class SpinButton : Button
+        {
+            readonly bool upward;
+            public SpinButton(bool upward) { this.upward = upward; FlatStyle = FlatStyle.Flat; TabStop = false; Margin = Padding.Empty; FlatAppearance.BorderSize = 1; }
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                int cx = Width / 2, cy = Height / 2, w = Math.Max(2, Math.Min(4, Height / 2 - 1));
+                var pts = upward
+                    ? new[] { new Point(cx - w, cy + w / 2), new Point(cx + w, cy + w / 2), new Point(cx, cy - w / 2 - 1) }
+                    : new[] { new Point(cx - w, cy - w / 2), new Point(cx + w, cy - w / 2), new Point(cx, cy + w / 2 + 1) };
+                using (var b = new SolidBrush(Enabled ? SystemColors.ControlText : SystemColors.GrayText)) e.Graphics.FillPolygon(b, pts);
+            }
         }
         void DoSpin(bool upward)
         {
