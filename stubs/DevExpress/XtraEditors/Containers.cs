@@ -182,12 +182,21 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (HtmlText)
+            bool wrap = autoSizeMode == LabelAutoSizeMode.Vertical || Appearance.TextOptions.WordWrap == WordWrap.Wrap;
+            if (HtmlText) LayoutHtml(e.Graphics, Width, wrap, true);
+            else
             {
-                bool wrap = autoSizeMode == LabelAutoSizeMode.Vertical || Appearance.TextOptions.WordWrap == WordWrap.Wrap;
-                LayoutHtml(e.Graphics, Width, wrap, true);
+                // drawn here without padding or clipping: designer labels are as high as their font, which the native label leaves empty
+                var flags = TextFormatFlags.NoPadding | TextFormatFlags.NoClipping | (wrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+                var a = TextAlign;
+                if (a == ContentAlignment.TopCenter || a == ContentAlignment.MiddleCenter || a == ContentAlignment.BottomCenter) flags |= TextFormatFlags.HorizontalCenter;
+                else if (a == ContentAlignment.TopRight || a == ContentAlignment.MiddleRight || a == ContentAlignment.BottomRight) flags |= TextFormatFlags.Right;
+                if (a == ContentAlignment.MiddleLeft || a == ContentAlignment.MiddleCenter || a == ContentAlignment.MiddleRight) flags |= TextFormatFlags.VerticalCenter;
+                else if (a == ContentAlignment.BottomLeft || a == ContentAlignment.BottomCenter || a == ContentAlignment.BottomRight) flags |= TextFormatFlags.Bottom;
+                if (!UseMnemonic) flags |= TextFormatFlags.NoPrefix;
+                var r = new Rectangle(Padding.Left, Padding.Top, Math.Max(1, Width - Padding.Horizontal), Math.Max(Font.Height, Height - Padding.Vertical));
+                TextRenderer.DrawText(e.Graphics, Text ?? "", Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
             }
-            else base.OnPaint(e);
             if (lineVisible)
             {
                 int x = AutoSize ? Width : TextRenderer.MeasureText(Text ?? "", Font).Width + 4;
