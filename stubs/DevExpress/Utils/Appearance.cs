@@ -12,7 +12,6 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum ToolTipAnchor { Default, Cursor, Object }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
@@ -60,7 +59,6 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get { return h; } set { h = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public VertAlignment VAlignment { get { return v; } set { v = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public WordWrap WordWrap { get { return w; } set { w = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Trimming Trimming { get; set; }
 
         public StringFormat GetStringFormat()
         {
@@ -98,9 +96,7 @@ namespace DevExpress.Utils
         public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
         public LinearGradientMode GradientMode { get; set; }
         public FontStyle FontStyleDelta { get { return font?.Style ?? FontStyle.Regular; } set { Font = new Font(Font, value); } }
-        public float FontSizeDelta { get; set; }
         public Image Image { get; set; }
-        public HorzAlignment HAlignment { get { return TextOptions.HAlignment; } set { TextOptions.HAlignment = value; } }
 
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
         public Font GetFont() => Font;

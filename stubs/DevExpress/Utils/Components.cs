@@ -18,14 +18,8 @@ namespace DevExpress.Utils
         readonly ToolTip tip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
         public ToolTipType ToolTipType { get; set; }
-        public bool Active { get { return tip.Active; } set { tip.Active = value; } }
-        public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
-        public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
         public void SetToolTip(Control control, string text) => tip.SetToolTip(control, text);
-        public string GetToolTip(Control control) => tip.GetToolTip(control);
-        public void HideHint() { }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 
@@ -35,13 +29,11 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public List<Image> Images { get; } = new List<Image>();
-        public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream
         {
             get { return new ImageCollectionStreamer(this); }
             set { if (value != null) { Images.Clear(); Images.AddRange(value.Images); } }
         }
-        public void AddImage(Image image) => Images.Add(image);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -127,7 +119,6 @@ namespace DevExpress.Utils
             w.Write(doc.ToString()); w.Flush();
             if (closeStream) stream.Close(); else stream.Position = 0;
         }
-        public void SaveWorkspace(string name, string path) { using (var f = File.Create(path)) SaveWorkspace(name, f, false); }
         /// <summary>Reads a workspace written by SaveWorkspace; false when the stream holds none.</summary>
         public bool LoadWorkspace(string name, Stream stream)
         {
