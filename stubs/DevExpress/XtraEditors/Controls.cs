@@ -217,12 +217,12 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(RadioGroupItem item) => List.Add(item);
         public void AddRange(RadioGroupItem[] items) { foreach (var i in items) List.Add(i); }
         public void Remove(RadioGroupItem item) => List.Remove(item);
+        /// <summary>Index of the item with that value (numbers and enums compare by value); -1 if none.</summary>
         public int GetItemIndexByValue(object value)
         {
-            for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value) || (value != null && this[i].Value != null && this[i].Value.ToString() == value.ToString() && this[i].Value.GetType() != value.GetType() && IsNumeric(value) && IsNumeric(this[i].Value))) return i;
+            for (int i = 0; i < Count; i++) if (Repository.RepositoryItemLookUpEditBase.ValuesEqual(this[i].Value, value)) return i;
             return -1;
         }
-        static bool IsNumeric(object o) => o is int || o is short || o is long || o is byte || o is decimal || o is Enum;
         protected override void OnInsertComplete(int index, object value) => Changed?.Invoke(this, EventArgs.Empty);
         protected override void OnRemoveComplete(int index, object value) => Changed?.Invoke(this, EventArgs.Empty);
         protected override void OnClearComplete() => Changed?.Invoke(this, EventArgs.Empty);
