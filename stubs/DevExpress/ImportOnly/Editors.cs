@@ -43,3 +43,5 @@ namespace DevExpress.XtraTab.ViewInfo { }
 namespace DevExpress.XtraTreeList { }
 namespace DevExpress.XtraTreeList.Nodes { }
 namespace DevExpress.XtraVerticalGrid { }
+namespace DevExpress.ClipboardSource.SpreadsheetML { }
+namespace DevExpress.Office.Model { }
