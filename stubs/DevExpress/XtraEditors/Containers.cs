@@ -220,8 +220,10 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle
         {
             get { return borderStyle; }
-            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder || !NativeBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
+        /// <summary>False where the control paints its border itself.</summary>
+        protected virtual bool NativeBorder => true;
         public void BeginInit() { SuspendLayout(); }
         public void EndInit() { ResumeLayout(true); }
     }
@@ -267,7 +269,7 @@ namespace DevExpress.XtraEditors
             if (BorderStyle != BorderStyles.NoBorder)
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, r.Width - 1, r.Height - 1);
         }
-        protected override void OnCreateControl() { base.BorderStyle = BorderStyle; base.OnCreateControl(); }
+        protected override bool NativeBorder => false;
     }
 
     public class XtraScrollableControl : ScrollableControl
