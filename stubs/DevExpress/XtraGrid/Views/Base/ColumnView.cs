@@ -151,7 +151,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 PopulateColumnsIfEmpty();
             }
             BuildRows();
-            if (changed) DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            if (changed)
+            {
+                // The field types are known now (bool fields are shown as check boxes).
+                GridControl?.OnViewColumnsChanged(this);
+                DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
