@@ -309,8 +309,8 @@ namespace DevExpress.XtraGrid
                     DataGridViewColumn col = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn();
                     col.HeaderText = c.GetCaption();
                     col.Name = c.Name.Length > 0 ? c.Name : c.FieldName;
-                    col.Width = Math.Max(c.MinWidth, c.Width);
                     col.MinimumWidth = Math.Max(2, c.MinWidth);
+                    col.Width = Math.Max(col.MinimumWidth, c.Width);
                     col.ToolTipText = c.ToolTip ?? "";
                     col.SortMode = DataGridViewColumnSortMode.Programmatic;
                     col.Tag = c;
