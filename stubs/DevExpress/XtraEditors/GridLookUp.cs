@@ -76,18 +76,6 @@ namespace DevExpress.XtraEditors
         }
         internal void AcceptPopupRow(object row) => AcceptRow(row);
 
-        /// <summary>Setting Text picks the row with that display text (or key); other text stays only when new values are accepted.</summary>
-        public override string Text
-        {
-            get { return base.Text; }
-            set
-            {
-                object key = value == null || value.Length == 0 ? null : Properties.GetKeyValueByDisplayText(value);
-                if (key == null && value != null && Properties.GetRowByKeyValue(value) != null) key = value;
-                if (key == null && Properties.AcceptEditorTextAsNewValue == DevExpress.Utils.DefaultBoolean.True && !string.IsNullOrEmpty(value)) key = value;
-                EditValue = key;
-            }
-        }
     }
 
     public class GridLookUpEdit : GridLookUpEditBase
