@@ -225,8 +225,8 @@ namespace DevExpress.XtraEditors
             Controls.Add(maskBox);
             HookInner(maskBox);
             maskBox.TextChanged += MaskBox_TextChanged;
-            maskBox.Leave += (s, e) => { CommitText(); if (!Focused) UpdateDisplay(); };
-            maskBox.Enter += (s, e) => ShowEditText();
+            maskBox.Leave += (s, e) => { CommitText(); if (!Focused) UpdateDisplay(); ApplyAlignment(Properties.Appearance); };
+            maskBox.Enter += (s, e) => { ShowEditText(); if (Properties.AppearanceFocused.Options.UseTextOptions) ApplyAlignment(Properties.AppearanceFocused); };
             OnPropertiesChanged();
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
@@ -243,12 +243,16 @@ namespace DevExpress.XtraEditors
             maskBox.CharacterCasing = p.CharacterCasing;
             maskBox.PasswordChar = p.PasswordChar;
             maskBox.ReadOnly = p.ReadOnly || IsTextReadOnly;
-            var h = p.Appearance.TextOptions.HAlignment;
-            maskBox.TextAlign = h == HorzAlignment.Far ? HorizontalAlignment.Right : h == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+            ApplyAlignment(p.Appearance);
             if (p.BorderStyle == BorderStyles.NoBorder) maskBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
             base.OnPropertiesChanged();
         }
         protected virtual bool IsTextReadOnly => false;
+        void ApplyAlignment(AppearanceObject a)
+        {
+            var h = a.TextOptions.HAlignment;
+            maskBox.TextAlign = h == HorzAlignment.Far ? HorizontalAlignment.Right : h == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+        }
 
         /// <summary>The text shown while the editor has focus (EditFormat, else the display text).</summary>
         protected virtual string GetEditText()
