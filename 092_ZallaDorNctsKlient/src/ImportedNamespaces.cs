@@ -1,0 +1,7 @@
+// Namespaces that files of this part import but that hold no type: every name those files use stands in
+// another namespace. Declared empty so that the imports resolve.
+namespace ZallaDor.Common.TovarniPopisy { }
+namespace ZallaDor.Datovka { }
+namespace ZallaDor.Ncts.Klient.Vyvoz_DSE { }
+namespace ZallaDor.Ncts.TarifniPopisy { }
+namespace ZallaDor.Ncts.Tps { }
