@@ -41,7 +41,10 @@ namespace ZallaDor.Framework.Win.Forms
     public enum SplashScreenMode
     {
         SplashScreen,
-        AboutBox
+        AboutBox,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        Simple
     }
 
     /// <summary>

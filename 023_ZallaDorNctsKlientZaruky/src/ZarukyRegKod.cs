@@ -335,7 +335,16 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 		[System.ComponentModel.Description("Odesláno")]
 		Odeslano = 2,
 		[System.ComponentModel.Description("Ukončeno")]
-		Ukonceno = 3
+		Ukonceno = 3,
+
+		// Names the callers use; a name that means an existing value repeats it.
+		DotazPřijat = 4,
+		NeuvolněnoCeloSADovozem = 5,
+		Podán = 6,
+		Připraveno = 7,
+		VrácenoNaZákladěFormálníKontroly = 8,
+		Založen = 9,
+		ZpracovávaSe = 10
 	}
 	public enum ZarukyDotazStav
 	{
@@ -346,7 +355,17 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 		[System.ComponentModel.Description("Odesláno")]
 		Odeslano = 2,
 		[System.ComponentModel.Description("Ukončeno")]
-		Ukonceno = 3
+		Ukonceno = 3,
+
+		// Names the callers use; a name that means an existing value repeats it.
+		DotazPřijat = 4,
+		Meridlove = 5,
+		NeuvolněnoCeloSADovozem = 6,
+		RozpracovanýDotaz = 7,
+		VrácenoNaZákladěFormálníKontroly = 8,
+		Vse = 9,
+		ZpracovávaSe = 10,
+		Pořizováno = Porizovano
 	}
 	#endregion Public enumerace (stavy dokladu)
 }

@@ -6,6 +6,9 @@ namespace ObreTia
     internal enum DruhProhlaseni
     {
         DovozCP,
-        Vyvoz
+        Vyvoz,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        Dovoz
     }
 }

@@ -364,7 +364,10 @@ namespace ZallaDor.Ncts.Klient.ParametryKomunikace
         OdeslanoPrenos,
         Odeslano,
         Prijato,
-        Chyba
+        Chyba,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        Vyhotoveno
     }
 
     #region Elementy

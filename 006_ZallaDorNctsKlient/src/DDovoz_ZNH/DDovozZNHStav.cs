@@ -41,6 +41,39 @@ namespace ZallaDor.Ncts.Klient.DDovoz_ZNH
         [Description("Stornováno")]
         Stornovano = 15,
         [Description("Opraveno CS")]
-        OpravenoCS = 16
+        OpravenoCS = 16,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        AKCEPTOVANO = 17,
+        AktivniPredbeznePropuszteni = 18,
+        CLOSE_REQUEST = 19,
+        CekaNaZapis = 20,
+        Chybny = 21,
+        DO_Odeslany = 22,
+        DT_Odeslany = 23,
+        EPIR_RESOLVED = 24,
+        KeVyrizeni = 25,
+        NEAKCEPTOVANO = 26,
+        NepotvrzenoINL = 27,
+        Odeslání_Výzvy_Předložit_RZ = 28,
+        Otevřenze = 29,
+        OznamenoPredlozeni = 30,
+        PodanoRozhodnutiEO = 31,
+        Pozastaveno = 32,
+        Předáno = 33,
+        Rozpracovany = 34,
+        Stornovany = 35,
+        UdaneInformaceDoplnujeZadatel = 36,
+        VYZADANA_INFORMACE = 37,
+        VYZVIVKA = 38,
+        VeFronte = 39,
+        VyrizenoSKlady = 40,
+        ZadostOPredlozeniCELNAktivni = 41,
+        ZadostOPredlozeniCELNOdeslano = 42,
+        Zaevidován = 43,
+        Zaregistrován = 44,
+        Zastaven = 45,
+        Propuštěno = Propusteno,
+        Zrušeno = Zruseno
     }
 }

@@ -51,6 +51,42 @@ namespace ZallaDor.Ncts.Klient.Dovoz_DU
         [Description("Žádost o data")]
         ZadostODataOdeslano = 20,
         [Description("Data přijata")]
-        ZadostODataPrijato = 21
+        ZadostODataPrijato = 21,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        DUCastPropustena = 22,
+        DUPropustenaCZ151C = 23,
+        DUZamitnuti = 24,
+        DUZruseno = 25,
+        DodaneZboží = 26,
+        EPNaPropuštěnéUmístěno = 27,
+        EPUPropušťovanéUmístěno = 28,
+        IntegrovanýŽádostError = 29,
+        Nenačten = 30,
+        NovýError = 31,
+        ODUOdbavena = 32,
+        Odbaveno = 33,
+        Odstaveno = 34,
+        Otevřeno = 35,
+        Potvrzen = 36,
+        PotvrzeneUvolneni = 37,
+        PrijatoAlePresnostniKontrola = 38,
+        PropuštěnoKeZpracování = 39,
+        PropuštěnoPodmíněněKeZpracování = 40,
+        Propuštěná = 41,
+        Předáno = 42,
+        Předáno_Zoč = 43,
+        Přijatá_CZ320C = 44,
+        Přijatá_CZ324C = 45,
+        Přijatá_CZ325C = 46,
+        Přijatá_CZ351C = 47,
+        RuseníOKořeneníPovoleno = 48,
+        RušeníPovoleno = 49,
+        SchválenoČástečně = 50,
+        UvolneniPovoleno = 51,
+        Vykládka = 52,
+        VyzadanSRU = 53,
+        Vyřízeno = 54,
+        Odesláno = Odeslano
     }  // DovozDUStav
 }

@@ -27,6 +27,15 @@ namespace ZallaDor.Ncts.Klient.Dovoz_PN
         [Description("Výzva")]
         Vyzva = 8,
         [Description("Odepsáno")]
-        Odepsano = 9
+        Odepsano = 9,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        CPDPNOdepsana = 10,
+        DPNOdeslanáCZ323C = 11,
+        Otevřeno = 12,
+        PNZruseno = 13,
+        Předáno = 14,
+        Přijatá = 15,
+        Rozpracovaný = 16
     }  // DovozPNStav
 }

@@ -11,6 +11,18 @@ namespace ZallaDor.Ncts.Klient.Dovoz_SO
         OdpisOdeslan = 51,
         OdpisPrijat = 52,
         OdpisPotvrzen = 53,
-        OdpisZamitnut = 54
+        OdpisZamitnut = 54,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        Odeslán = 55,
+        PODEN = 56,
+        PODNA = 57,
+        PODNN = 58,
+        PODNP = 59,
+        Pořizováno = 60,
+        Rozpracovana = 61,
+        Template = 62,
+        UvolněníPřijato = 63,
+        ZPRACOVANO_SP = 64
     }
 }

@@ -27,6 +27,28 @@ namespace ZallaDor.Ncts.Klient.Dovoz_SVP
         [Description("Storno navrženo")]
         StornoNavrzeno = 8,
         [Description("Stornováno")]
-        Stornovano = 9
+        Stornovano = 9,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        ChybaPredRozpracovanim = 10,
+        INAMAD = 11,
+        INARVZ = 12,
+        Invalid = 13,
+        Navratka = 14,
+        NeopravenoOpravenéOdesláno = 15,
+        Nový = 16,
+        ODESL = 17,
+        OpravaPříjemce = 18,
+        OpravaPříjemceOdesláno = 19,
+        OpravaZaslána = 20,
+        OpravenaAdresaNeAdresat = 21,
+        POPR = 22,
+        Podáno = 23,
+        REGIS = 24,
+        Rozpracovane = 25,
+        UMIST = 26,
+        VYRIZ = 27,
+        Odesláno = Odeslano,
+        Pořizováno = Porizovano
     }  // DovozSVPStav
 }

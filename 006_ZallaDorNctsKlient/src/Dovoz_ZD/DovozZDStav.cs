@@ -12,6 +12,11 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZD
         ZDOdeslano = 102,
         ZDRegistrovano = 103,
         ZDPrijato = 104,
-        ZDPropusteno = 105
+        ZDPropusteno = 105,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        Odeslano = 106,
+        Pořizováno = 107,
+        Pripraveno = 108
     }  // DovozZDStav
 }

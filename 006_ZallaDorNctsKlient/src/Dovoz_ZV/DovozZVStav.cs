@@ -11,6 +11,19 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZV
         VratkaRegistrovana = 32,
         VratkaPrijata = 33,
         VratkaPotrvrzena = 34,
-        VratkaZamitnuta = 35
+        VratkaZamitnuta = 35,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        AktualizaceOdeslaZnH = 36,
+        NaplnovaniVratky = 37,
+        NavrhVraceni = 38,
+        NeprovedenaValidace = 39,
+        NutnáAktualizace = 40,
+        Odeslán = 41,
+        Pořizování = 42,
+        PrijataVratka = 43,
+        UvolněníPřijato = 44,
+        VraceniUlozeno = 45,
+        VyrizenaVratka = 46
     }
 }

@@ -27,7 +27,18 @@ namespace CommonForms
         public enum WaitFormCommand
         {
             UpdateProgress,
-            CheckCancellation
+            CheckCancellation,
+
+            // Names the callers use; a name that means an existing value repeats it.
+            ProgressBar = UpdateProgress,
+            ProgressString = UpdateProgress,
+            SetCaption = UpdateProgress,
+            SetProgressDescription = UpdateProgress,
+            SetText = UpdateProgress,
+            Status = UpdateProgress,
+            UpdateDescription = UpdateProgress,
+            UpdateMessage = UpdateProgress,
+            UpdateText = UpdateProgress
         }
 
         private void UpdateTimer_Tick(object sender, EventArgs e)

@@ -62,7 +62,10 @@ namespace ZallaDor.PostLine.DataEF.Validations
         [Description("Informace")]
         Info,
         [Description("Aplikační chyby")]
-        System
+        System,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        Valid
     }
 
 }

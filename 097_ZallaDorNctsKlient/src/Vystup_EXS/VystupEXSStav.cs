@@ -30,5 +30,37 @@ namespace ZallaDor.Ncts.Klient.Vystup_EXS
 		StornoOdeslano,
 		[Description("Stornováno")]
 		Stornováno,
+
+		// Names the callers use; a name that means an existing value repeats it.
+		E = 8,
+		Editace = 9,
+		JePotvrzenoPřijetíCú = 10,
+		N = 11,
+		NEODESLANA = 12,
+		Nahrano = 13,
+		NovaUloha = 14,
+		OBSAHUJICI_CHYBY_TOCL = 15,
+		Odbaven = 16,
+		Odeslany = 17,
+		OdmítnutoCÚVývozu = 18,
+		OpravenyOdeslany = 19,
+		Prijata = 20,
+		Předán_CÚvývozu = 21,
+		PřijatoNaCú = 22,
+		PřipravenéKEvidenci = 23,
+		R = 24,
+		RegistrováníVystupuEXS = 25,
+		Rozpracovany = 26,
+		RozpracovanyPotComunikacniProstredi = 27,
+		RozpracovanyVcComunikacniProstredi = 28,
+		RozpracovanyVeSpravnemFormatu = 29,
+		Ucetne = 30,
+		Vygenerovano = 31,
+		ZAMITNUTA_TOCL = 32,
+		Zamitnuty = 33,
+		akceptovana = 34,
+		pozadavekNaZruseni = 35,
+		zrusena = 36,
+		ČekáNaPotvrzeníCú = 37
 	}
 }

@@ -20,5 +20,15 @@ namespace ZallaDor.Ncts.Klient.VyvozCMR
 		Uzavreno,
 		[Description("IMODGD")]
 		PorizovanoIMODGD,
+
+		// Names the callers use; a name that means an existing value repeats it.
+		MRNPApotvrzeno,
+		Nacitany,
+		Nove,
+		Porizovany,
+		PositivniPrijeti,
+		Rozpracovaný,
+		Spusteno,
+		Uvolnen
 	}
 }

@@ -18,5 +18,12 @@ namespace ZallaDor.Ncts.Klient.VyvozEUR1
 		Porizovano,
 		[Description("Uzavřeno")]
 		Uzavreno,
+
+		// Names the callers use; a name that means an existing value repeats it.
+		Koncept,
+		Odeslán,
+		Rozpracován,
+		Uvolnen,
+		Pořizováno = Porizovano
 	}
 }

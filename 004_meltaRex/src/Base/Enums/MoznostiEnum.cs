@@ -137,6 +137,10 @@ namespace meltaRex.Base.Enums
         , VykonUzivatelu
         , VyuzitiZaruk
         , ZakazatKopii
-        , Zpatky
+        , Zpatky,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        SystémovéŘízení_Odesílání,
+        SystémovéŘízení_Prohlížení
     }
 }

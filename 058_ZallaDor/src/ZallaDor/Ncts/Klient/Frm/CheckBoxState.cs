@@ -10,6 +10,26 @@ namespace ZallaDor.Ncts.Klient.Frm
     {
         Checked,
         Unchecked,
-        Hidden
+        Hidden,
+
+        // Names the callers use; a name that means an existing value repeats it.
+        AddRemove,
+        Always,
+        CheckBox,
+        Disabled,
+        FullShipment,
+        Indeterminate,
+        IndeterminateDisabled,
+        InitialState,
+        Primary,
+        State0,
+        ThreeStates,
+        Visible,
+        checkBoxes,
+        HideHeaderCheckBox = Hidden,
+        Hided = Hidden,
+        Invisible = Hidden,
+        NoCheckBox = Hidden,
+        None = Hidden
     }
 }
