@@ -275,7 +275,8 @@ namespace ZallaDor.Ncts.Klient.Tcp
 		Přijato = Prijato,
 		Registrováno = Registrovano,
 		Stornováno = Stornovano,
-		Uzavřeno = Uzavreno
+		Uzavřeno = Uzavreno,
+		Rozpracován = 158
 	}
 	#endregion
 }

@@ -384,6 +384,16 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		Pořizováno = Porizovano,
 		Přijato = Prijato,
 		Stornováno = Stornovano,
-		Uzavřeno = Uzavreno
+		Uzavřeno = Uzavreno,
+		OdeslanaZadostOZruseni = 170,
+		OdmitnutaZadost = 171,
+		PovolenaZadostOZruseni = 172,
+		PrijataZadosto = 173,
+		VCPRegistrovano = 174,
+		VRLZadostPrijata = 175,
+		VypustenoDoOblasti = 176,
+		ZadostOZmenuPrijata = 177,
+		ZamitnutaZadosto = 178,
+		ZmenaRegistrovana = 179
 	}
 }
