@@ -1,8 +1,8 @@
 using Common;
-using DataTypes;
+using ZallaDor.Ncts.Klient;
 using DevExpress.XtraPrinting.Native;
 using ExportImportBridge;
-using IAppServer;
+using ZallaDor.Ncts.Klient;
 using IModule;
 using ZallaDor.Common;
 using ZallaDor.Ncts.ActualNcts;
@@ -20,7 +20,7 @@ using ZallaDor.PostLine.DataEF.Models.TDD;
 using ZallaDor.PostLine.DataEF.Models.VDO;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.Services.Utilities;
-using ReferenceTables;
+using ZallaDor.Ncts.Klient;
 using ObreTia;
 using SecureBlackbox.XML;
 using SecureBlackbox.XMLSecurity;
@@ -31,6 +31,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using TextReader = System.IO.TextReader;
+using GC = ZallaDor.Ncts.Klient.Vyvoz.GC;
 
 namespace ZallaDor.Ncts.Klient
 {

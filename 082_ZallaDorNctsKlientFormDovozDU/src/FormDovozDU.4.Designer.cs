@@ -6,10 +6,6 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 
 
 
-        /// 
-        /// Vyžaduje se proměnná návrháře.
-        /// 
-        private System.ComponentModel.IContainer components = null;
 
         /// 
         /// Uvolněte všechny používané prostředky.
@@ -25,6 +21,15 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
         }
 
         #region Kód vygenerovaný pomocí Návrháře Windows Form
+
+        private void InitializeComponent()
+        {
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+        }
 
         /// 
         /// Metoda vyžadovaná pro podporu Návrháře - neupravovat

@@ -13,9 +13,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
-using meltaRex.UserControls.ModulGrid;
+using static meltaRex.UserControls.ModulGrid;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz;
@@ -30,6 +30,9 @@ using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.PostLine.DataEF.ObjectExtensions;
+using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
+using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
+using GC = System.GC;
 
 namespace meltaRex.UserControls.Moduly
 {

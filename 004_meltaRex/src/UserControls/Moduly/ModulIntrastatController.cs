@@ -8,7 +8,7 @@ using DevExpress.XtraReports.UI;
 
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
-using ZallaDor.Common.MeltaRexLicenseManager;
+using static ZallaDor.Common.MeltaRexLicenseManager;
 
 using meltaRex.UserControls.Moduly;
 using OldCustom = meltaRex.UserControls.OldCustomControls;
@@ -21,6 +21,7 @@ using meltaRex.Libraries.EntityFrameworkClasses;
 using ZallaDor.Intrastat;
 using ZallaDor.Intrastat.ImportExport;
 using System.Configuration;
+using FormWait = ZallaDor.Intrastat.FormWait;
 
 
 namespace meltaRex.UserControls.Moduly

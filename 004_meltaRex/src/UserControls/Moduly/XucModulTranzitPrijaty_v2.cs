@@ -12,11 +12,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraNavBar;
 using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
-using ZallaDor.JalveNix.DataEF.Models.TcpP;
-using ZallaDor.JalveNix.DataEF;
+using ZallaDor.PostLine.DataEF.Models.TcpP;
+using ZallaDor.PostLine.DataEF;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ZallaDor.JalveNix.DataEF.Views.TcpP;
+using ZallaDor.PostLine.DataEF.Views.TcpP;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Tcp;
 
@@ -391,7 +391,7 @@ namespace meltaRex.UserControls.Moduly
 
         private void InitializeComponent()
         {
-            this.GridTcpP_v2 = new Moduly.ModulGrid();
+            this.GridTcpP_v2 = new ModulGrid();
             ((System.ComponentModel.ISupportInitialize)(this.GridTcpP_v2.gridControl)).BeginInit();
             this.SuspendLayout();
             // 
