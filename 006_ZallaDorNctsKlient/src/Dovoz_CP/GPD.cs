@@ -4,6 +4,9 @@ using ZallaDor.Common;
 
 namespace ZallaDor.Ncts.Klient.Dovoz_CP
 {
+    /// <summary>
+    /// Document presented for a goods item (GPD); GPDH holds the attached files.
+    /// </summary>
     public class GPD
     {
         public CeleCislo GPD00, GPD09;

@@ -4,6 +4,9 @@ using ZallaDor.Common;
 
 namespace ZallaDor.Ncts.Klient.Dovoz_CP
 {
+    /// <summary>
+    /// A MACS record kept with the import declarations: its header fields (QMA), state and goods items (GMACS).
+    /// </summary>
     public class MACS
     {
         public CeleCislo Id, QMA04;

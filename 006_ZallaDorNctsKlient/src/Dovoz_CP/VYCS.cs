@@ -4,6 +4,9 @@ using ZallaDor.Common;
 
 namespace ZallaDor.Ncts.Klient.Dovoz_CP
 {
+    /// <summary>
+    /// A VYCS record kept with the import declarations: its header fields (QVYCS), state and goods items (GVYCS).
+    /// </summary>
     public class VYCS
     {
         public CeleCislo Id, QVYCS04;
