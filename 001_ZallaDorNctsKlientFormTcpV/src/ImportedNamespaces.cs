@@ -50,3 +50,15 @@ namespace ZallaDor.Zalralio { }
 namespace ZallaDor.framework.zaj.IAppServer { }
 namespace ZallaDor.framework.zaj.XmlHelpers { }
 namespace ZallaDor.framework.zaj.yadaField { }
+namespace Dokumenty { }
+namespace ZallaDor.Ncts.Klient.Dok { }
+namespace ZallaDor.Ncts.Klient.Main { }
+namespace ZallaDor.Ncts.Validace { }
+namespace ZallaDor.Utils { }
+namespace ZallaDor.gui.Buttony { }
+namespace ZallaDor.gui.Buttony.Zaznam { }
+namespace ZallaDor.gui.Editboxy { }
+namespace ZallaDor.gui.Editors { }
+namespace ZallaDor.gui.Messages { }
+namespace ZallaDor.gui.Messages.MessageBoxZaj { }
+namespace ZallaDor.gui.ReferencniTabulky { }

@@ -6,3 +6,4 @@ namespace ZallaDor.Ncts.Klient.Tarify { }
 namespace ZallaDor.Ncts.Print.PrintObjects { }
 namespace ZallaDor.Ncts.TypesData { }
 namespace ZallaDor.Ncts.TypesData.Common { }
+namespace ZallaDor.Ncts.Klient.DataTypes { }

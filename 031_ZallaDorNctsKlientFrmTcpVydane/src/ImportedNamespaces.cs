@@ -28,3 +28,10 @@ namespace ZallaDor.Ncts.ReferenceTables { }
 namespace ZallaDor.Ncts.Reports { }
 namespace ZallaDor.Reporting.BarCode { }
 namespace ZipUtils { }
+namespace FormZaznamy { }
+namespace REF { }
+namespace ZallaDor.Base.Common { }
+namespace ZallaDor.DataTypes { }
+namespace ZallaDor.DovozReport { }
+namespace ZallaDor.Ncts.DataTypes { }
+namespace ZallaDor.Ncts.Server.AppServ.Proxy { }

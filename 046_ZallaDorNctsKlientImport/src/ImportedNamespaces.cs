@@ -25,3 +25,8 @@ namespace ZallaDor.PostLine.DataEF.Models.DZeuzNeu { }
 namespace ZallaDor.PostLine.DataEF.Models.TcpV.TCPV004 { }
 namespace ZallaDor.PostLine.Zpracovani.Kontroly { }
 namespace ZallaDor.Refer { }
+namespace Externi.Tgm { }
+namespace Reference { }
+namespace ZallaDor.Ncts.Klient.Xml { }
+namespace ZallaDor.PostLine.Import { }
+namespace ZallaDor.PostLine.Import.Results { }

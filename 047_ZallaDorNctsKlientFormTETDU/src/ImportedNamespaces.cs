@@ -18,3 +18,9 @@ namespace ZallaDor.Ncts.Tp { }
 namespace ZallaDor.Ncts2.Tp { }
 namespace ZallaDor.PostLine.DataEF.Models.PMS { }
 namespace ZallaDor.PostLine.DataEF.Models.Ref { }
+namespace Modules.Data { }
+namespace ZallaDor.Ncts.Klient.Enums { }
+namespace ZallaDor.Ncts.Ks { }
+namespace ZallaDor.Ncts.Vat { }
+namespace ZallaDor.PostLine.DataEF.Models.TETDU.MRN { }
+namespace ZallaDor.PostLine.DataEF.Models.TIN { }

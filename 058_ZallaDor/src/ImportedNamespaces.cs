@@ -13,3 +13,4 @@ namespace Ncts.TCP { }
 namespace Ncts.Vyvoz.ReferenceTables { }
 namespace ZallaDor.Ncts.Klient.Reg { }
 namespace ZallaDor.Ncts.Serverove { }
+namespace ZallaDor.PostLine.DataTypes.GeneralTypes.Shared { }

@@ -4,3 +4,4 @@ namespace ZallaDor.Ncts.Dodo.ERP { }
 namespace ZallaDor.Ncts.Klient.CDoklady { }
 namespace ZallaDor.Ncts.Klient.Commoon { }
 namespace ZallaDor.Ncts.Klient.FormDashboard { }
+namespace ZallaDor.Ncts.Klient.Pomocne { }

@@ -78,3 +78,7 @@ namespace ZallaDor.Validation.XmlSchema { }
 namespace ZallaDor.WinKlient.Funkce { }
 namespace ZallaDor.WinKlient.GUI { }
 namespace ZallaDor.Zaznamy { }
+namespace ZallaDor.Ncts.Klient.Celni { }
+namespace ZallaDor.Ncts.Klient.Validace { }
+namespace ZallaDor.Ncts.Validation { }
+namespace ZallaDor.Nz.dotNet { }

@@ -31,3 +31,8 @@ namespace ZallaDor.ReferenceTables.DataEF.Models { }
 namespace ZallaDor.ReferenceTables.DataEF.Query { }
 namespace ZallaDor.ReferenceTables.Model.DataEF { }
 namespace ZallaDorUserApp.Lib.Prenos { }
+namespace DataTypes.TableTypes { }
+namespace ZallaDor.Ncts.Klient.Tisk.DovFrm { }
+namespace ZallaDor.Ncts.Utils { }
+namespace ZallaDor.PostLine.Reference { }
+namespace ZallaDor.Postline.Common { }

@@ -18,3 +18,5 @@ namespace ZallaDor.Ncts.Klient.Tcp.Export { }
 namespace ZallaDor.Ncts.Klient.Tcp.Import { }
 namespace ZallaDor.Rep { }
 namespace ZallaDor.Schranky { }
+namespace ZallaDor.Ncts.Server.IAppServer { }
+namespace ZallaDor.Ncts.Server.IAppServer.RefTab { }

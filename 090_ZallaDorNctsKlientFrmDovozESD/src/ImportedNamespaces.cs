@@ -18,3 +18,4 @@ namespace ZallaDor.Ncts.Klient.FormVyvozESV { }
 namespace ZallaDor.Ncts.Klient.Frm.Dohledat { }
 namespace ZallaDor.Ncts.Klient.FrmVyvoz.DTO { }
 namespace ZallaDor.Ncts.Klient.FrmVyvoz.Slozky { }
+namespace ZallaDor.Ncts.Klient.FormVyvoz { }

@@ -5,3 +5,7 @@ namespace ZallaDor.Datovka { }
 namespace ZallaDor.Ncts.Klient.Vyvoz_DSE { }
 namespace ZallaDor.Ncts.TarifniPopisy { }
 namespace ZallaDor.Ncts.Tps { }
+namespace DataTypes.Doklady.Dovoz.CestovniPovoleni { }
+namespace DataTypes.Doklady.Dovoz.SkladaDoDoplneniDovoz { }
+namespace DataTypes.Doklady.Etd { }
+namespace DataTypes.Doklady.Vyvoz.ERV { }

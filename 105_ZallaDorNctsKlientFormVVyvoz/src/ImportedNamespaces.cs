@@ -45,3 +45,10 @@ namespace ZallaDor.PostLine.Services.DataServices.Gui { }
 namespace ZallaDor.PostLine.Services.DataServices.Gui.VValidation { }
 namespace ZallaDor.ReferenceTables.Sluzba { }
 namespace ZallaDor.Tc.ObjektyCselniky { }
+namespace EF.DB { }
+namespace Files { }
+namespace ZallaDor.DataTypes.DataSets { }
+namespace ZallaDor.Ncts.TARIC.DataSets { }
+namespace ZallaDor.PostLine.DataEF.Import { }
+namespace ZallaDor.PostLine.DataEF.TARIC { }
+namespace ZallaDor.Taric.DataObjects { }

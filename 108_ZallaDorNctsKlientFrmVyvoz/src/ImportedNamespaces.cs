@@ -33,3 +33,16 @@ namespace ZallaDor.Nctsax.Nctsn4.FrmVyvoz.DummyClasses { }
 namespace ZallaDor.Nctsax.Nctsn4.FrmVyvoz.ValidationRules { }
 namespace ZallaDor.Nctsax.Nctsn4.Jazyk { }
 namespace ZallaDor.TaricObjects { }
+namespace ZallaDor.CommonFunctions { }
+namespace ZallaDor.Ncts.Klient.Error { }
+namespace ZallaDor.Ncts.Klient.TARIC { }
+namespace ZallaDor.Ncts.Klient.Tabulky { }
+namespace ZallaDor.Ncts.Klient.Tabulky.Vykazy { }
+namespace ZallaDor.Ncts.Server.DataEF { }
+namespace ZallaDor.Ncts.Server.DataEF.DocTypes { }
+namespace ZallaDor.Ncts.Server.Doklady { }
+namespace ZallaDor.Ncts.Server.TARICObjects { }
+namespace ZallaDor.Ncts.Server.User { }
+namespace ZallaDor.Ncts.TARIC { }
+namespace ZallaDor.References { }
+namespace ZallaDor.TARIC { }
