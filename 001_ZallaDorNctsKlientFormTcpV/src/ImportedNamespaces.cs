@@ -62,3 +62,11 @@ namespace ZallaDor.gui.Editors { }
 namespace ZallaDor.gui.Messages { }
 namespace ZallaDor.gui.Messages.MessageBoxZaj { }
 namespace ZallaDor.gui.ReferencniTabulky { }
+namespace Gui.Utils { }
+namespace Gui.konvertory { }
+namespace ZallaDor.G2.CommonForms { }
+namespace ZallaDor.G2.DataTypes { }
+namespace ZallaDor.G2.GuiForms.PlatnostForm { }
+namespace ZallaDor.G2.GuiForms.SearchForm { }
+namespace ZallaDor.Gui.Win { }
+namespace ZallaDor.Gui.Win.Bindings { }

@@ -99,3 +99,9 @@ namespace meltaRex.Main.UserControls.OldCustomControls { }
 namespace meltaRex.Main.Utils { }
 namespace meltaRex.UserControls.Moduly.Tranzit { }
 namespace meltaRex.UserControls.OldCustomControls.ZNH { }
+namespace Gui.Statistika.DataTypes { }
+namespace UserControls.OldCustomControls { }
+namespace ZallaDor.Communication.Messages.Own { }
+namespace ZallaDor.Ncts.Klient.Database { }
+namespace ZallaDor.PostLine.Data { }
+namespace ZallaDor.Server.Dokumenty.Exceptions { }

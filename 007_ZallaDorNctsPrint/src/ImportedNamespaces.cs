@@ -7,3 +7,5 @@ namespace ZallaDor.Ncts.Print.PrintObjects { }
 namespace ZallaDor.Ncts.TypesData { }
 namespace ZallaDor.Ncts.TypesData.Common { }
 namespace ZallaDor.Ncts.Klient.DataTypes { }
+namespace ZallaDor.Ncts.Klient.Doklady { }
+namespace ZallaDor.Ncts.Resources { }

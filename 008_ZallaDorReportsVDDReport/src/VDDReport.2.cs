@@ -7,7 +7,7 @@ using System.Drawing.Printing;
 using System.Xml.XPath;
 using System.Windows.Forms;
 using ReportVDD = ZallaDor.Reports.VDDReport.VDDReportModel;
-using ReportUtils;
+using ZallaDor.Reports;
 using System.Drawing.Imaging;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting;

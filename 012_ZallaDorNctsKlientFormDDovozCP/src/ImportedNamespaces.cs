@@ -154,3 +154,11 @@ namespace ZallaDor.Reference.DataAccess { }
 namespace ZallaDor.TARIC.Client.Services { }
 namespace ZallaDor.TARIC.Client.Services.Models.Request { }
 namespace ZallaDor.TARIC.Client.Services.Models.Response { }
+namespace ZallaDor.Gui.CommonMezd { }
+namespace ZallaDor.Gui.CommonMezd.Zavinovani { }
+namespace ZallaDor.Ncts.Data.Formdd { }
+namespace ZallaDor.Ncts.Data.Model { }
+namespace ZallaDor.Ncts.Frm.ServerData { }
+namespace ZallaDor.Ncts.Import.DovozCP { }
+namespace ZallaDor.Ncts.Import.DovozCP.Datawedge { }
+namespace ZallaDor.Ncts.Import.DovozDU { }

@@ -8,7 +8,7 @@ using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting.BarCode.Native;
 using DevExpress.XtraReports.UI;
 using Utils;
-using ReportUtils;
+using ZallaDor.Reports;
 
 
 namespace ZallaDor.Reports.T2LReport

@@ -7,7 +7,7 @@ using DevExpress.XtraPrinting;
 using PrisaNia;
 using PrisaNia.CovidReport;
 using ZallaDor.Reports.T2LReport;
-using ReportUtils;
+using ZallaDor.Reports;
 using DevExpress.XtraPrintingLinks;
 
 namespace ZallaDor.Reports.T2LReport

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using ReportUtils;
 using System.Data;
 
 namespace ZallaDor.Reports.T2LReport
 {
+    using ReportUtils = ZallaDor.Reports;
     /// <summary>
     /// Result of parsing one declaration: header fields, one detail row per G element, and a
     /// proposed export file name.

@@ -7,3 +7,6 @@ namespace ZallaDor.Ncts.NctsLogika { }
 namespace ZallaDor.Ncts.NctsServer { }
 namespace ZallaDor.PostLine.DataEF.Models.Ciselnik { }
 namespace ZallaDor.PostLine.ReferenceTables.DovozPN.RecordTypes { }
+namespace DokladyCommon { }
+namespace DokladyCommon.Xml { }
+namespace ZallaDor.Doklady { }

@@ -25,7 +25,7 @@ using DokladyCommon;
 using FormZaznamy;
 using Reporting;
 using REF;
-using ReportUtils;
+using ZallaDor.Reports;
 using Util;
 using ZipUtils;
 using Shared;

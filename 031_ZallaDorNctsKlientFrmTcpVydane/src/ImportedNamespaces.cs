@@ -35,3 +35,7 @@ namespace ZallaDor.DataTypes { }
 namespace ZallaDor.DovozReport { }
 namespace ZallaDor.Ncts.DataTypes { }
 namespace ZallaDor.Ncts.Server.AppServ.Proxy { }
+namespace Base { }
+namespace ZallaDor.Gui.Properties { }
+namespace ZallaDor.Gui.SourceGrid { }
+namespace ZallaDor.Ncts.Klient.DokladyCommon { }

@@ -15,7 +15,7 @@ using ZallaDor.Ncts.Klient.Common;
 
 using ZallaDor.Ncts.DataTypes;
 
-using ReportUtils;
+using ZallaDor.Reports;
 
 
 using ZallaDor.Ncts.Klient.Gui;

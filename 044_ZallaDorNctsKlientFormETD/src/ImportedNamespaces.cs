@@ -2,3 +2,5 @@
 // another namespace. Declared empty so that the imports resolve.
 namespace ZallaDor.Ncts.Klient.FsHelper { }
 namespace ZallaDor.Ncts.Kontroly { }
+namespace ZallaDor.Server.CommonRoutines { }
+namespace ZallaDor.Server.KomunikačníVrstvaKlienta { }

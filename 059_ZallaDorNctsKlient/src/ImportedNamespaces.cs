@@ -173,3 +173,15 @@ namespace ZallaDor.PostLine.DataEF.Dovoz { }
 namespace ZallaDor.PostLine.Dovoz.Common { }
 namespace ZallaDor.TimeStamperEngine { }
 namespace ZallaDor.XML.Dedej { }
+namespace IAppServer.BusinessLogic.PrintManager { }
+namespace ZallaDor.Data { }
+namespace ZallaDor.Data.Tcp { }
+namespace ZallaDor.Data.User { }
+namespace ZallaDor.Data.Xml { }
+namespace ZallaDor.Data.Zaruky { }
+namespace ZallaDor.Data.Zaruky.CommandData { }
+namespace ZallaDor.Data.Zaruky.ComputionResult { }
+namespace ZallaDor.Ncts.Database { }
+namespace ZallaDor.Ncts.EORI { }
+namespace ZallaDor.Ncts.Import { }
+namespace ZallaDor.Ncts.Zaruky.V4 { }

@@ -145,3 +145,6 @@ namespace ZallaDor.PostLine.Tcp.Clients.SendMessages { }
 namespace ZallaDor.PostLine.Tcp.Validation { }
 namespace ZallaDor.PostLine.UI { }
 namespace ZallaDor.VyvozCP.DataEF.Models { }
+namespace Database { }
+namespace ZallaDor.PostLine.Data.Common { }
+namespace ZallaDor.PostLine.Data.SQL { }

@@ -4,7 +4,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;
 using Data;
-using ReportUtils;
+using ZallaDor.Reports;
 
 namespace ZallaDor.Reports.DV1Report
 {

@@ -9,7 +9,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
     using ZallaDor.CommonForms;
     using ZallaDor.CommonForms.DataForm;
     using ZallaDor.CommonForms.FormItem;
-    using ZallaDor.CommonValidation;
     using ZallaDor.Import.XmlPelvavio;
     using ZallaDor.Ncts.Katalog;
     using ZallaDor.Ncts.Klient;

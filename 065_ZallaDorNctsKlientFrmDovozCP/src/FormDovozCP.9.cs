@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using ZallaDor.CommonValidation;
 using ZallaDor.CommonForms;
 using ZallaDor.Common;
 using ZallaDor.Common.HtmlSupport;

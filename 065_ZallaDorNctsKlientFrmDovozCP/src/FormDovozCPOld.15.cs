@@ -15,7 +15,6 @@ using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.REST;
 
-using ZallaDor.CommonValidation;
 using ZallaDor.Common;
 using System.Configuration;
 using ZallaDor.Ncts.Klient.FrmZaznamy;

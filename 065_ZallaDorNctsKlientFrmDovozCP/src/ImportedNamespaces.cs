@@ -82,3 +82,15 @@ namespace ZallaDor.Ncts.Klient.Celni { }
 namespace ZallaDor.Ncts.Klient.Validace { }
 namespace ZallaDor.Ncts.Validation { }
 namespace ZallaDor.Nz.dotNet { }
+namespace Frm { }
+namespace ZallaDor.DokladyCommon { }
+namespace ZallaDor.Gui.AddOn { }
+namespace ZallaDor.Gui.Button { }
+namespace ZallaDor.Gui.DovozCP { }
+namespace ZallaDor.Gui.GridCombo { }
+namespace ZallaDor.Gui.Label { }
+namespace ZallaDor.Import.XmlPelvavio { }
+namespace ZallaDor.Ncts.CommonValidation { }
+namespace ZallaDor.Ncts.CommonValidation.Dovoz.PostLine { }
+namespace ZallaDor.Ncts.CommonValidation.SeznamyKody { }
+namespace ZallaDor.Ncts.Import.PrimaTranNC10 { }

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using ReportUtils;
 
 namespace ZallaDor.Reports.ReportIMODGD
 {
+    using ReportUtils = ZallaDor.Reports;
     /// <summary>
     /// This is one goods row on the form, and a page holds eight of these rows.
     /// </summary>

@@ -3,3 +3,4 @@
 namespace ZallaDor.Ncts.Dll.DokladyCommon { }
 namespace ZallaDor.Ncts.Dll.Dovoz { }
 namespace ZallaDor.Ncts.Dll.Vyvoz { }
+namespace ZallaDor.IAppServer.DataEF { }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using ReportUtils;
+using ZallaDor.Reports;
 
 namespace ZallaDor.Reports.DovozSDReport
 {

@@ -8,3 +8,4 @@ namespace ZallaDor.Communications.Tcp { }
 namespace ZallaDor.Ncts.Databaze { }
 namespace ZallaDor.Ncts.Databaze.EDGED { }
 namespace ZallaDor.Ncts.Klient.FrmVolba { }
+namespace ZallaDor.Server.Remoting.Interfaces { }

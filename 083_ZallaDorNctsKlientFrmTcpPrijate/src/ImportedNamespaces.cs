@@ -20,3 +20,8 @@ namespace ZallaDor.Rep { }
 namespace ZallaDor.Schranky { }
 namespace ZallaDor.Ncts.Server.IAppServer { }
 namespace ZallaDor.Ncts.Server.IAppServer.RefTab { }
+namespace ZallaDor.Data.Common { }
+namespace ZallaDor.Data.Dokumenty { }
+namespace ZallaDor.Data.Dokumenty.Converters { }
+namespace ZallaDor.Data.References { }
+namespace ZallaDor.Gui.DataEntry { }

@@ -5,3 +5,5 @@ namespace ZallaDor.Ncts.Klient.Dokl { }
 namespace ZallaDor.Ncts.Klient.FormConfirmation { }
 namespace ZallaDor.Ncts.Klient.Frm.Validace { }
 namespace ZallaDor.PostLine.DataEF.Models.am { }
+namespace ZallaDor.Gui.Common { }
+namespace ZallaDor.Gui.Common.Provider { }

@@ -634,7 +634,7 @@ namespace ZallaDor.Ncts.Klient.FormParamKom
                 // The snapshot kept here is what the closing handlers compare against to detect
                 // unsaved changes.
                 obsahDokladu = zmenaPK.ToXml("root").OuterXml;
-                DokladyCommon.DokladyHelper.WriteStringToFile(obsahDokladu, @"c:\vyvoj\tmp\zmenaparamkom.xml");
+                DokladyHelper.WriteStringToFile(obsahDokladu, @"c:\vyvoj\tmp\zmenaparamkom.xml");
                 // updatnout Id
                 if (!zmenaPK.Id.IsSet) {
                     // The object is rebuilt from the XML just written, and that replaces zmenaPK.

@@ -19,3 +19,5 @@ namespace ZallaDor.Ncts.Klient.Frm.Dohledat { }
 namespace ZallaDor.Ncts.Klient.FrmVyvoz.DTO { }
 namespace ZallaDor.Ncts.Klient.FrmVyvoz.Slozky { }
 namespace ZallaDor.Ncts.Klient.FormVyvoz { }
+namespace ZallaDor.Gui.BLServices { }
+namespace ZallaDor.Gui.Common.Helpers { }

@@ -52,3 +52,6 @@ namespace ZallaDor.Ncts.TARIC.DataSets { }
 namespace ZallaDor.PostLine.DataEF.Import { }
 namespace ZallaDor.PostLine.DataEF.TARIC { }
 namespace ZallaDor.Taric.DataObjects { }
+namespace Gui { }
+namespace ZallaDor.Ncts.Data.Tabulky.Eproc { }
+namespace ZallaDor.Ncts.Data.Tabulky.Eproc.NctsProcesy { }

@@ -24,3 +24,4 @@ namespace ZallaDor.PostLine.DataEF.Models.VIs { }
 namespace ZallaDor.PostLine.DataEF.Models.VTt1 { }
 namespace ZallaDor.PostLine.DataEF.ReferenceTables { }
 namespace ZallaDor.PostLine.DataEF.Repository { }
+namespace Gui.Base { }

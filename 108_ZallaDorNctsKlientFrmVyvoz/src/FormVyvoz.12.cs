@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using ZallaDor.CommonForms;
-using ZallaDor.CommonValidation;
 using ZallaDor.Ncts.IService_WS_all;
 using ZallaDor.Ncts.Klient.DokladyCommon;
 using ZallaDor.Ncts.Klient.Objects_ws_all;

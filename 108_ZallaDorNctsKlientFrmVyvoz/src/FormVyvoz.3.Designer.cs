@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Internal;
 using Import;
-using CommonValidation;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.CommonForms;
 using ZallaDor.Dokument;
 using ZallaDor.Doklady.Common;

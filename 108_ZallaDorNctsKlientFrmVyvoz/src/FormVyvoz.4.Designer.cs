@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZallaDor.CommonForms;
 using ZallaDor.ReferenceTables;
-using ZallaDor.CommonValidation;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

@@ -4,7 +4,6 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using ZallaDor.CommonValidation;
 using ZallaDor.Common;
 using ZallaDor.Common.Events;
 using ZallaDor.AppServer;

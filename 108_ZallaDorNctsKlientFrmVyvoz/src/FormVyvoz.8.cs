@@ -20,7 +20,6 @@ using ZallaDor.Ncts.Common;
 using ZallaDor.Common;
 using ZallaDor.CommonForms;
 using ZallaDor.CommonImport;
-using ZallaDor.CommonValidation;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.TARIC;
 using ZallaDor.DokladyCommon;

@@ -46,3 +46,7 @@ namespace ZallaDor.Ncts.Server.User { }
 namespace ZallaDor.Ncts.TARIC { }
 namespace ZallaDor.References { }
 namespace ZallaDor.TARIC { }
+namespace ZallaDor.Gui.Controls { }
+namespace ZallaDor.Gui.Tgr { }
+namespace ZallaDor.Gui.Utilities { }
+namespace ZallaDor.Import { }

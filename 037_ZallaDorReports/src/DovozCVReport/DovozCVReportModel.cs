@@ -1,4 +1,3 @@
-using ReportUtils;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -8,6 +7,7 @@ using System.Xml.Linq;
 
 namespace ZallaDor.Reports.DovozCVReport
 {
+    using ReportUtils = ZallaDor.Reports;
     /// <summary>
     /// Data model for the customs-debt notice: one header built from the declaration plus one entry
     /// per item element that carries a fee total.

@@ -5,10 +5,10 @@ using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using Database;
-using ReportUtils;
 
 namespace ZallaDor.Reports.DovozReport
 {
+    using ReportUtils = ZallaDor.Reports;
     public class DovozReportModel
     {
         public List<DovozReportPageModel> Pages { get; set; }

@@ -1,6 +1,6 @@
 using DevExpress.XtraReports.UI;
 using ZallaDor.Shared;
-using ReportUtils;
+using ZallaDor.Reports;
 using System;
 using System.Collections.Generic;
 using System.Linq;

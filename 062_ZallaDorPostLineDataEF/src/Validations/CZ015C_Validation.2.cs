@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CommonValidation;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using ZallaDor.Ncts.Klient.Model;

@@ -8,7 +8,6 @@ namespace ZallaDor.PostLine.DataEF.Validations
     using System.Linq;
     using System.Runtime.InteropServices;
     using System.Xml.Serialization;
-    using ZallaDor.CommonValidation;
     using ZallaDor.DataTypes;
     using ZallaDor.Ncts.Klient;
     using ZallaDor.PostLine.DataEF.Extensions;

@@ -1,4 +1,4 @@
-using CommonValidation;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Models.ODAV;
 using ZallaDor.PostLine.DataEF.Models.TETDU;
 using System;

@@ -4,7 +4,7 @@ using ZallaDor.PostLine.DataEF.Models.Export;
 using ZallaDor.PostLine.DataEF.Extensions;
 using System.Xml.Serialization;
 using System.Xml;
-using CommonValidation;
+using ZallaDor.Ncts.Klient;
 using static ZallaDor.PostLine.DataEF.Data.DovozDU_Dictionaries;
 namespace ZallaDor.PostLine.DataEF.Validations
 {

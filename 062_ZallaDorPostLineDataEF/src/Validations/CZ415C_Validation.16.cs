@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.PostLine.DataEF.Extensions;
-using CommonValidation;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.DataTypes;
 
 namespace ZallaDor.PostLine.DataEF.Validations

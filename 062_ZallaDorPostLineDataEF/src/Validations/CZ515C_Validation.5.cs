@@ -1,4 +1,3 @@
-using CommonValidation;
 using ZallaDor.Ncts.Klient;
 using DataTypes.ReferenceTable;
 using System;

@@ -1,5 +1,4 @@
 using Common;
-using CommonValidation;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using DatabaseReference.Models.Queries;

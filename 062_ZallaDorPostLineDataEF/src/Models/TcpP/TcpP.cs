@@ -1,4 +1,4 @@
-using CommonValidation;
+using ZallaDor.Ncts.Klient;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,4 +1,3 @@
-using CommonValidation.CustomsValidation.DDovozCP.Attributes.Properties;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System.ComponentModel.DataAnnotations;
