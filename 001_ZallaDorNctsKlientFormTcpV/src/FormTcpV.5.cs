@@ -10,7 +10,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using ZallaDor.Ncts.Klient.Dok;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Usr;
 using ZallaDor.Ncts.Klient.Z.Data;
 using ZallaDor.Ncts.Klient.Messaging;

@@ -7,7 +7,7 @@ using ZallaDor.PostLine.DataEF;
 using ZallaDor.Xsd;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Validace;
 using ZallaDor.PostLine.DataTypes;

@@ -15,7 +15,7 @@ using ZallaDor.Ncts.Klient.CommonModules.MyExtensions;
 using ZallaDor.Ncts.Klient.Dto;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.FormDesignerPresentation.NtsData;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.Common;

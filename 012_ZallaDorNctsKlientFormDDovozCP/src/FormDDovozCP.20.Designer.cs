@@ -11,7 +11,7 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using CommonForms;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using static ZallaDor.Ncts.Klient.Data;

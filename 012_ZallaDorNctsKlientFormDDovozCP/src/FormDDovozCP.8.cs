@@ -4,7 +4,7 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using DataEF.DataTable;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DataCommon.Reference.Compatible;

@@ -25,7 +25,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 	using DevExpress.XtraGrid.Views.Base;
 	using CommonObjects;
 	using ZallaDor.Ncts.Klient.Frm;
-	using ZallaDor.PostLine.Common;
+	using ZallaDor.Common;
 	using Microsoft.EntityFrameworkCore;
 	using DevExpress.Data;
 	using ZallaDor.ZSJ.Core.Types;

@@ -162,3 +162,4 @@ namespace ZallaDor.Ncts.Frm.ServerData { }
 namespace ZallaDor.Ncts.Import.DovozCP { }
 namespace ZallaDor.Ncts.Import.DovozCP.Datawedge { }
 namespace ZallaDor.Ncts.Import.DovozDU { }
+namespace ZallaDor.Ncts.Data { }

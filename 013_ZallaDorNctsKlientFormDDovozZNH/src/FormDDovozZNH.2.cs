@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Controls;
 
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
-using Tcp;
+using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Frm;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using DokladyCommon.Xml;
 using ZallaDor.Ciselniky;
 using DokladyCommon;

@@ -15,7 +15,7 @@ using ZallaDor.Ncts.Klient.FrmDovoz;
 using ZallaDor.Ncts.Klient.FrmTcpPrijate;
 using ZallaDor.Ncts.Klient.FrmVyvoz;
 using ZallaDor.Ncts.Klient.FrmZaznamy;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Report;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Doklady;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient;

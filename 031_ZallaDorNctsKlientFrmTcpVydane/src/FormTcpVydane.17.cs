@@ -5,10 +5,9 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.DokladyCommon;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane

@@ -14,7 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient;
-using Tcp;
+using ZallaDor.Ncts.Klient.Tcp;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 {

@@ -11,14 +11,13 @@ using System.Xml.Xsl;
 
 
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.Common;
 
 using ZallaDor.Ncts.DataTypes;
 
 using ZallaDor.Reports;
 
 
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;
 
 

@@ -526,7 +526,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
 				{
 					// Any failure, whether the text does not convert or the size check fails, ends
 					// in the catch below, so both give the same error message.
-					if (!(((Common.DesetinneCislo)((sender as DevExpress.XtraEditors.TextEdit).Text)).ZkontrolujVelikost(11,3)))
+					if (!(((ZallaDor.Common.DesetinneCislo)((sender as DevExpress.XtraEditors.TextEdit).Text)).ZkontrolujVelikost(11,3)))
 					throw new Exception();
 				}
 			}
@@ -547,7 +547,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
 			{
 				if ((sender as DevExpress.XtraEditors.TextEdit).Text.Length > 0)
 				{
-					Common.Datum d = ((Common.Datum)((sender as DevExpress.XtraEditors.TextEdit).Text));
+					ZallaDor.Common.Datum d = ((ZallaDor.Common.Datum)((sender as DevExpress.XtraEditors.TextEdit).Text));
 				}
 			}
 			catch
@@ -565,7 +565,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
 			{
 				if ((sender as DevExpress.XtraEditors.TextEdit).Text.Length > 0)
 				{
-					if (!((Common.CeleCislo)((sender as DevExpress.XtraEditors.TextEdit).Text)).ZkontrolujVelikost(6))
+					if (!((ZallaDor.Common.CeleCislo)((sender as DevExpress.XtraEditors.TextEdit).Text)).ZkontrolujVelikost(6))
 						throw new Exception();
 				}
 			}
@@ -624,8 +624,8 @@ namespace ZallaDor.Ncts.Klient.FormETD
 				// returning OK only after a type is chosen.
 				qg.QGPAP01 = formQGPAP.cmbQGPAP01.SelectedValue.ToString().Trim();
 				// An empty box gives an unset number instead of failing on the conversion.
-				qg.QGPAP02 = (formQGPAP.txtQGPAP02.Text.Length == 0 ? new Common.CeleCislo() : (Common.CeleCislo)(formQGPAP.txtQGPAP02.Text.Trim()));
-				qg.QGPAP03 = (formQGPAP.txtQGPAP03.Text.Length == 0 ? new Common.CeleCislo() : (Common.CeleCislo)(formQGPAP.txtQGPAP03.Text.Trim()));
+				qg.QGPAP02 = (formQGPAP.txtQGPAP02.Text.Length == 0 ? new ZallaDor.Common.CeleCislo() : (ZallaDor.Common.CeleCislo)(formQGPAP.txtQGPAP02.Text.Trim()));
+				qg.QGPAP03 = (formQGPAP.txtQGPAP03.Text.Length == 0 ? new ZallaDor.Common.CeleCislo() : (ZallaDor.Common.CeleCislo)(formQGPAP.txtQGPAP03.Text.Trim()));
 			}
 			formQGPAP.Dispose();
 			UpdateGridQGPAP();
@@ -681,8 +681,8 @@ namespace ZallaDor.Ncts.Klient.FormETD
 			{
 				gpa.QGPAP.Add(new ZallaDor.Ncts.Klient.ETD.QGPAP(
 					formQGPAP.cmbQGPAP01.SelectedValue.ToString().Trim(),
-					formQGPAP.txtQGPAP02.Text.Length == 0 ? new Common.CeleCislo() : (Common.CeleCislo)(formQGPAP.txtQGPAP02.Text.Trim()),
-					formQGPAP.txtQGPAP03.Text.Length == 0 ? new Common.CeleCislo() : (Common.CeleCislo)(formQGPAP.txtQGPAP03.Text.Trim())
+					formQGPAP.txtQGPAP02.Text.Length == 0 ? new ZallaDor.Common.CeleCislo() : (ZallaDor.Common.CeleCislo)(formQGPAP.txtQGPAP02.Text.Trim()),
+					formQGPAP.txtQGPAP03.Text.Length == 0 ? new ZallaDor.Common.CeleCislo() : (ZallaDor.Common.CeleCislo)(formQGPAP.txtQGPAP03.Text.Trim())
 					));
 			}
 			formQGPAP.Dispose();

@@ -1,6 +1,5 @@
 using Common;
 using DatabazeEF;
-using DataEF;
 using DataEF.Extensions;
 using DataEF.Models;
 using ZallaDor.Common;

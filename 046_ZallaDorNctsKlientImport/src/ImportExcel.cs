@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Common;
 using DatabazeEF;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using DataEF.Models;
 using ZallaDor.Ncts.Klient;
 using ExcelDataReader;

@@ -238,7 +238,7 @@ namespace ZallaDor.Ncts.Klient.Import {
                     docCurr = "CZK";
                 }
                 if (docPrice.HasValue)
-                    docTraber += (decimal)(Common.DesetinneCislo)PriceConverToCZK($"{docPrice.ToString().Trim()} {docCurr.Trim()}", false, docRate);
+                    docTraber += (decimal)(ZallaDor.Common.DesetinneCislo)PriceConverToCZK($"{docPrice.ToString().Trim()} {docCurr.Trim()}", false, docRate);
 
                 ci.Packaging[0].shippingMarks = (string)GetDocValue(one, "CisloPE", "string");
 
@@ -284,13 +284,13 @@ namespace ZallaDor.Ncts.Klient.Import {
 
                 // The mass is parsed through the DesetinneCislo conversion; a failure aborts the
                 // import with the row number.
-                ci.Commodity_GoodsMeasure_grossMass = (decimal)(Common.DesetinneCislo)dr["AH"].ToString();
+                ci.Commodity_GoodsMeasure_grossMass = (decimal)(ZallaDor.Common.DesetinneCislo)dr["AH"].ToString();
                 hc.grossMass = ci.Commodity_GoodsMeasure_grossMass;
 
                 ci.referenceNumberUCR = dr["A"].ToString();
                 ci.Commodity_descriptionOfGoods = dr["AK"].ToString();
 
-                ci.Packaging[0].numberOfPackages = (int)(Common.CeleCislo)dr["AE"].ToString();
+                ci.Packaging[0].numberOfPackages = (int)(ZallaDor.Common.CeleCislo)dr["AE"].ToString();
             }
             catch (Exception ex) {
                 throw new Exception($"Row: {i + 1} >>> {ex.Message}");
@@ -358,7 +358,7 @@ namespace ZallaDor.Ncts.Klient.Import {
                     docCurr = "CZK";
                 }
                 if (docPrice.HasValue)
-                    docTraber += (decimal)(Common.DesetinneCislo)PriceConverToCZK($"{docPrice.ToString().Trim()} {docCurr.Trim()}", false, docRate);
+                    docTraber += (decimal)(ZallaDor.Common.DesetinneCislo)PriceConverToCZK($"{docPrice.ToString().Trim()} {docCurr.Trim()}", false, docRate);
 
             }
 
@@ -426,20 +426,20 @@ namespace ZallaDor.Ncts.Klient.Import {
             ci.declarationGoodsItemNumber = ci.goodsItemNumber;
             hc.ConsignmentItem.Add(ci);
             try {
-                ci.Commodity_GoodsMeasure_grossMass = (decimal)(Common.DesetinneCislo)dr["E"].ToString();
+                ci.Commodity_GoodsMeasure_grossMass = (decimal)(ZallaDor.Common.DesetinneCislo)dr["E"].ToString();
                 ci.countryOfDestination = dr["C"].ToString();
 
                 ci.referenceNumberUCR = dr["A"].ToString();
                 ci.Commodity_descriptionOfGoods = dr["F"].ToString();
-                ci.Packaging[0].numberOfPackages = (int)(Common.CeleCislo)dr["D"].ToString();
+                ci.Packaging[0].numberOfPackages = (int)(ZallaDor.Common.CeleCislo)dr["D"].ToString();
 
                 var prevDoc = ci.PreviousDocument[0];
                 prevDoc.referenceNumber = dr["G"].ToString();
-                prevDoc.goodsItemNumber = (int)(Common.CeleCislo)dr["H"].ToString();
+                prevDoc.goodsItemNumber = (int)(ZallaDor.Common.CeleCislo)dr["H"].ToString();
                 // The previous document's package count is taken from the same column D as the
                 // item's.
-                prevDoc.numberOfPackages = (int)(Common.CeleCislo)dr["D"].ToString();
-                prevDoc.depreciatedAmountOfGuarantee = (long)(Common.CeleCislo)dr["I"].ToString();
+                prevDoc.numberOfPackages = (int)(ZallaDor.Common.CeleCislo)dr["D"].ToString();
+                prevDoc.depreciatedAmountOfGuarantee = (long)(ZallaDor.Common.CeleCislo)dr["I"].ToString();
             }
             catch (Exception ex) {
                 throw new Exception($"Row: {i + 1} >>> {ex.Message}");

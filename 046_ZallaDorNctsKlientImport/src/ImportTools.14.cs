@@ -581,7 +581,7 @@ namespace ZallaDor.Ncts.Klient.Import
           ngi.Origin_countryOfOrigin = dr["B"].ToString();
 
         if (!(dr["D"] == DBNull.Value))
-          ngi.Commodity_GoodsMeasure_supplementaryUnits = (decimal)(Common.DesetinneCislo)dr["D"].ToString();
+          ngi.Commodity_GoodsMeasure_supplementaryUnits = (decimal)(ZallaDor.Common.DesetinneCislo)dr["D"].ToString();
 
         // This rounds to whole pieces. It throws when column D was empty and the template item had
         // no supplementary units, and the row error then reports that row.
@@ -589,14 +589,14 @@ namespace ZallaDor.Ncts.Klient.Import
 
         if (!(dr["F"] == DBNull.Value) && dr["F"].ToString().Trim() != "")
         {
-          ngi.Commodity_GoodsMeasure_netMass = (decimal)(Common.DesetinneCislo)dr["F"].ToString();
+          ngi.Commodity_GoodsMeasure_netMass = (decimal)(ZallaDor.Common.DesetinneCislo)dr["F"].ToString();
           // Masses are rounded up to three decimals. For example, 1.2341 becomes 1.235.
           ngi.Commodity_GoodsMeasure_netMass = decimal.Ceiling((decimal)ngi.Commodity_GoodsMeasure_netMass * 1000) / 1000;
         }
 
         if (!(dr["E"] == DBNull.Value) && dr["E"].ToString().Trim() != "")
         {
-          ngi.Commodity_GoodsMeasure_grossMass = (decimal)(Common.DesetinneCislo)dr["E"].ToString();
+          ngi.Commodity_GoodsMeasure_grossMass = (decimal)(ZallaDor.Common.DesetinneCislo)dr["E"].ToString();
           ngi.Commodity_GoodsMeasure_grossMass = decimal.Ceiling((decimal)ngi.Commodity_GoodsMeasure_grossMass * 1000) / 1000;
 
           v.GoodsShipment_Consignment_grossMass = v.GoodsShipment_Consignment_grossMass + ngi.Commodity_GoodsMeasure_grossMass;
@@ -607,9 +607,9 @@ namespace ZallaDor.Ncts.Klient.Import
 
         if (!(dr["H"] == DBNull.Value) && dr["H"].ToString().Trim() != "")
         {
-          ngi.Metadata_CenaCizi = (decimal)(Common.DesetinneCislo)dr["H"].ToString();
+          ngi.Metadata_CenaCizi = (decimal)(ZallaDor.Common.DesetinneCislo)dr["H"].ToString();
           v.ExportOperation_totalAmountInvoiced = v.ExportOperation_totalAmountInvoiced + ngi.Metadata_CenaCizi;
-          ngi.Metadata_Cena = (decimal)(Common.DesetinneCislo)PriceConverToCZK(dr["H"].ToString() + " " + v.ExportOperation_invoiceCurrency);
+          ngi.Metadata_Cena = (decimal)(ZallaDor.Common.DesetinneCislo)PriceConverToCZK(dr["H"].ToString() + " " + v.ExportOperation_invoiceCurrency);
         }
 
         String awb = GetVVyvoz007Awb(dr);

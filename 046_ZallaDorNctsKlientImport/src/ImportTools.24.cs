@@ -1,4 +1,4 @@
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using System;

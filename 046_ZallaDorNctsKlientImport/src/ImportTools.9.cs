@@ -94,7 +94,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 catch (Exception ex)
                 {
                     String zprava = $"ImportTcpV002: chyba při zpracování Shipment ID '{ucr}' - {ex.GetType().Name}: {ex.Message}";
-                    Common.Log.Write(zprava + Environment.NewLine + ex.ToString());
+                    ZallaDor.Common.Log.Write(zprava + Environment.NewLine + ex.ToString());
                     // The whole import stops on the first failing ID, and the message names that
                     // ID. Rows already mapped are discarded with the unfinished document.
                     throw new Exception(zprava, ex);
@@ -326,7 +326,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     String ucr = skupina[0]["B"]?.ToString()?.Trim() ?? "";
                     String zprava = $"ImportTcpV005: chyba při zpracování skupiny {n + 1}/{skupiny.Count} " +
                         $"(AWB='{awb}', UCR='{ucr}') - {ex.GetType().Name}: {ex.Message}";
-                    Common.Log.Write(zprava + Environment.NewLine + ex.ToString());
+                    ZallaDor.Common.Log.Write(zprava + Environment.NewLine + ex.ToString());
                     throw new Exception(zprava, ex);
                 }
                 finally

@@ -16,7 +16,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU {
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.Utils;
-    using ZallaDor.Ncts.Klient.Gui;
+    using ZallaDor.Ncts.Gui;
     using ZallaDor.Ncts.Klient.Frm;
     using static ZallaDor.Ncts.Klient.FormTETDU.FormTETDU;
     using ZallaDor.Ncts.Klient;

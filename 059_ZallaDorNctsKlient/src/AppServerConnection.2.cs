@@ -3,7 +3,7 @@ namespace ZallaDor.Ncts.Klient
 	using System;
     using System.Data;
 	using System.Runtime.Remoting.Lifetime;
-    using DataEF;
+    using ZallaDor.PostLine.DataEF;
     using ZallaDor.Common;
 
 	public partial class AppServerConnection: MarshalByRefObject, IAppServerConnection, ISponsor

@@ -569,7 +569,7 @@ namespace ZallaDor.Ncts.Klient
             }
 
             vrátitVysledek.Id = -1;
-            vrátitVysledek.NaposledyUpraveno = (Common.DatumCas)new DateTime(1900, 1, 1);
+            vrátitVysledek.NaposledyUpraveno = (ZallaDor.Common.DatumCas)new DateTime(1900, 1, 1);
             return vrátitVysledek;
         }
 

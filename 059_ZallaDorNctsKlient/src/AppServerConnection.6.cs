@@ -13,7 +13,6 @@ using VNJ = ZallaDor.Ncts.Klient.Vyvoz.VNJ;
 using ZallaDor.Ncts.Klient.Zaruky_kl;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.User.Skupina;
-using ZallaDor.Ncts.Klient.Common;
 using ZallaDor.Ncts.Klient.Common.DbInformace;
 using ZallaDor.Ncts.Klient.Tcp_spojeni;
 using ZallaDor.Common;

@@ -1,7 +1,7 @@
 using DatabaseReference;
 using ZallaDor.Common;
 using ZallaDor.Common.Runtime;
-using ZallaDor.DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.DataTypes;
 using ZallaDor.Import;
 using ZallaDor.Ncts.Klient.Dovoz;

@@ -26,7 +26,7 @@ namespace ZallaDor.Ncts.Klient
             tcpVydane.PredchoziStav = tcpVydane.Stav;
 
             tcpVydane.Stav = Zaruky.ZarukyDotazStav.DotazPřijat;
-            tcpVydane.DeklaracePodana = new Common.DatumCas(DateTime.Now);
+            tcpVydane.DeklaracePodana = new ZallaDor.Common.DatumCas(DateTime.Now);
             if (tcpVydane.VlastnikId != oprávněníUživatele.Id)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel přebírá vlastnictví ZarukyDotaz s id " + tcpVydane.Id + ", které původně patřilo uživateli s id " + tcpVydane.VlastnikId, LogTypAkce.OdeslaniXmlZpravyZarukyNaJineVlastnictvi);
@@ -60,7 +60,7 @@ namespace ZallaDor.Ncts.Klient
             tcpVydane.PredchoziStav = tcpVydane.Stav;
 
             tcpVydane.Stav = Zaruky.ZarukyRegKodStav.DotazPřijat;
-            tcpVydane.DeklaracePodana = new Common.DatumCas(DateTime.Now);
+            tcpVydane.DeklaracePodana = new ZallaDor.Common.DatumCas(DateTime.Now);
             if (tcpVydane.VlastnikId != oprávněníUživatele.Id)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel přebírá vlastnictví ZarukyRegKod s id " + tcpVydane.Id + ", které původně patřilo uživateli s id " + tcpVydane.VlastnikId, LogTypAkce.OdeslaniXmlZpravyZarukyNaJineVlastnictvi);
@@ -93,8 +93,8 @@ namespace ZallaDor.Ncts.Klient
             if (dovozc.Stav != Dovoz_CP.DovozCPStav.DovozCPPropuštěn)
                 dovozc.PredchoziStav = dovozc.Stav;
 
-            if (dovozc.Stav == Dovoz_CP.DovozCPStav.UvolněníPřijato) { dovozc.Stav = Dovoz_CP.DovozCPStav.UvolněníPotvrzeno; dovozc.DeklaracePodana = new Common.DatumCas(DateTime.Now); }
-            else if (dovozc.Stav == Dovoz_CP.DovozCPStav.GARNemaPovoleni) { dovozc.Stav = Dovoz_CP.DovozCPStav.DovozPřijat; dovozc.DeklaracePodana = new Common.DatumCas(DateTime.Now); }
+            if (dovozc.Stav == Dovoz_CP.DovozCPStav.UvolněníPřijato) { dovozc.Stav = Dovoz_CP.DovozCPStav.UvolněníPotvrzeno; dovozc.DeklaracePodana = new ZallaDor.Common.DatumCas(DateTime.Now); }
+            else if (dovozc.Stav == Dovoz_CP.DovozCPStav.GARNemaPovoleni) { dovozc.Stav = Dovoz_CP.DovozCPStav.DovozPřijat; dovozc.DeklaracePodana = new ZallaDor.Common.DatumCas(DateTime.Now); }
             else if (dovozc.Stav == Dovoz_CP.DovozCPStav.PovinnyVysledekKontrol) dovozc.Stav = Dovoz_CP.DovozCPStav.VysledekKontrolPotvrzen;
             else if (dovozc.Stav == Dovoz_CP.DovozCPStav.PovoleniVydano || dovozc.Stav == Dovoz_CP.DovozCPStav.PovoleniXML) dovozc.Stav = Dovoz_CP.DovozCPStav.AktualizaceOdeslaZnH;
             else if (dovozc.Stav == Dovoz_CP.DovozCPStav.UvolněníPřijato) dovozc.Stav = Dovoz_CP.DovozCPStav.UvolněníPotvrzeno;
@@ -137,7 +137,7 @@ namespace ZallaDor.Ncts.Klient
             Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel odesílá dovoz ZV s id " + dovozc.Id + ".", LogTypAkce.OdesanixmlDovoz_CP);
             Páťa.OdesliDovozZV(podepsanáZpráva, dovozc, zpravaNazev);
             dovozc.PredchoziStav = dovozc.Stav;
-            if (dovozc.Stav == Dovoz_ZV.DovozZVStav.Odeslán) { dovozc.Stav = Dovoz_ZV.DovozZVStav.UvolněníPřijato; dovozc.DeklaracePodana = new Common.DatumCas(DateTime.Now); }
+            if (dovozc.Stav == Dovoz_ZV.DovozZVStav.Odeslán) { dovozc.Stav = Dovoz_ZV.DovozZVStav.UvolněníPřijato; dovozc.DeklaracePodana = new ZallaDor.Common.DatumCas(DateTime.Now); }
             else if (dovozc.Stav == Dovoz_ZV.DovozZVStav.NutnáAktualizace) { dovozc.Stav = Dovoz_ZV.DovozZVStav.AktualizaceOdeslaZnH; }
 
             if (dovozc.VlastnikId != oprávněníUživatele.Id)
@@ -170,7 +170,7 @@ namespace ZallaDor.Ncts.Klient
             Páťa.OdesliDovozSO(podepsanáZpráva, dovozc, zpravaNazev);
             dovozc.PredchoziStav = dovozc.Stav;
 
-            if (dovozc.Stav == Dovoz_SO.DovozSOStav.Odeslán) { dovozc.Stav = Dovoz_SO.DovozSOStav.UvolněníPřijato; dovozc.DeklaracePodana = new Common.DatumCas(DateTime.Now); }
+            if (dovozc.Stav == Dovoz_SO.DovozSOStav.Odeslán) { dovozc.Stav = Dovoz_SO.DovozSOStav.UvolněníPřijato; dovozc.DeklaracePodana = new ZallaDor.Common.DatumCas(DateTime.Now); }
 
             if (dovozc.VlastnikId != oprávněníUživatele.Id)
             {
@@ -205,7 +205,7 @@ namespace ZallaDor.Ncts.Klient
             tcpVydane.Stav = tcpVydane.PredchoziStav == Tcp.TcpVydaneStav.ProhlášeníPotvrzeno ? Tcp.TcpVydaneStav.DotazPřijat : Tcp.TcpVydaneStav.TcpPřijato;
             if (tcpVydane.PredchoziStav == Tcp.TcpVydaneStav.RozporVydany)
                 tcpVydane.Stav = Tcp.TcpVydaneStav.RozporPřijat;
-            tcpVydane.DeklaracePodana = new Common.DatumCas(DateTime.Now);
+            tcpVydane.DeklaracePodana = new ZallaDor.Common.DatumCas(DateTime.Now);
             if (tcpVydane.VlastnikId != oprávněníUživatele.Id)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel přebírá vlastnictví tranzitu vydaného s id " + tcpVydane.Id + ", které původně patřilo uživateli s id " + tcpVydane.VlastnikId, LogTypAkce.OdeslaniXmlZpravyNaJineVlastnictvi);

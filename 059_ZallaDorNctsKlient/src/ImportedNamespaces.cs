@@ -185,3 +185,4 @@ namespace ZallaDor.Ncts.Database { }
 namespace ZallaDor.Ncts.EORI { }
 namespace ZallaDor.Ncts.Import { }
 namespace ZallaDor.Ncts.Zaruky.V4 { }
+namespace ZallaDor.Database { }

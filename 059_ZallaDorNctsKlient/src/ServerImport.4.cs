@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml;
 using Common.Database;
-using DataEF;
 using DataEF.Utils.PrefixSuffix;
 using IAppServer.BusinessLogic.PrintManager;
 using ZallaDor.Common;

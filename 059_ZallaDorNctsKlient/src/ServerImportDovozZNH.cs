@@ -603,7 +603,7 @@ namespace ZallaDor.Ncts.Klient
             }
             catch (Exception e)
             {
-                Common.Log.Write("Error: " + e.Message);
+                ZallaDor.Common.Log.Write("Error: " + e.Message);
             }
         }
         static string GetDocumentCZ489A(CeleCislo id,string innerXml = "")

@@ -178,7 +178,7 @@ namespace ZallaDor.Ncts.Klient
             }
             catch (Exception e)
             {
-                Common.Log.Write($"ServerImportExternal/RunCZ529CProcessMessageRow: Error processing row with AWB '{row.Awb}': {e.GetType().Name} - {e.Message}");
+                ZallaDor.Common.Log.Write($"ServerImportExternal/RunCZ529CProcessMessageRow: Error processing row with AWB '{row.Awb}': {e.GetType().Name} - {e.Message}");
             }
         }
 
@@ -362,7 +362,7 @@ namespace ZallaDor.Ncts.Klient
             catch (Exception ex)
             {
                 MoveToCorupted(filePath);
-                Common.Log.Write($"ServerImportExternal/ReadFile: Soubor '{filePath}' nelze načíst: {ex.GetType().Name} - {ex.Message}");
+                ZallaDor.Common.Log.Write($"ServerImportExternal/ReadFile: Soubor '{filePath}' nelze načíst: {ex.GetType().Name} - {ex.Message}");
                 return false;
             }
         }
@@ -514,7 +514,7 @@ namespace ZallaDor.Ncts.Klient
             }
             catch (Exception ex)
             {
-                Common.Log.Write($"ServerImportExternal/SaveVVyvoz: Soubor '{importFile.FileName}' nelze uložit: {ex.GetType().Name} - {ex.Message}");
+                ZallaDor.Common.Log.Write($"ServerImportExternal/SaveVVyvoz: Soubor '{importFile.FileName}' nelze uložit: {ex.GetType().Name} - {ex.Message}");
             }
         }
 

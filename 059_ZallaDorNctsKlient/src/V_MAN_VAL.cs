@@ -4,7 +4,6 @@ using ZallaDor.Ncts.Common;
 using ZallaDor.Ncts.Serializable;
 using ZallaDor.Ncts.Serializable.Vyvoz;
 using ZallaDor.Ncts.Klient.Vyvoz;
-using ZallaDor.DataEF;
 
 using ZallaDor.PostLine.DataEF.Models.VManifest;
 using ZallaDor.PostLine.DataEF;

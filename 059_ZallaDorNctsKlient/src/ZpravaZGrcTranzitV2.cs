@@ -13,7 +13,6 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Import;
-using ZallaDor.PostLine.Common;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.TcpV;

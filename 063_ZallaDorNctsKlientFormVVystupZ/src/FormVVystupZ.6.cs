@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Pomocne;
-using ZallaDor.PostLine.Common;
+using ZallaDor.Common;
 using ZallaDor.PostLine.DataEF.Models.VVystup;
 using ZallaDor.PostLine.DataTypes;
 using DevExpress.Data;

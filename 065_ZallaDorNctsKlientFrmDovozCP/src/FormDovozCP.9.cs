@@ -647,7 +647,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                                     // and its name is then just the 12-digit number.
                                     if (String.IsNullOrEmpty(Extension) || Extension.Length < 2)
                                     {
-                                        try { Common.Log.Write(String.Format("Dovoz ID {0} obshahuje přílohu bez přípony: \"{1}\" (načteno ze souboru: \"{2}\")", dovozCP.Id, gPDH.GPDH_FILENUMBER, gPDH.GPDH_FILEPATH)); }
+                                        try { ZallaDor.Common.Log.Write(String.Format("Dovoz ID {0} obshahuje přílohu bez přípony: \"{1}\" (načteno ze souboru: \"{2}\")", dovozCP.Id, gPDH.GPDH_FILENUMBER, gPDH.GPDH_FILEPATH)); }
                                         catch { /*Toto catchujeme naschvale, nepodarilo se nam ho udelat elegantneji*/ }
                                     }
                                     string FILE = System.Convert.ToBase64String(System.IO.File.ReadAllBytes(gPDH.GPDH_FILEPATH));

@@ -25,7 +25,7 @@ using LocalizedMessageBox;
 using MessageBoxManager;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.Ncts.Klient.Common;
+using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Wcf;

@@ -13,7 +13,6 @@ using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Desktop;
 using SourceGrid.Cells.Controllers;
-using ZallaDor.Ncts.Klient.Common;
 using ZallaDor.Gui.Win;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP

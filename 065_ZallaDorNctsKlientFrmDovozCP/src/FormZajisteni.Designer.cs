@@ -316,7 +316,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             {
                 if (((TextEdit)sender).Text.Length > 0)
                 {
-                    if (!((Common.DesetinneCislo)((TextEdit)sender).Text).ZkontrolujVelikost(15, 2))
+                    if (!((ZallaDor.Common.DesetinneCislo)((TextEdit)sender).Text).ZkontrolujVelikost(15, 2))
                         throw new Exception();
                 }
                 this.errProvider.SetError(((TextEdit)sender), "");
@@ -345,7 +345,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             {
                 if (((TextEdit)sender).Text.Length > 0)
                 {
-                    if (!((Common.CeleCislo)((TextEdit)sender).Text).ZkontrolujVelikost(PocetCifer))
+                    if (!((ZallaDor.Common.CeleCislo)((TextEdit)sender).Text).ZkontrolujVelikost(PocetCifer))
                         throw new Exception();
                 }
                 this.errProvider.SetError(((TextEdit)sender), "");

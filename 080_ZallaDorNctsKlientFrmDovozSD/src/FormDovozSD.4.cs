@@ -48,7 +48,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
                     // Editace
                     try
                     {
-                        Common.UpravaVysledek upravaVysledek = Páťa.UpravDovozSD(obsahDokladu);
+                        ZallaDor.Common.UpravaVysledek upravaVysledek = Páťa.UpravDovozSD(obsahDokladu);
                         dovozSD.NaposledyUpraveno = upravaVysledek.NaposledyUpraveno;
                     }
                     catch (ApplicationException)

@@ -14,7 +14,7 @@ using ZallaDor.CommonForms.TempTables;
 using ZallaDor.Communications.Tcp;
 using ZallaDor.Ncts.Databaze;
 using ZallaDor.Ncts.Klient.Dovoz;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Gui.FrmDovoz;
 using ZallaDor.Server.Remoting.Interfaces;
 using ZallaDor.Ncts.Klient.Gui.FrmDovoz.GridDefinitions;

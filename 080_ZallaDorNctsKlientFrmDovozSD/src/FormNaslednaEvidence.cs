@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Dovoz;
 using DevExpress.XtraEditors;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Common;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD

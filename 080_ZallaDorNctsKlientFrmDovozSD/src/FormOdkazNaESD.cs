@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using DevExpress.XtraEditors;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using System.ComponentModel;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz;

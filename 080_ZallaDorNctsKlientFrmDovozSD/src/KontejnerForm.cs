@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Dovoz;
 using static ZallaDor.Ncts.Klient.Ciselniky;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Collections.Specialized;
 
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz;
 using static ZallaDor.Ncts.Klient.Ciselniky;

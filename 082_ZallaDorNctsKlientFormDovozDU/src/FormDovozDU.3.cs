@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Lib;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Tisk;
 using ZallaDor.Ncts.Klient.Tisk.DovFrm;
 using ZallaDor.Ncts.Klient.Frm;

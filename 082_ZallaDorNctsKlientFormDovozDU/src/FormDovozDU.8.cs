@@ -11,7 +11,6 @@ using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.FormDokladCommon;
 using ZallaDor.Ncts.Klient.FormDovozDU.Material.WattsonDataset;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Klient.Gui;
 using ZallaDor.Ncts.Klient.Tool;
 using ZallaDor.ReferenceTables;
 using ZallaDor.ReferenceTables.DataEF;

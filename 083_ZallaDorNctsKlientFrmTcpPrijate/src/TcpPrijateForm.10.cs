@@ -9,7 +9,7 @@ using FormPotvrzeni;
 using FormTcpVystup2;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.DocumentsTasks.FormKontrolaDokladu;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Tcp.Export;
 using ZallaDor.Ncts.Klient;

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Repository;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Tcp;
 using System;
 using System.Data;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Dokl;
 using ZallaDor.Ncts.Klient.Frm;
-using Tcp;
+using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

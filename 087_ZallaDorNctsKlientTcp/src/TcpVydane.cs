@@ -163,7 +163,7 @@ namespace ZallaDor.Ncts.Klient.Tcp
 		public string KodPlatby = null;
 		public ZallaDor.Common.VelkeCislo Castka = new ZallaDor.Common.VelkeCislo();
 		public string ZalohuVratil = null;
-		public Common.Datum DatumVraceniZalohy = new Common.Datum();
+		public ZallaDor.Common.Datum DatumVraceniZalohy = new ZallaDor.Common.Datum();
 		public string PoznamkaDoplnInfo = null;
 		public bool ZalohaVracena = false;
 

@@ -574,7 +574,7 @@ namespace ZallaDor.Ncts.Klient
 
             {
 
-                Common.DatumCas dc = (Common.DatumCas)datum;
+                ZallaDor.Common.DatumCas dc = (ZallaDor.Common.DatumCas)datum;
 
                 return dc.ToString("yyyyMMdd HH:mm:ss");
 
@@ -594,7 +594,7 @@ namespace ZallaDor.Ncts.Klient
                 // arithmetic going out of range, are not caught and reach the caller.
                 int dny = Convert.ToInt32(datum);
 
-                Common.Datum d = (Common.Datum)DateTime.Now.AddDays(-dny);
+                ZallaDor.Common.Datum d = (ZallaDor.Common.Datum)DateTime.Now.AddDays(-dny);
 
                 return d.ToString("yyyyMMdd HH:mm:ss");
 

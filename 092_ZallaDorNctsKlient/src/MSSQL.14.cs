@@ -216,7 +216,7 @@ public partial class MSSQL : Databáze
         {
             // Any failure, in either statement, is logged and reported as false rather than
             // thrown.
-            Common.Log.Write("Chyba při ukládání verze číselníků: " + ex.ToString());
+            ZallaDor.Common.Log.Write("Chyba při ukládání verze číselníků: " + ex.ToString());
             return false;
         }
         finally

@@ -6,7 +6,7 @@ using System.Dynamic;
 using System.Globalization;
 using System.Xml;
 using DokladyCommon;
-using Tcp;
+using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
 using Vyvoz;

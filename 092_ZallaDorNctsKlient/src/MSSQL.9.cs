@@ -305,7 +305,7 @@ namespace ZallaDor.Ncts.Klient
             }
         }
 
-        public override Common.UpravaVysledek UpravVyvoz(VyvozData vyvoz)
+        public override ZallaDor.Common.UpravaVysledek UpravVyvoz(VyvozData vyvoz)
         {
             SqlConnection Connection = new SqlConnection(ConnectionString);
             // The update needs an existing Id. This check and the H43 check below throw before any
@@ -380,7 +380,7 @@ namespace ZallaDor.Ncts.Klient
 
             // The output value is read after Close; output parameters stay available on the
             // command.
-            vyvoz.NaposledyUpraveno = new Common.DatumCas((DateTime)Command.Parameters["@NaposledyUpraveno"].Value);
+            vyvoz.NaposledyUpraveno = new ZallaDor.Common.DatumCas((DateTime)Command.Parameters["@NaposledyUpraveno"].Value);
 
             // The extra TARIC and goods-history saves happen only in this state and only after a
             // successful update.
@@ -391,7 +391,7 @@ namespace ZallaDor.Ncts.Klient
             }
 
             // vysledek is a struct, so both fields must be assigned before it is returned.
-            Common.UpravaVysledek vysledek;
+            ZallaDor.Common.UpravaVysledek vysledek;
             vysledek.Id = (int)vyvoz.Id;
             vysledek.NaposledyUpraveno = vyvoz.NaposledyUpraveno;
 
@@ -454,7 +454,7 @@ namespace ZallaDor.Ncts.Klient
 
             // As in UpravVyvoz, the procedure must return a non-null date, or this cast throws
             // after the row has already been saved.
-            dovozESD.NaposledyUpraveno = new Common.DatumCas((DateTime)Command.Parameters["@NaposledyUpraveno"].Value);
+            dovozESD.NaposledyUpraveno = new ZallaDor.Common.DatumCas((DateTime)Command.Parameters["@NaposledyUpraveno"].Value);
         }
     }
 }

@@ -59,12 +59,12 @@ namespace ZallaDor.Ncts.Klient
 			try
 			{
 				var rowsAffected = command.ExecuteNonQuery();
-				Common.PerformanceDiagnostics.RecordSql("NONQUERY", "MSSQL", stopwatch.ElapsedMilliseconds);
+				ZallaDor.Common.PerformanceDiagnostics.RecordSql("NONQUERY", "MSSQL", stopwatch.ElapsedMilliseconds);
 				return rowsAffected;
 			}
 			catch (Exception ex)
 			{
-				Common.PerformanceDiagnostics.RecordSqlFailure("NONQUERY", "MSSQL", ex);
+				ZallaDor.Common.PerformanceDiagnostics.RecordSqlFailure("NONQUERY", "MSSQL", ex);
 				throw;
 			}
 		}
@@ -75,12 +75,12 @@ namespace ZallaDor.Ncts.Klient
 			try
 			{
 				var result = command.ExecuteScalar();
-				Common.PerformanceDiagnostics.RecordSql("SCALAR", "MSSQL", stopwatch.ElapsedMilliseconds);
+				ZallaDor.Common.PerformanceDiagnostics.RecordSql("SCALAR", "MSSQL", stopwatch.ElapsedMilliseconds);
 				return result;
 			}
 			catch (Exception ex)
 			{
-				Common.PerformanceDiagnostics.RecordSqlFailure("SCALAR", "MSSQL", ex);
+				ZallaDor.Common.PerformanceDiagnostics.RecordSqlFailure("SCALAR", "MSSQL", ex);
 				throw;
 			}
 		}
@@ -93,12 +93,12 @@ namespace ZallaDor.Ncts.Klient
 				var reader = command.ExecuteReader();
 				// For a reader, the time covers only ExecuteReader and not the row reading that
 				// follows. The caller owns the reader and must close it.
-				Common.PerformanceDiagnostics.RecordSql("READER", "MSSQL", stopwatch.ElapsedMilliseconds);
+				ZallaDor.Common.PerformanceDiagnostics.RecordSql("READER", "MSSQL", stopwatch.ElapsedMilliseconds);
 				return reader;
 			}
 			catch (Exception ex)
 			{
-				Common.PerformanceDiagnostics.RecordSqlFailure("READER", "MSSQL", ex);
+				ZallaDor.Common.PerformanceDiagnostics.RecordSqlFailure("READER", "MSSQL", ex);
 				throw;
 			}
 		}
@@ -262,7 +262,7 @@ namespace ZallaDor.Ncts.Klient
 		public override string GetConnectionString() { return ConnectionString; }
 
 		#region Manipulace s Vyvoz-em
-		public override Common.UpravaVysledek VložVyvoz(Ncts.Klient.Vyvoz.VyvozData vyvoz)
+		public override ZallaDor.Common.UpravaVysledek VložVyvoz(Ncts.Klient.Vyvoz.VyvozData vyvoz)
 		{
 			// Only new records may be inserted: a set Id means the record is already in the
 			// database. H43 is also required, since it is cast to int for @PocetPolozek.
@@ -347,7 +347,7 @@ namespace ZallaDor.Ncts.Klient
 			// Uloz tarifni popis
 			UlozTaricPopis(vyvoz);
 			
-			var VysledekUpravy = new Common.UpravaVysledek();
+			var VysledekUpravy = new ZallaDor.Common.UpravaVysledek();
 			// The long Id is narrowed back to int here. Because @Id is declared as Int, the value
 			// already fits.
 			VysledekUpravy.Id = (int)vyvoz.Id;  // Id je Single datového typu je v databaze ale BigInt

@@ -1,7 +1,7 @@
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 
 namespace ZallaDor.Ncts.Klient.FormVVyvoz
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using ZallaDor.Ncts.Klient.Frm;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 
 namespace ZallaDor.Ncts.Klient.FormVVyvoz
 {

@@ -10,7 +10,7 @@ using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Noris;
-using ZallaDor.PostLine.Common;
+using ZallaDor.Common;
 using static ZallaDor.PostLine.DataEF.Tools;
 using TARICObjects;
 

@@ -13,7 +13,7 @@ using ZallaDor.Ncts.IService_WS_all;
 using ZallaDor.Ncts.Klient.DokladyCommon;
 using ZallaDor.Ncts.Klient.Objects_ws_all;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.Ncts.Klient.Gui;
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Vyvoz.TempTable;
 using SourceGrid;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using TARICObjects;
 using ZallaDor.Ncts.Klient;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using DokladyCommon;
 using ZallaDor.Ncts.Klient;
 using Import;

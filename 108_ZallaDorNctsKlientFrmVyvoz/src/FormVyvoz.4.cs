@@ -14,7 +14,7 @@ using ZallaDor.Ncts.Klient.Frm.Vyvoz;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Tabulky;
 using ZallaDor.Database;
-using ZallaDor.DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.DataEF.Commands.NCTS.Vyvoz;
 using ZallaDor.DataEF.Commands.NCTS.DokladyCommon;
 using SourceGrid;

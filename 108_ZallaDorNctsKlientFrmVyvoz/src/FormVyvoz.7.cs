@@ -17,7 +17,7 @@ using SourceGrid.Cells;
 using SourceGrid.Cells.Controllers;
 
 using ZallaDor.NctsLib.Xsd.Vystup;
-using ZallaDor.DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.CommonForms;
 using ZallaDor.Common;
 using ZallaDor.Common.Forms;

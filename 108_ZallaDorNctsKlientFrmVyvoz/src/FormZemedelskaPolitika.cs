@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.Common;
 using ZallaDor.Ncts.Klient.Common.Forms;
 using ZallaDor.Ncts.Klient.Vyvoz;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
-using DataEF;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.Data;

@@ -4,9 +4,8 @@ using System.Linq;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using Common.Security.Cryptography;
-using Tcp;
+using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.PostLine.DataEF;
-using DataEF;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {

@@ -17,7 +17,7 @@ using ZallaDor.Database;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Models.TETDU;
 using ZallaDor.PostLine.DataEF;
-using Tcp;
+using ZallaDor.Ncts.Klient.Tcp;
 using TypDokladu = ZallaDor.Ncts.Klient.TypDokladu;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;

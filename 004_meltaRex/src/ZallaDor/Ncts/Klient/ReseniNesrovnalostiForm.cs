@@ -605,8 +605,8 @@ namespace ZallaDor.Ncts.Klient
         {
             // The two flags are written on every submit, before the early return, so they reflect
             // the checkboxes even when no details are available.
-            mTcpVydané.PAT05 = (Common.CeleCislo)(checkEdit_InformaceJsouDosupné.Checked ? 1 : 0);
-            mTcpVydané.PAT06 = (Common.CeleCislo)(checkEdit_T11Vydáno.Checked ? 1 : 0);
+            mTcpVydané.PAT05 = (ZallaDor.Common.CeleCislo)(checkEdit_InformaceJsouDosupné.Checked ? 1 : 0);
+            mTcpVydané.PAT06 = (ZallaDor.Common.CeleCislo)(checkEdit_T11Vydáno.Checked ? 1 : 0);
 
             // Without available information, all detail fields and the consignee address are
             // cleared on the record. This keeps values from an earlier resolution from staying on
@@ -614,7 +614,7 @@ namespace ZallaDor.Ncts.Klient
             if (!checkEdit_InformaceJsouDosupné.Checked)
             {
                 // The date is reset to its default value rather than taken from the date editor.
-                mTcpVydané.PAT07 = default(Common.Datum);
+                mTcpVydané.PAT07 = default(ZallaDor.Common.Datum);
                 mTcpVydané.PAT08 = null;
                 mTcpVydané.PAT14 = null;
 
@@ -630,7 +630,7 @@ namespace ZallaDor.Ncts.Klient
 
             // With information available, every field is copied as entered. Empty editors give
             // empty strings, not null.
-            mTcpVydané.PAT07 = new Common.Datum(dateEdit_DatumDoručení.DateTime);
+            mTcpVydané.PAT07 = new ZallaDor.Common.Datum(dateEdit_DatumDoručení.DateTime);
             mTcpVydané.PAT08 = textEdit_ČísloÚřaduPředložení.Text;
             mTcpVydané.PAT14 = memoEdit_Poznámka.Text;
 

@@ -1,5 +1,5 @@
 using Common;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using DataEF.Tcp;
 using DataEF.Zaruky;
 using DevExpress.XtraEditors;

@@ -7,7 +7,7 @@ using ZallaDor.PostLine.DataEF.Models;
 using DevExpress.Data;
 using CommonData;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.PostLine.Common;
+using ZallaDor.Common;
 
 #endregion
 

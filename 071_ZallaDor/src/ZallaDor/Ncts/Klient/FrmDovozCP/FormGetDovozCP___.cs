@@ -154,8 +154,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             dovoz.TCE08 = row01["REC-VAT-ID"].ToString();
 
             // Both default to 1 so that item amounts are left unscaled when no rate is found.
-            Common.DesetinneCislo CNBR_celkem = 1;
-            Common.DesetinneCislo CNBR_pocet_ze_zaznamu = 1;
+            ZallaDor.Common.DesetinneCislo CNBR_celkem = 1;
+            ZallaDor.Common.DesetinneCislo CNBR_pocet_ze_zaznamu = 1;
 
             dovoz.TRAN03.UnSet();
             if (dovoz.TRAN01 != "CZK")
@@ -177,7 +177,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
                     // Rate per single unit. For example, KURZ 100 and POCET 4 give 25. TRAN03
                     // stays unset for CZK or when the currency has no kurz row.
-                    dovoz.TRAN03 = (Common.DesetinneCislo)((decimal)CNBR_celkem / (decimal)CNBR_pocet_ze_zaznamu);
+                    dovoz.TRAN03 = (ZallaDor.Common.DesetinneCislo)((decimal)CNBR_celkem / (decimal)CNBR_pocet_ze_zaznamu);
                 }
             }
 

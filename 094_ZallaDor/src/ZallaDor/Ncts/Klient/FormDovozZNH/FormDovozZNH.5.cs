@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
 using System.Data;
-using ZallaDor.DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.Ncts.Klient.ReferenceTables;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZallaDor.Ncts.Klient.Frm.SubjektForms;
