@@ -52,7 +52,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
 
         string lastDescription = string.Empty;
 
-        public FormTcpV(Guid uuid, CommonForms.FormParams formParams, string status = null)
+        public FormTcpV(Guid uuid, global::CommonForms.FormParams formParams, string status = null)
         {
             // A form without a list-refresh action is rejected, because every save calls it.
             _invalidateRaiseListInvalidAction = formParams.RaiseListInvalidAction ?? throw new ArgumentNullException(nameof(formParams.RaiseListInvalidAction)); ;

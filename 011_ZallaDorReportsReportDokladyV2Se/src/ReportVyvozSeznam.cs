@@ -126,9 +126,9 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
 
         // Subscribed before the window is shown so that a cancel click is never missed; the
         // handler is detached again in the finally block.
-        CommonForms.SplashScreenEvents.CancelRequested += OnCancelRequested;
+        global::CommonForms.SplashScreenEvents.CancelRequested += OnCancelRequested;
 
-        DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(parentForm, typeof(CommonForms.FormProgress), true, true, false);
+        DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(parentForm, typeof(global::CommonForms.FormProgress), true, true, false);
 
         foreach (int id in filteredId)
         {
@@ -159,7 +159,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
             }
           }
 
-          SplashScreenManager.Default.SendCommand(CommonForms.FormProgress.WaitFormCommand.SetText, $"{n} z {filteredId.Count}...");
+          SplashScreenManager.Default.SendCommand(global::CommonForms.FormProgress.WaitFormCommand.SetText, $"{n} z {filteredId.Count}...");
 
           doc = ZallaDor.PostLine.DataEF.Queries.VVyvozGet(docUUID, context, true, false);
 
@@ -227,7 +227,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
       }
       finally
       {
-        CommonForms.SplashScreenEvents.CancelRequested -= OnCancelRequested;
+        global::CommonForms.SplashScreenEvents.CancelRequested -= OnCancelRequested;
 
         SplashScreenManager.CloseForm();
 
@@ -239,7 +239,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
     /// Raised from the progress window; it keeps that form so the loading loop can show its
     /// question on the form's thread.
     /// </summary>
-    private void OnCancelRequested(object sender, CommonForms.FormCancelEventArgs e)
+    private void OnCancelRequested(object sender, global::CommonForms.FormCancelEventArgs e)
     {
       cancelRequestForm = e.Form;
       cancelRequested = true;

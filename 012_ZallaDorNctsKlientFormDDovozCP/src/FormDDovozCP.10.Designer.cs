@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
     using DevExpress.Utils;
-    partial class FormDDovozCP : CommonForms.BaseResizableForm, Frm.IDocumentForm
+    partial class FormDDovozCP : global::CommonForms.BaseResizableForm, Frm.IDocumentForm
     {
         #region ucGoodsShipmentSelected_Consignment_TransportEquipment
 

@@ -25,7 +25,7 @@ using ZallaDor.Ncts.Klient.Metadata.ContractService;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, Frm.IDocumentForm
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, Frm.IDocumentForm
     {
         private void SetLocationOfGoodsControllsVisiblity()
         {

@@ -71,7 +71,7 @@ using ZallaDor.Ncts.Klient.TARICSync.RequestExecuter.Client.Services;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-	public partial class FormDDovozCP : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm
+	public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm
 	{
 		#region Event handlery pro ad hoc SA
 

@@ -25,7 +25,7 @@ using TARICObjects.TARIC3CZ;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
     {       
         #region " Events "
         #region " FormDDovozCP_Closed "

@@ -39,7 +39,7 @@ using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperSeaFreight;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
     { 
         private void InitializeComponentPart20()
         {

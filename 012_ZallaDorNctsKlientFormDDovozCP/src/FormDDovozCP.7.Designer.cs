@@ -1,5 +1,5 @@
 namespace ZallaDor.Ncts.Klient.FormDDovozCP {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable {
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable {
         private void InitializeComponentPart8() {
             tpSeller.SetColumn((System.Windows.Forms.Control)teGoodsShipment_Seller_Address_postcode, 1);
             tpSeller.SetColumnSpan((System.Windows.Forms.Control)teGoodsShipment_Seller_Address_postcode, 3);

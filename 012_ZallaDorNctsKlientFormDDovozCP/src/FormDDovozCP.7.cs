@@ -1,6 +1,6 @@
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, Frm.IDocumentForm, System.IDisposable
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, Frm.IDocumentForm, System.IDisposable
     {
         /// <summary>
         /// Ends batched editor setup; ResumeLayout(false) defers layout until PerformLayout runs.

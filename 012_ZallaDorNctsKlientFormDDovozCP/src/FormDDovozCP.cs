@@ -38,7 +38,7 @@ using ZallaDor.Ncts.Klient;
 using Ciselniky=ZallaDor.Ncts.Klient.Ciselniky;
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
     {
         /// <summary>
         /// Shared by every instance of this form for the life of the process, and writable from

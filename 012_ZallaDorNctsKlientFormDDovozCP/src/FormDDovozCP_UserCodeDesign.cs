@@ -32,7 +32,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 	using ZallaDor.Client.Node;
 	using CommonServices.Ciselniky;
 
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, IDocumentForm
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, IDocumentForm
     {
 		/// <summary>
 		/// Connects every editor on the form to the declaration. Header fields bind through

@@ -14,7 +14,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
     using DDovozCP = ZallaDor.PostLine.DataEF.Models.DDovozCP;
     using Environment = System.Environment;
 
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, IDocumentForm
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, IDocumentForm
     {
         #region Eventy
 

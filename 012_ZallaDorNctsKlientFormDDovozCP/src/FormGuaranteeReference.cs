@@ -14,7 +14,7 @@ using TARICObjects;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormGuaranteeReference : CommonForms.BaseResizableForm
+    public partial class FormGuaranteeReference : global::CommonForms.BaseResizableForm
     {
         private Ciselniky _cis;
         private PostLineContext _dc;

@@ -1,6 +1,6 @@
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 {
-    public partial class FormDDovozZNH : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm
+    public partial class FormDDovozZNH : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm
     {
 		private void InitializeComponentPart6()
 		{

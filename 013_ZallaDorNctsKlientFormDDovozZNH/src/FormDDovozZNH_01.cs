@@ -13,7 +13,7 @@ using ZallaDor.Ncts.Klient.Frm;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 {
-    public partial class FormDDovozZNH : CommonForms.BaseResizableForm, IDocumentForm
+    public partial class FormDDovozZNH : global::CommonForms.BaseResizableForm, IDocumentForm
     {
         // Databinding
         private void GoodsShipmentItem_BindDecimalData()

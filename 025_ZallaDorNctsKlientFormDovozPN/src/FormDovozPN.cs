@@ -169,7 +169,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
         /// <param name="uuid"></param>
         /// <param name="formParams"></param>
         /// <param name="status"></param>
-        public FormDovozPN(Guid uuid, CommonForms.FormParams formParams, string status = null)
+        public FormDovozPN(Guid uuid, global::CommonForms.FormParams formParams, string status = null)
         {
             // Fails at construction when no list callback is given, so Save can call it without a
             // null check.

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DokladyCommon;
-using Dovoz;
 using DovozReport;
 using FormVyvoz.TCP;
 using ZallaDor.CommonForms;

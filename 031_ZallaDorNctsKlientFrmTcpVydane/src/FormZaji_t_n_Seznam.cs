@@ -15,7 +15,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 	/// List dialog over the user's own guarantee table "ucsZajisteni". Add, edit and delete go
 	/// through the server connection, then reload the table and refill the list.
 	/// </summary>
-	public class FormZajištěníSeznam : CommonForms.XtraUzivatelskyCiselnikForm
+	public class FormZajištěníSeznam : global::CommonForms.XtraUzivatelskyCiselnikForm
 	{
 		private IAppServerConnection _páťa;
 		private Ciselniky _číselníky;

@@ -148,6 +148,5 @@ namespace ZallaDor.VyvozCP.DataEF.Models { }
 namespace Database { }
 namespace ZallaDor.PostLine.Data.Common { }
 namespace ZallaDor.PostLine.Data.SQL { }
-namespace Dovoz.DataEF.Models.Dovoz { }
 // The EF model files alias EventLog to this name and use the alias nowhere.
 namespace ZallaDor.PostLine.Database.EventLog { }

@@ -264,7 +264,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
         private PanelControl panelGoodsShipment_Consignment_LocationOfGoods_Address;
         private SimpleButton btKontrola;
 
-        public FormVVystupZ(Guid uuid, CommonForms.FormParams formParams, string status = null)
+        public FormVVystupZ(Guid uuid, global::CommonForms.FormParams formParams, string status = null)
         {
             // The list-refresh callback is required, because Save calls it without a null check.
             // It is checked first, so a missing callback fails before any data loads.

@@ -5,7 +5,6 @@ using ZallaDor.CommonForms;
 using ZallaDor.Gui.AddOn;
 using System.Windows.Forms;
 using ZallaDor.Gui.DovozCP;
-using ZallaDor.Dovoz;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.ReportDovozManipulace;
 

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using Dictionary_ISCI;
 using DovozReport;
 using Frm;
-using ZallaDor.Dovoz;
 using Dovoz_;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Gui.Button;

@@ -10,7 +10,6 @@ using SourceGrid;
 using System.Globalization;
 using ZallaDor.TARICObjects;
 using ZallaDor.Dbms;
-using ZallaDor.Dovoz;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.ReferenceTables;

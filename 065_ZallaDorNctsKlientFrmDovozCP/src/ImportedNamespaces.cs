@@ -94,4 +94,3 @@ namespace ZallaDor.Ncts.CommonValidation { }
 namespace ZallaDor.Ncts.CommonValidation.Dovoz.PostLine { }
 namespace ZallaDor.Ncts.CommonValidation.SeznamyKody { }
 namespace ZallaDor.Ncts.Import.PrimaTranNC10 { }
-namespace ZallaDor.Dovoz { }

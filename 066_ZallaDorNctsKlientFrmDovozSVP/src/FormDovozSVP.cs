@@ -15,7 +15,6 @@ using System.Reflection;
 using ZallaDor.Ncts.Klient.Dovoz_SVP;
 using ZallaDor.Ncts.Klient.Frm;
 
-using Dovoz;
 using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

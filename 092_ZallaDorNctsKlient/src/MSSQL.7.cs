@@ -10,7 +10,6 @@ using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
 using Vyvoz;
-using Dovoz;
 using DataTypes.Doklady.Dovoz.CestovniPovoleni;
 using DataTypes.Doklady.Dovoz.SkladaDoDoplneniDovoz;
 using DataTypes.Doklady.Etd;

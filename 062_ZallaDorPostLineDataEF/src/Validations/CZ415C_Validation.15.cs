@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZallaDor.Ncts.Klient;
-using Dovoz;
 using ZallaDor.PostLine.DataEF.Data;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.PostLine.DataEF.Extensions;

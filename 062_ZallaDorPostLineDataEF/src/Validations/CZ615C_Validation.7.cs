@@ -1,4 +1,3 @@
-using Dovoz;
 using System;
 using System.Collections.Generic;
 namespace ZallaDor.PostLine.DataEF.Validations

@@ -1,5 +1,4 @@
 using Database;
-using Dovoz;
 using ZallaDor.PostLine.DataEF.Models.DovozDU.Configurations;
 using System;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using Dovoz.DataEF.Models.Dovoz;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
