@@ -1,5 +1,4 @@
 using ZallaDor.PostLine.DataEF.Extensions;
-using ZallaDor.PostLine.DataEF.Queries.CSDM;
 using ZallaDor.Common;
 using System;
 using System.Text;

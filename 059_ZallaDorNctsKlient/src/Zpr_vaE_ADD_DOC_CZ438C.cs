@@ -4,7 +4,6 @@ using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.HTMLTemplates;
 using ZallaDor.PostLine.DataEF.Models.Address;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
-using ZallaDor.PostLine.DataEF.Queries.NCTS.Dovoz;
 using ZallaDor.Ncts.Common;
 using System;
 using System.Data.Entity.Validation;

@@ -783,7 +783,7 @@ namespace ZallaDor.PostLine.DataEF
         /// By default the search uses state NEJEDNA_SE_O_STORNO, and the chosen state is passed to
         /// the search.
         /// </summary>
-        public static async Task<Guid?> VVyvozGetUUIdByUCRAsync(string ucr, PostLineContext dc = null, Vyvoz.VyvozStav stav = Vyvoz.VyvozStav.NEJEDNA_SE_O_STORNO)
+        public static async Task<Guid?> VVyvozGetUUIdByUCRAsync(string ucr, PostLineContext dc = null, ZallaDor.Ncts.Klient.Vyvoz.VyvozStav stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.NEJEDNA_SE_O_STORNO)
         {
             if (ucr == null)
                 return null;
@@ -801,7 +801,7 @@ namespace ZallaDor.PostLine.DataEF
             }
         }
 
-        public static Guid? VVyvozGetUUIdByUCR(string ucr, PostLineContext dc = null, Vyvoz.VyvozStav stav = Vyvoz.VyvozStav.NEJEDNA_SE_O_STORNO)
+        public static Guid? VVyvozGetUUIdByUCR(string ucr, PostLineContext dc = null, ZallaDor.Ncts.Klient.Vyvoz.VyvozStav stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.NEJEDNA_SE_O_STORNO)
         {
             if (ucr == null)
                 return null;

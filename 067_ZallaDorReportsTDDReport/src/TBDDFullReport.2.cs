@@ -65,7 +65,7 @@ namespace ZallaDor.Reports.TDDReport {
         /// <summary>
         /// Chains to the default constructor, so InitializeComponent runs before Model is assigned.
         /// </summary>
-        public TBDDFullReport(string xmlData, ReportUtils.DescriptionHelper descriptions = null, bool poznamkaD18 = true, bool DeklarantD50 = true, bool tisknoutRazitko = false, bool isPriravik = false) : this() {
+        public TBDDFullReport(string xmlData, DescriptionHelper descriptions = null, bool poznamkaD18 = true, bool DeklarantD50 = true, bool tisknoutRazitko = false, bool isPriravik = false) : this() {
             this.Model = new TDDReportModel(xmlData, descriptions, poznamkaD18, DeklarantD50, tisknoutRazitko, isPriravik);
 
             this.SetPrintingOptions();

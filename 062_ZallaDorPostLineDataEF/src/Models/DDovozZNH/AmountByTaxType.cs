@@ -30,6 +30,6 @@ namespace ZallaDor.PostLine.DataEF.Models.DDovozZNH
         /// A row can point both to the notice and to one payment history entry, which collects it
         /// in its AmountByTaxType list.
         /// </summary>
-        public DDovozZNH.PaymentHistory PaymentHistory { get; set; }
+        public PaymentHistory PaymentHistory { get; set; }
     }
 }

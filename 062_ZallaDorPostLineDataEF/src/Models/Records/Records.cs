@@ -40,7 +40,7 @@ namespace ZallaDor.PostLine.DataEF.Models.Records
         public int? DocID { get; set; }
 
         [DisplayName("POLOŽKA ZBOŽÍ")]
-        public List<GoodsItem.GoodsItem> GoodsItem { get; set; }
+        public List<GoodsItem> GoodsItem { get; set; }
 
         /// <summary>
         /// The list starts empty, so a new record can have items added without a null check.

@@ -1,6 +1,6 @@
 using System;
 using Microsoft.EntityFrameworkCore;
-using ZallaDor.Ncts.Klient.DatabaseRef;
+using static ZallaDor.Ncts.Klient.DatabaseRef;
 
 namespace ZallaDor.PostLine.DataEF.Models
 {

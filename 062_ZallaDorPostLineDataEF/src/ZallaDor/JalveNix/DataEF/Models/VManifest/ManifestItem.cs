@@ -135,7 +135,7 @@ namespace ZallaDor.PostLine.DataEF.Models.VManifest
 
 
         //nav
-        public VManifest.VManifest VManifest { get; set; }
+        public VManifest VManifest { get; set; }
 
 
         /// <summary>
