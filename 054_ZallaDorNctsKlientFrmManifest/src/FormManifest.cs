@@ -16,6 +16,10 @@ using System.Reflection;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using MI = ZallaDor.Ncts.Klient.Manifest.MI;
 using MICD = ZallaDor.Ncts.Klient.Manifest.MICD;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
+using NctsCombo = ZallaDor.Ncts.Klient.FrmVystup.NctsCombo;
+using NctsTextBox = ZallaDor.Ncts.Klient.FrmVystup.NctsTextBox;
 
 namespace ZallaDor.Ncts.Klient.FrmManifest
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Timers;
 using DevExpress.XtraEditors;
 using ZallaDor.Common;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 
 namespace ZallaDor.Ncts.Klient.FrmManifest
 {

@@ -8,6 +8,7 @@ using ZallaDor.Nczis;
 using ZallaDor.Ncts.Nczis;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Dovoz;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

@@ -26,6 +26,7 @@ using static ZallaDor.Konstanta.PELVAVIO;
 using AuthorityManagement;
 using Dovoz_;
 using static Dovoz_.FormDovozManager;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

@@ -15,6 +15,8 @@ using ZallaDor.Ncts.Klient.FrmDovozCP.DovozCP;
 using ZallaDor.Ncts.WinKlient.Dovoz_CP;
 using ZallaDor.WinKlient.Funkce;
 using ZallaDor.WinKlient.GUI;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
+using NctsGrid = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsGrid;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

@@ -12,6 +12,7 @@ using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.ServerFunkcie.BO;
 using DevExpress.Export.Xl;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

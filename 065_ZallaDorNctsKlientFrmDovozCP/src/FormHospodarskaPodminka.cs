@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP;
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
+using NctsGrid = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsGrid;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public class FormPredlozenyDoklad : DevExpress.XtraEditors.XtraForm

@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_SO;
 using ZallaDor.CommonForms;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
+using NctsCombo = ZallaDor.Ncts.Klient.FrmVystup.NctsCombo;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

@@ -15,6 +15,7 @@ using DevExpress.XtraEditors.Controls;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_SO;
 using ZallaDor.Ncts.Klient.Frm;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

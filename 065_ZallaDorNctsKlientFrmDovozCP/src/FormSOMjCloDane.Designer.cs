@@ -1,4 +1,5 @@
 using ZallaDor.Ncts.Klient.Dovoz_SO;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public class FormSOMjCloDane : DevExpress.XtraEditors.XtraForm

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_SO;
 using DevExpress.XtraEditors;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP {
 	public class FormSONakladoveKusy : DevExpress.XtraEditors.XtraForm {

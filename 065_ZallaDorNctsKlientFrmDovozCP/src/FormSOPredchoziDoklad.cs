@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

@@ -9,6 +9,9 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using ZallaDor.Common;
 using System.Reflection;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
+using NctsCombo = ZallaDor.Ncts.Klient.FrmVystup.NctsCombo;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	public class FormVratka : ZallaDor.CommonForms.PostLineBaseForm

@@ -18,6 +18,8 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 {
@@ -122,7 +124,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
         /// </summary>
         private void ReplaceControl(
             DevExpress.XtraEditors.TextEdit onformcontrol,
-            ZallaDor.Ncts.Klient.Frm.NctsButtonEdit onmemorycontrol,
+            NctsButtonEdit onmemorycontrol,
             Control.ControlCollection col)
         {
             onmemorycontrol.Size = onformcontrol.Size;
@@ -156,7 +158,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
         /// </summary>
         private void SetNonStandardControls()
         {
-            txtIdSubjektu = new ZallaDor.Ncts.Klient.Frm.NctsButtonEdit();
+            txtIdSubjektu = new NctsButtonEdit();
             txtIdSubjektu.EditValue = "";
             txtIdSubjektu.Name = "txtIdSubjektu";
             txtIdSubjektu.Properties.MaxLength = 50;
@@ -224,7 +226,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
             cmbCO01.PřidejSloupec("ULICE", 150, "Ulice");
             ReplaceControl(CO01Master, cmbCO01, tabHlavicka.Controls);
 
-            txtG02 = new ZallaDor.Ncts.Klient.Frm.NctsButtonEdit();
+            txtG02 = new NctsButtonEdit();
 			txtG02.EditValue = "";
 			txtG02.Name = "txtGZB01";
 			txtG02.Properties.MaxLength=10;
@@ -1490,7 +1492,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
         private DevExpress.XtraEditors.TextEdit IdSubjektuMaster;
         private DevExpress.XtraEditors.LabelControl lblIdSubjektu;
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn1;
-        private ZallaDor.Ncts.Klient.Frm.NctsButtonEdit txtIdSubjektu;
+        private NctsButtonEdit txtIdSubjektu;
 		private System.ComponentModel.IContainer components;
 		private DevExpress.XtraEditors.LabelControl lblH09;
 
@@ -2444,7 +2446,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 				if(sender is TextEdit) {
 					text = ((TextEdit)sender).Text;
 				} else {
-					text = ((ZallaDor.Ncts.Klient.Frm.NctsButtonEdit)sender).Text;
+					text = ((NctsButtonEdit)sender).Text;
 				}
 				if (text.Length > 0) { // pokud pole není prázdné
 					ZallaDor.Common.VelkeCislo cislo = (ZallaDor.Common.VelkeCislo)text;
@@ -2465,7 +2467,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 				if(sender is TextEdit) {
 					((TextEdit)sender).SelectAll();
 				} else {
-					((ZallaDor.Ncts.Klient.Frm.NctsButtonEdit)sender).SelectAll();
+					((NctsButtonEdit)sender).SelectAll();
 				}
 				errProvider.SetError((Control)sender, "Toto pole může obsahovat pouze nezáporné celé číslo (max 10 míst).");
 			}

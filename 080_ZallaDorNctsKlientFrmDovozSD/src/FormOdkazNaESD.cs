@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Gui;
 using DevExpress.XtraEditors;
+using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD
 {
