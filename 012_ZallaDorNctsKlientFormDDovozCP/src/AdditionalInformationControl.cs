@@ -1,5 +1,5 @@
 using ZallaDor.Common.Classes;
-using ZallaDor.Ncts.Klient.DovozCP;
+using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;

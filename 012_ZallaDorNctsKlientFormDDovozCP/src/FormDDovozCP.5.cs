@@ -19,7 +19,7 @@ using ZallaDor.Ncts.Klient.DataTypes.CommonData;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Controls;
 using ZallaDor.Ncts.Klient.DataTypes.Report; 
-using ZallaDor.Ncts.Klient.DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.Ncts.Klient.DovozCPReport;
 using ZallaDor.Ncts.Klient.DataEF.AppserverStoredProcedures;
 using ZallaDor.Ncts.Klient;

@@ -1,6 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 using ZallaDor.Ncts.Klient.Commodity;
-using ZallaDor.Ncts.Klient.DovozCP;
+using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.ImportData;
 using ZallaDor.PostLine.DataEF.Extensions;

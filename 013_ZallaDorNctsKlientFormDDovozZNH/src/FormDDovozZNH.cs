@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.DovozCP;
+using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.FormDovozCP;
 using ZallaDor.Ncts.Klient.FormDPřednostníVstup;

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF;
 using DokladyCommon.Xml;
-using ZallaDor.Ciselniky;
 using DokladyCommon;
 using ZallaDor.PostLine.DataEF.Models;
 using DevExpress.XtraEditors.Controls;

@@ -1,7 +1,6 @@
 using Common;
 using DatabazeEF;
-using DataEF.Extensions;
-using DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.Common;
 using ZallaDor.Common.Extensions;
 using ZallaDor.Ncts.Klient.Dovoz_CP;

@@ -4,7 +4,7 @@ using System.Xml;
 using Common;
 using DatabazeEF;
 using ZallaDor.PostLine.DataEF;
-using DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.Ncts.Klient;
 using ExcelDataReader;
 using OurCommon.Functions;

@@ -1,5 +1,4 @@
 using Common;
-using DataEF.Extensions;
 using DataEF.Models.DCommon.CisJazyk;
 using DataEF.Models.DCommon.JmeSeznamProcPresunu;
 using DataEF.Models.DCommon.ReferenceTables.ARC.BorderTransportMeansType;

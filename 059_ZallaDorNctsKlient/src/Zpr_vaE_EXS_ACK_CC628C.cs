@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ZallaDor.Common;
-using ZallaDor.Db.Queries;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Entities.VVydej;
 using ZallaDor.PostLine.DataEF.Extensions;

@@ -1,6 +1,5 @@
 using System;
 using ZallaDor.Common;
-using ZallaDor.Db.Queries;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Entities.VVydej;
 using ZallaDor.PostLine.DataEF.Extensions;

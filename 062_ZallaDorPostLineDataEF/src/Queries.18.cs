@@ -1,5 +1,5 @@
 using ZallaDor.Common;
-using ZallaDor.Db;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;

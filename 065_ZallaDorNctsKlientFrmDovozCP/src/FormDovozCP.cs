@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTab;
 using ZallaDor.CommonForms;
-using ZallaDor.Ncts.Klient.DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.DovozReport;
 using ZallaDor.Ncts.Klient.DovozReport_XML_Datasety;

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using SourceGrid;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.FormDovozCommon;
-using ZallaDor.Ncts.Klient.CommonForms;
+using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Desktop;

@@ -11,7 +11,6 @@ using SprDokCommonClasses;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Zaruky;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Klient.CommonForms;
 using ZallaDor.CommonForms;
 
 namespace ZallaDor.Ncts.Klient.FrmZarukyRegKod

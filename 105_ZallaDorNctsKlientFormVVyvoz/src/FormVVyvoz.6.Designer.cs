@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Xml.Serialization;
 using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors.Controls;
-using ZallaDor.Ncts.Klient.DataEF;
+using ZallaDor.PostLine.DataEF;
 namespace ZallaDor.Ncts.Klient.FormVVyvoz
 {
     public partial class FormVVyvoz

@@ -18,7 +18,7 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Vyvoz.TempTable;
 using SourceGrid;
 using CellContext = SourceGrid.CellContext;
-using ZallaDor.Ncts.Klient.DataEF;
+using ZallaDor.PostLine.DataEF;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

@@ -20,7 +20,7 @@ using ZallaDor.Ncts.Klient.SourceGrid;
 using ZallaDor.Ncts.Klient.Services;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using ZallaDor.Ncts.Klient.CommonForms;
+using ZallaDor.CommonForms;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.Common.Forms;
+using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Vyvoz;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz

@@ -9,7 +9,7 @@ using ZallaDor.Ncts.Dokumenty.Data_EF;
 using ZallaDor.Ncts.Dokumenty.DGW;
 using ZallaDor.Ncts.Klient.Frm;
 
-using ZallaDor.Ncts.Klient.DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.Ncts.Klient.DataEx;
 using ZallaDor.Ncts.Klient.Dialogy;
 

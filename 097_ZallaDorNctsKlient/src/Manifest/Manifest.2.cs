@@ -5,7 +5,7 @@ using System.Xml.Xsl;
 using System.Security.Policy;
 using System.Collections;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Ciselniky;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Manifest;
 
 namespace ZallaDor.Ncts.Klient.Manifest

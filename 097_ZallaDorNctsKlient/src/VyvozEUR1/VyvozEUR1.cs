@@ -9,7 +9,7 @@ using System.Security.Policy;
 using System.Collections;
 using System.Text;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Ciselniky;
+using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.VyvozEUR1
 {
