@@ -186,3 +186,4 @@ namespace ZallaDor.Ncts.EORI { }
 namespace ZallaDor.Ncts.Import { }
 namespace ZallaDor.Ncts.Zaruky.V4 { }
 namespace ZallaDor.Database { }
+namespace ZallaDor.Ncts.Klient.Tcp.GrcZpravy { }
