@@ -1,4 +1,4 @@
-using ReportUtils;
+using ZallaDor.Reports;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -245,7 +245,7 @@ namespace ZallaDor.Reports.DovozCVReport
             {
                 if ((tempElement = poplElement.Element("POPL02")) != null)
                 {
-                    poplatekDavkyVCelku = ReportUtils.ReportUtils.ParseDecimal(tempElement.Value);
+                    poplatekDavkyVCelku = ReportUtils.ParseDecimal(tempElement.Value);
                 }
                 if ((tempElement = poplElement.Element("POPL04")) != null)
                 {
@@ -253,7 +253,7 @@ namespace ZallaDor.Reports.DovozCVReport
                 }
                 if ((tempElement = poplElement.Element("POPL05")) != null)
                 {
-                    poplatekDavkyCastkaKSplatke = ReportUtils.ReportUtils.ParseDecimal(tempElement.Value);
+                    poplatekDavkyCastkaKSplatke = ReportUtils.ParseDecimal(tempElement.Value);
                 }
                 if ((tempElement = poplElement.Element("POPL06")) != null)
                 {
@@ -295,7 +295,7 @@ namespace ZallaDor.Reports.DovozCVReport
                     DateTime.ParseExact(celniProhlaseniDatum, "yyyyMMdd", CultureInfo.InvariantCulture).ToString("dd.MM.yyyy"),
                     referenceCislo,
                     poplatekDavkyVCelku.Value.ToString("# ##0.00 Kč"),
-                    ReportUtils.ReportUtils.ConvertNumberToText(poplatekDavkyVCelku),
+                    ReportUtils.ConvertNumberToText(poplatekDavkyVCelku),
                     poplatekDavkyCisloBankovnihoUctu,
                     poplatekDavkyVariabilniSymbol,
                     poplatekDavkyCastkaKSplatke,
@@ -323,7 +323,7 @@ namespace ZallaDor.Reports.DovozCVReport
                 if ((tempElement = detailPolozky.Element("G01")) != null)
                 {
                     // ParseInt(...).Value throws if G01 is present but not numeric.
-                    report.CisloPolozky = ReportUtils.ReportUtils.ParseInt(tempElement.Value).Value;
+                    report.CisloPolozky = ReportUtils.ParseInt(tempElement.Value).Value;
                 }
 
                 var gPoplElement = detailPolozky.Element("GPOPL");
@@ -332,7 +332,7 @@ namespace ZallaDor.Reports.DovozCVReport
                     if ((tempElement = gPoplElement.Element("GPOPL02")) != null)
                     {
                         report.CelkemZaPolozku = string.Format("Celková částka vybíraných poplatků za položku: {0}",
-                            ReportUtils.ReportUtils.ParseDecimal(tempElement.Value).Value.ToString("# ##0.00 Kč"));
+                            ReportUtils.ParseDecimal(tempElement.Value).Value.ToString("# ##0.00 Kč"));
                     }
                 }
 
@@ -354,7 +354,7 @@ namespace ZallaDor.Reports.DovozCVReport
                         if (polDavkyPopElement != null)
                         {
                             // .Value throws if GIMPOPLV02 does not parse.
-                            var podil = ReportUtils.ReportUtils.ParseDecimal(polDavkyPopElement.Value);
+                            var podil = ReportUtils.ParseDecimal(polDavkyPopElement.Value);
                             poplCelkemPoDavkach = podil.Value;
                         }
 
@@ -374,7 +374,7 @@ namespace ZallaDor.Reports.DovozCVReport
                                     }
                                     if ((tempElement = gVlozkaImpoPopElement.Element("GIMPOPLV02")) != null)
                                     {
-                                        reportDetail.Zaklad = ReportUtils.ReportUtils.ParseDecimal(tempElement.Value);
+                                        reportDetail.Zaklad = ReportUtils.ParseDecimal(tempElement.Value);
                                     }
                                     if ((tempElement = gVlozkaImpoPopElement.Element("GIMPOPLV04")) != null)
                                     {
@@ -382,7 +382,7 @@ namespace ZallaDor.Reports.DovozCVReport
                                     }
                                     if ((tempElement = gVlozkaImpoPopElement.Element("GIMPOPLV05")) != null)
                                     {
-                                        reportDetail.Castka = ReportUtils.ReportUtils.ParseDecimal(tempElement.Value);
+                                        reportDetail.Castka = ReportUtils.ParseDecimal(tempElement.Value);
                                     }
                                     // Druh.Trim() throws if a line has no GIMPOPLV01 element.
                                     if (reportDetail.Druh.Trim() == "B00")
@@ -427,7 +427,7 @@ namespace ZallaDor.Reports.DovozCVReport
                                 }
                                 if ((tempElement = gVlozkaImpoPopElement.Element("GPOPLV02")) != null)
                                 {
-                                    reportDetail.Zaklad = ReportUtils.ReportUtils.ParseDecimal(tempElement.Value);
+                                    reportDetail.Zaklad = ReportUtils.ParseDecimal(tempElement.Value);
                                 }
                                 if ((tempElement = gVlozkaImpoPopElement.Element("GPOPLV04")) != null)
                                 {
@@ -435,7 +435,7 @@ namespace ZallaDor.Reports.DovozCVReport
                                 }
                                 if ((tempElement = gVlozkaImpoPopElement.Element("GPOPLV05")) != null)
                                 {
-                                    reportDetail.Castka = ReportUtils.ReportUtils.ParseDecimal(tempElement.Value);
+                                    reportDetail.Castka = ReportUtils.ParseDecimal(tempElement.Value);
                                 }
                                 // Same B00 rule as above; a missing GPOPLV01 makes Trim throw.
                                 if (reportDetail.Druh.Trim() == "B00")
