@@ -11,7 +11,7 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using CommonForms;
-using DataEF;
+using ZallaDor.PostLine.DataEF;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using static ZallaDor.Ncts.Klient.Data;
@@ -25,7 +25,7 @@ using TARICObjects.TARIC3CZ;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
     {       
         #region " Events "
         #region " FormDDovozCP_Closed "

@@ -11,12 +11,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Application;
-using ZallaDor.Ncts.Klient.Common;
+using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.DataEF.TemporaryWorkingDatabase; 
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.DataEF.ReferenceTables;
 using ZallaDor.Ncts.Klient.DataTypes.CommonData;
-using ZallaDor.Ncts.Klient.Gui; 
+using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Controls;
 using ZallaDor.Ncts.Klient.DataTypes.Report; 
 using ZallaDor.Ncts.Klient.DataEF;
@@ -39,7 +39,7 @@ using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperSeaFreight;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm, System.IDisposable
     { 
         private void InitializeComponentPart20()
         {

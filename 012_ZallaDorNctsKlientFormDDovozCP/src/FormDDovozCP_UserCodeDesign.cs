@@ -25,14 +25,14 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 	using DevExpress.XtraGrid.Views.Base;
 	using CommonObjects;
 	using ZallaDor.Ncts.Klient.Frm;
-	using ZallaDor.PostLine.Common;
+	using ZallaDor.Common;
 	using Microsoft.EntityFrameworkCore;
 	using DevExpress.Data;
 	using ZallaDor.ZSJ.Core.Types;
 	using ZallaDor.Client.Node;
 	using CommonServices.Ciselniky;
 
-    public partial class FormDDovozCP : CommonForms.BaseResizableForm, IDocumentForm
+    public partial class FormDDovozCP : global::CommonForms.BaseResizableForm, IDocumentForm
     {
 		/// <summary>
 		/// Connects every editor on the form to the declaration. Header fields bind through

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DokladyCommon;
-using Dovoz;
 using DovozReport;
 using FormVyvoz.TCP;
 using ZallaDor.CommonForms;
@@ -14,7 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient;
-using Tcp;
+using ZallaDor.Ncts.Klient.Tcp;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 {
