@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
 
 namespace ZallaDor.Ncts.Klient
 {

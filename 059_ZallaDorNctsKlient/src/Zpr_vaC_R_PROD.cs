@@ -4,6 +4,7 @@ using ZallaDor.Database;
 using ZallaDor.Ncts.Common;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
 using ZallaDor.Reports.DovozCVReport;
 using ZallaDor.Reports.DovozFullReport;
 using ZallaDor.PostLine.DataEF;
