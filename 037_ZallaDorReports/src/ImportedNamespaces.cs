@@ -2,3 +2,4 @@
 // another namespace. Declared empty so that the imports resolve.
 namespace ZallaDor.Reports.DovozReport.Controls { }
 namespace ZallaDor.Reference { }
+namespace ZallaDor.Doklady.Common.DovozCV { }
