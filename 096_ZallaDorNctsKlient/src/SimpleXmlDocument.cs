@@ -201,7 +201,7 @@ namespace ZallaDor.Ncts.Klient
       XmlNode node = this.SelectSingleNode (nodename);
       if (node == null)
         return default(Datum);
-      return node.InnerText;
+      return (Datum)node.InnerText;
     }
 
     public Cas GetNodeAsCas(string nodename)
@@ -209,7 +209,7 @@ namespace ZallaDor.Ncts.Klient
       XmlNode node = this.SelectSingleNode(nodename);
       if (node == null)
         return default(Cas);
-      return node.InnerText;
+      return (Cas)node.InnerText;
     }
 
     public DatumCas GetNodeAsDatumCas(string nodename)
@@ -217,7 +217,7 @@ namespace ZallaDor.Ncts.Klient
       XmlNode node = this.SelectSingleNode(nodename);
       if (node == null)
         return default(DatumCas);
-      return node.InnerText;
+      return (DatumCas)node.InnerText;
     }
 
     public CeleCislo GetNodeAsCeleCislo(string nodename)
@@ -225,7 +225,7 @@ namespace ZallaDor.Ncts.Klient
       XmlNode node = this.SelectSingleNode(nodename);
       if (node == null)
         return default(CeleCislo);
-      return node.InnerText;
+      return (CeleCislo)node.InnerText;
     }
 
     public DesetinneCislo GetNodeAsDesetinneCislo(string nodename)
@@ -233,7 +233,7 @@ namespace ZallaDor.Ncts.Klient
       XmlNode node = this.SelectSingleNode(nodename);
       if (node == null)
         return default(DesetinneCislo);
-      return node.InnerText;
+      return (DesetinneCislo)node.InnerText;
     }
   }
 
@@ -281,35 +281,35 @@ namespace ZallaDor.Ncts.Klient
       XmlNode node = this.doc.SelectSingleNode (nodename);
       if (node == null)
         return default(Datum);
-      return node.InnerText;
+      return (Datum)node.InnerText;
     }
     public Cas GetNodeAsCas(string nodename)
     {
       XmlNode node = this.doc.SelectSingleNode (nodename);
       if (node == null)
         return default(Cas);
-      return node.InnerText;
+      return (Cas)node.InnerText;
     }
     public DatumCas GetNodeAsDatumCas(string nodename)
     {
       XmlNode node = this.doc.SelectSingleNode (nodename);
       if (node == null)
         return default(DatumCas);
-      return node.InnerText;
+      return (DatumCas)node.InnerText;
     }
     public CeleCislo GetNodeAsCeleCislo(string nodename)
     {
       XmlNode node = this.doc.SelectSingleNode (nodename);
       if (node == null)
         return default(CeleCislo);
-      return node.InnerText;
+      return (CeleCislo)node.InnerText;
     }
     public DesetinneCislo GetNodeAsDesetinneCislo(string nodename)
     {
       XmlNode node = this.doc.SelectSingleNode (nodename);
       if (node == null)
         return default(DesetinneCislo);
-      return node.InnerText;
+      return (DesetinneCislo)node.InnerText;
     }
   }
 }
