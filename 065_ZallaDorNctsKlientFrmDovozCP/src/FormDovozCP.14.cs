@@ -16,6 +16,7 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
 using GP = ZallaDor.Ncts.Klient.Dovoz_CP.GP;
 using GPA = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
+using QGPAP = ZallaDor.Ncts.Klient.Dovoz_CP.QGPAP;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

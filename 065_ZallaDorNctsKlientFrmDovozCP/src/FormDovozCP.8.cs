@@ -4,6 +4,7 @@ using System.Data;
 using ZallaDor.CommonForms;
 
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using GC = ZallaDor.Ncts.Klient.Dovoz_CP.GC;
 using ZallaDor.Ncts.Import.PrimaTranNC10;
 using ZallaDor.Ncts.Klient.FrmDokladyCommon;
 

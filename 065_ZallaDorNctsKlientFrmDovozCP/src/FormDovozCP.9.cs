@@ -10,6 +10,7 @@ using ZallaDor.Common.HtmlSupport;
 using ZallaDor.Common.FileSupport;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using GC = ZallaDor.Ncts.Klient.Dovoz_CP.GC;
 using ZallaDor.Ncts.Klient.Frm;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -661,7 +662,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                                     POLE3 = POLE3 + System.IO.Path.GetExtension(gPDH.GPDH_FILEPATH);
                                     Páťa.UlozPrilohy(ID, POLE3, FILE, TypDokladu.Dovoz);
                                     // Vynucení dealokování paměti, aby se snížil odkládací soubor Windows, který se zvětšval při každém ukládání dokumentu.
-                                    GC.Collect();
+                                    System.GC.Collect();
                                 }
                                 else
                                     ok = false;

@@ -8,6 +8,7 @@ using ZallaDor.Common;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using GC = ZallaDor.Ncts.Klient.Dovoz_CP.GC;
 using ZallaDor.Ncts.Klient;
 using SourceGrid;
 using SourceGrid.Cells.Editors;

@@ -11,6 +11,7 @@ using ZallaDor.Ncts.Klient;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Common;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using GC = ZallaDor.Ncts.Klient.Dovoz_CP.GC;
 using ZallaDor.Common.Print;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
@@ -632,7 +633,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                                     IDPříloha = IDPříloha.Substring(IDPříloha.Length - 12, 12);
                                     IDPříloha += Path.GetExtension(p.GPDH_FILEPATH);
                                     Páťa.UlozPrilohy(IDDovoz, IDPříloha, sPříloha, TypDokladu.DovozCP);
-                                    GC.Collect();
+                                    System.GC.Collect();
                                 }
                                 else
                                 {
