@@ -4,7 +4,7 @@ using System.Reflection;
 using ZallaDor.PostLine.DataEF.ObjectExtensions;
 using ZallaDor.PostLine.DataEF.ObjectExtensions.ArrayExtensions;
 
-namespace ZallaDor.PostLine.DataEF.Extensions
+namespace ZallaDor.Ncts.Klient
 {
     /// <summary>
     /// Hluboká kopie objektu (záznamu dokladu, položky ...): kopírují se všechna pole včetně
