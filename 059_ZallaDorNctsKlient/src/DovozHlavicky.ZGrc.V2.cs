@@ -239,7 +239,7 @@ namespace ZallaDor.Ncts.Klient
       // The message is keyed by MRN when one is known. When mrn is empty but not null, this stores
       // "---".
       z.Mrn = mrn != null ? payload.MRN : payload.LRN;
-      z.Typ = osa;
+      z.Typ = (TypZprávy)osa;
       z.TypZpravy = payload.MessageType;
 
       páťa.VložZprávu(z);

@@ -280,7 +280,7 @@ namespace ZallaDor.Ncts.Klient
       z.AdresátId = (int)vlastníkId;
       // Uses the same keying rule as CZ456C: MRN when mrn is non-null, otherwise the LRN or "---".
       z.Mrn = mrn != null ? payload.MRN : payload.LRN;
-      z.Typ = osa;
+      z.Typ = (TypZprávy)osa;
       z.TypZpravy = payload.MessageType;
 
       páťa.VložZprávu(z);

@@ -143,7 +143,7 @@ namespace ZallaDor.Ncts.Klient
       z.DDovozCPId = ddovozcp.ID;
       z.AdresátId = (int)vlastníkId;
       z.Mrn = this.mrn != null ? payload.MRN : payload.LRN;
-      z.Typ = payload.Severity;
+      z.Typ = (TypZprávy)payload.Severity;
       z.TypZpravy = payload.MessageType;
 
       páťa.VložZprávu(z);

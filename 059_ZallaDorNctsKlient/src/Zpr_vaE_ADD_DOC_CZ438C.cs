@@ -118,7 +118,7 @@ namespace ZallaDor.Ncts.Klient
             zpráva.AdresátId = (int)this.vlastníkId;
             // Uses MRN when present, otherwise LRN, which may be "---" if both were empty.
             zpráva.Mrn = mrn != null ? Payload.MRN : Payload.LRN;
-            zpráva.Typ = severity;
+            zpráva.Typ = (TypZprávy)severity;
             zpráva.TypZpravy = Payload.MessageType;
 
             páťa.VložZprávu(zpráva);

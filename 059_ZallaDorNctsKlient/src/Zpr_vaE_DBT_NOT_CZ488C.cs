@@ -260,7 +260,7 @@ namespace ZallaDor.Ncts.Klient
 
             // When MRN is null the LRN, or "---", is stored as the message identifier.
             zpr.Mrn = mrn != null ? template.MRN : template.LRN;
-            zpr.Typ = zpravaLevel;
+            zpr.Typ = (ZallaDor.Ncts.Common.TypZprávy)zpravaLevel;
             zpr.TypZpravy = template.MessageType;
 
             // 4) Odeslání do fronty Klienta

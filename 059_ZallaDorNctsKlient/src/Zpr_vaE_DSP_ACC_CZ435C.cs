@@ -189,7 +189,7 @@ namespace ZallaDor.Ncts.Klient
             // Keys the notice by MRN when the message carried one, otherwise by LRN. The value may
             // be "---" when the number was empty.
             zpráva.Mrn = this.mrn != null ? Payload.MRN : Payload.LRN;
-            zpráva.Typ = severity;
+            zpráva.Typ = (TypZprávy)severity;
             zpráva.TypZpravy = Payload.MessageType;
 
             páťa.VložZprávu(zpráva);

@@ -201,7 +201,7 @@ namespace ZallaDor.Ncts.Klient
       // The notification is keyed by MRN when one came in the header and falls back to LRN
       // otherwise. An empty MRN still counts as present and gives "---".
       z.Mrn = this.mrn != null ? payload.MRN : payload.LRN;
-      z.Typ = payload.Severity;
+      z.Typ = (TypZprávy)payload.Severity;
       z.TypZpravy = payload.MessageType;
 
       páťa.VložZprávu(z);

@@ -338,7 +338,7 @@ namespace ZallaDor.Ncts.Klient
 
             // Falls back to the LRN when there is no MRN; an empty-but-non-null MRN yields "---".
             zpr.Mrn = mrn != null ? template.MRN : template.LRN;
-            zpr.Typ = zpravaLevel;
+            zpr.Typ = (ZallaDor.Ncts.Common.TypZprávy)zpravaLevel;
             zpr.TypZpravy = template.MessageType;
 
             // 4) Odeslání do fronty Klienta

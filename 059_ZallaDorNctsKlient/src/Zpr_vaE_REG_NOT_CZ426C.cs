@@ -219,7 +219,7 @@ namespace ZallaDor.Ncts.Klient
       z.AdresátId = (int)vlastníkId;
       // Uses the MRN when the header had one, otherwise the LRN. "---" replaces an empty value.
       z.Mrn = this.mrn != null ? payload.MRN : payload.LRN;
-      z.Typ = st;
+      z.Typ = (TypZprávy)st;
       z.TypZpravy = payload.MessageType;
 
       páťa.VložZprávu(z);

@@ -546,7 +546,7 @@ namespace ZallaDor.Ncts.Klient
                 // The message is keyed by the MRN when one exists. Otherwise it falls back to the
                 // LRN, which may itself be "---".
                 zpráva.Mrn = mrn != null ? payload.MRN : payload.LRN;
-                zpráva.Typ = severity;
+                zpráva.Typ = (TypZprávy)severity;
                 zpráva.TypZpravy = payload.MessageType;
                 páťa.VložZprávu(zpráva);
             }

@@ -634,7 +634,7 @@ namespace ZallaDor.Ncts.Klient
             // This field holds the uppercased MRN when the response had one, and otherwise the
             // LRN, which may be "---".
             zpráva.Mrn = mrn != null ? zpráva2.MRN : zpráva2.LRN;
-            zpráva.Typ = severity;
+            zpráva.Typ = (TypZprávy)severity;
             zpráva.TypZpravy = zpráva2.MessageType;
             páťa.VložZprávu(zpráva);
         }

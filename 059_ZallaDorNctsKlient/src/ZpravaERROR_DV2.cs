@@ -214,7 +214,7 @@ namespace ZallaDor.Ncts.Klient
             zpráva.AdresátId = (int)vlastníkId;
             // Uses payload.MRN unless mrn is null; an empty mrn gives "---".
             zpráva.Mrn = mrn != null ? payload.MRN : payload.LRN;
-            zpráva.Typ = zavaznost;
+            zpráva.Typ = (TypZprávy)zavaznost;
             zpráva.TypZpravy = payload.MessageType;
 
             páťa.VložZprávu(zpráva);

@@ -273,7 +273,7 @@ namespace ZallaDor.Ncts.Klient
             // Falls back to LRN only when mrn is null; an empty mrn still takes payload.MRN, which
             // is then "---".
             zpráva.Mrn = mrn != null ? payload.MRN : payload.LRN;
-            zpráva.Typ = zavaznost;
+            zpráva.Typ = (TypZprávy)zavaznost;
             zpráva.TypZpravy = payload.MessageType;
 
             páťa.VložZprávu(zpráva);

@@ -366,7 +366,7 @@ namespace ZallaDor.Ncts.Klient
       // The message is keyed by MRN when one exists, otherwise by LRN. A missing value appears as
       // "---".
       message.Mrn = this.mrn != null ? templatePayload1.MRN : templatePayload1.LRN;
-      message.Typ = severity;
+      message.Typ = (TypZprávy)severity;
       message.TypZpravy = templatePayload1.MessageType;
       this.páťa.VložZprávu(message);
     }

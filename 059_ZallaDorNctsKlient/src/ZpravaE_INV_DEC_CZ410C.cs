@@ -144,7 +144,7 @@ namespace ZallaDor.Ncts.Klient
       message.AdresátId = (int)this.vlastníkId;
       // The message is keyed by MRN when one is present, otherwise by LRN.
       message.Mrn = this.mrn != null ? templatePayload1.MRN : templatePayload1.LRN;
-      message.Typ = severity;
+      message.Typ = (TypZprávy)severity;
       message.TypZpravy = templatePayload1.MessageType;
       this.páťa.VložZprávu(message);
     }

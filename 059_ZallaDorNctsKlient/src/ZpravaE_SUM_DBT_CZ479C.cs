@@ -182,7 +182,7 @@ namespace ZallaDor.Ncts.Klient
             // A null MRN makes the notice key fall back to the LRN text; an empty MRN is stored as
             // "---".
             zpráva.Mrn = this.mrn != null ? zprávaJson.MRN : zprávaJson.LRN;
-            zpráva.Typ = severity;
+            zpráva.Typ = (TypZprávy)severity;
             zpráva.TypZpravy = zprávaJson.MessageType;
 
             //uložení zprávy do databáze

@@ -179,7 +179,7 @@ namespace ZallaDor.Ncts.Klient
             // A non-null MRN, even an empty one (then "---"), wins; only a null MRN falls back to
             // the LRN text.
             zpráva.Mrn = this.mrn != null ? zprávaJson.MRN : zprávaJson.LRN;
-            zpráva.Typ = severity;
+            zpráva.Typ = (TypZprávy)severity;
             zpráva.TypZpravy = zprávaJson.MessageType;
 
             //uložení zprávy do databáze

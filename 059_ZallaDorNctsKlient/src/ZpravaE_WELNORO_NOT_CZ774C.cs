@@ -141,7 +141,7 @@ namespace ZallaDor.Ncts.Klient
             zpráva.AdresátId = vlastníkId;
             // Falls back to the LRN only when the MRN is null; an empty MRN gives "---".
             zpráva.Mrn = this.mrn != null ? zprávaJson.MRN : zprávaJson.LRN;
-            zpráva.Typ = severity;
+            zpráva.Typ = (TypZprávy)severity;
             zpráva.TypZpravy = zprávaJson.MessageType;
 
             //uložení zprávy do databáze
