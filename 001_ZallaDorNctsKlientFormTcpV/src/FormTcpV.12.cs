@@ -23,6 +23,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using FormCopyFromSD = ZallaDor.Ncts.Klient.FrmDovozCP.FormCopyFromSD;
 
 namespace ZallaDor.Ncts.Klient.FormTcpV
 {

@@ -16,6 +16,7 @@ using System.Reflection;
 using System.Resources;
 using System.Xml;
 using G = ZallaDor.Ncts.Klient.Tcp.G;
+using FormCopyFromSD = ZallaDor.Ncts.Klient.FrmDovozCP.FormCopyFromSD;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 {

@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
+using ZallaDor.CommonForms;
 using ZallaDor.PostLine.DataEF;
 using System;
 using System.Data;

@@ -330,7 +330,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
             this.tabZbozi = new DevExpress.XtraTab.XtraTabPage();
             this.txtG13 = new DevExpress.XtraEditors.TextEdit();
             this.lblG13 = new DevExpress.XtraEditors.LabelControl();
-            this.gridPolozkyZbozi = new ZallaDor.Ncts.Klient.Frm.NctsSourceGrid();
+            this.gridPolozkyZbozi = new ZallaDor.Ncts.Klient.NctsSourceGrid();
             this.lblG02Mj = new DevExpress.XtraEditors.LabelControl();
             this.label20 = new DevExpress.XtraEditors.LabelControl();
             this.G02Master = new DevExpress.XtraEditors.TextEdit();
@@ -1467,7 +1467,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 		private System.Windows.Forms.ErrorProvider errProvider;
 		private DevExpress.XtraEditors.LabelControl lblG02Mj;
         private DevExpress.XtraEditors.LabelControl lblH06;
-        private ZallaDor.Ncts.Klient.Frm.NctsSourceGrid gridPolozkyZbozi;
+        private ZallaDor.Ncts.Klient.NctsSourceGrid gridPolozkyZbozi;
         private System.Data.DataSet dsGridsData;
 		private DevExpress.XtraEditors.TextEdit txtH06;
         private DevExpress.XtraEditors.TextEdit VLA05Master;

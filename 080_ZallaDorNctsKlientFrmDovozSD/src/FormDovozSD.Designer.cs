@@ -206,7 +206,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
             this.txtG40 = new DevExpress.XtraEditors.TextEdit();
             this.lblG44 = new DevExpress.XtraEditors.LabelControl();
             this.txtG44 = new DevExpress.XtraEditors.TextEdit();
-            this.gridPolozkyZbozi = new ZallaDor.Ncts.Klient.FrmVyvoz.NctsSourceGrid();
+            this.gridPolozkyZbozi = new ZallaDor.Ncts.Klient.NctsSourceGrid();
             this.btnGCDROdebrat = new DevExpress.XtraEditors.SimpleButton();
             this.btnGCDRPridat = new DevExpress.XtraEditors.SimpleButton();
             this.btnGCDRUpravit = new DevExpress.XtraEditors.SimpleButton();

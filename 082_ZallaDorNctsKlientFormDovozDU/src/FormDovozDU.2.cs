@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             _invalidateRaiseListInvalidAction = formParams.RaiseListInvalidAction ??
                 throw new ArgumentNullException(nameof(formParams.RaiseListInvalidAction));
 
-            _validationBrowserForm = (ZallaDor.Ncts.Klient.Frm.BrowserForm)FormHelper.FindValidationForm(uuid, typeof(ZallaDor.Ncts.Klient.Frm.BrowserForm));
+            _validationBrowserForm = (ZallaDor.Ncts.Klient.BrowserForm)FormHelper.FindValidationForm(uuid, typeof(ZallaDor.Ncts.Klient.BrowserForm));
 
             if (_validationBrowserForm != null)
             {

@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 
 using ZallaDor.Ncts.Klient;
+using ZallaDor.CommonForms;
 using ZallaDor.Common;
 using static ZallaDor.Common.MeltaRexLicenseManager;
 
