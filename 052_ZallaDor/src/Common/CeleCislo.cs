@@ -65,7 +65,7 @@ namespace ZallaDor.Common
 		/// <summary>
 		/// Conversion operator from a string to CeleCislo. Instance properties IsSet are going to both: before cast and after cast.
 		/// </summary>
-		public static explicit operator CeleCislo(string s)
+		public static implicit operator CeleCislo(string s)
 		{
 			try
 			{

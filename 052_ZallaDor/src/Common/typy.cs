@@ -59,7 +59,7 @@ namespace ZallaDor.Common
 		/// <summary>
 		/// Conversion operator from a string to VelkeCislo. Instance properties IsSet are going to both: before cast and after cast.
 		/// </summary>
-		public static explicit operator VelkeCislo(string s)
+		public static implicit operator VelkeCislo(string s)
 		{
 			try
 			{
@@ -266,7 +266,7 @@ namespace ZallaDor.Common
 		/// <summary>
 		/// Conversion operator from a string to DesetinneCislo. Instance properties IsSet are going to both: before cast and after cast.
 		/// </summary>
-		public static explicit operator DesetinneCislo(string s)
+		public static implicit operator DesetinneCislo(string s)
 		{
 			DesetinneCislo d = new DesetinneCislo();
 			Exception exi = new Exception();
@@ -495,7 +495,7 @@ namespace ZallaDor.Common
 		/// Conversion operator from a string to Datum. Instance properties IsSet are going to both: before cast and after cast.
 		/// </summary>
 		/// <exception cref="InvalidCastException"/>
-		public static explicit operator Datum(string s)
+		public static implicit operator Datum(string s)
 		{
 			// True only for exactly eight digits, which are read as yyyyMMdd.
 			bool bsde8 = false;
@@ -891,7 +891,7 @@ namespace ZallaDor.Common
 		/// Conversion operator from a string to DatumCas. Instance properties IsSet are going to both: before cast and after cast.
 		/// </summary>
 		/// <exception cref="InvalidCastException"/>
-		public static explicit operator DatumCas(string s)
+		public static implicit operator DatumCas(string s)
 		{
 			try
 			{
