@@ -19,6 +19,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using PreviousDocument = ZallaDor.PostLine.DataEF.Models.DDovozCP.PreviousDocument;
+using DovozGoodsItem = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using DovozGoodsAddition = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
 
 namespace ZallaDor.Ncts.Klient.FormZaznamy
 {

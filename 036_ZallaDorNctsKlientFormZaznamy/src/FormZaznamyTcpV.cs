@@ -12,6 +12,10 @@ using ZallaDor.PostLine.DataEF.Models.TcpV;
 using ZallaDor.PostLine.Reference;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.PostLine.DataEF.Tables;
+using DovozGoodsItem = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using DovozGoodsAddition = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
+using TcpGoodsItem = ZallaDor.Ncts.Klient.Tcp.G;
+using GoodsAddition = ZallaDor.Ncts.Klient.Tcp.GPA;
 
 
 namespace ZallaDor.Ncts.Klient.FormZaznamy

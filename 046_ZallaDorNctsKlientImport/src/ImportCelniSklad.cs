@@ -11,6 +11,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using ImportDeclaration = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GoodsDocument = ZallaDor.Ncts.Klient.Dovoz_CP.GPD;
+using GoodsAdditionalInfo = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
+using GoodsPackaging = ZallaDor.Ncts.Klient.Dovoz_CP.GP;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

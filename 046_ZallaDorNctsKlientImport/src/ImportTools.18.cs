@@ -11,6 +11,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Globalization;
 using ExcelDataReader;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
+using AdditionalInfo = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPD;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using System.Xml;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
+using AdditionalInfo = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPD;
+using Package = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPA;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -415,7 +415,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
 				if (v.G.Count > 0)
 				{
-					ZallaDor.Ncts.Klient.Vyvoz.GoodsItem2 tmpG = (ZallaDor.Ncts.Klient.Vyvoz.GoodsItem2)v.G[0];
+					ZallaDor.Ncts.Klient.Vyvoz.G tmpG = (ZallaDor.Ncts.Klient.Vyvoz.G)v.G[0];
 					mi.MITD10 = tmpG.GZB01;
 					mi.MITD11 = tmpG.G04;
 					// The goods description is cut to 35 characters.
@@ -465,7 +465,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
 					if (tmpG.GP.Count > 0)
 					{
-						ZallaDor.Ncts.Klient.Vyvoz.GoodsPackage gp = (ZallaDor.Ncts.Klient.Vyvoz.GoodsPackage)tmpG.GP[0];
+						ZallaDor.Ncts.Klient.Vyvoz.GP gp = (ZallaDor.Ncts.Klient.Vyvoz.GP)tmpG.GP[0];
 						mi.MITD04 = gp.GP01;
 						mi.MITD06 = gp.GP03;
 					}

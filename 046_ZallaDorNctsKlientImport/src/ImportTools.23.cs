@@ -21,6 +21,7 @@ using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Extensions;
 using Packaging = ZallaDor.PostLine.DataEF.Models.VExs.Packaging;
 using SupportingDocument = ZallaDor.PostLine.DataEF.Models.VExs.SupportingDocument;
+using ImportDeclaration = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 
 namespace ZallaDor.Ncts.Klient.Import
 {
@@ -650,7 +651,7 @@ namespace ZallaDor.Ncts.Klient.Import
             // Items are renumbered from 1 after the template is removed and after merging.
             for (int i = 0; i < d.G.Count; i++)
             {
-                ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g = (ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2)d.G[i];
+                ZallaDor.Ncts.Klient.Dovoz_CP.G g = (ZallaDor.Ncts.Klient.Dovoz_CP.G)d.G[i];
                 g.G01 = i + 1;
 
                 switch (code)
@@ -711,7 +712,7 @@ namespace ZallaDor.Ncts.Klient.Import
             {
                 for (int i = 0; i < dovoz2.G.Count; i++)
                 {
-                    ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g = (ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2)dovoz2.G[i];
+                    ZallaDor.Ncts.Klient.Dovoz_CP.G g = (ZallaDor.Ncts.Klient.Dovoz_CP.G)dovoz2.G[i];
                     g.G01 = i + 1;
 
                     RenumGPA(g);
@@ -826,12 +827,12 @@ namespace ZallaDor.Ncts.Klient.Import
             bool found = false;
             // The first export item with the same HS code and unit is linked, and its item number
             // goes into QGPA04.
-            foreach (ZallaDor.Ncts.Klient.Vyvoz.GoodsItem2 vg in ((VyvozVystupData)v).G)
+            foreach (ZallaDor.Ncts.Klient.Vyvoz.G vg in ((VyvozVystupData)v).G)
             {
                 if (vg.GZB01 == hs && vg.GMJZ01 == unitCode)
                 {
                     found = true;
-                    ((ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2)d.G[0]).GPA.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.GoodsAdditionalInfo() { GPA01 = xeImSpec.Element("GPA01").Value, GPA02 = mrn, GPA03 = xeImSpec.Element("GPA03").Value, QGPA01 = quoter, QGPA03 = unitCode, QGPA04 = vg.G01, QGPA07 = xeImSpec.Element("QGPA07").Value, GV21 = origin });
+                    ((ZallaDor.Ncts.Klient.Dovoz_CP.G)d.G[0]).GPA.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.GPA() { GPA01 = xeImSpec.Element("GPA01").Value, GPA02 = mrn, GPA03 = xeImSpec.Element("GPA03").Value, QGPA01 = quoter, QGPA03 = unitCode, QGPA04 = vg.G01, QGPA07 = xeImSpec.Element("QGPA07").Value, GV21 = origin });
                     break;
                 }
             }

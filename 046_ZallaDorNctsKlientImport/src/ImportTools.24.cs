@@ -5,6 +5,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using ImportDeclaration = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GoodsDocument = ZallaDor.Ncts.Klient.Dovoz_CP.GPD;
+using GoodsAdditionalInfo = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
+using GoodsPackaging = ZallaDor.Ncts.Klient.Dovoz_CP.GP;
 
 namespace ZallaDor.Ncts.Klient.Import
 {
@@ -16,7 +21,7 @@ namespace ZallaDor.Ncts.Klient.Import
         /// after trimming. g1's lists are deep-copied, and g1 itself is changed only by blanking a
         /// null G04.
         /// </summary>
-        private void MergeItemDovozCP(ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g1, ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g2)
+        private void MergeItemDovozCP(ZallaDor.Ncts.Klient.Dovoz_CP.G g1, ZallaDor.Ncts.Klient.Dovoz_CP.G g2)
         {
             g2.GMJ02 = (decimal)Nz(g2.GMJ02) + (decimal)Nz(g1.GMJ02);
             g2.G06 = (decimal)Nz(g2.G06) + (decimal)Nz(g1.G06);
@@ -77,7 +82,7 @@ namespace ZallaDor.Ncts.Klient.Import
         /// Items merge only when the commodity code, its extension, the unit, G21, G12, all five
         /// GTCR fields and G15N match after trimming. A null compares equal to an empty value.
         /// </summary>
-        private bool MergeCheckItemDovozCP(ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g1, ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g2)
+        private bool MergeCheckItemDovozCP(ZallaDor.Ncts.Klient.Dovoz_CP.G g1, ZallaDor.Ncts.Klient.Dovoz_CP.G g2)
         {
             if (Nz(g1.GZB01).Trim() != Nz(g2.GZB01).Trim())
                 return false;
@@ -113,7 +118,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
             // Every item starts as a deep copy of the template item G[0], so the template's
             // defaults are carried over and the template itself is never changed.
-            ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g = (GoodsItem2)d.G[0].DeepCopy();
+            ZallaDor.Ncts.Klient.Dovoz_CP.G g = (GoodsItem2)d.G[0].DeepCopy();
             try
             {
                 g.GZB01 = dr[ColExitCopy] != DBNull.Value ? dr[ColExitCopy].ToString().Trim() : "";
@@ -184,7 +189,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
         private void ProcessRowDovozCP004(ImportDeclaration d, DataRow dr, int i)
         {
-            ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g = (GoodsItem2)d.G[0].DeepCopy();
+            ZallaDor.Ncts.Klient.Dovoz_CP.G g = (GoodsItem2)d.G[0].DeepCopy();
             try
             {
                 if (dr[6] != DBNull.Value && dr[6].ToString().Trim().Length > 0) g.GMJ02 = dr[6].ToString();
@@ -378,7 +383,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
         private void ProcessRowDovozCP006(ImportDeclaration d, DataRow dr, int i, string jmeno, bool isSameColumnGHJ, DataTable dt)
         {
-            ZallaDor.Ncts.Klient.Dovoz_CP.GoodsItem2 g = (GoodsItem2)d.G[0].DeepCopy();
+            ZallaDor.Ncts.Klient.Dovoz_CP.G g = (GoodsItem2)d.G[0].DeepCopy();
             try
             {
                 string ck = dr["Q"] != DBNull.Value ? dr["Q"].ToString() : "";

@@ -14,12 +14,12 @@ namespace ZallaDor.Ncts.Klient.Import
         /// <summary>
         /// Zpracování položky pro dovoz CP 007
         /// </summary>
-        private void ProcessRowDovozCP007(Dovoz_CP.ImportDeclaration d, System.Data.DataRow dr, int i, string jmeno)
+        private void ProcessRowDovozCP007(Dovoz_CP.DovozCP d, System.Data.DataRow dr, int i, string jmeno)
         {
 
             // Each item starts as a deep copy of the template item G[0], so template defaults
             // carry over and the template itself is left unchanged.
-            Dovoz_CP.GoodsItem2 g = (Dovoz_CP.GoodsItem2)d.G[0].DeepCopy();
+            Dovoz_CP.G g = (Dovoz_CP.G)d.G[0].DeepCopy();
 
             try
             {
@@ -185,8 +185,8 @@ namespace ZallaDor.Ncts.Klient.Import
                 g.G27 = (int)g.G13 + (int)(CeleCislo)dr["AS"].ToString(); // Vnitřní hodnota cla
                 g.G38 = (int)g.G13 + (int)(CeleCislo)dr["AT"].ToString(); // Vnitřní hodnota daně
 
-                g.GP.Add(new Dovoz_CP.GoodsPackaging("*", "PK", 1, 0));
-                Dovoz_CP.GoodsAdditionalInfo GPA01 = new Dovoz_CP.GoodsAdditionalInfo();
+                g.GP.Add(new Dovoz_CP.GP("*", "PK", 1, 0));
+                Dovoz_CP.GPA GPA01 = new Dovoz_CP.GPA();
                 GPA01.GPA00 = 1;
                 GPA01.GPA01 = "337";
                 GPA01.GPA02 = (dr["AL"] != System.DBNull.Value ? dr["AL"].ToString() : "");
@@ -199,7 +199,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
                 g.GPA.Add(GPA01);
 
-                Dovoz_CP.GoodsDocument GPD01 = new Dovoz_CP.GoodsDocument();
+                Dovoz_CP.GPD GPD01 = new Dovoz_CP.GPD();
                 // GPD00 numbers the documents in the order they are added, starting from any
                 // documents already copied from the template.
                 GPD01.GPD00 = g.GPD.Count + 1;
@@ -207,19 +207,19 @@ namespace ZallaDor.Ncts.Klient.Import
                 GPD01.GPD02 = (dr["AL"] != System.DBNull.Value ? dr["AL"].ToString() : "");
                 g.GPD.Add(GPD01);
 
-                Dovoz_CP.GoodsDocument GPD02 = new Dovoz_CP.GoodsDocument();
+                Dovoz_CP.GPD GPD02 = new Dovoz_CP.GPD();
                 GPD02.GPD00 = g.GPD.Count + 1;
                 GPD02.GPD01 = "N380";
                 GPD02.GPD02 = (dr["Y"] != System.DBNull.Value ? dr["Y"].ToString() : "");
                 g.GPD.Add(GPD02);
 
-                Dovoz_CP.GoodsDocument GPD03 = new Dovoz_CP.GoodsDocument();
+                Dovoz_CP.GPD GPD03 = new Dovoz_CP.GPD();
                 GPD03.GPD00 = g.GPD.Count + 1;
                 GPD03.GPD01 = "9900";
                 GPD03.GPD02 = (dr["Q"] != System.DBNull.Value ? dr["Q"].ToString() : "");
                 g.GPD.Add(GPD03);
 
-                Dovoz_CP.GoodsDocument GPD04 = new Dovoz_CP.GoodsDocument();
+                Dovoz_CP.GPD GPD04 = new Dovoz_CP.GPD();
                 GPD04.GPD00 = g.GPD.Count + 1;
                 GPD04.GPD01 = "9900";
                 GPD04.GPD02 = (dr["F"] != System.DBNull.Value ? dr["F"].ToString() : "");
@@ -228,7 +228,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // Pro hodnotu 400 ve sloupci X přidej i doklad N018
                 if (dr["X"] != System.DBNull.Value && dr["X"].ToString() == "400")
                 {
-                    Dovoz_CP.GoodsDocument GPD05 = new Dovoz_CP.GoodsDocument();
+                    Dovoz_CP.GPD GPD05 = new Dovoz_CP.GPD();
                     GPD05.GPD00 = g.GPD.Count + 1;
                     GPD05.GPD01 = "N018";
                     GPD05.GPD02 = (dr["W"] != System.DBNull.Value ? dr["W"].ToString() : "");
@@ -266,7 +266,7 @@ namespace ZallaDor.Ncts.Klient.Import
         /// <summary>
         /// Zpracování datablocků pro dovoz CP 008
         /// </summary>
-        private void PreprocessDovozCP008(ref Dovoz_CP.ImportDeclaration d, ref System.Data.DataTable dt, ref System.Data.DataTable dtOriginal)
+        private void PreprocessDovozCP008(ref Dovoz_CP.DovozCP d, ref System.Data.DataTable dt, ref System.Data.DataTable dtOriginal)
         {
             dt.Columns.Add(new DataColumn("NetWeight", System.Type.GetType("System.Decimal")));
             dt.Columns.Add(new DataColumn("GrossWeight", System.Type.GetType("System.Decimal")));
@@ -531,9 +531,9 @@ namespace ZallaDor.Ncts.Klient.Import
         /// <summary>
         /// Zpracování datablocků pro dovoz CP 008
         /// </summary>        
-        private void ProcessRowDovozCP008(Dovoz_CP.ImportDeclaration d, System.Data.DataRow dr, int i)
+        private void ProcessRowDovozCP008(Dovoz_CP.DovozCP d, System.Data.DataRow dr, int i)
         {
-            Dovoz_CP.GoodsItem2 g = (Dovoz_CP.GoodsItem2)d.G[0].DeepCopy();
+            Dovoz_CP.G g = (Dovoz_CP.G)d.G[0].DeepCopy();
 
             try
             {
@@ -609,7 +609,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 foreach (string strListInvoiceNoTmp in strListInvoiceNo)
                 {
                     if (!string.IsNullOrEmpty(strListInvoiceNoTmp))
-                        g.GPD.Add(new Dovoz_CP.GoodsDocument()
+                        g.GPD.Add(new Dovoz_CP.GPD()
                         {
                             GPD00 = g.GPD.Count + 1,
                             GPD01 = "N380",
@@ -623,7 +623,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
                 foreach (string strListInvoiceNoTmp in strListInvoiceNo)
                 {
-                    g.GPD.Add(new Dovoz_CP.GoodsDocument()
+                    g.GPD.Add(new Dovoz_CP.GPD()
                     {
                         GPD00 = g.GPD.Count + 1,
                         GPD01 = "9900",

@@ -12,6 +12,10 @@ using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using Packaging = ZallaDor.PostLine.DataEF.Models.VVyvoz.Packaging;
+using ImportDeclaration = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GoodsDocument = ZallaDor.Ncts.Klient.Dovoz_CP.GPD;
+using GoodsAdditionalInfo = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
 
 namespace ZallaDor.Ncts.Klient.Import
 {
@@ -70,7 +74,7 @@ namespace ZallaDor.Ncts.Klient.Import
 					// When it does, the row still adds the template copy with no export data.
 					if (vyvozData.G.Count >= num)
 					{
-						Vyvoz.GoodsItem2 g2 = (Vyvoz.GoodsItem2)vyvozData.G[num - 1];
+						Vyvoz.G g2 = (Vyvoz.G)vyvozData.G[num - 1];
 						// G01 is set to the current count minus one. After the Add at the end, the
 						// new item sits at index Count-1, so G01 matches its position.
 						g.G01 = (long)(d.G.Count - 1);
@@ -99,9 +103,9 @@ namespace ZallaDor.Ncts.Klient.Import
 						}
 						g.GZB01 = g2.GZB01;
 						g.GMJ01 = g2.GZB01MJ;
-						foreach (Vyvoz.GoodsPackage gp in g2.GP)
+						foreach (Vyvoz.GP gp in g2.GP)
 						{
-							ZallaDor.Ncts.Klient.Dovoz_CP.GoodsPackaging gp2 = new ZallaDor.Ncts.Klient.Dovoz_CP.GoodsPackaging();
+							ZallaDor.Ncts.Klient.Dovoz_CP.GP gp2 = new ZallaDor.Ncts.Klient.Dovoz_CP.GP();
 							gp2.GP01 = gp.GP01;
 							gp2.GP03 = gp.GP03;
 							if (gp.GP04.IsSet)
@@ -121,7 +125,7 @@ namespace ZallaDor.Ncts.Klient.Import
 						g.GPA.Add(gpa2);
 						// Only documents of type N380 are carried over from the export item. All
 						// other document types are dropped.
-						foreach (Vyvoz.GoodsDocument gpd in g2.GPD)
+						foreach (Vyvoz.GPD gpd in g2.GPD)
 						{
 							if (gpd.GPD01 != null)
 							{
@@ -215,7 +219,7 @@ namespace ZallaDor.Ncts.Klient.Import
 									g.GMJ01 = this.codeLists.GetHSMU(g.GZB01);
 									foreach (Packaging packaging in goodsItem.Packaging)
 									{
-										ZallaDor.Ncts.Klient.Dovoz_CP.GoodsPackaging gp3 = new ZallaDor.Ncts.Klient.Dovoz_CP.GoodsPackaging();
+										ZallaDor.Ncts.Klient.Dovoz_CP.GP gp3 = new ZallaDor.Ncts.Klient.Dovoz_CP.GP();
 										gp3.GP01 = packaging.shippingMarks;
 										gp3.GP03 = packaging.typeOfPackages;
 										if (packaging.numberOfPackages != null)

@@ -15,6 +15,10 @@ using DevExpress.Spreadsheet.Charts;
 using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using ZallaDor.Common;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Vyvoz.G;
+using GoodsDocument = ZallaDor.Ncts.Klient.Vyvoz.GPD;
+using GoodsPackage = ZallaDor.Ncts.Klient.Vyvoz.GP;
+using GoodsAdditionalCode = ZallaDor.Ncts.Klient.Vyvoz.GPA;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -2,6 +2,10 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using System;
 using System.Linq;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Vyvoz.G;
+using GoodsDocument = ZallaDor.Ncts.Klient.Vyvoz.GPD;
+using GoodsPackage = ZallaDor.Ncts.Klient.Vyvoz.GP;
+using GoodsAdditionalCode = ZallaDor.Ncts.Klient.Vyvoz.GPA;
 
 namespace ZallaDor.Ncts.Klient.Import
 {
@@ -14,7 +18,7 @@ namespace ZallaDor.Ncts.Klient.Import
             if (dr[4] == DBNull.Value || (dr[4].ToString().Trim().ToUpper() != "KS" && dr[4].ToString().Trim().ToUpper() != "M")) return;
 
             // kopie 
-            global::ZallaDor.Ncts.Klient.Vyvoz.GoodsItem2 ng = (global::ZallaDor.Ncts.Klient.Vyvoz.GoodsItem2)((global::ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
+            global::ZallaDor.Ncts.Klient.Vyvoz.G ng = (global::ZallaDor.Ncts.Klient.Vyvoz.G)((global::ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
 
             try
             {
@@ -118,7 +122,7 @@ namespace ZallaDor.Ncts.Klient.Import
         private void ProcessRowVyvoz006(ZallaDor.Ncts.Klient.Vyvoz.VyvozData v, System.Data.DataRow dr, int i)
         {
             // kopie 
-            global::ZallaDor.Ncts.Klient.Vyvoz.GoodsItem2 ng = (global::ZallaDor.Ncts.Klient.Vyvoz.GoodsItem2)((global::ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
+            global::ZallaDor.Ncts.Klient.Vyvoz.G ng = (global::ZallaDor.Ncts.Klient.Vyvoz.G)((global::ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
             try
             {
                 ng.GZB01 = (dr[1] != DBNull.Value ? dr[1].ToString().Trim() : "");

@@ -18,6 +18,9 @@ using SupportingDocument = ZallaDor.PostLine.DataEF.Models.DDovozZNH.SupportingD
 using ConsignmentItem = ZallaDor.PostLine.DataEF.Models.TcpV.ConsignmentItem;
 using PreviousDocument = ZallaDor.PostLine.DataEF.Models.TcpV.PreviousDocument;
 using TransportDocument = ZallaDor.PostLine.DataEF.Models.TcpV.TransportDocument;
+using ImportDeclaration = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GoodsAdditionalInfo = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

@@ -13,6 +13,11 @@ using ZallaDor.Ncts.Klient.Dovoz_CP.NS;
 using ZallaDor.Ncts.Klient.Dokument.NS;
 using ZallaDor.Common;
 using System.Text.RegularExpressions;
+using ImportDeclaration = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using GoodsItem2 = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GoodsDocument = ZallaDor.Ncts.Klient.Dovoz_CP.GPD;
+using GoodsAdditionalInfo = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
+using GoodsPackaging = ZallaDor.Ncts.Klient.Dovoz_CP.GP;
 
 namespace ZallaDor.Ncts.Klient.Import
 {

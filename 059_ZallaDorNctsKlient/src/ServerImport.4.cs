@@ -18,6 +18,8 @@ using ZallaDor.Ncts.Server.Generators;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Dovoz;
 using ZallaDor.PostLine.DataEF.Entities;
+using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GPA = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
+using DovozGoodsItem = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using ItemDocumentReference = ZallaDor.Ncts.Klient.Dovoz_CP.GPD;
 
 #endregion
 

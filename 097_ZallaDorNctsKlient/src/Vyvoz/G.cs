@@ -96,8 +96,14 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		public string GPAMP01;
 
 		/// <summary>
-		/// Sets all thirteen fields at once, in declaration order. There is no parameterless
-		/// constructor, so every caller has to supply each value, even if that value is null.
+		/// Lets a caller create an empty instance and fill in the fields one at a time.
+		/// </summary>
+		public GPA()
+		{
+		}
+
+		/// <summary>
+		/// Sets all thirteen fields at once, in declaration order.
 		/// </summary>
 		public GPA(CeleCislo GPA00, string GPA01, string GPA02, string GPA03, DesetinneCislo QGPA01, Datum QGPA02, string QGPA03, CeleCislo QGPA04, string QGPA07, string QGPA08, string QGPA09, CeleCislo QGPA10, string GPAMP01)
         {
@@ -135,7 +141,7 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
         {
         }
 
-		public GPD(string GPD01, string GPD02, string GPD03, string GPD04, string GPD11, string GPD12, string GPDMJO01, DesetinneCislo GPDMJO02)
+		public GPD(string GPD01, string GPD02, string GPD03 = null, string GPD04 = null, string GPD11 = null, string GPD12 = null, string GPDMJO01 = null, DesetinneCislo GPDMJO02 = default(DesetinneCislo))
         {
 			this.GPD01 = GPD01;
 			this.GPD02 = GPD02;
@@ -177,7 +183,7 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		public CeleCislo GP04;
 		public CeleCislo GP05;
 
-		public GP(string GP01, string GP03, CeleCislo GP04, CeleCislo GP05)
+		public GP(string GP01, string GP03, CeleCislo GP04, CeleCislo GP05 = default(CeleCislo))
         {
 			this.GP01 = GP01;
 			this.GP03 = GP03;
