@@ -54,6 +54,9 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using FormDovozCP = ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP;
 using GC = System.GC;
+using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GPA = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
+using GPD = ZallaDor.Ncts.Klient.Dovoz_CP.GPD;
 
 namespace meltaRex.UserControls.Moduly
 {
