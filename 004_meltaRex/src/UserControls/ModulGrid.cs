@@ -332,8 +332,9 @@ namespace meltaRex.UserControls
             {
                 var enumMemberAttributes = value.GetType().GetField(r.ToString()).GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute)) as System.ComponentModel.DescriptionAttribute[];
                 // Enum members without a Description attribute fall back to their member name.
+                // Names that share a value (Porizovano/Pořizováno) give that value's one entry.
                 var description = enumMemberAttributes.Any() ? enumMemberAttributes[0].Description : r.ToString();
-                dictionary.Add((int)r, description);
+                dictionary[(int)r] = description;
             }
 
             return dictionary;
