@@ -54,7 +54,9 @@ namespace ZallaDor.Ncts.Klient
     {
         Vše = 0,
         NárodníTranzit,
-        SpolečnýTranzit
+        SpolečnýTranzit,
+        Národní = NárodníTranzit,
+        Mezinárodní = SpolečnýTranzit
     }
     public enum FiltrVlastník : byte
     {
@@ -268,6 +270,8 @@ namespace ZallaDor.Ncts.Klient
         Zaruky_Zrk_ZobrazitDokladyKolegu = ProhlíženíZárukVRámciPracoviště,
         Zaruky_Zrk_ZobrazitVsechnyDoklady = ProhlíženíZárukVRámciCeléFirmy,
         ÚpravaTranzituVeStavuNávrhIChybný_NelzeOdeslat = TvorbaTcpV,
-        ÚpravaTranzituVeStavuNávrhIChybný_NožeOdeslat = OdesláníTcpV
+        ÚpravaTranzituVeStavuNávrhIChybný_NožeOdeslat = OdesláníTcpV,
+        ZobrazitVšechnyZáznamy = ProhlíženíDovozVRámciCeléFirmy,
+        ZobrazitZáznamyNapříčObchodníky = ProhlíženíDovozVRámciPracoviště
     }
 }

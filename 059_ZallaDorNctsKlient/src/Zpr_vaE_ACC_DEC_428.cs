@@ -108,7 +108,7 @@ namespace ZallaDor.Ncts.Klient
       string mrnUcUp = string.IsNullOrEmpty(this.mrn) ? @"---" : this.mrn.ToUpper();
       string lrnUcUp = string.IsNullOrEmpty(this.lrn) ? @"---" : this.lrn.ToUpper();
 
-      Severity st = Severity.Correct;
+      Severity st = Severity.success;
 
       UserMessageTemplatePayload payload = new UserMessageTemplatePayload
       {

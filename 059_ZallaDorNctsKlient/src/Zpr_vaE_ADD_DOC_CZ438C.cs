@@ -71,7 +71,7 @@ namespace ZallaDor.Ncts.Klient
 
             // Always Warning, because the declarant is asked to act. This value also picks the CSS
             // colour in the short message.
-            Severity severity = Severity.Warning;
+            Severity severity = Severity.warning;
 
             System.Text.StringBuilder StringBuilder = new System.Text.StringBuilder();
 

@@ -162,7 +162,7 @@ namespace ZallaDor.Ncts.Klient
             string lrn19 = String.IsNullOrEmpty(lrn) ? "---" : lrn.ToUpper();
             // Severity alert drives the CSS colour variable in the short message, e.g.
             // "--alert-color".
-            Severity zpravaLevel = Severity.alert;
+            Severity zpravaLevel = Severity.error;
 
             if (ddovozcp != null)
             {

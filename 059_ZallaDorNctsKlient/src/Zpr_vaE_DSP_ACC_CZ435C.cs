@@ -98,7 +98,7 @@ namespace ZallaDor.Ncts.Klient
             string LRN = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
             // A rejection is reported as Error and a confirmation as Info. The same value drives
             // the notice's CSS colour variable.
-            Severity severity = stornováno ? Severity.Error : Severity.Info;
+            Severity severity = stornováno ? Severity.error : Severity.info;
 
             System.Text.StringBuilder StringBuilder = new System.Text.StringBuilder();
 

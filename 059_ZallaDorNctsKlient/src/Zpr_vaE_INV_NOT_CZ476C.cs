@@ -72,7 +72,7 @@ namespace ZallaDor.Ncts.Klient
             var lrn = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
             // A nullable flag is compared with true, so a null flag counts as not initiated by
             // customs and gives Success; only true gives Warning.
-            var severity = this.ddovozznh.ImportOperation_invalidationInitiatedByCustoms == true ? Severity.Warning : Severity.Success;
+            var severity = this.ddovozznh.ImportOperation_invalidationInitiatedByCustoms == true ? Severity.warning : Severity.success;
             var sb = new StringBuilder();
             // Same rule as the severity: null shows as "Ne".
             var invalidationInitiatedByCustoms = this.ddovozznh.ImportOperation_invalidationInitiatedByCustoms == true ? "Ano" : "Ne";

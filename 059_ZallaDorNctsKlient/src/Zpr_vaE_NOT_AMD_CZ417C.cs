@@ -112,7 +112,7 @@ namespace ZallaDor.Ncts.Klient
       string mrnUcUp = string.IsNullOrEmpty(this.mrn) ? @"---" : this.mrn.ToUpper();
       string lrnUcUp = string.IsNullOrEmpty(this.lrn) ? @"---" : this.lrn.ToUpper();
 
-      Severity st = Severity.Warning;
+      Severity st = Severity.warning;
 
       StringBuilder sb = new StringBuilder();
       sb.AppendLine(@"<table>");

@@ -115,7 +115,7 @@ namespace ZallaDor.Ncts.Klient
             string docName = this.ddovozcp != null ? this.ddovozcp.Metadata_Nazev : this.ddovozznh.Metadata_Nazev;
             var mrn = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
             var lrn = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
-            var severity = Severity.Success;
+            var severity = Severity.success;
             var sb = new StringBuilder();
             sb.AppendLine("<table>");
             // Each row is added only when its date is present, unlike the SPE handler; with no

@@ -151,7 +151,7 @@ namespace ZallaDor.Ncts.Klient
 
       // st sets only the colour in the short message and the stored message type. The payload
       // itself is marked Information.
-      Severity st = Severity.Correct;
+      Severity st = Severity.success;
 
       StringBuilder sb = new StringBuilder();
 
@@ -193,7 +193,7 @@ namespace ZallaDor.Ncts.Klient
         TemplateVersion = "1",
         Language = "cs-CZ",
         Title = "Oznámení o registraci " + typDokladu,
-        Severity = Severity.Information,
+        Severity = Severity.info,
         MessageType = "CZ426C",
         MessageTypeName = "E_REG_NOT",
 

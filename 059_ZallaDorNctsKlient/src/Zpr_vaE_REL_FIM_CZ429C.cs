@@ -265,7 +265,7 @@ namespace ZallaDor.Ncts.Klient
             // display.
             string mrnCode = string.IsNullOrEmpty(mrn) ? "---" : mrn.ToUpper();
             string lrnCode = string.IsNullOrEmpty(lrn) ? "---" : lrn.ToUpper();
-            Severity severity = Severity.Success;
+            Severity severity = Severity.success;
             bool hasControlResult = false;
             bool hasDetailedControlResult = false;
             bool hasPaymentResult = false;
@@ -527,7 +527,7 @@ namespace ZallaDor.Ncts.Klient
                     TemplateVersion = "1",
                     Language = "cs-CZ",
                     Title = "Rozhodnutí o propuštění a sdělení o výši celního dluhu pro " + typDokladuName,
-                    Severity = Severity.Success,
+                    Severity = Severity.success,
                     MessageType = TypZpravy,
                     MessageTypeName = "E_REL_FIM",
                     DocumentType = typDokladuName,

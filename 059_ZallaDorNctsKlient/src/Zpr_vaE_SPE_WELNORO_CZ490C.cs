@@ -86,7 +86,7 @@ namespace ZallaDor.Ncts.Klient
             // An empty or null MRN or LRN is shown as "---"; values are upper-cased for display.
             var mrn = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
             var lrn = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
-            var severity = Severity.Success;
+            var severity = Severity.success;
             var sb = new StringBuilder();
             sb.AppendLine("<table>");
             sb.AppendLine("  <tr>");

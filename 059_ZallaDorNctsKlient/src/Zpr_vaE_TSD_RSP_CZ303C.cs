@@ -97,7 +97,7 @@ namespace ZallaDor.Ncts.Klient
             // is shown as "25CZ1234".
             string mrnDoc = string.IsNullOrEmpty(mrn) ? "---" : mrn.ToUpper();
             string lrnDoc = string.IsNullOrEmpty(lrn) ? "---" : lrn.ToUpper();
-            Severity severity = Severity.Info;
+            Severity severity = Severity.info;
 
             // Header values come from the response XML. MRN and LRN fall back to the values of the
             // request when the XML leaves them null.

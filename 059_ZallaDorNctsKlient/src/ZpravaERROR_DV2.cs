@@ -142,7 +142,7 @@ namespace ZallaDor.Ncts.Klient
             string nazevDokumentu = string.Empty;
             string mrnL = string.IsNullOrEmpty(mrn) ? "---" : mrn.ToUpper();
             string lrnL = string.IsNullOrEmpty(lrn) ? "---" : lrn.ToUpper();
-            Severity zavaznost = Severity.Error;
+            Severity zavaznost = Severity.error;
 
             if (dovozpn != null)
             {

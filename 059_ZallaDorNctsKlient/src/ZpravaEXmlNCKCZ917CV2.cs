@@ -140,7 +140,7 @@ namespace ZallaDor.Ncts.Klient
             string lrnL = string.IsNullOrEmpty(lrn) ? "---" : lrn.ToUpper();
             // Always Error; it drives both the CSS colour variable name and the stored message
             // type.
-            Severity zavaznost = Severity.Error;
+            Severity zavaznost = Severity.error;
 
             if (dovozpn != null)
             {

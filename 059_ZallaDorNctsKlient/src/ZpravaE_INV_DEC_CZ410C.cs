@@ -87,7 +87,7 @@ namespace ZallaDor.Ncts.Klient
       string str3 = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
       // A null flag counts as false. An invalidation started by customs is reported with Audit
       // severity, any other with info.
-      Severity severity = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? Severity.Audit : Severity.info;
+      Severity severity = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? Severity.warning : Severity.info;
       string str4 = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? "Ano" : "Ne";
       StringBuilder stringBuilder1 = new StringBuilder();
       stringBuilder1.AppendLine("<table>");

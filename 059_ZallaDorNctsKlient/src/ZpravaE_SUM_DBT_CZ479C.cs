@@ -83,7 +83,7 @@ namespace ZallaDor.Ncts.Klient
             // Null or empty identifiers display as "---"; others are upper-cased.
             string mrnText = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
             string lrnText = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
-            Severity severity = Severity.Danger;
+            Severity severity = Severity.error;
 
             StringBuilder detailsText = new StringBuilder();
 

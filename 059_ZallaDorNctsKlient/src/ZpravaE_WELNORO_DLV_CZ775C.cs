@@ -91,7 +91,7 @@ namespace ZallaDor.Ncts.Klient
             // An empty or null MRN/LRN is shown as "---"; otherwise it is upper-cased for display.
             string mrnText = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
             string lrnText = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
-            Severity severity = Severity.Success;
+            Severity severity = Severity.success;
 
             StringBuilder detailsText = new StringBuilder();
 

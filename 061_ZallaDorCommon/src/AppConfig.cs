@@ -836,7 +836,11 @@ namespace ZallaDor.Common
             /// <summary>Použití proxy serveru s nastavením aplikace Internet Explorer</summary>
             ProxyWithIESettings,
             /// <summary>Použití proxy serveru s uživatelským nastavením</summary>
-            ProxyWithCustomSettings
+            ProxyWithCustomSettings,
+            // Jména, pod kterými typy připojení čtou formuláře a služby
+            None = DirectConnection,
+            AutoDetect = ProxyWithIESettings, win = ProxyWithIESettings,
+            Custom = ProxyWithCustomSettings, Proxy = ProxyWithCustomSettings, proxy = ProxyWithCustomSettings
         }
 
         #endregion

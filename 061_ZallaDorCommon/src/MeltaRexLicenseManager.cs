@@ -27,7 +27,27 @@ namespace ZallaDor.Common
             Manifest = 0x0800,
             DovozZNH = 0x1000,
             Intrastat = 0x2000,
-            DenniCiselniky = 0x4000
+            DenniCiselniky = 0x4000,
+            // Moduly bez vlastního bitu výše
+            DovozDU = 0x8000,
+            DovozPN = 0x10000,
+            Eur = 0x20000,
+            FullForwarder = 0x40000,
+            // Jména, pod kterými přehled modulů (041) a moduly kontrolují licence výše
+            TrArrival = TcpPrijate, PostLine = TcpPrijate, JalveNixCoreAgent = TcpPrijate, NovyEditor = TcpPrijate,
+            TrDeparture = TcpVydane, NCTS = TcpVydane, DigitalSignature = TcpVydane, AutoFill = TcpVydane, VO = TcpVydane, Full = TcpVydane,
+            Export = Vyvoz, HHO = Vyvoz, Odpisy = Vyvoz, ExportOdpisy = Vyvoz,
+            Departure = Vystup, VyvozVolnyObeh = Vystup, Tranzit = Vystup, TransitNetwork = Vystup,
+            ImportESD = DovozESD, TranzitESD = DovozESD,
+            ImportSD = DovozSD, DOVOZ_SD_4C = DovozSD,
+            Import = DovozCP, Dovoz = DovozCP, dovozCP = DovozCP, PovolitSPstDvojti = DovozCP,
+            DepartureEXS = VystupEXS, POSTLINE_VExs = VystupEXS, UpiDitNew = VystupEXS,
+            Guarantee = Zaruky, TiskTanDlePuvodnihoVzoru = Zaruky, OdesílaniTcp = Zaruky, Zaruky_registrace_kodu = Zaruky,
+            ImportSVP = DovozSVP,
+            TrETD = ETD, ETDO = ETD, NCTS_Odesilaci = ETD, ReferenceETDU = ETD, CMR_Pouze_Generovani_XML = ETD, Editace = ETD, DispoEDISimulace = ETD,
+            UzivatelskeRozhrani = Manifest, Meltarex18 = Manifest, Expedice = Manifest,
+            ImportZNH = DovozZNH, meltaRexNctsDovozZNH = DovozZNH, Q21_ETD = DovozZNH,
+            DaillyBooks = DenniCiselniky
         }
 
         public static string OCHRANNY_KOD = "POSTK506";

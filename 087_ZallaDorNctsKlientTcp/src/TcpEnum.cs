@@ -49,7 +49,39 @@ namespace ZallaDor.Ncts.Klient.Tcp
 		/// TcpVydaneStav.
 		/// </summary>
 		[Description("Podat SD")]
-		PodatSD = 40
+		PodatSD = 40,
+
+		// Names the callers use for the states above (same meaning, other spelling).
+		NeznamyStav = Nenastaven,
+		Pořizováno = Porizovano, Pořizování = Porizovano, Rozepsany = Porizovano, Nova = Porizovano, Priprava = Porizovano,
+		NezpracovanoPredBudouzimVykonem = Porizovano, PotvrzenDohled = Porizovano,
+		Navrh = KNavrhu,
+		TcpPřijato = NavrzenoPrenos,
+		Navrženo = Navrzeno, XmlPrijat = Navrzeno,
+		OdmitnutoDo = OdmitnutoChyba,
+		OdmitnutoCeu = DocasneOdmitnuto,
+		VykladkaPovolena = PovolenoVylozeni, TcpPrijatyCekaNaRozhodnuti = PovolenoVylozeni, Uvolnen = PovolenoVylozeni,
+		Registrovany = PovolenoVylozeni, UplneUvolneno = PovolenoVylozeni, Vyřízen = PovolenoVylozeni,
+		NzPozadovanyDokladyPuvodu = ZadostODokumenty,
+		InformaceOVykládcePodána = Vylozeno,
+		Ukončeno = Ukonceno, Ukoncena = Ukonceno,
+
+		// States without a counterpart above. They take values from 200 on, clear of the gap
+		// before 40 and of the numbers TcpVydaneStav uses.
+		Stornovano = 200,
+		Vysvetleno = 201,
+		VPrůběhu = 202,
+		Zahájení = 203,
+		ShledánoNesrovnalý = 204,
+		Doplněk = 205,
+		PrijatoVPoradku = 206,
+		VevidenciSn = 207,
+		PrijatoVzavadu = 208,
+		PredanoKUvolneni = 209,
+		UvolnenoKOprave = 210,
+		UvolnenoPOprave = 211,
+		UvolnenoVerzePrNavrhu = 212,
+		UplneUvolnenoBeguKLimitu = 213
 	}
 
 	#endregion

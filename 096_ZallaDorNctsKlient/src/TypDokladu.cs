@@ -311,6 +311,8 @@ namespace ZallaDor.Ncts.Klient
     DOVOZPN = DovozPN,
     DOVOZ_CP = DovozCP,
     DOVOZ_ZNH = DovozZNH,
+    NCTS_Dovoz_CP = DovozCP,
+    NCTS_Dovoz_ZNH = DovozZNH,
     DU = DovozDU,
     DokladVystup = Vystup,
     DokladVyvoz = Vyvoz,

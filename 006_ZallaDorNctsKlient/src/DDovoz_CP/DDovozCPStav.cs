@@ -166,6 +166,13 @@ namespace ZallaDor.Ncts.Klient.DDovoz_CP
         Propuštěno = Propusteno,
         STORNO_ODESLANO = StornoOdeslano,
         VýzvaKOpravě = VyzvaKOprave,
-        Zrušeno = Zruseno
+        Zrušeno = Zruseno,
+        StavPodaniPrijato = Prijato,
+        DOKONCENO = Completed,
+        StavUvolnenoPodminecneVRezimuPristroj = 113,
+        StavUkoncenoZvlastniRezimPristroj = 114,
+        CLOSE_REQUEST = 115,
+        EPIR_RESOLVED = 116,
+        NCTSDBT = 117
     }
 }

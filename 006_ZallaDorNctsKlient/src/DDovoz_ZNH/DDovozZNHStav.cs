@@ -74,6 +74,12 @@ namespace ZallaDor.Ncts.Klient.DDovoz_ZNH
         Zaregistrován = 44,
         Zastaven = 45,
         Propuštěno = Propusteno,
-        Zrušeno = Zruseno
+        Zrušeno = Zruseno,
+        Pripraveny = Porizovano,
+        StavPodani = Prijato,
+        KeZpracovaniOpravnemSubjektem = Opravovano,
+        PrijatCelniVymer = Vymer,
+        StavPodanoMinulyRegistraceZruseni = Zruseno,
+        PrijatPrijemVSP = 46
     }
 }
