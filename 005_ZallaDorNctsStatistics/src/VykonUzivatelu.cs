@@ -8,6 +8,7 @@ using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
 using DevExpress.XtraEditors.Controls;
 using ZallaDor;
+using TypOprávnění = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace ZallaDor.Ncts.Statistics
 {

@@ -22,6 +22,7 @@ using ZallaDor.PostLine.DataEF.Models.Common;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.ReferenceTables;
 using ObjectTypes;
+using StavDokladu = ZallaDor.PostLine.DataEF.StavDokladu;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {

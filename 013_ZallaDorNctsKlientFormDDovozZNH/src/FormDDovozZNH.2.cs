@@ -12,6 +12,7 @@ using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Frm;
+using DDovozZNHStav = ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 {

@@ -15,6 +15,8 @@ using ZallaDor.Ncts.Klient.Dovoz_ZV; // DovozZV
 using ZallaDor.Ncts.Klient.Dovoz_SO; // DovozSO
 using ZallaDor.Ncts.Klient.Dovoz_ZNH; // DovozZNH
 using ZallaDor.Ncts.Klient.Dovoz_ZD; // DovozZD
+using OpravneniUzivatele = ZallaDor.Ncts.Klient.Oprávnění;
+using StavDokladu = ZallaDor.PostLine.DataEF.StavDokladu;
 
 namespace ZallaDor.Ncts.Klient
 {
@@ -334,11 +336,11 @@ namespace ZallaDor.Ncts.Klient
                     strDoklad.Poznamka = strDoklad.Poznamka.Replace("\r\n", " ");
                 }
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel si načetl dovoz CP s id " + Id.ToString(), LogTypAkce.ProhlédnutíDovoz);
-                if (strDoklad.Stav < StavDokladu.Propuštěn)
+                if ((int)strDoklad.Stav < (int)StavDokladu.Propuštěn)
                 {
                     return strDoklad.Transform("DovozCP");
                 }
-                if (strDoklad.Stav < StavDokladu.DoPS)
+                if ((int)strDoklad.Stav < (int)StavDokladu.DoPS)
                 {
                     var transf = Páťa.NactiDovozZV(Id);
                     return transf.Transform("DovozZV");

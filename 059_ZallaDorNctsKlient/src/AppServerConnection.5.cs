@@ -20,7 +20,7 @@ namespace ZallaDor.Ncts.Klient
         #region Zuřivého vkládaní do databáze
         public string VlozZarukyDotaz(string strZarukyDotaz)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.TvorbaZárukovýchDotazů) != 0 /*Tvorba zárukový dotazů*/)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TvorbaZárukovýchDotazů) != 0 /*Tvorba zárukový dotazů*/)
             {
                 Zaruky.ZarukyDotaz nova = Zaruky.ZarukyDotaz.Parse(Číselníky, strZarukyDotaz);
                 nova.VlastnikId = oprávněníUživatele.Id;
@@ -37,7 +37,7 @@ namespace ZallaDor.Ncts.Klient
         }
         public string VlozZarukyRegKod(string strZarukyRegKod)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.PříjemZárukUMrn) != 0 /* Příjím záruk u mrn */)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PříjemZárukUMrn) != 0 /* Příjím záruk u mrn */)
             {
                 Zaruky.ZarukyRegKod nova = Zaruky.ZarukyRegKod.Parse(Číselníky, strZarukyRegKod);
                 nova.VlastnikId = oprávněníUživatele.Id;
@@ -54,7 +54,7 @@ namespace ZallaDor.Ncts.Klient
         }
         public string VlozEUR1(string strEUR1)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.TvorbaEUR1) != 0 /*Tvorba EUR1*/)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TvorbaEUR1) != 0 /*Tvorba EUR1*/)
             {
                 VyvozEUR1.EUR1 nova = VyvozEUR1.EUR1.Parse(Číselníky, strEUR1);
                 nova.VlastnikId = oprávněníUživatele.Id;
@@ -71,7 +71,7 @@ namespace ZallaDor.Ncts.Klient
         }
         public UpravaVysledek VložTcpVydané(string strTcp)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.TvorbaTCPVydaných) != 0 /*Tvorba TCP vydaných*/)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TvorbaTCPVydaných) != 0 /*Tvorba TCP vydaných*/)
             {
                 Tcp.TcpVydane novaTcpVydane = Tcp.TcpVydane.Parse(Číselníky, strTcp);
                 novaTcpVydane.VlastnikId = oprávněníUživatele.Id;
@@ -91,7 +91,7 @@ namespace ZallaDor.Ncts.Klient
         }
         public void VložTcpVydané(string[] strTcp)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.TvorbaTCPVydaných) != 0 /*Tvorba TCP vydaných*/)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TvorbaTCPVydaných) != 0 /*Tvorba TCP vydaných*/)
             {
                 Tcp.TcpVydane novaTcpVydane;
                 foreach (string tS in strTcp)
@@ -114,7 +114,7 @@ namespace ZallaDor.Ncts.Klient
         }
         public string VložTcpPřijaté(string strTcp)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.TvorbaTCPPřijatých) != 0 /*Tvorba TCP přijatých*/)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TvorbaTCPPřijatých) != 0 /*Tvorba TCP přijatých*/)
             {
                 Tcp.TcpPrijate novaTcpPrijate = Tcp.TcpPrijate.Parse(Číselníky, strTcp);
                 novaTcpPrijate.VlastnikId = oprávněníUživatele.Id;
@@ -132,7 +132,7 @@ namespace ZallaDor.Ncts.Klient
         }
         public string VložVystup(string strVystup)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.TvorbaVýstupu) != 0 /*Tvorba Výstup*/)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TvorbaVýstupu) != 0 /*Tvorba Výstup*/)
             {
                 Vyvoz.VystupData novyVystup = Vyvoz.VystupData.Parse(Číselníky, strVystup);
                 novyVystup.VlastnikId = oprávněníUživatele.Id;
@@ -154,7 +154,7 @@ namespace ZallaDor.Ncts.Klient
         //VystupEXS
         public string VlozVystupEXS(string strVystup)
         {
-            if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.TvorbaVýstupu) != 0 /*Tvorba Výstup*/)
+            if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TvorbaVýstupu) != 0 /*Tvorba Výstup*/)
             {
                 Vystup_EXS.VystupEXS novyVystup = Vystup_EXS.VystupEXS.Parse(Číselníky, strVystup);
                 novyVystup.VlastnikId = oprávněníUživatele.Id;
@@ -343,9 +343,9 @@ namespace ZallaDor.Ncts.Klient
             }
             else
             {
-                if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.PřebíráníCizíchTCP) != 0 ||
+                if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PřebíráníCizíchTCP) != 0 ||
                     (puvodni.VlastnikPracoviste == oprávněníUživatele.Pracoviště &&
-                    (oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.PřebíráníTCPStejnéhoPracoviště) != 0))
+                    (oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PřebíráníTCPStejnéhoPracoviště) != 0))
                 {
                     // ten se může podívat jinam, ale nemusí to nutně měnit
                     if (ZměnitVlastnictví)
@@ -400,9 +400,9 @@ namespace ZallaDor.Ncts.Klient
             }
             else
             {
-                if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.PřebíráníCizíchTCP) != 0 ||
+                if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PřebíráníCizíchTCP) != 0 ||
                     (puvodniVystupEXS.VlastnikPracoviste == oprávněníUživatele.Pracoviště &&
-                    (oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.PřebíráníTCPStejnéhoPracoviště) != 0))
+                    (oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PřebíráníTCPStejnéhoPracoviště) != 0))
                 {
                     // ten se může podívat jinam, ale nemusí to nutně měnit
                     if (ZměnitVlastnictví)
@@ -445,9 +445,9 @@ namespace ZallaDor.Ncts.Klient
             }
             else
             {
-                if ((oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.PřebíratVlastnictvíCizíhoDokladu) != 0 ||
+                if ((oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PřebíratVlastnictvíCizíhoDokladu) != 0 ||
                     (puvodniDovozESD.VlastnikPracoviste == oprávněníUživatele.Pracoviště &&
-                    (oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživatele.PřebíratVlastnictvíDokladuStejnéhoPracoviště) != 0))
+                    (oprávněníUživatele.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PřebíratVlastnictvíDokladuStejnéhoPracoviště) != 0))
                 {
                     // ten se může podívat jinam, ale nemusí to nutně měnit
                     if (ZměnitVlastnictví)

@@ -9,6 +9,7 @@ using System;
 using System.Net;
 using System.Text;
 using System.Xml.Linq;
+using VyvozStav_V2 = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav;
 
 namespace ZallaDor.Ncts.Klient
 {

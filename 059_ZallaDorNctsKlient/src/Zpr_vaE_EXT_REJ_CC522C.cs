@@ -8,6 +8,8 @@ using System;
 using System.Net;
 using System.Text;
 using System.Xml.Linq;
+using VystupStav_V2 = ZallaDor.Ncts.Klient.Vyvoz.VystupStav;
+using VyvozStav_V2 = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav;
 
 namespace ZallaDor.Ncts.Klient
 {

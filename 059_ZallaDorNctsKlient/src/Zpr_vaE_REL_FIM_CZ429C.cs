@@ -24,6 +24,8 @@ using DovozCPReport.Models;
 using DovozZNHReport;
 using DovozZNHReport.Models;
 using DevExpress.XtraReports.UI;
+using DDovozCPStav = ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav;
+using DDovozZNHStav = ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -35,8 +35,8 @@ namespace ZallaDor.PostLine.DataEF
             // workplace-wide right widens this to every record owned at the user's workplace, and
             // the full management right removes the limit altogether. The full right is checked
             // first, so it wins when both are held.
-            if ((u.Oprávnění & Database.OprávněníUživatele.ManagmentNcts) == 0)
-                if ((u.Oprávnění & Database.OprávněníUživatele.ManagmentNctsVšeVeFiremSStejnýmKódemPracoviště) == 0)
+            if ((u.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ManagmentNcts) == 0)
+                if ((u.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ManagmentNctsVšeVeFiremSStejnýmKódemPracoviště) == 0)
                     qs = qs.Where(x => x.Metadata_VlastnikId == u.Id);
                 else
                     qs = qs.Where(x => x.Metadata_VlastnikPracoviste == u.Pracoviště);
@@ -167,8 +167,8 @@ namespace ZallaDor.PostLine.DataEF
             }
             if (!f.ShowDelted)
                 qs = qs.Where(x => x.Metadata_Aktivni == true);
-            if ((u.Oprávnění & Database.OprávněníUživatele.ManagmentNcts) == 0)
-                if ((u.Oprávnění & Database.OprávněníUživatele.ManagmentNctsVšeVeFiremSStejnýmKódemPracoviště) == 0)
+            if ((u.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ManagmentNcts) == 0)
+                if ((u.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ManagmentNctsVšeVeFiremSStejnýmKódemPracoviště) == 0)
                     qs = qs.Where(x => x.Metadata_VlastnikId == u.Id);
                 else
                     qs = qs.Where(x => x.Metadata_VlastnikPracoviste == u.Pracoviště);

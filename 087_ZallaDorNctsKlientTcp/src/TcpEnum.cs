@@ -81,7 +81,8 @@ namespace ZallaDor.Ncts.Klient.Tcp
 		UvolnenoKOprave = 210,
 		UvolnenoPOprave = 211,
 		UvolnenoVerzePrNavrhu = 212,
-		UplneUvolnenoBeguKLimitu = 213
+		UplneUvolnenoBeguKLimitu = 213,
+		SeNutnýmaúkonyCzaskladnění = 214
 	}
 
 	#endregion

@@ -168,11 +168,13 @@ namespace ZallaDor.Ncts.Klient.DDovoz_CP
         VýzvaKOpravě = VyzvaKOprave,
         Zrušeno = Zruseno,
         StavPodaniPrijato = Prijato,
+        PropuštěnoCeleční = Propusteno,
         DOKONCENO = Completed,
         StavUvolnenoPodminecneVRezimuPristroj = 113,
         StavUkoncenoZvlastniRezimPristroj = 114,
         CLOSE_REQUEST = 115,
         EPIR_RESOLVED = 116,
-        NCTSDBT = 117
+        NCTSDBT = 117,
+        Error = 118
     }
 }

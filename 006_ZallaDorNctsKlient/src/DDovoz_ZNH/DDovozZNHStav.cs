@@ -77,6 +77,8 @@ namespace ZallaDor.Ncts.Klient.DDovoz_ZNH
         Zrušeno = Zruseno,
         Pripraveny = Porizovano,
         StavPodani = Prijato,
+        PropuštěnoCeleční = Propusteno,
+        Storno = Stornovano,
         KeZpracovaniOpravnemSubjektem = Opravovano,
         PrijatCelniVymer = Vymer,
         StavPodanoMinulyRegistraceZruseni = Zruseno,

@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Log = ZallaDor.PostLine.DataEF.Models.Logy.Log;
 
 namespace ZallaDor.PostLine.DataEF.Models
 {

@@ -151,7 +151,10 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		Zrušen = 105,
 		ČekáNaGenerovánímeZpráv = 106,
 		Pořizováno = Porizovano,
-		Ukončeno = Ukonceno
+		Ukončeno = Ukonceno,
+		ExportControl = Kontrola,
+		ExportReleased = 107,
+		ExitMustStop = 108
 	}
 
 	/// <summary>

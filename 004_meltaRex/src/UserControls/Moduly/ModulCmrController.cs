@@ -19,6 +19,7 @@ using meltaRex.Base;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
+using OprávněníUživatele = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -17,6 +17,7 @@ using System.Configuration;
 using meltaRex.UserControls.Export;
 using ZallaDor.Ncts.Statistics;
 using ZallaDor.Reports;
+using OprávněníUživatele = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {

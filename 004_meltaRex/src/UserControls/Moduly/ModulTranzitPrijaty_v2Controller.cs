@@ -59,7 +59,7 @@ namespace meltaRex.UserControls.Moduly
 
 
             // Bylo přistoupeno, pokud ano, co může uživatel
-            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Založení) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Založení) != 0)
             {
 
                 FormUtils.ShowCenteredOnScreen(new FormTcpP(Guid.Empty, mc.GetFormParams(), this.status()) { Icon = mc.meltaRexIcon }, mc.mainForm);
@@ -139,7 +139,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Opening the full evidence book checks the create-transit right, although the message
             // names the company-wide view right.
-            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Založení) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Založení) != 0)
             {
                 try
                 {
@@ -163,7 +163,7 @@ namespace meltaRex.UserControls.Moduly
             if (mc.GridTcpP_v2.DataRowCount == 0)
                 return;
 
-            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.EB_Generovat) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.EB_Generovat) != 0)
             {
                 try
                 {
@@ -218,7 +218,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 // Editing is allowed for the owner, for a member of the owner's workplace who has
                 // the workplace edit right, or for anyone with the company-wide edit right.
-                if ((mc.Uživatel.Id == tcpp.Metadata_VlastnikId) || ((mc.Uživatel.Pracoviště == tcpp.Metadata_VlastnikPracoviste) && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Editace_Pracoviště) != 0) || ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Editace_Firma) != 0))
+                if ((mc.Uživatel.Id == tcpp.Metadata_VlastnikId) || ((mc.Uživatel.Pracoviště == tcpp.Metadata_VlastnikPracoviste) && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Editace_Pracoviště) != 0) || ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Editace_Firma) != 0))
                 {
                     if (ZallaDor.Ncts.Klient.Frm.FormHelper.CanShowForm(uuid))
                         FormUtils.ShowCenteredOnScreen(new FormTcpP(uuid, mc.GetFormParams(), this.status()) { Icon = mc.meltaRexIcon }, mc.mainForm);
@@ -324,7 +324,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnNovyPodleSablony()
         {
-            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Založení) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Založení) != 0)
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
@@ -442,11 +442,11 @@ namespace meltaRex.UserControls.Moduly
                 // document, the user belongs to its workplace and has the workplace edit right, or
                 // the user has the company-wide edit right. The grouping is the same as in
                 // OnUpravit, with the send right added in front.
-                if (!(((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Odesílání) != 0)
+                if (!(((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Odesílání) != 0)
                     && (((mc.Uživatel.Id == tcpP.Metadata_VlastnikId) ||
                          (mc.Uživatel.Pracoviště == tcpP.Metadata_VlastnikPracoviste) &&
-                    ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Editace_Pracoviště) != 0)) ||
-                    ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Editace_Firma) != 0))))
+                    ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Editace_Pracoviště) != 0)) ||
+                    ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Editace_Firma) != 0))))
                 {
                     if (!isSilent)
                         XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání tranzitu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -876,7 +876,7 @@ namespace meltaRex.UserControls.Moduly
 
             try
             {
-                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Založení) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Založení) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového tranzitu pomocí importu tranzitu ze souboru.",
                         "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1402,7 +1402,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpP_v2.DataRowCount == default)
                     return;
 
-                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Exportovat) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Exportovat) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového SD pomocí kopie ze stávajícího vývozu.",
                         "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1448,7 +1448,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpP_v2.DataRowCount == default)
                     return;
 
-                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.Tranzit_Exportovat) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Tranzit_Exportovat) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového SD pomocí kopie ze stávajícího vývozu.",
                         "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1501,7 +1501,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpP.DataRowCount == default)
                     return;
 
-                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.TcpPrijate_Exportovat_Dovoz) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TcpPrijate_Exportovat_Dovoz) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového Dovozu pomocí kopie ze stávajícího Tcp přijatého.",
                         "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1638,7 +1638,7 @@ namespace meltaRex.UserControls.Moduly
         public override void OnVyberPrevodDoTcpV()
         {
             //Test oprávnění pro založení nového tranzitu vydaného
-            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.TypOprávnění.TcpVydany_Založení) == 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.TcpVydany_Založení) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového dokladu Tranzit vydaný.",
                     "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -25,6 +25,7 @@ using meltaRex.Base.Enums;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using PrintSettings = ZallaDor.Reports.PrintSettings;
 using ZallaDor.Reports;
+using OprávněníUživatele = ZallaDor.Ncts.Klient.Oprávnění;
 
 
 

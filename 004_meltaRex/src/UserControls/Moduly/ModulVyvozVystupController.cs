@@ -53,7 +53,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnNovy()
         {
-            if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Editace) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 ZallaDor.Ncts.Klient.FrmVystup.FormVystup form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, mc.Páťa, status());
@@ -87,7 +87,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnNovyManifest()
         {
-            if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Editace) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 ZallaDor.Ncts.Klient.FrmManifest.FormManifest form = new ZallaDor.Ncts.Klient.FrmManifest.FormManifest(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm);
@@ -107,7 +107,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnEvidencniKniha()
         {
-            if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) == 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Editace) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. " +
                                                      "Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění",
@@ -162,7 +162,7 @@ namespace meltaRex.UserControls.Moduly
             VystupData vystup = VystupData.Parse(mc.Číselníky, mc.Páťa.NačtiVystup((int)mc.GridVystup.FocusedDataRow["Id"]));
             if (vystup.Stav == VystupStav.Pripraven)
             {
-                if (mc.Uživatel.Id == vystup.VlastnikId || (mc.Uživatel.Pracoviště == vystup.VlastnikPracoviste && (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíCeléFirmy) != 0)
+                if (mc.Uživatel.Id == vystup.VlastnikId || (mc.Uživatel.Pracoviště == vystup.VlastnikPracoviste && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíCeléFirmy) != 0)
                 {
                     ZallaDor.Ncts.Klient.FrmVystup.FormVystup form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                                                                             (int)mc.GridVystup.FocusedDataRow["Id"], mc.Páťa, status());
@@ -175,7 +175,7 @@ namespace meltaRex.UserControls.Moduly
 
             if (vystup.Stav == VystupStav.Predijat || vystup.Stav == VystupStav.ManifestovanOdmitnut)
             {
-                if (mc.Uživatel.Id == vystup.VlastnikId || (mc.Uživatel.Pracoviště == vystup.VlastnikPracoviste && (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíCeléFirmy) != 0)
+                if (mc.Uživatel.Id == vystup.VlastnikId || (mc.Uživatel.Pracoviště == vystup.VlastnikPracoviste && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíCeléFirmy) != 0)
                 {
                     ZallaDor.Ncts.Klient.FrmManifest.FormManifest form = new ZallaDor.Ncts.Klient.FrmManifest.FormManifest(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                                                                             (int)mc.GridVystup.FocusedDataRow["Id"]);
@@ -220,7 +220,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
             //Pokud je uživatel admin a nebo je výstup ve stavu vystaven, pak se může mazat
             VystupStav stav = (VystupStav)mc.GridVystup.FocusedDataRow["StavId"];
-            if (((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Administrátor) > 0) || stav == VystupStav.Pripraven)
+            if (((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Administrátor) > 0) || stav == VystupStav.Pripraven)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -252,7 +252,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnNovyPodleSablony()
         {
-            if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Editace) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 ZallaDor.Ncts.Klient.FrmVystup.FormVystup form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
@@ -420,8 +420,8 @@ namespace meltaRex.UserControls.Moduly
                 }
 
                 Cursor.Current = Cursors.Default;
-                if (((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Odeslání) == 0 || 
-                    !(vystup.VlastnikId == mc.Uživatel.Id || (vystup.VlastnikPracoviste == mc.Uživatel.Pracoviště && (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.ProhlíženíCeléFirmy) != 0)))
+                if (((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Odeslání) == 0 || 
+                    !(vystup.VlastnikId == mc.Uživatel.Id || (vystup.VlastnikPracoviste == mc.Uživatel.Pracoviště && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíCeléFirmy) != 0)))
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání výstupu.", "Nedostatečná oprávnění",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -555,7 +555,7 @@ namespace meltaRex.UserControls.Moduly
             try
             {
                 if (mc.GridVystup.DataRowCount == 0) return;
-                if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Editace) != 0)
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     VystupData vystupPuvodni = VystupData.Parse(mc.Číselníky, mc.Páťa.NačtiVystup((int)mc.GridVystup.FocusedDataRow["Id"]));
@@ -698,7 +698,7 @@ namespace meltaRex.UserControls.Moduly
             ArrayList xmlDokumenty = new ArrayList();
             try
             {
-                if ((mc.Uživatel.Oprávnění & Uživatel.OprávněníUživatele.Editace) != 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Editace) != 0)
                 {
                     XmlDocument tmpXml;
                     OpenFileDialog openFileDialog1 = new OpenFileDialog();

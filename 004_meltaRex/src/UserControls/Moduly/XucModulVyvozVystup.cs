@@ -20,6 +20,7 @@ using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.FrmVystup;
 using ZallaDor.Ncts.Klient.Vyvoz;
+using OprávněníUživatele = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {

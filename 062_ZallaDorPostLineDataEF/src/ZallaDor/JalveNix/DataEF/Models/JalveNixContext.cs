@@ -1,5 +1,6 @@
 using System;
 using Microsoft.EntityFrameworkCore;
+using Log = ZallaDor.PostLine.DataEF.Models.Logy.Log;
 using static ZallaDor.Ncts.Klient.DatabaseRef;
 
 namespace ZallaDor.PostLine.DataEF.Models
