@@ -54,7 +54,9 @@ namespace ZallaDor.Ncts.Klient
     {
         Vše = 0,
         NárodníTranzit,
-        SpolečnýTranzit
+        SpolečnýTranzit,
+        Národní = NárodníTranzit,
+        Mezinárodní = SpolečnýTranzit
     }
     public enum FiltrVlastník : byte
     {
@@ -268,6 +270,60 @@ namespace ZallaDor.Ncts.Klient
         Zaruky_Zrk_ZobrazitDokladyKolegu = ProhlíženíZárukVRámciPracoviště,
         Zaruky_Zrk_ZobrazitVsechnyDoklady = ProhlíženíZárukVRámciCeléFirmy,
         ÚpravaTranzituVeStavuNávrhIChybný_NelzeOdeslat = TvorbaTcpV,
-        ÚpravaTranzituVeStavuNávrhIChybný_NožeOdeslat = OdesláníTcpV
+        ÚpravaTranzituVeStavuNávrhIChybný_NožeOdeslat = OdesláníTcpV,
+        ZobrazitVšechnyZáznamy = ProhlíženíDovozVRámciCeléFirmy,
+        ZobrazitZáznamyNapříčObchodníky = ProhlíženíDovozVRámciPracoviště,
+        // TypOprávnění (přijaté tranzity v2, výkon uživatelů)
+        Tranzit_Exportovat = 288230376151711744,
+        EB_Generovat = 576460752303423488,
+        Tranzit_Založení = TvorbaTcpP,
+        Tranzit_Odesílání = OdesláníTcpP,
+        Tranzit_Editace_Pracoviště = PřevzetíVlastnictvíTcpVRámciPracoviště,
+        Tranzit_Editace_Firma = PřevzetíVlastnictvíTcpVRámciCeléFirmy,
+        TcpVydany_Založení = TvorbaTcpV,
+        TcpPrijate_Exportovat_Dovoz = TvorbaDovoz,
+        VIDIM_CELOU_FIRMU_DOKLADY_VYDANE_TRANZITNI = ProhlíženíTcpVRámciCeléFirmy,
+        VIDIM_CELOU_FIRMU_DOKLADY_PRIJATE_TRANZITNI = ProhlíženíTcpVRámciCeléFirmy,
+        VIDIM_CELOU_FIRMU_DOKLADY_DOVOZNI_V2 = ProhlíženíDovozVRámciCeléFirmy,
+        // OprávněníUživatele a OpravneniUzivatele (moduly CMR, dovoz SVP/ESD, výstup EXS, vývoz/výstup, vkládání dokladů)
+        ZakládaVývoz = TvorbaVyvoz,
+        Vývoz = TvorbaVyvozVystup,
+        VyvozNarizeny = TvorbaVyvozVystup,
+        VyvozOdeslat = OdesláníVyvozVystup,
+        VyvozPracNadrizeny = PřevzetíVlastnictvíVyvozVRámciPracoviště,
+        Kvalifikovany = PřevzetíVlastnictvíVyvozVRámciPracoviště,
+        VyvozNadrizeny = PřevzetíVlastnictvíVyvozVRámciCeléFirmy,
+        DovozSVP_Založení = TvorbaDovoz,
+        DovozSVP_Odeslání = OdesláníDovoz,
+        Operace_Editace = PřevzetíVlastnictvíDovozVRámciPracoviště,
+        Operace_EdiaceCizí = PřevzetíVlastnictvíDovozVRámciCeléFirmy,
+        Operace_AdministrátorskýMód = Admin,
+        SpravceAplikace = Admin,
+        Spravce = Admin,
+        Zupc = TvorbaDovoz,
+        PrecistaniVsech = ProhlíženíDovozVRámciPracoviště,
+        Veduci = ProhlíženíDovozVRámciCeléFirmy,
+        KlientVysilaniMuze = TvorbaVyvoz,
+        KlientTranzitMuze = TvorbaDovoz,
+        KlientETDOMuze = TvorbaTcpV,
+        KlientETDUMuze = TvorbaTcpP,
+        KlientManifestMuze = Manifest,
+        ManagmentNcts = ProhlíženíVyvozVRámciCeléFirmy,
+        ManagmentNctsVšeVeFiremSStejnýmKódemPracoviště = ProhlíženíVyvozVRámciPracoviště,
+        // Uživatel.OprávněníUživatele (modul vývoz/výstup, vkládání a úpravy dokladů na serveru)
+        Editace = TvorbaVyvozVystup,
+        TvorbaVýstupu = TvorbaVyvozVystup,
+        Odeslání = OdesláníVyvozVystup,
+        ProhlíženíVňutřPracoviště = ProhlíženíVyvozVRámciPracoviště,
+        ProhlíženíCeléFirmy = ProhlíženíVyvozVRámciCeléFirmy,
+        PřebíráníTCPStejnéhoPracoviště = PřevzetíVlastnictvíVyvozVRámciPracoviště,
+        PřebíráníCizíchTCP = PřevzetíVlastnictvíVyvozVRámciCeléFirmy,
+        PřebíratVlastnictvíDokladuStejnéhoPracoviště = PřevzetíVlastnictvíDovozVRámciPracoviště,
+        PřebíratVlastnictvíCizíhoDokladu = PřevzetíVlastnictvíDovozVRámciCeléFirmy,
+        TvorbaZárukovýchDotazů = TvorbaZárukaDotaz,
+        PříjemZárukUMrn = TvorbaZárukaRegistraceKodu,
+        TvorbaEUR1 = TvorbaVyvoz,
+        TvorbaTCPVydaných = TvorbaTcpV,
+        TvorbaTCPPřijatých = TvorbaTcpP
     }
 }

@@ -166,6 +166,15 @@ namespace ZallaDor.Ncts.Klient.DDovoz_CP
         Propuštěno = Propusteno,
         STORNO_ODESLANO = StornoOdeslano,
         VýzvaKOpravě = VyzvaKOprave,
-        Zrušeno = Zruseno
+        Zrušeno = Zruseno,
+        StavPodaniPrijato = Prijato,
+        PropuštěnoCeleční = Propusteno,
+        DOKONCENO = Completed,
+        StavUvolnenoPodminecneVRezimuPristroj = 113,
+        StavUkoncenoZvlastniRezimPristroj = 114,
+        CLOSE_REQUEST = 115,
+        EPIR_RESOLVED = 116,
+        NCTSDBT = 117,
+        Error = 118
     }
 }
