@@ -253,7 +253,7 @@ namespace ZallaDor.Ncts.Klient
     V = 1186,
     VCP = 1187,
     VV2_Vyvoz = 1188,
-    VY = 1189,
+    VY = Vyvoz,
     VYSTUP_BUFFER = 1190,
     VYVOZ_BUFFER = 1191,
     VolnyVyvozDoREX = 1192,
