@@ -161,30 +161,32 @@ namespace ZallaDor.Ncts.Klient.Tcp
 
         /// <summary>
         /// Every value is read with ?. so that a missing element yields null instead of throwing.
-        /// Typed fields receive that null or string through an implicit conversion from string.
+        /// Typed fields are converted from the element text and stay unset when the element is
+        /// missing, as ToXml writes them only when set.
         /// </summary>
         public Tcp(Ciselniky ciselniky, XmlDocument xml) : this(ciselniky)
         {
+            XmlNode Node;
             Nazev = xml.SelectSingleNode("/*/Nazev")?.InnerText;
             GuidScenare = xml.SelectSingleNode("/*/GuidScenare")?.InnerText;
             DeklarantGuidScenare = xml.SelectSingleNode("/*/DeklarantGuidScenare")?.InnerText;
-            Id = xml.SelectSingleNode("/*/Id")?.InnerText;
-            Vytvoreno = xml.SelectSingleNode("/*/Vytvoreno")?.InnerText;
-            NaposledyUpraveno = xml.SelectSingleNode("/*/NaposledyUpraveno")?.InnerText;
-            DeklaracePodana = xml.SelectSingleNode("/*/DeklaracePodana")?.InnerText;
-            VlastnikId = xml.SelectSingleNode("/*/VlastnikId")?.InnerText;
+            Id = (Node = xml.SelectSingleNode("/*/Id")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
+            Vytvoreno = (Node = xml.SelectSingleNode("/*/Vytvoreno")) == null ? new DatumCas() : (DatumCas)Node.InnerText;
+            NaposledyUpraveno = (Node = xml.SelectSingleNode("/*/NaposledyUpraveno")) == null ? new DatumCas() : (DatumCas)Node.InnerText;
+            DeklaracePodana = (Node = xml.SelectSingleNode("/*/DeklaracePodana")) == null ? new DatumCas() : (DatumCas)Node.InnerText;
+            VlastnikId = (Node = xml.SelectSingleNode("/*/VlastnikId")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
             VlastnikPracoviste = xml.SelectSingleNode("/*/VlastnikPracoviste")?.InnerText;
-            PredchoziVlastnikId = xml.SelectSingleNode("/*/PredchoziVlastnikId")?.InnerText;
+            PredchoziVlastnikId = (Node = xml.SelectSingleNode("/*/PredchoziVlastnikId")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
             IdSubjektu = xml.SelectSingleNode("/*/IdSubjektu")?.InnerText;
             CisloJednacihoPovoleni = xml.SelectSingleNode("/*/CisloJednacihoPovoleni")?.InnerText;
             KodoveCislo = xml.SelectSingleNode("/*/KodoveCislo")?.InnerText;
             Poznamka = xml.SelectSingleNode("/*/Poznamka")?.InnerText;
             RefCis = xml.SelectSingleNode("/*/RefCis")?.InnerText;
-            DopravaProcentaMimoEU = xml.SelectSingleNode("/*/DopravaProcentaMimoEU")?.InnerText;
-            DopravaProcentaCZ = xml.SelectSingleNode("/*/DopravaProcentaCZ")?.InnerText;
+            DopravaProcentaMimoEU = (Node = xml.SelectSingleNode("/*/DopravaProcentaMimoEU")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
+            DopravaProcentaCZ = (Node = xml.SelectSingleNode("/*/DopravaProcentaCZ")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
             DopravaDestinace = xml.SelectSingleNode("/*/DopravaDestinace")?.InnerText;
-            DopravaHradi = xml.SelectSingleNode("/*/DopravaHradi")?.InnerText;
-            DopravaCastka = xml.SelectSingleNode("/*/DopravaCastka")?.InnerText;
+            DopravaHradi = (Node = xml.SelectSingleNode("/*/DopravaHradi")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
+            DopravaCastka = (Node = xml.SelectSingleNode("/*/DopravaCastka")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
             DopravaMena = xml.SelectSingleNode("/*/DopravaMena")?.InnerText;
             Status = xml.SelectSingleNode("/*/Status")?.InnerText;
 
@@ -216,30 +218,30 @@ namespace ZallaDor.Ncts.Klient.Tcp
             H63 = xml.SelectSingleNode("/*/H/H63")?.InnerText;
             H78 = xml.SelectSingleNode("/*/H/H78")?.InnerText;
 
-            H30 = xml.SelectSingleNode("/*/H/H30")?.InnerText;
-            QDOR07 = xml.SelectSingleNode("/*/H/QDOR07")?.InnerText;
+            H30 = (Node = xml.SelectSingleNode("/*/H/H30")) == null ? new Datum() : (Datum)Node.InnerText;
+            QDOR07 = (Node = xml.SelectSingleNode("/*/H/QDOR07")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
             H60 = xml.SelectSingleNode("/*/H/H60")?.InnerText;
             H61 = xml.SelectSingleNode("/*/H/H61")?.InnerText;
             H62 = xml.SelectSingleNode("/*/H/H62")?.InnerText;
             H63 = xml.SelectSingleNode("/*/H/H63")?.InnerText;
             H78 = xml.SelectSingleNode("/*/H/H78")?.InnerText;
-            H30 = xml.SelectSingleNode("/*/H/H30")?.InnerText;
-            QDOR07 = xml.SelectSingleNode("/*/H/QDOR07")?.InnerText;
+            H30 = (Node = xml.SelectSingleNode("/*/H/H30")) == null ? new Datum() : (Datum)Node.InnerText;
+            QDOR07 = (Node = xml.SelectSingleNode("/*/H/QDOR07")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
             H01 = xml.SelectSingleNode("/*/H/H01")?.InnerText;
             H02 = xml.SelectSingleNode("/*/H/H02")?.InnerText;
             H03 = xml.SelectSingleNode("/*/H/H03")?.InnerText;
-            H42 = xml.SelectSingleNode("/*/H/H42")?.InnerText;
-            H43 = xml.SelectSingleNode("/*/H/H43")?.InnerText;
-            H44 = xml.SelectSingleNode("/*/H/H44")?.InnerText;
+            H42 = (Node = xml.SelectSingleNode("/*/H/H42")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
+            H43 = (Node = xml.SelectSingleNode("/*/H/H43")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
+            H44 = (Node = xml.SelectSingleNode("/*/H/H44")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
             H09 = xml.SelectSingleNode("/*/H/H09")?.InnerText;
             H04 = xml.SelectSingleNode("/*/H/H04")?.InnerText;
-            H25 = xml.SelectSingleNode("/*/H/H25")?.InnerText;
-            H34 = xml.SelectSingleNode("/*/H/H34")?.InnerText;
+            H25 = (Node = xml.SelectSingleNode("/*/H/H25")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
+            H34 = (Node = xml.SelectSingleNode("/*/H/H34")) == null ? new Datum() : (Datum)Node.InnerText;
 
             // QOPR01 is written back with seconds only, so any fractional part present in the
             // source is lost on a round trip.
             QOPR04 = xml.SelectSingleNode("/*/QOPR/QOPR04")?.InnerText;
-            QOPR01 = xml.SelectSingleNode("/*/QOPR/QOPR01")?.InnerText;
+            QOPR01 = (Node = xml.SelectSingleNode("/*/QOPR/QOPR01")) == null ? new DatumCas() : (DatumCas)Node.InnerText;
 
             for (int i = 1; i <= xml.SelectNodes("/*/QSPV").Count; i++)
             {
@@ -274,7 +276,7 @@ namespace ZallaDor.Ncts.Klient.Tcp
             CODP01 = xml.SelectSingleNode("/*/CODP/CODP01")?.InnerText;
             COP01 = xml.SelectSingleNode("/*/COP/COP01")?.InnerText;
 
-            SI01 = xml.SelectSingleNode("/*/SI/SI01")?.InnerText;
+            SI01 = (Node = xml.SelectSingleNode("/*/SI/SI01")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
 
             // The seal identifiers are nested under SI, unlike QDORS and QSPV, which sit directly
             // under the root. The path prefix must match the one ToXml writes.
@@ -305,20 +307,20 @@ namespace ZallaDor.Ncts.Klient.Tcp
                 g.NaslednaEvidence = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/NaslednaEvidence")?.InnerText;
                 g.DovozMatchRes = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/DovozMatchRes")?.InnerText;
                 g.GCena = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GCena")?.InnerText;
-                g.G01 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G01")?.InnerText;
+                g.G01 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G01")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
                 g.G02 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G02")?.InnerText;
                 g.G03 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G03")?.InnerText;
                 g.G04 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G04")?.InnerText;
-                g.G06 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G06")?.InnerText;
-                g.G08 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G08")?.InnerText;
+                g.G06 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G06")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
+                g.G08 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G08")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
                 g.G10 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G10")?.InnerText;
                 g.G11 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G11")?.InnerText;
 
                 g.G15N = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G15N")?.InnerText;
                 g.G16N = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G16N")?.InnerText;
                 g.G17N = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G17N")?.InnerText;
-                g.G18N = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G18N")?.InnerText;
-                g.G08N = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G08N")?.InnerText;
+                g.G18N = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G18N")) == null ? new VelkeCislo() : (VelkeCislo)Node.InnerText;
+                g.G08N = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G08N")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
                 g.G24 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G24")?.InnerText;
                 g.G40 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G40")?.InnerText;
                 g.G41 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/G41")?.InnerText;
@@ -336,18 +338,18 @@ namespace ZallaDor.Ncts.Klient.Tcp
                     gpa.GPA02 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/GPA02")?.InnerText;
                     gpa.GPA03 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/GPA03")?.InnerText;
                     gpa.GPA04 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/GPA04")?.InnerText;
-                    gpa.QGPA01 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA01")?.InnerText;
-                    gpa.QGPA02 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA02")?.InnerText;
+                    gpa.QGPA01 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA01")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
+                    gpa.QGPA02 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA02")) == null ? new Datum() : (Datum)Node.InnerText;
                     gpa.QGPA03 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA03")?.InnerText;
-                    gpa.QGPA04 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA04")?.InnerText;
-                    gpa.QGPA05 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA05")?.InnerText;
-                    gpa.QGPA06 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA06")?.InnerText;
+                    gpa.QGPA04 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA04")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
+                    gpa.QGPA05 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA05")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
+                    gpa.QGPA06 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA06")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
                     gpa.QGPA07 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA07")?.InnerText;
                     gpa.QGPA08 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA08")?.InnerText;
                     gpa.QGPA09 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA09")?.InnerText;
-                    gpa.QGPA10 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA10")?.InnerText;
+                    gpa.QGPA10 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA10")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText;
                     gpa.GPAMP01 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/GPAMP01")?.InnerText;
-                    gpa.QGPA11 = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA11")?.InnerText;
+                    gpa.QGPA11 = (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPA11")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText;
 
                     for (int k = 1; k <= xml.SelectNodes("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPAP").Count; k++)
                     {
@@ -357,10 +359,10 @@ namespace ZallaDor.Ncts.Klient.Tcp
                         // deeper are still picked up. QGPAP01 has no such fallback.
                         gpa.QGPAP.Add(new QGPAP(
                             xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPAP[" + k.ToString() + "]/QGPAP01")?.InnerText,
-                            xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPAP[" + k.ToString() + "]/QGPAP02")?.InnerText
-                                ?? xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]//QGPAP[" + k.ToString() + "]/QGPAP02")?.InnerText,
-                            xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPAP[" + k.ToString() + "]/QGPAP03")?.InnerText
-                                ?? xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]//QGPAP[" + k.ToString() + "]/QGPAP03")?.InnerText
+                            (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPAP[" + k.ToString() + "]/QGPAP02")
+                                ?? xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]//QGPAP[" + k.ToString() + "]/QGPAP02")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText,
+                            (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]/QGPAP[" + k.ToString() + "]/QGPAP03")
+                                ?? xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GPA[" + j.ToString() + "]//QGPAP[" + k.ToString() + "]/QGPAP03")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText
                         ));
                     }
                 }
@@ -379,7 +381,7 @@ namespace ZallaDor.Ncts.Klient.Tcp
                     g.GSM.Add(new GSM(
                         xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GSM[" + j.ToString() + "]/GSM01")?.InnerText,
                         xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GSM[" + j.ToString() + "]/GSM03")?.InnerText,
-                        xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GSM[" + j.ToString() + "]/GSM04")?.InnerText,
+                        (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GSM[" + j.ToString() + "]/GSM04")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText,
                         xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GSM[" + j.ToString() + "]/GSM05")?.InnerText
                     ));
                 }
@@ -421,16 +423,16 @@ namespace ZallaDor.Ncts.Klient.Tcp
                     g.GP.Add(new GP(
                         xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GP[" + j.ToString() + "]/GP01")?.InnerText,
                         xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GP[" + j.ToString() + "]/GP03")?.InnerText,
-                        xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GP[" + j.ToString() + "]/GP04")?.InnerText,
-                        xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GP[" + j.ToString() + "]/GP05")?.InnerText
+                        (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GP[" + j.ToString() + "]/GP04")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText,
+                        (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GP[" + j.ToString() + "]/GP05")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText
                     ));
                 }
 
                 for (int j = 1; j <= xml.SelectNodes("/*/G[" + i.ToString() + "]/GS").Count; j++)
                 {
                     g.GS.Add(new GS(
-                        xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GS[" + j.ToString() + "]/GS01")?.InnerText,
-                        xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GS[" + j.ToString() + "]/GS02")?.InnerText
+                        (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GS[" + j.ToString() + "]/GS01")) == null ? new CeleCislo() : (CeleCislo)Node.InnerText,
+                        (Node = xml.SelectSingleNode("/*/G[" + i.ToString() + "]/GS[" + j.ToString() + "]/GS02")) == null ? new DesetinneCislo() : (DesetinneCislo)Node.InnerText
                     ));
                 }
             }

@@ -333,6 +333,7 @@ namespace ZallaDor.Ncts.Klient
     ETD_Určení = ETDU,
     EXS = VystupEXS,
     MANIFEST = Manifest,
+    NCTS_ZV_DOVOZ = DovozZV,
     Nedefinováno = Unknown,
     Neurčen = Unknown,
     PN = DovozPN,

@@ -36,6 +36,11 @@ namespace ZallaDor.Common
 		}
 
 		/// <summary>
+		/// Set value 0 (IsSet is true), the start for counting up with ++.
+		/// </summary>
+		public static readonly CeleCislo Zero = new CeleCislo(0);
+
+		/// <summary>
 		/// Initialize value with a long adjustment long Value.
 		/// </summary>
 		public CeleCislo(long Value)
