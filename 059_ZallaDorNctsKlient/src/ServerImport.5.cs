@@ -8,6 +8,8 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
+using GPA = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
+using GPD = ZallaDor.Ncts.Klient.Dovoz_CP.GPD;
 
 namespace ZallaDor.Ncts.Klient
 {
