@@ -4,6 +4,7 @@ using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.VExs;
 using System;
 using VystupEXS = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS;
+using SIID = ZallaDor.Ncts.Klient.Vystup_EXS.SIID;
 
 namespace ZallaDor.PostLine.DataEF
 {
