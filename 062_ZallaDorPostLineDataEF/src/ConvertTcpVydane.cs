@@ -14,7 +14,7 @@ namespace ZallaDor.PostLine.DataEF
         /// Údaje, které platí pro celou zásilku (země odeslání a určení, odesílatel, příjemce),
         /// jdou podle příznaků ...ProZasilku do zásilky, jinak k položkám.
         /// </summary>
-        public static TcpV ToEFC(TcpVydane t, Ncts.Klient.Databáze db, bool setId = true, Dictionary<string, string> countries = null)
+        public static TcpV ToEFC(this TcpVydane t, Ncts.Klient.Databáze db, bool setId = true, Dictionary<string, string> countries = null)
         {
             var efC = new TcpV();
 

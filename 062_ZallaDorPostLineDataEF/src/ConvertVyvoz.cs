@@ -15,7 +15,7 @@ namespace ZallaDor.PostLine.DataEF
 {
     public static class ConvertVyvoz
     {
-        public static Models.VVyvoz.VVyvoz ToEFC(VyvozData v, Ncts.Klient.Databáze db, bool setId = true)
+        public static Models.VVyvoz.VVyvoz ToEFC(this VyvozData v, Ncts.Klient.Databáze db, bool setId = true)
         {
             var efC = new Models.VVyvoz.VVyvoz();
 
