@@ -214,6 +214,11 @@ namespace ZallaDor.Common
 		}
 
 		/// <summary>
+		/// Set value 0 (IsSet is true), the start for summing amounts.
+		/// </summary>
+		public static readonly DesetinneCislo Zero = new DesetinneCislo(0);
+
+		/// <summary>
 		/// Initialize value with a decimal adjustment decimal Value.
 		/// </summary>
 		public DesetinneCislo(decimal Value)
