@@ -10,7 +10,6 @@ using ZallaDor.PostLine.DataEF.Models.TcpV;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using CommonValidation.Tos.Extern;
 
 namespace ZallaDor.PostLine.DataEF
 {

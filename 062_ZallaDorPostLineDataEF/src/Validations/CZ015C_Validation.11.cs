@@ -12,7 +12,6 @@ using ZallaDor.PostLine.DataEF.Validations.PPCZ;
 using ZallaDor.PostLine.DataEF.Validations.CZ038;
 using ZallaDor.PostLine.DataEF.Validations.CZ065;
 using ZallaDor.PostLine.DataEF.AllocateResources;
-using ZallaDor.PostLine.Common.Str;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {

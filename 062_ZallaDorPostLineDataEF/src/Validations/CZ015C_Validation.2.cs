@@ -10,9 +10,7 @@ using ZallaDor.PostLine.DataEF.Context;
 using Microsoft.EntityFrameworkCore;
 using static ZallaDor.PostLine.DataEF.Queries;
 using ZallaDor.PostLine.DataEF.Models;
-using Vyvoz.Zpravy;
 using System.Linq.Expressions;
-using static Vyvoz.Zpravy.TcpVBuilder;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {

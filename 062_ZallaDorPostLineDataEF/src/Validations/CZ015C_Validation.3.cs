@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
-using Common.Security.Cryptography;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.PostLine.DataEF;
 

@@ -1,5 +1,4 @@
 using ZallaDor.PostLine.DataEF.Models.TcpV;
-using CommonValidation.Models;
 using System.Collections.Generic;
 using FluentValidation.Results;
 using ZallaDor.PostLine.DataEF.Extensions;

@@ -3,9 +3,6 @@ using ZallaDor.PostLine.DataEF.Data;
 using ZallaDor.PostLine.DataEF.Models.Postline;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.TETDO;
-using ZallaDor.PostLine.CommonValidation;
-using static ZallaDor.PostLine.CommonValidation.Constants;
-using static ZallaDor.PostLine.CommonValidation.Validate;
 using ZallaDor.Itms.ReferenceTable;
 
 namespace ZallaDor.PostLine.DataEF.Validations

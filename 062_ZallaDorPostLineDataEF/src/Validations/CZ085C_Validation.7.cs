@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using Common.Extensions;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.TETDO;
-using ZallaDor.Tcp.Data;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {

@@ -16,7 +16,6 @@ using DatabaseReference.Extensions;
 using DatabaseReference.Serializers;
 using System.ComponentModel.DataAnnotations;
 using ZallaDor.PostLine.DataEF.Exceptions;
-using ZallaDor.Xml.IE488;
 using ZallaDor.PostLine.DataEF.Validations;
 using ZallaDor.PostLine.DataEF.Models.CZ087C.GeneratedCode;
 namespace ZallaDor.PostLine.DataEF.Validations

@@ -3,7 +3,6 @@ using ZallaDor.PostLine.DataEF.Models.ODAV;
 using ZallaDor.PostLine.DataEF.Models.TETDU;
 using System;
 using System.Collections.Generic;
-using Zadost = ZallaDor.PostLine.DataEF.Models.TETDU.Zadost;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {

@@ -17,7 +17,6 @@ using DatabaseReference.Serializers;
 using System.Xml;
 using System.ComponentModel.DataAnnotations;
 using ZallaDor.PostLine.DataEF.Exceptions;
-using ZallaDor.Xml.IE488;
 using ZallaDor.PostLine.DataEF.Validations;
 using ZallaDor.PostLine.DataEF.Models.CZ087C.GeneratedCode;
 namespace ZallaDor.PostLine.DataEF.Validations

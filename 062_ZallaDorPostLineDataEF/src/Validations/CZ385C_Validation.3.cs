@@ -6,9 +6,7 @@ using ZallaDor.PostLine.DataEF.Services;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Reflection.Emit;
-using ValidationErrorInfo = DataTypes.EdiInterface.ValidationErrorInfo;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
-using static DataTypes.EdiInterface.EdiClasses;
 using ZallaDor.PostLine.DataEF.Extensions;
 
 

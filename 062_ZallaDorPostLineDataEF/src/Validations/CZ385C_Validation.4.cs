@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 
-using Common.Extensions;
 using ZallaDor.PostLine.DataEF.Validations.Common;
 
 using ZallaDor.PostLine.DataEF.Extensions;

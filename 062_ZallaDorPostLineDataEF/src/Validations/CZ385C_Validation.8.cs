@@ -1,4 +1,3 @@
-using Common.Lib.CommonValidation;
 using DatabazeReference.Lib;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.Ncts.Klient;

@@ -10,6 +10,8 @@
 #pragma warning disable CS1591
 #pragma warning disable IDE0005 // using je zbytečný
 
+using System;
+using System.Collections.Generic;
 using System.Configuration;
 using ZallaDor.PostLine.DataEF.Extensions;
 

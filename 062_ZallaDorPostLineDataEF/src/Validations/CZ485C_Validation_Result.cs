@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ValidationInfo = CommonValidation.ValidationInfo;
+using ValidationInfo = ZallaDor.PostLine.DataEF.Validations.ValidationInfo;
 
 namespace ZallaDor.PostLine.DataEF.Validations {
 	public static partial class CZ485C_Validation {

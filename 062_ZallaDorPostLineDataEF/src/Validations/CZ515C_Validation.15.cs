@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
-using CommonValidation.Validation;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Data;
 

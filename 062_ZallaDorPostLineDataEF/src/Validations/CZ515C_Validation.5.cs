@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Helpers;
-using static ZallaDor.PostLine.DataEF.Helpers.Delegates;
 using System.Dynamic;
 
 namespace ZallaDor.PostLine.DataEF.Validations

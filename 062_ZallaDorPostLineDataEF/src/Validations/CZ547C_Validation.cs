@@ -10,7 +10,6 @@ using Microsoft.EntityFrameworkCore;
 using ZallaDor.PostLine.DataEF.Validations;
 using ZallaDor.Ncts.Klient;
 using static ZallaDor.PostLine.DataEF.Data.VManifest_Dictionaries;
-using XmlSerializer = ZallaDor.PostLine.DataEF.Services.XmlSerializer;
 using ZallaDor.Helpers;
 using DatabaseAccess;
 namespace ZallaDor.PostLine.DataEF.Validations

@@ -1,5 +1,3 @@
-using Common.Texts;
-using Common.XML;
 using Microsoft.EntityFrameworkCore;
 using ZallaDor.PostLine.DataEF.Data;
 using ZallaDor.PostLine.DataEF.Extensions;

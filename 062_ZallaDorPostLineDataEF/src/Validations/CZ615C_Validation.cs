@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.EntityFrameworkCore;
-using Common.Common;
 using ZallaDor.PostLine.DataEF.Models.VExs;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Data;

@@ -75,10 +75,10 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
     }
     /// <summary>
-    /// This is a struct, so assignment copies it. Setting a property on a copy read from a
-    /// collection does not change the stored item. Range defaults to (0, 0) when never set.
+    /// A class: the callers hold it as ValidationInfo? and start from null. Range defaults to
+    /// (0, 0) when never set.
     /// </summary>
-    public struct ValidationInfo
+    public class ValidationInfo
     {
         /// <summary>
         /// Specifies the name of the element that contains the validation rule.

@@ -368,7 +368,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
                 {
                     ElementName = elementName,
                     ParentPath = parentPath,
-                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
+                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
                     Severity = ValidationSeverity.Error
                 });
                 // Returning early keeps the user from getting one "value required" error per field
@@ -390,7 +390,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             // Field errors under this group carry the path parentPath + "/ExportOperation", e.g.
             // "VVystup/ExportOperation".
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             // Dictionary keys are absolute paths without the root name. The indexer throws
             // KeyNotFoundException for an unknown key, so each literal here must match an entry
             // below exactly.
@@ -443,7 +443,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "Authorisation", ValidationType = "Authorisation", Summary = "POVOLENÍ", Required = false, Constraints = "G0087" };
@@ -485,7 +485,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/Authorisation/sequenceNumber"];
             // The index is passed as parentIndex, so a field error in the second entry is reported
             // with ParentPath ".../Authorisation[2]".
@@ -541,7 +541,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
                 {
                     ElementName = elementName,
                     ParentPath = parentPath,
-                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
+                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
                     Severity = ValidationSeverity.Error
                 });
                 return result;
@@ -556,7 +556,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!customsOfficeOfExitActualIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/CustomsOfficeOfExitActual/referenceNumber"];
             groupResult = value.CustomsOfficeOfExitActual_referenceNumber.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -586,7 +586,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
                 {
                     ElementName = elementName,
                     ParentPath = parentPath,
-                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
+                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
                     Severity = ValidationSeverity.Error
                 });
                 return result;
@@ -599,7 +599,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipmentIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/limitForDispatchOfEconomicImpactRegime"];
             groupResult = value.GoodsShipment_limitForDispatchOfEconomicImpactRegime.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -643,7 +643,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
                 {
                     ElementName = elementName,
                     ParentPath = parentPath,
-                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
+                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
                     Severity = ValidationSeverity.Error
                 });
                 return result;
@@ -656,7 +656,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_ConsignmentIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/modeOfTransportAtTheBorder"];
             groupResult = value.GoodsShipment_Consignment_modeOfTransportAtTheBorder.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -703,7 +703,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "GoodsItem", ValidationType = "GoodsItem", Summary = "POLOŽKA ZBOŽÍ", Required = false, Constraints = "CN015,G0330" };
@@ -737,7 +737,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/GoodsItem/declarationGoodsItemNumber"];
             groupResult = value.declarationGoodsItemNumber.Validate(new ParentInfo(value, parent), document, validationInfo, path, index);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -794,7 +794,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
                 {
                     ElementName = elementName,
                     ParentPath = parentPath,
-                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
+                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
                     Severity = ValidationSeverity.Error
                 });
                 return result;
@@ -807,7 +807,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_ExitCarrierIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/ExitCarrier/identificationNumber"];
             groupResult = value.GoodsShipment_Consignment_ExitCarrier_identificationNumber.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -834,7 +834,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "TransportEquipment", ValidationType = "TransportEquipment", Summary = "PŘEPRAVNÍ ZAŘÍZENÍ", Required = false, Constraints = "CN015,G0330" };
@@ -867,7 +867,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/TransportEquipment/sequenceNumber"];
             groupResult = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, validationInfo, path, index);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -919,7 +919,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
                 {
                     ElementName = elementName,
                     ParentPath = parentPath,
-                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
+                    ErrorMessage = string.Format("Skupina <b>{0}</b> musí být vyplněna", TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_").TranslateXMLPath(VVystup_Dictionaries.NodeTranslations, '/')),
                     Severity = ValidationSeverity.Error
                 });
                 return result;
@@ -932,7 +932,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_LocationOfGoodsIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/LocationOfGoods/sequenceNumber"];
             groupResult = value.GoodsShipment_Consignment_LocationOfGoods_sequenceNumber.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1006,7 +1006,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_ActiveBorderTransportMeansIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/ActiveBorderTransportMeans/typeOfIdentification"];
             groupResult = value.GoodsShipment_Consignment_ActiveBorderTransportMeans_typeOfIdentification.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1039,7 +1039,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "TransportDocument", ValidationType = "TransportDocument_1", Summary = "PŘEPRAVNÍ DOKLAD", Required = false, Constraints = "G0321,G0330,G0989" };
@@ -1073,7 +1073,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/TransportDocument/sequenceNumber"];
             groupResult = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, validationInfo, path, index);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1113,7 +1113,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var commodityIsUsed = value.ValidateCommodityIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "Commodity", ValidationType = "Commodity", Summary = "ZBOŽÍ", Required = false, Constraints = "G0330" };
@@ -1144,7 +1144,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "Packaging", ValidationType = "Packaging", Summary = "BALENÍ", Required = false, Constraints = "G0330" };
@@ -1173,7 +1173,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/GoodsItem/Packaging/sequenceNumber"];
             groupResult = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, validationInfo, path, index);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1222,7 +1222,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "TransportDocument", ValidationType = "TransportDocument_1", Summary = "PŘEPRAVNÍ DOKLAD", Required = false, Constraints = "G0321,G0330,G0989" };
@@ -1251,7 +1251,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/GoodsItem/TransportDocument/sequenceNumber"];
             groupResult = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, validationInfo, path, index);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1281,7 +1281,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_ExitCarrier_ContactPersonIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/ExitCarrier/ContactPerson/name"];
             groupResult = value.GoodsShipment_Consignment_ExitCarrier_ContactPerson_name.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1313,7 +1313,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "Seal", ValidationType = "Seal", Summary = "ZÁVĚRA", Required = false, Constraints = "G0330" };
@@ -1342,7 +1342,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/TransportEquipment/Seal/sequenceNumber"];
             groupResult = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, validationInfo, path, index);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1378,7 +1378,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var result = new ValidationResult();
 
             var isUsed = value.ValidateIsUsed();
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             ValidationResult groupResult;
 
             var validationInfo = new ValidationInfo() { ElementName = "GoodsReference", ValidationType = "GoodsReference", Summary = "REFERENČNÍ ČÍSLO ZBOŽÍ", Required = false, Constraints = "G0330" };
@@ -1407,7 +1407,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult groupResult;
             ValidationInfo validationInfo;
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/TransportEquipment/GoodsReference/sequenceNumber"];
             groupResult = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, validationInfo, path, index);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1454,7 +1454,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_LocationOfGoods_CustomsOfficeIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/LocationOfGoods/CustomsOffice/referenceNumber"];
             groupResult = value.GoodsShipment_Consignment_LocationOfGoods_CustomsOffice_referenceNumber.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1485,7 +1485,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_LocationOfGoods_GNSSIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/LocationOfGoods/GNSS/latitude"];
             groupResult = value.GoodsShipment_Consignment_LocationOfGoods_GNSS_latitude.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1516,7 +1516,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_LocationOfGoods_EconomicOperatorIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/LocationOfGoods/EconomicOperator/identificationNumber"];
             groupResult = value.GoodsShipment_Consignment_LocationOfGoods_EconomicOperator_identificationNumber.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1547,7 +1547,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_LocationOfGoods_AddressIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/LocationOfGoods/Address/streetAndNumber"];
             groupResult = value.GoodsShipment_Consignment_LocationOfGoods_Address_streetAndNumber.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1590,7 +1590,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_LocationOfGoods_PostcodeAddressIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/LocationOfGoods/PostcodeAddress/houseNumber"];
             groupResult = value.GoodsShipment_Consignment_LocationOfGoods_PostcodeAddress_houseNumber.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1629,7 +1629,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!goodsShipment_Consignment_LocationOfGoods_ContactPersonIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/LocationOfGoods/ContactPerson/name"];
             groupResult = value.GoodsShipment_Consignment_LocationOfGoods_ContactPerson_name.Validate(new ParentInfo(value), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
@@ -1668,7 +1668,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (!commodity_GoodsMeasureIsUsed) { return result; }
 
-            string path = parentPath + "/" + ExtractSubstringAfterLastDelimiter(elementName, "_");
+            string path = parentPath + "/" + TransformExtension.ExtractSubstringAfterLastDelimiter(elementName, "_");
             validationInfo = ValidationInfoDictionary["/GoodsShipment/GoodsItem/Commodity/GoodsMeasure/grossMass"];
             groupResult = value.Commodity_GoodsMeasure_grossMass.Validate(new ParentInfo(value, parent), document, validationInfo, path);
             if (!groupResult.IsValid) { result.Errors.AddRange(groupResult.Errors); }
