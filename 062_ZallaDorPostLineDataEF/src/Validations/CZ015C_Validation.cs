@@ -19,7 +19,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
         /// <summary>
         /// Check build constraints on attributes
         /// </summary>
-        public static ValidationResult CheckConstraints(object value, ParentInfo parent, TcpV document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, TcpV document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
         {
             ValidationResult result = new ValidationResult();
             // A null or empty constraint list means no rules run for the field, and it passes.

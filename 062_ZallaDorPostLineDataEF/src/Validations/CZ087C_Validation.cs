@@ -16,7 +16,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
         /// null as "passed". parentIndex defaults to null for fields that are not inside a repeated
         /// element.
         /// </summary>
-        public static ValidationResult CheckConstraints(object value, ParentInfo parent, TETDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = default)
+        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, TETDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = default)
         {
             var result = new ValidationResult();
             if (!string.IsNullOrEmpty(validationInfo.Constraints))

@@ -358,7 +358,7 @@ public static partial class CZ385C_Validation
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // The value passed is null and the ParentInfo has no outer parent. The constraint sees only
     // the owning consignment as context, not the chain the caller passed in.
-    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, (object) null), document, new ValidationInfo()
+    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, null), document, new ValidationInfo()
     {
       ElementName = "consignee",
       ValidationType = "consignee",
@@ -510,7 +510,7 @@ public static partial class CZ385C_Validation
     // consignor would therefore be reported there, not by the field checks.
     bool flag = value.ValidateconsignorIsUsed();
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, (object) null), document, new ValidationInfo()
+    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, null), document, new ValidationInfo()
     {
       ElementName = "consignor",
       ValidationType = "consignor",
@@ -562,7 +562,7 @@ public static partial class CZ385C_Validation
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // As with the other parties, the constraint context is the consignment alone. A rule that
     // needs the outer document gets it through the document argument.
-    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, (object) null), document, new ValidationInfo()
+    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, null), document, new ValidationInfo()
     {
       ElementName = "notifyParty",
       ValidationType = "notifyParty",

@@ -13,7 +13,7 @@ namespace ZallaDor.PostLine.DataEF.Validations // <ValidationOutputNamespace>
    // </ValidationInfo>
 
         // <CheckConstraints>
-        public static ValidationResult CheckConstraints(object value, ParentInfo parent, DovozDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, DovozDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
         {
             var validationResult = new ValidationResult();
 
@@ -47,6 +47,15 @@ namespace ZallaDor.PostLine.DataEF.Validations // <ValidationOutputNamespace>
             }
         }
         // </CheckConstraints>
+
+        /// <summary>
+        /// Tvar, kde hodnotu pravidlům předává první argument (u skupin null) a příjemce volání
+        /// je jen element, na kterém se kontroluje.
+        /// </summary>
+        public static ValidationResult CheckConstraints(this object element, object value, ParentInfo parent, DovozDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        {
+            return CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
+        }
 
         public static ValidationResult ValidateConstraint(string constraint, object value, ParentInfo parent, DovozDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {

@@ -12,6 +12,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Configuration;
 using ZallaDor.PostLine.DataEF.Extensions;
 
@@ -567,25 +568,25 @@ public static partial class CZ415C_Validation
 
         valInfo = ValidationInfoDictionary["/Authorisation/sequenceNumber"];
 
-        chckRes = value.sequenceNumber.Validate(new(value, parent), document, valInfo, parentPath: id, indexInList: index);
+        chckRes = value.sequenceNumber.Validate(new(value, parent), document, valInfo, parentPath: id, parentIndex: index);
 
         if (!chckRes.IsValid) result.Errors.AddRange(chckRes.Errors);
 
         valInfo = ValidationInfoDictionary["/Authorisation/type"];
 
-        chckRes = value.type.Validate(new(value, parent), document, valInfo, parentPath: id, indexInList: index);
+        chckRes = value.type.Validate(new(value, parent), document, valInfo, parentPath: id, parentIndex: index);
 
         if (!chckRes.IsValid) result.Errors.AddRange(chckRes.Errors);
 
         valInfo = ValidationInfoDictionary["/Authorisation/referenceNumber"];
 
-        chckRes = value.referenceNumber.Validate(new(value, parent), document, valInfo, parentPath: id, indexInList: index);
+        chckRes = value.referenceNumber.Validate(new(value, parent), document, valInfo, parentPath: id, parentIndex: index);
 
         if (!chckRes.IsValid) result.Errors.AddRange(chckRes.Errors);
 
         valInfo = ValidationInfoDictionary["/Authorisation/holderOfTheAuthorisation"];
 
-        chckRes = value.holderOfTheAuthorisation.Validate(new(value, parent), document, valInfo, parentPath: id, indexInList: index);
+        chckRes = value.holderOfTheAuthorisation.Validate(new(value, parent), document, valInfo, parentPath: id, parentIndex: index);
 
         if (!chckRes.IsValid) result.Errors.AddRange(chckRes.Errors);
 

@@ -392,14 +392,14 @@ namespace ZallaDor.PostLine.DataEF.Validations
 			var parentPath_element = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
 
 			var validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/TransportEquipment/sequenceNumber"];
-			var elementValidationResult = Validate(value.sequenceNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, index: index);
+			var elementValidationResult = Validate(value.sequenceNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, parentIndex: index);
 			if (!elementValidationResult.IsValid)
 			{
 				validationResult.Errors.AddRange(elementValidationResult.Errors);
 			}
 
 			validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/TransportEquipment/containerIdentificationNumber"];
-			elementValidationResult = Validate(value.containerIdentificationNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, index: index);
+			elementValidationResult = Validate(value.containerIdentificationNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, parentIndex: index);
 			if (!elementValidationResult.IsValid)
 			{
 				validationResult.Errors.AddRange(elementValidationResult.Errors);
@@ -589,21 +589,21 @@ namespace ZallaDor.PostLine.DataEF.Validations
 			var validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/ArrivalTransportMeans/sequenceNumber"];
 			// The index is passed down so that field errors can name the position of the item they
 			// belong to.
-			var elementValidationResult = Validate(value.sequenceNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, index: index);
+			var elementValidationResult = Validate(value.sequenceNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, parentIndex: index);
 			if (!elementValidationResult.IsValid)
 			{
 				validationResult.Errors.AddRange(elementValidationResult.Errors);
 			}
 
 			validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/ArrivalTransportMeans/typeOfIdentification"];
-			elementValidationResult = Validate(value.typeOfIdentification, new ParentInfo(value, parent), document, validationInfo, parentPath_element, index: index);
+			elementValidationResult = Validate(value.typeOfIdentification, new ParentInfo(value, parent), document, validationInfo, parentPath_element, parentIndex: index);
 			if (!elementValidationResult.IsValid)
 			{
 				validationResult.Errors.AddRange(elementValidationResult.Errors);
 			}
 
 			validationInfo = ValidationInfoDictionary["/GoodsShipment/Consignment/ArrivalTransportMeans/identificationNumber"];
-			elementValidationResult = Validate(value.identificationNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, index: index);
+			elementValidationResult = Validate(value.identificationNumber, new ParentInfo(value, parent), document, validationInfo, parentPath_element, parentIndex: index);
 			if (!elementValidationResult.IsValid)
 			{
 				validationResult.Errors.AddRange(elementValidationResult.Errors);

@@ -63,17 +63,17 @@ namespace ZallaDor.PostLine.DataEF.Validations
             elementValidationInfo = ValidationInfoDictionary[@"/GoodsShipment/GoodsShipmentItem/Commodity/quotaOrderNumber"];
             elementValidationResult = Validate(value.Commodity_quotaOrderNumber, new ParentInfo(value, parent), document, elementValidationInfo, valuePath);
             if (!elementValidationResult.IsValid) validationResult.Errors.AddRange(elementValidationResult.Errors);
-            // Nested groups get their property name through nameof. Renaming a property therefore
-            // changes the element name and path that appear in their errors.
-            elementValidationResult = ValidateCommodity_AdditionalQuotaMU(value, new ParentInfo(value, parent), document, nameof(value.Commodity_AdditionalQuotaMU), valuePath);
+            // Nested groups get their element name as "Commodity_<group>"; the part after the
+            // last "_" names them in the paths of their errors.
+            elementValidationResult = ValidateCommodity_AdditionalQuotaMU(value, new ParentInfo(value, parent), document, "Commodity_AdditionalQuotaMU", valuePath);
             if (!elementValidationResult.IsValid) validationResult.Errors.AddRange(elementValidationResult.Errors);
-            elementValidationResult = ValidateCommodity_CommodityCode(value, new ParentInfo(value, parent), document, nameof(value.Commodity_CommodityCode), valuePath);
+            elementValidationResult = ValidateCommodity_CommodityCode(value, new ParentInfo(value, parent), document, "Commodity_CommodityCode", valuePath);
             if (!elementValidationResult.IsValid) validationResult.Errors.AddRange(elementValidationResult.Errors);
-            elementValidationResult = ValidateCommodity_GoodsMeasure(value, new ParentInfo(value, parent), document, nameof(value.Commodity_GoodsMeasure), valuePath);
+            elementValidationResult = ValidateCommodity_GoodsMeasure(value, new ParentInfo(value, parent), document, "Commodity_GoodsMeasure", valuePath);
             if (!elementValidationResult.IsValid) validationResult.Errors.AddRange(elementValidationResult.Errors);
-            elementValidationResult = ValidateCommodity_InvoiceLine(value, new ParentInfo(value, parent), document, nameof(value.Commodity_InvoiceLine), valuePath);
+            elementValidationResult = ValidateCommodity_InvoiceLine(value, new ParentInfo(value, parent), document, "Commodity_InvoiceLine", valuePath);
             if (!elementValidationResult.IsValid) validationResult.Errors.AddRange(elementValidationResult.Errors);
-            elementValidationResult = ValidateCommodity_CalculationOfTaxes(value, new ParentInfo(value, parent), document, nameof(value.Commodity_CalculationOfTaxes), valuePath);
+            elementValidationResult = ValidateCommodity_CalculationOfTaxes(value, new ParentInfo(value, parent), document, "Commodity_CalculationOfTaxes", valuePath);
             if (!elementValidationResult.IsValid) validationResult.Errors.AddRange(elementValidationResult.Errors);
 
             return validationResult;

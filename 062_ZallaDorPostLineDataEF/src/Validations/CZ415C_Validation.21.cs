@@ -228,7 +228,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationInfo vi = null;
 
             vi = new ValidationInfo() { ElementName = "WarehouseMeasurementUnit", ValidationType = "WarehouseMeasurementUnit", Summary = "Odpisová/Skladová měrná jednotka", Required = false, Constraints = "CN0007"};
-            cr = CheckConstraints<GoodsShipmentItem>(null, new ParentInfo(value, null), document, vi, parentPath);
+            cr = CheckConstraints(null, new ParentInfo(value, null), document, vi, parentPath);
             if (cr != null)
             {
                 result.Errors.AddRange(cr.Errors);
@@ -276,7 +276,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationInfo vi = null;
 
             vi = new ValidationInfo() { ElementName = "DutyAndTax", ValidationType = "DutyAndTax", Summary = "Clo a poplatek", Required = false, Constraints = "CN0006"};
-            cr = CheckConstraints<GoodsShipmentItem>(null, new ParentInfo(value, null), document, vi, parentPath);
+            cr = CheckConstraints(null, new ParentInfo(value, null), document, vi, parentPath);
             if (cr != null)
             {
                 result.Errors.AddRange(cr.Errors);
@@ -466,7 +466,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult ValidateBRADATIAConstraint(string constraint, object value, ParentInfo parent, DDovozCP document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateBRADATIAConstraint(string constraint, object value, ParentInfo parent, DDovozCP document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
         {
             try
             {

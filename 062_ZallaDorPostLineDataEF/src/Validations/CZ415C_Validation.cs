@@ -4,7 +4,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 {
 	public static partial class CZ415C_Validation
 	{
-		public static ValidationResult CheckConstraints(object value, ParentInfo parent, Models.DDovozCP.DDovozCP document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+		public static ValidationResult CheckConstraints(this object value, ParentInfo parent, Models.DDovozCP.DDovozCP document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
 		{
 			var result = new ValidationResult();
 

@@ -82,7 +82,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             return null;
         }
 
-        public static ValidationResult CheckConstraints(object value, ParentInfo parent, DDovozZNH document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, DDovozZNH document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
         {
             var result = new ValidationResult();
             if (!String.IsNullOrEmpty(validationInfo.Constraints))
@@ -107,6 +107,15 @@ namespace ZallaDor.PostLine.DataEF.Validations
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Tvar, kde hodnotu pravidlům předává první argument (u skupin null) a příjemce volání
+        /// je jen element, na kterém se kontroluje.
+        /// </summary>
+        public static ValidationResult CheckConstraints(this object element, object value, ParentInfo parent, DDovozZNH document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        {
+            return CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
         }
 
         public static ValidationResult ValidateConstraint(string constraint, object value, ParentInfo parent, DDovozZNH document, ValidationInfo validationInfo, string parentPath, int? parentIndex)

@@ -131,7 +131,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             // This runs before the isUsed test on purpose. Constraint codes can demand or forbid
             // the group depending on other parts of the document, so they must also see an empty
             // list. A null result means no constraint applied and is skipped.
-            validationResult = CheckConstraints<CustomsOfficeOfSupervision>(value, parent, document, validationInfo, parentPath);
+            validationResult = CheckConstraints(value, parent, document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 
@@ -240,7 +240,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationInfo validationInfo = new ValidationInfo() { ElementName="Carrier", ValidationType="Carrier", Summary= "DOPRAVCE", Required = false, Constraints= "RN042" };
             // The constraint check runs before the isUsed test, so RN042 is evaluated even when no
             // carrier data is present.
-            var validationResult = CheckConstraints<VVyvoz>(null, new ParentInfo(value, null), document, validationInfo, parentPath);
+            var validationResult = CheckConstraints(null, new ParentInfo(value, null), document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 
@@ -294,7 +294,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var isUsed = value.ValidateGoodsShipment_Consignment_ConsignorIsUsed();
 
             ValidationInfo validationInfo = new ValidationInfo() { ElementName="Consignor", ValidationType="Consignor", Summary= "ODESÍLATEL", Required = false, Constraints= "C0846,G0121,RN042" };
-            var validationResult = CheckConstraints<VVyvoz>(null, new ParentInfo(value, null), document, validationInfo, parentPath);
+            var validationResult = CheckConstraints(null, new ParentInfo(value, null), document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 
@@ -364,7 +364,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var isUsed = value.ValidateGoodsShipment_Consignment_ConsigneeIsUsed();
 
             ValidationInfo validationInfo = new ValidationInfo() { ElementName="Consignee", ValidationType="Consignee", Summary= "PŘÍJEMCE", Required = false, Constraints= "C0283,B1866,B1878,G0065,RN042" };
-            var validationResult = CheckConstraints<VVyvoz>(null, new ParentInfo(value, null), document, validationInfo, parentPath);
+            var validationResult = CheckConstraints(null, new ParentInfo(value, null), document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 
@@ -433,7 +433,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult validationResult;
             ValidationInfo validationInfo = new ValidationInfo() { ElementName = "TransportEquipment", ValidationType = "TransportEquipment", Summary = "PŘEPRAVNÍ ZAŘÍZENÍ", Required = false, Constraints = "C0823,G0103" };
 
-            validationResult = CheckConstraints<TransportEquipment>(value, parent, document, validationInfo, parentPath);
+            validationResult = CheckConstraints(value, parent, document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 
@@ -575,7 +575,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var isUsed = value.ValidateGoodsShipment_Consignment_LocationOfGoodsIsUsed();
 
             ValidationInfo validationInfo = new ValidationInfo() { ElementName="LocationOfGoods", ValidationType="LocationOfGoods", Summary= "UMÍSTĚNÍ ZBOŽÍ", Required = false, Constraints= "C0392" };
-            var validationResult = CheckConstraints<VVyvoz>(null, new ParentInfo(value, null), document, validationInfo, parentPath);
+            var validationResult = CheckConstraints(null, new ParentInfo(value, null), document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 
@@ -716,7 +716,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult validationResult;
             ValidationInfo validationInfo = new ValidationInfo() { ElementName = "DepartureTransportMeans", ValidationType = "DepartureTransportMeans", Summary = "DOPRAVNÍ PROSTŘEDEK PŘI ODJEZDU", Required = false, Constraints = "C0834,B1816,B1884,G0088,R0855" };
 
-            validationResult = CheckConstraints<DepartureTransportMeans>(value, parent, document, validationInfo, parentPath);
+            validationResult = CheckConstraints(value, parent, document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 
@@ -842,7 +842,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationResult validationResult;
             ValidationInfo validationInfo = new ValidationInfo() { ElementName = "CountryOfRoutingOfConsignment", ValidationType = "CountryOfRoutingOfConsignment", Summary = "ZEMĚ NA TRASE ZÁSILKY", Required = false, Constraints = "C0211,B1803,RN042" };
 
-            validationResult = CheckConstraints<CountryOfRoutingOfConsignment>(value, parent, document, validationInfo, parentPath);
+            validationResult = CheckConstraints(value, parent, document, validationInfo, parentPath);
             if (validationResult != null)
                 result.Errors.AddRange(validationResult.Errors);
 

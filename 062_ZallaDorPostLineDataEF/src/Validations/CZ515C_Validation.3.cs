@@ -722,7 +722,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var valueCont = (VVyvoz)parent.Value;
             var hasTr = document.GoodsShipment_Consignment_TransportEquipment.Any(sn => sn.sequenceNumber.HasValue);
             var hasCi = document.GoodsShipment_Consignment_containerIndicator != null
-                        && document.GoodsShipment_Consignment_containerIndicator == 1;
+                        && document.GoodsShipment_Consignment_containerIndicator == true;
             return null;
         }
     }

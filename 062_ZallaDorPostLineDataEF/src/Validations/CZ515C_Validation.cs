@@ -57,7 +57,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
         /// Maps an BRADATIA rule code to its check. Codes this switch does not know return null and so
         /// pass silently; a misspelt code in the configuration therefore goes unnoticed.
         /// </summary>
-        public static ValidationResult ValidateBRADATIAConstraint(string constraint, object value, ParentInfo parent, Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
+        public static ValidationResult ValidateBRADATIAConstraint(string constraint, object value, ParentInfo parent, Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
         {
             // Any exception thrown by a rule is caught so that validation of the whole document
             // can go on. The exception is reported as a single failure instead of aborting the
@@ -187,7 +187,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
         /// CheckBRADATIAConstraints: parsing is comma-separated, trimmed and de-duplicated, and null
         /// means every rule passed.
         /// </summary>
-        public static ValidationResult CheckConstraints(object value, ParentInfo parent, Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, Models.VVyvoz.VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
         {
             var result = new ValidationResult();
 

@@ -87,11 +87,11 @@ namespace ZallaDor.PostLine.DataEF.Validations
 			if (!v.IsValid) r.Errors.AddRange(v.Errors);
 			// Nested groups are passed the full property name, and they cut it down to the part
 			// after the last underscore when building their own path.
-			v = ValidateCommodity_CommodityCode(value, new ParentInfo(value, parent), document, $"{nameof(value.Commodity_CommodityCode)}", pPath ?? "");
+			v = ValidateCommodity_CommodityCode(value, new ParentInfo(value, parent), document, "Commodity_CommodityCode", pPath ?? "");
 			if (!v.IsValid) r.Errors.AddRange(v.Errors);
 			v = value.Commodity_DangerousGoods.ValidateList(value, new ParentInfo(value, parent), document, $"Commodity_DangerousGoods", pPath ?? "");
 			if (!v.IsValid) r.Errors.AddRange(v.Errors);
-			v = ValidateCommodity_GoodsMeasure(value, new ParentInfo(value, parent), document, $"{nameof(value.Commodity_GoodsMeasure)}", pPath ?? "");
+			v = ValidateCommodity_GoodsMeasure(value, new ParentInfo(value, parent), document, "Commodity_GoodsMeasure", pPath ?? "");
 			if (!v.IsValid) r.Errors.AddRange(v.Errors);
 
 			return r;

@@ -10,13 +10,6 @@ using System.Text.RegularExpressions;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Data;
 using ZallaDor.PostLine.DataEF.Extensions;
-using ZallaDor.PostLine.DataEF.Models.DDovozCP;
-using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
-using ZallaDor.PostLine.DataEF.Models.DovozDU;
-using ZallaDor.PostLine.DataEF.Models.TcpV;
-using ZallaDor.PostLine.DataEF.Models.TETDU;
-using ZallaDor.PostLine.DataEF.Models.VVystup;
-using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {
@@ -236,63 +229,6 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
         #endregion
 
-        #region Pravidla dokladů (CheckConstraints volané jako rozšíření)
-
-        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, TcpV document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ015C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, TETDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ087C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, DovozDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ385C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        /// <summary>
-        /// Tvar, kde hodnotu pravidlům předává první argument (u skupin null) a příjemce volání
-        /// je jen element, na kterém se kontroluje.
-        /// </summary>
-        public static ValidationResult CheckConstraints(this object element, object value, ParentInfo parent, DovozDU document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ385C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, DDovozCP document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ415C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, DDovozZNH document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ485C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        /// <summary>
-        /// Tvar, kde hodnotu pravidlům předává první argument (u skupin null) a příjemce volání
-        /// je jen element, na kterém se kontroluje.
-        /// </summary>
-        public static ValidationResult CheckConstraints(this object element, object value, ParentInfo parent, DDovozZNH document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ485C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, VVyvoz document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ515C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, VVystup document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
-        {
-            return CZ507C_Validation.CheckConstraints(value, parent, document, validationInfo, parentPath, parentIndex);
-        }
-
-        #endregion
-
         #region Protokol
 
         /// <summary>
@@ -336,6 +272,19 @@ namespace ZallaDor.PostLine.DataEF.Validations
             }
             html.AppendLine("</body></html>");
             return html.ToString();
+        }
+
+        /// <summary>
+        /// Podrobný text chyby pro ladění: zpráva výjimky a všech vnořených výjimek, každá na
+        /// svém řádku s typem, a nakonec výpis zásobníku.
+        /// </summary>
+        public static string GetErrorMessage(this Exception exception)
+        {
+            StringBuilder text = new StringBuilder();
+            for (Exception e = exception; e != null; e = e.InnerException)
+                text.AppendLine(e.GetType().Name + ": " + e.Message);
+            text.Append(exception?.StackTrace);
+            return text.ToString();
         }
 
         #endregion

@@ -25,7 +25,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
         /// returns null, not an empty result, when nothing failed, so every caller tests for null
         /// before reading Errors.
         /// </summary>
-        public static ValidationResult CheckConstraints(object value, ParentInfo parent, VVystup document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, VVystup document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
         {
             var result = new ValidationResult();
 
