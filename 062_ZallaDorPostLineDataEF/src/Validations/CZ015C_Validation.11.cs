@@ -90,9 +90,9 @@ namespace ZallaDor.PostLine.DataEF.Validations
 			}
 
 			//Consignee:Address
-			r = value.ValidateConsignee_Address(new ParentInfo( value, parent), document, $"{nameof(value.Consignee_Address)}", currentPath ?? "");//nemůže být null protože repetition = 0 (musí tam být alespoň jeden element) 
-			// The address validator builds its own path below the consignee path. The name of the
-			// Consignee_Address property is passed as its element name.
+			r = value.ValidateConsignee_Address(new ParentInfo( value, parent), document, "Consignee_Address", currentPath ?? "");//nemůže být null protože repetition = 0 (musí tam být alespoň jeden element) 
+			// The address validator builds its own path below the consignee path. The name
+			// "Consignee_Address" is passed as its element name.
 			if (!r.IsValid)
 			{
 				// Address errors come last in the consignee result.
