@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using ZallaDor.PostLine.DataEF.Resources;
 using ZallaDor.PostLine.DataEF.Context;
 using Microsoft.EntityFrameworkCore;
-using static ZallaDor.PostLine.DataEF.Queries;
 using ZallaDor.PostLine.DataEF.Models;
 using System.Linq.Expressions;
 

@@ -7,7 +7,6 @@ using ZallaDor.Common.Extensions;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Validations.Constraints;
 using ZallaDor.PostLine.DataEF.Extensions;
-using static ZallaDor.PostLine.DataEF.Models.Vyvoz;
 
 namespace ZallaDor.PostLine.DataEF.Validations
 {
