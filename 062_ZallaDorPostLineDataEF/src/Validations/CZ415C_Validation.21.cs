@@ -572,6 +572,15 @@ namespace ZallaDor.PostLine.DataEF.Validations
             return null;
         }
 
+        /// <summary>
+        /// Hodnoty Representative_status, jak je čtou ostatní části dovozu: 2 je prohlášení podané
+        /// zástupcem (JSD dovozu pak podepisuje kontaktní osoba zástupce).
+        /// </summary>
+        public static class RepresentativeStatus
+        {
+            public const int FormalStatmentSubmittedByRepresentative = 2;
+        }
+
         public static ValidationResult ValidateBRADATIA004(string constraint, object value, ParentInfo parent, DDovozCP document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
             var goodsShipment = (GoodsShipment)value;

@@ -5,6 +5,7 @@ using Microsoft.EntityFrameworkCore;
 using ZallaDor.PostLine.DataEF.Models.VExs;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Data;
+using ZallaDor.Ncts.Klient;
 
 #pragma warning disable CS0612, CS1573
 
@@ -12,6 +13,68 @@ namespace ZallaDor.PostLine.DataEF.Validations
 {
     public static partial class CZ615C_Validation
     {
+        /// <summary>
+        /// Číselníky pro kontrolu hodnot polí (CheckIsInCodelist), jako u ostatních zpráv.
+        /// </summary>
+        public static Ciselniky Codelists { get; set; }
+
+        /// <summary>
+        /// Vstupní bod: kontrola celého dokladu VExs po skupinách v pořadí zprávy. Chyby všech
+        /// skupin se sbírají do jednoho výsledku; výjimka (např. chybějící klíč slovníku) ukončí
+        /// kontrolu jednou chybou "Validace nebyla dokončena", jako u ostatních zpráv.
+        /// </summary>
+        public static ValidationResult CZ615C_Validate(this VExs value)
+        {
+            ValidationResult result = new ValidationResult();
+            string documentType = "VExs";
+            try
+            {
+                ValidationResult groupResult;
+                groupResult = value.ValidateExportOperation(new ParentInfo(value, null), value, "ExportOperation", documentType);
+                if (!groupResult.IsValid)
+                    result.Errors.AddRange(groupResult.Errors);
+                groupResult = value.ValidateCustomsOfficeOfExitDeclared(new ParentInfo(value, null), value, "CustomsOfficeOfExitDeclared", documentType);
+                if (!groupResult.IsValid)
+                    result.Errors.AddRange(groupResult.Errors);
+                groupResult = value.ValidateCustomsOfficeOfLodgement(new ParentInfo(value, null), value, "CustomsOfficeOfLodgement", documentType);
+                if (!groupResult.IsValid)
+                    result.Errors.AddRange(groupResult.Errors);
+                groupResult = value.ValidateDeclarant(new ParentInfo(value, null), value, "Declarant", documentType);
+                if (!groupResult.IsValid)
+                    result.Errors.AddRange(groupResult.Errors);
+                groupResult = value.ValidateRepresentative(new ParentInfo(value, null), value, "Representative", documentType);
+                if (!groupResult.IsValid)
+                    result.Errors.AddRange(groupResult.Errors);
+                groupResult = value.ValidateRepresentativeAtLodgement(new ParentInfo(value, null), value, "RepresentativeAtLodgement", documentType);
+                if (!groupResult.IsValid)
+                    result.Errors.AddRange(groupResult.Errors);
+                groupResult = value.ValidateConsignment(new ParentInfo(value, null), value, "Consignment", documentType);
+                if (!groupResult.IsValid)
+                    result.Errors.AddRange(groupResult.Errors);
+            }
+            catch (Exception ex)
+            {
+                result.Errors.Add(new ValidationFailure()
+                {
+                    ElementName = documentType,
+                    ParentPath = documentType,
+                    ErrorMessage = string.Format("<b>Validace nebyla dokončena.</b> <br/><br/>Při validaci došlo k následující neošetřené výjimce:<br/><br/> {0}", ex.Message),
+                    Severity = ValidationSeverity.Error
+                });
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Pravidla a podmínky z validationInfo.Constraints. Pro zprávu CZ615C strom žádné
+        /// pravidlo neprogramuje; jako u ostatních zpráv, kde kód bez svého pravidla projde, se
+        /// nic nehlásí a výsledek je null (bez chyb).
+        /// </summary>
+        public static ValidationResult CheckConstraints(this object value, ParentInfo parent, VExs document, ValidationInfo validationInfo, string parentPath, int? parentIndex = null)
+        {
+            return null;
+        }
+
         // Validation - CZ615C (Vývozní operace)
         #region ExportOperation Validations
         public static ValidationResult ValidateExportOperation(this VExs value, ParentInfo parent, VExs document, string elementName, string parentPath)
