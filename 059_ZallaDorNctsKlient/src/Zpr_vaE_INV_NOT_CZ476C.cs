@@ -126,7 +126,7 @@ namespace ZallaDor.Ncts.Klient
             zprava.AdresátId = (int)this.vlastníkId;
             // Falls back to the LRN only when the MRN is null; an empty MRN gives "---" here.
             zprava.Mrn = this.mrn != null ? userMessage.MRN : userMessage.LRN;
-            zprava.Typ = severity;
+            zprava.Typ = (ZallaDor.Ncts.Common.TypZprávy)severity;
             zprava.TypZpravy = userMessage.MessageType;
 
             páťa.VložZprávu(zprava);
