@@ -200,7 +200,6 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             this.Controls.Add(this.labelControl4);
             this.Controls.Add(this.labelControl5);
             this.Controls.Add(this.gcType);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormAdditionalReference";

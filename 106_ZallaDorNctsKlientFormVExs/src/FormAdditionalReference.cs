@@ -258,7 +258,6 @@ namespace ZallaDor.Ncts.Klient.FormVExs
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.labelControl5);
             this.Controls.Add(this.gcType);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormAdditionalReference";
