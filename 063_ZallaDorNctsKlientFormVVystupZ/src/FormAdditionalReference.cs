@@ -1,0 +1,238 @@
+using System.Windows.Forms;
+using ZallaDor.PostLine.DataEF.Models.VVystup;
+
+namespace ZallaDor.Ncts.Klient.FormVVystupZ
+{
+    /// <summary>
+    /// Dialog for one further supporting document; the caller reads the edited record from ar.
+    /// Edits go straight into the passed record through the bindings.
+    /// </summary>
+    public class FormAdditionalReference : DevExpress.XtraEditors.XtraForm
+    {
+        public AdditionalReference ar;
+        Ciselniky cis;
+
+        public FormAdditionalReference(AdditionalReference ar, Ciselniky cis)
+        {
+            this.cis = cis;
+            this.ar = ar;
+            InitializeComponent();
+            BindCombos();
+            BindData();
+
+            teReferenceNumber.Properties.MaxLength = 70;
+        }
+
+        private void BindData()
+        {
+            gcType.DataBindings.Add("SelectedValue", ar, "type", true, DataSourceUpdateMode.OnPropertyChanged, null);
+            teReferenceNumber.DataBindings.Add("Text", ar, "referenceNumber");
+            gcissuingCountry.DataBindings.Add("SelectedValue", ar, "issuingCountry", true, DataSourceUpdateMode.OnPropertyChanged, null);
+        }
+
+        private void BindCombos()
+        {
+            gcType.DropDownWidth = 210;
+            gcType.AddColumn("DALPOD_V", 50, "Kód");
+            gcType.AddColumn("POPIS", 150, "Popis");
+            gcType.DataSource = cis.Tables["cs_dalpod_v"];
+            gcType.DisplayMember = "DALPOD_V";
+            gcType.ValueMember = "DALPOD_V";
+            gcType.Properties.MaxLength = 4;
+
+            gcissuingCountry.DropDownWidth = 210;
+            gcissuingCountry.AddColumn("ZEME_V", 50, "Kód");
+            gcissuingCountry.AddColumn("POPIS", 150, "Popis");
+            gcissuingCountry.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEME_V"], new string[] { "POPIS", "ZEME_V" }, null, false);
+            gcissuingCountry.DisplayMember = "ZEME_V";
+            gcissuingCountry.ValueMember = "ZEME_V";
+            gcissuingCountry.Properties.MaxLength = 2;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Designer
+
+        private System.ComponentModel.IContainer components;
+
+        private void InitializeComponent()
+        {
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.gcType = new ZallaDor.Ncts.Klient.Frm.GridCombo();
+            this.gcTypeView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.teReferenceNumber = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.gcissuingCountry = new ZallaDor.Ncts.Klient.Frm.GridCombo();
+            this.gcissuingCountryView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.btStorno = new DevExpress.XtraEditors.SimpleButton();
+            this.btUlozit = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gcType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcTypeView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teReferenceNumber.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcissuingCountry.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcissuingCountryView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.labelControl1.Location = new System.Drawing.Point(15, 15);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(24, 13);
+            this.labelControl1.TabIndex = 220;
+            this.labelControl1.Text = "Druh";
+            // 
+            // gcType
+            // 
+            this.gcType.DataSource = null;
+            this.gcType.DisplayMember = "";
+            this.gcType.DropDownWidth = 0;
+            this.gcType.Location = new System.Drawing.Point(183, 12);
+            this.gcType.Name = "gcType";
+            this.gcType.Properties.AllowMouseWheel = false;
+            this.gcType.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.gcType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.gcType.Properties.NullText = "";
+            this.gcType.Properties.PopupView = this.gcTypeView;
+            this.gcType.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.DoubleClick;
+            this.gcType.SelectedValue = null;
+            this.gcType.Size = new System.Drawing.Size(70, 20);
+            this.gcType.TabIndex = 0;
+            this.gcType.ValueMember = "";
+            // 
+            // gcTypeView
+            // 
+            this.gcTypeView.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gcTypeView.Name = "gcTypeView";
+            this.gcTypeView.OptionsBehavior.AutoPopulateColumns = false;
+            this.gcTypeView.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gcTypeView.OptionsView.ShowAutoFilterRow = true;
+            this.gcTypeView.OptionsView.ShowGroupPanel = false;
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.labelControl2.Location = new System.Drawing.Point(15, 41);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(87, 13);
+            this.labelControl2.TabIndex = 221;
+            this.labelControl2.Text = "Referenční číslo";
+            // 
+            // teReferenceNumber
+            // 
+            this.teReferenceNumber.EditValue = "";
+            this.teReferenceNumber.Location = new System.Drawing.Point(183, 38);
+            this.teReferenceNumber.Name = "teReferenceNumber";
+            this.teReferenceNumber.Size = new System.Drawing.Size(225, 20);
+            this.teReferenceNumber.TabIndex = 1;
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.labelControl3.Location = new System.Drawing.Point(15, 67);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(61, 13);
+            this.labelControl3.TabIndex = 222;
+            this.labelControl3.Text = "Země vydání";
+            // 
+            // gcissuingCountry
+            // 
+            this.gcissuingCountry.DataSource = null;
+            this.gcissuingCountry.DisplayMember = "";
+            this.gcissuingCountry.DropDownWidth = 0;
+            this.gcissuingCountry.Location = new System.Drawing.Point(183, 64);
+            this.gcissuingCountry.Name = "gcissuingCountry";
+            this.gcissuingCountry.Properties.AllowMouseWheel = false;
+            this.gcissuingCountry.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
+            this.gcissuingCountry.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.gcissuingCountry.Properties.NullText = "";
+            this.gcissuingCountry.Properties.PopupView = this.gcissuingCountryView;
+            this.gcissuingCountry.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.DoubleClick;
+            this.gcissuingCountry.SelectedValue = null;
+            this.gcissuingCountry.Size = new System.Drawing.Size(70, 20);
+            this.gcissuingCountry.TabIndex = 2;
+            this.gcissuingCountry.ValueMember = "";
+            // 
+            // gcissuingCountryView
+            // 
+            this.gcissuingCountryView.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gcissuingCountryView.Name = "gcissuingCountryView";
+            this.gcissuingCountryView.OptionsBehavior.AutoPopulateColumns = false;
+            this.gcissuingCountryView.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gcissuingCountryView.OptionsView.ShowAutoFilterRow = true;
+            this.gcissuingCountryView.OptionsView.ShowGroupPanel = false;
+            // 
+            // btStorno
+            // 
+            this.btStorno.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btStorno.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btStorno.Location = new System.Drawing.Point(333, 102);
+            this.btStorno.Name = "btStorno";
+            this.btStorno.Size = new System.Drawing.Size(75, 24);
+            this.btStorno.TabIndex = 4;
+            this.btStorno.Text = "Storno";
+            // 
+            // btUlozit
+            // 
+            this.btUlozit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btUlozit.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btUlozit.Location = new System.Drawing.Point(252, 102);
+            this.btUlozit.Name = "btUlozit";
+            this.btUlozit.Size = new System.Drawing.Size(75, 24);
+            this.btUlozit.TabIndex = 3;
+            this.btUlozit.Text = "Uložit";
+            // 
+            // FormAdditionalReference
+            // 
+            this.AcceptButton = this.btUlozit;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btStorno;
+            this.ClientSize = new System.Drawing.Size(420, 138);
+            this.Controls.Add(this.btStorno);
+            this.Controls.Add(this.btUlozit);
+            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.gcType);
+            this.Controls.Add(this.labelControl2);
+            this.Controls.Add(this.teReferenceNumber);
+            this.Controls.Add(this.labelControl3);
+            this.Controls.Add(this.gcissuingCountry);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FormAdditionalReference";
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "DALŠÍ PODKLAD";
+            ((System.ComponentModel.ISupportInitialize)(this.gcType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcTypeView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teReferenceNumber.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcissuingCountry.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcissuingCountryView)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private ZallaDor.Ncts.Klient.Frm.GridCombo gcType;
+        private DevExpress.XtraGrid.Views.Grid.GridView gcTypeView;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.TextEdit teReferenceNumber;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private ZallaDor.Ncts.Klient.Frm.GridCombo gcissuingCountry;
+        private DevExpress.XtraGrid.Views.Grid.GridView gcissuingCountryView;
+        public DevExpress.XtraEditors.SimpleButton btStorno;
+        private DevExpress.XtraEditors.SimpleButton btUlozit;
+        #endregion
+    }
+}
