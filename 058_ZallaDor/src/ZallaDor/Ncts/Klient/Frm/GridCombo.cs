@@ -43,7 +43,8 @@ namespace ZallaDor.Ncts.Klient.Frm
             if (e.Action == System.ComponentModel.CollectionChangeAction.Add)
             {
                 System.Windows.Forms.Binding b = (System.Windows.Forms.Binding)e.Element;
-                if (b.PropertyName == "SelectedValue")
+                // Mono raises Add twice for one binding; the second time Text is bound already.
+                if (b.PropertyName == "SelectedValue" && this.DataBindings["Text"] == null)
                 {
                     this.DataBindings.Remove(b);
                     // Updates the source on every text change. A null source value is shown as
