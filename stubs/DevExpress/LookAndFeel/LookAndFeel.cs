@@ -16,7 +16,6 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get { return style; } set { style = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }
         public string SkinName { get { return skinName; } set { skinName = value ?? ""; StyleChanged?.Invoke(this, EventArgs.Empty); } }
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public void SetSkinStyle(string skin) { UseDefaultLookAndFeel = false; skinName = skin ?? ""; Style = LookAndFeelStyle.Skin; }
         public void SetFlatStyle() { UseDefaultLookAndFeel = false; Style = LookAndFeelStyle.Flat; }
         public void SetUltraFlatStyle() { UseDefaultLookAndFeel = false; Style = LookAndFeelStyle.UltraFlat; }

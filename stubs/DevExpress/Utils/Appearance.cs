@@ -143,7 +143,6 @@ namespace DevExpress.Utils
         public static readonly KeyShortcut Empty = new KeyShortcut(System.Windows.Forms.Keys.None);
         public KeyShortcut(System.Windows.Forms.Keys key) { Key = key; }
         public System.Windows.Forms.Keys Key { get; }
-        public bool IsExist => Key != System.Windows.Forms.Keys.None;
     }
 
     /// <summary>A point with float coordinates (report layout).</summary>

@@ -65,7 +65,6 @@ namespace DevExpress.Utils.Layout
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool UseSkinIndents { get; set; }
 
         internal void ApplyStyles()
         {

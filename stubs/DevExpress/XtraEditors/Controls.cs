@@ -195,7 +195,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(LookUpColumnInfo c) => List.Add(c);
         public void AddRange(LookUpColumnInfo[] cols) { foreach (var c in cols) List.Add(c); }
         public void Remove(LookUpColumnInfo c) => List.Remove(c);
-        public int VisibleCount { get { int n = 0; foreach (LookUpColumnInfo c in List) if (c.Visible) n++; return n; } }
     }
 
     public class RadioGroupItem
@@ -316,10 +315,6 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get { return editMask; } set { editMask = value ?? ""; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool UseMaskAsDisplayFormat { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
         public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties m) { maskType = m.maskType; editMask = m.editMask; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; AutoComplete = m.AutoComplete; }
     }

@@ -261,7 +261,6 @@ namespace DevExpress.XtraEditors.Repository
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
         public HorzAlignment GlyphAlignment { get; set; }
         public ImageList SmallImages { get; set; }
-        public ImageList LargeImages { get; set; }
         protected override string FormatValue(FormatInfo format, object value)
         {
             var item = Items.GetItem(value);
@@ -285,7 +284,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get { return dataSource; } set { dataSource = value; OnPropertiesChanged(); } }
         public string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; OnPropertiesChanged(); } }
-        public TextEditStyles TextEditStyleDefault => TextEditStyles.Standard;
         public DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         public event ProcessNewValueEventHandler ProcessNewValue;
         protected internal void RaiseProcessNewValue(ProcessNewValueEventArgs e) => ProcessNewValue?.Invoke((object)OwnerEdit ?? this, e);

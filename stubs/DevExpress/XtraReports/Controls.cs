@@ -24,7 +24,6 @@ namespace DevExpress.XtraReports.UI
         public bool UseBorderColor { get; set; } = true;
         public bool UseBorders { get; set; } = true;
         public bool UseBorderWidth { get; set; } = true;
-        public bool UseBorderDashStyle { get; set; } = true;
         public bool UseFont { get; set; } = true;
         public bool UseForeColor { get; set; } = true;
         public bool UsePadding { get; set; } = true;

@@ -20,7 +20,6 @@ namespace DevExpress.XtraTab
         public bool PageEnabled { get { return pageEnabled; } set { pageEnabled = value; Enabled = value; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Image Image { get; set; }
-        public string Tooltip { get; set; }
     }
 
     public class XtraTabPageCollection : CollectionBase, IEnumerable
@@ -67,8 +66,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     public class XtraTabControl : TabControl, ISupportInitialize

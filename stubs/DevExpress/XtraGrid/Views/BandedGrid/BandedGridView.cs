@@ -10,7 +10,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public bool AutoFillDown { get; set; }
         public int RowIndex { get; set; }
-        public int ColIndex { get; set; }
         public GridBand OwnerBand { get; internal set; }
     }
 

@@ -92,7 +92,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             using (var provider = new ExportTxtProvider(filePath) { Separator = ";" }) CreateExportLink(provider).ExportTo(true);
         }
-        public void ExportToText(string filePath) => ExportToCsv(filePath);
         public void ExportToHtml(string filePath)
         {
             using (var provider = new ExportHtmlProvider(filePath)) CreateExportLink(provider).ExportTo(true);

@@ -103,12 +103,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : -1;
         public int GetRowHandle(int dataSourceIndex) => rows.IndexOf(dataSourceIndex);
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(focusedRowHandle);
         public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
-        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
 
         protected override void OnGridControlChanged() => RefreshData();
         protected override void OnEndUpdate()
@@ -466,18 +464,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!IsMultiSelect) return IsValidRowHandle(focusedRowHandle) ? new[] { focusedRowHandle } : new int[0];
             return Enumerable.Range(0, rows.Count).Where(h => selected.Contains(list[rows[h]])).ToArray();
         }
-        public int SelectedRowsCount => GetSelectedRows().Length;
-        public bool IsRowSelected(int rowHandle) => IsValidRowHandle(rowHandle) && (IsMultiSelect ? selected.Contains(GetRow(rowHandle)) : rowHandle == focusedRowHandle);
         public void SelectRow(int rowHandle)
         {
             if (!IsValidRowHandle(rowHandle)) return;
             if (!IsMultiSelect) { FocusedRowHandle = rowHandle; return; }
             if (!selected.Contains(GetRow(rowHandle))) selected.Add(GetRow(rowHandle));
-            GridControl?.OnViewFocusChanged(this);
-        }
-        public void UnselectRow(int rowHandle)
-        {
-            if (IsValidRowHandle(rowHandle)) selected.Remove(GetRow(rowHandle));
             GridControl?.OnViewFocusChanged(this);
         }
         public void SelectAll()
@@ -978,8 +969,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = GetRow(rowHandle);
             return row != null && columnErrors.TryGetValue(Tuple.Create(Key(row), column), out var e) ? e : "";
         }
-        public bool HasColumnErrors => columnErrors.Count > 0;
-        public void ClearColumnErrors() { columnErrors.Clear(); GridControl?.OnViewDataChanged(this); }
 
         // ---- painting hooks used by the GridControl ----------------------------------------------------------
 
@@ -1004,14 +993,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void SaveLayoutToStream(System.IO.Stream stream) => ViewLayout.Save(this, stream);
         public void RestoreLayoutFromStream(System.IO.Stream stream) => ViewLayout.Restore(this, stream);
-        public void SaveLayoutToXml(string xmlFile)
-        {
-            using (var fs = System.IO.File.Create(xmlFile)) SaveLayoutToStream(fs);
-        }
-        public void RestoreLayoutFromXml(string xmlFile)
-        {
-            using (var fs = System.IO.File.OpenRead(xmlFile)) RestoreLayoutFromStream(fs);
-        }
         internal string ViewFilterString { get { return viewFilter; } set { viewFilter = value ?? ""; } }
     }
 }

@@ -134,7 +134,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get; set; }
         public bool SummariesIgnoreNullValues { get; set; }
         public bool SmartVertScrollBar { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
     }
 
     public class ColumnViewOptionsFind
@@ -149,15 +148,11 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsLayoutColumns
     {
         public bool StoreAllOptions { get; set; }
-        public bool StoreAppearance { get; set; }
-        public bool StoreLayout { get; set; } = true;
     }
 
     public class ColumnViewOptionsLayout
     {
         public ColumnViewOptionsLayoutColumns Columns { get; } = new ColumnViewOptionsLayoutColumns();
         public bool StoreFormatRules { get; set; }
-        public bool StoreDataSettings { get; set; } = true;
-        public bool StoreVisualOptions { get; set; } = true;
     }
 }

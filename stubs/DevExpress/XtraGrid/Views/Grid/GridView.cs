@@ -47,7 +47,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FixedLineWidth { get; set; } = 2;
         public int RowSeparatorHeight { get; set; }
         public int BestFitMaxRowCount { get; set; } = -1;
-        public string GroupPanelText { get; set; } = "";
 
         internal override bool IsMultiSelect => OptionsSelection.MultiSelect;
 
@@ -127,11 +126,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ShowFindPanel() { OptionsFind.AlwaysVisible = true; GridControl?.OnViewColumnsChanged(this); }
         public void HideFindPanel() { OptionsFind.AlwaysVisible = false; FindFilterText = ""; GridControl?.OnViewColumnsChanged(this); }
-        public bool IsFindPanelVisible => OptionsFind.AlwaysVisible;
-        public void ShowCustomization() { }
         public void HideCustomization() { }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
 
         /// <summary>Master-detail: an expanded master row gets a detail view (a copy of the level's template view) over
         /// its child rows (the relation of the first level). Detail views are not drawn; they answer for their rows.</summary>
@@ -146,9 +141,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!expand) { detailViews.Remove(row); return; }
             if (!detailViews.ContainsKey(row)) detailViews[row] = CreateDetailView(row, DetailLevel);
         }
-        public bool GetMasterRowExpanded(int rowHandle) => IsValidRowHandle(rowHandle) && detailViews.ContainsKey(GetRow(rowHandle));
         public BaseView GetVisibleDetailView(int rowHandle) => IsValidRowHandle(rowHandle) && detailViews.TryGetValue(GetRow(rowHandle), out var v) ? v : null;
-        public BaseView GetDetailView(int rowHandle, int relationIndex) => GetVisibleDetailView(rowHandle);
 
         ColumnView CreateDetailView(object row, GridLevelNode level)
         {

@@ -26,8 +26,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; } = true;
         public bool ShowViewCaption { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
         public bool ShowDetailButtons { get; set; } = true;
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool ShowBands { get; set; } = true;
@@ -45,8 +43,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
@@ -86,8 +82,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ExpandAllDetails { get; set; }
         public bool PrintDetails { get; set; }
         public bool PrintBandHeader { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
     }
 
     public class GridOptionsNavigation
@@ -103,14 +97,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean CopyColumnHeaders { get; set; }
         public PasteMode PasteMode { get; set; }
         public ProgressMode ShowProgress { get; set; }
-        public DefaultBoolean AllowCopy { get; set; }
     }
 
     public class GridOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
         public ColumnFilterPopupMode ColumnFilterPopupMode { get; set; }
     }
 
@@ -169,7 +160,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 

@@ -15,7 +15,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InColumn => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnButton || HitTest == GridHitTest.ColumnEdge;
         public bool InColumnPanel => InColumn || HitTest == GridHitTest.ColumnPanel;
-        public bool InFilterPanel => HitTest == GridHitTest.FilterPanel;
         public bool IsValid => HitTest != GridHitTest.None;
     }
 }
