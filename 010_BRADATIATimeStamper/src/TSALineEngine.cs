@@ -51,7 +51,7 @@ namespace BRADATIA.TimeStamper
             LastLogFileName = GetLogFileName();
             if (File.Exists(LastLogFileName))
             {
-                var content = File.ReadAllLines(LastLogFileName).Reverse();
+                var content = Enumerable.Reverse(File.ReadAllLines(LastLogFileName));
                 foreach (var line in content)
                 {
                     int result = 1;

@@ -44,7 +44,7 @@ namespace ZallaDor.Framework.Win.Forms
         AboutBox,
 
         // Names the callers use; a name that means an existing value repeats it.
-        Simple
+        Simple = SplashScreen
     }
 
     /// <summary>

@@ -2,3 +2,5 @@
 // another namespace. Declared empty so that the imports resolve.
 namespace PrisaNia { }
 namespace PrisaNia.CovidReport { }
+namespace ZallaDor.Reports.T2LReport.Model { }
+namespace Utils { }

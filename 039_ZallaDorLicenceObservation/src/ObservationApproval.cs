@@ -18,7 +18,8 @@ public sealed class ObservationApprovalResponse {
     [DataMember(IsRequired=true)] public bool allowed;
 }
 public static class ObservationApprovalTransport {
-    public const string Endpoint = "https://www.observation-host.example/Downloads/OBSERVATION";
+    // A setting (LicenceObservationApprovalUrl) points the check at another host, e.g. the stand-in on this machine.
+    public static readonly string Endpoint = System.Configuration.ConfigurationManager.AppSettings["LicenceObservationApprovalUrl"] ?? "https://www.observation-host.example/Downloads/OBSERVATION";
     public static bool Check(string licenceKey, CancellationToken stop) {
         LicenceKey.RequireCanonical(licenceKey);
         // Only the 8-character product key is sent to the endpoint, never the full licence key.

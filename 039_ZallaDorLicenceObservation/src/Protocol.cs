@@ -66,7 +66,8 @@ namespace ZallaDor.LicenceObservation
         public const int MaxModules = 10000;
         public const int MaxJsonBytes = 8 * 1024 * 1024;
         public const int MaxCompressedBytes = 2 * 1024 * 1024;
-        public const string Endpoint = "https://www.licensing-vendor.example/Downloads/PUSH";
+        // A setting (LicenceUsagePushUrl) points the transfer at another host, e.g. the stand-in on this machine.
+        public static readonly string Endpoint = System.Configuration.ConfigurationManager.AppSettings["LicenceUsagePushUrl"] ?? "https://www.licensing-vendor.example/Downloads/PUSH";
 
         public static byte[] Serialize<T>(T value)
         {

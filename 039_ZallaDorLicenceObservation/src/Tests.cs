@@ -152,7 +152,7 @@ namespace ZallaDor.LicenceObservation {
         public static void Send(byte[] json, Package package, ClientIdentity identity, IClientIdentityProvider provider, CancellationToken stop) {
             var body = Compress(json);
             if (body.Length > 2 * 1024 * 1024) throw new PayloadTooLargeException();
-            var request = (HttpWebRequest)WebRequest.Create("https://www.zallador.cz/Downloads/PUSH");
+            var request = (HttpWebRequest)WebRequest.Create(Protocol.Endpoint);
             request.Method = "POST"; request.AllowAutoRedirect = false; request.Timeout = 30000; request.ReadWriteTimeout = 30000;
             request.ContentType = "application/json"; request.Accept = "application/json"; request.Headers["Content-Encoding"] = "gzip"; request.ContentLength = body.Length;
             provider.Authenticate(request, body, identity);

@@ -314,8 +314,8 @@ namespace ZallaDor.Intrastat.ImportExport
         public static DataTable AddNonDatabaseIdesColumns(this DataTable idesExporting)
         {
             var importedColumns = Constants.GetColumns()
-                                            .Where(p => p.Value.useInIesMode)
-                                            .OrderBy(p => p.Value.ordinalIesMode);
+                                            .Where(p => p.Value.isExported)
+                                            .OrderBy(p => p.Value.positionInIdesHDatabase);
 
             var idesReportDataTable = new DataTable();
 

@@ -4,7 +4,6 @@ using ExcelDataReader.Exceptions;
 using ZallaDor.Common.DDD;
 using ZallaDor.Common.Xml;
 using ZallaDor.Ncts.Klient.CustomClasses;
-using ZallaDor.Ncts.Klient.Evidence;
 using ZallaDor.Ncts.Klient.Vykazy;
 using ZallaDor.Ncts.Klient.Import.Def;
 using ZallaDor.Ncts.Klient.Xml;

@@ -156,6 +156,9 @@ namespace ZallaDor.Ncts.Klient
             else
                 DocAutoSend = false;
 
+            AddToTaricHistory = (xn = x.SelectSingleNode("/*/AddToTaricHistory")) != null && Convert.ToBoolean(xn.InnerXml);
+            ManualAdditionsAndDeductions = (xn = x.SelectSingleNode("/*/ManualAdditionsAndDeductions")) != null && Convert.ToBoolean(xn.InnerXml);
+
             // When the element is missing, the default is false.
             if ((xn = x.SelectSingleNode("/*/DocAutoSend_PotvrzeniVymeru")) != null)
                 DocAutoSend_PotvrzeniVymeru = Convert.ToBoolean(xn.InnerXml);
@@ -588,6 +591,14 @@ namespace ZallaDor.Ncts.Klient
 
             xmlElement = document.CreateElement("DocAutoSend");
             xmlElement.InnerText = DocAutoSend.ToString();
+            document.DocumentElement.AppendChild(xmlElement);
+
+            xmlElement = document.CreateElement("AddToTaricHistory");
+            xmlElement.InnerText = AddToTaricHistory.ToString();
+            document.DocumentElement.AppendChild(xmlElement);
+
+            xmlElement = document.CreateElement("ManualAdditionsAndDeductions");
+            xmlElement.InnerText = ManualAdditionsAndDeductions.ToString();
             document.DocumentElement.AppendChild(xmlElement);
 
             xmlElement = document.CreateElement("DocAutoSend_PotvrzeniVymeru");
@@ -1162,6 +1173,16 @@ namespace ZallaDor.Ncts.Klient
         /// Potvrzení o přijetí pošle klient sám.
         /// </summary>
         public Boolean DocAutoSend;
+
+        /// <summary>
+        /// Popisy zboží se ukládají do historie TARIC.
+        /// </summary>
+        public Boolean AddToTaricHistory;
+
+        /// <summary>
+        /// Přirážky a srážky se zadávají ručně.
+        /// </summary>
+        public Boolean ManualAdditionsAndDeductions;
 
 
         /// <summary>

@@ -158,7 +158,7 @@ namespace ZallaDor.Ncts.Klient
         internal void VložZprávu(Common.Zpráva z)
         {
             db.VložZprávu(z);
-            OnNováZpráva(new ZprávaEventArgs(z.Id, z.AdresátId));
+            OnNováZpráva(new ZprávaEventArgs(z.Id, (int)z.AdresátId.GetValueOrDefault(-1)));
             if (this.serverImport)
             {
                 ServerImport.NewDocumentMsg(z, config["DirServerImportOut"], db, config["DirServerImportMsg"], Číselníky);
@@ -191,7 +191,7 @@ namespace ZallaDor.Ncts.Klient
             // addressee.
             Common.Zpráva z = db.NačtiZprávu(id);
             db.SmažZprávu(id);
-            OnSmazáníZprávy(new ZprávaEventArgs(z.Id, z.AdresátId));
+            OnSmazáníZprávy(new ZprávaEventArgs(z.Id, (int)z.AdresátId.GetValueOrDefault(-1)));
         }
 
         internal void OznačZprávuJakoPřečtenou(int id)
@@ -200,7 +200,7 @@ namespace ZallaDor.Ncts.Klient
             // the database update has succeeded.
             Common.Zpráva z = db.NačtiZprávu(id);
             db.OznačZprávuJakoPřečtenou(id);
-            OnZměnaZprávy(new ZprávaEventArgs(z.Id, z.AdresátId));
+            OnZměnaZprávy(new ZprávaEventArgs(z.Id, (int)z.AdresátId.GetValueOrDefault(-1)));
         }
 
         internal void OznačVšechnyZprávyJakoPřečtené()

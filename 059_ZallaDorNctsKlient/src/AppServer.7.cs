@@ -11,6 +11,7 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Common;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.PostLine.DataEF;
+using HTMLTemplates = ZallaDor.PostLine.DataEF.HTMLTemplates;
 
 namespace ZallaDor.Ncts.Klient
 {
@@ -140,7 +141,7 @@ namespace ZallaDor.Ncts.Klient
                 Log.Write("Nepodařilo se uložit přílohu " + typDokladu.ToString() + " .\r\n" + e.ToString());
                 throw;
             }
-            GC.Collect();
+            System.GC.Collect();
         }
 
         internal DataTable NactiSeznamPriloh(int Id, TypDokladu typDokladu)
@@ -297,7 +298,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 Log.Write("Nepodařilo se načíst přílohu.\r\n" + e.ToString());
             }
-            GC.Collect();
+            System.GC.Collect();
             return s;
         }
 
@@ -336,7 +337,7 @@ namespace ZallaDor.Ncts.Klient
                 Log.Write("Nepodařilo se smazat přílohu.\r\n" + e.ToString());
                 throw;
             }
-            GC.Collect();
+            System.GC.Collect();
         }
 
         /// <summary>

@@ -1144,7 +1144,7 @@ namespace ZallaDor.Ncts.Klient
                         // One day is added to "to", so records from the whole end day are
                         // included. The exact inclusive or exclusive handling is left to ListAll.
                         dateTo = to;
-                        DateTime t = dateTo;
+                        DateTime t = (DateTime)dateTo;
                         t = t.AddDays(1);
                         dateTo = t;
                     }
@@ -1208,6 +1208,410 @@ namespace ZallaDor.Ncts.Klient
                 // forwarder with its message only.
                 SendMessageToExpeditors("error", null, ea.Název, -1, "Error: " + ex.Message);
             }
+        }
+    }
+}
+
+namespace ZallaDor.Ncts.Klient
+{
+    public delegate void UČíselníkyEventHandler(object sender, UČíselníkyEventArgs args);
+
+    /// <summary>Typ akce, který server zapisuje do logu při přihlášení (Database.ZapišDoLogu).</summary>
+    public enum AkceVlogu
+    {
+        NeplatnaPristupoveJmenoNeboHeslo = LogTypAkce.PokusNeopravnenehoPristupu,
+        Prihlaseni = 259
+    }
+
+    /// <summary>Úroveň chyby, kterou server zapisuje do logu jako typ akce.</summary>
+    public enum ChybaLevel
+    {
+        kritickáChyba = LogTypAkce.Chyba
+    }
+
+    /// <summary>
+    /// The server's state: the database and code lists it works on, its configuration, the change
+    /// events every connection subscribes to, the watchers of the incoming folders and the timers.
+    /// </summary>
+    public partial class AppServer : MarshalByRefObject, IAppServer
+    {
+        #region vnitřní proměnné
+
+        internal Databáze db;
+        internal Ciselniky Číselníky;
+        internal System.Data.DataSet uživatelskéČíselníky;
+        public Config config;
+        private readonly string konfiguracniSoubor;
+
+        internal bool serverImport;
+        internal bool EXPEDITORS;
+
+        private readonly Dictionary<Guid, string> ConnInfo = new Dictionary<Guid, string>();
+        private readonly Dictionary<Guid, DateTime> ConnLastTime = new Dictionary<Guid, DateTime>();
+
+        private ZallaDor.Ncts.Klient.Module.IProcessIncomingMessageModule[] ModulyPříchozíchZpráv;
+
+        private OptionalLicenceObservation licenceObservation;
+        private System.Timers.Timer timerLicenceHousekeeping;
+        private System.Timers.Timer timerAutoUpdateCiselniky;
+        private System.Timers.Timer timerUpdateDovozSD_NEv;
+        private bool isRunningAutoUpdateCiselniky;
+
+        private HlídačPříchozíchSouborů hlídač;
+        private HlídačPříchozíchSouborů hlídačTest;
+        private HlídačPříchozíchSouborů hlídačImport;
+        private HlídačPříchozíchSouborů triggerServerImport;
+
+        private ServerImportExternal serverImportExternal;
+        private ServerExportExternal serverExportExternal;
+        private RenvoVo.ServerExportRenvoVo serverExportRenvoVo;
+        private ServerExportExternal serverExportVystup;
+        private ExportImportBridge.Export.IExportEngine eiBridgeExporter;
+        internal bool serverImport2;
+        internal bool serverImport3;
+        private System.Data.DataTable notificationTable;
+
+        private const string ECR2NAMESPACE = "http://www.cs.mfcr.cz/schemas/EcrObalka/V_2.0";
+        private const string ECR3NAMESPACE = "http://www.cs.mfcr.cz/schemas/EcrEnvelope/V_3.0";
+
+        #endregion
+
+        #region události
+
+        internal event VyvozSeznamEventHandler NovéVyvoz;
+        internal event VyvozSeznamEventHandler ZměnaVyvoz;
+        internal event VyvozSeznamEventHandler SmazáníVyvoz;
+        internal event IntrastatSeznamEventHandler RefreshIntrastat;
+        internal event DovozSeznamEventHandler NovéDovoz;
+        internal event DovozSeznamEventHandler ZměnaDovoz;
+        internal event DovozSeznamEventHandler SmazáníDovoz;
+        internal event DokladSeznamEventHandler NovyDoklad;
+        internal event DokladSeznamEventHandler ZmenaDoklad;
+        internal event DokladSeznamEventHandler SmazaniDoklad;
+        internal event CMRSeznamEventHandler NovéCMR;
+        internal event CMRSeznamEventHandler ZměnaCMR;
+        internal event CMRSeznamEventHandler SmazáníCMR;
+        internal event ZarukySeznamEventHandler NovéZaruky;
+        internal event ZarukySeznamEventHandler ZměnaZaruky;
+        internal event ZarukySeznamEventHandler SmazáníZaruky;
+        internal event DocumentToAutoSendEventHandler DocumentToAutoSend;
+        internal event EUR1SeznamEventHandler NovéEUR1;
+        internal event EUR1SeznamEventHandler ZměnaEUR1;
+        internal event EUR1SeznamEventHandler SmazáníEUR1;
+        internal event TcpSeznamEventHandler NovéTcp;
+        internal event TcpSeznamEventHandler ZměnaTcp;
+        internal event TcpSeznamEventHandler SmazáníTcp;
+        internal event DocListEventHandler UpdateDoc;
+        internal event ZprávaEventHandler NováZpráva;
+        internal event ZprávaEventHandler ZměnaZprávy;
+        internal event ZprávaEventHandler SmazáníZprávy;
+        internal event UČíselníkyEventHandler ZměnaUČíselníků;
+
+        internal void OnNovéVyvoz(VyvozSeznamEventArgs ea) { NovéVyvoz?.Invoke(this, ea); }
+        internal void OnZměnaVyvoz(VyvozSeznamEventArgs ea) { ZměnaVyvoz?.Invoke(this, ea); }
+        internal void OnSmazáníVyvoz(VyvozSeznamEventArgs ea) { SmazáníVyvoz?.Invoke(this, ea); }
+        internal void OnRefreshIntrastat(IntrastatSeznamEventArgs ea) { RefreshIntrastat?.Invoke(this, ea); }
+        internal void OnNovéDovoz(DovozSeznamEventArgs ea) { NovéDovoz?.Invoke(this, ea); }
+        internal void OnZměnaDovoz(DovozSeznamEventArgs ea) { ZměnaDovoz?.Invoke(this, ea); }
+        internal void OnSmazaniDovoz(DovozSeznamEventArgs ea) { SmazáníDovoz?.Invoke(this, ea); }
+        internal void OnNovyDoklad(DokladSeznamEventArgs ea) { NovyDoklad?.Invoke(this, ea); }
+        internal void OnZmenaDoklad(DokladSeznamEventArgs ea) { ZmenaDoklad?.Invoke(this, ea); }
+        internal void OnSmazaniDoklad(DokladSeznamEventArgs ea) { SmazaniDoklad?.Invoke(this, ea); }
+        internal void OnNovéCMR(CMRSeznamEventArgs ea) { NovéCMR?.Invoke(this, ea); }
+        internal void OnZměnaCMR(CMRSeznamEventArgs ea) { ZměnaCMR?.Invoke(this, ea); }
+        internal void OnSmazaniCMR(CMRSeznamEventArgs ea) { SmazáníCMR?.Invoke(this, ea); }
+        internal void OnNovéZaruky(ZarukySeznamEventArgs ea) { NovéZaruky?.Invoke(this, ea); }
+        internal void OnZměnaZaruky(ZarukySeznamEventArgs ea) { ZměnaZaruky?.Invoke(this, ea); }
+        internal void OnSmazaniZaruky(ZarukySeznamEventArgs ea) { SmazáníZaruky?.Invoke(this, ea); }
+        internal void OnDocumentToAutoSend(DocumentToAutoSendEventArgs ea) { DocumentToAutoSend?.Invoke(this, ea); }
+        internal void OnNovéEUR1(EUR1SeznamEventArgs ea) { NovéEUR1?.Invoke(this, ea); }
+        internal void OnZměnaEUR1(EUR1SeznamEventArgs ea) { ZměnaEUR1?.Invoke(this, ea); }
+        internal void OnSmazaniEUR1(EUR1SeznamEventArgs ea) { SmazáníEUR1?.Invoke(this, ea); }
+        internal void OnNovéTcp(TcpSeznamEventArgs ea) { NovéTcp?.Invoke(this, ea); }
+        internal void OnZměnaTcp(TcpSeznamEventArgs ea) { ZměnaTcp?.Invoke(this, ea); }
+        internal void OnSmazáníTcp(TcpSeznamEventArgs ea) { SmazáníTcp?.Invoke(this, ea); }
+        internal void OnUpdateDoc(DocListEventArgs ea) { UpdateDoc?.Invoke(this, ea); }
+        internal void OnNováZpráva(ZprávaEventArgs ea) { NováZpráva?.Invoke(this, ea); }
+        internal void OnZměnaZprávy(ZprávaEventArgs ea) { ZměnaZprávy?.Invoke(this, ea); }
+        internal void OnSmazáníZprávy(ZprávaEventArgs ea) { SmazáníZprávy?.Invoke(this, ea); }
+        internal void OnZměnaUČíselníků(UČíselníkyEventArgs ea) { ZměnaUČíselníků?.Invoke(this, ea); }
+
+        #endregion
+
+        /// <summary>
+        /// Reads the configuration, opens the database named by the Db* keys, loads the code lists
+        /// and the incoming-message modules, starts the watchers of the incoming folders and the
+        /// timers.
+        /// </summary>
+        public AppServer(bool manualScan, string konfiguracniSoubor)
+        {
+            this.konfiguracniSoubor = konfiguracniSoubor;
+            config = new Config(konfiguracniSoubor);
+
+            if (config["DbType"] != "MSSQL")
+                throw new ApplicationException("Chyba v konfiguračním souboru (element DbType).");
+            db = config["DbTimeout"] != null
+                ? new MSSQL(config["DbSource"], config["DbName"], config["DbUserId"], config["DbPassword"], Convert.ToInt32(config["DbTimeout"]))
+                : new MSSQL(config["DbSource"], config["DbName"], config["DbUserId"], config["DbPassword"]);
+            if (RefTableEnabled())
+                db.SetRefTableEnabled(true);
+
+            Číselníky = db.NačtiČíselníky(DateTime.Now, "");
+            uživatelskéČíselníky = db.NačtiUživatelskéČíselníky();
+
+            serverImport = !string.IsNullOrEmpty(config["DirServerImportMsg"]);
+            EXPEDITORS = !string.IsNullOrEmpty(config["DirFromExternal"]);
+
+            NajdiModulyPříchozíchZpráv();
+
+            hlídač = SpustHlídač(manualScan, config["DirFromVAN"], hlídač_NovýSoubor);
+            hlídačTest = SpustHlídač(manualScan, config["DirFromTestVAN"], hlídač_NovýSouborTest);
+            if (EXPEDITORS)
+                hlídačImport = SpustHlídač(manualScan, config["DirFromExternal"], hlídač_NovýSouborImport);
+            if (serverImport)
+                triggerServerImport = SpustHlídač(manualScan, config["DirServerImportMsg"], trigger_NewFileServerImport);
+
+            // Exports by the rules of ExportImportRules.yaml beside the program; without the file there is none.
+            eiBridgeExporter = ExportImportBridge.Export.ExportEngineFactory.Create(Path.Combine(
+                Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), ExportImportBridge.Extensions.Constants.FILE_RULES_NAME));
+
+            licenceObservation = OptionalLicenceObservation.Start(() => GetConnectionString(),
+                config["LOEnabled"], config["ZallaDorClientIdentityProviderType"], message => Log.Write(message));
+            timerLicenceHousekeeping = new System.Timers.Timer(60000);
+            timerLicenceHousekeeping.Elapsed += OznacExpirovaneLicenceRelace;
+            timerLicenceHousekeeping.Start();
+
+            if (config["AutoSetDovozSD_NEv"] == "true")
+            {
+                timerUpdateDovozSD_NEv = new System.Timers.Timer(3600000);
+                timerUpdateDovozSD_NEv.Elapsed += UpdateDovozSD_NEv;
+                timerUpdateDovozSD_NEv.Start();
+            }
+
+            timerAutoUpdateCiselniky = new System.Timers.Timer();
+            timerAutoUpdateCiselniky.AutoReset = false;
+            timerAutoUpdateCiselniky.Elapsed += AutoUpdateCiselniky;
+            SetIntervalAndRunAutoUpdateTimer(runNow: false);
+        }
+
+        /// <summary>
+        /// Watches one folder (a missing key watches nothing): by polling when ManualScan is set,
+        /// otherwise through a FileSystemWatcher.
+        /// </summary>
+        private HlídačPříchozíchSouborů SpustHlídač(bool manualScan, string adresář, HlídačPříchozíchSouborů.NovýSouborEventHandler handler)
+        {
+            if (string.IsNullOrEmpty(adresář))
+                return null;
+            Directory.CreateDirectory(adresář);
+            HlídačPříchozíchSouborů h = manualScan ? (HlídačPříchozíchSouborů)new ManualScanImport(adresář) : new FSWatcherImport(adresář);
+            h.NovýSoubor += handler;
+            h.ZačniHlídat();
+            Log.Write(string.Format("Hlídám adresář {0}.", adresář));
+            return h;
+        }
+
+        /// <summary>
+        /// The code-list update runs once a day at night; runNow runs it at once as well.
+        /// </summary>
+        private void SetIntervalAndRunAutoUpdateTimer(bool runNow)
+        {
+            DateTime další = DateTime.Today.AddDays(1).AddHours(1);
+            timerAutoUpdateCiselniky.Interval = Math.Max(1000, (další - DateTime.Now).TotalMilliseconds);
+            timerAutoUpdateCiselniky.Start();
+            if (runNow)
+                AutoUpdateCiselniky(timerAutoUpdateCiselniky, null);
+        }
+
+        /// <summary>
+        /// Text of a Base64 value written in windows-1250 (the older signed messages, passwords of the notification setting).
+        /// </summary>
+        internal static string Base64Decode(string obsah)
+        {
+            return System.Text.Encoding.GetEncoding(1250).GetString(Convert.FromBase64String(obsah));
+        }
+
+        /// <summary>
+        /// Renders the XML through the XSL template "&lt;názevŠablony&gt;.xsl" of Templates.dll,
+        /// which sits beside the executing assembly.
+        /// </summary>
+        internal string XsltTransform(XmlDocument doc, string názevŠablony)
+        {
+            System.Resources.ResourceManager manager = null;
+            try
+            {
+                manager = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
+                string template = manager.GetString(názevŠablony + ".xsl");
+                if (string.IsNullOrEmpty(template)) throw new ApplicationException("Šablona je prázdná.");
+                XmlDocument style = new XmlDocument();
+                style.LoadXml(template);
+                System.Xml.Xsl.XslCompiledTransform xslt = new System.Xml.Xsl.XslCompiledTransform();
+                xslt.Load(style);
+                System.Text.StringBuilder s = new System.Text.StringBuilder();
+                xslt.Transform(doc, null, new StringWriter(s));
+                return s.ToString();
+            }
+            catch (Exception e)
+            {
+                throw new ApplicationException("Nepodařilo se načíst transformaci '" + názevŠablony + "'.\n" + e.ToString());
+            }
+            finally
+            {
+                if (manager != null) manager.ReleaseAllResources();
+            }
+        }
+    }
+}
+
+namespace ZallaDor.Ncts.Klient
+{
+    /// <summary>
+    /// Watches one folder and raises NovýSoubor for each file that arrives in it. A file whose name
+    /// starts with '@' is a message parked until an earlier one arrives; it is handed on only once
+    /// it is renamed back.
+    /// </summary>
+    public abstract class HlídačPříchozíchSouborů : IDisposable
+    {
+        public class NovýSouborEventArgs : EventArgs
+        {
+            public string Název;
+            public string NázevSCestou;
+
+            public NovýSouborEventArgs(string názevSCestou)
+            {
+                NázevSCestou = názevSCestou;
+                Název = Path.GetFileName(názevSCestou);
+            }
+        }
+
+        public delegate void NovýSouborEventHandler(object sender, NovýSouborEventArgs ea);
+
+        public event NovýSouborEventHandler NovýSoubor;
+
+        protected readonly string adresář;
+
+        protected HlídačPříchozíchSouborů(string adresář)
+        {
+            this.adresář = adresář;
+        }
+
+        public abstract void ZačniHlídat();
+
+        /// <summary>Stops raising NovýSoubor.</summary>
+        public abstract void PřestaňHlídat();
+
+        public abstract void Dispose();
+
+        protected void OnNovýSoubor(string názevSCestou)
+        {
+            if (Path.GetFileName(názevSCestou).StartsWith("@") || !File.Exists(názevSCestou))
+                return;
+            try
+            {
+                NovýSoubor?.Invoke(this, new NovýSouborEventArgs(názevSCestou));
+            }
+            catch (Exception e)
+            {
+                Log.Write(string.Format("Chyba při zpracování souboru {0}: {1}", názevSCestou, e));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Scans the folder every few seconds and hands on the files found there, one at a time.
+    /// </summary>
+    public class ManualScanImport : HlídačPříchozíchSouborů
+    {
+        private System.Threading.Timer timer;
+        private int běží;
+
+        public ManualScanImport(string adresář) : base(adresář) { }
+
+        public override void ZačniHlídat()
+        {
+            timer = new System.Threading.Timer(Prohledej, null, 0, 5000);
+        }
+
+        private void Prohledej(object state)
+        {
+            if (Interlocked.Exchange(ref běží, 1) == 1)
+                return;
+            try
+            {
+                foreach (string soubor in Directory.GetFiles(adresář))
+                    OnNovýSoubor(soubor);
+            }
+            catch (Exception e)
+            {
+                Log.Write(string.Format("Chyba při prohledávání adresáře {0}: {1}", adresář, e));
+            }
+            finally
+            {
+                Interlocked.Exchange(ref běží, 0);
+            }
+        }
+
+        public override void PřestaňHlídat()
+        {
+            timer?.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+        }
+
+        public override void Dispose()
+        {
+            timer?.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Hands on the files already in the folder, then each file created in it or renamed into it.
+    /// </summary>
+    public class FSWatcherImport : HlídačPříchozíchSouborů
+    {
+        private FileSystemWatcher watcher;
+        private readonly object zámek = new object();
+
+        public FSWatcherImport(string adresář) : base(adresář) { }
+
+        public override void ZačniHlídat()
+        {
+            watcher = new FileSystemWatcher(adresář);
+            watcher.Created += (s, e) => Předej(e.FullPath);
+            watcher.Renamed += (s, e) => Předej(e.FullPath);
+            watcher.EnableRaisingEvents = true;
+            ThreadPool.QueueUserWorkItem(_ =>
+            {
+                foreach (string soubor in Directory.GetFiles(adresář))
+                    Předej(soubor);
+            });
+        }
+
+        private void Předej(string soubor)
+        {
+            lock (zámek)
+            {
+                // The writer may still hold the file; wait until it can be opened.
+                for (int i = 0; i < 50; i++)
+                {
+                    try
+                    {
+                        using (File.Open(soubor, FileMode.Open, FileAccess.Read, FileShare.None)) { }
+                        break;
+                    }
+                    catch (FileNotFoundException) { return; }
+                    catch (IOException) { Thread.Sleep(100); }
+                }
+                OnNovýSoubor(soubor);
+            }
+        }
+
+        public override void PřestaňHlídat()
+        {
+            if (watcher != null)
+                watcher.EnableRaisingEvents = false;
+        }
+
+        public override void Dispose()
+        {
+            watcher?.Dispose();
         }
     }
 }

@@ -246,3 +246,87 @@ namespace ZallaDor.Ncts.Klient
         #endregion
     }
 }
+
+namespace ZallaDor.Ncts.Klient
+{
+    using System;
+    using System.Data;
+
+    using ZallaDor.Common;
+
+    /// <summary>
+    /// The members of IAppServerConnection that hand on to the AppServer method of the same name,
+    /// for the logged-in user.
+    /// </summary>
+    public partial class AppServerConnection : MarshalByRefObject, IAppServerConnection, System.Runtime.Remoting.Lifetime.ISponsor
+    {
+        public bool RefTableEnabled() { return Páťa.RefTableEnabled(); }
+
+        public void ExportCenaStat() { Páťa.ExportCenaStat(); }
+
+        public void GenerateExsToPdfFiles(string mrn, DateTime? datumVystupu) { Páťa.GenerateExsToPdfFiles(mrn, datumVystupu); }
+
+        public bool GeniusSaveToFile(string mrn, string refCislo, string prijmovyDoklad, string userName, TypDokladu typDokladu)
+        {
+            return Páťa.GeniusSaveToFile(mrn, refCislo, prijmovyDoklad, userName, typDokladu);
+        }
+
+        public string GetDokladNEv(string mrn, int cpol) { return Páťa.GetDokladNEv(mrn, cpol); }
+
+        public string GetDovozSDNEv(string refc, bool getDate) { return Páťa.GetDovozSDNEv(refc, getDate); }
+
+        public void LoadNotificationConfig() { Páťa.LoadNotificationConfig(); }
+
+        public void SendNotification(ZallaDor.Ncts.Common.Zpráva z) { Páťa.SendNotification(z); }
+
+        public DataTable NactiHistorieTaricKodPopis(string kod, string popis) { return Páťa.NactiHistorieTaricKodPopis(kod, popis); }
+
+        public void UlozTaricPopis(string taricKod, string popis) { Páťa.UlozTaricPopis(taricKod, popis); }
+
+        public void UlozPrilohy(string dirName, string fileName, string fileBASE64, TypDokladu typDokladu)
+        {
+            Páťa.UlozPrilohu(dirName, fileName, fileBASE64, typDokladu);
+        }
+
+        public string NactiPrilohu(string dirName, string fileName, TypDokladu typDokladu) { return Páťa.NactiPrilohu(dirName, fileName, typDokladu); }
+
+        public void SmazPrilohu(string dirName, string fileName, TypDokladu typDokladu) { Páťa.SmazPrilohu(dirName, fileName, typDokladu); }
+
+        public DataTable NactiSeznamPriloh(int Id, TypDokladu typDokladu) { return Páťa.NactiSeznamPriloh(Id, typDokladu); }
+
+        public void NastavPocetPriloh(int Id, TypDokladu typDokladu) { Páťa.NastavPocetPriloh(Id, typDokladu); }
+
+        public int? PocetPriloh(int Id, TypDokladu typDokladu) { return Páťa.PocetPriloh(Id, typDokladu); }
+
+        public string NajdiDovozSDG44(string G44, CeleCislo mimoId) { return Páťa.NajdiDovozSDG44(G44, mimoId); }
+
+        public int NajdiDovozSDSMrn(string mrn) { return Páťa.NajdiDovozSDSMrn(mrn); }
+
+        public DataTable NajdiVystupMRNPodleNazvu(string nazev) { return Páťa.NajdiVystupMRNPodleNazvu(nazev); }
+
+        public int NajdiVystupSMrn(string mrn) { return Páťa.NajdiVystupSMrn(mrn); }
+
+        public int NajdiVyvozSMrn(string mrn) { return Páťa.NajdiVyvozSMrn(mrn); }
+
+        public string NewPrijmovyDokladCislo() { return Páťa.NewPrijmovyDokladCislo(); }
+
+        public global::Common.PPFSZ PripravDataProPPFSZ(Uživatel uživatel, bool justCount) { return Páťa.PripravDataProPPFSZ(uživatel, justCount); }
+
+        public string ReadFileFromServerDir(string fileName) { return Páťa.ReadFileFromServerDir(fileName); }
+
+        public void WriteFileToServerDir(string fileName, string contens) { Páťa.WriteFileToServerDir(fileName, contens); }
+
+        public string NačtiŠablonuTcpPřijaté()
+        {
+            Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel s Id " + oprávněníUživatele.Id.ToString() + " načítá šablonu tranzitu přijatého.", LogTypAkce.UPRAVA_ROZHRANI_LOGISTICKA_SPOLECNOST);
+            return Páťa.NačtiŠablonuTcpPřijaté(oprávněníUživatele.Id).ToString();
+        }
+
+        public void UpravŠablonuTcpPřijaté(string tcp)
+        {
+            ZallaDor.Ncts.Klient.Tcp.TcpPrijate tp = ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(Číselníky, tcp);
+            Páťa.UpravŠablonuTcpPřijaté(tp, oprávněníUživatele.Id);
+            Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel s Id " + oprávněníUživatele.Id.ToString() + " upravuje šablonu tranzitu přijatého.", LogTypAkce.UPRAVA_ROZHRANI_LOGISTICKA_SPOLECNOST);
+        }
+    }
+}

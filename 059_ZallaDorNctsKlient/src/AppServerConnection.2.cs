@@ -16,8 +16,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíTCPPracoviště) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0
                     )
                     OnTcpVListInvalid(new SeznamIdEventArgs(TypDokladu.TCPVydané, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -25,8 +25,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíTCPPracoviště) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0
                     )
                     OnTcpPListInvalid(new SeznamIdEventArgs(TypDokladu.TCPPřijaté, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -34,8 +34,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0
                     )
                     OnVVyvozListInvalid(new SeznamIdEventArgs(TypDokladu.VývozVystup, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -43,8 +43,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0
                     )
                     OnVVystupListInvalid(new SeznamIdEventArgs(TypDokladu.VývozEXP, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -52,8 +52,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíTCPPracoviště) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0
                     )
                     OnTETDOListInvalid(new SeznamIdEventArgs(TypDokladu.TETDO, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -61,8 +61,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíTCPPracoviště) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0
                     )
                     OnTETDUListInvalid(new SeznamIdEventArgs(TypDokladu.TETDU, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -70,8 +70,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0
                     )
                     OnVExsListInvalid(new SeznamIdEventArgs(TypDokladu.VývozEXS, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -79,8 +79,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0
                     )
                     OnVManifestListInvalid(new SeznamIdEventArgs(TypDokladu.VývozManifest, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -88,8 +88,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0
                     )
                     OnDovozPNListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozPřijetí, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -97,8 +97,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0
                     )
                     OnDovozDUListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozUvolnění, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -106,8 +106,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0
                     )
                     OnDDovozZNHListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozDodejka, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -115,8 +115,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
-                    || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVše) != 0
-                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulDovoz_VidíVePracovišti) != 0
+                    || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0
+                    || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0
                     )
                     OnDDovozCPListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozKomplet, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
@@ -125,8 +125,8 @@ namespace ZallaDor.Ncts.Klient
         public void AppServer_SmazáníTcp(object sender, TcpSeznamEventArgs ea)
         {
             if (ea.VlastníkId == this.oprávněníUživatele.Id
-                || (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) != 0
-                || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíTCPPracoviště) != 0
+                || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0
+                || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0
                 )
             {
                 if (ea.TcpVydanéId != -1)
@@ -722,14 +722,14 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                if (filtr.Vlastník == Filtr.FiltrVlastník.Všechna
-                    && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) == 0)
-                    filtr.Vlastník = Filtr.FiltrVlastník.Pracoviště;
+                if (filtr.Vlastník == FiltrVlastník.Vše
+                    && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) == 0)
+                    filtr.Vlastník = FiltrVlastník.Pracoviště;
 
-                if (filtr.Vlastník == Filtr.FiltrVlastník.Pracoviště
-                    && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) == 0
-                    && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíTCPPracoviště) == 0)
-                    filtr.Vlastník = Filtr.FiltrVlastník.Vlastní;
+                if (filtr.Vlastník == FiltrVlastník.Pracoviště
+                    && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) == 0
+                    && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) == 0)
+                    filtr.Vlastník = FiltrVlastník.Vlastní;
 
                 return Páťa.NačtiSeznamTcpVydané(oprávněníUživatele, filtr);
             }
@@ -747,14 +747,14 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                if (filtr.Vlastník == Filtr.FiltrVlastník.Všechna
-                    && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) == 0)
-                    filtr.Vlastník = Filtr.FiltrVlastník.Pracoviště;
+                if (filtr.Vlastník == FiltrVlastník.Vše
+                    && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) == 0)
+                    filtr.Vlastník = FiltrVlastník.Pracoviště;
 
-                if (filtr.Vlastník == Filtr.FiltrVlastník.Pracoviště
-                    && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíVšechTCP) == 0
-                    && (this.oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.VidíTCPPracoviště) == 0)
-                    filtr.Vlastník = Filtr.FiltrVlastník.Vlastní;
+                if (filtr.Vlastník == FiltrVlastník.Pracoviště
+                    && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) == 0
+                    && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) == 0)
+                    filtr.Vlastník = FiltrVlastník.Vlastní;
 
                 return Páťa.NačtiSeznamTcpPřijaté(oprávněníUživatele, filtr);
             }
@@ -805,8 +805,8 @@ namespace ZallaDor.Ncts.Klient
             vyvoz = Vyvoz.VyvozData.Parse(Číselníky, xmlVyvozu, false);
 
             if ((CeleCislo)oprávněníUživatele.Id == vyvoz.VlastnikId ||
-                (oprávněníUživatele.Pracoviště == vyvoz.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_MažeVePracovišti) != 0
-                 || (oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_MažeVše) != 0))
+                (oprávněníUživatele.Pracoviště == vyvoz.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0
+                 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0))
             {
                 Páťa.SmažVyvoz(Id);
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal vyvoz s id " + Id.ToString(), LogTypAkce.UživSmaz_Vývoz);
@@ -833,8 +833,8 @@ namespace ZallaDor.Ncts.Klient
             vystupEXS = Vystup_EXS.VystupEXS.Parse(Číselníky, xmlVystupEXS);
 
             if ((CeleCislo)oprávněníUživatele.Id == vystupEXS.VlastnikId ||
-                (oprávněníUživatele.Pracoviště == vystupEXS.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_MažeVePracovišti) != 0
-                 || (oprávněníUživatele.Oprávnění & Uživatel.OprávněníUživ.ModulVývoz_MažeVše) != 0))
+                (oprávněníUživatele.Pracoviště == vystupEXS.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0
+                 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0))
             {
                 Páťa.SmazVystupEXS(Id);
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal vystupEXS s id " + Id.ToString(), LogTypAkce.UživSmaz_Vývoz);

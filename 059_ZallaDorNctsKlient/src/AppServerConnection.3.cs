@@ -41,7 +41,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			ZallaDor.Ncts.Klient.Dovoz.DovozESD ESDNalezený = ZallaDor.Ncts.Klient.Dovoz.DovozESD.Parse(Číselníky, ESDTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == ESDNalezený.VlastnikId || oprávněníUživatele.Pracoviště == ESDNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaDovoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniDovoz) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == ESDNalezený.VlastnikId || oprávněníUživatele.Pracoviště == ESDNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazDovozESD(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal dovozESD s id " + Id, LogTypAkce.SmazáníDovozESD);
@@ -71,7 +71,7 @@ namespace ZallaDor.Ncts.Klient
 			if (typDokladu == TypDokladu.ETDO)
 			{
 				ZallaDor.Ncts.Klient.ETD.ETD Dokument = ZallaDor.Ncts.Klient.ETD.ETD.Parse(Číselníky, Text);
-				if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaTcp) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazáníTcp) != 0)
+				if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) != 0)
 				{
 					Páťa.SmazDoklad(Id, typDokladu);
 					Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal ETDO s id " + Id, LogTypAkce.SmazáníTCP);
@@ -85,7 +85,7 @@ namespace ZallaDor.Ncts.Klient
 			if (typDokladu == TypDokladu.ETDU)
 			{
 				ZallaDor.Ncts.Klient.ETD.ETD ETDUDokument = ZallaDor.Ncts.Klient.ETD.ETD.Parse(Číselníky, Text);
-				if ((CeleCislo)oprávněníUživatele.Id == ETDUDokument.VlastnikId || oprávněníUživatele.Pracoviště == ETDUDokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaTcp) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazáníTcp) != 0)
+				if ((CeleCislo)oprávněníUživatele.Id == ETDUDokument.VlastnikId || oprávněníUživatele.Pracoviště == ETDUDokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) != 0)
 				{
 					Páťa.SmazDoklad(Id, typDokladu);
 					Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal ETDU s id " + Id, LogTypAkce.SmazáníTCP);
@@ -101,7 +101,7 @@ namespace ZallaDor.Ncts.Klient
 			if (typDokladu == TypDokladu.Manifest)
 			{
 				ZallaDor.Ncts.Klient.Manifest.Manifest Dokument = ZallaDor.Ncts.Klient.Manifest.Manifest.Parse(Číselníky, Text);
-				if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaVyvoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniVyvoz) != 0)
+				if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0)
 				{
 					Páťa.SmazDoklad(Id, typDokladu);
 					Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal Manifest s id " + Id, LogTypAkce.SmazáníTCP);
@@ -118,7 +118,7 @@ namespace ZallaDor.Ncts.Klient
             if (typDokladu == TypDokladu.DovozZNH)
             {
                 DovozZNH Dokument = DovozZNH.Parse(Text);
-                if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaDovoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniDovoz) != 0)
+                if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) != 0)
                 {
                     Páťa.SmazDoklad(Id, typDokladu);
                     Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal DovozZNH id " + Id, LogTypAkce.SmazáníTCP);
@@ -135,7 +135,7 @@ namespace ZallaDor.Ncts.Klient
             if (typDokladu == TypDokladu.DovozZD)
             {
                 DovozZD Dokument = DovozZD.Parse(Text);
-                if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaDovoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniDovoz) != 0)
+                if ((CeleCislo)oprávněníUživatele.Id == Dokument.VlastnikId || oprávněníUživatele.Pracoviště == Dokument.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) != 0)
                 {
                     Páťa.SmazDoklad(Id, typDokladu);
                     Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal DovozZD id " + Id, LogTypAkce.SmazáníTCP);
@@ -166,7 +166,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			DovozSVP SVPNalezený = DovozSVP.Parse(Číselníky, SVPTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == SVPNalezený.VlastnikId || oprávněníUživatele.Pracoviště == SVPNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaDovoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniDovoz) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == SVPNalezený.VlastnikId || oprávněníUživatele.Pracoviště == SVPNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazDovozSVP(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal DovozSVP s id " + Id, LogTypAkce.SmazáníDovozESD);
@@ -194,7 +194,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			ZallaDor.Ncts.Klient.Dovoz.DovozSD SDNalezený = ZallaDor.Ncts.Klient.Dovoz.DovozSD.Parse(Číselníky, SDTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == SDNalezený.VlastnikId || oprávněníUživatele.Pracoviště == SDNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaDovoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniDovoz) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == SDNalezený.VlastnikId || oprávněníUživatele.Pracoviště == SDNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazDovozSD(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal dovozSD s id " + Id, LogTypAkce.SmazáníDovozESD);
@@ -222,7 +222,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP CPNalezený = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(Číselníky, CPTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == CPNalezený.VlastnikId || oprávněníUživatele.Pracoviště == CPNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaDovoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniDovoz) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == CPNalezený.VlastnikId || oprávněníUživatele.Pracoviště == CPNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazDovozCP(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal dovozCP s id " + Id, LogTypAkce.SmazáníDovozESD);
@@ -250,7 +250,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			CMR CMRNalezený = CMR.Parse(Číselníky, CMRTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == CMRNalezený.VlastnikId || oprávněníUživatele.Pracoviště == CMRNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaVyvoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniVyvoz) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == CMRNalezený.VlastnikId || oprávněníUživatele.Pracoviště == CMRNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazCMR(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal cmr s id " + Id, LogTypAkce.SmazaláCMR);
@@ -278,7 +278,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			ZarukyDotaz ZarukyDotazNalezený = ZarukyDotaz.Parse(Číselníky, ZarukyDotazTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == ZarukyDotazNalezený.VlastnikId || oprávněníUživatele.Pracoviště == ZarukyDotazNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaNH) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.DovoleníNH) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == ZarukyDotazNalezený.VlastnikId || oprávněníUživatele.Pracoviště == ZarukyDotazNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazZarukyDotaz(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal ZarukyDotaz s id " + Id, LogTypAkce.SmazaláZarukyDotaz);
@@ -307,7 +307,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			ZarukyRegKod ZarukyRegKodNalezený = ZarukyRegKod.Parse(Číselníky, ZarukyRegKodTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == ZarukyRegKodNalezený.VlastnikId || oprávněníUživatele.Pracoviště == ZarukyRegKodNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaNH) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.DovoleníNH) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == ZarukyRegKodNalezený.VlastnikId || oprávněníUživatele.Pracoviště == ZarukyRegKodNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazZarukyRegKod(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal ZarukyRegKod s id " + Id, LogTypAkce.SmazaláZarukyRegKod);
@@ -335,7 +335,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			EUR1 EUR1Nalezený = EUR1.Parse(Číselníky, EUR1Textový);
-			if ((CeleCislo)oprávněníUživatele.Id == EUR1Nalezený.VlastnikId || oprávněníUživatele.Pracoviště == EUR1Nalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaVyvoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniVyvoz) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == EUR1Nalezený.VlastnikId || oprávněníUživatele.Pracoviště == EUR1Nalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmazEUR1(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal EUR1 s id " + Id, LogTypAkce.SmazaláEUR1);
@@ -364,7 +364,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			TcpVydane TcpVydanéNalezený = TcpVydane.Parse(Číselníky, TcpVydanéTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == TcpVydanéNalezený.VlastnikId || oprávněníUživatele.Pracoviště == TcpVydanéNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaTcp) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazáníTcp) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == TcpVydanéNalezený.VlastnikId || oprávněníUživatele.Pracoviště == TcpVydanéNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmažTcpVydané(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal tranzit s id " + Id, LogTypAkce.SmazáníTCP);
@@ -392,7 +392,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			TcpPrijate TcpPřijatéNalezený = TcpPrijate.Parse(Číselníky, TcpPřijatéTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == TcpPřijatéNalezený.VlastnikId || oprávněníUživatele.Pracoviště == TcpPřijatéNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaTcp) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazáníTcp) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == TcpPřijatéNalezený.VlastnikId || oprávněníUživatele.Pracoviště == TcpPřijatéNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmažTcpPřijaté(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal tranzit s id " + Id, LogTypAkce.SmazáníTCP);
@@ -420,7 +420,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			VystupData VystupNalezený = VystupData.Parse(Číselníky, VystupTextový);
-			if ((CeleCislo)oprávněníUživatele.Id == VystupNalezený.VlastnikId || oprávněníUživatele.Pracoviště == VystupNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Uživatel.OpravaVyvoz) != 0 || (oprávněníUživatele.Oprávnění & Uživatel.SmazaniVyvoz) != 0)
+			if ((CeleCislo)oprávněníUživatele.Id == VystupNalezený.VlastnikId || oprávněníUživatele.Pracoviště == VystupNalezený.VlastnikPracoviste && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0 || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0)
 			{
 				Páťa.SmažVystup(Id);
 				Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel smazal vystup s id " + Id, LogTypAkce.SmazaníVystupu);

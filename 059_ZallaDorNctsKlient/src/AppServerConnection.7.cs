@@ -30,9 +30,9 @@ namespace ZallaDor.Ncts.Klient {
                 return cmr.ToString();
             }
             //editace dokumentu jiného uživatele - opatrnost...chce-li přebírat vlastnictví, nefunguje odesílání dokumentu info o odesílateli se pak pleteIS
-            else if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho) != 0 ||
+            else if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0 ||
                 (cmrVDatabazi.VlastnikPracoviste == oprávněníUživatele.Pracoviště
-                && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste) != 0)) {
+                && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0)) {
                 //přebírá vlastnictví
                 if (ZměnitVlastnictví) {
                     cmr.VlastnikId = oprávněníUživatele.Id;
@@ -59,9 +59,9 @@ namespace ZallaDor.Ncts.Klient {
                 return zarukyDotaz.ToString();
             }
             //editace dokumentu jiného uživatele - opatrnost...chce-li přebírat vlastnictví, nefunguje odesílání dokumentu info o odesílateli se pak pleteIS
-            else if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho_ZD) != 0 ||
+            else if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy) != 0 ||
                 (zarukyDotazVDatabazi.VlastnikPracoviste == oprávněníUživatele.Pracoviště
-                && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste_ZD) != 0)) {
+                && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště) != 0)) {
                 //přebírá vlastnictví
                 if (ZměnitVlastnictví) {
                     zarukyDotaz.VlastnikId = oprávněníUživatele.Id;
@@ -88,9 +88,9 @@ namespace ZallaDor.Ncts.Klient {
                 return zarukyRegKod.ToString();
             }
             //editace dokumentu jiného uživatele - opatrnost...chce-li přebírat vlastnictví, nefunguje odesílání dokumentu info o odesílateli se pak pleteIS
-            else if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho_ZD) != 0 ||
+            else if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy) != 0 ||
                 (zarukyRegKodVDatabazi.VlastnikPracoviste == oprávněníUživatele.Pracoviště
-                && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste_ZD) != 0)) {
+                && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště) != 0)) {
                 //přebírá vlastnictví
                 if (ZměnitVlastnictví) {
                     zarukyRegKod.VlastnikId = oprávněníUživatele.Id;
@@ -123,9 +123,9 @@ namespace ZallaDor.Ncts.Klient {
                 return eur1.ToString();
             }
             //editace dokumentu jiného uživatele - opatrnost...chce-li přebírat vlastnictví, nefunguje odesílání dokumentu info o odesílateli se pak pleteIS
-            else if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho) != 0 ||
+            else if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0 ||
                 (eur1VDatabazi.VlastnikPracoviste == oprávněníUživatele.Pracoviště
-                && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste) != 0)) {
+                && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0)) {
                 //přebírá vlastnictví
                 if (ZměnitVlastnictví) {
                     eur1.VlastnikId = oprávněníUživatele.Id;
@@ -160,9 +160,9 @@ namespace ZallaDor.Ncts.Klient {
 
             }
             //editace dokumentu jiného uživatele - opatrnost...chce-li přebírat vlastnictví, nefunguje odesílání dokumentu info o odesílateli se pak pleteIS
-            else if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho_TA) != 0 ||
+            else if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) != 0 ||
                 (tcpVDatabazi.VlastnikPracoviste == oprávněníUživatele.Pracoviště
-                && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste_TA) != 0)) {
+                && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != 0)) {
                 //přebírá vlastnictví
                 if (ZměnitVlastnictví) {
                     tcp.VlastnikId = oprávněníUživatele.Id;
@@ -193,9 +193,9 @@ namespace ZallaDor.Ncts.Klient {
 
             }
             //editace dokumentu jiného uživatele - opatrnost...chce-li přebírat vlastnictví, nefunguje odesílání dokumentu info o odesílateli se pak pleteIS
-            else if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho_TA) != 0 ||
+            else if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) != 0 ||
                 (tcpVDatabazi.VlastnikPracoviste == oprávněníUživatele.Pracoviště
-                && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste_TA) != 0)) {
+                && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != 0)) {
                 //přebírá vlastnictví
                 if (ZměnitVlastnictví) {
                     tcp.VlastnikId = oprávněníUživatele.Id;
@@ -227,9 +227,9 @@ namespace ZallaDor.Ncts.Klient {
 
             }
             //editace dokumentu jiného uživatele - opatrnost...chce-li přebírat vlastnictví, nefunguje odesílání dokumentu info o odesílateli se pak pleteIS
-            else if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho) != 0 ||
+            else if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) != 0 ||
                 (vystupVDatabazi.VlastnikPracoviste == oprávněníUživatele.Pracoviště
-                && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste) != 0)) {
+                && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) != 0)) {
                 //přebírá vlastnictví
                 if (ZměnitVlastnictví) {
                     vystup.VlastnikId = oprávněníUživatele.Id;
@@ -250,11 +250,11 @@ namespace ZallaDor.Ncts.Klient {
         public void OdešliVyvoz(string podepsanáZpráva, string vyvoz) {
             VyvozData data = VyvozData.Parse(Číselníky, vyvoz, false);
 
-            if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.OdeslaniVydanechDokladu) == 0) {
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníVyvoz) == 0) {
                 Páťa.ZapišDoLogu(this.oprávněníUživatele.Id, "Uživatel se pokusil odeslat vývoz s id " + data.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdmítnutíEditaceCizíhoDokladu);
                 throw new ApplicationException("Nemáte právo odeslat tento vývoz.");
             }
-            if (data.VlastnikId != oprávněníUživatele.Id && (data.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste) == 0) && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho) == 0) {
+            if (data.VlastnikId != oprávněníUživatele.Id && (data.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) == 0) && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) == 0) {
                 Páťa.ZapišDoLogu(this.oprávněníUživatele.Id, "Uživatel se pokusil odeslat vývoz vydaný s id " + data.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdmítnutíEditaceCizíhoDokladu);
                 throw new ApplicationException("Nemáte právo odeslat tento vývoz.");
             }
@@ -285,12 +285,12 @@ namespace ZallaDor.Ncts.Klient {
             data.VlastnikId = vystupVDatabazi.VlastnikId;
             data.VlastnikPracoviste = vystupVDatabazi.VlastnikPracoviste;
 
-            if ((oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.OdeslaniVydanychVystupu) == 0) {
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníVyvozVystup) == 0) {
                 Páťa.ZapišDoLogu(this.oprávněníUživatele.Id, "Uživatel se pokusil odeslat výstup s id " + data.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdmítnutíEditaceCizíhoDokladu);
                 throw new ApplicationException("Nemáte právo odeslat tento výstup.");
             }
 
-            if (data.VlastnikId != oprávněníUživatele.Id && (data.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCizihoPracoviste) == 0) && (oprávněníUživatele.Oprávnění & Ciselniky.Opravneni.PrepisovaniCiziho) == 0) {
+            if (data.VlastnikId != oprávněníUživatele.Id && (data.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště) == 0) && (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) == 0) {
                 Páťa.ZapišDoLogu(this.oprávněníUživatele.Id, "Uživatel se pokusil odeslat výstup s id " + data.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdmítnutíEditaceCizíhoDokladu);
                 throw new ApplicationException("Nemáte právo odeslat tento výstup.");
             }

@@ -9,8 +9,8 @@ using ZallaDor.Ncts.Klient.Dovoz_SVP;
 using ZallaDor.Ncts.Klient.Dovoz_ZD;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
 using ZallaDor.ReferenceTables;
-using ZallaDor.Vyvoz;
-using ZallaDor.Vyvoz.Zaruka;
+using ZallaDor.Ncts.Klient.Vyvoz;
+using ZallaDor.Ncts.Klient.Zaruky;
 using ZallaDor.Vyvoz_V2;
 using System;
 using System.Runtime.Remoting.Lifetime;
@@ -29,15 +29,15 @@ namespace ZallaDor.Ncts.Klient
         {
             VystupEXS z = VystupEXS.Parse(Číselníky, vystup);
 
-            if ((oprávněníUživatele.Oprávnění & Oprávněni.Vyvoz_OprávněníOdeslatVystupEXS) == 0)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníVyvozVystup) == 0)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat VystupEXS s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                 throw new ApplicationException("Nemáte právo odeslat tento VystupEXS.");
             }
 
             if (z.VlastnikId != oprávněníUživatele.Id)
-                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Vyvoz_CizíOprávněníOdeslatVystupEXS) == 0)
-                    if ((oprávněníUživatele.Oprávnění & Oprávněni.Vyvoz_Správce) == 0)
+                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoVyvoz) == 0)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) == 0)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat VystupEXS s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                         throw new ApplicationException("Nemáte právo odeslat tento VystupEXS.");
@@ -64,15 +64,15 @@ namespace ZallaDor.Ncts.Klient
         {
             DovozESD z = DovozESD.Parse(Číselníky, dovozESD);
 
-            if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_OprávněníOdeslatDovozESD) == 0)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) == 0)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozESD s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                 throw new ApplicationException("Nemáte právo odeslat tento vývoz.");
             }
 
             if (z.VlastnikId != oprávněníUživatele.Id)
-                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_CizíOprávněníOdeslatDovozESD) == 0)
-                    if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_Správce) == 0)
+                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) == 0)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) == 0)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozESD vydaný s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                         throw new ApplicationException("Nemáte právo odeslat tento vývoz.");
@@ -114,15 +114,15 @@ namespace ZallaDor.Ncts.Klient
             {
                 ZallaDor.Ncts.Klient.ETD.ETD e = ZallaDor.Ncts.Klient.ETD.ETD.Parse(Číselníky, doklad);
 
-                if ((oprávněníUživatele.Oprávnění & Oprávněni.Tranzit_OprávněníOdeslatOprávněnýETD) == 0)
+                if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníTcpV) == 0)
                 {
                     Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ETDO s id " + e.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                     throw new ApplicationException("Nemáte právo odeslat tento ETDO.");
                 }
 
                 if (e.VlastnikId != oprávněníUživatele.Id)
-                    if (e.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Tranzit_CizíOprávněníOdeslatOprávněnýETD) == 0)
-                        if ((oprávněníUživatele.Oprávnění & Oprávněni.Tranzit_Správce) == 0)
+                    if (e.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoTcp) == 0)
+                        if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) == 0)
                         {
                             Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ETDO vydaný s id " + e.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                             throw new ApplicationException("Nemáte právo odeslat tento ETDO.");
@@ -164,15 +164,15 @@ namespace ZallaDor.Ncts.Klient
             {
                 ZallaDor.Ncts.Klient.ETD.ETD e = ZallaDor.Ncts.Klient.ETD.ETD.Parse(Číselníky, doklad);
 
-                if ((oprávněníUživatele.Oprávnění & Oprávněni.Tranzit_OprávněníOdeslatUpravenyETD) == 0)
+                if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníTcpV) == 0)
                 {
                     Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ETDU s id " + e.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                     throw new ApplicationException("Nemáte právo odeslat tento ETDU.");
                 }
 
                 if (e.VlastnikId != oprávněníUživatele.Id)
-                    if (e.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Tranzit_CizíOprávněníOdeslatOprávněnýETD) == 0)
-                        if ((oprávněníUživatele.Oprávnění & Oprávněni.Tranzit_Správce) == 0)
+                    if (e.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoTcp) == 0)
+                        if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy) == 0)
                         {
                             Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ETDU s id " + e.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                             throw new ApplicationException("Nemáte právo odeslat tento ETDU.");
@@ -210,15 +210,15 @@ namespace ZallaDor.Ncts.Klient
             {
                 ZallaDor.Ncts.Klient.Manifest.Manifest o = ZallaDor.Ncts.Klient.Manifest.Manifest.Parse(Číselníky, doklad);
 
-                if ((oprávněníUživatele.Oprávnění & Oprávněni.Vyvoz_OprávněníOdeslatVystupEXS) == 0)
+                if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníVyvozVystup) == 0)
                 {
                     Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat Manifest s id " + o.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                     throw new ApplicationException("Nemáte právo odeslat tento Manifest.");
                 }
 
                 if (o.VlastnikId != oprávněníUživatele.Id)
-                    if (o.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Vyvoz_CizíOprávněníOdeslatVystupEXS) == 0)
-                        if ((oprávněníUživatele.Oprávnění & Oprávněni.Vyvoz_Správce) == 0)
+                    if (o.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoVyvoz) == 0)
+                        if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy) == 0)
                         {
                             Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat Manifest s id " + o.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                             throw new ApplicationException("Nemáte právo odeslat tento Manifest.");
@@ -260,15 +260,15 @@ namespace ZallaDor.Ncts.Klient
             {
                 ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH z = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH.Parse(doklad);
 
-                if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_OprávněníOdeslatDovozESD) == 0)
+                if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) == 0)
                 {
                     Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat DovozZNH s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                     throw new ApplicationException("Nemáte právo odeslat tento DovozZNH.");
                 }
 
                 if (z.VlastnikId != oprávněníUživatele.Id)
-                    if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_CizíOprávněníOdeslatDovozESD) == 0)
-                        if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_Správce) == 0)
+                    if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) == 0)
+                        if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) == 0)
                         {
                             Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat DovozZNH s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                             throw new ApplicationException("Nemáte právo odeslat tento DovozZNH.");
@@ -302,15 +302,15 @@ namespace ZallaDor.Ncts.Klient
             {
                 ZallaDor.Ncts.Klient.Dovoz_ZD.DovozZD z = ZallaDor.Ncts.Klient.Dovoz_ZD.DovozZD.Parse(doklad);
 
-                if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_OprávněníOdeslatDovozESD) == 0)
+                if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) == 0)
                 {
                     Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat DovozZD s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                     throw new ApplicationException("Nemáte právo odeslat tento DovozZD.");
                 }
 
                 if (z.VlastnikId != oprávněníUživatele.Id)
-                    if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_CizíOprávněníOdeslatDovozESD) == 0)
-                        if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_Správce) == 0)
+                    if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) == 0)
+                        if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) == 0)
                         {
                             Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat DovozZD s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                             throw new ApplicationException("Nemáte právo odeslat tento DovozZD.");
@@ -344,15 +344,15 @@ namespace ZallaDor.Ncts.Klient
         {
             DovozSVP z = DovozSVP.Parse(Číselníky, dovozSVP);
 
-            if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_OprávněníOdeslatDovozESD) == 0)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) == 0)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat DovozSVP s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                 throw new ApplicationException("Nemáte právo odeslat tento vývoz.");
             }
 
             if (z.VlastnikId != oprávněníUživatele.Id)
-                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_CizíOprávněníOdeslatDovozESD) == 0)
-                    if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_Správce) == 0)
+                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) == 0)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) == 0)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat DovozSVP vydaný s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                         throw new ApplicationException("Nemáte právo odeslat tento vývoz.");
@@ -394,15 +394,15 @@ namespace ZallaDor.Ncts.Klient
         {
             DovozSD z = DovozSD.Parse(Číselníky, dovozSD);
 
-            if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_OprávněníOdeslatDovozESD) == 0)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) == 0)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozSD s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                 throw new ApplicationException("Nemáte právo odeslat tento vývoz.");
             }
 
             if (z.VlastnikId != oprávněníUživatele.Id)
-                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_CizíOprávněníOdeslatDovozESD) == 0)
-                    if ((oprávněníUživatele.Oprávnění & Oprávněni.Dovoz_Správce) == 0)
+                if (z.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) == 0)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy) == 0)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozSD vydaný s id " + z.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniRuzneNemaOpravneni);
                         throw new ApplicationException("Nemáte právo odeslat tento vývoz.");

@@ -8,14 +8,14 @@ namespace ZallaDor.Ncts.Klient
         public void OdesliZarukyDotaz(string podepsanáZpráva, string zarukyDotaz, string zpravaNazev)
         {
             Zaruky.ZarukyDotaz tcpVydane = Zaruky.ZarukyDotaz.Parse(Číselníky, zarukyDotaz);
-            if ((oprávněníUživatele.Oprávnění & Opravneni.SpravovatVsechny) != Opravneni.SpravovatVsechny)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdeslaniZárukaDotaz) != Oprávnění.OdeslaniZárukaDotaz)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ZarukyDotaz s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                 throw new ApplicationException("Nemáte právo odeslat tento ZarukyDotaz.");
             }
             if (tcpVydane.VlastnikId != oprávněníUživatele.Id)
-                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVPracovistiZaruky) != Opravneni.PotvrzovatVsechnyVPracovistiZaruky)
-                    if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyZaruky) != Opravneni.PotvrzovatVsechnyZaruky)
+                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště) != Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy) != Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ZarukyDotaz vydaný s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                         throw new ApplicationException("Nemáte právo odeslat tento ZarukyDotaz.");
@@ -42,14 +42,14 @@ namespace ZallaDor.Ncts.Klient
         public void OdesliZarukyRegKod(string podepsanáZpráva, string zarukyRegKod, string zpravaNazev)
         {
             Zaruky.ZarukyRegKod tcpVydane = Zaruky.ZarukyRegKod.Parse(Číselníky, zarukyRegKod);
-            if ((oprávněníUživatele.Oprávnění & Opravneni.SpravovatVsechny) != Opravneni.SpravovatVsechny)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdeslaniZárukaDotaz) != Oprávnění.OdeslaniZárukaDotaz)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ZarukyRegKod s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                 throw new ApplicationException("Nemáte právo odeslat tento ZarukyRegKod.");
             }
             if (tcpVydane.VlastnikId != oprávněníUživatele.Id)
-                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVPracovistiZaruky) != Opravneni.PotvrzovatVsechnyVPracovistiZaruky)
-                    if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyZaruky) != Opravneni.PotvrzovatVsechnyZaruky)
+                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště) != Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy) != Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat ZarukyRegKod vydaný s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                         throw new ApplicationException("Nemáte právo odeslat tento ZarukyRegKod.");
@@ -76,14 +76,14 @@ namespace ZallaDor.Ncts.Klient
         public void OdesliDovozCP(string podepsanáZpráva, string dovozCP, string zpravaNazev)
         {
             Dovoz_CP.DovozCP dovozc = Dovoz_CP.DovozCP.Parse(Číselníky, dovozCP);
-            if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatDovoz) != Opravneni.PotvrzovatDovoz)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) != Oprávnění.OdesláníDovoz)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozCP s id " + dovozc.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                 throw new ApplicationException("Nemáte právo odeslat tento dovozCP.");
             }
             if (dovozc.VlastnikId != oprávněníUživatele.Id)
-                if (dovozc.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVPracovistiDovoz) != Opravneni.PotvrzovatVsechnyVPracovistiDovoz)
-                    if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyDovoz) != Opravneni.PotvrzovatVsechnyDovoz)
+                if (dovozc.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) != Oprávnění.OdesláníCizíhoDovoz)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozCP vydaný s id " + dovozc.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                         throw new ApplicationException("Nemáte právo odeslat tento dovozCP.");
@@ -122,14 +122,14 @@ namespace ZallaDor.Ncts.Klient
         public void OdesliDovozZV(string podepsanáZpráva, string dovozZV, string zpravaNazev)
         {
             Dovoz_ZV.DovozZV dovozc = Dovoz_ZV.DovozZV.Parse(Číselníky, dovozZV);
-            if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatDovoz) != Opravneni.PotvrzovatDovoz)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) != Oprávnění.OdesláníDovoz)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozZV s id " + dovozc.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                 throw new ApplicationException("Nemáte právo odeslat tento dovoz ZV.");
             }
             if (dovozc.VlastnikId != oprávněníUživatele.Id)
-                if (dovozc.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVPracovistiDovoz) != Opravneni.PotvrzovatVsechnyVPracovistiDovoz)
-                    if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyDovoz) != Opravneni.PotvrzovatVsechnyDovoz)
+                if (dovozc.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) != Oprávnění.OdesláníCizíhoDovoz)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovoz ZV s id " + dovozc.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                         throw new ApplicationException("Nemáte právo odeslat tento dovoz ZV.");
@@ -154,14 +154,14 @@ namespace ZallaDor.Ncts.Klient
         public void OdesliDovozSO(string podepsanáZpráva, string dovozSO, string zpravaNazev)
         {
             Dovoz_SO.DovozSO dovozc = Dovoz_SO.DovozSO.Parse(Číselníky, dovozSO);
-            if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatDovoz) != Opravneni.PotvrzovatDovoz)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníDovoz) != Oprávnění.OdesláníDovoz)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovozSO s id " + dovozc.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                 throw new ApplicationException("Nemáte právo odeslat tento dovoz SO.");
             }
             if (dovozc.VlastnikId != oprávněníUživatele.Id)
-                if (dovozc.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVPracovistiDovoz) != Opravneni.PotvrzovatVsechnyVPracovistiDovoz)
-                    if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyDovoz) != Opravneni.PotvrzovatVsechnyDovoz)
+                if (dovozc.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště) != Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoDovoz) != Oprávnění.OdesláníCizíhoDovoz)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat dovoz SO s id " + dovozc.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                         throw new ApplicationException("Nemáte právo odeslat tento dovoz SO.");
@@ -186,14 +186,14 @@ namespace ZallaDor.Ncts.Klient
         public void OdešliTcpVydané(string podepsanáZpráva, string tcp, string zpravaNazev)
         {
             Tcp.TcpVydane tcpVydane = Tcp.TcpVydane.Parse(Číselníky, tcp);
-            if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatPrijate) != Opravneni.PotvrzovatPrijate)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníTcpP) != Oprávnění.OdesláníTcpP)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat tranzit vydaný s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                 throw new ApplicationException("Nemáte právo odeslat tento tranzit.");
             }
             if (tcpVydane.VlastnikId != oprávněníUživatele.Id)
-                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVPracovistiVydane) != Opravneni.PotvrzovatVsechnyVPracovistiVydane)
-                    if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVydane) != Opravneni.PotvrzovatVsechnyVydane)
+                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoTcp) != Oprávnění.OdesláníCizíhoTcp)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat tranzit vydaný s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                         throw new ApplicationException("Nemáte právo odeslat tento tranzit.");
@@ -294,14 +294,14 @@ namespace ZallaDor.Ncts.Klient
         {
             Tcp.TcpPrijate tcpVydane = Tcp.TcpPrijate.Parse(Číselníky, tcp);
         
-            if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVydane) != Opravneni.PotvrzovatVydane)
+            if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníTcpV) != Oprávnění.OdesláníTcpV)
             {
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat tranzit přijatý s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                 throw new ApplicationException("Nemáte právo odeslat tento tranzit.");
             }
             if (tcpVydane.VlastnikId != oprávněníUživatele.Id)
-                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVPracovistiVydane) != Opravneni.PotvrzovatVsechnyVPracovistiVydane)
-                    if ((oprávněníUživatele.Oprávnění & Opravneni.PotvrzovatVsechnyVydane) != Opravneni.PotvrzovatVsechnyVydane)
+                if (tcpVydane.VlastnikPracoviste != oprávněníUživatele.Pracoviště || (oprávněníUživatele.Oprávnění & Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště) != Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště)
+                    if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníCizíhoTcp) != Oprávnění.OdesláníCizíhoTcp)
                     {
                         Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil odeslat tranzit přijatý s id " + tcpVydane.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdeslaniXmlZpravyFail);
                         throw new ApplicationException("Nemáte právo odeslat tento tranzit.");

@@ -19,7 +19,7 @@ namespace ZallaDor.Ncts.Klient
   /// </remarks>
   public partial class AppServerConnection : MarshalByRefObject, IAppServerConnection, ISponsor
   {
-    AppServer Pá;
+    AppServer Páťa;
 
     Uživatel oprávněníUživatele;
     [NonSerialized]
@@ -30,7 +30,7 @@ namespace ZallaDor.Ncts.Klient
 
     public string GetConfigString(string name)
     {
-      return Pá.config[name];
+      return Páťa.config[name];
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ namespace ZallaDor.Ncts.Klient
       try
       {
         this.Uživatel.Klic2FA = code;
-        Pá.UpravUživatele(this.Uživatel);
+        Páťa.UpravUživatele(this.Uživatel);
         return TwoFactorResult.OK;
       }
       catch (System.Exception ex)
@@ -84,7 +84,7 @@ namespace ZallaDor.Ncts.Klient
       try
       {
         this.Uživatel.Datum2FA = date;
-        Pá.UpravUživatele(this.Uživatel);
+        Páťa.UpravUživatele(this.Uživatel);
         return TwoFactorResult.OK;
       }
       catch (System.Exception ex)
@@ -101,12 +101,12 @@ namespace ZallaDor.Ncts.Klient
 
     public void KeepAlive()
     {
-      Pá.SetLastConnectTime(Uživatel.Id, -1L, UUID);
+      Páťa.SetLastConnectTime(Uživatel.Id, -1L, UUID);
     }
 
     public void KeepAliveAC()
     {
-      Pá.SetLastConnectTime(Uživatel.Id, -2L, UUID);
+      Páťa.SetLastConnectTime(Uživatel.Id, -2L, UUID);
     }
 
     /// <summary>
@@ -115,13 +115,13 @@ namespace ZallaDor.Ncts.Klient
     /// </summary>
     public void SetLastConnectTime(long licenceType = -1)
     {
-      Pá.SetLastConnectTime(Uživatel.Id, licenceType, UUID);
+      Páťa.SetLastConnectTime(Uživatel.Id, licenceType, UUID);
     }
 
     public long ZalozRelaci(Guid instanceId, string windowsSid, string windowsUzivatel, string terminalServer,
       int? processSessionId, string klientVerze, Guid idempotencyKey)
     {
-      long relace = Pá.ZalozLicenceRelaci(Uživatel.Id, instanceId, windowsSid, windowsUzivatel, terminalServer,
+      long relace = Páťa.ZalozLicenceRelaci(Uživatel.Id, instanceId, windowsSid, windowsUzivatel, terminalServer,
         processSessionId, klientVerze, idempotencyKey);
       if (relace > 0) LicenceSessionId = relace;
       return relace;
@@ -129,22 +129,22 @@ namespace ZallaDor.Ncts.Klient
 
     public int ZaznamenejHeartbeat(long sessionId, Guid idempotencyKey)
     {
-      return Pá.ZaznamenejLicenceHeartbeat(sessionId, idempotencyKey);
+      return Páťa.ZaznamenejLicenceHeartbeat(sessionId, idempotencyKey);
     }
 
     public int UkonciRelaci(long sessionId, string duvod)
     {
-      return Pá.UkonciLicenceRelaci(sessionId, duvod);
+      return Páťa.UkonciLicenceRelaci(sessionId, duvod);
     }
 
     public long ZahajPouzitiModulu(long sessionId, string modulKod, Guid idempotencyKey)
     {
-      return Pá.ZahajLicencePouzitiModulu(sessionId, modulKod, idempotencyKey);
+      return Páťa.ZahajLicencePouzitiModulu(sessionId, modulKod, idempotencyKey);
     }
 
     public int UkonciPouzitiModulu(long sessionId, string modulKod)
     {
-      return Pá.UkonciLicencePouzitiModulu(sessionId, modulKod);
+      return Páťa.UkonciLicencePouzitiModulu(sessionId, modulKod);
     }
 
     public override object InitializeLifetimeService()
@@ -164,7 +164,7 @@ namespace ZallaDor.Ncts.Klient
     private TimeSpan ŽivotnostSpojení()
     {
       int minuty;
-      string text = Pá.config["ConnectionLeaseMinutes"];
+      string text = Páťa.config["ConnectionLeaseMinutes"];
       if (string.IsNullOrWhiteSpace(text) || !int.TryParse(text.Trim(), out minuty) || minuty <= 0)
         minuty = VýchozíŽivotnostSpojeníMinut;
       return TimeSpan.FromMinutes(minuty);
@@ -172,59 +172,59 @@ namespace ZallaDor.Ncts.Klient
 
     public string GetClientsInfos()
     {
-      return Pá.GetClientsInfos();
+      return Páťa.GetClientsInfos();
     }
 
     public string GetScenarioGuid(string UUID = "")
     {
       if (UUID == "")
-        return Pá.GetScenarioGuid((Guid)this.UUID).ToString();
+        return Páťa.GetScenarioGuid((Guid)this.UUID).ToString();
       else
-        return Pá.GetScenarioGuid(new Guid(UUID)).ToString();
+        return Páťa.GetScenarioGuid(new Guid(UUID)).ToString();
     }
 
     public decimal GetLimit150E()
     {
-      return Pá.GetLimit150E();
+      return Páťa.GetLimit150E();
     }
 
     public TimeSpan Renewal(ILease le)
     {
-      Pá.SetLastConnectTime(Uživatel.Id, -999, UUID);
+      Páťa.SetLastConnectTime(Uživatel.Id, -999, UUID);
       try
       {
         if (LicenceSessionId.HasValue)
-          Pá.UkonciLicenceRelaci(LicenceSessionId.Value, "Vypršení remoting lease");
+          Páťa.UkonciLicenceRelaci(LicenceSessionId.Value, "Vypršení remoting lease");
       }
       catch { }
-      Pá.NovéTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_NovéTcp);
-      Pá.ZměnaTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_ZměnaTcp);
-      Pá.SmazáníTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_SmazáníTcp);
-      Pá.UpdateDoc -= new AppServer.DocListEventHandler(this.AppServer_RiceUpdate);
-      Pá.NováZpráva -= new AppServer.ZprávaEventHandler(this.AppServer_NováZpráva);
-      Pá.ZměnaZprávy -= new AppServer.ZprávaEventHandler(this.AppServer_ZměnaZprávy);
-      Pá.SmazáníZprávy -= new AppServer.ZprávaEventHandler(this.AppServer_SmazáníZprávy);
-      Pá.ZměnaUČíselníků -= new UČíselníkyEventHandler(this.AppServer_ZměnaUČíselníků);
-      Pá.NovéVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_NovéVyvoz);
-      Pá.ZměnaVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_ZměnaVyvoz);
-      Pá.SmazáníVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_SmazáníVyvoz);
-      Pá.RefreshIntrastat -= new AppServer.IntrastatSeznamEventHandler(this.AppServer_RefreshIntrastatGrid);
-      Pá.NovéDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_NovéDovoz);
-      Pá.ZměnaDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_ZměnaDovoz);
-      Pá.SmazáníDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_SmazáníDovoz);
-      Pá.NovyDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_NovyDoklad);
-      Pá.ZmenaDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_ZmenaDoklad);
-      Pá.SmazaniDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_SmazaniDoklad);
-      Pá.NovéCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_NovéCMR);
-      Pá.ZměnaCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_ZměnaCMR);
-      Pá.SmazáníCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_SmazáníCMR);
-      Pá.NovéZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_NovéZaruky);
-      Pá.ZměnaZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_ZměnaZaruky);
-      Pá.SmazáníZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_SmazáníZaruky);
-      Pá.NovéEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_NovéEUR1);
-      Pá.ZměnaEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_ZměnaEUR1);
-      Pá.SmazáníEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_SmazáníEUR1);
-      Pá.DocumentToAutoSend -= new AppServer.DocumentToAutoSendEventHandler(this.AppServer_DocumentToAutoSend);
+      Páťa.NovéTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_NovéTcp);
+      Páťa.ZměnaTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_ZměnaTcp);
+      Páťa.SmazáníTcp -= new AppServer.TcpSeznamEventHandler(this.AppServer_SmazáníTcp);
+      Páťa.UpdateDoc -= new AppServer.DocListEventHandler(this.AppServer_RiceUpdate);
+      Páťa.NováZpráva -= new AppServer.ZprávaEventHandler(this.AppServer_NováZpráva);
+      Páťa.ZměnaZprávy -= new AppServer.ZprávaEventHandler(this.AppServer_ZměnaZprávy);
+      Páťa.SmazáníZprávy -= new AppServer.ZprávaEventHandler(this.AppServer_SmazáníZprávy);
+      Páťa.ZměnaUČíselníků -= new UČíselníkyEventHandler(this.AppServer_ZměnaUČíselníků);
+      Páťa.NovéVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_NovéVyvoz);
+      Páťa.ZměnaVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_ZměnaVyvoz);
+      Páťa.SmazáníVyvoz -= new AppServer.VyvozSeznamEventHandler(this.AppServer_SmazáníVyvoz);
+      Páťa.RefreshIntrastat -= new AppServer.IntrastatSeznamEventHandler(this.AppServer_RefreshIntrastatGrid);
+      Páťa.NovéDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_NovéDovoz);
+      Páťa.ZměnaDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_ZměnaDovoz);
+      Páťa.SmazáníDovoz -= new AppServer.DovozSeznamEventHandler(this.AppServer_SmazáníDovoz);
+      Páťa.NovyDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_NovyDoklad);
+      Páťa.ZmenaDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_ZmenaDoklad);
+      Páťa.SmazaniDoklad -= new AppServer.DokladSeznamEventHandler(this.AppServer_SmazaniDoklad);
+      Páťa.NovéCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_NovéCMR);
+      Páťa.ZměnaCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_ZměnaCMR);
+      Páťa.SmazáníCMR -= new AppServer.CMRSeznamEventHandler(this.AppServer_SmazáníCMR);
+      Páťa.NovéZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_NovéZaruky);
+      Páťa.ZměnaZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_ZměnaZaruky);
+      Páťa.SmazáníZaruky -= new AppServer.ZarukySeznamEventHandler(this.AppServer_SmazáníZaruky);
+      Páťa.NovéEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_NovéEUR1);
+      Páťa.ZměnaEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_ZměnaEUR1);
+      Páťa.SmazáníEUR1 -= new AppServer.EUR1SeznamEventHandler(this.AppServer_SmazáníEUR1);
+      Páťa.DocumentToAutoSend -= new AppServer.DocumentToAutoSendEventHandler(this.AppServer_DocumentToAutoSend);
       le.Unregister(this);
       return TimeSpan.Zero;
     }
@@ -242,7 +242,7 @@ namespace ZallaDor.Ncts.Klient
     // handlery na událost, že byl přidán nový doklad - pro jednoduchost se pouze přeposílá
     public void AppServer_NovéVyvoz(object sender, VyvozSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.VyvozId != -1)
           this.OnVyvozSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Vyvoz, TypOperace.Nově, ea.VyvozId));
@@ -255,12 +255,12 @@ namespace ZallaDor.Ncts.Klient
     // jednoduché vracení informace o dostupnosti adresáře
     public bool CheckDirectory(TypDokladu typDokladu)
     {
-      return Pá.CheckDirectory(typDokladu);
+      return Páťa.CheckDirectory(typDokladu);
     }
     
     public void AppServer_NovéDovoz(object sender, DovozSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0))
       {
         if (ea.DovozESDId != -1)
           this.OnDovozESDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozESD, TypOperace.Nově, ea.DovozESDId));
@@ -274,7 +274,7 @@ namespace ZallaDor.Ncts.Klient
     }
     public void AppServer_NovyDoklad(object sender, DokladSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0))
       {
         if (ea.ETDOId != -1)
           this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDO, TypOperace.Nově, ea.ETDOId));
@@ -289,7 +289,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_NovéCMR(object sender, CMRSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.CMRId != -1)
           this.OnCmrSeznamInvalid(new SeznamIdEventArgs(TypDokladu.CMR, TypOperace.Nově, ea.CMRId));
@@ -297,7 +297,7 @@ namespace ZallaDor.Ncts.Klient
     }
     public void AppServer_NovéZaruky(object sender, ZarukySeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyPracoviště) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíZárukVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíZárukVRámciPracoviště) != 0))
       {
         if (ea.ZarukyDotazId != -1)
           this.OnZarukyDotazSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyDotaz, TypOperace.Nově, ea.ZarukyDotazId));
@@ -309,7 +309,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_NovéEUR1(object sender, EUR1SeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.EUR1Id != -1)
           this.OnEUR1SeznamInvalid(new SeznamIdEventArgs(TypDokladu.EUR1, TypOperace.Nově, ea.EUR1Id));
@@ -318,7 +318,7 @@ namespace ZallaDor.Ncts.Klient
     // handlery na událost, že byl u stávajícího kladu změněn stav
    public void AppServer_ZměnaVyvoz(object sender, VyvozSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.VyvozId != -1)
           this.OnVyvozSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Vyvoz, TypOperace.Změna, ea.VyvozId));
@@ -331,7 +331,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_ZměnaDovoz(object sender, DovozSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0))
       {
         if (ea.DovozESDId != -1)
           this.OnDovozESDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozESD, TypOperace.Změna, ea.DovozESDId));
@@ -345,7 +345,7 @@ namespace ZallaDor.Ncts.Klient
     }
     public void AppServer_ZmenaDoklad(object sender, DokladSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0))
       {
         if (ea.ETDOId != -1)
           this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDO, TypOperace.Změna, ea.ETDOId));
@@ -360,7 +360,7 @@ namespace ZallaDor.Ncts.Klient
     }
     public void AppServer_ZměnaCMR(object sender, CMRSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.CMRId != -1)
           this.OnCmrSeznamInvalid(new SeznamIdEventArgs(TypDokladu.CMR, TypOperace.Změna, ea.CMRId));
@@ -369,7 +369,7 @@ namespace ZallaDor.Ncts.Klient
     
     public void AppServer_ZměnaZaruky(object sender, ZarukySeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyPracoviště) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíZárukVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíZárukVRámciPracoviště) != 0))
       {
         if (ea.ZarukyDotazId != -1)
           this.OnZarukyDotazSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyDotaz, TypOperace.Změna, ea.ZarukyDotazId));
@@ -387,7 +387,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_ZměnaEUR1(object sender, EUR1SeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.EUR1Id != -1)
           this.OnEUR1SeznamInvalid(new SeznamIdEventArgs(TypDokladu.EUR1, TypOperace.Změna, ea.EUR1Id));
@@ -397,7 +397,7 @@ namespace ZallaDor.Ncts.Klient
     // handlery na událost, že byl u stávajícího kladu smazán
     public void AppServer_SmazáníVyvoz(object sender, VyvozSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.VyvozId != -1)
           this.OnVyvozSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Vyvoz, TypOperace.Smazán, ea.VyvozId));
@@ -417,7 +417,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_SmazáníDovoz(object sender, DovozSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DovozVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0))
       {
         if (ea.DovozESDId != -1)
           this.OnDovozESDSeznamInvalid(new SeznamIdEventArgs(TypDokladu.DovozESD, TypOperace.Smazán, ea.DovozESDId));
@@ -431,7 +431,7 @@ namespace ZallaDor.Ncts.Klient
     }
     public void AppServer_SmazaniDoklad(object sender, DokladSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0))
       {
         if (ea.ETDOId != -1)
           this.OnDokladSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ETDO, TypOperace.Smazán, ea.ETDOId));
@@ -447,7 +447,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_SmazáníCMR(object sender, CMRSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.CMRId != -1)
           this.OnCmrSeznamInvalid(new SeznamIdEventArgs(TypDokladu.CMR, TypOperace.Smazán, ea.CMRId));
@@ -455,7 +455,7 @@ namespace ZallaDor.Ncts.Klient
     }
     public void AppServer_SmazáníZaruky(object sender, ZarukySeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.ZarukyPracoviště) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíZárukVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíZárukVRámciPracoviště) != 0))
       {
         if (ea.ZarukyDotazId != -1)
           this.OnZarukyDotazSeznamInvalid(new SeznamIdEventArgs(TypDokladu.ZarukyDotaz, TypOperace.Smazán, ea.ZarukyDotazId));
@@ -466,7 +466,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_SmazáníEUR1(object sender, EUR1SeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.DokladyVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíVyvozVRámciPracoviště) != 0))
       {
         if (ea.EUR1Id != -1)
           this.OnEUR1SeznamInvalid(new SeznamIdEventArgs(TypDokladu.EUR1, TypOperace.Smazán, ea.EUR1Id));
@@ -476,7 +476,7 @@ namespace ZallaDor.Ncts.Klient
     // handlery pro událost na přidání nového, změnu a smazání svazku
     public void AppServer_NovéTcp(object sender, TcpSeznamEventArgs ea)
     {
-	  if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+	  if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0))
       {
         if (ea.TcpVydanéId != -1)
           this.OnTcpVydanéSeznamInvalid(new SeznamIdEventArgs(TypDokladu.TCPVydané, TypOperace.Nově, ea.TcpVydanéId));
@@ -488,7 +488,7 @@ namespace ZallaDor.Ncts.Klient
 
     public void AppServer_ZměnaTcp(object sender, TcpSeznamEventArgs ea)
     {
-      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVšechny) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Uživ.Oprávnění.TcpVelínVšechny) != 0))
+      if (ea.VlastníkId == oprávněníUživatele.Id || (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) != 0 || (ea.VlastníkPracoviště == oprávněníUživatele.Pracoviště && (oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) != 0))
       {
         if (ea.TcpVydanéId != -1)
           this.OnTcpVydanéSeznamInvalid(new SeznamIdEventArgs(TypDokladu.TCPVydané, TypOperace.Změna, ea.TcpVydanéId));

@@ -69,8 +69,8 @@ namespace ZallaDor.Ncts.Klient
                         logPath,
                         message => Log.Write(message),
                         null,
-                        prijmoutPreneseniLicence: appServer.LicenceTransferAllowed,
-                        odmitnoutPrijmutiLicence: appServer.RejectLicenceReception);
+                        canTransfer: appServer.LicenceTransferAllowed,
+                        receptionRejected: appServer.RejectLicenceReception);
                 }
                 catch (Exception ex)
                 {
@@ -420,5 +420,56 @@ namespace ZallaDor.Ncts.Klient
 
         ServiceProcessInstaller processInstaller;
         ServiceInstaller serviceInstaller;
+    }
+}
+
+namespace AppServer
+{
+    /// <summary>
+    /// The installer's dialog for the Windows account the service runs under: user name, domain
+    /// and password, pre-filled by PreSet with what the configuration file holds.
+    /// </summary>
+    public class FormWinAutorizace : Form
+    {
+        private readonly TextBox txtUsername = new TextBox { Left = 100, Top = 12, Width = 180 };
+        private readonly TextBox txtDomain = new TextBox { Left = 100, Top = 40, Width = 180 };
+        private readonly TextBox txtPassword = new TextBox { Left = 100, Top = 68, Width = 180, UseSystemPasswordChar = true };
+
+        public FormWinAutorizace()
+        {
+            Text = "Účet aplikačního serveru";
+            ClientSize = new System.Drawing.Size(295, 135);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            TopMost = true;
+            Controls.Add(new Label { Text = "Uživatel:", Left = 12, Top = 15, Width = 85 });
+            Controls.Add(new Label { Text = "Doména:", Left = 12, Top = 43, Width = 85 });
+            Controls.Add(new Label { Text = "Heslo:", Left = 12, Top = 71, Width = 85 });
+            Controls.Add(txtUsername);
+            Controls.Add(txtDomain);
+            Controls.Add(txtPassword);
+            var ok = new Button { Text = "OK", Left = 124, Top = 100, DialogResult = DialogResult.OK };
+            var storno = new Button { Text = "Storno", Left = 205, Top = 100, DialogResult = DialogResult.Cancel };
+            Controls.Add(ok);
+            Controls.Add(storno);
+            AcceptButton = ok;
+            CancelButton = storno;
+        }
+
+        public void PreSet(string username, string domain, string password)
+        {
+            txtUsername.Text = username;
+            txtDomain.Text = domain;
+            txtPassword.Text = password;
+        }
+
+        public string Username { get { return txtUsername.Text.Trim().Trim('\\'); } }
+
+        public string Domain { get { return txtDomain.Text.Trim().Trim('\\'); } }
+
+        public string Password { get { return txtPassword.Text; } }
+
+        /// <summary>The account as domain\user, the form ServiceProcessInstaller.Username takes.</summary>
+        public string User { get { return Domain + "\\" + Username; } }
     }
 }

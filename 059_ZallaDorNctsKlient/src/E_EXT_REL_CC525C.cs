@@ -1,7 +1,6 @@
 using ZallaDor.PostLine.DataEF.Extensions;
 using System;
 using System.Xml.Linq;
-using NstsExport = ZallaDor.Ncts.Export;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Common.Extensions;

@@ -78,7 +78,7 @@ public class ZprávaE_CTU_DEC_CC061C : ZpravaZGrcTranzitV2
         // The declaration is rebuilt from the merged XML and passed the current entity, and the
         // result replaces tcpp. The state fields below are therefore set on the rebuilt object,
         // after the merge, so the incoming message cannot overwrite them.
-        tcpp = tcpp.TcpPFromXml(doc.ToString(SaveOptions.DisableFormatting), tcpp);
+        tcpp = doc.ToString(SaveOptions.DisableFormatting).TcpPFromXml(tcpp);
         // The old state is saved before the new one is written. Moving this line after the
         // assignment would record 8 as the previous state too.
         tcpp.Metadata_PredchoziStav = tcpp.Metadata_Stav;
@@ -175,7 +175,7 @@ public class ZprávaC_I_ESTO_CC082C : ZpravaZGrcTranzitV2
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
         XDocument srcDoc = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
         UpdateOriginalXml(doc.Document.Root, srcDoc.Document.Root);
-        tetdo = tetdo.TETDOFromXml(doc.ToString(SaveOptions.DisableFormatting), tetdo);
+        tetdo = doc.ToString(SaveOptions.DisableFormatting).TETDOFromXml(tetdo);
 
         // Metadata_PredchoziStav is left unchanged here, so it still holds the state from before
         // AwaitingCancel. CZ084C relies on that value to restore the declaration if the
@@ -260,7 +260,7 @@ public class ZprávaC_R_ESTO_CC083C : ZpravaZGrcTranzitV2
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
         XDocument srcDoc = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
         UpdateOriginalXml(doc.Document.Root, srcDoc.Document.Root);
-        tetdo = tetdo.TETDOFromXml(doc.ToString(SaveOptions.DisableFormatting), tetdo);
+        tetdo = doc.ToString(SaveOptions.DisableFormatting).TETDOFromXml(tetdo);
         // The state before the cancellation decision, WaitingForCancelDecision, is stored as the
         // previous state.
         tetdo.Metadata_PredchoziStav = tetdo.Metadata_Stav;
@@ -339,7 +339,7 @@ public class ZprávaC_R_ZEST_CC084C : ZpravaZGrcTranzitV2
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
         XDocument srcDoc = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
         UpdateOriginalXml(doc.Document.Root, srcDoc.Document.Root);
-        tetdo = tetdo.TETDOFromXml(doc.ToString(SaveOptions.DisableFormatting), tetdo);
+        tetdo = doc.ToString(SaveOptions.DisableFormatting).TETDOFromXml(tetdo);
         // The state goes back to the one stored before the cancel request, and the previous state
         // is set to WaitingForCancelDecision. The order matters: swapping these two lines would
         // copy WaitingForCancelDecision into Metadata_Stav and lose the state to return to.
@@ -422,7 +422,7 @@ public class ZprávaC_I_EPRIO_CC086C : ZpravaZGrcTranzitV2
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
         XDocument srcDoc = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
         UpdateOriginalXml(doc.Document.Root, srcDoc.Document.Root);
-        tetdo = tetdo.TETDOFromXml(doc.ToString(SaveOptions.DisableFormatting), tetdo);
+        tetdo = doc.ToString(SaveOptions.DisableFormatting).TETDOFromXml(tetdo);
         tetdo.Metadata_PredchoziStav = tetdo.Metadata_Stav;
         // EPRO_WaitingForDecision is the state that CZ089C and CZ090C expect next.
         tetdo.Metadata_Stav = (int)ETDStav.EPRO_WaitingForDecision;
@@ -499,7 +499,7 @@ public class ZprávaC_R_EPRO_CC089C : ZpravaZGrcTranzitV2
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
         XDocument srcDoc = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
         UpdateOriginalXml(doc.Document.Root, srcDoc.Document.Root);
-        tetdo = tetdo.TETDOFromXml(doc.ToString(SaveOptions.DisableFormatting), tetdo);
+        tetdo = doc.ToString(SaveOptions.DisableFormatting).TETDOFromXml(tetdo);
         tetdo.Metadata_PredchoziStav = tetdo.Metadata_Stav;
         // EPRO_Released is not accepted by any check in these handlers, so further messages of
         // these types for the declaration are rejected.
@@ -576,7 +576,7 @@ public class ZprávaC_R_EKONO_CC090C : ZpravaZGrcTranzitV2
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
         XDocument srcDoc = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
         UpdateOriginalXml(doc.Document.Root, srcDoc.Document.Root);
-        tetdo = tetdo.TETDOFromXml(doc.ToString(SaveOptions.DisableFormatting), tetdo);
+        tetdo = doc.ToString(SaveOptions.DisableFormatting).TETDOFromXml(tetdo);
         tetdo.Metadata_PredchoziStav = tetdo.Metadata_Stav;
         // After this change the declaration can still be released by CZ089C or refused by CZ092C.
         tetdo.Metadata_Stav = (int)ETDStav.EPRO_KontrolaTrans;
@@ -652,7 +652,7 @@ public class ZprávaC_R_ENPR_CC092C : ZpravaZGrcTranzitV2
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
         XDocument srcDoc = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
         UpdateOriginalXml(doc.Document.Root, srcDoc.Document.Root);
-        tetdo = tetdo.TETDOFromXml(doc.ToString(SaveOptions.DisableFormatting), tetdo);
+        tetdo = doc.ToString(SaveOptions.DisableFormatting).TETDOFromXml(tetdo);
         tetdo.Metadata_PredchoziStav = tetdo.Metadata_Stav;
         // The previous state is kept as EPRO_KontrolaTrans, because this message can only arrive
         // in that state.

@@ -187,3 +187,11 @@ namespace ZallaDor.Ncts.Import { }
 namespace ZallaDor.Ncts.Zaruky.V4 { }
 namespace ZallaDor.Database { }
 namespace ZallaDor.Ncts.Klient.Tcp.GrcZpravy { }
+namespace ZallaDor.Ncts.Klient.IModule.Dokumenty.DataTypes { }
+namespace ZallaDor.Ncts.Klient.ECS { }
+namespace ZallaDor.Ncts.Klient.Vyvoz.VNJ { }
+namespace ZallaDor.Common.DbInformace { }
+namespace ZallaDor.Common.NazevTabulky { }
+namespace ZallaDor.Common.Edi { }
+namespace DokladyCommon.AppServer.Import { }
+namespace ZallaDor.Ncts.Klient.Dokument { }

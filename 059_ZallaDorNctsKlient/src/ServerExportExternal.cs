@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
-using Import = ZallaDor.Data.Import;
 using ZallaDor.Data.Zaruky;
 using ZallaDor.Data.Tcp;
 using ZallaDor.Data.User;

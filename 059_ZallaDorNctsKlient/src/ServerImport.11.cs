@@ -1,7 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraSpreadsheet.Model;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.DDovozCP;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;

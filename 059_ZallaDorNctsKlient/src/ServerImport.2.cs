@@ -451,7 +451,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 catch { }
 
-                var dov = MapDDovozCPFromUPSXml(
+                var dov = MapDDovozCPFromDALSALORXml(
                  dec,
                  isSCS,
                  declarationIndex,

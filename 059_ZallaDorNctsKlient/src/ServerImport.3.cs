@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Xml;
-using static ZallaDor.Ncts.Klient.Vyvoz.Vyvoz;
 
 namespace ZallaDor.Ncts.Klient
 {

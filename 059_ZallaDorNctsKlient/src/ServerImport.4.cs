@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Xml;
-using Common.Database;
-using DataEF.Utils.PrefixSuffix;
 using IAppServer.BusinessLogic.PrintManager;
 using ZallaDor.Common;
 using ZallaDor.Common.Email;
@@ -589,7 +587,7 @@ namespace ZallaDor.Ncts.Klient
                     if (ConversionConfig.IsDovozCPConvertEnabled()) DocAddHelper.DocAdd(ConvertDovoz.ToEFC(doklad, db, false), TypDokladu.EFC_IE);
                 }
                 // Queued for automatic sending under the stored id, whatever state was set above.
-                appServer.OnDocumentToAutoSand(new DocumentToAutoSendEventArgs(userId, (int)TypDokladu.DovozCP, id));
+                appServer.OnDocumentToAutoSend(new DocumentToAutoSendEventArgs(userId, (int)TypDokladu.DovozCP, id));
                 // importDoc becomes true only after storing and queuing have succeeded.
                 importDoc = true;
             }

@@ -1,6 +1,5 @@
 using DatabázeReferenč;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.Models;
 using ZallaDor.Ncts.Klient.References;
 using ZallaDor.Ncts.Klient.Services;
 using ZallaDor.Ncts.Klient.Tcp;
@@ -334,7 +333,7 @@ namespace ZallaDor.Ncts.Klient {
                 ievs.Metadata_Info = CRN;
                 ievs.Metadata_NaposledyUpraveno = DateTime.Now;
                 Queries.SaveChanges(dbContext);
-                (appServer as IAppServer).RaiseDocListInvalid(ievs.ID, TypOperace.Editace, TypDokladu.VVystup, -1, "", "", false);
+                appServer.RaiseDocListInvalid(ievs.ID, TypOperace.Editace, TypDokladu.VVystup, -1, "", "", false);
             } else {
                 ErrAdd("MRN ve vystupech nenalezeno");
                 return;
@@ -600,12 +599,12 @@ namespace ZallaDor.Ncts.Klient {
 
                 VVVID.Metadata_NaposledyUpraveno = DateTime.Now;
                 Queries.SaveChanges(dbContext);
-                (appServer as IAppServer).RaiseDocListInvalid(VVVID.ID, TypOperace.Editace, TypDokladu.VExs, -1, "", "", false);
+                appServer.RaiseDocListInvalid(VVVID.ID, TypOperace.Editace, TypDokladu.VExs, -1, "", "", false);
             } else {
                 // A new document gets its id here, and the document list is told it was created
                 // rather than edited.
                 int docId = Queries.DocAdd(vExsEf, TypDokladu.VExs, false);
-                (appServer as IAppServer).RaiseDocListInvalid(docId, TypOperace.Vytvoření, TypDokladu.VExs, -1, "", "", false);
+                appServer.RaiseDocListInvalid(docId, TypOperace.Vytvoření, TypDokladu.VExs, -1, "", "", false);
             }
             importDoc = true;
         }

@@ -6,8 +6,6 @@ using ZallaDor.Ncts.Klient;
 using IModule;
 using ZallaDor.Common;
 using ZallaDor.Ncts.ActualNcts;
-using ZallaDor.Ncts.Dovoz;
-using ZallaDor.Ncts.Dovoz.CommonParts;
 using ZallaDor.Ncts.Klient.CommonParts;
 using ZallaDor.Ncts.Klient.DovozCommon;
 using ZallaDor.Ncts.Klient.Vyvoz;
@@ -631,7 +629,7 @@ namespace ZallaDor.Ncts.Klient
                 XDocument xmlNew = XDocument.Parse(vyvoz.ToXml());
                 ZpravaZGrcVyvoz z = new ZpravaZGrcVyvoz();
                 z.UpdateOriginalXml(xmlOriginal.Document.Root, xmlNew.Document.Root);
-                updatedVyvoz = updatedVyvoz.VVyvozFromXml(xmlOriginal.ToString(SaveOptions.DisableFormatting), updatedVyvoz);
+                updatedVyvoz = VVyvoz_ToXmlExtension.VVyvozFromXml(xmlOriginal.ToString(SaveOptions.DisableFormatting), updatedVyvoz);
                 updatedVyvoz.Metadata_NaposledyUpraveno = DateTime.Now;
                 // The move is done on whichever entity is about to be saved: the merged record on
                 // update, the new record on add.

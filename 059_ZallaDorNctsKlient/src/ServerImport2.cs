@@ -13,7 +13,6 @@ using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.AppEntities;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
-using ZallaDor.VDDReport;
 using GC = ZallaDor.Ncts.Klient.Tcp.GC;
 
 namespace ZallaDor.Ncts.Klient

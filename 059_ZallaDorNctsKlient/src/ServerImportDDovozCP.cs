@@ -169,7 +169,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 var items = GetDOCSItems(node);
-                foreach (var xx in items)
+                foreach (XmlNode xx in items)
                 {
                     // Entries without a dc child throw here, and the catch stops every later entry
                     // of this line.

@@ -396,7 +396,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 var items = GetDOCSItems(nodeLN);
-                foreach (var xx in items)
+                foreach (XmlNode xx in items)
                 {
                     var docCode = xx.SelectSingleNode("dc")?.InnerText;
                     if (IsRN0107DocsCode(docCode)) continue;

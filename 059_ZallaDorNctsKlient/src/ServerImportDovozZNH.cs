@@ -9,7 +9,6 @@ using ZallaDor.Ncts;
 using ZallaDor.Common;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.Dovoz.Common;
-using ZallaDor.PostLine.Ncts.Common;
 using ZallaDor.Datatypes;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
 

@@ -11,6 +11,7 @@ using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ObreTia;
+using fsServerExternalImport;
 
 
 namespace ZallaDor.Ncts.Klient
@@ -643,7 +644,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The goods value is rounded up to a whole number, for example 10.2 gives 11 and 10.0
             // stays 10.
-            var amount = new CeleCislo(value: (long)Math.Ceiling(sg.ValueOfGoods));
+            var amount = new CeleCislo(Value: (long)Math.Ceiling(sg.ValueOfGoods));
             var i = new CeleCislo(index);
 
             var g = new Dovoz_CP.G

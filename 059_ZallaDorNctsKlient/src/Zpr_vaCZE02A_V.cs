@@ -72,8 +72,8 @@ namespace ZallaDor.Ncts.Klient
                 {
                     // Rows count from 1, so row 1 maps to G[0]; a row larger than the item count
                     // throws.
-                    vyvoz.G[radek - 1].GTE07 = eoT.EOT07;
-                    vyvoz.G[radek - 1].GTE_EOREG02 = eori.EOREG02;
+                    ((ZallaDor.Ncts.Klient.Vyvoz.G)vyvoz.G[radek - 1]).GTE07 = eoT.EOT07;
+                    ((ZallaDor.Ncts.Klient.Vyvoz.G)vyvoz.G[radek - 1]).GTE_EOREG02 = eori.EOREG02;
                 }
             }
 

@@ -9,6 +9,8 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.EXS_Export;
 
 using ZallaDor.Ncts.Klient.Vystup_EXS;
+using G = ZallaDor.Ncts.Klient.Vystup_EXS.G;
+using GP = ZallaDor.Ncts.Klient.Vystup_EXS.GP;
 
 namespace ZallaDor.Ncts.Klient
 {

@@ -171,7 +171,7 @@ namespace ZallaDor.Ncts.Klient
                 // The G13 values of all items are summed as ints after truncating each one. The
                 // notice applies only when this total reaches GetLimit150E.
                 int hodnotaPozice = 0;
-                foreach (var g in dovozCP.G)
+                foreach (G g in dovozCP.G)
                 {
                     hodnotaPozice += (int)g.G13;
                 }
@@ -179,7 +179,7 @@ namespace ZallaDor.Ncts.Klient
 
                 if (hodnotaPozice >= rozhodujiciHodnotaProVybruCislaClanku)
                 {
-                    foreach (var g in dovozCP.G)
+                    foreach (G g in dovozCP.G)
                     {
                         // The HS code is GZB01 followed by GZB02, and the delivery code is G23
                         // followed by G24. A null part is skipped rather than failing, so the code
@@ -261,8 +261,8 @@ namespace ZallaDor.Ncts.Klient
         /// </summary>
         private bool GenerovatSouboryProDPHSender(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP dovozCP)
         {
-            string dodací = dovozCP.G[0].G23;
-            string podmínka = dovozCP.G[0].G24;
+            string dodací = ((G)dovozCP.G[0]).G23;
+            string podmínka = ((G)dovozCP.G[0]).G24;
             return (dodací != "61" && dodací != "63" && dodací != "71" || podmínka != "00");
         }
 
@@ -304,7 +304,7 @@ namespace ZallaDor.Ncts.Klient
                             // Transport costs come from the stored items by index. This assumes
                             // the parsed reply has no more items than the stored declaration.
                             for (int i = 0; i < dovoz.G.Count; i++)
-                                dovoz.G[i].DOPRAVNE_CZ = dovozCP.G[i].DOPRAVNE_CZ;
+                                ((G)dovoz.G[i]).DOPRAVNE_CZ = ((G)dovozCP.G[i]).DOPRAVNE_CZ;
                             dovoz.CalculateDPH();
                             výměrString = ((object)dovoz).ToString();
                             tisknoutVypocet = adresaDph.PocitatVDPH;
@@ -430,7 +430,7 @@ namespace ZallaDor.Ncts.Klient
                         if (tisknoutVypocetHodnota == "1" || (tisknoutVypocetHodnota == "2" && dovoz.TCE07 != null && (adresaDph.PocitatZDPH || adresaDph.PocitatVDPH)))
                         {
                             for (int i = 0; i < dovoz.G.Count; i++)
-                                dovoz.G[i].DOPRAVNE_CZ = dovozCP.G[i].DOPRAVNE_CZ;
+                                ((G)dovoz.G[i]).DOPRAVNE_CZ = ((G)dovozCP.G[i]).DOPRAVNE_CZ;
                             dovoz.CalculateDPH();
                             výměrString = ((object)dovoz).ToString();
                             tisknoutVypocet = tisknoutVypocetHodnota == "1" || (tisknoutVypocetHodnota == "2" && adresaDph.PocitatVDPH);
@@ -468,7 +468,7 @@ namespace ZallaDor.Ncts.Klient
         {
             if (g.GPOPLV != null)
             {
-                foreach (var gpoplv in g.GPOPLV)
+                foreach (GPOPLV gpoplv in g.GPOPLV)
                 {
                     if (gpoplv.GPOPLV01.ToUpper() == "A00")
                     {

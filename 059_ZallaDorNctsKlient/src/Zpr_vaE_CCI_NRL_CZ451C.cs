@@ -231,7 +231,7 @@ namespace ZallaDor.Ncts.Klient
 
             // The severity is always Success. The same value colours the short message, through a
             // CSS variable named after it, and sets the stream message type.
-            var payloadSeverity = HTMLTemplates.Severity.Success;
+            var payloadSeverity = ZallaDor.PostLine.DataEF.HTMLTemplates.Severity.success;
 
             // The summary-level control block is shown only when a control result code is present.
             // The per-item control block is shown only when the ControlResults list exists and is
@@ -490,7 +490,7 @@ namespace ZallaDor.Ncts.Klient
             // The stream message is keyed by MRN when one exists and by LRN otherwise. When the
             // MRN is an empty string rather than null, the "---" placeholder is stored.
             streamZprávy.Mrn = mrn != null ? payload.MRN : payload.LRN;
-            streamZprávy.Typ = payloadSeverity;
+            streamZprávy.Typ = (TypZprávy)payloadSeverity;
             streamZprávy.TypZpravy = payload.MessageType;
             páťa.VložZprávu(streamZprávy);
             #endregion Vytvoření zprávy

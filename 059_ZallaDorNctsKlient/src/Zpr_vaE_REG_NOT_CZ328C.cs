@@ -43,17 +43,17 @@ namespace ZallaDor.Ncts.Klient
             return null;
         }
 
-        protected M.DDovozCP.DDovozCP NačtiDDovozCP(string lrn, string mrn, bool load = true, string headerLoadFor = null)
+        protected M.DDovozCP.DDovozCP NačtiDDovozCP(string lrn, string mrn, bool load = true, string headerLoadFor = null, bool omezVýsledkyNaMrn = false)
         {
-            var updID = Queries.FindDDovozCPUUIDAsync(lrn, mrn, _dc).GetAwaiter().GetResult();
+            var updID = Queries.FindDDovozCPUUIDAsync(omezVýsledkyNaMrn ? null : lrn, mrn, _dc).GetAwaiter().GetResult();
             if (updID != null && updID != Guid.Empty)
                 return Queries.DDovozCPGet(updID.Value, _dc,load,true,"GetDDovozCPDocument", headerLoadFor);
             return null;
         }
 
-        protected M.DDovozZNH.DDovozZNH NačtiDDovozZNH(string lrn, string mrn, bool load = true, string headerLoadFor = null)
+        protected M.DDovozZNH.DDovozZNH NačtiDDovozZNH(string lrn, string mrn, bool load = true, string headerLoadFor = null, bool omezVýsledkyNaMrn = false)
         {
-            var updID = Queries.FindDDovozZNHUUIDAsync(lrn, mrn, _dc).GetAwaiter().GetResult();
+            var updID = Queries.FindDDovozZNHUUIDAsync(omezVýsledkyNaMrn ? null : lrn, mrn, _dc).GetAwaiter().GetResult();
             if (updID != null && updID != Guid.Empty)
                 return Queries.DDovozZNHGet(updID.Value, _dc,load,true,"GetDDovozZNHDocument", headerLoadFor);
             return null;

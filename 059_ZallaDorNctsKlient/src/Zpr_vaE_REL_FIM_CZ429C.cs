@@ -92,7 +92,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 XDocument dovXDoc = XDocument.Parse(ddovozcp.ToXml());
                 UpdateOriginalXml(dovXDoc.Document.Root, puvodniZpravaXDoc.Document.Root);
-                ddovozcp = DDovozCPFromXml(dovXDoc.ToString(SaveOptions.DisableFormatting), ddovozcp);
+                ddovozcp = DDovozCP_ToXmlExtension.DDovozCPFromXml(dovXDoc.ToString(SaveOptions.DisableFormatting), ddovozcp);
                 MoveAdditionsAndDeductionsFromShipmentToSingleItem(ddovozcp);
                 // This flag must be computed before the state is overwritten below. Two messages
                 // arrive and each one sets the state, so only the first transition into the
@@ -155,7 +155,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 XDocument elementDoc = XDocument.Parse(ddovozznh.ToXml());
                 UpdateOriginalXml(elementDoc.Document.Root, puvodniZpravaXDoc.Document.Root);
-                ddovozznh = DDovozZNHFromXml(elementDoc.ToString(SaveOptions.DisableFormatting), ddovozznh);
+                ddovozznh = DDovozZNH_ToXmlExtension.DDovozZNHFromXml(elementDoc.ToString(SaveOptions.DisableFormatting), ddovozznh);
                 var zmenaStavu = ddovozznh.Metadata_Stav != (int)DDovozZNHStav.PropuštěnoCeleční;   //toto je zde protoze nam prichazi dve zpravy a kazda meni stav dokladu
                 ddovozznh.Metadata_PredchoziStav = ddovozznh.Metadata_Stav;
                 ddovozznh.Metadata_Stav = (int)DDovozZNHStav.PropuštěnoCeleční;
@@ -530,7 +530,7 @@ namespace ZallaDor.Ncts.Klient
                     Language = "cs-CZ",
                     Title = "Rozhodnutí o propuštění a sdělení o výši celního dluhu pro " + typDokladuName,
                     Severity = Severity.success,
-                    MessageType = TypZpravy,
+                    MessageType = typZprávy,
                     MessageTypeName = "E_REL_FIM",
                     DocumentType = typDokladuName,
                     ShortMessage = $"Celní úřad zasílá rozhodnutí o <span style=\"color: var(--{severity.ToString()}-color);\">propuštění {typDokladuName}</span> a sdělení o <span style=\"color: var(--success-color);\">výši celního dluhu</span> pro doklad s MRN <b>{EncodeHtml(mrnCode)}</b> a LRN <b>{EncodeHtml(lrnCode)}</b>.",
@@ -786,7 +786,7 @@ namespace ZallaDor.Ncts.Klient
 
                         string originCountryCode = gsi.Origin_countryOfOrigin ?? "";
 
-                        return ExportDDovozCBAMPriravik.CheckCBAMCriteria(cisloZbozi, procedureCode, originCountryCode, zemeEU);
+                        return ExportDDovozCBAM.CheckCBAMCriteria(cisloZbozi, procedureCode, originCountryCode, zemeEU);
                     });
 
                 // One matching item anywhere in the declaration is enough to copy the notice.

@@ -12,7 +12,6 @@ using ZallaDor.PostLine.DataEF.HTMLTemplates;
 using ZallaDor.PostLine.DataEF.Migrations;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
-using ZallaDor.PostLine.DataEF.Models.DovozNZV;
 
 namespace ZallaDor.Ncts.Klient
 {

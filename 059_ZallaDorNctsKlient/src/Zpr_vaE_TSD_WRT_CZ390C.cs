@@ -6,7 +6,6 @@ using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.PostLine.DataEF.Models.DovozPN;
 using ZallaDor.PostLine.DataEF.Models.TcpP;
-using ZallaDor.PostLine.DataEF.Models.Tcp;
 using System;
 using System.Xml.Linq;
 

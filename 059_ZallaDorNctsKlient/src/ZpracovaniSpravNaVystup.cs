@@ -11,7 +11,6 @@ using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF;
-using VDDReport;
 using GoodsItem = ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem;
 using Packaging = ZallaDor.PostLine.DataEF.Models.VVyvoz.Packaging;
 
@@ -64,7 +63,7 @@ namespace ZallaDor.Ncts.Klient
 
             UpdateOriginalXml(orig.Document.Root, crypted.Document.Root);
 
-            vvyvoz = VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
+            vvyvoz = VVyvoz_ToXmlExtension.VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
 
             // The previous state has to be copied before the new state overwrites it.
             vvyvoz.Metadata_PredchoziStav = vvyvoz.Metadata_Stav;
@@ -219,7 +218,7 @@ namespace ZallaDor.Ncts.Klient
                     nodes[i].ParentNode.RemoveChild(nodes[i]);
                 }
 
-                VVystup vvystup = VVystupFromXml(doc.OuterXml, null);
+                VVystup vvystup = VVystup_ToXmlExtension.VVystupFromXml(doc.OuterXml, null);
                 // ID is reset to 0 so that DocAdd stores the exit record as a new row instead of
                 // pointing at the export's key.
                 vvystup.ID = 0;
@@ -347,7 +346,7 @@ namespace ZallaDor.Ncts.Klient
 
             UpdateOriginalXml(orig.Document.Root, crypted.Document.Root);
 
-            vvyvoz = VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
+            vvyvoz = VVyvoz_ToXmlExtension.VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
 
             vvyvoz.Metadata_PredchoziStav = vvyvoz.Metadata_Stav;
             vvyvoz.Metadata_Stav = (int)VyvozStav.KontrolaSprav;
@@ -414,7 +413,7 @@ namespace ZallaDor.Ncts.Klient
 
             UpdateOriginalXml(orig.Document.Root, crypted.Document.Root);
 
-            vvyvoz = VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
+            vvyvoz = VVyvoz_ToXmlExtension.VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
 
             vvyvoz.Metadata_PredchoziStav = vvyvoz.Metadata_Stav;
             vvyvoz.Metadata_Stav = (int)VyvozStav.OdmitnutoGRC;
@@ -503,7 +502,7 @@ namespace ZallaDor.Ncts.Klient
 
             UpdateOriginalXml(orig.Document.Root, crypted.Document.Root);
 
-            vvyvoz = VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
+            vvyvoz = VVyvoz_ToXmlExtension.VVyvozFromXml(orig.ToString(SaveOptions.DisableFormatting), vvyvoz);
 
             vvyvoz.Metadata_PredchoziStav = vvyvoz.Metadata_Stav;
             vvyvoz.Metadata_Stav = (int)VyvozStav.PravoNaVyjádření;

@@ -19,8 +19,6 @@ using System.Net;
 using System.Text;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using static ZallaDor.PostInterface.CustomsType;
-using static ZallaDor.PostInterface.CustomsType.DateTimeType;
 
 namespace ZallaDor.Ncts.Klient
 {

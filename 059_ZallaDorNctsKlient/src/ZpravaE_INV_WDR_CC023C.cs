@@ -10,7 +10,6 @@ using System;
 using System.Net;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using static ZallaDor.PostInterface.CustomsType;
 
 namespace ZallaDor.Ncts.Klient
 {

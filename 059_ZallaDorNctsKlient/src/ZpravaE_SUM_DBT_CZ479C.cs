@@ -63,7 +63,7 @@ namespace ZallaDor.Ncts.Klient
 
             // Rebuilds the same entity instance from the merged XML, written without added
             // whitespace.
-            ddovozznh = ddovozznh.DDovozZNHFromXml(xml_nk_puvodni.ToString(SaveOptions.DisableFormatting), ddovozznh);
+            ddovozznh = DDovozZNH_ToXmlExtension.DDovozZNHFromXml(xml_nk_puvodni.ToString(SaveOptions.DisableFormatting), ddovozznh);
 
             // Only the modification time changes; Metadata_Stav is left as it was.
             ddovozznh.Metadata_NaposledyUpraveno = DateTime.Now;

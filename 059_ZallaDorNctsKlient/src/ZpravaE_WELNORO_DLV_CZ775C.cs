@@ -69,7 +69,7 @@ namespace ZallaDor.Ncts.Klient
 
             // Rebuilds the entity from the merged XML, passing the existing instance as the
             // target. DisableFormatting keeps the serialized text free of added whitespace.
-            ddovozznh = ddovozznh.DDovozZNHFromXml(xml_nk_puvodni.ToString(SaveOptions.DisableFormatting), ddovozznh);
+            ddovozznh = DDovozZNH_ToXmlExtension.DDovozZNHFromXml(xml_nk_puvodni.ToString(SaveOptions.DisableFormatting), ddovozznh);
 
             // Unlike the acceptance notice, this one leaves Metadata_Stav unchanged; only the
             // timestamp moves.

@@ -58,7 +58,7 @@ namespace ZallaDor.Ncts.Klient
             // it.
             UpdateOriginalXml(xml_nk_puvodni.Document.Root, xml_nk_nove.Document.Root);
 
-            ddovozznh = ddovozznh.DDovozZNHFromXml(xml_nk_puvodni.ToString(SaveOptions.DisableFormatting), ddovozznh);
+            ddovozznh = DDovozZNH_ToXmlExtension.DDovozZNHFromXml(xml_nk_puvodni.ToString(SaveOptions.DisableFormatting), ddovozznh);
             // The previous state must be copied before the new one is assigned, otherwise both
             // fields would hold WELNORODeclRelease.
             ddovozznh.Metadata_PredchoziStav = ddovozznh.Metadata_Stav;

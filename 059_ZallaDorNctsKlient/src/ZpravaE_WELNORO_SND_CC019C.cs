@@ -17,7 +17,6 @@ using System.Net;
 using System.Text;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using static ZallaDor.PostInterface.CustomsType;
 
 namespace ZallaDor.Ncts.Klient
 {

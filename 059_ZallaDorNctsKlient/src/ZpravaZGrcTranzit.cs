@@ -211,7 +211,7 @@ namespace ZallaDor.Ncts.Klient
 			if (tcpV.Stav != TcpVydaneStav.PropuštěnoCV && tcpV.Stav != TcpVydaneStav.Ukončeno)
 				return;
 
-			if (ZpravaZGrcTranzit.GenerateGeniusMessages)
+			if (GenerateGeniusMessages)
 			{
 				string clrStatus = "";
 				switch (tcpV.Stav)

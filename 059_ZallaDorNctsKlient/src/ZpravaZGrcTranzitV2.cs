@@ -27,6 +27,7 @@ using ZallaDor.Reports;
 using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
 using HouseConsignment = ZallaDor.PostLine.DataEF.Models.TcpV.HouseConsignment;
 using PreviousDocument = ZallaDor.PostLine.DataEF.Models.TcpV.PreviousDocument;
+using ConsignmentItem = ZallaDor.PostLine.DataEF.Models.TcpV.ConsignmentItem;
 
 
 namespace ZallaDor.Ncts.Klient

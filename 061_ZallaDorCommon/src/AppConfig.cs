@@ -4,6 +4,7 @@ using System.Xml;
 using System.Collections;
 using System.Windows.Forms;
 using System.Text;
+using Url = System.Uri;
 
 namespace ZallaDor.Common
 {
@@ -839,8 +840,8 @@ namespace ZallaDor.Common
             ProxyWithCustomSettings,
             // Jména, pod kterými typy připojení čtou formuláře a služby
             None = DirectConnection,
-            AutoDetect = ProxyWithIESettings, win = ProxyWithIESettings,
-            Custom = ProxyWithCustomSettings, Proxy = ProxyWithCustomSettings, proxy = ProxyWithCustomSettings
+            AutoDetect = ProxyWithIESettings, win = ProxyWithIESettings, System = ProxyWithIESettings,
+            Custom = ProxyWithCustomSettings, Explicit = ProxyWithCustomSettings, Proxy = ProxyWithCustomSettings, proxy = ProxyWithCustomSettings
         }
 
         #endregion

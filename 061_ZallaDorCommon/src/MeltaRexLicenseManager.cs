@@ -47,7 +47,7 @@ namespace ZallaDor.Common
             TrETD = ETD, ETDO = ETD, NCTS_Odesilaci = ETD, ReferenceETDU = ETD, CMR_Pouze_Generovani_XML = ETD, Editace = ETD, DispoEDISimulace = ETD,
             UzivatelskeRozhrani = Manifest, Meltarex18 = Manifest, Expedice = Manifest,
             ImportZNH = DovozZNH, meltaRexNctsDovozZNH = DovozZNH, Q21_ETD = DovozZNH,
-            DaillyBooks = DenniCiselniky
+            DaillyBooks = DenniCiselniky, CodelistsModule = DenniCiselniky
         }
 
         public static string OCHRANNY_KOD = "POSTK506";

@@ -26,7 +26,7 @@ namespace ZallaDor.PostLine.DataEF
             // always filled.
             if (sd.Vytvoreno.IsSet)
             {
-                returned.Metadata_Vytvoreno = sd.Vytvoreno;
+                returned.Metadata_Vytvoreno = (DateTime)sd.Vytvoreno;
             }
             else
             {
@@ -54,7 +54,7 @@ namespace ZallaDor.PostLine.DataEF
             if (sd.AOSD07.IsSet)
                 returned.consignment_totalGrossMass = sd.AOSD07;
 
-            foreach (var item in sd.PDOPRH)
+            foreach (Ncts.Klient.Dovoz.PDOPRH item in sd.PDOPRH)
             {
                 // The same AOSD26 value is converted for every transport means. A value
                 // Convert.ToInt32 rejects leaves typeOfIdentification null instead of failing the
@@ -76,7 +76,7 @@ namespace ZallaDor.PostLine.DataEF
             }
             returned.consignment_warehouse_identifier = sd.SKL01;
             returned.guarantee_guaranteeType = sd.GU01;
-            foreach (var item in sd.GUF)
+            foreach (Ncts.Klient.Dovoz.GUF item in sd.GUF)
             {
                 // neexistuje v tabulce Klient.Dovoz.GUF hodnota amountToBeCovered (Řádek 74 / kód 87)
                 {
@@ -101,7 +101,7 @@ namespace ZallaDor.PostLine.DataEF
             // Collects goods items that have no house-level data. It is added only if it ends up
             // non-empty.
             var defHouse = new Models.DovozDU.consignmentHouseLevel();
-            foreach (var sdItem in sd.AISD)
+            foreach (Ncts.Klient.Dovoz.AISD sdItem in sd.AISD)
             {
                 var goodsItem = new Models.DovozDU.goodsItem();
                 goodsItem.Metadata_NaslednaEvidence = sdItem.G_NEv;
@@ -129,7 +129,7 @@ namespace ZallaDor.PostLine.DataEF
                 }
                 if (sdItem.G06.IsSet)
                     goodsItem.weight_grossMass = sdItem.G06;//"Hrubá hmotnost (v KG) zboží"    
-                foreach (var gpItem in sdItem.GP)
+                foreach (Ncts.Klient.Dovoz.GP gpItem in sdItem.GP)
                 {
                     goodsItem.packaging.Add(new Models.DovozDU.packaging()
                     {
@@ -140,7 +140,7 @@ namespace ZallaDor.PostLine.DataEF
                     });
                 }
 
-                foreach (var item in sdItem.GPD)
+                foreach (Ncts.Klient.Dovoz.GPD item in sdItem.GPD)
                 {
                     goodsItem.supportingDocuments.Add(new Models.DovozDU.supportingDocuments()
                     {
@@ -151,7 +151,7 @@ namespace ZallaDor.PostLine.DataEF
 
                 }
 
-                foreach (var item in sdItem.GC)
+                foreach (Ncts.Klient.Dovoz.GC item in sdItem.GC)
                 {
                     goodsItem.transportEquipment.Add(new Models.DovozDU.transportEquipment()
                     {

@@ -27,7 +27,7 @@ namespace ZallaDor.PostLine.DataEF
             manifest.Metadata_VlastnikPracoviste = m.VlastnikPracoviste;
             // An existing creation time is kept, so converting again does not reset it; only a new
             // record takes the current local time.
-            if (m.Vytvoreno.IsSet) { manifest.Metadata_Vytvoreno = m.Vytvoreno; }
+            if (m.Vytvoreno.IsSet) { manifest.Metadata_Vytvoreno = (DateTime)m.Vytvoreno; }
             else { manifest.Metadata_Vytvoreno = DateTime.Now; }
             // The last-change time is always set to now, on every conversion.
             manifest.Metadata_NaposledyUpraveno = DateTime.Now;
@@ -36,7 +36,7 @@ namespace ZallaDor.PostLine.DataEF
             // info with whatever m.Id holds.
             manifest.Metadata_Info = db.GetInfo((int)m.Id, TypDokladu.ODDFV);
             manifest.Metadata_IdSubjektu = m.IdSubjektu;
-            if (m.MH12.IsSet) manifest.ExportOperation_presentationOfTheGoodsDateAndTime = m.MH12;
+            if (m.MH12.IsSet) manifest.ExportOperation_presentationOfTheGoodsDateAndTime = (DateTime)m.MH12;
             if (m.POZ01 != null) manifest.ExportOperation_manifestReferenceNumber = m.POZ01;
             if (m.MH44.IsSet) manifest.ExportOperation_totalNumberOfPackages = m.MH44;
             manifest.ExportOperation_departureAirportCode = m.MH14;

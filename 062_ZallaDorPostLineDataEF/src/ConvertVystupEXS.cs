@@ -5,6 +5,8 @@ using ZallaDor.PostLine.DataEF.Models.VExs;
 using System;
 using VystupEXS = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS;
 using SIID = ZallaDor.Ncts.Klient.Vystup_EXS.SIID;
+// The state set of the exit declaration, which the VExs/VVyvoz made from it take over.
+using StavyVVyvoz = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav;
 
 namespace ZallaDor.PostLine.DataEF
 {

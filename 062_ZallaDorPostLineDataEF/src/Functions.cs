@@ -303,7 +303,7 @@ namespace ZallaDor.PostLine.DataEF
                 // the caller. A failure in the logger itself is also discarded.
                 try
                 {
-                    Common.Log.Write($"Při pokusu o aktualizaci následné evidence z {doklad.GetType()} došlo k následující chybě: {ex.ToString()}");
+                    ZallaDor.Common.Log.Write($"Při pokusu o aktualizaci následné evidence z {doklad.GetType()} došlo k následující chybě: {ex.ToString()}");
                 }
                 catch
                 {

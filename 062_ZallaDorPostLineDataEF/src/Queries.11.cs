@@ -171,8 +171,8 @@ namespace ZallaDor.PostLine.DataEF
                 return dc.DovozDU
                     .AsNoTracking()
                     .Where(h =>
-                        h.MRN != null &&
-                        h.MRN.Number == mrnTrimmed)
+                        h.temporaryStorageOperation_MRN != null &&
+                        h.temporaryStorageOperation_MRN == mrnTrimmed)
                     .Select(h => h.UUID)
                     .ToList();
             }
@@ -182,8 +182,8 @@ namespace ZallaDor.PostLine.DataEF
                 return ctx.DovozDU
                     .AsNoTracking()
                     .Where(h =>
-                        h.MRN != null &&
-                        h.MRN.Number == mrnTrimmed)
+                        h.temporaryStorageOperation_MRN != null &&
+                        h.temporaryStorageOperation_MRN == mrnTrimmed)
                     .Select(h => h.UUID)
                     .ToList();
             }
@@ -218,9 +218,9 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
         return dc.DovozDU
             .AsNoTracking()
             .Where(h =>
-                h.MRN != null &&
-                mrnList.Contains(h.MRN.Number))
-            .Select(h => new { h.MRN.Number, h.UUID })
+                h.temporaryStorageOperation_MRN != null &&
+                mrnList.Contains(h.temporaryStorageOperation_MRN))
+            .Select(h => new { Number = h.temporaryStorageOperation_MRN, h.UUID })
             .AsEnumerable()
             .ToLookup(x => x.Number, x => x.UUID);
     }
@@ -230,9 +230,9 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
         return ctx.DovozDU
             .AsNoTracking()
             .Where(h =>
-                h.MRN != null &&
-                mrnList.Contains(h.MRN.Number))
-            .Select(h => new { h.MRN.Number, h.UUID })
+                h.temporaryStorageOperation_MRN != null &&
+                mrnList.Contains(h.temporaryStorageOperation_MRN))
+            .Select(h => new { Number = h.temporaryStorageOperation_MRN, h.UUID })
             .AsEnumerable()
             .ToLookup(x => x.Number, x => x.UUID);
     }
@@ -381,11 +381,7 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
             {
                 return dc.DDovozCP
                     .AsNoTracking()
-                    .Where(h =>
-                        h.CustomsValueGuaranteeType != null &&
-                        h.CustomsValueGuaranteeType.Any(cvg =>
-                            cvg.CustomsValueGuarantee != null &&
-                            cvg.CustomsValueGuarantee.Number == ucr))
+                    .Where(h => h.Metadata_referenceNumberUCR == ucr)
                     .Select(h => h.UUID)
                     .FirstOrDefault();
             }
@@ -394,11 +390,7 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
             {
                 return ctx.DDovozCP
                     .AsNoTracking()
-                    .Where(h =>
-                        h.CustomsValueGuaranteeType != null &&
-                        h.CustomsValueGuaranteeType.Any(cvg =>
-                            cvg.CustomsValueGuarantee != null &&
-                            cvg.CustomsValueGuarantee.Number == ucr))
+                    .Where(h => h.Metadata_referenceNumberUCR == ucr)
                     .Select(h => h.UUID)
                     .FirstOrDefault();
             }
@@ -420,11 +412,7 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
             {
                 return dc.DDovozZNH
                     .AsNoTracking()
-                    .Where(h =>
-                        h.CustomsValueGuaranteeType != null &&
-                        h.CustomsValueGuaranteeType.Any(cvg =>
-                            cvg.CustomsValueGuarantee != null &&
-                            cvg.CustomsValueGuarantee.Number == ucr))
+                    .Where(h => h.GoodsShipment_Consignment_referenceNumberUCR == ucr)
                     .Select(h => h.UUID)
                     .FirstOrDefault();
             }
@@ -433,18 +421,14 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
             {
                 return ctx.DDovozZNH
                     .AsNoTracking()
-                    .Where(h =>
-                        h.CustomsValueGuaranteeType != null &&
-                        h.CustomsValueGuaranteeType.Any(cvg =>
-                            cvg.CustomsValueGuarantee != null &&
-                            cvg.CustomsValueGuarantee.Number == ucr))
+                    .Where(h => h.GoodsShipment_Consignment_referenceNumberUCR == ucr)
                     .Select(h => h.UUID)
                     .FirstOrDefault();
             }
         }
 
         /// <summary>
-        /// Returns the ID of the owner's DDovozZNH with the latest Metadata_DatumStavProgressu, or
+        /// Returns the ID of the owner's DDovozZNH with the latest Metadata_NaposledyUpraveno, or
         /// 0 when the owner has none. A null ownerId is compared to the column as written, and how
         /// a null compares depends on the provider's null semantics.
         /// </summary>
@@ -454,8 +438,8 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
             {
                 return dc.DDovozZNH
                     .AsNoTracking()
-                    .Where(h => h.Metadata_OwnerId == ownerId)
-                    .OrderByDescending(z => z.Metadata_DatumStavProgressu)
+                    .Where(h => h.Metadata_VlastnikId == ownerId)
+                    .OrderByDescending(z => z.Metadata_NaposledyUpraveno)
                     .Select(h => h.ID)
                     .FirstOrDefault();
             }
@@ -464,8 +448,8 @@ public static ILookup<string, Guid> DovozDUGetUUIDsByMRNs(
             {
                 return ctx.DDovozZNH
                     .AsNoTracking()
-                    .Where(h => h.Metadata_OwnerId == ownerId)
-                    .OrderByDescending(z => z.Metadata_DatumStavProgressu)
+                    .Where(h => h.Metadata_VlastnikId == ownerId)
+                    .OrderByDescending(z => z.Metadata_NaposledyUpraveno)
                     .Select(h => h.ID)
                     .FirstOrDefault();
 

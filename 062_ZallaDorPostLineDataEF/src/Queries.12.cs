@@ -42,7 +42,7 @@ namespace ZallaDor.PostLine.DataEF
             }
             catch (Exception ex)
             {
-                Common.Log.Write($"DovozDUGetUUIDsByAWB - AWB: {awb}, chyba: {ex.ToString()}");
+                ZallaDor.Common.Log.Write($"DovozDUGetUUIDsByAWB - AWB: {awb}, chyba: {ex.ToString()}");
             }
 
             return vysledek;
@@ -73,7 +73,7 @@ namespace ZallaDor.PostLine.DataEF
                 return string.Empty;
             }
 
-            return Common.ExtraAttr.DescriptionAttr((T)(object)stav.Value);
+            return ZallaDor.Common.ExtraAttr.DescriptionAttr((T)(object)stav.Value);
         }
 
         public static List<FendaViaRow> FendaViaLoad(FendaViaFilter f)

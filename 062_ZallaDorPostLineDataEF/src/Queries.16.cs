@@ -29,22 +29,14 @@ using static ZallaDor.PostLine.DataEF.Models.TcpV.TcpV;
 using static ZallaDor.PostLine.DataEF.Models.TETDO.TETDO;
 using static ZallaDor.PostLine.DataEF.Models.TETDU.TETDU;
 using static ZallaDor.PostLine.DataEF.Models.VExs.VExs;
-using static ZallaDor.PostLine.DataEF.Models.VExsTranzit.VExsTranzit;
 using static ZallaDor.PostLine.DataEF.Models.VManifest.VManifest;
-using static ZallaDor.PostLine.DataEF.Models.VManifestTranzit.VManifestTranzit;
 using static ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz;
 using static ZallaDor.PostLine.DataEF.Models.VVystup.VVystup;
-using static ZallaDor.PostLine.DataEF.Models.VVystupTranzit.VVystupTranzit;
 using Microsoft.EntityFrameworkCore;
 using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
-using static ZallaDor.PostLine.DataEF.Models.ECR.ECR;
-using static ZallaDor.PostLine.DataEF.Models.ECRTranzit.ECRTranzit;
-using static ZallaDor.PostLine.DataEF.Models.INV.INV;
-using static ZallaDor.PostLine.DataEF.Models.INVTranzit.INVTranzit;
 using ZallaDor.PostLine.DataEF.Models.Sablony;
-using static ZallaDor.PostLine.DataEF.Models.PrilohaSablona;
 
 namespace ZallaDor.PostLine.DataEF
 {
@@ -819,6 +811,51 @@ namespace ZallaDor.PostLine.DataEF
             }
         }
         #endregion VVyvoz Guid
+
+        #region SearchIn
+        // The lookups behind the *GetUUIdBy* methods above: the UUID of the first document whose
+        // number matches, Guid.Empty when none does (as VVystupGetUUIdByMrn in Queries.17).
+        private static Guid? SearchInTcpVBezAsync(string mrn, PostLineContext dc)
+            => dc.TcpV.Where(e => e.TransitOperation_MRN == mrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInTcpV(string mrn, PostLineContext dc)
+            => await dc.TcpV.Where(e => e.TransitOperation_MRN == mrn).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        private static Guid? SearchInTcpVLrnBezAsync(string lrn, PostLineContext dc)
+            => dc.TcpV.Where(e => e.TransitOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInTcpVLrn(string lrn, PostLineContext dc)
+            => await dc.TcpV.Where(e => e.TransitOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        private static Guid? SearchInTcpVBezAsyncUcr(string ucr, PostLineContext dc)
+            => dc.TcpV.Where(e => e.Consignment_referenceNumberUCR == ucr).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static Guid? SearchInTcpPBezAsync(string mrn, PostLineContext dc)
+            => dc.TcpP.Where(e => e.TransitOperation_MRN == mrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInTcpP(string mrn, PostLineContext dc)
+            => await dc.TcpP.Where(e => e.TransitOperation_MRN == mrn).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        private static Guid? SearchInTETDULrnBezAsync(string lrn, PostLineContext dc)
+            => dc.TETDU.Where(e => e.TransitOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInTETDULrn(string lrn, PostLineContext dc)
+            => await dc.TETDU.Where(e => e.TransitOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        private static Guid? SearchInTETDOLrnBezAsync(string lrn, PostLineContext dc)
+            => dc.TETDO.Where(e => e.TransitOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInTETDOLrn(string lrn, PostLineContext dc)
+            => await dc.TETDO.Where(e => e.TransitOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        private static Guid? SearchInVVyvozBezAsync(string mrn, PostLineContext dc)
+            => dc.VVyvoz.Where(e => e.ExportOperation_MRN == mrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInVVyvoz(string mrn, PostLineContext dc)
+            => await dc.VVyvoz.Where(e => e.ExportOperation_MRN == mrn).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        private static Guid? SearchInVVyvozLrnBezAsync(string lrn, PostLineContext dc)
+            => dc.VVyvoz.Where(e => e.ExportOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInVVyvozLrn(string lrn, PostLineContext dc)
+            => await dc.VVyvoz.Where(e => e.ExportOperation_LRN == lrn).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        // NEJEDNA_SE_O_STORNO ("not a cancellation") takes any document not cancelled; another state
+        // takes only documents in that state.
+        private static IQueryable<Models.VVyvoz.VVyvoz> VVyvozByUCR(string ucr, PostLineContext dc, ZallaDor.Ncts.Klient.Vyvoz.VyvozStav stav)
+            => stav == ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.NEJEDNA_SE_O_STORNO
+                ? dc.VVyvoz.Where(e => e.GoodsShipment_Consignment_referenceNumberUCR == ucr && e.Metadata_Stav != (int)ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Stornovano)
+                : dc.VVyvoz.Where(e => e.GoodsShipment_Consignment_referenceNumberUCR == ucr && e.Metadata_Stav == (int)stav);
+        private static Guid? SearchInVVyvozUCRBezAsync(string ucr, PostLineContext dc, ZallaDor.Ncts.Klient.Vyvoz.VyvozStav stav)
+            => VVyvozByUCR(ucr, dc, stav).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
+        private static async Task<Guid?> SearchInVVyvozUCR(string ucr, PostLineContext dc, ZallaDor.Ncts.Klient.Vyvoz.VyvozStav stav)
+            => await VVyvozByUCR(ucr, dc, stav).Select(e => (Guid?)e.UUID).FirstOrDefaultAsync() ?? Guid.Empty;
+        #endregion SearchIn
 
     }
 }

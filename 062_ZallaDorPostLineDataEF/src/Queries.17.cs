@@ -25,7 +25,7 @@ namespace ZallaDor.PostLine.DataEF
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
              {
                  var r = dc.VVyvoz.FirstOrDefault(e => e.Metadata_Poznamka == poznamka
-                 && e.Metadata_Stav == (int)stav)?.ID;
+                 && e.Metadata_Stav == (int)stav)?.UUID;
                  return r == null ? Guid.Empty : r;
              };
             if (dc != null)
@@ -56,7 +56,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VVystup.FirstOrDefault(e => e.ExportOperation_MRN == mrn)?.ID;
+                var r = dc.VVystup.FirstOrDefault(e => e.ExportOperation_MRN == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -74,7 +74,7 @@ namespace ZallaDor.PostLine.DataEF
                 var r = await dc.VVystup.FirstOrDefaultAsync(e => e.ExportOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
-                return r.ID;
+                return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -103,7 +103,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VManifest.FirstOrDefault(e => e.ImportOperation_MRN == mrn)?.ID;
+                var r = dc.VManifest.FirstOrDefault(e => e.ExportOperation_manifestReferenceNumber == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -118,11 +118,11 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.VManifest.FirstOrDefaultAsync(e => e.ImportOperation_MRN == mrn);
+                var r = await dc.VManifest.FirstOrDefaultAsync(e => e.ExportOperation_manifestReferenceNumber == mrn);
                 if (r == null)
                     return Guid.Empty;
                 else
-                    return r.ID;
+                    return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -148,7 +148,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VExs.FirstOrDefault(e => e.ExportOperation_MRN == mrn)?.ID;
+                var r = dc.VExs.FirstOrDefault(e => e.ExportOperation_MRN == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -166,7 +166,7 @@ namespace ZallaDor.PostLine.DataEF
                 var r = await dc.VExs.FirstOrDefaultAsync(e => e.ExportOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
-                return r.ID;
+                return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -180,7 +180,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VExs.FirstOrDefault(e => e.Metadata_Barcode.Contains(ucr))?.ID;
+                var r = dc.VExs.FirstOrDefault(e => e.Consignment_referenceNumberUCR.Contains(ucr))?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -195,7 +195,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VExs.FirstOrDefault(e => e.Metadata_Poznamka == poznamka)?.ID;
+                var r = dc.VExs.FirstOrDefault(e => e.Metadata_Poznamka == poznamka)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -210,7 +210,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VExs.FirstOrDefault(e => e.ImportOperation_LRN == lrn)?.ID;
+                var r = dc.VExs.FirstOrDefault(e => e.ExportOperation_LRN == lrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -225,10 +225,10 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.VExs.FirstOrDefaultAsync(e => e.ImportOperation_LRN == lrn);
+                var r = await dc.VExs.FirstOrDefaultAsync(e => e.ExportOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
-                return r.ID;
+                return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -260,7 +260,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.DDovozPN.FirstOrDefault(e => e.ImportOperation_MRN == mrn)?.ID;
+                var r = dc.DovozPN.FirstOrDefault(e => e.operation_MRN == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -275,11 +275,11 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozPN.FirstOrDefaultAsync(e => e.ImportOperation_MRN == mrn);
+                var r = await dc.DovozPN.FirstOrDefaultAsync(e => e.operation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 else
-                    return r.ID;
+                    return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -293,7 +293,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.DDovozPN.FirstOrDefault(e => e.ImportOperation_LRN == lrn)?.ID;
+                var r = dc.DovozPN.FirstOrDefault(e => e.presentationNotificationOperation_LRN == lrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -308,11 +308,11 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozPN.FirstOrDefaultAsync(e => e.ImportOperation_LRN == lrn);
+                var r = await dc.DovozPN.FirstOrDefaultAsync(e => e.presentationNotificationOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
                 else
-                    return r.ID;
+                    return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -344,7 +344,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.DDovozDU.FirstOrDefault(e => e.ImportOperation_MRN == mrn)?.ID;
+                var r = dc.DovozDU.FirstOrDefault(e => e.temporaryStorageOperation_MRN == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -359,11 +359,11 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozDU.FirstOrDefaultAsync(e => e.ImportOperation_MRN == mrn);
+                var r = await dc.DovozDU.FirstOrDefaultAsync(e => e.temporaryStorageOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 else
-                    return r.ID;
+                    return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -377,7 +377,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.DDovozDU.FirstOrDefault(e => e.ImportOperation_LRN == lrn)?.ID;
+                var r = dc.DovozDU.FirstOrDefault(e => e.temporaryStorageOperation_LRN == lrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -392,11 +392,11 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozDU.FirstOrDefaultAsync(e => e.ImportOperation_LRN == lrn);
+                var r = await dc.DovozDU.FirstOrDefaultAsync(e => e.temporaryStorageOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
                 else
-                    return r.ID;
+                    return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -430,7 +430,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.DDovozZNH.FirstOrDefault(e => e.ImportOperation_MRN == mrn)?.ID;
+                var r = dc.DDovozZNH.FirstOrDefault(e => e.ImportOperation_MRN == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -449,7 +449,7 @@ namespace ZallaDor.PostLine.DataEF
                 if (r == null)
                     return Guid.Empty;
                 else
-                    return r.ID;
+                    return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -463,10 +463,10 @@ namespace ZallaDor.PostLine.DataEF
                 return Guid.Empty;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozZNH.FirstOrDefaultAsync(e => e.Metadata_Barcode.Contains(crn));
+                var r = await dc.DDovozZNH.FirstOrDefaultAsync(e => e.Metadata_Info.Contains(crn));
                 if (r == null)
                     return Guid.Empty;
-                return r.ID;
+                return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);
@@ -480,7 +480,7 @@ namespace ZallaDor.PostLine.DataEF
                 return Guid.Empty;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozCP.FirstOrDefaultAsync(e => e.Metadata_Barcode.Contains(crn));
+                var r = await dc.DDovozCP.FirstOrDefaultAsync(e => e.Metadata_Info.Contains(crn));
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;
@@ -497,7 +497,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.DDovozZNH.FirstOrDefault(e => e.ImportOperation_LRN == lrn)?.ID;
+                var r = dc.DDovozZNH.FirstOrDefault(e => e.ImportOperation_LRN == lrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -516,7 +516,7 @@ namespace ZallaDor.PostLine.DataEF
                 if (r == null)
                     return Guid.Empty;
                 else
-                    return r.ID;
+                    return r.UUID;
             };
             if (dc != null)
                 return await fnc(dc);

@@ -105,6 +105,11 @@ public static class DocAddHelper
 		/// DovozDU.declarationGoodsItemNumber
 		/// </summary>
 		public int? DU_declarationGoodsItemNumber { get; set; }
+		/// <summary>
+		/// MRN dovozu (DovozDU) a jeho UUID, podle kterých Queries.DovozDUGetNEv vazby hledá
+		/// </summary>
+		public string MRN { get; set; }
+		public Guid DovozDUFK { get; set; }
 
 		/// <summary>
 		/// For example MRN "X" with item number 3 gives "X/3".

@@ -18,7 +18,7 @@ namespace ZallaDor.PostLine.DataEF
         static IQueryable<VVystup> GetQSVVystup(ZallaDor.Ncts.Klient.Uživatel u, List<int> selectedId = null)
         {
 
-            ZallaDor.PostLine.DataEF.Models.VVystup.FilterData f = u.Nastavení.Filtr;
+            var f = u.Nastavení.Filtr;
 
             // A new context is set for this grid each time the query is built.
             IQueryable<VVystup> qs = SetNewDbContext(ref dcGridVVystup).VVystup;
@@ -158,7 +158,7 @@ namespace ZallaDor.PostLine.DataEF
         static IQueryable<VManifest> GetQSVManifest(ZallaDor.Ncts.Klient.Uživatel u, List<int> selectedId = null)
         {
 
-            ZallaDor.PostLine.DataEF.Models.VVystup.FilterData f = u.Nastavení.Filtr;
+            var f = u.Nastavení.Filtr;
 
             IQueryable<VManifest> qs = SetNewDbContext(ref dcGridVManifest).VManifest;
             if (selectedId != null && selectedId.Count > 0)

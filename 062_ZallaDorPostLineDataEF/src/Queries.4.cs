@@ -1,13 +1,9 @@
-using DataEF.Models.DovozDU;
-using DataEF.Models.ValueObjects;
-using DataEF.Models.Výjimky;
 using ZallaDor.Ncts.Klient;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Storage;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
-using ZallaDor.PostLine.DataEF.Models.Engetní_tabulky;
 using ZallaDor.PostLine.DataEF.Models.Filtr;
 using System;
 using System.Collections.Generic;
@@ -15,7 +11,6 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using Uživatel = ZallaDor.Ncts.Klient.Uživatel;
-using Vyvoz = Tcp.Datové_typy.Vyvoz;
 
 namespace ZallaDor.PostLine.DataEF {
     public static partial class Queries {
@@ -25,7 +20,7 @@ namespace ZallaDor.PostLine.DataEF {
         /// Nothing runs against the database until the caller enumerates the result.
         /// </summary>
         private static IQueryable<DovozDU> GetQSDovozDU(Uživatel user, List<int> selectedId = null) {
-            FiltrDovozDU f = user.Nastavení.Filtr;
+            var f = user.Nastavení.Filtr;
             IQueryable<DovozDU> qs = SetNewDbContext(ref dcGridDovozDU).DovozDU;
             // A null or empty selection means no restriction by ID, not an empty result.
             if (selectedId != null && selectedId.Count > 0) {

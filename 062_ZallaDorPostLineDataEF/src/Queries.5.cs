@@ -36,9 +36,9 @@ namespace ZallaDor.PostLine.DataEF
 
             // Without the all-records right, the user sees their own records, or with the
             // workplace right the records of their workplace.
-            if ((user.Oprávnění & Uživatel.Actions.ZobrazitVšechnyZáznamy) == 0)
+            if ((user.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) == 0)
             {
-                if ((user.Oprávnění & Uživatel.Actions.ZobrazitZáznamyPracoviště) == 0)
+                if ((user.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) == 0)
                 {
                     queryable = queryable.Where(x => x.Metadata_VlastnikId == user.Id);
                 }

@@ -3,7 +3,6 @@ using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.PostLine.DataEF.Models.DVyvozDekl;
 using ZallaDor.PostLine.DataEF.Models.Gr4DovozCP;
-using ZallaDor.PostLine.DataEF.Models.Gr4VyvozCP;
 using ZallaDor.PostLine.DataEF.Models.StatusMsg;
 using static ZallaDor.PostLine.DataEF.Models.Vyvoz;
 using ZallaDor.VyvozCP.DataEF.Models;
@@ -21,12 +20,12 @@ namespace ZallaDor.PostLine.DataEF {
       // A null list means no restriction by ID; an empty list returns no rows.
       if (selectedId != null) { qDDovozCP = qDDovozCP.Where(x => selectedId.Contains(x.ID)); }
 
-      if (!filter.ShowDelted) { qDDovozCP = qDDovozCP.Where(x => x.Metadata_Aktivni); }
+      if (!filter.ShowDelted) { qDDovozCP = qDDovozCP.Where(x => (bool)x.Metadata_Aktivni); }
 
       //Pokud není oprávnění na všechna pracoviště...
-      if ((user.Oprávnění & Klient.Global.Enums.Operace.DA_VsechnaPracoviště) == 0) {
+      if ((user.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíDovozVRámciCeléFirmy) == 0) {
         //Pokud je oprávnění pouze na vlastní záznamy...
-        if ((user.Oprávnění & Klient.Global.Enums.Operace.DA_VlastniPracoviště) == 0) {
+        if ((user.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíDovozVRámciPracoviště) == 0) {
           // Without either workplace permission the user sees only records they own.
           qDDovozCP = qDDovozCP.Where(x => x.Metadata_VlastnikId == user.Id);
         }

@@ -1,4 +1,3 @@
-using Database.Kerberos;
 using DatabaseReference;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -11,7 +10,6 @@ using ZallaDor.PostLine.DataEF.Models.TETDO;
 using ZallaDor.PostLine.DataEF.Models.TETDO.Authorisation;
 using ZallaDor.PostLine.DataEF.Models.TETDO.Consignment;
 using ZallaDor.PostLine.DataEF.Models.TETDO.Consignment.ConsignmentItem;
-using ZallaDor.PostLine.DataEF.Models.TETDO.Consignment.ConsignmentItem.AdditionalInformation;
 using ZallaDor.PostLine.DataEF.Models.TETDO.Consignment.ConsignmentItem.PackagingElement;
 using ZallaDor.PostLine.DataEF.Models.TETDO.Consignment.ConsignmentItem.ProducedDocument;
 using ZallaDor.PostLine.DataEF.Models.TETDO.Consignment.ConsignmentItem.RankingShipper;
@@ -30,13 +28,9 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Linq.Expressions;
-using static DatabaseReference.TCommon.TFiltrTO;
-using Database.Dovoz.Import.Phase4;
 using ZallaDor.Common.Data.Models.MRNResponse;
 using ZallaDor.Common.Data.Models.DIErr;
-using ZallaDor.Dovoz.Shared;
 using DatabaseReference.Models.TDovoz;
-using ZallaDor.Dovoz.Shared.Data;
 
 namespace ZallaDor.PostLine.DataEF
 {
@@ -50,7 +44,7 @@ namespace ZallaDor.PostLine.DataEF
         /// </summary>
         public static IQueryable<TETDO> GetQSTETDO(ZallaDor.Ncts.Klient.Uživatel u, List<int> selectedId = null)
         {
-            NastaveniFiltr f = u.Nastavení.Filtr;
+            var f = u.Nastavení.Filtr;
 
             // The context comes from SetNewDbContext through the dcGridTETDO field, which is
             // passed by ref.
@@ -63,9 +57,9 @@ namespace ZallaDor.PostLine.DataEF
 
             // Users with the Tranzit role see every declaration. Without it, a Řídící user sees
             // the whole workplace and any other user sees only the records they own.
-            if ((u.Oprávnění & Uživatel.Role.Tranzit) == 0)
+            if ((u.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) == 0)
             {
-                if ((u.Oprávnění & Uživatel.Role.Řídící) == 0) query = query.Where(x => (int)x.Metadata_VlastnikId == u.Id);
+                if ((u.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) == 0) query = query.Where(x => (int)x.Metadata_VlastnikId == u.Id);
                 else query = query.Where(x => x.Metadata_VlastnikPracoviste == u.Pracoviště);
             }
 

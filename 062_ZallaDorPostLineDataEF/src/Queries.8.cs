@@ -54,9 +54,9 @@ namespace ZallaDor.PostLine.DataEF
             #region Filtrace
 
             // Vlastník
-            if ((u.Oprávnění & 256) == 0)
+            if ((u.Oprávnění & Oprávnění.ProhlíženíTcpVRámciCeléFirmy) == 0)
             {
-                if ((u.Oprávnění & 64) == 0)
+                if ((u.Oprávnění & Oprávnění.ProhlíženíTcpVRámciPracoviště) == 0)
                 {
                     qs = qs.Where(x => x.Metadata_VlastnikId == u.Id);
                 }
@@ -392,7 +392,7 @@ namespace ZallaDor.PostLine.DataEF
             }
             catch (Exception ex)
             {
-                Common.Log.Write(ex.ToString());
+                ZallaDor.Common.Log.Write(ex.ToString());
 
                 // The exception is rethrown after logging, so callers still see the failure.
                 throw;

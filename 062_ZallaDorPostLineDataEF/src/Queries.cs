@@ -12,7 +12,7 @@ namespace ZallaDor.PostLine.DataEF
         public static IQueryable<ZallaDor.PostLine.DataEF.Models.TcpP.TcpP> GetQSTcpP(ZallaDor.Ncts.Klient.Uživatel u, List<int> selectedId= null)
         {
             var f = u.Nastavení.Filtr;
-            var qs = Queries.SetNewDbContext(ref dcGridTcpP).TcpP;
+            var qs = Queries.SetNewDbContext(ref dcGridTcpP).TcpP.AsQueryable();
             // A null or empty id list means no id restriction, not an empty result.
             if (selectedId!=null && selectedId.Count > 0) qs = qs.Where(x => selectedId.Contains(x.ID));
             // Deleted records are those whose active flag is false. They are hidden unless the
@@ -21,9 +21,9 @@ namespace ZallaDor.PostLine.DataEF
             // The whole-establishment permission lifts all owner limits. Without it, the workplace
             // permission limits the list to the user's workplace, and otherwise the user sees only
             // records they own.
-            if (!u.Oprávnění.HasFlag(ZallaDor.PostLine.UI.UživatelForm.Oprávnění.vidíVšeNaProvozovně))
+            if (!u.Oprávnění.HasFlag(ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíTcpVRámciCeléFirmy))
             {
-                if (!u.Oprávnění.HasFlag(ZallaDor.PostLine.UI.UživatelForm.Oprávnění.vidíVšeNaPracovišti)) qs = qs.Where(x => x.Metadata_VlastnikId == u.Id);
+                if (!u.Oprávnění.HasFlag(ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíTcpVRámciPracoviště)) qs = qs.Where(x => x.Metadata_VlastnikId == u.Id);
                 else qs = qs.Where(x => x.Metadata_VlastnikPracoviste == u.Pracoviště);
             }
             if (!string.IsNullOrEmpty(f.PredchoziRezim)) qs = qs.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.previousRegime == f.PredchoziRezim)));

@@ -53,7 +53,7 @@ namespace ZallaDor.PostLine.DataEF
             {
                 qs = qs.Where(x => selectedId.Contains(x.ID));
             }
-            if (!filtr.ShowDelted) qs = qs.Where(x => x.Metadata_Aktivni);
+            if (!filtr.ShowDelted) qs = qs.Where(x => (bool)x.Metadata_Aktivni);
             // Users with central rights skip both branches and see every record. Managers see
             // records of their own branch, and everyone else sees only records they own.
             if ((u.Oprávnění &Oprávnění.Centrální)==0) // Nemá práva Centrálního

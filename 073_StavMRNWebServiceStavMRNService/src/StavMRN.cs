@@ -219,7 +219,7 @@ namespace StavMRNWebService.StavMRNService
 					appConfig = new AppConfig(configPath);
 				}
 
-				bool useProxy = appConfig != null && appConfig.ConnectionType == AppConfig.ConnectionTypes.Proxy;
+				bool useProxy = appConfig != null && appConfig.ConnectionType == AppConfig.ConnectionTypes.ProxyWithCustomSettings;
 				HttpsTransportBindingElement httpsBinding = new HttpsTransportBindingElement();
 				if (useProxy)
 				{

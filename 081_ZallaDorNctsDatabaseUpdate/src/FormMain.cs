@@ -983,6 +983,9 @@ namespace ZallaDor.Ncts.DatabaseUpdate
 			PrepareDatabase();
 			UpdateDatabase();
 			CleanUpTempFolder(tempFolderPath);
+			// Mono raises the Closing event on Application.Exit as well (.NET raises only FormClosing), so the
+			// handler that keeps the user from closing the splash is taken off before the run ends.
+			this.Closing -= new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
 			Application.Exit();
 		}
 

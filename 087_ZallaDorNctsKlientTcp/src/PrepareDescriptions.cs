@@ -114,10 +114,10 @@ namespace ZallaDor.Ncts.Klient.Tcp
             if (Doklad.CRES02 != null && collection.Length != 0)
                 Descriptions.Add(Doklad.CRES02, collection[0]["POPIS"].ToString());
 
-            foreach (var zbozi in Doklad.G)
+            foreach (G zbozi in Doklad.G)
             {
                 // Druh balení
-                foreach(var druhBaleni in zbozi.GP)
+                foreach(GP druhBaleni in zbozi.GP)
                 {
                     if(!String.IsNullOrEmpty(druhBaleni.GP03))
                     {

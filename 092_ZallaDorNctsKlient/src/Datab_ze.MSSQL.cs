@@ -640,7 +640,7 @@ namespace ZallaDor.Ncts.Klient
             // The narrowing runs in this order on purpose. Jakýkoliv without bit 0x00100000 first
             // drops to Mého_Pracoviště. The next check then drops it to Mé unless bit 0x00040000
             // is set. So a user with neither bit always ends up with Mé.
-            if (filtr.Vlastník == FiltrVlastník.Jakýkoliv && ((uživatel.Oprávnění & 0x00100000) == 0))
+            if (filtr.Vlastník == FiltrVlastník.Jakýkoliv && (((long)uživatel.Oprávnění & 0x00100000) == 0))
 
                 filtr.Vlastník = FiltrVlastník.Mého_Pracoviště;
 
@@ -652,7 +652,7 @@ namespace ZallaDor.Ncts.Klient
 
             if (filtr.Vlastník == FiltrVlastník.Mého_Pracoviště &&
 
-                ((uživatel.Oprávnění & 0x00100000) == 0 && (uživatel.Oprávnění & 0x00040000) == 0))
+                (((long)uživatel.Oprávnění & 0x00100000) == 0 && ((long)uživatel.Oprávnění & 0x00040000) == 0))
 
                 filtr.Vlastník = FiltrVlastník.Mé;
 
@@ -1019,7 +1019,7 @@ namespace ZallaDor.Ncts.Klient
 
 
             // Same rights narrowing and order as in NačtiSeznamVyvoz.
-            if (filtr.Vlastník == FiltrVlastník.Jakýkoliv && ((uživatel.Oprávnění & 0x00100000) == 0))
+            if (filtr.Vlastník == FiltrVlastník.Jakýkoliv && (((long)uživatel.Oprávnění & 0x00100000) == 0))
 
                 filtr.Vlastník = FiltrVlastník.Mého_Pracoviště;
 
@@ -1031,7 +1031,7 @@ namespace ZallaDor.Ncts.Klient
 
             if (filtr.Vlastník == FiltrVlastník.Mého_Pracoviště &&
 
-                ((uživatel.Oprávnění & 0x00100000) == 0 && (uživatel.Oprávnění & 0x00040000) == 0))
+                (((long)uživatel.Oprávnění & 0x00100000) == 0 && ((long)uživatel.Oprávnění & 0x00040000) == 0))
 
                 filtr.Vlastník = FiltrVlastník.Mé;
 

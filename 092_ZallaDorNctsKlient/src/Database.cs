@@ -571,7 +571,7 @@ namespace ZallaDor.Ncts.Klient
         /// </summary>
         public abstract int VratPocetNeprectenychZprav(FiltrZprav filtrZprav);
 
-        public abstract int ZapišDoLogu(int Uživatel, string Popis, int TypAkce);
+        public abstract int ZapišDoLogu(int Uživatel, string Popis, int TypAkce = 0);
 
         /// <summary>
         /// processSessionId is nullable, so a session may be opened without a process session. The

@@ -55,7 +55,7 @@ namespace ZallaDor.Ncts.Klient
 
             ins.Parameters.Add("@TinOdesilatele", SqlDbType.VarChar).Value = TcpV.TCR07 ?? (object)DBNull.Value;
             ins.Parameters.Add("@TinPrijemce", SqlDbType.VarChar).Value = TcpV.TCE07 ?? (object)DBNull.Value;
-            ins.Parameters.Add("@ZbozovyKod", SqlDbType.VarChar).Value = (TcpV.G.Count > 0) && (TcpV.G[0].G02 != null) ? TcpV.G[0].G02 : (object)DBNull.Value;
+            ins.Parameters.Add("@ZbozovyKod", SqlDbType.VarChar).Value = (TcpV.G.Count > 0) && (((ZallaDor.Ncts.Klient.Tcp.G)TcpV.G[0]).G02 != null) ? ((ZallaDor.Ncts.Klient.Tcp.G)TcpV.G[0]).G02 : (object)DBNull.Value;
             ins.Parameters.Add("@CelkovaCelniHodnota", SqlDbType.Money).Value = TcpV.CelkovaCelniHodnota.IsSet ? (decimal)(long)TcpV.CelkovaCelniHodnota : (object)DBNull.Value;
             ins.Parameters.Add("@Refc", SqlDbType.VarChar).Value = TcpV.RefCis ?? (object)DBNull.Value;
             ins.Parameters.Add("@Zastupce", SqlDbType.VarChar).Value = TcpV.REP01 ?? (object)DBNull.Value;

@@ -779,7 +779,7 @@ namespace ZallaDor.Ncts.Klient
 
 					// The cut-off comes from SpočítejOmezujícíDatum for MaxPocetDni days and is
 					// put into the SQL as quoted text.
-					predikatDle_Vytvoreno = String.Format("Vytvoreno > '{0}'", this.SpočítejOmezujícíDatum(filtrZprav.MaxPocetDni.ToString()) );
+					predikatDle_Vytvoreno = String.Format("Vytvoreno > '{0}'", SpočítejOmezujícíDatum(filtrZprav.MaxPocetDni.ToString()) );
 				}
 
                 if (filtrZprav.Id != null)
@@ -910,7 +910,7 @@ namespace ZallaDor.Ncts.Klient
 			// Only the age limit from the filter is applied here. The read-state and Id settings
 			// of the filter are not used.
 			if( filtrZprav.FiltrovatDlePoctuDni == true)
-				predikatDle_Vytvoreno = "AND " + String.Format("Vytvoreno > '{0}'", this.SpočítejOmezujícíDatum(filtrZprav.MaxPocetDni.ToString()) );
+				predikatDle_Vytvoreno = "AND " + String.Format("Vytvoreno > '{0}'", SpočítejOmezujícíDatum(filtrZprav.MaxPocetDni.ToString()) );
 
 			// Sestaví příkaz pro zjištění celkového počtu nepřečtených zpráv
 
@@ -936,7 +936,7 @@ namespace ZallaDor.Ncts.Klient
 		/// Writes an audit entry through InsertLog and returns the new entry's Id. Any failure
 		/// returns -1 instead of throwing, including a null Popis.
 		/// </summary>
-		public override int ZapišDoLogu(int Uživatel, string Popis, int TypAkce)
+		public override int ZapišDoLogu(int Uživatel, string Popis, int TypAkce = 0)
 		{
 			try
 			{

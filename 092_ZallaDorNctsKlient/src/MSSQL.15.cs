@@ -34,7 +34,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -54,7 +54,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -86,7 +86,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
                 // The output value can only be read after the command has run. The cast to int
                 // throws if the procedure leaves @Id as NULL, and the connection is still closed
                 // by finally.
@@ -122,7 +122,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -141,7 +141,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -160,7 +160,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -178,7 +178,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -195,7 +195,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -213,7 +213,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {
@@ -230,7 +230,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 connection.Open();
-                base.ExecuteNonQueryWithDiagnostics(command);
+                ExecuteNonQueryWithDiagnostics(command);
             }
             finally
             {

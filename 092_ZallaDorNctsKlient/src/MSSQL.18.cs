@@ -12,7 +12,6 @@ using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.ETD;
 using ZallaDor.Ncts.Klient.ReferenceTables;
-using ZallaDor.Ncts.Klient.Common.User;
 
 namespace ZallaDor.Ncts.Klient
 {
@@ -609,7 +608,7 @@ namespace ZallaDor.Ncts.Klient
       }
       return res;
     }
-    private string InsertInToRefTableSQL(int typReference, int typDokladu, long id, string reference, int pc0, int pc1, int pc2)
+    private string InsertInToRefTableSQL(int typReference, int typDokladu, long id, string reference, int pc0 = 0, int pc1 = 0, int pc2 = 0)
     {
       if (reference == null)
         reference = "";

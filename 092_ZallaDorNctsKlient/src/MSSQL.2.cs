@@ -12,17 +12,11 @@ using ZallaDor.Ncts.TarifniPopisy;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using FDovoz = ZallaDor.Ncts.Klient.Dovoz.Doklad;
 using FDovozSVP = ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVP;
 using FDovozZD = ZallaDor.Ncts.Klient.Dovoz_ZD.DovozZD;
 using FDovozZNH = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH;
 using FETD = ZallaDor.Ncts.Klient.ETD.ETD;
-using FEtdCeston = ZallaDor.Ncts.Klient.ETD.EtdCeston;
 using FManifest = ZallaDor.Ncts.Klient.Manifest.Manifest;
-using FVyvoz = ZallaDor.Ncts.Klient.Vyvoz.Doklad;
-using FVyvozDSE = ZallaDor.Ncts.Klient.Vyvoz_DSE.Doklad;
-using FVyvozZavazek = ZallaDor.Ncts.Klient.Vyvoz_DSE.Zavazek;
-using FZaruka = ZallaDor.Ncts.Klient.Zaruky.Zaruka;
 
 namespace ZallaDor.Ncts.Klient
 {

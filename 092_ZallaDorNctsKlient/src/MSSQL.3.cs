@@ -48,7 +48,7 @@ namespace ZallaDor.Ncts.Klient {
       cmd.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = DBNull.Value;
       // The whole record is also stored as serialized XML, so the separate columns are only a copy
       // of selected fields.
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozSD.ToXml().OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozSD.ToXml("root").OuterXml;
       cmd.Parameters.Add("@Poznamka", SqlDbType.VarChar).Value = (object)dovozSD.Poznamka ?? DBNull.Value;
       cmd.Parameters.Add("@Zastupce", SqlDbType.VarChar).Value = (object)dovozSD.Zastupce ?? DBNull.Value;
       try {
@@ -118,7 +118,7 @@ namespace ZallaDor.Ncts.Klient {
       cmd.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = (object)dovozCP.TCR01 ?? DBNull.Value;
       cmd.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = (object)dovozCP.TCE01 ?? DBNull.Value;
       // The complete declaration is stored as XML next to the extracted columns.
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozCP.ToXml().OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozCP.ToXml("root").OuterXml;
       cmd.Parameters.Add("@Poznamka", SqlDbType.VarChar).Value = (object)dovozCP.Poznamka ?? DBNull.Value;
       cmd.Parameters.Add("@Refc", SqlDbType.VarChar).Value = (object)dovozCP.H06 ?? DBNull.Value;
       cmd.Parameters.Add("@Zastupce", SqlDbType.VarChar).Value = (object)dovozCP.REP01 ?? DBNull.Value;
@@ -178,7 +178,7 @@ namespace ZallaDor.Ncts.Klient {
       cmd.Parameters.Add("@Propusteno", SqlDbType.DateTime).Value = new DateTime(1900, 1, 1);
       cmd.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = DBNull.Value;   //pro ZV není podstatné
       cmd.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = DBNull.Value;   //pro ZV není podstatné
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozZV.ToXml().OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozZV.ToXml("root").OuterXml;
       cmd.Parameters.Add("@Poznamka", SqlDbType.VarChar).Value = (object)dovozZV.Poznamka ?? DBNull.Value;
       // ZV has no counterpart for Refc, H09, CloVS, DopravneCR, UcetniIdentifikace or StatH, so
       // these are always null.
@@ -225,7 +225,7 @@ namespace ZallaDor.Ncts.Klient {
       cmd.Parameters.Add("@Propusteno", SqlDbType.DateTime).Value = new DateTime(1900, 1, 1);
       cmd.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = DBNull.Value;
       cmd.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = DBNull.Value;
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozSO.ToXml().OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = dovozSO.ToXml("root").OuterXml;
       cmd.Parameters.Add("@Poznamka", SqlDbType.VarChar).Value = (object)dovozSO.Poznamka ?? DBNull.Value;
       // As with ZV, these CP-only fields are always null for SO.
       cmd.Parameters.Add("@Refc", SqlDbType.VarChar).Value = DBNull.Value;
@@ -269,7 +269,7 @@ namespace ZallaDor.Ncts.Klient {
       cmd.Parameters.Add("@Propusteno", SqlDbType.DateTime).Value = new DateTime(1900, 1, 1);
       cmd.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = (object)vystupEXS.TCR01 ?? DBNull.Value;
       cmd.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = (object)vystupEXS.TCE01 ?? DBNull.Value;
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = vystupEXS.ToXml().OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = vystupEXS.ToXml("root").OuterXml;
       cmd.Parameters.Add("@Poznamka", SqlDbType.VarChar).Value = (object)vystupEXS.Poznamka ?? DBNull.Value;
       try {
         con.Open();
@@ -301,7 +301,7 @@ namespace ZallaDor.Ncts.Klient {
       cmd.Parameters.Add("@PredchoziStavId", SqlDbType.Int).Value = cmr.PredchoziStav;
       cmd.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = (object)cmr.TE01 ?? DBNull.Value;
       cmd.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = (object)cmr.TCE01 ?? DBNull.Value;
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = cmr.ToXml().OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = cmr.ToXml("root").OuterXml;
       cmd.Parameters.Add("@EvidencniCislo", SqlDbType.VarChar).Value = (object)cmr.EvidencniCislo ?? DBNull.Value;
       try {
         con.Open();

@@ -9,11 +9,9 @@ using DokladyCommon;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
-using Vyvoz;
 using DataTypes.Doklady.Dovoz.CestovniPovoleni;
 using DataTypes.Doklady.Dovoz.SkladaDoDoplneniDovoz;
 using DataTypes.Doklady.Etd;
-using Zaruky;
 using DataTypes.Doklady.Vyvoz.ERV;
 
 namespace ZallaDor.Ncts.Klient

@@ -1,5 +1,4 @@
 using ZallaDor.Common;
-using ZallaDor.Dokumenty;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -314,7 +313,7 @@ namespace ZallaDor.Ncts.Klient
                 // searched as text inside the stored XML.
                 if (RefTableEnabled)
                 {
-                    tmp = SelectInRefTable(Dokument.TypDokladu.TcpVydaný, filtr);
+                    tmp = SelectInRefTable(TypDokladu.TcpVydane, filtr);
                     if (tmp.Length > 0)
                         podmínky.Add(tmp);
                 }

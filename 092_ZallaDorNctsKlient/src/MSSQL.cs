@@ -53,7 +53,7 @@ namespace ZallaDor.Ncts.Klient
 		/// All three wrappers time only the execute call. A failure is recorded with the exception
 		/// and then rethrown unchanged, so callers see the original error.
 		/// </summary>
-		private static int ExecuteNonQueryWithDiagnostics(SqlCommand command)
+		private int ExecuteNonQueryWithDiagnostics(SqlCommand command)
 		{
 			var stopwatch = Stopwatch.StartNew();
 			try
@@ -69,7 +69,7 @@ namespace ZallaDor.Ncts.Klient
 			}
 		}
 
-		private static object ExecuteScalarWithDiagnostics(SqlCommand command)
+		private object ExecuteScalarWithDiagnostics(SqlCommand command)
 		{
 			var stopwatch = Stopwatch.StartNew();
 			try
@@ -85,7 +85,7 @@ namespace ZallaDor.Ncts.Klient
 			}
 		}
 
-		private static SqlDataReader ExecuteReaderWithDiagnostics(SqlCommand command)
+		private SqlDataReader ExecuteReaderWithDiagnostics(SqlCommand command)
 		{
 			var stopwatch = Stopwatch.StartNew();
 			try
@@ -317,7 +317,7 @@ namespace ZallaDor.Ncts.Klient
 			cmd.Parameters.Add("@TinPrijemce", System.Data.SqlDbType.VarChar).Value = (vyvoz.TCE07 == null) ? System.DBNull.Value : (object)vyvoz.TCE07;
 			// Only the first goods item supplies the commodity code. With no items, or a null
 			// code, DBNull is sent instead.
-			cmd.Parameters.Add("@ZbozovyKod", System.Data.SqlDbType.VarChar).Value = (vyvoz.G.Count > 0 && vyvoz.G[0].GZB01 != null) ? (object)vyvoz.G[0].GZB01 : System.DBNull.Value;
+			cmd.Parameters.Add("@ZbozovyKod", System.Data.SqlDbType.VarChar).Value = (vyvoz.G.Count > 0 && ((Ncts.Klient.Vyvoz.G)vyvoz.G[0]).GZB01 != null) ? (object)((Ncts.Klient.Vyvoz.G)vyvoz.G[0]).GZB01 : System.DBNull.Value;
 			cmd.Parameters.Add("@CelkovaCelniHodnota", System.Data.SqlDbType.Money).Value = 0;
 			cmd.Parameters.Add("@Refc", System.Data.SqlDbType.VarChar).Value = (vyvoz.H06 == null) ? System.DBNull.Value : (object)vyvoz.H06;  // VU-nikdy neni RefC vyplneno, je to vysledek procesu
 			cmd.Parameters.Add("@Zastupce", System.Data.SqlDbType.VarChar).Value = (vyvoz.REP01 == null) ? System.DBNull.Value : (object)vyvoz.REP01;

@@ -4,11 +4,8 @@ using ZallaDor.Ncts.Base.DS;
 using meltaRex.UserControls.Moduly;
 using meltaRex.Base.Enums;
 using ZallaDor.Framework.Win;
-using meltaRex.UserControls.Moduly.Tcp;
 using meltaRex.UserControls.Moduly.Tranzit;
-using meltaRex.UserControls.Moduly.Dovoz;
-using meltaRex.UserControls.Moduly.Vyvoz;
-using meltaRex.Tcp.ProcessController;
+using ProcessController;
 using ZallaDor.Framework;
 using System.Configuration;
 

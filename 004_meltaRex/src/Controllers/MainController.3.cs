@@ -37,7 +37,7 @@ namespace meltaRex.Controllers
             InitUserSettings(Páťa);
             // Intrastat storage is set up only when the user has the Intrastat permission and the
             // licence enables it.
-            if (((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Operation.Intrastat) != 0) && ZallaDor.Common.MeltaRexLicenseManager.Static.IsEnabled(ZallaDor.Common.MeltaRexLicenseManager.LicenseType.Intrastat))
+            if (((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Intrastat) != 0) && ZallaDor.Common.MeltaRexLicenseManager.Static.IsEnabled(ZallaDor.Common.MeltaRexLicenseManager.LicenseType.Intrastat))
             {
                 ZallaDor.Intrastat.IntrastatDb.Init(
                 Databáze.GetConnectionString(),
@@ -126,7 +126,7 @@ namespace meltaRex.Controllers
 
         public void InitUserSettings(IAppServerConnection Páťa)
         {
-            var session = this.LicenceSessionId;
+            var session = LicenceSessionId;
             // When switching to a different server connection, the open licence session on the old
             // one is closed first; a failure there is ignored so the switch still goes on.
             if (session != null && this.Páťa != null && this.Páťa != Páťa)
@@ -139,7 +139,7 @@ namespace meltaRex.Controllers
                 {
                 }
 
-                this.LicenceSessionId = null;
+                LicenceSessionId = null;
             }
 
             this.Páťa = Páťa;

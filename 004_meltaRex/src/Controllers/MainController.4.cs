@@ -14,6 +14,7 @@ using System.Runtime.Remoting;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
+using FrmTcpVydane = ZallaDor.Ncts.Klient.FrmTcpVydane;
 
 namespace meltaRex.Controllers
 {

@@ -360,7 +360,7 @@ namespace meltaRex.Controllers
 
                 // CRES10 is filled only when the document, or its first EV entry, has a positive
                 // SI01 value. Otherwise it is left empty.
-                if ((tcpDokl.SI01.IsSet && (Int32)tcpDokl.SI01 > 0) || (tcpDokl.EV.Count > 0 && tcpDokl.EV[0].EVSI01.IsSet && (Int32)tcpDokl.EV[0].EVSI01 > 0) )
+                if ((tcpDokl.SI01.IsSet && (Int32)tcpDokl.SI01 > 0) || (tcpDokl.EV.Count > 0 && ((EV)tcpDokl.EV[0]).EVSI01.IsSet && (Int32)((EV)tcpDokl.EV[0]).EVSI01 > 0) )
                 {
                     tcpDokl.CRES10 = xSand.chkCRES10.Checked ? new CeleCislo(1) : new CeleCislo(0);
                 }

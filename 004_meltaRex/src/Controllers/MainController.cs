@@ -172,6 +172,31 @@ namespace meltaRex.Controllers
         /// </summary>
         internal const int layoutVersion = 9;
 
+        private static MainController instance;
+
+        /// <summary>
+        /// Identifies this client process in the licence session log.
+        /// </summary>
+        private static readonly Guid InstanceId = Guid.NewGuid();
+
+        private static readonly object licenceLock = new object();
+        private static long? licenceSessionId;
+
+        /// <summary>
+        /// The modules whose use was recorded in the current licence session.
+        /// </summary>
+        private static readonly HashSet<string> AktivovaneModuly = new HashSet<string>();
+
+        /// <summary>
+        /// Minutes to wait after the 1st, 2nd, 3rd and every later pending answer of the licence session.
+        /// </summary>
+        private static readonly int[] LicenceOdkladSchvaleniMinut = { 1, 5, 15 };
+
+        /// <summary>
+        /// Licence events that could not reach the server, sent again by the keep-alive tick.
+        /// </summary>
+        private static readonly LicenseEventQueue LicenceEventQueue = new LicenseEventQueue();
+
         private static int licencePocetZamitnuti;
         private static DateTime? licenceDalsiPokusOSchvaleniUtc;
 
@@ -293,7 +318,7 @@ namespace meltaRex.Controllers
             indexImgEvidenčníKniha = 22;
             // This icon comes from this assembly's embedded resources, not from Graphicx.dll, but
             // it must still take position 23.
-            imgZpatky = JalvenixImageHelper.LoadBitmapFromResource("meltaRex.Resources.back.png");
+            imgZpatky = PostlineImageHelper.LoadBitmapFromResource("meltaRex.Resources.back.png");
             imageListAkce.Images.Add(imgZpatky);
             indexImgZpatky = 23;
             imgCheck_mark = (Bitmap)manager.GetObject("check_mark.png");
@@ -529,6 +554,63 @@ namespace meltaRex.Controllers
             {
                 LicenceEventQueue.Enqueue(zalozeniRelace);
             }
+        }
+
+        /// <summary>
+        /// A list is reloaded from a background thread through the form's Invoke with this delegate.
+        /// </summary>
+        public delegate void ThreadSafetyDelegate(SeznamIdEventArgs sa);
+
+        /// <summary>
+        /// The shared services the document forms take: the list refresh, the server connection, the code lists and
+        /// the logged-in user with his settings.
+        /// </summary>
+        public CommonForms.FormParams GetFormParams()
+        {
+            return new CommonForms.FormParams(RaiseListInvalid, Páťa, Číselníky, uživatelskéČíselníky, Uživatel, Uživatel.Nastavení);
+        }
+
+        /// <summary>
+        /// Tells the lists (of this and every other client) that a document changed.
+        /// </summary>
+        public void RaiseListInvalid(int id, TypOperace typOperace, TypDokladu typDokladu)
+        {
+            Páťa.RaiseListInvalid(id, typOperace, typDokladu);
+        }
+
+        /// <summary>
+        /// A document made in the demo (status "D") is neither printed nor sent.
+        /// </summary>
+        public void DemoMsg()
+        {
+            DevExpress.XtraEditors.XtraMessageBox.Show("Doklad byl pořízen v demoverzi programu, nelze ho tisknout ani odeslat.",
+                "Demoverze", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Focuses the list row of the document (a grid not created yet, or a document not in the list, is left as it is).
+        /// </summary>
+        public void FocusGridRowByDocumentId(meltaRex.UserControls.OldCustomControls.NctsGridControl grid, int documentId)
+        {
+            if (grid == null)
+                return;
+            int handle = grid.gridView.LocateByValue("Id", documentId);
+            if (handle >= 0)
+            {
+                grid.gridView.FocusedRowHandle = handle;
+                grid.MakeVisibleFocusedRow();
+            }
+        }
+
+        /// <summary>
+        /// Focuses the row of a pending document id and consumes it (Int32.MinValue: none pending).
+        /// </summary>
+        public void FocusGridRowByDocumentId(meltaRex.UserControls.OldCustomControls.NctsGridControl grid, ref int documentId)
+        {
+            if (documentId == Int32.MinValue)
+                return;
+            FocusGridRowByDocumentId(grid, documentId);
+            documentId = Int32.MinValue;
         }
 
         #endregion

@@ -224,8 +224,8 @@ namespace meltaRex.UserControls
 
             // Pro levé navigační menu použijeme jednotný model MenuBuilder.
             List<meltaRex.Menu.MenuNode> roots = meltaRex.Menu.MenuBuilder.BuildVisibleRoots(meltaRex.Controllers.MainController.Instance.AkceVsechny);
-            // Allows one automatic separator before the first action at or beyond
-            // Kniha_BlankVstup. After each node it is re-armed if the node's Id contains "Vyber"
+            // Allows one automatic separator before the first action past the Výběr block of
+            // MoznostiEnum (OznacitJakoPrectene onwards). After each node it is re-armed if the node's Id contains "Vyber"
             // and disarmed otherwise.
             bool isFirstSeparator = true;
 
@@ -238,7 +238,7 @@ namespace meltaRex.UserControls
                 }
 
                 // Skipped while the group is empty, so the group never starts with this separator.
-                if (node.Action.HasValue && node.Action.Value >= TypAkceEnum.Kniha_BlankVstup && group.ItemLinks.Count > 0 && isFirstSeparator)
+                if (node.Action.HasValue && node.Action.Value >= meltaRex.Base.Enums.MoznostiEnum.OznacitJakoPrectene && group.ItemLinks.Count > 0 && isFirstSeparator)
                 {
                     group.ItemLinks.Add(sep);
                     isFirstSeparator = false;

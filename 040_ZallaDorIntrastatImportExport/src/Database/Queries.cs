@@ -24,9 +24,9 @@ namespace ZallaDor.Intrastat.ImportExport.Database
         public static IEnumerable<string> GetIdesDatabaseColumns()
         {
 
-            // Only visible, exportable columns, in export sequence, each prefixed with IS_H or
+            // Only exported columns, in their IDES order, each prefixed with IS_H or
             // IS_P by its isH flag.
-            return Constants.GetColumns().Where(p => p.Value.visible && p.Value.exportable).OrderBy(p => p.Value.sequenceInExport).Select(p => (p.Value.isH ? "IS_H" : "IS_P") + "." + p.Key);
+            return Constants.GetColumns().Where(p => p.Value.isExported).OrderBy(p => p.Value.positionInIdesHDatabase).Select(p => (p.Value.isH ? "IS_H" : "IS_P") + "." + p.Key);
         }
 
 

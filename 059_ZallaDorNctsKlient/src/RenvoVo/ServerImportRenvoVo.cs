@@ -4,7 +4,6 @@ using ZallaDor.Common;
 using ZallaDor.Data;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
 using ZallaDor.Ncts.Klient.Import;
-using ZallaDor.Ncts.Klient.Ncts;
 using ZallaDor.Ncts.Klient;
 using System;
 using System.Collections.Generic;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using ZallaDor.Common;
+using ZallaDor.Ncts.Klient;
 
 namespace fsServerExternalImport
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ZallaDor.Common;
+using ZallaDor.Ncts.Klient;
 
 namespace fsServerExternalImport
 {

@@ -1,5 +1,6 @@
 using System;
 using ZallaDor.Common;
+using ZallaDor.Ncts.Klient;
 
 namespace fsServerExternalImport
 {

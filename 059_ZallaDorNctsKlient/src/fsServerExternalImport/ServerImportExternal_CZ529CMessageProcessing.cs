@@ -5,6 +5,7 @@ using System.IO;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using ZallaDor.Common;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;

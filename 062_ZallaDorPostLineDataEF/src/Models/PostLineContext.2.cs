@@ -168,5 +168,8 @@ namespace ZallaDor.PostLine.DataEF.Models
         //DDovozCP
         public virtual DbSet<Models.DDovozCP.DDovozCP> DDovozCP { get; set; }
 
+        //DovozDU - NEv (the links Queries.DovozDUGetNEv reads)
+        public virtual DbSet<DovozDUNEv> DovozDUNEv { get; set; }
+
     }
 }

@@ -655,6 +655,10 @@ namespace ZallaDor.Ncts.Klient.Vystup_EXS
 		public string GPD01;
 		public string GPD02;
 
+		public GPD()
+		{
+		}
+
 		public GPD(string gpd01, string gpd02)
 		{
 			this.GPD01 = gpd01;

@@ -148,3 +148,13 @@ namespace DevExpress.XtraBars
         protected override void Dispose(bool disposing) { if (disposing) HidePopup(); base.Dispose(disposing); }
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>A text item of a bar (status information).</summary>
+    public class BarStaticItem : BarItem
+    {
+        public BarStaticItem() { }
+        public void Refresh() { }
+    }
+}

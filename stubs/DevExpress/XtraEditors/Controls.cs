@@ -202,10 +202,12 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public RadioGroupItem(object value, string description, bool enabled) : this(value, description) { Enabled = enabled; }
+        public RadioGroupItem(object value, string description, bool enabled, object tag, string hint) : this(value, description, enabled) { Tag = tag; Hint = hint; }
         public object Value { get; set; }
         public string Description { get; set; } = "";
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
+        public string Hint { get; set; }
         public override string ToString() => Description;
     }
 

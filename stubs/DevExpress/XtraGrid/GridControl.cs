@@ -242,6 +242,9 @@ namespace DevExpress.XtraGrid
             set { useEmbeddedNavigator = value; BuildNavigator(); }
         }
 
+        /// <summary>Whether the grid or its hosted cells hold the keyboard focus.</summary>
+        public bool IsFocused => ContainsFocus;
+
         public void ExportToXlsx(string filePath) => MainView?.ExportToXlsx(filePath);
         public void ExportToXls(string filePath) => MainView?.ExportToXls(filePath);
         public void ExportToCsv(string filePath) => MainView?.ExportToCsv(filePath);

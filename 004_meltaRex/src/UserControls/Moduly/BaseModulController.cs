@@ -910,7 +910,7 @@ namespace meltaRex.UserControls.Moduly
         public virtual void OnVyuzitiZaruk()
         {
             //kontrola, zda není číselník Zajištění prázdný
-            mc.Páťa.NačtiUživatelskéČíselníky("ucsZajisteniVse", out mc.uživatelskéČíselníky);
+            mc.Páťa.NačtiUživatelskéČíselníky("ucsZajisteniVse", ref mc.uživatelskéČíselníky);
             if (mc.uživatelskéČíselníky.Tables["ucsZajisteniVse"].Rows.Count == 0)
             {
                 XtraMessageBox.Show("Číselník zajištění je prázdný, nemá proto smysl formulář zobrazovat. Zadejte prosím do číselníku zajištění nějakou záruku, kterou chcete sledovat (ve formuláři vydaného tranzitu) a poté se Vám formulář využití záruk zpřístupní.", "Informace", MessageBoxButtons.OK, MessageBoxIcon.Information);

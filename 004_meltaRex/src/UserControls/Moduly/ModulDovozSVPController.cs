@@ -14,7 +14,6 @@ using System.Data;
 using ZallaDor.NctsPremiumPrinters;
 using System.IO;
 using System.Configuration;
-using meltaRex.UserControls.Export;
 using ZallaDor.Ncts.Statistics;
 using ZallaDor.Reports;
 using OprávněníUživatele = ZallaDor.Ncts.Klient.Oprávnění;

@@ -17,7 +17,6 @@ using meltaRex.UserControls.OldCustomControls;
 using meltaRex.UserControls.Dělníci;
 using meltaRex.Controllers;
 using meltaRex.Base.Enums;
-using meltaRex.Libraries.EntityFrameworkClasses;
 
 using ZallaDor.Intrastat;
 using ZallaDor.Intrastat.ImportExport;

@@ -8,10 +8,7 @@ using Clocan.IModule;
 using Clocan.Base.Module;
 using meltaRex.UserControls.Utilities;
 using Clocan.Common;
-using nsESC = meltaRex.Base.Storno;
-using nsESL = meltaRex.Base.Logging;
 using nsCO = Clocan.Common;
-using nsCCO = meltaRex.Base.Common;
 using meltaRex.Base.ReportyModel;
 using Gui.Statistika.DataTypes;
 

@@ -76,7 +76,7 @@ namespace meltaRex.UserControls.Moduly
 			if ((mc.Uživatel.Oprávnění & Oprávnění.ZaloženíTranzitu) != 0)
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				FormTcpVydane mdiChild = new FormTcpVydane(false, mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, status());
+				FormTcpVydane mdiChild = new FormTcpVydane(false, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, status());
 				Cursor.Current = Cursors.Default;
 				mdiChild.Icon = mc.meltaRexIcon;
 				mdiChild.DocumentSavedOrClosed += new PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
@@ -94,7 +94,7 @@ namespace meltaRex.UserControls.Moduly
 			if ((mc.Uživatel.Oprávnění & Oprávnění.ZaloženíTranzitu) != 0)
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				FormUkonceniVyvozuSO mdiChild = new FormUkonceniVyvozuSO(mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, mc.Soltelor);
+				FormUkonceniVyvozuSO mdiChild = new FormUkonceniVyvozuSO(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, mc.Páťa);
 				Cursor.Current = Cursors.Default;
 				mdiChild.Icon = mc.meltaRexIcon;
 				mdiChild.DocumentSavedOrClosed += new PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
@@ -140,7 +140,7 @@ namespace meltaRex.UserControls.Moduly
 				// Under the Priravik appSetting, the register shows the external reference instead of
 				// LPCO.
 				bool useExtRefInsteadLPCO = ConfigurationSettings.AppSettings["Priravik"] != null && ConfigurationSettings.AppSettings["Priravik"].ToLower().Trim() == "true";
-				EvidenceBook eb = new EvidenceBook(mc.Soltelor, mc.Číselníky, mc.Uživatel, TypDokladu.TranzitVydany, useExtRefInsteadLPCO);
+				EvidenceBook eb = new EvidenceBook(mc.Páťa, mc.Číselníky, mc.Uživatel, TypDokladu.TranzitVydany, useExtRefInsteadLPCO);
 				eb.Show(mc.mainForm, mc.meltaRexIcon);
 			}
 			catch (ApplicationException ae)
@@ -164,7 +164,7 @@ namespace meltaRex.UserControls.Moduly
 			}
 			try
 			{
-			    EvidenceBook eb = new EvidenceBook(mc.Soltelor, mc.Číselníky, mc.Uživatel, TypDokladu.TranzitVydany, "");
+			    EvidenceBook eb = new EvidenceBook(mc.Páťa, mc.Číselníky, mc.Uživatel, TypDokladu.TranzitVydany, "");
 			    // Only the focused row is preselected, not the multi-select list.
 			    eb.Show(mc.mainForm, mc.meltaRexIcon, new[] { (int)mc.GridTcpV.FocusedDataRow["Id"] });
 			}
@@ -198,12 +198,12 @@ namespace meltaRex.UserControls.Moduly
 				return;
 
 			Cursor.Current = Cursors.WaitCursor;
-			TcpVydane tcpO = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+			TcpVydane tcpO = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
 			// Documents waiting for the end of SO export open in their own form. All other states
 			// open the standard editor.
 			if (tcpO.Stav != TcpVydaneStav.ČekáNaUkončeníVývozuSO)
 			{
-				FormTcpVydane mdiChild = new FormTcpVydane(mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridTcpV.FocusedDataRow["Id"], status());
+				FormTcpVydane mdiChild = new FormTcpVydane(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridTcpV.FocusedDataRow["Id"], status());
 				Cursor.Current = Cursors.Default;
 				mdiChild.Icon = mc.meltaRexIcon;
 				mdiChild.DocumentSavedOrClosed += new PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
@@ -211,7 +211,7 @@ namespace meltaRex.UserControls.Moduly
 			}
 			else
 			{
-				FormUkonceniVyvozuSO mdiChild = new FormUkonceniVyvozuSO(mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridTcpV.FocusedDataRow["Id"], mc.Soltelor);
+				FormUkonceniVyvozuSO mdiChild = new FormUkonceniVyvozuSO(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridTcpV.FocusedDataRow["Id"], mc.Páťa);
 				Cursor.Current = Cursors.Default;
 				mdiChild.Icon = mc.meltaRexIcon;
 				mdiChild.DocumentSavedOrClosed += new PostLineBaseForm.DocumentSavedOrClosedHandler(DocumentSavedOrClosed);
@@ -226,7 +226,7 @@ namespace meltaRex.UserControls.Moduly
 
             Cursor.Current = Cursors.WaitCursor;
             int tcpv = (int)mc.GridTcpV.FocusedDataRow["Id"];
-            int zprava = mc.Soltelor.NajdiPosledníZprávuKTcpV(tcpv);
+            int zprava = mc.Páťa.NajdiPosledníZprávuKTcpV(tcpv);
             Cursor.Current = Cursors.Default;
 
             // -1 from NajdiPosledníZprávuKTcpV means no message exists.
@@ -265,7 +265,7 @@ namespace meltaRex.UserControls.Moduly
 					try
 					{
 						Cursor.Current = Cursors.WaitCursor;
-						mc.Soltelor.SmažTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]);
+						mc.Páťa.SmažTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]);
 						Cursor.Current = Cursors.Default;
 					}
 					catch (ApplicationException ae)
@@ -288,7 +288,7 @@ namespace meltaRex.UserControls.Moduly
 		{
 			try
 			{
-				VUResult vu = new VykonUzivatelu(mc.Soltelor, mc.Číselníky, TypDokladu.TranzitVydany).Show(mc.mainForm, mc.meltaRexIcon);
+				VUResult vu = new VykonUzivatelu(mc.Páťa, mc.Číselníky, TypDokladu.TranzitVydany).Show(mc.mainForm, mc.meltaRexIcon);
 				if (vu != null)
 				{
 					try
@@ -322,7 +322,7 @@ namespace meltaRex.UserControls.Moduly
 			if ((mc.Uživatel.Oprávnění & Oprávnění.ZaloženíTranzitu) != 0)
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				FormTcpVydane mdiChild = new FormTcpVydane(mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, false, mc.Soltelor.NačtiŠablonuTcpVydané());
+				FormTcpVydane mdiChild = new FormTcpVydane(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, false, mc.Páťa.NačtiŠablonuTcpVydané());
 				Cursor.Current = Cursors.Default;
 				mdiChild.Icon = mc.meltaRexIcon;
 				mdiChild.ShowInTaskbar = false;
@@ -338,7 +338,7 @@ namespace meltaRex.UserControls.Moduly
 		public override void OnUpravitSablonu()
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			FormTcpVydane mdiChild = new FormTcpVydane(mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, true, mc.Soltelor.NačtiŠablonuTcpVydané());
+			FormTcpVydane mdiChild = new FormTcpVydane(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, true, mc.Páťa.NačtiŠablonuTcpVydané());
 			Cursor.Current = Cursors.Default;
 			mdiChild.Icon = mc.meltaRexIcon;
 			mdiChild.ShowInTaskbar = false;
@@ -420,7 +420,7 @@ namespace meltaRex.UserControls.Moduly
             foreach (long sid in mc.GridTcpV.selectedId)
             {
                 int tcpid = (int)sid;
-                TcpVydane tcp = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané(tcpid));
+                TcpVydane tcp = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané(tcpid));
                 string tcpName = tcp.Nazev == null ? "" : tcp.Nazev;
 
                 foreach (G g in tcp.G)
@@ -429,10 +429,10 @@ namespace meltaRex.UserControls.Moduly
                     {
                         if (gpa.GPA02 != null && gpa.GPA02.Trim().Length > 0)
                         {
-                            int dovozsdnr = mc.Soltelor.NajdiDovozSDSMrn(gpa.GPA02);
+                            int dovozsdnr = mc.Páťa.NajdiDovozSDSMrn(gpa.GPA02);
                             if (dovozsdnr >= 0)
                             {
-                                string dovSDInfo2 = mc.Soltelor.GetInfo2(dovozsdnr, TypDokladu.DovozSD);
+                                string dovSDInfo2 = mc.Páťa.GetInfo2(dovozsdnr, TypDokladu.DovozSD);
                                 if (dovSDInfo2 != null && dovSDInfo2.Trim().Length > 0)
                                 {
                                     message += tcpName + "   - DovozSD:" + gpa.GPA02 + " / Info2: " + dovSDInfo2 + Environment.NewLine;
@@ -442,7 +442,7 @@ namespace meltaRex.UserControls.Moduly
                                 }
                                 else if (gpa.QGPA04.IsSet)
                                 {
-                                    DovozSD dovozsd = DovozSD.Parse(mc.Číselníky, mc.Soltelor.NactiDovozSD(dovozsdnr));
+                                    DovozSD dovozsd = DovozSD.Parse(mc.Číselníky, mc.Páťa.NactiDovozSD(dovozsdnr));
                                     // QGPA04 is 1-based. For example, QGPA04 = 2 reads AISD[1].
                                     // The upper bound is checked, but a value of 0 or below would
                                     // index out of range and break the whole batch.
@@ -491,7 +491,7 @@ namespace meltaRex.UserControls.Moduly
 			foreach (long lid in mc.GridTcpV.selectedId)
 			{
 				int id = (int)lid;
-				TcpVydaneStav stav = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané(id)).Stav;
+				TcpVydaneStav stav = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané(id)).Stav;
 				if (stav == TcpVydaneStav.Nový)
 					OdesliTcpV(id);
 			}
@@ -532,7 +532,7 @@ namespace meltaRex.UserControls.Moduly
 						var docUUid = Queries.DocUUIDById(id, TypDokladu.TcpV);
 						if (docUUid == Guid.Empty)
 						{
-							TcpVydane tcpVydane = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané(id));
+							TcpVydane tcpVydane = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané(id));
 							Dictionary<string, string> countries = new Dictionary<string, string>();
 							// ToEFC fills countries, keyed by commodity subheading code, with an
 							// MRN. That map drives the UPS lookups below.
@@ -641,10 +641,10 @@ namespace meltaRex.UserControls.Moduly
                     // send does nothing when the grid shows no rows.
                     if (id < 0) id = (int)mc.GridTcpV.FocusedDataRow["Id"];
 
-                    if (!mc.Soltelor.CheckIsActive(id, TypDokladu.TranzitVydany))
+                    if (!mc.Páťa.CheckIsActive(id, TypDokladu.TranzitVydany))
                         return;
 
-                    TcpVydane tcp = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané(id));
+                    TcpVydane tcp = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané(id));
 
                     // Status "D" marks a document created without the DigitalSignature licence
                     // (see status()). Such documents are never sent.
@@ -696,10 +696,10 @@ namespace meltaRex.UserControls.Moduly
                         {
                             foreach (GUF guf in gu.GUF)
                             {
-                                Zajištění zajisteni = mc.Soltelor.NačtiZajištění(gu.GU01, guf.GUF01, guf.GUF02);
+                                Zajištění zajisteni = mc.Páťa.NačtiZajištění(gu.GU01, guf.GUF01, guf.GUF02);
                                 if (zajisteni != null)
                                 {
-                                    decimal stavZaruky = mc.Soltelor.ZjistiStavZáruky(zajisteni.Id);
+                                    decimal stavZaruky = mc.Páťa.ZjistiStavZáruky(zajisteni.Id);
                                     // The warning appears when the guarantee's current balance
                                     // plus H24N exceeds the maximum. For example, a balance of 80
                                     // 000 plus H24N of 30 000 against a maximum of 100 000 gives
@@ -735,7 +735,7 @@ namespace meltaRex.UserControls.Moduly
                             // This overwrites the random GUID set just above with the scenario
                             // GUID, so the envelope always carries the scenario GUID. The earlier
                             // assignment only matters if GetScenarioGuid throws.
-                            tcp.DeklarantGuidScenare = mc.Soltelor.GetScenarioGuid("").ToUpper();
+                            tcp.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                             // The envelope arguments go as H01, then H02. OnOvereniSP passes them
                             // the other way round, so copy from the branch that matches the
                             // message.
@@ -770,7 +770,7 @@ namespace meltaRex.UserControls.Moduly
                         try
                         {
                             Cursor.Current = Cursors.WaitCursor;
-                            tcp.DeklarantGuidScenare = mc.Soltelor.GetScenarioGuid("").ToUpper();
+                            tcp.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                             string dec = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcp.Id, tcp.H01, tcp.H02, tcp.IdSubjektu, tcp.DeklarantGuidScenare, "CZ047A", "NCTS", false);
                             if (ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20(tcp.Id, schema, ref xml, dec, mc.Uživatel.PodpisovýCertifikát, false))
                                 mc.SendTranzitVydanyInECREnvelope20(tcp.Id, xml, tcp.ToString(), schema);
@@ -803,10 +803,10 @@ namespace meltaRex.UserControls.Moduly
                         {
                             foreach (GUF guf in gu.GUF)
                             {
-                                Zajištění zajisteni = mc.Soltelor.NačtiZajištění(gu.GU01, guf.GUF01, guf.GUF02);
+                                Zajištění zajisteni = mc.Páťa.NačtiZajištění(gu.GU01, guf.GUF01, guf.GUF02);
                                 if (zajisteni != null)
                                 {
-                                    decimal stavZaruky = mc.Soltelor.ZjistiStavZáruky(zajisteni.Id);
+                                    decimal stavZaruky = mc.Páťa.ZjistiStavZáruky(zajisteni.Id);
                                     if (zajisteni.MaximálníVýše.IsSet && stavZaruky + tcp.H24N > zajisteni.MaximálníVýše && XtraMessageBox.Show("Při propuštění tohoto tranzitu dojde pravděpodobně k překročení použité záruky. Chcete tranzit přesto odeslat?", "Překročení záruky", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                         return;
                                 }
@@ -839,7 +839,7 @@ namespace meltaRex.UserControls.Moduly
                         try
                         {
                             Cursor.Current = Cursors.WaitCursor;
-                            tcp.DeklarantGuidScenare = mc.Soltelor.GetScenarioGuid("").ToUpper();
+                            tcp.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                             string dec = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcp.Id, tcp.H01, tcp.H02, tcp.IdSubjektu, tcp.DeklarantGuidScenare, "CZ013A", "NCTS", false);
                             if (ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20(tcp.Id, schema, ref xml, dec, mc.Uživatel.PodpisovýCertifikát, false))
                                 mc.SendTranzitVydanyInECREnvelope20(tcp.Id, xml, tcp.ToString(), schema);       //dle RC
@@ -887,7 +887,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpV.DataRowCount == 0)
                     return;
                 Cursor.Current = Cursors.WaitCursor;
-                TcpVydane tcpo = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+                TcpVydane tcpo = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
                 Cursor.Current = Cursors.Default;
 
                 if ((mc.Uživatel.Oprávnění & Oprávnění.OdesláníTranzitu) == 0
@@ -906,7 +906,7 @@ namespace meltaRex.UserControls.Moduly
                 }
 
                 Cursor.Current = Cursors.WaitCursor;
-                ReseniNesrovnalostiForm fn = new ReseniNesrovnalostiForm(ref tcpo, mc.Číselníky, mc.uživatelskéČíselníky, mc.Soltelor);
+                ReseniNesrovnalostiForm fn = new ReseniNesrovnalostiForm(ref tcpo, mc.Číselníky, mc.uživatelskéČíselníky, mc.Páťa);
                 Cursor.Current = Cursors.Default;
                 fn.Tag = mc.GridTcpV.FocusedDataRow["Id"];
                 fn.Icon = mc.meltaRexIcon;
@@ -920,10 +920,10 @@ namespace meltaRex.UserControls.Moduly
                     try
                     {
                         Cursor.Current = Cursors.WaitCursor;
-                        tcpo.DeklarantGuidScenare = mc.Soltelor.GetScenarioGuid("").ToUpper();
+                        tcpo.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                         string dec = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcpo.Id, tcpo.H01, tcpo.H02, tcpo.IdSubjektu, tcpo.DeklarantGuidScenare, "CZ103A", "NCTS", false);
                         if (ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20(tcpo.Id, schema, ref xml, dec, mc.Uživatel.PodpisovýCertifikát, false))
-                            mc.Soltelor.OdešliVyjádřeníKŘešeníNesrovnalostí(xml, tcpo.ToString());       //dle RC
+                            mc.Páťa.OdešliVyjádřeníKŘešeníNesrovnalostí(xml, tcpo.ToString());       //dle RC
                     }
                     finally
                     {
@@ -946,8 +946,8 @@ namespace meltaRex.UserControls.Moduly
                 return;
 
             Cursor.Current = Cursors.WaitCursor;
-            TcpVydane tcpVydane = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
-            FormPrijmovyDoklad form = new FormPrijmovyDoklad(mc.Soltelor, mc.Číselníky, tcpVydane, mc.GridTcpV.DataSource);
+            TcpVydane tcpVydane = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+            FormPrijmovyDoklad form = new FormPrijmovyDoklad(mc.Páťa, mc.Číselníky, tcpVydane, mc.GridTcpV.DataSource);
             Cursor.Current = Cursors.Default;
             form.Icon = mc.meltaRexIcon;
             form.UserName = mc.Uživatel.Jméno;
@@ -974,7 +974,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridTcpV.DataRowCount == 0)
                     return;
                 Cursor.Current = Cursors.WaitCursor;
-                TcpVydane tcpo = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+                TcpVydane tcpo = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
                 Cursor.Current = Cursors.Default;
 
                 if ((mc.Uživatel.Oprávnění & Oprávnění.OdesláníTranzitu) == 0
@@ -994,7 +994,7 @@ namespace meltaRex.UserControls.Moduly
                 tcpo.POZ01 = tcpo.H02;
 
                 Cursor.Current = Cursors.WaitCursor;
-                OvereniSPForm fn = new OvereniSPForm(ref tcpo, mc.Číselníky, mc.uživatelskéČíselníky, mc.Soltelor);
+                OvereniSPForm fn = new OvereniSPForm(ref tcpo, mc.Číselníky, mc.uživatelskéČíselníky, mc.Páťa);
                 Cursor.Current = Cursors.Default;
                 fn.Tag = mc.GridTcpV.FocusedDataRow["Id"];
                 fn.Icon = mc.meltaRexIcon;
@@ -1019,11 +1019,11 @@ namespace meltaRex.UserControls.Moduly
                     try
                     {
                         Cursor.Current = Cursors.WaitCursor;
-                        tcpo.DeklarantGuidScenare = mc.Soltelor.GetScenarioGuid("").ToUpper();
+                        tcpo.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                         // H02 and H01 are passed in the opposite order from the other envelopes.
                         string dec = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcpo.Id, tcpo.H02, tcpo.H01, tcpo.IdSubjektu, tcpo.DeklarantGuidScenare, "CZ111A", "NCTS", false);
                         if (ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20(tcpo.Id, schema, ref xml, dec, mc.Uživatel.PodpisovýCertifikát, false))
-                            mc.Soltelor.OdešliDotazNaOvěřeníSP(xml, tcpo.ToString());
+                            mc.Páťa.OdešliDotazNaOvěřeníSP(xml, tcpo.ToString());
                     }
                     finally
                     {
@@ -1048,7 +1048,7 @@ namespace meltaRex.UserControls.Moduly
             if (mc.GridTcpV.DataRowCount == 0)
                 return;
             Cursor.Current = Cursors.WaitCursor;
-            string xml = mc.Soltelor.ProhlédniTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]);
+            string xml = mc.Páťa.ProhlédniTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]);
             Cursor.Current = Cursors.Default;
             BrowserForm form = new BrowserForm(xml, false) { Text = "Tranzit vydaný", Icon = mc.meltaRexIcon, WindowState = FormWindowState.Maximized };
             form.Show();
@@ -1100,7 +1100,7 @@ namespace meltaRex.UserControls.Moduly
                     return;
                 }
                 Cursor.Current = Cursors.WaitCursor;
-                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
 
                 TcpVydane kopie;
                 // Copies of documents at state ČekáNaUkončeníVývozuSO or later go through the
@@ -1158,7 +1158,7 @@ namespace meltaRex.UserControls.Moduly
                 kopie.VlastnikId = mc.Uživatel.Id;
                 kopie.VlastnikPracoviste = mc.Uživatel.Pracoviště;
                 kopie.CRES03 = default(Datum);
-                var resultVlozeni = mc.Soltelor.VložTcpVydané(kopie.ToString());
+                var resultVlozeni = mc.Páťa.VložTcpVydané(kopie.ToString());
                 kopie.Id = resultVlozeni.Id;
                 kopie.Vytvoreno = resultVlozeni.NaposledyUpraveno;
                 kopie.NaposledyUpraveno = resultVlozeni.NaposledyUpraveno;
@@ -1186,7 +1186,7 @@ namespace meltaRex.UserControls.Moduly
             bool kopieZakazana = !((int)mc.GridTcpV.FocusedDataRow["KopieZakazana"] == 1);
             mc.GridTcpV.FocusedDataRow["KopieZakazana"] = kopieZakazana ? 1 : 0;
 
-            mc.Soltelor.UpravKopieZakazana(id, kopieZakazana, TypDokladu.TranzitVydany);
+            mc.Páťa.UpravKopieZakazana(id, kopieZakazana, TypDokladu.TranzitVydany);
         }
 
 		/// <summary>
@@ -1261,7 +1261,7 @@ namespace meltaRex.UserControls.Moduly
 				{
 					ImportExcel ie = new ImportExcel(TypDokladu.TranzitVydany, dialog.FileNames[0], mc.Číselníky, null, null, "", null, null, null);
 					if (ie.document.Length > 0)
-						mc.Soltelor.VložTcpVydané(ie.document);
+						mc.Páťa.VložTcpVydané(ie.document);
 					return;
 				}
 				else
@@ -1398,7 +1398,7 @@ namespace meltaRex.UserControls.Moduly
 								tvydane.VlastnikId = mc.Uživatel.Id;
 								tvydane.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
-								mc.Soltelor.VložTcpVydané(tvydane.ToString());
+								mc.Páťa.VložTcpVydané(tvydane.ToString());
 								iCountImported++;
 							}
 						}
@@ -1447,7 +1447,7 @@ namespace meltaRex.UserControls.Moduly
                 }
 
                 Cursor.Current = Cursors.WaitCursor;
-                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
 
                 if (t.Status == "D")
                 {
@@ -1534,7 +1534,7 @@ namespace meltaRex.UserControls.Moduly
                     return;
 
                 Cursor.Current = Cursors.WaitCursor;
-                TcpVydane tVydane = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+                TcpVydane tVydane = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
 
                 if (tVydane.Status == "D")
                 {
@@ -1629,7 +1629,7 @@ namespace meltaRex.UserControls.Moduly
             foreach (long lid in mc.GridTcpV.selectedId)
             {
                 int id = (int)lid;
-                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané(id));
+                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané(id));
 
                 if (t.QH16.IsSet && t.QH16 == 1) continue;
 
@@ -1787,7 +1787,7 @@ namespace meltaRex.UserControls.Moduly
                         "elementy Číslo povolení ZJP a Kódové číslo schváleného odesilatele." + Environment.NewLine +
                         "Chcete tyto elementy doplnit?", "Chybějící elementy", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                     {
-                        IdSubjektuSeznamForm subForm = new IdSubjektuSeznamForm(mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, true);
+                        IdSubjektuSeznamForm subForm = new IdSubjektuSeznamForm(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, true);
                         subForm.Icon = mc.mainForm.Icon;
                         DialogResult ir = subForm.ShowDialog(mc.mainForm);
                         mc.uživatelskéČíselníky = subForm.UživatelskéČíselníky;
@@ -1798,7 +1798,7 @@ namespace meltaRex.UserControls.Moduly
                             t.KodoveCislo = subForm.VybranéKódovéČíslo;
                         }
                         subForm.Dispose();
-                        mc.Soltelor.UpravTcpVydané(t.ToString());
+                        mc.Páťa.UpravTcpVydané(t.ToString());
                     }
                 }
             }
@@ -1816,7 +1816,7 @@ namespace meltaRex.UserControls.Moduly
                     return;
 
                 Cursor.Current = Cursors.WaitCursor;
-                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+                TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
 
                 if (t.Status == "D")
                 {
@@ -1872,7 +1872,7 @@ namespace meltaRex.UserControls.Moduly
                             "elementy Číslo povolení ZJP a Kódové číslo schváleného odesilatele." + Environment.NewLine +
                             "Chcete tyto elementy doplnit?", "Chybějící elementy", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                         {
-                            IdSubjektuSeznamForm subForm = new IdSubjektuSeznamForm(mc.Soltelor, mc.Číselníky, mc.uživatelskéČíselníky, true);
+                            IdSubjektuSeznamForm subForm = new IdSubjektuSeznamForm(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, true);
                             subForm.Icon = mc.mainForm.Icon;
                             DialogResult ir = subForm.ShowDialog(mc.mainForm);
                             mc.uživatelskéČíselníky = subForm.UživatelskéČíselníky;
@@ -1883,7 +1883,7 @@ namespace meltaRex.UserControls.Moduly
                                 t.KodoveCislo = subForm.VybranéKódovéČíslo;
                             }
                             subForm.Dispose();
-                            mc.Soltelor.UpravTcpVydané(t.ToString());
+                            mc.Páťa.UpravTcpVydané(t.ToString());
                         }
                     }
                 }
@@ -1931,7 +1931,7 @@ namespace meltaRex.UserControls.Moduly
             if (mc.GridTcpV.DataRowCount == 0)
                 return;
             DataRow dr = mc.GridTcpV.FocusedDataRow;
-            FormServis fserv = new FormServis(mc.Soltelor, mc.Číselníky) { Icon = mc.meltaRexIcon };
+            FormServis fserv = new FormServis(mc.Páťa, mc.Číselníky) { Icon = mc.meltaRexIcon };
             fserv.ShowDialog((int)dr["Id"], (TcpVydaneStav)dr["StavId"], Convert.ToString(dr["Stav"]), mc.mainForm, false);
             fserv.Dispose();
         }
@@ -1973,7 +1973,7 @@ namespace meltaRex.UserControls.Moduly
                 {
                     seznam.Add((int)((DataRowView)((ColumnView)mc.GridTcpV.gridView).GetRow(i)).Row["Id"]);
                 }
-                DevExpress.XtraReports.UI.XtraReport r = new ZallaDor.Reports.ReportDokladySeznam.ReportDokladySeznam(seznam, mc.Číselníky, mc.Soltelor, TypDokladu.TranzitVydany);
+                DevExpress.XtraReports.UI.XtraReport r = new ZallaDor.Reports.ReportDokladySeznam.ReportDokladySeznam(seznam, mc.Číselníky, mc.Páťa, TypDokladu.TranzitVydany);
                 r.ShowPreview();
             }
             catch (Exception e)
@@ -2034,8 +2034,8 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnZaznamy()
         {
-            TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Soltelor.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
-            FormZaznamyTcpV f = new FormZaznamyTcpV(mc.Databáze.GetConnectionString(), t, mc.Soltelor, 0);
+            TcpVydane t = TcpVydane.Parse(mc.Číselníky, mc.Páťa.NačtiTcpVydané((int)mc.GridTcpV.FocusedDataRow["Id"]));
+            FormZaznamyTcpV f = new FormZaznamyTcpV(mc.Databáze.GetConnectionString(), t, mc.Páťa, 0);
             f.ShowDialog();
         }
 	}

@@ -17,7 +17,6 @@ using ZallaDor.Reports.VUReport;
 using ZallaDor.Reports;
 using ZallaDor.CommonForms;
 using System.Data;
-using meltaRex.UserControls.Controllers;
 using meltaRex.Base.Enums;
 using ZallaDor.Ncts.Statistics;
 using ZallaDor.PostLine.DataEF;

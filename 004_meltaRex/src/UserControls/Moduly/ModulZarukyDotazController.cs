@@ -21,7 +21,6 @@ using ZallaDor.Ncts.Klient.Zaruky;
 using DataRow = System.Data.DataRow;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
-using meltaRex.UserControls.ZalohovaniE;
 
 #endregion
 

@@ -32,7 +32,7 @@ namespace meltaRex.UserControls.Moduly
         protected meltaRex.Controllers.IModulController _modulController;
         private System.ComponentModel.IContainer components;
 
-        protected TypModuluEnum TypModulu = TypModuluEnum.None;
+        protected internal TypModuluEnum TypModulu = TypModuluEnum.None;
 
         private object mergeLockObject = new object();
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
-using meltaRex.Libraries.EntityFrameworkClasses;
 using meltaRex.UserControls.Modaly.Registrace;
 using meltaRex.Base.Enums;
 using ZallaDor.Ncts.Klient;

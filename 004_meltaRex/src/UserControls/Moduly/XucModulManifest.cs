@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using meltaRex.UserControls.Tables;
 using meltaRex.UserControls;
-using pv = meltaRex.Properties.Resources;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using meltaRex.Interfaces;

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using meltaRex.Controllers;
 using meltaRex.Base;
 using meltaRex.Base.Enums;
-using meltaRex.UserControls.Application;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Frm;
@@ -26,7 +25,6 @@ using ZallaDor.PostLine.DataEF.Models.VVystup;
 using ZallaDor.PostLine.DataEF.ModelViews;
 using ZallaDor.Odbaveni.Doklady.Cmn;
 
-using AppServer;
 
 
 namespace meltaRex.UserControls.Moduly

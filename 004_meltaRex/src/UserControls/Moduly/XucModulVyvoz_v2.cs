@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ENUM = meltaRex.Base.Enums;
-using MENU = meltaRex.Base.AkceMenu;
-using TEXT = meltaRex.Base.AkceText;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -284,7 +282,7 @@ namespace meltaRex.UserControls.Moduly
                     long? idUzivatele = ZallaDor.PostLine.DataEF.Queries.RefreshGridVVyvoz(sa.Id);
                     // The reload is asked to focus no row (-1); the saved row is focused
                     // afterwards, and only in the edit case.
-                    GridVyvoz_v2.Reload(refreshSelector: true, guid_FocusedRowId: -1);
+                    GridVyvoz_v2.Reload(true, -1);
                     //uživatel je záložníkem aktuálního záznamu (není ShowAll), po uložení mu locuj na aktuálně uloženém doklad
                     if (sa.typOperace == TypOperace.Uprava && mc.Uživatel.Id == idUzivatele)
                     {
@@ -302,7 +300,7 @@ namespace meltaRex.UserControls.Moduly
             }
             // When the selection filter is active, only the selected ids are passed, otherwise
             // null, so the source shows all documents the user may see.
-            GridVyvoz_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.tdVyvoz_v2, showSelected: mc.GridVyvoz_v2.showSelected ? mc.GridVyvoz_v2.selectedId : null);
+            GridVyvoz_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.tdVyvoz_v2, selectedId: mc.GridVyvoz_v2.showSelected ? mc.GridVyvoz_v2.selectedId : null);
             #endregion
         }
 

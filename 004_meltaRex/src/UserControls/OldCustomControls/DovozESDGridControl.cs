@@ -10,7 +10,6 @@ using DevExpress.XtraExport;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using meltaRex.UserControls.Facade;
 namespace meltaRex.UserControls.OldCustomControls
 {
     /// <summary>

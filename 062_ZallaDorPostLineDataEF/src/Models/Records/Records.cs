@@ -47,7 +47,7 @@ namespace ZallaDor.PostLine.DataEF.Models.Records
         /// </summary>
         public Records()
         {
-            GoodsItem = new List<GoodsItem.GoodsItem>();
+            GoodsItem = new List<GoodsItem>();
         }
     }
 

@@ -169,7 +169,7 @@ namespace ZallaDor.Ncts.Klient
     /// </summary>
     private void simpleButton_Odeslat_Click(object sender, EventArgs e)
     {
-      string uživatel = mPáťa.Uživatel;
+      string uživatel = mPáťa.Uživatel.Login;
 
       mTcpVydané.TP01 = buttonEdit_TPNázev.Text;
       mTcpVydané.TP02 = textEdit_TPUlice.Text;

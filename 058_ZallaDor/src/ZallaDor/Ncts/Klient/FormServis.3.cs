@@ -260,9 +260,9 @@ namespace ZallaDor.Ncts.Klient
 					// takeover right. Failing that, they need the same workplace as the owner plus
 					// the workplace takeover right. The right flags are tested as bits of the long
 					// Oprávnění mask.
-					if (appServer.Uživatel.Id != databazeTcpVydane.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.PrevzetiVlTranzitu)) == 0)
+					if (appServer.Uživatel.Id != databazeTcpVydane.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy)) == 0)
 					{
-						if (databazeTcpVydane.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.PrevzetiVlTranzituNaPracovisti)) == 0)
+						if (databazeTcpVydane.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu tranzitu. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitů v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							// The form closes on a rights failure, so the user can't just pick
@@ -304,9 +304,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
 					TcpVydane databazeTcpVydane = TcpVydane.Parse(ciselniky, appServer.NačtiTcpVydané(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeTcpVydane.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.PrevzetiVlTranzitu)) == 0)
+					if (appServer.Uživatel.Id != databazeTcpVydane.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy)) == 0)
 					{
-						if (databazeTcpVydane.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.PrevzetiVlTranzituNaPracovisti)) == 0)
+						if (databazeTcpVydane.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu tranzitu. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitů v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -342,9 +342,9 @@ namespace ZallaDor.Ncts.Klient
 					// but follow the same rights and stale-state rules.
 					TcpPrijate databazeTcpPrijate = TcpPrijate.Parse(ciselniky, appServer.NačtiTcpPřijaté(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeTcpPrijate.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.PrevzetiVlTranzitu)) == 0)
+					if (appServer.Uživatel.Id != databazeTcpPrijate.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíTcpVRámciCeléFirmy)) == 0)
 					{
-						if (databazeTcpPrijate.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.PrevzetiVlTranzituNaPracovisti)) == 0)
+						if (databazeTcpPrijate.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíTcpVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu tranzitu. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitů v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -394,9 +394,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.Default;
 					// Export uses its own takeover rights (VývozPřevzetíVlastnictví and the
 					// workplace variant), not the transit ones.
-					if (appServer.Uživatel.Id != databazeVyvoz.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.VývozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeVyvoz.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíVyvozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeVyvoz.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.VývozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeVyvoz.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíVyvozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu vývozu. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitů v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -542,9 +542,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
 					DovozESD databazeDovozESD = DovozESD.Parse(ciselniky, appServer.NactiDovozESD(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozESD.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozESD.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozESD.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozESD.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu DovozESD. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitů v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -580,9 +580,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
 					DovozSD databazeDovozSD = DovozSD.Parse(ciselniky, appServer.NactiDovozSD(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozSD.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozSD.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozSD.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozSD.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu DovozSD. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitů v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -617,9 +617,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
 					DovozCP databazeDovozCP = DovozCP.Parse(ciselniky, appServer.NactiDovozCP(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozCP.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozCP.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozCP.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozCP.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Dovoz. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -670,9 +670,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
                     DovozZV databazeDovozZV = DovozZV.Parse(ciselniky, appServer.NactiDovozZV(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozZV.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozZV.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozZV.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozZV.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Dovoz. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -703,9 +703,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
                     DovozSO databazeDovozSO = DovozSO.Parse(ciselniky, appServer.NactiDovozSO(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozSO.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozSO.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozSO.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozSO.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Dovoz SO. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -736,9 +736,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
                     DovozSVP databazeDovozSVP = DovozSVP.Parse(ciselniky, appServer.NactiDovozSVP(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozSVP.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozSVP.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozSVP.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozSVP.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Dovoz SVP. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -771,9 +771,9 @@ namespace ZallaDor.Ncts.Klient
 					// without ciselniky. It saves through UpravDoklad with the same type.
 					DovozZNH databazeDovozZNH = DovozZNH.Parse(appServer.NactiDoklad(idDokladu, TypDokladu.DovozZNH));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozZNH.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozZNH.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozZNH.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozZNH.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Dovoz ZNH. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -827,9 +827,9 @@ namespace ZallaDor.Ncts.Klient
 					// ZD uses the generic load and save calls, like ZNH.
 					DovozZD databazeDovozZD = DovozZD.Parse(appServer.NactiDoklad(idDokladu, TypDokladu.DovozZD));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeDovozZD.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeDovozZD.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeDovozZD.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeDovozZD.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Dovoz ZD. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -865,9 +865,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.Default;
 					// ETD and Manifest are checked with the import takeover rights, not transit
 					// rights.
-					if (appServer.Uživatel.Id != etd.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != etd.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (etd.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (etd.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu ETD Odeslání. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -899,9 +899,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
 					ETD.ETD etd = ETD.ETD.Parse(ciselniky, appServer.NactiDoklad(idDokladu, TypDokladu.ETDUrčení));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != etd.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != etd.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (etd.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (etd.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu ETD Určení. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -954,9 +954,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
 					Manifest.Manifest databazeManifest = Manifest.Manifest.Parse(ciselniky, appServer.NactiDoklad(idDokladu, TypDokladu.Manifest));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeManifest.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeManifest.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciCeléFirmy)) == 0)
 					{
-						if (databazeManifest.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.DovozPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeManifest.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíDovozVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Manifestu. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví tranzitů v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -1001,9 +1001,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.Default;
 					// Guarantee queries and registration codes both use the ZárukyDotaz takeover
 					// rights.
-					if (appServer.Uživatel.Id != databazeZarukyDotaz.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.ZárukyDotazPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeZarukyDotaz.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy)) == 0)
 					{
-						if (databazeZarukyDotaz.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.ZárukyDotazPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeZarukyDotaz.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Zaruky Dotaz. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();
@@ -1035,9 +1035,9 @@ namespace ZallaDor.Ncts.Klient
 					Cursor.Current = Cursors.WaitCursor;
                     ZarukyRegKod databazeZarukyRegKod = ZarukyRegKod.Parse(ciselniky, appServer.NactiZarukyRegKod(idDokladu));
 					Cursor.Current = Cursors.Default;
-					if (appServer.Uživatel.Id != databazeZarukyRegKod.VlastnikId && (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.ZárukyDotazPřevzetíVlastnictví)) == 0)
+					if (appServer.Uživatel.Id != databazeZarukyRegKod.VlastnikId && (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíZárukyVRámciCeléFirmy)) == 0)
 					{
-						if (databazeZarukyRegKod.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & ((long)UzivatelskaPrava.ZárukyDotazPřevzetíVlastnictvíNaPracovišti)) == 0)
+						if (databazeZarukyRegKod.VlastnikPracoviste != appServer.Uživatel.Pracoviště || (appServer.Uživatel.Oprávnění & (Oprávnění.PřevzetíVlastnictvíZárukyVRámciPracoviště)) == 0)
 						{
 							XtraMessageBox.Show("Nemáte dostatečná oprávnění pro úpravu Zaruky RegKod. Pro tuto operaci je vyžadováno oprávnění Převzetí vlastnictví dovozu v rámci celé firmy nebo oprávnění Převzetí vlastnictví tranzitů v rámci pracoviště.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							Close();

@@ -211,7 +211,7 @@ namespace ZallaDor.PostLine.DataEF
             // AOSD12, so both steps read the same collection.
             foreach (GuaranteeReference g in t.TemporaryStorage_Guarantee_GuaranteeReference)
             {
-                d.GUF.Add(new GUF{GUF01 = g.GRN, GUF03 = g.accessCode});
+                d.GUF.Add(new GUF(g.GRN, null, null, g.accessCode, default(DesetinneCislo)));
             }
             return d;
         }

@@ -20,7 +20,7 @@ namespace ZallaDor.PostLine.DataEF
         {
             var f = u.Nastavení.Filtr;
             // Binds to a fresh context stored in dcGridVExs.
-            var qs = SetNewDbContext(ref dcGridVExs).VExs;
+            var qs = SetNewDbContext(ref dcGridVExs).VExs.AsQueryable();
             // A null or empty list means no ID restriction, not an empty result.
             if (selectedId != null && selectedId.Count > 0)
             {
@@ -140,7 +140,7 @@ namespace ZallaDor.PostLine.DataEF
         static IQueryable<DovozPN> GetQSDovozPN(Uživatel u, List<int> selectedId = null)
         {
             var f = u.Nastavení.Filtr;
-            var qs = SetNewDbContext(ref dcGridDovozPN).DovozPN;
+            var qs = SetNewDbContext(ref dcGridDovozPN).DovozPN.AsQueryable();
             
             if (selectedId != null && selectedId.Count > 0)
             {

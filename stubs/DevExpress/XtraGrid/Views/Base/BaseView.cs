@@ -67,7 +67,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public abstract object GetRow(int rowHandle);
         /// <summary>Reads the rows of the data source again and re-applies filter and sort.</summary>
         public abstract void RefreshData();
-        public virtual void PostEditor() { }
+        public virtual bool PostEditor() => true;
+        public virtual bool UpdateCurrentRow() => true;
         public virtual void CloseEditor() { }
         public virtual void ShowEditor() { }
         public virtual void HideEditor() { }

@@ -565,7 +565,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Ends the edit of the focused row and validates it (ValidateRow, then InvalidRowException when invalid).</summary>
-        public bool UpdateCurrentRow()
+        public override bool UpdateCurrentRow()
         {
             PostEditor();
             return UpdateCurrentRowCore(focusedRowHandle);
@@ -630,15 +630,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Writes the open editor's value to its cell (ValidatingEditor may refuse it).</summary>
-        public override void PostEditor()
+        public override bool PostEditor()
         {
             var editor = activeEditor;
-            if (editor == null || !editor.IsModified || editor.Properties.ReadOnly) return;
+            if (editor == null || !editor.IsModified || editor.Properties.ReadOnly) return true;
             var e = new BaseContainerValidateEditorEventArgs(editor.EditValue);
             ValidatingEditor?.Invoke(this, e);
-            if (!e.Valid) return;
+            if (!e.Valid) return false;
             editor.IsModified = false;
             SetRowCellValue(editorRowHandle, FocusedColumn, e.Value);
+            return true;
         }
 
         public override void CloseEditor() { PostEditor(); HideEditor(); }

@@ -8,7 +8,7 @@ namespace ZallaDor.Ncts.Klient.Frm
     using ZallaDor.Ncts.Klient;
     using ZallaDor.Ncts.Klient;
     using ZallaDor.Ncts.Klient;
-    using CommonForms;
+    using global::CommonForms;
 
     /// <summary>
     /// Editable list of warehouse permit numbers from table ucsCisloPovoleniSkladu. Each add, edit

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Log = ZallaDor.PostLine.DataEF.Models.Logy.Log;
 using static ZallaDor.Ncts.Klient.DatabaseRef;
@@ -40,7 +41,8 @@ namespace ZallaDor.PostLine.DataEF.Models
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
       // Each block touches only the migration flag. Keys, column names and relationships come from
-      // the entity classes or from configuration elsewhere, and nothing here overrides them.
+      // the entity classes or from the IEntityTypeConfiguration classes of this part, applied here.
+      modelBuilder.ApplyConfigurationsFromAssembly(typeof(PostLineContext).Assembly);
       modelBuilder.Entity < ADRS > (vv => {
         vv.Metadata.SetIsTableExcludedFromMigrations(true);
       }
@@ -916,6 +918,17 @@ namespace ZallaDor.PostLine.DataEF.Models
         vv.Metadata.SetIsTableExcludedFromMigrations(true);
       }
       );
+      // A code-list column named like its table (BALENI of baleni) stands in the class as BALENI1, the name a
+      // property gets when it would equal its class's; it maps to the column's own name.
+      foreach (var entityType in modelBuilder.Model.GetEntityTypes())
+        foreach (var property in entityType.GetProperties())
+          if (property.Name.Equals(entityType.ClrType.Name + "1", StringComparison.OrdinalIgnoreCase))
+            property.SetColumnName(property.Name.Substring(0, property.Name.Length - 1));
+      // The legacy tables and code lists that neither a key property nor a configuration keys are
+      // read only through EF (they are written through MSSQL), so they are mapped keyless.
+      foreach (var entityType in modelBuilder.Model.GetEntityTypes().ToList())
+        if (entityType.FindPrimaryKey() == null && !entityType.IsOwned())
+          modelBuilder.Entity(entityType.ClrType).HasNoKey();
     }
 	}
 }

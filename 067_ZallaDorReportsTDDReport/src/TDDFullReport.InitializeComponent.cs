@@ -1,0 +1,988 @@
+#if WIP_REPORTS
+using System.Drawing;
+using System.Drawing.Printing;
+
+namespace ZallaDor.Reports.TDDReport
+{
+    // Designer part of TDDFullReport: its first-commit files declare the bands and cells and handle their events,
+    // the part that created them is missing. Every declared control is created here; the model's data
+    // prints in caption/value tables bound like the sibling reports' cells.
+    public partial class TDDFullReport
+    {
+        private void SetPrintingOptions()
+        {
+            // Vypnutí dialogů pro tisk
+            this.PaperKind = PaperKind.A4;
+            this.PrintingSystem.ShowPrintStatusDialog = false;
+            this.PrintingSystem.ShowMarginsWarning = false;
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            Detail = new DevExpress.XtraReports.UI.DetailBand();
+            TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+            TDDFullReportBindingSource = new System.Windows.Forms.BindingSource(components);
+            xrTable1 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow_Header = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell4 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable_HeaderLeft = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow2 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell3 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow3 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell5 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable_HeaderSideBar = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow4 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell6 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell8 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow5 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell9 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow6 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell10 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell11 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell1 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell2 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable4 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow7 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell12 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell21 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell20 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell19 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow12 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell18 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow1 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell13 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow8 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell14 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow9 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell15 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow10 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell16 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow11 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell17 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrShape1 = new DevExpress.XtraReports.UI.XRShape();
+            xrTableRow13 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell30 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell29 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell31 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell22 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow14 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell23 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow15 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell24 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow16 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell25 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow17 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell26 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow18 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell27 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow19 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell28 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow20 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell38 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell37 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell39 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell32 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow21 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell33 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow22 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell34 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow23 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell35 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow24 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell36 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow25 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell43 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell42 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow26 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell45 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell46 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow27 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell50 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell47 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow28 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell51 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell52 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow29 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell60 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell48 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow30 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell64 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell49 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell66 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell65 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell53 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow31 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell55 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow32 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell57 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell58 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell56 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell54 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell67 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable_HeaderRight = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow33 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell69 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable2 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow35 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell75 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow39 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell87 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow36 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell76 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell77 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell78 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow40 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell73 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell74 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell85 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow37 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell79 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell81 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow38 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell82 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell84 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell72 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell70 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow34 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell68 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell71 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell80 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell83 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell86 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow41 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell92 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell89 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell93 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell90 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell94 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell91 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell88 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow43 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell100 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow45 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell115 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell116 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow48 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell121 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell128 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell123 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell131 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow49 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell134 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell137 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow58 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell143 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell144 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow59 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell145 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell151 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell146 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow60 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell154 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell147 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell155 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell152 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell156 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell148 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow61 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell157 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell149 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell153 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell159 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell158 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell150 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable8 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow62 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell162 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow63 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell161 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell160 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow66 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell179 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow64 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell163 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell164 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable9 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow65 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell165 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable10 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow68 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell172 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell173 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow69 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell174 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell175 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow70 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell176 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell177 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow71 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell178 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell180 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell169 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell181 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell182 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell188 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell189 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell170 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow72 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell167 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell171 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell183 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell184 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow67 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell166 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell168 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable11 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow73 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell194 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell191 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell195 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell192 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell200 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell193 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow74 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell206 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell196 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow75 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell197 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell198 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell199 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow76 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell202 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow77 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell203 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell205 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow78 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell208 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow79 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell209 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell210 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell211 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow80 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableRow81 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell207 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell212 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell216 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable12 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow82 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell217 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow83 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell218 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell213 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell215 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable13 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow84 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell219 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow85 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell220 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell221 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell222 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell223 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell226 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell227 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable14 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow86 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell230 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell225 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell224 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell204 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell232 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell233 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell234 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell229 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell214 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell231 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell228 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable15 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow87 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell235 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow88 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell236 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow89 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell237 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow90 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell238 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow91 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell239 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow94 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell242 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow96 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell245 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell246 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow95 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell243 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell244 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow97 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell247 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell248 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow98 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell249 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell250 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow99 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell251 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell252 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow100 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell253 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell254 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow101 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell255 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell256 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow102 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell257 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell258 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow103 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell259 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell260 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow108 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell268 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell271 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable17 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow116 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell307 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell270 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable18 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow120 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell323 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell325 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow119 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell322 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell324 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow121 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell326 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable19 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow123 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell331 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow127 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell340 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell346 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell342 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow128 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell343 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell344 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell345 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell354 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell355 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell356 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell341 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable20 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow129 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell347 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell348 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow130 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell349 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell350 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow131 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell351 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell352 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow126 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell337 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell338 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow132 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell339 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell353 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell357 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable21 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow133 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell361 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow134 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell359 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow135 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell360 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow136 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableRow137 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell363 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow138 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell372 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell371 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell373 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell364 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable22 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow139 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell365 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow140 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell366 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow141 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell367 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow142 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell368 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow143 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell370 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell369 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell374 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell375 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow144 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell384 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell376 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell377 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell382 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell386 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell378 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow145 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell385 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell379 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell380 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell383 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell381 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow146 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell387 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell388 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell389 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell391 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow147 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell392 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell394 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell396 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable23 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow148 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell397 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow149 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell398 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow150 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell400 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow151 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell402 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable24 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow152 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell393 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell399 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow153 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell395 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell401 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow154 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell403 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell404 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow155 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell405 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell406 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow156 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell408 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrLabel1 = new DevExpress.XtraReports.UI.XRLabel();
+            xrTable25 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow157 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell409 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow158 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell410 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow159 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell411 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell412 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell413 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow92 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell240 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow93 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell241 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable26 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow160 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell415 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable16 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow104 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell261 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell265 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell262 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow105 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell263 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell264 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow106 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell266 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell267 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow107 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell269 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow164 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell418 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell420 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow165 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell421 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell422 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell423 = new DevExpress.XtraReports.UI.XRTableCell();
+            formattingRule1 = new DevExpress.XtraReports.UI.FormattingRule();
+            xrTableCell186 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell187 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell190 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell185 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrLabel3 = new DevExpress.XtraReports.UI.XRLabel();
+            xrLabelZavaznaTrasa = new DevExpress.XtraReports.UI.XRLabel();
+            xrTableCell7 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell117 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell118 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell120 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell119 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow47 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell122 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell126 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable3 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow50 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell136 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell130 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable5 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow52 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell135 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell129 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell132 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable7 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow56 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell141 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow57 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell142 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell125 = new DevExpress.XtraReports.UI.XRTableCell();
+            ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            xrTableCell201 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow51 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell97 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow53 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell98 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow54 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell103 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell105 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell102 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell101 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow55 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell104 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow109 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell108 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell107 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell106 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow110 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell112 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow111 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell133 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell109 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow112 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell111 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow113 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell138 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell113 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow114 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell114 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow115 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell124 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow117 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell127 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell139 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell140 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow118 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell272 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell273 = new DevExpress.XtraReports.UI.XRTableCell();
+            PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
+            xrTableCell41 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell40 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell44 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell305 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell308 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell309 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell310 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow172 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell315 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell316 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell311 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell312 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow173 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell313 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell314 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell317 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell320 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow174 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell321 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell327 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell330 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell332 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow175 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell333 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell334 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell335 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell336 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell358 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow176 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell425 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell426 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell427 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell362 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell424 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow178 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell433 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell434 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell435 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell436 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell437 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow179 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell438 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell439 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell440 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell441 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell442 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow177 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell428 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell429 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell430 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell431 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell432 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell450 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell449 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell461 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell390 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell451 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell452 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell453 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell454 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell455 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell456 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell457 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell458 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell407 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell459 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell460 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow180 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell463 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell462 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRazitko = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow122 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell279 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell280 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow124 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell274 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell275 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow125 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell276 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell290 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow166 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell291 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell293 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable6 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow167 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell277 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell282 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell281 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable28 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow168 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell283 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow169 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell284 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrBarCode2 = new DevExpress.XtraReports.UI.XRBarCode();
+            xrTableBarCode = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow161 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell286 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow162 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell287 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrBarCode1 = new DevExpress.XtraReports.UI.XRBarCode();
+            xrTable27 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow163 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell288 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow170 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell292 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell294 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell295 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell289 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable29 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow171 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell296 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell298 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow181 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell297 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell299 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow182 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell302 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow183 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell306 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable30 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow184 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell304 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell300 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell318 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell301 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell303 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow185 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell319 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell328 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell329 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell414 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell416 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow186 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell417 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell419 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell464 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell465 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell466 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow187 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell471 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable31 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow188 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell468 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable32 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow189 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell469 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell470 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell472 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell473 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell474 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow190 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell475 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell476 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell477 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell478 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell479 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow191 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell480 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell481 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell482 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell483 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell484 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow192 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell485 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell486 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell467 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell487 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell488 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell489 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable33 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow193 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell492 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow194 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell491 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell490 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable34 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow195 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell493 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow196 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell494 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell495 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable35 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow197 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell496 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow198 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell497 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell498 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable36 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow199 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell499 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow200 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell500 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell501 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable37 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow201 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell502 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow202 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell503 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell504 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTable38 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow203 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell505 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow204 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell506 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell507 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableJmenoDeklaranta = new DevExpress.XtraReports.UI.XRTable();
+            xrTableRow208 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell510 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow42 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell110 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell278 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell96 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow205 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell59 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow206 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell61 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow209 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell63 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow46 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell62 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow211 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell285 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableRow44 = new DevExpress.XtraReports.UI.XRTableRow();
+            xrTableCell95 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableCell99 = new DevExpress.XtraReports.UI.XRTableCell();
+            xrTableData1 = new DevExpress.XtraReports.UI.XRTable();
+            xrTableData2 = new DevExpress.XtraReports.UI.XRTable();
+            TopMargin.HeightF = 150F;
+            BottomMargin.HeightF = 150F;
+            xrTableData1.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            xrTableData1.Dpi = 254F;
+            xrTableData1.Font = new Font("Arial", 7F);
+            xrTableData1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            xrTableData1.Name = "xrTableData1";
+            xrTableData1.Padding = new DevExpress.XtraPrinting.PaddingInfo(8, 8, 0, 0, 254F);
+            xrTableData1.SizeF = new SizeF(1900F, 4080F);
+            AddRows(xrTableData1, Radky1);
+            ReportHeader.Controls.Add(xrTableData1);
+            ReportHeader.Dpi = 254F;
+            ReportHeader.HeightF = 4100F;
+            xrTableData2.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            xrTableData2.Dpi = 254F;
+            xrTableData2.Font = new Font("Arial", 7F);
+            xrTableData2.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            xrTableData2.Name = "xrTableData2";
+            xrTableData2.Padding = new DevExpress.XtraPrinting.PaddingInfo(8, 8, 0, 0, 254F);
+            xrTableData2.SizeF = new SizeF(1900F, 880F);
+            AddRows(xrTableData2, Radky2);
+            Detail.Controls.Add(xrTableData2);
+            Detail.Dpi = 254F;
+            Detail.HeightF = 900F;
+            xrBarCode1.BeforePrint += new System.Drawing.Printing.PrintEventHandler(xrBarCode1_BeforePrint);
+            xrBarCode2.BeforePrint += new System.Drawing.Printing.PrintEventHandler(xrBarCode2_BeforePrint);
+            xrTableCell280.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(xrTableCell280_PrintOnPage);
+            xrTableCell289.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(xrTableCell289_PrintOnPage);
+            xrTableCell295.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(xrTableCell295_PrintOnPage);
+            xrTableCell418.BeforePrint += new System.Drawing.Printing.PrintEventHandler(xrTableCell418_BeforePrint);
+            xrTableCell82.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(xrTableCell82_PrintOnPage);
+            xrTableCell84.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(xrTableCell84_PrintOnPage);
+            xrTableRazitko.BeforePrint += new System.Drawing.Printing.PrintEventHandler(xrTableRazitko_BeforePrint);
+            TDDFullReportBindingSource.DataSource = typeof(TDDReportModel);
+            Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { TopMargin, ReportHeader, PageHeader, Detail, BottomMargin });
+            DataMember = "Items";
+            DataSource = TDDFullReportBindingSource;
+            Dpi = 254F;
+            Margins = new Margins(150, 150, 150, 150);
+            ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
+        }
+
+        private static void AddRows(DevExpress.XtraReports.UI.XRTable table, string[,] radky)
+        {
+            for (int i = 0; i < radky.GetLength(0); i++)
+            {
+                var row = new DevExpress.XtraReports.UI.XRTableRow { Dpi = 254F, Weight = 1D };
+                row.Cells.Add(new DevExpress.XtraReports.UI.XRTableCell { Dpi = 254F, Text = radky[i, 0], Weight = 1D });
+                var cell = new DevExpress.XtraReports.UI.XRTableCell { Dpi = 254F, Multiline = true, Weight = 2D };
+                cell.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, radky[i, 1], radky[i, 2]));
+                row.Cells.Add(cell);
+                table.Rows.Add(row);
+            }
+        }
+
+        /// <summary>The boxes the ReportHeader prints: caption, data member, format.</summary>
+        private static readonly string[,] Radky1 =
+        {
+            { "Par0", "Header.Par0", null },
+            { "Par1B", "Header.Par1B", null },
+            { "Par2Name", "Header.Par2Name", null },
+            { "Par2Street", "Header.Par2Street", null },
+            { "Par2PostCodeCity", "Header.Par2PostCodeCity", null },
+            { "Par2State", "Header.Par2State", null },
+            { "Par2EORI", "Header.Par2EORI", null },
+            { "Par3B", "Header.Par3B", null },
+            { "Par4", "Header.Par4", null },
+            { "Par5", "Header.Par5", null },
+            { "Par6", "Header.Par6", null },
+            { "Par7", "Header.Par7", null },
+            { "ParZLName", "Header.ParZLName", null },
+            { "ParZLStreet", "Header.ParZLStreet", null },
+            { "ParZLPostCodeCity", "Header.ParZLPostCodeCity", null },
+            { "ParZLPostCodeCityState", "Header.ParZLPostCodeCityState", null },
+            { "ParZLState", "Header.ParZLState", null },
+            { "ParZLCisloCU", "Header.ParZLCisloCU", null },
+            { "Par8Name", "Header.Par8Name", null },
+            { "Par8Street", "Header.Par8Street", null },
+            { "Par8PostCodeCity", "Header.Par8PostCodeCity", null },
+            { "Par8State", "Header.Par8State", null },
+            { "Par8EORI", "Header.Par8EORI", null },
+            { "ZemeVyvozu", "Header.ZemeVyvozu", null },
+            { "Par15A", "Header.Par15A", null },
+            { "Par17A", "Header.Par17A", null },
+            { "Par18A", "Header.Par18A", null },
+            { "Par18B", "Header.Par18B", null },
+            { "AWB", "Header.AWB", null },
+            { "Par21A", "Header.Par21A", null },
+            { "Par21B", "Header.Par21B", null },
+            { "Par25A", "Header.Par25A", null },
+            { "Par30", "Header.Par30", null },
+            { "Par33DB", "Header.Par33DB", null },
+            { "Par35", "Header.Par35", null },
+            { "Par38", "Header.Par38", null },
+            { "Par44", "Header.Par44", null },
+            { "Par50Row1", "Header.Par50Row1", null },
+            { "Par50Row2", "Header.Par50Row2", null },
+            { "Par50Row3", "Header.Par50Row3", null },
+            { "Par50EORI", "Header.Par50EORI", null },
+            { "JmenoDeklaranta", "Header.JmenoDeklaranta", null },
+            { "Par51Col1A", "Header.Par51Col1A", null },
+            { "Par51Col1B", "Header.Par51Col1B", null },
+            { "Par51Col1C", "Header.Par51Col1C", null },
+            { "Par51Col2A", "Header.Par51Col2A", null },
+            { "Par51Col2B", "Header.Par51Col2B", null },
+            { "Par51Col2C", "Header.Par51Col2C", null },
+            { "Par51Col3A", "Header.Par51Col3A", null },
+            { "Par51Col3B", "Header.Par51Col3B", null },
+            { "Par51Col3C", "Header.Par51Col3C", null },
+            { "Par51Col4A", "Header.Par51Col4A", null },
+            { "Par51Col4B", "Header.Par51Col4B", null },
+            { "Par51Col4C", "Header.Par51Col4C", null },
+            { "Par51Col5A", "Header.Par51Col5A", null },
+            { "Par51Col5B", "Header.Par51Col5B", null },
+            { "Par51Col5C", "Header.Par51Col5C", null },
+            { "Par51Col6A", "Header.Par51Col6A", null },
+            { "Par51Col6B", "Header.Par51Col6B", null },
+            { "Par51Col6C", "Header.Par51Col6C", null },
+            { "Par52A", "Header.Par52A", null },
+            { "Par52B", "Header.Par52B", null },
+            { "Par52C", "Header.Par52C", null },
+            { "Par53A", "Header.Par53A", null },
+            { "Par53B", "Header.Par53B", null },
+            { "ParDA", "Header.ParDA", null },
+            { "ParDB", "Header.ParDB", null },
+            { "ParDC", "Header.ParDC", null },
+            { "ParDD", "Header.ParDD", null },
+            { "ParDE", "Header.ParDE", null },
+            { "RRow1A", "Header.RRow1A", null },
+            { "RRow1B", "Header.RRow1B", null },
+            { "RRow2A", "Header.RRow2A", null },
+            { "RRow2B", "Header.RRow2B", null },
+            { "RRow3A", "Header.RRow3A", null },
+            { "RRow3B", "Header.RRow3B", null },
+            { "CUOdeslani", "Header.CUOdeslani", null },
+            { "DatumPrijeti", "Header.DatumPrijeti", null },
+            { "ParS00", "Header.ParS00", null },
+            { "ParS04Name", "Header.ParS04Name", null },
+            { "ParS04Street", "Header.ParS04Street", null },
+            { "ParS04PostCodeCity", "Header.ParS04PostCodeCity", null },
+            { "ParS04State", "Header.ParS04State", null },
+            { "ParS04EORI", "Header.ParS04EORI", null },
+            { "ParS06Name", "Header.ParS06Name", null },
+            { "ParS06Street", "Header.ParS06Street", null },
+            { "ParS06PostCodeCity", "Header.ParS06PostCodeCity", null },
+            { "ParS06State", "Header.ParS06State", null },
+            { "ParS06EORI", "Header.ParS06EORI", null },
+            { "ParS07Name", "Header.ParS07Name", null },
+            { "ParS07Street", "Header.ParS07Street", null },
+            { "ParS07PostCodeCity", "Header.ParS07PostCodeCity", null },
+            { "ParS07State", "Header.ParS07State", null },
+            { "ParS07EORI", "Header.ParS07EORI", null },
+            { "ParS10", "Header.ParS10", null },
+            { "ParS12", "Header.ParS12", null },
+            { "ParS13", "Header.ParS13", null },
+            { "ParS17", "Header.ParS17", null },
+            { "ParS18", "Header.ParS18", null },
+            { "ParS28", "Header.ParS28", null },
+            { "ParS29", "Header.ParS29", null },
+            { "ParS32", "Header.ParS32", null },
+        };
+
+        /// <summary>The boxes the Detail prints: caption, data member, format.</summary>
+        private static readonly string[,] Radky2 =
+        {
+            { "Row1A", "Items.Row1A", null },
+            { "Row1B", "Items.Row1B", null },
+            { "Row1C", "Items.Row1C", null },
+            { "Row1D", "Items.Row1D", null },
+            { "Row1E", "Items.Row1E", null },
+            { "Row2A", "Items.Row2A", null },
+            { "Row2B", "Items.Row2B", null },
+            { "Row2C", "Items.Row2C", null },
+            { "Row2D", "Items.Row2D", null },
+            { "Row2E", "Items.Row2E", null },
+            { "Row3A", "Items.Row3A", null },
+            { "Row3B", "Items.Row3B", null },
+            { "Row3C", "Items.Row3C", null },
+            { "Row3D", "Items.Row3D", null },
+            { "Row3E", "Items.Row3E", null },
+            { "Row4A", "Items.Row4A", null },
+            { "Row4B", "Items.Row4B", null },
+            { "Row2ZbozovyKod", "Items.Row2ZbozovyKod", null },
+            { "Row2TaricKod", "Items.Row2TaricKod", null },
+            { "Row2Popis", "Items.Row2Popis", null },
+            { "Row2Cena", "Items.Row2Cena", null },
+            { "Row4", "Items.Row4", null },
+        };
+
+        private DevExpress.XtraReports.UI.XRTable xrTableData1;
+
+        private DevExpress.XtraReports.UI.XRTable xrTableData2;
+    }
+}
+#endif

@@ -1,0 +1,122 @@
+#if WIP_SHELL
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using meltaRex.Auth;
+using meltaRex.Base.Enums;
+using meltaRex.Controllers;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The client shell (issue 15): the login as App.UserLogin runs it (LoginManager over the application server's
+    /// own classes, in process, against the shared test database) and the module controls of the main window.
+    /// </summary>
+    public class ClientShellTests : IDisposable
+    {
+        // The user the test database is seeded with (db/seed.sql).
+        const string Login = "admin";
+        const string Heslo = "admin";
+
+        readonly string folder = Path.Combine(Path.GetTempPath(), "clientshell-" + Guid.NewGuid().ToString("N"));
+
+        IAppServer StartServer()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Path.Combine(folder, d));
+            string cfg = Path.Combine(folder, "AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Path.Combine(folder, "from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Path.Combine(folder, "to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Path.Combine(folder, "archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Path.Combine(folder, "archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Path.Combine(folder, "archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            return new AppServer(true, cfg);
+        }
+
+        /// <summary>
+        /// Runs the login: once the login form shows, fills it and presses the button the action names.
+        /// </summary>
+        static void RunLogin(LoginManager manager, Action<ZallaDor.Ncts.Klient.TwoFactorAuthentication.FormLogin> action)
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<ZallaDor.Ncts.Klient.TwoFactorAuthentication.FormLogin>().FirstOrDefault();
+                if (form == null || !form.Visible)
+                    return;
+                Application.Idle -= idle;
+                action(form);
+            };
+            Application.Idle += idle;
+            try
+            {
+                manager.StartLogin();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Fact]
+        public void LoginManager_LogsTheSeededUserIn_AndStornoEndsTheLoginAsCancelled()
+        {
+            IAppServer server = StartServer();
+
+            var manager = new LoginManager(server);
+            IAppServerConnection connection = null;
+            AuthFailureEventArgs failure = null;
+            manager.AuthenticationSucceeded += (s, e) => connection = e.Connection;
+            manager.AuthenticationFailed += (s, e) => failure = e;
+            RunLogin(manager, form =>
+            {
+                form.txtLogin.Text = Login;
+                form.txtHeslo.EditValue = Heslo;
+                form.btnOK.PerformClick();
+            });
+
+            Assert.Null(failure);
+            Assert.NotNull(connection);
+            Assert.Equal(Login, connection.Uživatel.Login);
+
+            var cancelled = new LoginManager(server);
+            bool succeeded = false;
+            failure = null;
+            cancelled.AuthenticationSucceeded += (s, e) => succeeded = true;
+            cancelled.AuthenticationFailed += (s, e) => failure = e;
+            RunLogin(cancelled, form => form.btnStorno.PerformClick());
+
+            Assert.False(succeeded);
+            Assert.Equal(AuthFailureType.CancelledByUser, failure.FailureType);
+        }
+
+        [Fact]
+        public void GetModul_GivesEachModuleTypeItsOwnControl_OnceAndOfThatType()
+        {
+            var typy = Enum.GetValues(typeof(TypModuluEnum)).Cast<TypModuluEnum>().Where(t => t != TypModuluEnum.None).ToList();
+            foreach (TypModuluEnum typ in typy)
+            {
+                var modul = ModulyController.GetModul(typ, true, false);
+
+                Assert.NotNull(modul);
+                Assert.Equal(typ, modul.TypModulu);
+                Assert.Same(modul, ModulyController.GetModul(typ, false, false));
+            }
+            Assert.Equal(typy.Count, typy.Select(t => ModulyController.GetModul(t, false, false).GetType()).Distinct().Count());
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch { }
+        }
+    }
+}
+#endif

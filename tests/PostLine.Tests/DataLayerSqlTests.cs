@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+using ZallaDor.Common;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient.Dovoz_CP;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The ADO.NET data layer (MSSQL : Databáze over the SqlClient stand-in) against the test database that
+    /// db/create.sh makes (see /work/notes/db-sql.md): settings as the programs read them (DbSource 127.0.0.1, DbName
+    /// POSTLINE, DbUserId/DbPassword postline).
+    /// </summary>
+    public class DataLayerSqlTests
+    {
+        static MSSQL Db() => new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+
+        [Fact]
+        public void DovozCP_StoredAsXml_ReadsBackWithItsFieldsAndTimes()
+        {
+            var db = Db();
+            var lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            var cp = new DovozCP
+            {
+                VlastnikId = (CeleCislo)(long)1,
+                Nazev = "Dovoz test",
+                H02 = lrn,
+                H43 = (CeleCislo)(long)3,
+                TCR01 = "Odesílatel s.r.o.",
+                Stav = DovozCPStav.Nove,
+            };
+
+            var result = db.VlozDovozCP(cp);
+            var back = db.NactiDovozCP(result.Id, null);
+
+            Assert.Equal(result.Id, (int)back.Id);
+            Assert.Equal("Dovoz test", back.Nazev);
+            Assert.Equal(lrn, back.H02);
+            Assert.Equal(3, (int)back.H43);
+            Assert.Equal("Odesílatel s.r.o.", back.TCR01);
+            Assert.Equal(DovozCPStav.Nove, back.Stav);
+            Assert.True(Math.Abs(((DateTime)cp.Vytvoreno - (DateTime)back.Vytvoreno).TotalMilliseconds) < 10);
+        }
+
+        [Fact]
+        public void DovozCP_Update_ChangesTheStoredDocument()
+        {
+            var db = Db();
+            var cp = new DovozCP { VlastnikId = (CeleCislo)(long)1, Nazev = "Před úpravou", H43 = (CeleCislo)(long)1 };
+            db.VlozDovozCP(cp);
+
+            cp.Nazev = "Po úpravě";
+            db.UpravDovozCP(cp);
+
+            Assert.Equal("Po úpravě", db.NactiDovozCP((int)cp.Id, null).Nazev);
+        }
+
+        [Fact]
+        public void UserList_HoldsTheSeededAdministratorWithAllRights()
+        {
+            var users = Db().NačtiSeznamUživatelů();
+
+            var admin = users.Rows.Cast<DataRow>().Single(r => (string)r["Login"] == "admin");
+            var rights = (Oprávnění)(long)admin["Opravneni"];
+            Assert.True((rights & Oprávnění.Admin) != 0);
+            Assert.True((rights & Oprávnění.TvorbaDovoz) != 0);
+        }
+
+        [Fact]
+        public void Login_ChecksThePasswordHashSaltedWithTheUsersGuid()
+        {
+            var db = Db();
+
+            var admin = db.NačtiUživatele("admin", "admin");
+            Assert.NotNull(admin);
+            Assert.True(admin.Aktivní);
+            Assert.Equal("Administrátor", admin.Jméno);
+
+            Assert.Null(db.NačtiUživatele("admin", "spatne"));
+            Assert.Null(db.NačtiUživatele("nikdo", "admin"));
+        }
+
+        [Fact]
+        public void Settings_WrittenOnceInsertThenUpdate_ReadBackTheLastValue()
+        {
+            var db = Db();
+            var key = "Test_" + Guid.NewGuid().ToString("N");
+
+            Assert.True(db.WriteSettings(key, "první"));
+            Assert.True(db.WriteSettings(key, "druhá"));
+
+            Assert.Equal("druhá", db.ReadSettings(key));
+            Assert.Equal("druhá", db.NactiNastaveni(key));
+        }
+
+        [Fact]
+        public void Log_TopQueryListsTheNewestEntryFirst()
+        {
+            var db = Db();
+            var first = "první " + Guid.NewGuid();
+            var second = "druhý " + Guid.NewGuid();
+
+            var id1 = db.ZapišDoLogu(-1, first);
+            var id2 = db.ZapišDoLogu(1, second, 0);
+
+            Assert.True(id2 > id1);
+            var lines = db.NačtiStručněLog().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.EndsWith(second, lines[0]);
+            Assert.EndsWith(first, lines[1]);
+        }
+    }
+}

@@ -1,0 +1,104 @@
+#if WIP_HANDLERS
+using System;
+using System.IO;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient.Dovoz_ZNH;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The server's reply handlers (ZprávaZGřc and its subclasses) as PřijetíZprávy hands them a received message: a
+    /// stored document in the shared test database, the handler filled the way PřijmiZprávu fills it, ZpracujZprávu.
+    /// </summary>
+    public class MessageHandlerTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "handlers-" + Guid.NewGuid().ToString("N"));
+
+        AppServer Start()
+        {
+            Directory.CreateDirectory(folder);
+            string cfg = Path.Combine(folder, "AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"LOEnabled\" value=\"false\" />" +
+                "</appSettings></configuration>");
+            return new AppServer(true, cfg);
+        }
+
+        // A DovozZNH as the client stores it: owner 1 (the seeded user), the given LRN and state.
+        static int StoreDovozZNH(AppServer server, string lrn, DovozZNHStav stav)
+        {
+            DovozZNH doklad = new DovozZNH();
+            doklad.H02 = lrn;
+            doklad.Stav = stav;
+            doklad.VlastnikId = (ZallaDor.Common.CeleCislo)(long)1;
+            object o = doklad;
+            server.db.VlozDoklad(ref o, TypDokladu.DovozZNH);
+            return server.db.NajdiDokladSLrn(lrn, TypDokladu.DovozZNH);
+        }
+
+        // The handler as PřijetíZprávy.PřijmiZprávu fills it (lower-case references from the envelope).
+        static void Receive(ZprávaZGřc handler, AppServer server, string lrn, string mrn, string reply)
+        {
+            handler.páťa = server;
+            handler.názevSouboru = lrn + "-CZ480A.xml";
+            handler.rozšifrovanáZpráva = reply;
+            handler.původníRozšifrovanáZpráva = reply;
+            handler.typZprávy = "CZ480A";
+            handler.lrn = lrn.ToLower();
+            handler.mrn = mrn.ToLower();
+            handler.Config = server.config;
+            handler.ZpracujZprávu();
+        }
+
+        static string Reply(string lrn, string mrn)
+        {
+            return "<root><H><H01>" + mrn + "</H01><H02>" + lrn + "</H02></H></root>";
+        }
+
+        [Fact]
+        public void AcceptanceAndControlDecision_ReleasesTheSubmittedDovozZNH()
+        {
+            AppServer server = Start();
+            string lrn = "ZNH" + DateTime.Now.Ticks;
+            const string mrn = "24CZ590000000001A1";
+            int id = StoreDovozZNH(server, lrn, DovozZNHStav.DO_PODANA);
+
+            ZprávaZGřc handler = new ZprávaC_R_KONNH();
+            Receive(handler, server, lrn, mrn, Reply(lrn, mrn));
+
+            DovozZNH stored = (DovozZNH)server.db.NactiDoklad(id, TypDokladu.DovozZNH, server.Číselníky);
+            Assert.False(handler.chybaPoradi);
+            Assert.Equal(DovozZNHStav.DO_PROPUSTENZ, stored.Stav);
+            Assert.Equal(DovozZNHStav.DO_PODANA, stored.PredchoziStav);
+            Assert.Equal(mrn, stored.H01);
+        }
+
+        [Fact]
+        public void DecisionForADovozZNHInAnotherState_IsMarkedOutOfOrder_AndLeavesTheDocument()
+        {
+            AppServer server = Start();
+            string lrn = "ZNH" + DateTime.Now.Ticks;
+            const string mrn = "24CZ590000000002A1";
+            int id = StoreDovozZNH(server, lrn, DovozZNHStav.Porizovano);
+
+            ZprávaZGřc handler = new ZprávaC_R_KONNH();
+            Receive(handler, server, lrn, mrn, Reply(lrn, mrn));
+
+            DovozZNH stored = (DovozZNH)server.db.NactiDoklad(id, TypDokladu.DovozZNH, server.Číselníky);
+            // The receiving server parks such a message as '@' and tries it again later.
+            Assert.True(handler.chybaPoradi);
+            Assert.Equal(DovozZNHStav.Porizovano, stored.Stav);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch { }
+        }
+    }
+}
+#endif

@@ -1,0 +1,87 @@
+#if WIP_MODULES
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using meltaRex.Base.Enums;
+using meltaRex.Controllers;
+using meltaRex.UserControls;
+using meltaRex.UserControls.Moduly;
+using Xunit;
+using ZallaDor.Ncts.Common;
+using ZallaDor.Ncts.Klient;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The module lists of the client (issue 15): a module control made by ModulyController.GetModul reads its list
+    /// through the data layer from the shared test database, as the main window does when the module is activated.
+    /// </summary>
+    [Collection("Okna")]
+    public class ModuleListTests
+    {
+        static MSSQL Databáze()
+        {
+            var db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            DatabaseRef.db = db;
+            return db;
+        }
+
+        /// <summary>A message as the application server stores it when a reply of the customs office arrives.</summary>
+        static Zpráva Zpráva(MSSQL db, string titulek)
+        {
+            var z = new Zpráva { Typ = TypZprávy.Informace, Titulek = titulek, Obsah = "<Zprava/>", AdresátId = 1, OdesilatelId = 0 };
+            db.VložZprávu(z);
+            return z;
+        }
+
+        static XucModulZpravy ModulZpráv()
+        {
+            var mc = MainController.Instance;
+            mc.Uživatel = new Uživatel { Id = 1, Login = "admin", Nastavení = new UživatelskéNastavení() };
+            mc.Uživatel.Nastavení.FiltrZprav = new FiltrZprav { NacitatVcetnePrectenychZprav = true, FiltrovatDlePoctuDni = false };
+            return (XucModulZpravy)ModulyController.GetModul(TypModuluEnum.Zpravy, true, false);
+        }
+
+        static string[] Titulky(ModulGrid grid)
+        {
+            return Enumerable.Range(0, grid.DataRowCount).Select(i => (string)grid.gridView.GetRowCellValue(i, "Titulek")).ToArray();
+        }
+
+        [Fact]
+        public void ZpravyModul_ListsTheMessagesTheServerStored_AndTheVyberFiltrShowsOnlyTheSelectedOnes()
+        {
+            var db = Databáze();
+            string první = "Přijetí zprávy " + Guid.NewGuid().ToString("N");
+            string druhá = "Přijetí zprávy " + Guid.NewGuid().ToString("N");
+            Zpráva(db, první);
+            Zpráva(db, druhá);
+
+            var modul = ModulZpráv();
+            using (var form = new Form())
+            {
+                modul.Dock = DockStyle.Fill;
+                form.Controls.Add(modul);
+                form.Show();
+                Application.DoEvents();
+
+                modul.NactiSeznamZprav();
+                Application.DoEvents();
+
+                var grid = modul.GridM;
+                Assert.Same(grid, MainController.Instance.GridSeznamZprav);
+                Assert.Contains(první, Titulky(grid));
+                Assert.Contains(druhá, Titulky(grid));
+
+                // Výběr filtr: only the selected message stays in the list.
+                int i = Array.IndexOf(Titulky(grid), druhá);
+                grid.RowSelect((int)grid.gridView.GetRowCellValue(i, "Id"), Guid.Empty);
+                grid.showSelected = true;
+                modul.NactiSeznamZprav();
+                Application.DoEvents();
+
+                Assert.Equal(new[] { druhá }, Titulky(grid));
+            }
+        }
+    }
+}
+#endif

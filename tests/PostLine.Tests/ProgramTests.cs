@@ -1,0 +1,144 @@
+extern alias DatabaseUpdate;
+extern alias AktualizaceCiselniku;
+using System;
+using System.Data;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Npgsql;
+using Xunit;
+using DbUpdate = DatabaseUpdate::ZallaDor.Ncts.DatabaseUpdate.FormMain;
+using UpdateSql = DatabaseUpdate::System.Data.SqlClient;
+using CodeListUpdater = AktualizaceCiselniku::AktualizaceCiselniku.Form1;
+
+namespace PostLine.Tests
+{
+    // The standalone programs' jobs, each through the program's own classes.
+    public class ProgramTests
+    {
+        const string TestDb = "Data Source=127.0.0.1;Initial Catalog=POSTLINE;User ID=postline;Password=postline";
+        const string TestDbNpgsql = "Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline";
+
+        static string ScriptZip(string updateScript)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "du-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string zip = Path.Combine(dir, "_scripts.zip");
+            using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+            {
+                foreach (var (name, text) in new[] { ("00_readme.txt", "scripts"), ("01_notes.txt", "notes"),
+                    ("20240101000000_Initial.sql", "-- applied"), ("20261214000000_ProgramTests.sql", updateScript) })
+                    using (var w = new StreamWriter(archive.CreateEntry(name).Open())) w.Write(text);
+            }
+            return zip;
+        }
+
+        static long Count(string sql)
+        {
+            using (var c = new NpgsqlConnection(TestDbNpgsql))
+            {
+                c.Open();
+                return (long)new NpgsqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        // 081 DatabaseUpdate: the zip's scripts, sorted by name and without the first two, run batch by batch (split on GO)
+        // in one transaction.
+        [Fact]
+        public void DatabaseUpdateRunsTheScriptsOfItsZip()
+        {
+            string zip = ScriptZip("CREATE TABLE dbo.programtests_update (id int)\nGO\nINSERT INTO [dbo].[programtests_update] (id) VALUES (1)\nGO\nINSERT INTO dbo.programtests_update (id) VALUES (2)\n");
+            var (folder, files) = DbUpdate.ExtractZip(zip);
+            Assert.Equal(new[] { "20240101000000_Initial.sql", "20261214000000_ProgramTests.sql" }, files.Select(Path.GetFileName));
+            try
+            {
+                using (var connection = new UpdateSql.SqlConnection(TestDb))
+                {
+                    connection.Open();
+                    DbUpdate.CallFileScript(connection, files[1], includeUseDatabase: false, databaseName: "PostLine", doNotSplit: false, useTransaction: true);
+                }
+                Assert.Equal(2L, Count("SELECT count(*) FROM dbo.programtests_update"));
+            }
+            finally
+            {
+                using (var c = new NpgsqlConnection(TestDbNpgsql)) { c.Open(); new NpgsqlCommand("DROP TABLE IF EXISTS dbo.programtests_update", c).ExecuteNonQuery(); }
+                DbUpdate.CleanUpTempFolder(folder);
+            }
+        }
+
+        // A failing batch makes the whole script roll back, the batches before it included.
+        [Fact]
+        public void DatabaseUpdateRollsBackAScriptWithAFailingBatch()
+        {
+            string zip = ScriptZip("CREATE TABLE dbo.programtests_rollback (id int)\nGO\nINSERT INTO dbo.no_such_table (id) VALUES (1)\nGO\n");
+            var (folder, files) = DbUpdate.ExtractZip(zip);
+            try
+            {
+                using (var connection = new UpdateSql.SqlConnection(TestDb))
+                {
+                    connection.Open();
+                    Assert.ThrowsAny<Exception>(() => DbUpdate.CallFileScript(connection, files[1], includeUseDatabase: false, databaseName: "PostLine", doNotSplit: false, useTransaction: true));
+                }
+                Assert.Equal(0L, Count("SELECT count(*) FROM information_schema.tables WHERE table_name = 'programtests_rollback'"));
+            }
+            finally
+            {
+                DbUpdate.CleanUpTempFolder(folder);
+            }
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var c = new NpgsqlConnection(TestDbNpgsql))
+            {
+                c.Open();
+                return new NpgsqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        // 019 AktualizaceCiselniku: the downloaded PostlineCodeLists.bin (a DataSet of code-list tables) replaces the rows
+        // of each table and records the file's date as the code-list version; a file it cannot read gives exit code 3.
+        [Theory]
+        [InlineData(true, 0)]
+        [InlineData(false, 3)]
+        public void CodeListUpdaterRestoresTheDownloadedCodeLists(bool validFile, int expectedExitCode)
+        {
+            var restore = typeof(CodeListUpdater).GetMethod("RestoreCodeListsStatic", BindingFlags.NonPublic | BindingFlags.Static);
+            string file = Path.Combine(Path.GetTempPath(), "PostlineCodeLists-" + Guid.NewGuid().ToString("N") + ".bin");
+            var codeLists = new DataSet("PostlineCodeLists");
+            DataTable uplacs = codeLists.Tables.Add("cs_uplacs");
+            foreach (var (name, type) in new[] { ("UUID", typeof(Guid)), ("UPLACS", typeof(string)), ("POPIS", typeof(string)), ("OD", typeof(DateTime)), ("DO", typeof(DateTime)) })
+                uplacs.Columns.Add(name, type);
+            uplacs.Rows.Add(Guid.NewGuid(), "A00", "Clo", new DateTime(2000, 1, 1), new DateTime(2099, 12, 31));
+            uplacs.Rows.Add(Guid.NewGuid(), "B00", "DPH", new DateTime(2000, 1, 1), new DateTime(2099, 12, 31));
+            using (var stream = File.Create(file))
+                if (validFile) new BinaryFormatter().Serialize(stream, codeLists);
+                else stream.Write(new byte[] { 1, 2, 3 }, 0, 3);
+            File.SetLastWriteTime(file, new DateTime(2026, 12, 1));
+            object version = Scalar("SELECT hodnota FROM dbo.nastaveni WHERE klic = 'CiselnikyVerze'");
+            long rowsBefore = Count("SELECT count(*) FROM dbo.cs_uplacs");
+            try
+            {
+                var args = new object[] { TestDb, file, (Action<string, bool>)((message, add) => { }), 0 };
+                restore.Invoke(null, args);
+
+                Assert.Equal(expectedExitCode, (int)args[3]);
+                Assert.Equal(validFile ? 2L : rowsBefore, Count("SELECT count(*) FROM dbo.cs_uplacs"));
+                Assert.Equal(validFile ? "20261201" : version, Scalar("SELECT hodnota FROM dbo.nastaveni WHERE klic = 'CiselnikyVerze'"));
+            }
+            finally
+            {
+                using (var c = new NpgsqlConnection(TestDbNpgsql))
+                {
+                    c.Open();
+                    var reset = new NpgsqlCommand("UPDATE dbo.nastaveni SET hodnota = @v WHERE klic = 'CiselnikyVerze'; DELETE FROM dbo.nastaveni WHERE klic = 'CiselnikyServerUpdate'; DELETE FROM dbo.cs_uplacs", c);
+                    reset.Parameters.AddWithValue("v", version ?? DBNull.Value);
+                    reset.ExecuteNonQuery();
+                }
+                File.Delete(file);
+            }
+        }
+    }
+}
