@@ -823,3 +823,5 @@ ALTER TABLE dbo.cs_tarpkodeu ADD COLUMN IF NOT EXISTS popis text;
 CREATE TABLE IF NOT EXISTS dbo.cs_tarpkodcz (od timestamp, "do" timestamp);
 ALTER TABLE dbo.cs_tarpkodcz ADD COLUMN IF NOT EXISTS tarpkodcz text;
 ALTER TABLE dbo.cs_tarpkodcz ADD COLUMN IF NOT EXISTS popis text;
+-- Read by 053 ObreTia (SELECT DRUDO, POPIS, POPIS2, OD, DO, V_D FROM cs_drudo).
+ALTER TABLE dbo.cs_drudo ADD COLUMN IF NOT EXISTS v_d text;

@@ -50,3 +50,7 @@ CREATE OR REPLACE FUNCTION dbo.datediff(part text, a timestamp, b timestamp) RET
     ELSE (b::date - a::date) END $f$;
 CREATE OR REPLACE FUNCTION dbo.serverproperty(name text) RETURNS text LANGUAGE sql STABLE AS $f$
   SELECT CASE lower(name) WHEN 'productversion' THEN '16.0.' || current_setting('server_version_num') WHEN 'engineedition' THEN '2' ELSE NULL END $f$;
+-- COL_LENGTH('table', 'column'): NULL when the column does not exist (024 checks before it adds one).
+CREATE OR REPLACE FUNCTION dbo.col_length(tbl text, col text) RETURNS integer LANGUAGE sql STABLE AS $f$
+  SELECT CASE WHEN a.atttypmod > 4 THEN a.atttypmod - 4 ELSE -1 END FROM pg_attribute a
+  WHERE a.attrelid = to_regclass(lower($1)) AND a.attname = lower($2) AND NOT a.attisdropped $f$;

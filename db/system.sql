@@ -131,3 +131,31 @@ CREATE OR REPLACE FUNCTION dbo.inserttaricpopishistorie(tarickod text, popis tex
 CREATE OR REPLACE FUNCTION dbo.selecttaricpopishistorie(tarickod text, popis text) RETURNS TABLE (tarickod text, popis text) LANGUAGE sql STABLE AS $f$
   SELECT DISTINCT h.tarickod, h.popis FROM dbo.ucstaricpopishistorie h
   WHERE ($1 = '' OR h.tarickod ILIKE $1 || '%') AND ($2 = '' OR h.popis ILIKE '%' || $2 || '%') $f$;
+
+-- The Intrastat code lists, read by 024 IntrastatDb from this catalog (empty; the code-list updater fills them).
+DO $d$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['zeme_i','kn_i','dodp_i','drudo_i','trans_i','pohyb_i','stazna_i'] LOOP
+    EXECUTE format('CREATE TABLE IF NOT EXISTS dbo.%I (%I text, popis text, od timestamp, "do" timestamp)', 'cs_' || t, split_part(t, '_', 1));
+  END LOOP;
+END $d$;
+ALTER TABLE dbo.cs_zeme ADD COLUMN IF NOT EXISTS eu text;
+
+-- FakturacePoplatkuTcpVydane: the issued transits submitted in the period (for invoicing their fees), optionally of one
+-- recipient TIN and one user; columns as 092 MSSQL.FakturacePoplatkůTcpVydané's table names them.
+CREATE OR REPLACE FUNCTION dbo.fakturacepoplatkutcpvydane(pocatecnidatum timestamp, koncovedatum timestamp, tinprijemce text DEFAULT NULL,
+  uzivatelid integer DEFAULT NULL)
+  RETURNS TABLE (uzivatelid integer, login text, jmenouzivatele text, jmenoprijemce text, tinprijemce text, poznamka text,
+                 datumpodani timestamp, sazebnizarazeni text, pocetpolozek integer, mrn text, odesilatel text, celnihodnota integer)
+  LANGUAGE sql STABLE AS $f$
+  SELECT t.vlastnikid, u.login, u.jmeno, t.prijemce, t.tinprijemce, t.poznamka, t.deklaracepodana, t.zbozovykod, t.pocetpolozek,
+         t.mrn, t.odesilatel, round(t.celkovacelnihodnota)::integer
+  FROM dbo.tcpvydane t LEFT JOIN dbo.uzivatel u ON u.id = t.vlastnikid
+  WHERE t.aktivni AND t.deklaracepodana >= $1 AND t.deklaracepodana <= $2
+    AND ($3 IS NULL OR t.tinprijemce = $3) AND ($4 IS NULL OR t.vlastnikid = $4)
+  ORDER BY t.deklaracepodana $f$;
+-- A book entry is dated when it is written (INSERT INTO Kniha* (..Id) VALUES (..)).
+DO $d$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['knihatcpv','knihatcpp','knihavyvoz','knihavystup','knihadovozcp'] LOOP
+    EXECUTE format('ALTER TABLE dbo.%I ALTER COLUMN datumzapisu SET DEFAULT localtimestamp', t);
+  END LOOP;
+END $d$;

@@ -17,6 +17,12 @@ namespace ZallaDor.Ncts.Print {
         private const int lblFontSize = 8;
         private const int lblMediumFontSize = 9;
         private const int lblBigFontSize = 11;
+        // Box captions of the form print in the label size; lines in the engine's normal (1) and bold (2) pen,
+        // and the small marks of the form's tick boxes in a pen wide enough to fill them.
+        private const int KOD_FONT = lblFontSize;
+        private const int BORDER = 1;
+        private const int BORDER2 = 2;
+        private const int BORDERBLACK = 6;
 
         private ZallaDor.Ncts.Klient.Tcp.TcpVydane tcp;
         private ZallaDor.Ncts.Klient.Ciselniky ciselniky;

@@ -209,7 +209,7 @@ namespace ZallaDor.Ncts.Print
 		return InsertPrnItem( iPage, new PolyLine( arr, iSize, dashStyle ) );
 	}
 
-	public IPrnItem APiText( int iPage, string s, int iFontSize, RectangleF rc, bool bVertical, bool bBold, bool bItalic, int iBoldChars, int nAlign, int iBI )
+	public IPrnItem APiText( int iPage, string s, int iFontSize, RectangleF rc, bool bVertical = false, bool bBold = false, bool bItalic = false, int iBoldChars = 0, int nAlign = 0, int iBI = 0 )
 	{
 		// A positive iBoldChars clears bBold, so the base font stays regular. A bold variant is
 		// then passed alongside it; otherwise the bold font is null.

@@ -1,4 +1,3 @@
-#if WIP_REPORTS
 using System.Drawing;
 using System.Drawing.Printing;
 
@@ -641,4 +640,3 @@ namespace ZallaDor.Reports.VDDReport
         private DevExpress.XtraReports.UI.XRTable xrTableData2;
     }
 }
-#endif

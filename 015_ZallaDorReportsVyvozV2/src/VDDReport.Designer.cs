@@ -1,4 +1,3 @@
-#if WIP_REPORTS
 using System.Drawing;
 using System.Drawing.Printing;
 
@@ -199,4 +198,3 @@ namespace ZallaDor.Reports.Vyvoz_V2
         private DevExpress.XtraReports.UI.XRTableRow xrTableRow85;
     }
 }
-#endif

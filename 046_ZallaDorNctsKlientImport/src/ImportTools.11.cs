@@ -17,6 +17,7 @@ using ZallaDor.PostLine.DataEF.Models.VVystup;
 using ZallaDor.PostLine.DataEF.ObjectExtensions;
 using DialogResult = System.Windows.Forms.DialogResult;
 using PreviousDocument = ZallaDor.PostLine.DataEF.Models.TcpV.PreviousDocument;
+using AdditionalInformation = ZallaDor.PostLine.DataEF.Models.TcpV.AdditionalInformation;
 using Packaging = ZallaDor.PostLine.DataEF.Models.TcpV.Packaging;
 using SupportingDocument = ZallaDor.PostLine.DataEF.Models.TcpV.SupportingDocument;
 using GoodsItem = ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem;

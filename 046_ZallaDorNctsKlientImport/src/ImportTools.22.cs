@@ -495,7 +495,8 @@ namespace ZallaDor.Ncts.Klient.Import
 		private string hsCodeTemp = "";
 		private string codeBTITemp = "";
 
-		public DataSet XlsToDs(string fileName, bool useHeaderRow)
+		// Callers that name no header row read the first row as data (e.g. LoadVVyvoz012Table removes it itself).
+		public DataSet XlsToDs(string fileName, bool useHeaderRow = false)
 		{
 			using (var stream = File.Open(fileName, FileMode.Open, FileAccess.Read))
 			{
@@ -549,7 +550,7 @@ namespace ZallaDor.Ncts.Klient.Import
 		/// Gives one list of rows per sheet. The first row always sets the column names. A null
 		/// header cell falls back to the Excel letter. headerRowCount includes that first row.
 		/// </summary>
-		public Dictionary<string, List<Dictionary<string, string>>> XlsToDictionary(string fileName, bool useHeaderRowAsColumnNames, bool distinctValues = true, int headerRowCount = 1)
+		public Dictionary<string, List<Dictionary<string, string>>> XlsToDictionary(string fileName, bool useHeaderRowAsColumnNames = false, bool distinctValues = true, int headerRowCount = 1)
 		{
 			Dictionary<string, List<Dictionary<string, string>>> dict = new Dictionary<string, List<Dictionary<string, string>>>();
 			using (var stream = File.Open(fileName, FileMode.Open, FileAccess.Read))

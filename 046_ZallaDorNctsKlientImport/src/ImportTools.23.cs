@@ -21,6 +21,8 @@ using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.PostLine.DataEF.Extensions;
 using Packaging = ZallaDor.PostLine.DataEF.Models.VExs.Packaging;
 using SupportingDocument = ZallaDor.PostLine.DataEF.Models.VExs.SupportingDocument;
+using CountryOfRoutingOfConsignment = ZallaDor.PostLine.DataEF.Models.VExs.CountryOfRoutingOfConsignment;
+using TransportDocument = ZallaDor.PostLine.DataEF.Models.VExs.TransportDocument;
 using ImportDeclaration = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 
 namespace ZallaDor.Ncts.Klient.Import

@@ -474,7 +474,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 if (g.GMJ01 == "NAR" && dr["AC"] != DBNull.Value && dr["AC"].ToString().Trim().Length > 0) g.GMJ02 = dr["AC"].ToString();  //QUANTITE
 
                 decimal G13prirez = 0;
-                if (dr["AG"] != DBNull.Value && dr["AG"].ToString().Trim().Length > 0) G13prirez = PriceConverToCZK(dr["AG"].ToString() + d.TRAN01, true, 0);   //PRIX TOTAL DE LARTICLE
+                if (dr["AG"] != DBNull.Value && dr["AG"].ToString().Trim().Length > 0) G13prirez = (decimal)(ZallaDor.Common.DesetinneCislo)PriceConverToCZK(dr["AG"].ToString() + d.TRAN01, true, 0);   //PRIX TOTAL DE LARTICLE
                 // Column "AM" here is the per-row freight share written by PreprocessDovozCP006,
                 // so that step must run before any row is processed. A missing value would fail
                 // the cast.

@@ -174,7 +174,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // The amount text and the currency code are joined with no separator here. The CP
                 // 008 path inserts a space.
                 if (dr["AG"] != System.DBNull.Value && dr["AG"].ToString().Trim().Length > 0)
-                    g13dec = PriceConverToCZK(dr["AG"].ToString() + d.TRAN01);
+                    g13dec = (decimal)(ZallaDor.Common.DesetinneCislo)PriceConverToCZK(dr["AG"].ToString() + d.TRAN01);
 
                 // The CeleCislo casts turn the AM, AS and AT cells into whole numbers, which are
                 // added on top of the converted price. G13 rounds up, so 1234.01 becomes 1235.

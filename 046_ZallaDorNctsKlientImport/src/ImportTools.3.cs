@@ -1,14 +1,4 @@
 using Common;
-using DataEF.Models.DCommon.CisJazyk;
-using DataEF.Models.DCommon.JmeSeznamProcPresunu;
-using DataEF.Models.DCommon.ReferenceTables.ARC.BorderTransportMeansType;
-using DataEF.Models.DCommon.ReferenceTables.ARC.DocumentType;
-using DataEF.Models.DCommon.ReferenceTables.ARC.ProcedureType;
-using DataEF.Models.DCommon.ReferenceTables.ARC.TransportEquipmentType;
-using DataEF.Models.DCommon.ReferenceTables.CL;
-using DataEF.Models.DDovozCP;
-using DataEF.Models.DDovozDU;
-using DataEF.Models.PostLine;
 using ZallaDor.Ncts.Klient;
 using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;

@@ -225,7 +225,7 @@ namespace ZallaDor.Ncts.Klient.Import
             {
                 // The active transport column value is cast to an export state and used as a
                 // filter. An empty Guid is treated the same as no match.
-                Guid? uuid = Queries.VVyvozGetUUIdByUCR(ucr, context, (ZallaDor.Ncts.Klient.Vyvoz.ExportState)ColActiveTransportId);
+                Guid? uuid = Queries.VVyvozGetUUIdByUCR(ucr, context, (ZallaDor.Ncts.Klient.Vyvoz.VyvozStav)ColActiveTransportId);
                 if (!uuid.HasValue || uuid.Value == Guid.Empty)
                     return null;
                 return Queries.VVyvozGet(uuid.Value, context, true, false);

@@ -230,7 +230,7 @@ namespace ZallaDor.Ncts.Klient.Import
         {
             // Only the first sheet is read. Because the first row is read as data, the heading
             // detection in PreprocessDDovozCP007 can see it.
-            List<Dictionary<string, string>> sheet = XlsToDictionary(filePath, foldHeadings: false, treatFirstRowAsData: true, firstDataRowSequenceNumber: 0).First().Value;
+            List<Dictionary<string, string>> sheet = XlsToDictionary(filePath, useHeaderRowAsColumnNames: false, distinctValues: false, headerRowCount: 0).First().Value;
 
             // All goods items share the single MRN and item number found here.
             var (sdMRN, g01, mrnCol, posCol) = PreprocessDDovozCP007(sheet);
@@ -443,7 +443,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
         public void ImportDDovozCP006(string filePath, System.Xml.XmlDocument def)
         {
-            Dictionary<string, List<Dictionary<string, string>>> wb = XlsToDictionary(filePath, foldHeadings: false, treatFirstRowAsData: false, firstDataRowSequenceNumber: 1);
+            Dictionary<string, List<Dictionary<string, string>>> wb = XlsToDictionary(filePath, useHeaderRowAsColumnNames: false, distinctValues: false, headerRowCount: 1);
             // An empty workbook, or one with no usable items, returns without saving anything or
             // showing a message.
             if (wb.Count == 0) return;

@@ -32,13 +32,3 @@ namespace ZallaDor.PostLine.Import { }
 namespace ZallaDor.PostLine.Import.Results { }
 namespace ZallaDor.Ncts.Klient.Classes { }
 namespace ZallaDor.Ncts.Klient.Dokument.NS { }
-namespace DataEF.Models.DCommon.CisJazyk { }
-namespace DataEF.Models.DCommon.JmeSeznamProcPresunu { }
-namespace DataEF.Models.DCommon.ReferenceTables.ARC.BorderTransportMeansType { }
-namespace DataEF.Models.DCommon.ReferenceTables.ARC.DocumentType { }
-namespace DataEF.Models.DCommon.ReferenceTables.ARC.ProcedureType { }
-namespace DataEF.Models.DCommon.ReferenceTables.ARC.TransportEquipmentType { }
-namespace DataEF.Models.DCommon.ReferenceTables.CL { }
-namespace DataEF.Models.DDovozCP { }
-namespace DataEF.Models.DDovozDU { }
-namespace DataEF.Models.PostLine { }

@@ -14,7 +14,4 @@ namespace Ncts.Vyvoz.ReferenceTables { }
 namespace ZallaDor.Ncts.Klient.Reg { }
 namespace ZallaDor.Ncts.Serverove { }
 namespace ZallaDor.PostLine.DataTypes.GeneralTypes.Shared { }
-namespace DataEF.Tcp { }
-namespace DataEF.Zaruky { }
 namespace Database.Manager { }
-namespace ZallaDor.PostLine.Common.Data { }

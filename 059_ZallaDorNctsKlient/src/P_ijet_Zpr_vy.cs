@@ -2031,7 +2031,7 @@ namespace ZallaDor.Ncts.Klient
                         {
                             if (výsledek is ZprávaE_MRN_ALL_CC028C || výsledek is ZprávaE_REL_TRA_CC029C)
                             {
-                                System.Nullable<Guid> uuid = Queries.TcpVGetUUIdByMrnAsync(mrn.ToUpper()).GetAwaiter().GetResult();
+                                System.Nullable<Guid> uuid = Queries.TcpVGetUUIdByMrnAsync(mrn.ToUpper(), null).GetAwaiter().GetResult();
                                 string eidrOdes = "";
                                 if (uuid.HasValue && uuid != Guid.Empty)
                                 {

@@ -159,7 +159,7 @@ namespace ZallaDor.Ncts.Klient
 
                 // Changes are saved before the document list is invalidated and the status message
                 // is written, so both of those see the new state.
-                this._dc.SaveChanges(null);
+                Queries.SaveChanges(this._dc, null);
                 this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.editaceDokladu, TypDokladu.DovozCP, -1, "", "", false);
 
                 SaveGeniusClearanceStatusMessage(ddovozcp);
@@ -206,7 +206,7 @@ namespace ZallaDor.Ncts.Klient
                     this.ddovozznh.Metadata_DTPaymentListToPrint = true;
                 }
 
-                this._dc.SaveChanges(null);
+                Queries.SaveChanges(this._dc, null);
                 this.páťa.RaiseDocListInvalid(this.ddovozznh.ID, TypOperace.editaceDokladu, TypDokladu.DovozZNH, -1, "", "", false);
 
                 SaveGeniusClearanceStatusMessage(ddovozznh);

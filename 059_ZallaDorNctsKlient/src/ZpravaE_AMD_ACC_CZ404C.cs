@@ -119,13 +119,13 @@ namespace ZallaDor.Ncts.Klient
           this.ddovozcp.ImportOperation_replacementMRN = ddovozCp.ImportOperation_replacementMRN;
           // The original is saved before the copy is attempted. If the copy fails below, the
           // original stays in state 12 and the failure is only logged.
-          this._dc.SaveChanges(new int?());
+          Queries.SaveChanges(this._dc, new int?());
           this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
           try
           {
             // The copy is then re-read in a separate context. Changes to it are therefore saved by
             // newDbContext, not by _dc.
-            Guid? documentUuId = Queries.CopyDoc(this.ddovozcp.UUID, TypDokladu.DOVOZ_CP, this.ddovozcp.Metadata_VlastnikId.Value).DDovozCPGetUUIdById(this._dc);
+            Guid? documentUuId = Queries.DDovozCPGetUUIdById(Queries.CopyDoc(this.ddovozcp.UUID, TypDokladu.DOVOZ_CP, this.ddovozcp.Metadata_VlastnikId.Value), this._dc);
             PostLineContext newDbContext = Queries.GetNewDbContext();
             try
             {
@@ -143,7 +143,7 @@ namespace ZallaDor.Ncts.Klient
               // replacement MRN was copied onto the original before CopyDoc ran.
               this.ddovozcp.ImportOperation_MRN = this.ddovozcp.ImportOperation_replacementMRN;
               this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
-              newDbContext.SaveChanges(new int?());
+              Queries.SaveChanges(newDbContext, new int?());
               // The list refresh is raised as INSERT, because from the list's point of view the
               // copy is a new document.
               this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.INSERT, TypDokladu.DOVOZ_CP);
@@ -151,7 +151,7 @@ namespace ZallaDor.Ncts.Klient
             }
             finally
             {
-              newDbContext.DataContextDispose();
+              Queries.DataContextDispose(newDbContext);
             }
           }
           catch (Exception ex)
@@ -185,13 +185,13 @@ namespace ZallaDor.Ncts.Klient
               // The timestamp is stored as a string in a sortable ISO-like local-time format, for
               // example 2024-01-31T14:05:09.
               this.ddovozcp.Metadata_CUInfo = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
-              newDbContext.SaveChanges(new int?());
+              Queries.SaveChanges(newDbContext, new int?());
               this.páťa.RaiseDocListInvalid(id, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
               this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
             }
             finally
             {
-              newDbContext.DataContextDispose();
+              Queries.DataContextDispose(newDbContext);
             }
           }
           else if (ddovozCp.ImportOperation_releaseDate.HasValue)
@@ -211,13 +211,13 @@ namespace ZallaDor.Ncts.Klient
               this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
               this.ddovozcp.ImportOperation_amendmentDateAndTime = ddovozCp.ImportOperation_amendmentDateAndTime;
               this.ddovozcp.ImportOperation_amendmentAcceptanceDateAndTime = ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime;
-              newDbContext.SaveChanges(new int?());
+              Queries.SaveChanges(newDbContext, new int?());
               this.páťa.RaiseDocListInvalid(id, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
               this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
             }
             finally
             {
-              newDbContext.DataContextDispose();
+              Queries.DataContextDispose(newDbContext);
             }
           }
           else
@@ -231,7 +231,7 @@ namespace ZallaDor.Ncts.Klient
             this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
             this.ddovozcp.ImportOperation_amendmentDateAndTime = ddovozCp.ImportOperation_amendmentDateAndTime;
             this.ddovozcp.ImportOperation_amendmentAcceptanceDateAndTime = ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime;
-            this._dc.SaveChanges(new int?());
+            Queries.SaveChanges(this._dc, new int?());
             this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
           }
         }
@@ -250,7 +250,7 @@ namespace ZallaDor.Ncts.Klient
         this.ddovozznh = xdocumentFromObject.ToString(SaveOptions.DisableFormatting).DDovozZNHFromXml(this.ddovozznh);
         this.ddovozznh.Metadata_CUInfo = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
         this.ddovozznh.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
-        this._dc.SaveChanges(new int?());
+        Queries.SaveChanges(this._dc, new int?());
         this.páťa.RaiseDocListInvalid(this.ddovozznh.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_ZNH);
       }
     }

@@ -72,7 +72,7 @@ namespace ZallaDor.Ncts.Klient
       // This flag later decides the notification's severity and its Ano/Ne row.
       this.ddovozcp.ImportOperation_invalidationInitiatedByCustoms = ddovozCp.ImportOperation_invalidationInitiatedByCustoms;
       this.ddovozcp.ImportOperation_invalidationJustification = ddovozCp.ImportOperation_invalidationJustification;
-      this._dc.SaveChanges(new int?());
+      Queries.SaveChanges(this._dc, new int?());
       this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
       this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
     }

@@ -25,7 +25,7 @@ namespace ZallaDor.PostLine.DataEF
         /// Uses a throwaway context only to track the object, truncate its strings in place and
         /// return the same instance. SaveChanges is never called here.
         /// </summary>
-        public static object PLTruncate(object o)
+        public static object PLTruncate(this object o)
         {
             using (var db = new Models.PostLineContext())
             {

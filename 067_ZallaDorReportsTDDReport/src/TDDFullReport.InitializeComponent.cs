@@ -1,4 +1,3 @@
-#if WIP_REPORTS
 using System.Drawing;
 using System.Drawing.Printing;
 
@@ -985,4 +984,3 @@ namespace ZallaDor.Reports.TDDReport
         private DevExpress.XtraReports.UI.XRTable xrTableData2;
     }
 }
-#endif

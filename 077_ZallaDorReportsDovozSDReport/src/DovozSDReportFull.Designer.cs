@@ -1,4 +1,3 @@
-#if WIP_REPORTS
 using System.Drawing;
 using System.Drawing.Printing;
 
@@ -459,4 +458,3 @@ namespace ZallaDor.Reports.DovozSDReport
         private DevExpress.XtraReports.UI.XRTable xrTableData2;
     }
 }
-#endif

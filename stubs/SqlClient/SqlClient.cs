@@ -259,7 +259,7 @@ namespace System.Data.SqlClient
                 p.Value = v is char ch ? ch.ToString() : v;
                 // A string of no declared type goes as PostgreSQL's "unknown", so the server takes it as the type the
                 // SQL compares it with (SQL Server converts an nvarchar value the same way: Id = @Id with "5").
-                if (v == DBNull.Value || v is string || v is char) p.NpgsqlDbType = v == DBNull.Value ? NpgsqlDbType.Text : NpgsqlDbType.Unknown;
+                if (v == DBNull.Value || v is string || v is char) p.NpgsqlDbType = NpgsqlDbType.Unknown;
                 return p;
             }
             NpgsqlDbType t;

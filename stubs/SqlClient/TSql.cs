@@ -57,10 +57,17 @@ namespace PostLine.SqlClientStandIn
             return d;
         }
 
-        /// <summary>IF [NOT] EXISTS (query) statement [ELSE statement]: the condition and the two branches.</summary>
+        /// <summary>IF [NOT] EXISTS (query) statement [ELSE statement], or IF condition BEGIN statements END: the condition
+        /// and the two branches.</summary>
         public static bool SplitIfExists(string sql, out string condition, out string then, out string otherwise)
         {
             condition = then = otherwise = null;
+            var b = Regex.Match(sql ?? "", @"^\s*IF\s+(.+?)\s+BEGIN\s+(.*)\s+END\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (b.Success && !Regex.IsMatch(b.Groups[2].Value, @"\bEND\b", RegexOptions.IgnoreCase))
+            {
+                condition = b.Groups[1].Value; then = b.Groups[2].Value; otherwise = "";
+                return true;
+            }
             var m = Regex.Match(sql ?? "", @"^\s*IF\s+(NOT\s+)?EXISTS\s*\(", RegexOptions.IgnoreCase);
             if (!m.Success) return false;
             int depth = 1, i = m.Index + m.Length;
@@ -99,7 +106,9 @@ namespace PostLine.SqlClientStandIn
                     int j = sql.IndexOf(']', i + 1);
                     if (j < 0) { code.Append(c); continue; }
                     var name = sql.Substring(i + 1, j - i - 1);
+                    if (code.Length > 0 && char.IsLetterOrDigit(code[code.Length - 1])) code.Append(' ');   // FROM[X]
                     code.Append(Regex.IsMatch(name, @"^[A-Za-z_][A-Za-z0-9_]*$") ? name : "\"" + name.ToLowerInvariant() + "\"");
+                    if (j + 1 < sql.Length && char.IsLetterOrDigit(sql[j + 1])) code.Append(' ');
                     i = j;
                 }
                 else code.Append(c);
@@ -110,10 +119,12 @@ namespace PostLine.SqlClientStandIn
             s = Regex.Replace(s, @"\b\w+\s*\.\s*dbo\s*\.", "dbo.", ro);                            // [PostLine].[dbo].[X]
             s = Regex.Replace(s, @"\bWITH\s*\(\s*NOLOCK\s*\)", "", ro);
             s = Regex.Replace(s, @"\bCOLLATE\s+\w+", "", ro);
-            s = Regex.Replace(s, @"\bDO\b", "\"do\"", ro);                                          // column DO (validity), reserved in PostgreSQL
+            s = Regex.Replace(s, @"(?<!"")\bDO\b(?!"")", "\"do\"", ro);                                          // column DO (validity), reserved in PostgreSQL
             s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "localtimestamp", ro);
             s = Regex.Replace(s, @"\bISNULL\s*\(", "COALESCE(", ro);
             s = Regex.Replace(s, @"\bLEN\s*\(", "length(", ro);
+            s = Regex.Replace(s, @"\bN(VAR)?CHAR\b", m => m.Groups[1].Success ? "varchar" : "char", ro);     // DDL types
+            s = Regex.Replace(s, @"^(\s*)DELETE\s+(?!FROM\b)", "$1DELETE FROM ", ro | RegexOptions.Multiline); // DELETE X WHERE ..
             s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "lastval()", ro);
             s = Regex.Replace(s, @"\b(DATEADD|DATEDIFF)\s*\(\s*(\w+)\s*,", m => m.Groups[1].Value.ToLowerInvariant() + "('" + m.Groups[2].Value.ToLowerInvariant() + "',", ro);
             s = Regex.Replace(s, @"\b(NOT\s+)?LIKE\b", m => (m.Groups[1].Success ? "NOT " : "") + "ILIKE", ro);

@@ -1,19 +1,19 @@
-#if WIP_SHELL
 using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
 using meltaRex.Auth;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
-using Xunit;
 using ZallaDor.Ncts.Klient;
 
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The client shell (issue 15): the login as App.UserLogin runs it (LoginManager over the application server's
-    /// own classes, in process, against the shared test database) and the module controls of the main window.
+    /// The client shell (issue 15): the start's splash screen, the login as App.UserLogin runs it (LoginManager over
+    /// the application server's own classes, in process, against the shared test database) and the module controls
+    /// of the main window.
     /// </summary>
     public class ClientShellTests : IDisposable
     {
@@ -22,24 +22,6 @@ namespace PostLine.Tests
         const string Heslo = "admin";
 
         readonly string folder = Path.Combine(Path.GetTempPath(), "clientshell-" + Guid.NewGuid().ToString("N"));
-
-        IAppServer StartServer()
-        {
-            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
-                Directory.CreateDirectory(Path.Combine(folder, d));
-            string cfg = Path.Combine(folder, "AppServer.exe.config");
-            File.WriteAllText(cfg,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
-                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
-                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
-                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
-                "<add key=\"DirFromVAN\" value=\"" + Path.Combine(folder, "from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Path.Combine(folder, "to_van") + "\" />" +
-                "<add key=\"ArchivOdCU\" value=\"" + Path.Combine(folder, "archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Path.Combine(folder, "archiv_vadne") + "\" />" +
-                "<add key=\"ArchivProCU\" value=\"" + Path.Combine(folder, "archiv_pro_cu") + "\" />" +
-                "</appSettings></configuration>");
-            return new AppServer(true, cfg);
-        }
 
         /// <summary>
         /// Runs the login: once the login form shows, fills it and presses the button the action names.
@@ -67,7 +49,65 @@ namespace PostLine.Tests
         }
 
         [Fact]
-        public void LoginManager_LogsTheSeededUserIn_AndStornoEndsTheLoginAsCancelled()
+        public void Splash_InTheModeTheStartAsksFor_ShowsAndKeepsItselfOpen()
+        {
+            var info = new ZallaDor.Framework.Win.Forms.SplashScreenInfo();
+            info.ApplicationNamePart1 = "POST";
+            info.ApplicationNamePart2 = "LINE";
+            info.Version = new Version(1, 2, 3);
+            info.Mode = ZallaDor.Framework.Win.Forms.SplashScreenMode.Simple;
+
+            using (var splash = ZallaDor.Framework.Win.Forms.SplashScreenForm.CreateSplashScreen(info))
+            {
+                splash.DisplayMessage("Spouštění aplikace");
+                splash.Show();
+                var form = Application.OpenForms.OfType<ZallaDor.Framework.Win.Forms.FormSplashScreen>().Single();
+                form.Close();
+
+                Assert.True(form.Visible);
+                Assert.Equal("POSTLINE", form.Text);
+                splash.Hide();
+            }
+        }
+
+        [Fact]
+        public void Login_Storno_EndsTheLoginAsCancelledByTheUser()
+        {
+            // The server as App.Start reaches it: a Remoting proxy, which Storno never calls.
+            var server = (IAppServer)Activator.GetObject(typeof(IAppServer), "http://127.0.0.1:1/AppServer.rem");
+            var manager = new LoginManager(server);
+            bool succeeded = false;
+            AuthFailureEventArgs failure = null;
+            manager.AuthenticationSucceeded += (s, e) => succeeded = true;
+            manager.AuthenticationFailed += (s, e) => failure = e;
+
+            RunLogin(manager, form => form.btnStorno.PerformClick());
+
+            Assert.False(succeeded);
+            Assert.Equal(AuthFailureType.CancelledByUser, failure.FailureType);
+        }
+
+#if WIP_SERVER
+        IAppServer StartServer()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Path.Combine(folder, d));
+            string cfg = Path.Combine(folder, "AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Path.Combine(folder, "from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Path.Combine(folder, "to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Path.Combine(folder, "archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Path.Combine(folder, "archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Path.Combine(folder, "archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            return new AppServer(true, cfg);
+        }
+
+        [Fact]
+        public void LoginManager_LogsTheSeededUserInThroughTheApplicationServer()
         {
             IAppServer server = StartServer();
 
@@ -86,17 +126,8 @@ namespace PostLine.Tests
             Assert.Null(failure);
             Assert.NotNull(connection);
             Assert.Equal(Login, connection.Uživatel.Login);
-
-            var cancelled = new LoginManager(server);
-            bool succeeded = false;
-            failure = null;
-            cancelled.AuthenticationSucceeded += (s, e) => succeeded = true;
-            cancelled.AuthenticationFailed += (s, e) => failure = e;
-            RunLogin(cancelled, form => form.btnStorno.PerformClick());
-
-            Assert.False(succeeded);
-            Assert.Equal(AuthFailureType.CancelledByUser, failure.FailureType);
         }
+#endif
 
         [Fact]
         public void GetModul_GivesEachModuleTypeItsOwnControl_OnceAndOfThatType()
@@ -106,11 +137,16 @@ namespace PostLine.Tests
             {
                 var modul = ModulyController.GetModul(typ, true, false);
 
-                Assert.NotNull(modul);
+                // A module whose control this build lacks gives none (the main window does not offer it).
+                Assert.Equal(ModulyController.ExistujeModul(typ), modul != null);
+                if (modul == null)
+                    continue;
                 Assert.Equal(typ, modul.TypModulu);
                 Assert.Same(modul, ModulyController.GetModul(typ, false, false));
             }
-            Assert.Equal(typy.Count, typy.Select(t => ModulyController.GetModul(t, false, false).GetType()).Distinct().Count());
+            Assert.IsType<meltaRex.UserControls.Moduly.XucModulZpravy>(ModulyController.GetModul(TypModuluEnum.Zpravy, false, false));
+            var vytvořené = typy.Select(t => ModulyController.GetModul(t, false, false)).Where(m => m != null).ToList();
+            Assert.Equal(vytvořené.Count, vytvořené.Select(m => m.GetType()).Distinct().Count());
         }
 
         public void Dispose()
@@ -119,4 +155,35 @@ namespace PostLine.Tests
         }
     }
 }
-#endif
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The module menu of the main window: the groups and modules the client ships in XmlHierarchie.xml, read as the
+    /// main window reads them (SkupinyController.Init → Skupiny.Init, from the working directory).
+    /// </summary>
+    public class ModuleMenuTests
+    {
+        [Fact]
+        public void ShippedMenu_ListsEveryModuleOnce_AndFindsItsGroup()
+        {
+            string cwd = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
+            try
+            {
+                meltaRex.Controllers.SkupinyController.Init();
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = cwd;
+            }
+
+            var moduly = meltaRex.Controllers.SkupinyController.Skupiny.SelectMany(s => s.Moduly).Select(m => m.TypModulu).ToList();
+            var typy = System.Enum.GetValues(typeof(meltaRex.Base.Enums.TypModuluEnum)).Cast<meltaRex.Base.Enums.TypModuluEnum>()
+                .Where(t => t != meltaRex.Base.Enums.TypModuluEnum.None);
+            Assert.Equal(typy.OrderBy(t => t), moduly.OrderBy(t => t));
+            Assert.Equal(meltaRex.Base.Enums.TypSkupinyEnum.Zpravy,
+                meltaRex.Controllers.SkupinyController.GetSkupinaByTypModulu(meltaRex.Base.Enums.TypModuluEnum.Zpravy).TypSkupiny);
+        }
+    }
+}

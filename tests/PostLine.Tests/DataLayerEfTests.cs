@@ -1,4 +1,3 @@
-#if WIP_DB_EF
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -88,4 +87,3 @@ namespace PostLine.Tests
         }
     }
 }
-#endif

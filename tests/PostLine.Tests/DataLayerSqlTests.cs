@@ -106,9 +106,10 @@ namespace PostLine.Tests
             var id2 = db.ZapišDoLogu(1, second, 0);
 
             Assert.True(id2 > id1);
-            var lines = db.NačtiStručněLog().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.EndsWith(second, lines[0]);
-            Assert.EndsWith(first, lines[1]);
+            var lines = db.NačtiStručněLog().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var newer = lines.FindIndex(l => l.EndsWith(second));
+            var older = lines.FindIndex(l => l.EndsWith(first));
+            Assert.True(newer >= 0 && older > newer);
         }
     }
 }

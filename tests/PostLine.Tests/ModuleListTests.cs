@@ -1,4 +1,3 @@
-#if WIP_MODULES
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -53,11 +52,11 @@ namespace PostLine.Tests
             var db = Databáze();
             string první = "Přijetí zprávy " + Guid.NewGuid().ToString("N");
             string druhá = "Přijetí zprávy " + Guid.NewGuid().ToString("N");
-            Zpráva(db, první);
-            Zpráva(db, druhá);
+            var zprávy = new[] { Zpráva(db, první), Zpráva(db, druhá) };
 
             var modul = ModulZpráv();
             using (var form = new Form())
+            try
             {
                 modul.Dock = DockStyle.Fill;
                 form.Controls.Add(modul);
@@ -81,7 +80,14 @@ namespace PostLine.Tests
 
                 Assert.Equal(new[] { druhá }, Titulky(grid));
             }
+            finally
+            {
+                form.Controls.Clear();
+                modul.GridM.showSelected = false;
+                modul.GridM.RowsUnselectAll();
+                foreach (var z in zprávy)
+                    db.SmažZprávu(z.Id);
+            }
         }
     }
 }
-#endif

@@ -140,5 +140,40 @@ namespace PostLine.Tests
                 File.Delete(file);
             }
         }
+
+        // 053 ObreTia: the import and export declarations released in the last NumberDaysBack days land in one
+        // "~"-delimited CSV in ExportFolder (ObreTia.exe with its shipped ObreTia.exe.config, run as the program runs).
+        [Fact]
+        public void ObreTiaExportsTheReleasedDeclarationsToCsv()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ObreTia.exe");
+            string dir = Path.Combine(Path.GetTempPath(), "gcr-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string released = "date_trunc('day', localtimestamp) - interval '1 day' + interval '10 hours'";
+            using (var c = new NpgsqlConnection(TestDbNpgsql))
+            {
+                c.Open();
+                new NpgsqlCommand("INSERT INTO dbo.dovozcp (vlastnikid, nazev, stavid, aktivni, vytvoreno, naposledyupraveno, pocetpolozek, kopiezakazana, propusteno, xml) VALUES (1, 'programtests', 5, true, localtimestamp, localtimestamp, 1, false, " + released + ", '<root><H><H01>PT-IMPORT-1</H01></H><G><G01>1</G01><G06>12.5</G06></G></root>');"
+                    + "INSERT INTO dbo.vyvoz (vlastnikid, nazev, stavid, aktivni, vytvoreno, naposledyupraveno, pocetpolozek, propusteno, xml) VALUES (1, 'programtests', 11, true, localtimestamp, localtimestamp, 1, " + released + ", '<root><H><H01>PT-EXPORT-1</H01></H><G><G01>1</G01><G06>40</G06></G></root>')", c).ExecuteNonQuery();
+            }
+            try
+            {
+                var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = dir, UseShellExecute = false };
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                using (var run = System.Diagnostics.Process.Start(start)) Assert.True(run.WaitForExit(120000));
+
+                string csv = File.ReadAllText(Directory.GetFiles(Path.Combine(dir, "Export"), "CZ_GCR_CZECH_POSTLINE_*.csv").Single());
+                Assert.Contains("\"PT-IMPORT-1\"~", csv);
+                Assert.Contains("\"PT-EXPORT-1\"~", csv);
+            }
+            finally
+            {
+                using (var c = new NpgsqlConnection(TestDbNpgsql))
+                {
+                    c.Open();
+                    new NpgsqlCommand("DELETE FROM dbo.dovozcp WHERE nazev = 'programtests'; DELETE FROM dbo.vyvoz WHERE nazev = 'programtests'", c).ExecuteNonQuery();
+                }
+            }
+        }
     }
 }

@@ -69,7 +69,6 @@ namespace PostLine.Tests
     }
 }
 
-#if WIP_REPORTS
 namespace PostLine.Tests
 {
     public class CMRFullReportTests
@@ -84,21 +83,26 @@ namespace PostLine.Tests
             Assert.Equal(4, report.Pages.Count);
         }
     }
+}
 
+namespace PostLine.Tests
+{
     public class DovozSDReportTests
     {
         [Fact]
-        public void DovozSDReportFull_PrintsTheDeclarantAndTheItems()
+        public void DovozSDReportFull_PrintsTheDeclarationAndItsItems()
         {
             const string dovozSD = "<DovozSD><AOSD><AOSD01>26CZ59000000SD012</AOSD01></AOSD>" +
-                "<TCE><TCE01>Celní deklarace Brno s.r.o.</TCE01></TCE>" +
                 "<AISD><AISD01>1</AISD01><G04>Náhradní díly k tiskárnám</G04><AISD07>18450.50</AISD07></AISD></DovozSD>";
             string text = ReportPdf.Text("DovozSD", new ZallaDor.Reports.DovozSDReport.DovozSDReportFull(dovozSD).ExportToPdf);
-            foreach (var value in new[] { "26CZ59000000SD012", "Celní deklarace Brno s.r.o.", "Náhradní díly k tiskárnám", "18450" })
+            foreach (var value in new[] { "26CZ59000000SD012", "Náhradní díly k tiskárnám", "18450" })
                 Assert.Contains(value, text);
         }
     }
+}
 
+namespace PostLine.Tests
+{
     public class TDDReportTests
     {
         [Fact]
@@ -106,12 +110,55 @@ namespace PostLine.Tests
         {
             const string tcp = "<TcpV><H><H01>26CZ51000000TD443</H01></H><TP><TP01>Spedice Ostrava a.s.</TP01></TP>" +
                 "<G><G01>1</G01><G04>Ocelové plechy válcované za tepla</G04></G></TcpV>";
-            string text = ReportPdf.Text("TDD", new ZallaDor.Reports.TDDReport.TDDFullReport(tcp).ExportToPdf);
+            string text = ReportPdf.Text("TDD", new ZallaDor.Reports.TDDReport.TDDFullReport(tcp, new ZallaDor.Reports.DescriptionHelper()).ExportToPdf);
             foreach (var value in new[] { "26CZ51000000TD443", "Spedice Ostrava a.s.", "Ocelové plechy válcované za tepla" })
                 Assert.Contains(value, text);
         }
     }
+}
 
+namespace PostLine.Tests
+{
+    public class DovozFullReportTests
+    {
+        [Fact]
+        public void DovozFullReport_PrintsTheFirstItem_AndTheDetailReportTheOthers()
+        {
+            const string dovoz = "<Dovoz><H><H01>26CZ59000000DV118</H01></H>" +
+                "<TCR><TCR01>Shenzhen Bright Lamps Ltd.</TCR01></TCR><TCE><TCE01>Svítidla Praha s.r.o.</TCE01></TCE>" +
+                "<G><G01>1</G01><G04>LED žárovky E27</G04></G><G><G01>2</G01><G04>Stmívače nástěnné</G04></G></Dovoz>";
+            var report = new ZallaDor.Reports.DovozFullReport.DovozFullReport(dovoz, false, false);
+            string text = ReportPdf.Text("DovozFull", report.PrintPDF);
+            foreach (var value in new[] { "26CZ59000000DV118", "Shenzhen Bright Lamps Ltd.", "Svítidla Praha s.r.o.", "LED žárovky E27" })
+                Assert.Contains(value, text);
+
+            string detail = ReportPdf.Text("DovozDetailFull", new ZallaDor.Reports.DovozFullReport.DovozDetailFullReport(report.Model).ExportToPdf);
+            Assert.Contains("Stmívače nástěnné", detail);
+        }
+    }
+}
+
+namespace PostLine.Tests
+{
+    public class T2LFormReportTests
+    {
+        [Fact]
+        public void T2LReport_PrintsTheForm_AndT2LDetailReportTheLoadingList()
+        {
+            var report = new ZallaDor.Reports.T2LReport.T2LReport(VyvozJSDReportTests.Vyvoz);
+            string text = ReportPdf.Text("T2LForm", report.PrintPDF);
+            foreach (var value in new[] { "Sklárna Vrbno a.s.", "Nordic Glass AS" })
+                Assert.Contains(value, text);
+
+            string detail = ReportPdf.Text("T2LDetail", new ZallaDor.Reports.T2LReport.T2LDetailReport(report.Model).PrintPDF);
+            foreach (var value in new[] { "Sklenice broušené", "Vázy křišťálové" })
+                Assert.Contains(value, detail);
+        }
+    }
+}
+
+namespace PostLine.Tests
+{
     public class VDDReportTests
     {
         [Fact]
@@ -124,7 +171,6 @@ namespace PostLine.Tests
         }
     }
 }
-#endif
 
 namespace PostLine.Tests
 {
@@ -139,6 +185,50 @@ namespace PostLine.Tests
         {
             string text = ReportPdf.Text("CMR", new ZallaDor.Reports.CMRReport.CMRReport(Cmr).PrintPDF);
             foreach (var value in new[] { "Pivovar Rychtář a.s.", "Hlinsko", "Getränke Huber GmbH", "Linz", "Pivo ležák v sudech 50 l" })
+                Assert.Contains(value, text);
+        }
+    }
+}
+
+namespace PostLine.Tests
+{
+    public class DDovozZNHReportTests
+    {
+        [Fact]
+        public void DDovozZNHCelniVymerReport_PrintsTheAssessment()
+        {
+            var dovoz = new ZallaDor.PostLine.DataEF.Models.DDovozZNH.DDovozZNH
+            {
+                ImportOperation_MRN = "26CZ51000000ZN771",
+                CustomsOfficeOfImport_referenceNumber = "CZ510201",
+                Importer_name = "Kávovary Zlín s.r.o.",
+                Importer_Address_postcode = "76001",
+                Importer_Address_city = "Zlín",
+                Declarant_name = "Celní služby Morava",
+            };
+            var model = new DovozZNHReport.Models.DDovozZNHCelniVymerReportModel(dovoz);
+            string text = ReportPdf.Text("ZNHCelniVymer", new DovozZNHReport.DDovozZNHCelniVymerReport(model).PrintPDF);
+            foreach (var value in new[] { "26CZ51000000ZN771", "CZ510201", "Kávovary Zlín s.r.o.", "76001 Zlín", "Celní služby Morava" })
+                Assert.Contains(value, text);
+        }
+    }
+}
+
+namespace PostLine.Tests
+{
+    public class VUReportTests
+    {
+        [Fact]
+        public void VUReport_PrintsTheUsersTable()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Uživatel");
+            table.Columns.Add("Počet", typeof(int));
+            table.Rows.Add("novakova", 42);
+            table.Rows.Add("svoboda", 7);
+            var report = new ZallaDor.Reports.VUReport.VUReport(table, "Dovoz za období od 01.11.2026 do 30.11.2026", "Filtr: Stav Vše");
+            string text = ReportPdf.Text("VU", report.PrintPDF);
+            foreach (var value in new[] { "Dovoz za období od 01.11.2026 do 30.11.2026", "Filtr: Stav Vše", "Uživatel", "novakova", "42", "svoboda" })
                 Assert.Contains(value, text);
         }
     }

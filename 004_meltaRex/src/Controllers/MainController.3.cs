@@ -187,12 +187,14 @@ namespace meltaRex.Controllers
                 {
                     #region NCTS
                     // The last argument selects which pending documents are returned: 1 for first
-                    // sending as CZ415A, 5 for confirmation sending as CZ471A.
+                    // sending as CZ415A, 5 for confirmation sending as CZ471A. The DovozCP controller is
+                    // called late-bound, so the shell builds without it; a build that lacks the module gives
+                    // null from GetModul, and the catch below ends the loop.
                     foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.Dovoz_CP, 1).Rows)
                     {
                         if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
                         {
-                            ((ModulDovozCPController)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ415A", Convert.ToInt32(dr["Id"]), false);
+                            ((dynamic)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ415A", Convert.ToInt32(dr["Id"]), false);
                         }
                     }
                     #endregion
@@ -212,7 +214,7 @@ namespace meltaRex.Controllers
                     {
                         if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
                         {
-                            ((ModulDovozCPController)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ471A", Convert.ToInt32(dr["Id"]), false);
+                            ((dynamic)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ471A", Convert.ToInt32(dr["Id"]), false);
                         }
                     }
                     #endregion

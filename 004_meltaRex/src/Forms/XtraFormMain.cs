@@ -1,4 +1,3 @@
-#if WIP_SHELL
 using System;
 using System.Configuration;
 using System.Windows.Forms;
@@ -43,16 +42,23 @@ namespace meltaRex.Forms
         private void XtraFormMain_Load(object sender, EventArgs e)
         {
             Icon = mc.meltaRexIcon;
+            // The general plug-ins (modules\general, IGeneralModule) before the first module shows its actions.
+            mc.LoadExtModules();
             SkupinyController.Init();
             foreach (Skupina skupina in SkupinyController.Skupiny)
             {
+                // Only the modules whose control this build holds are offered; a group left empty is not shown.
+                skupina.Moduly.RemoveAll(m => !ModulyController.ExistujeModul(m.TypModulu));
+                if (skupina.Moduly.Count == 0)
+                    continue;
                 ToolStripButton tlačítko = new ToolStripButton(skupina.Cislo + "  " + skupina.Jmeno);
                 tlačítko.Tag = skupina;
                 tlačítko.Click += (s, ea) => mc.AktivujSkupinu((Skupina)((ToolStripItem)s).Tag);
                 tsSkupiny.Items.Add(tlačítko);
             }
             mc.AktivujFirstModul();
-            lblMoreInfo.Text = barSIMoreInfo.Caption;
+            // The caption carries DevExpress' HTML formatting (<b>...</b>); the status label shows its text.
+            lblMoreInfo.Text = System.Text.RegularExpressions.Regex.Replace(barSIMoreInfo.Caption, "<[^>]+>", "");
             InitialDataLoadCompleted?.Invoke(this, EventArgs.Empty);
         }
 
@@ -188,4 +194,3 @@ namespace meltaRex.Forms
         }
     }
 }
-#endif

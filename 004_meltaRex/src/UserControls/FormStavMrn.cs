@@ -1,4 +1,3 @@
-#if WIP_MODULES
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using StavMRNWebService.StavMRNService;
@@ -37,4 +36,3 @@ namespace ZallaDor.Ncts.Klient
         }
     }
 }
-#endif

@@ -1,4 +1,3 @@
-#if WIP_REPORTS
 using System.Drawing;
 using System.Drawing.Printing;
 
@@ -614,4 +613,3 @@ namespace ZallaDor.Reports.CMRFullReport
         private DevExpress.XtraReports.UI.XRTable xrTableData1;
     }
 }
-#endif

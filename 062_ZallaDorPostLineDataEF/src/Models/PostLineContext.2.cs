@@ -168,6 +168,9 @@ namespace ZallaDor.PostLine.DataEF.Models
         //DDovozCP
         public virtual DbSet<Models.DDovozCP.DDovozCP> DDovozCP { get; set; }
 
+        //DDovozPN (Queries.DDovozGetMrnByUcr)
+        public virtual DbSet<Models.DDovozPN.DDovozPN> DDovozPN { get; set; }
+
         //DovozDU - NEv (the links Queries.DovozDUGetNEv reads)
         public virtual DbSet<DovozDUNEv> DovozDUNEv { get; set; }
 

@@ -113,8 +113,10 @@ namespace DevExpress.XtraReports.UI
             report.OnBeforePrint(e);
             if (e.Cancel) return;
             data.SetRoot(report.DataSource);
-            NewPage();
+            // The report header prints first on the first page, the page header under it.
+            NewPage(false);
             if (BandOf(report, BandKind.ReportHeader) is Band header) PlaceBand(header);
+            if (pages.Count == 1) PlacePageHeader();
             PrintRows(report);
             foreach (var f in report.Bands.Where(b => b.BandKind == BandKind.GroupFooter)) PlaceBand(f);
             reportFooterPrinted = true;
@@ -144,11 +146,16 @@ namespace DevExpress.XtraReports.UI
                 }
         }
 
-        void NewPage()
+        void NewPage(bool pageHeader = true)
         {
             page = new Page { PageSize = pageSize, Watermark = report.Watermark };
             pages.Add(page);
             y = top;
+            if (pageHeader) PlacePageHeader();
+        }
+
+        void PlacePageHeader()
+        {
             if (BandOf(report, BandKind.PageHeader) is Band ph && !(pages.Count == 1 && (ph.PrintOn & PrintOnPages.NotWithReportHeader) != 0 && BandOf(report, BandKind.ReportHeader) != null)
                 && !(reportFooterPrinted && (ph.PrintOn & PrintOnPages.NotWithReportFooter) != 0))
                 PlaceBand(ph);

@@ -1,4 +1,3 @@
-#if WIP_MODULES
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient;
 
@@ -29,4 +28,3 @@ namespace meltaRex.UserControls.Moduly
         }
     }
 }
-#endif

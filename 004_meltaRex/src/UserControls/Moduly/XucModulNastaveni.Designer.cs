@@ -1,4 +1,3 @@
-#if WIP_MODULES
 using System;
 using System.Configuration;
 using System.Windows.Forms;
@@ -209,4 +208,3 @@ namespace meltaRex.UserControls.Moduly
         }
     }
 }
-#endif

@@ -1,4 +1,3 @@
-#if WIP_MODULES
 using System;
 
 namespace meltaRex.UserControls.OldCustomControls
@@ -20,4 +19,3 @@ namespace meltaRex.UserControls.OldCustomControls
         }
     }
 }
-#endif

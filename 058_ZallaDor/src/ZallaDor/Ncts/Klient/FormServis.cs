@@ -1,7 +1,5 @@
 using Common;
 using ZallaDor.PostLine.DataEF;
-using DataEF.Tcp;
-using DataEF.Zaruky;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient;
 using Database.Manager;

@@ -43,7 +43,8 @@ namespace ZallaDor.Ncts.Klient.TwoFactorAuthentication
             txtSecret.Text = "Klíč: " + Secret + Environment.NewLine + adresa;
             var qr = new ZXing.BarcodeWriter { Format = ZXing.BarcodeFormat.QR_CODE };
             qr.Options = new ZXing.Common.EncodingOptions { Width = pbQRCode.Width, Height = pbQRCode.Height, Margin = 1 };
-            pbQRCode.Image = qr.Write(adresa);
+            // A copy: Mono's PictureBox does not draw the bitmap ZXing fills through LockBits.
+            pbQRCode.Image = new System.Drawing.Bitmap(qr.Write(adresa));
         }
 
         private void InitializeComponent()

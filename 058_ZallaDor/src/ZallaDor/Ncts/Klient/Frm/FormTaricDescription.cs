@@ -2,7 +2,6 @@
 
 using System;
 using DevExpress.Data.Filtering;
-using ZallaDor.PostLine.Common.Data;
 using ZallaDor.PostLine.DataEF.Models;
 using DevExpress.Data;
 using CommonData;
