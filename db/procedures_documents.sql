@@ -162,12 +162,12 @@ BEGIN
   RETURNING t.id, t.vytvoreno, t.naposledyupraveno INTO id, vytvoreno, naposledyupraveno;
 END $f$;
 
-CREATE OR REPLACE FUNCTION dbo.insertdovozznh(vlastnikid integer DEFAULT NULL, nazev text DEFAULT NULL, lrn text DEFAULT NULL, pocetpolozek integer DEFAULT NULL, stavid integer DEFAULT NULL, predchozistavid integer DEFAULT NULL, deklaracepodana timestamp DEFAULT NULL, propusteno timestamp DEFAULT NULL, odesilatel text DEFAULT NULL, prijemce text DEFAULT NULL, xml text DEFAULT NULL, poznamka text DEFAULT NULL, refc text DEFAULT NULL, zastupce text DEFAULT NULL, tax01 numeric DEFAULT NULL, tax02 numeric DEFAULT NULL, tax11 numeric DEFAULT NULL, tax12 numeric DEFAULT NULL, tax21 numeric DEFAULT NULL, tax22 numeric DEFAULT NULL, h88 text DEFAULT NULL, zakladdph numeric DEFAULT NULL, OUT id integer, OUT vytvoreno timestamp, OUT naposledyupraveno timestamp)
+CREATE OR REPLACE FUNCTION dbo.insertdovozznh(vlastnikid integer DEFAULT NULL, nazev text DEFAULT NULL, lrn text DEFAULT NULL, pocetpolozek integer DEFAULT NULL, stavid integer DEFAULT NULL, predchozistavid integer DEFAULT NULL, deklaracepodana timestamp DEFAULT NULL, propusteno timestamp DEFAULT NULL, odesilatel text DEFAULT NULL, prijemce text DEFAULT NULL, xml text DEFAULT NULL, poznamka text DEFAULT NULL, refc text DEFAULT NULL, zastupce text DEFAULT NULL, tax01 numeric DEFAULT NULL, tax02 numeric DEFAULT NULL, tax11 numeric DEFAULT NULL, tax12 numeric DEFAULT NULL, tax21 numeric DEFAULT NULL, tax22 numeric DEFAULT NULL, h88 text DEFAULT NULL, zakladdph numeric DEFAULT NULL, maxhm numeric DEFAULT NULL, OUT id integer, OUT vytvoreno timestamp, OUT naposledyupraveno timestamp)
 LANGUAGE plpgsql AS $f$
 #variable_conflict use_column
 BEGIN
-  INSERT INTO dbo.dovozznh AS t (vlastnikid, nazev, lrn, pocetpolozek, stavid, predchozistavid, deklaracepodana, propusteno, odesilatel, prijemce, xml, poznamka, refc, zastupce, tax01, tax02, tax11, tax12, tax21, tax22, h88, zakladdph, vytvoreno, naposledyupraveno, aktivni, kopiezakazana)
-  VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, localtimestamp, localtimestamp, true, false)
+  INSERT INTO dbo.dovozznh AS t (vlastnikid, nazev, lrn, pocetpolozek, stavid, predchozistavid, deklaracepodana, propusteno, odesilatel, prijemce, xml, poznamka, refc, zastupce, tax01, tax02, tax11, tax12, tax21, tax22, h88, zakladdph, maxhm, vytvoreno, naposledyupraveno, aktivni, kopiezakazana)
+  VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, localtimestamp, localtimestamp, true, false)
   RETURNING t.id, t.vytvoreno, t.naposledyupraveno INTO id, vytvoreno, naposledyupraveno;
 END $f$;
 

@@ -36,7 +36,7 @@ namespace ZallaDor.Ncts.Klient.Import
             _cis = cis;
             VlastnikId = vlastnikId;
             VlastnikPracoviste = vlastnikPracoviste;
-            FormImportSelect formImportSelect = new FormImportSelect(typDokladu, fileTyp: "xml");
+            FormImportSelect formImportSelect = new FormImportSelect(typDokladu, typDokladuExt: "xml");
             formImportSelect.ShowDialog();
 
             if (formImportSelect.DialogResult == DialogResult.OK)
@@ -123,8 +123,8 @@ namespace ZallaDor.Ncts.Klient.Import
 
             // metadata
             dDovozCP.Metadata_Aktivni = true;
-            dDovozCP.Metadata_Stav = (int) Stav.Rozpracovany;
-            dDovozCP.Metadata_PredchoziStav = (int)Stav.Null;
+            dDovozCP.Metadata_Stav = (int) ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.Porizovano;
+            dDovozCP.Metadata_PredchoziStav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.Nespecifikovano;
             dDovozCP.Metadata_Vytvoreno = DateTime.Now;
             dDovozCP.Metadata_NaposledyUpraveno = DateTime.Now;
             dDovozCP.Metadata_VlastnikId = VlastnikId;
@@ -212,7 +212,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // declaration item number.
                 gi.goodsItemNumber = index;
                 gi.declarationGoodsItemNumber = index;
-                gi.Commodity_descriptionOfGoods = sourceItem.G04.TS(2560); // Obchodní označení a/nebo komerční a technický popis
+                gi.Commodity_descriptionOfGoods = Functions.TS(sourceItem.G04, 2560); // Obchodní označení a/nebo komerční a technický popis
 
                 if (sourceItem.GZB01 != null)
                 {
@@ -292,8 +292,8 @@ namespace ZallaDor.Ncts.Klient.Import
                     // depending on which threshold the date falls below.
                     if (source.TDKL09 == "CZ12345678" && gpaSource.QGPA02.IsSet)
                     {
-                        if ((Datum) gpaSource.QGPA02 < "20190501") gpaSource.QGPA07 = "136605S0018";
-                        else if ((Datum) gpaSource.QGPA02 < "20240422") gpaSource.QGPA07 = "19CZ640000CW00029";
+                        if ((DateTime)(Datum) gpaSource.QGPA02 < new DateTime(2019, 5, 1)) gpaSource.QGPA07 = "136605S0018";
+                        else if ((DateTime)(Datum) gpaSource.QGPA02 < new DateTime(2024, 4, 22)) gpaSource.QGPA07 = "19CZ640000CW00029";
                         else gpaSource.QGPA07 = "24CZ640000CW00020";
                     }
 

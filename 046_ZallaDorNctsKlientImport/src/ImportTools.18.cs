@@ -592,6 +592,28 @@ namespace ZallaDor.Ncts.Klient.Import
             return result;
         }
 
+        /// <summary>
+        /// Uloží jeden řádek šablony DDovozZNH001 (mapovaný MapRowToDDovozZNH001) jako nový doklad
+        /// a zapíše výsledek do imLog. Řádek 0 je záhlaví, řádky bez UCR ve sloupci B se přeskočí.
+        /// </summary>
+        private String ProcessRowDDovozZNH001(XmlDocument def, DataRow dr, int i, DataTable dt, Databáze db)
+        {
+            if (i < 1 || dr["B"] == DBNull.Value || dr["B"].ToString().Trim() == "") return null;
+
+            string ucr = dr["B"].ToString().Trim();
+            try
+            {
+                var data = MapRowToDDovozZNH001(def, dr);
+                string id = ZallaDor.PostLine.DataEF.Queries.DocAdd(data, TypDokladu.DDovozZNH, false).ToString();
+                imLog = imLog + "\"" + ucr + "\";\"vytvořeno\"" + Environment.NewLine;
+                return id;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("UCR: " + ucr + " >>> " + ex.Message);
+            }
+        }
+
         private String ProcessRowDovozZNH004(XmlDocument def, DataRow dr, int i, DataTable dt, Databáze db)
         {
             // The first table row (i = 0) is never processed. Rows with a blank B return null,

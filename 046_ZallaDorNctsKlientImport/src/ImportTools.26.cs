@@ -22,6 +22,20 @@ namespace ZallaDor.Ncts.Klient.Import
 	public partial class ImportTools
 	{
 		/// <summary>
+		/// Zpracování datablocků pro dovoz CP 009: drops the rows that name no export declaration
+		/// in column 2, as the other layouts drop rows without their key column.
+		/// </summary>
+		private void PreprocessDovozCP009(ref ImportDeclaration d, ref DataTable dt)
+		{
+			foreach (DataRow dr in dt.Rows)
+			{
+				if (dt.Columns.Count < 3 || dr[2] == DBNull.Value || dr[2].ToString().Trim() == "")
+					dr.Delete();
+			}
+			dt.AcceptChanges();
+		}
+
+		/// <summary>
 		/// Builds one goods item from a row that points at an earlier export declaration (column 2)
 		/// and an item number in it (column 3). The item is a deep copy of d.G[0], so d.G[0] acts
 		/// as a template and the row's data is layered on top of it.

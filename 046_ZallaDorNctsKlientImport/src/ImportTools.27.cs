@@ -105,7 +105,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     break;
 
                 case "Vyvoz007":
-                    if (v.Stav != ExportState.Navrh) return imVyvoz.ToArray();
+                    if (v.Stav != VyvozStav.Nový) return imVyvoz.ToArray();
 
                     // Keeps only G[0]. Every row handler deep-copies G[0] as the template for a
                     // new item, so it must survive until the rows are processed.
@@ -126,7 +126,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     break;
 
                 case "Vyvoz008":
-                    if (v.Stav != ExportState.Navrh) return imVyvoz.ToArray();
+                    if (v.Stav != VyvozStav.Nový) return imVyvoz.ToArray();
 
                     dt = XlsToDs(filePath, false).Tables[0];
                     // PreprocessVyvoz008 runs after the table has already been read, so it cannot

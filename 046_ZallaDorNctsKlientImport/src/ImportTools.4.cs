@@ -96,17 +96,17 @@ namespace ZallaDor.Ncts.Klient.Import
                 });
             }
 
-            AddSupportingDocumentEntry(gs.Consignment_SupportingDocument, con["W"], con["X"]);
-            AddSupportingDocumentEntry(gs.Consignment_SupportingDocument, con["Z"], con["AA"]);
-            AddSupportingDocumentEntry(gs.Consignment_SupportingDocument, con["AC"], con["AD"]);
+            AddSupportingDocumentEntry(gs.SupportingDocument, con["W"], con["X"]);
+            AddSupportingDocumentEntry(gs.SupportingDocument, con["Z"], con["AA"]);
+            AddSupportingDocumentEntry(gs.SupportingDocument, con["AC"], con["AD"]);
             // The 9900 and N380 entries are always requested; their reference numbers come from
             // the caller's resolver, which can return an empty string or a "... - Nenalezeno"
             // marker when no earlier export declaration is found.
-            AddSupportingDocumentEntry(gs.Consignment_SupportingDocument, "9900", resolveVVyvozRef("9900"));
-            AddSupportingDocumentEntry(gs.Consignment_SupportingDocument, "N380", resolveVVyvozRef("N380"));
+            AddSupportingDocumentEntry(gs.SupportingDocument, "9900", resolveVVyvozRef("9900"));
+            AddSupportingDocumentEntry(gs.SupportingDocument, "N380", resolveVVyvozRef("N380"));
 
             if (!string.IsNullOrEmpty(con["AE"]))
-                AddSupportingDocumentEntry(gs.Consignment_SupportingDocument, con["AF"], con["AG"]);
+                AddSupportingDocumentEntry(gs.SupportingDocument, con["AF"], con["AG"]);
 
             // --- GoodsShipmentItems ---
             var filteredItems = shipmentItems.Where(itm => itm["A"] == con["C"]);
@@ -252,7 +252,7 @@ namespace ZallaDor.Ncts.Klient.Import
                         }
                         else
                         {
-                            var vvyvoz = Queries.VVyvozGet(vvyvozUuid.Value, includeGoodsShipmentGoodsItemSupportingDocument: true);
+                            var vvyvoz = Queries.VVyvozGet(vvyvozUuid.Value);
                             // This null test is on the shipment-level document list, while the
                             // N380 search runs over the item-level documents.
                             if (vvyvoz != null && vvyvoz.GoodsShipment_SupportingDocument != null)
@@ -296,7 +296,7 @@ namespace ZallaDor.Ncts.Klient.Import
                         }
                         else
                         {
-                            var vexs = Queries.VExsGet(vexsUuid.Value, includeGoodsShipmentGoodsItemSupportingDocument: true);
+                            var vexs = Queries.VExsGet(vexsUuid.Value);
                             if (vexs != null && vexs.Consignment_SupportingDocument != null)
                             {
                                 var refDoklad = vexs.Consignment_ConsignmentItem.
@@ -684,6 +684,35 @@ namespace ZallaDor.Ncts.Klient.Import
                     type = transDocType,
                     referenceNumber = transDocReference
                 });
+        }
+
+        private static void AddSupportingDocumentEntry(List<CpModels.SupportingDocument> list, string typeStr, string refStr)
+        {
+            // Entries without a type are skipped; the sequence number continues the list.
+            if (string.IsNullOrEmpty(typeStr)) return;
+            list.Add(new CpModels.SupportingDocument { sequenceNumber = list.Count + 1, type = typeStr, referenceNumber = refStr });
+        }
+
+        private static void AddAdditionalReference(string seqStr, string typeStr, string referenceNumberStr, CpModels.GoodsShipmentItem gi)
+        {
+            if (string.IsNullOrEmpty(typeStr)) return;
+            gi.AdditionalReference.Add(new CpModels.AdditionalReference
+            {
+                sequenceNumber = int.TryParse(seqStr, out int seq) ? (int?)seq : null,
+                type = typeStr,
+                referenceNumber = referenceNumberStr
+            });
+        }
+
+        private static void AddSupportingDocument(string seqStr, string typeStr, string refStr, ZnhModels.GoodsShipmentItem gi)
+        {
+            if (string.IsNullOrEmpty(typeStr)) return;
+            gi.SupportingDocument.Add(new ZnhModels.SupportingDocument
+            {
+                sequenceNumber = int.TryParse(seqStr, out int seq) ? (int?)seq : null,
+                type = typeStr,
+                referenceNumber = refStr
+            });
         }
     }
 }

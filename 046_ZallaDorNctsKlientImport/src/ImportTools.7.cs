@@ -422,7 +422,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     System.Diagnostics.Debug.WriteLine("DDovozZNH002 – chyba při načítání DovozDU pro AWB " + awbValue + ": " + ex.Message);
                 }
 
-                var r = MapTableToDDovozZNH002(def, sdt, mrnValue, dovozDUItems);
+                var r = MapTableToDDovozZNH003(def, sdt, mrnValue, dovozDUItems);
                 // The returned text is the id of the saved document.
                 int id = Queries.DocAdd(r, TypDokladu.DDovozZNH002, false);
                 return id.ToString();
@@ -442,7 +442,7 @@ namespace ZallaDor.Ncts.Klient.Import
         {
             // Calling this overload gives no MRN and no DU links, so items get no previous or N821
             // documents.
-            return MapTableToDDovozZNH002(def, sdt, null, new Dictionary<int, Tuple<string, int>>());
+            return MapTableToDDovozZNH003(def, sdt, null, new Dictionary<int, Tuple<string, int>>());
         }
 
     }

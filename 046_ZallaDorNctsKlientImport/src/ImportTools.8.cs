@@ -547,7 +547,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 var amount = dr["AF"]?.ToString();
                 // The currency code and the amount are joined into one string, for example "EUR" +
                 // "100", before conversion to CZK.
-                var amountCzk = Convert.ToDecimal(codeLists.PriceConverToCZK(currCode + amount, raiseEx: false));
+                var amountCzk = Convert.ToDecimal(codeLists.PriceConverToCZK(currCode + amount));
                 ci.Metadata_CelniHodnota = (decimal)(DesetinneCislo)amountCzk;
             }
         }

@@ -42,6 +42,14 @@ using System.Drawing;
 
         private System.ComponentModel.Container components;
 
+        private ZallaDor.Ncts.Klient.TypDokladu typDokladu;
+
+        /// <summary>The document type the filter was opened for.</summary>
+        public ZallaDor.Ncts.Klient.TypDokladu GetTypDokladu()
+        {
+            return typDokladu;
+        }
+
         public FormFilter()
         {
             InitializeComponent();
@@ -50,6 +58,7 @@ using System.Drawing;
         public FormFilter(ZallaDor.Ncts.Klient.TypDokladu typDokladu, DateTime pocatecniDatum, DateTime koncoveDatum, int cmbStavSelectedIndex, string pracoviste)
             : this()
         {
+            this.typDokladu = typDokladu;
             this.cmbStav.Properties.Items.Clear();
             if (typDokladu == ZallaDor.Ncts.Klient.TypDokladu.TranzitniAle_T1)
             {

@@ -20,6 +20,7 @@ using Dovoz = ZallaDor.Ncts.Klient.Dovoz;
 using Dovoz_CP = ZallaDor.Ncts.Klient.Dovoz_CP;
 using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
 using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
+using GUF = ZallaDor.Ncts.Klient.Dovoz.GUF;
 
 namespace ZallaDor.Ncts.Statistics
 {

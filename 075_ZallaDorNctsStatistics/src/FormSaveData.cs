@@ -8,6 +8,7 @@ using System.Xml;
 using DevExpress.XtraEditors;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient;
+using Tcp = ZallaDor.Ncts.Klient.Tcp;
 
 namespace ZallaDor.Ncts.Statistics
 {
@@ -208,7 +209,7 @@ namespace ZallaDor.Ncts.Statistics
 						// Modifikace položek v tcp
 						for (int i = 0; i < tcp.G.Count; ++i)
 						{
-                            Tcp.G g = tcp.G[i];
+                            Tcp.G g = (Tcp.G)tcp.G[i];
 							g.NaslednaEvidence = rDetails[i]["NaslednaEvidence"] as string;
 							// Celni hodnota
 							if (rDetails[i]["CelniHodnota"] != DBNull.Value)

@@ -14,6 +14,7 @@ using ZallaDor.Common;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
+using State = ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav;
 
 namespace DovozCPReport
 {

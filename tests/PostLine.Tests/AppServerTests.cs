@@ -1,4 +1,3 @@
-#if WIP_SERVER
 using System;
 using System.Data;
 using System.IO;
@@ -78,4 +77,3 @@ namespace PostLine.Tests
         }
     }
 }
-#endif

@@ -87,7 +87,6 @@ namespace PostLine.Tests
             Assert.Equal(AuthFailureType.CancelledByUser, failure.FailureType);
         }
 
-#if WIP_SERVER
         IAppServer StartServer()
         {
             foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
@@ -127,7 +126,6 @@ namespace PostLine.Tests
             Assert.NotNull(connection);
             Assert.Equal(Login, connection.Uživatel.Login);
         }
-#endif
 
         [Fact]
         public void GetModul_GivesEachModuleTypeItsOwnControl_OnceAndOfThatType()

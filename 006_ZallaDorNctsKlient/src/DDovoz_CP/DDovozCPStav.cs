@@ -175,6 +175,9 @@ namespace ZallaDor.Ncts.Klient.DDovoz_CP
         CLOSE_REQUEST = 115,
         EPIR_RESOLVED = 116,
         NCTSDBT = 117,
-        Error = 118
+        Error = 118,
+        Uvolneno = Propusteno,
+        UvolnenoCasove = 119,
+        Vyrizeno = 120
     }
 }
