@@ -159,3 +159,19 @@ DO $d$ DECLARE t text; BEGIN
     EXECUTE format('ALTER TABLE dbo.%I ALTER COLUMN datumzapisu SET DEFAULT localtimestamp', t);
   END LOOP;
 END $d$;
+
+-- "Výkon uživatelů" (005 VykonUzivatelu -> MSSQL.VýkonUživatelů, part 092): procedure "VykonUzivatelu" + the TypDokladu name,
+-- (TypDokladu.DovozCP = 6 prints as "Dovoz_CP", so the procedure is VykonUzivateluDovoz_CP), one row per document filed (DeklaracePodana) in [PocatecniDatum, KoncoveDatum) (the caller passes the end day + 1): the
+-- representative as the document XML holds it (<REP01>..</REP01>, which the caller cuts out), state, MRN, date, items,
+-- consignee, note. UzivatelId = int.MinValue means every user, else the documents that user owns; JmenoZastupce (with %)
+-- narrows the representative. FiltrVykonu 0 (<nerozhoduje>) is the only state filter the filter form offers for Dovoz CP.
+CREATE OR REPLACE FUNCTION dbo.vykonuzivateludovoz_cp(pocatecnidatum timestamp DEFAULT NULL, koncovedatum timestamp DEFAULT NULL,
+  filtrvykonu integer DEFAULT 0, uzivatelid integer DEFAULT NULL, jmenozastupce text DEFAULT NULL)
+RETURNS TABLE (jmenozastupce text, stavdokladu text, mrn text, datumpodani timestamp, pocetpolozek integer, prijemce text, poznamka text)
+LANGUAGE sql STABLE AS $f$
+  SELECT substring(d.xml from '<REP01>[^<]*</REP01>'), st.popis, d.mrn, d.deklaracepodana, d.pocetpolozek, d.prijemce, d.poznamka
+  FROM dbo.dovozcp d LEFT JOIN dbo.stavdovozcp st ON st.id = d.stavid
+  WHERE d.deklaracepodana >= $1 AND d.deklaracepodana < $2
+    AND ($4 IS NULL OR $4 = -2147483648 OR d.vlastnikid = $4)
+    AND ($5 IS NULL OR d.zastupce LIKE $5)
+$f$;

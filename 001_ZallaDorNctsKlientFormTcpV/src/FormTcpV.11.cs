@@ -16,7 +16,6 @@ using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.ReferenceTables;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using ZallaDor.PostLine.DataEF;
-using ZallaDor.PostLine.DataEF.Models.ReferenceTables.CIS;
 using ZallaDor.PostLine.DataEF.Models.SecurityTables;
 using ZallaDor.PostLine.DataEF.ModelDefinitions;
 using Microsoft.EntityFrameworkCore;

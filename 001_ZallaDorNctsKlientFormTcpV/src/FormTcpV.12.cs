@@ -24,6 +24,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using FormCopyFromSD = ZallaDor.Ncts.Klient.FrmDovozCP.FormCopyFromSD;
+using CopyFromItemDataSource = ZallaDor.Ncts.Klient.FormVVyvoz.CopyFromItemDataSource;
 
 namespace ZallaDor.Ncts.Klient.FormTcpV
 {

@@ -22,7 +22,6 @@ using ZallaDor.Ncts.Klient.Editors.Tcp;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Frm.Zaznamy;
 using ZallaDor.Ncts.Klient.Main;
-using ZallaDor.Ncts.Klient.Properties;
 using ZallaDor.Ncts.Klient.RefTab;
 using ZallaDor.Ncts.Klient.Tools.UpdateTemplate;
 using ZallaDor.Ncts.Klient.XmlTypes;
@@ -36,7 +35,6 @@ using ZallaDor.gui.Editors;
 using ZallaDor.gui.Messages;
 using ZallaDor.gui.Messages.MessageBoxZaj;
 using ZallaDor.gui.ReferencniTabulky;
-using AccessMode = ZallaDor.Ncts.Klient.MCommon.AccessMode;
 
 namespace ZallaDor.Ncts.Klient.FormTcpV
 {

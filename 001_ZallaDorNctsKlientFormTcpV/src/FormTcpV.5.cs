@@ -12,19 +12,16 @@ using ZallaDor.Ncts.Klient.Dok;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Usr;
-using ZallaDor.Ncts.Klient.Z.Data;
 using ZallaDor.Ncts.Klient.Messaging;
 using DevExpress.XtraEditors.Repository;
 using ZallaDor.Pn;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Utils;
 using static ZallaDor.Ncts.Klient.Data;
-using ZallaDor.Ncts.Klient.Z;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Xml.Serialization;
-using Error = ZallaDor.Tcp.Error;
 using DevExpress.XtraGrid.Columns;
 
 namespace ZallaDor.Ncts.Klient.FormTcpV {

@@ -20,13 +20,14 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
-using Helper = ZallaDor.Ncts.Klient.Frm.FormHelper;
 using Bind = ZallaDor.Ncts.Klient.Frm.Bind;
 using ZallaDor.Gui.Win;
 using ZallaDor.Gui.Win.Bindings;
 using ZallaDor.Zalralio;
 namespace ZallaDor.Ncts.Klient.FormTcpV
 {
+    using Helper = ZallaDor.Ncts.Klient.Frm.FormHelper;
+
     public partial class FormTcpV :
         DevExpress.XtraEditors.XtraForm, IDocumentForm
     {

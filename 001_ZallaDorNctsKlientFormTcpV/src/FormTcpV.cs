@@ -52,6 +52,12 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
 
         string lastDescription = string.Empty;
 
+        private DataSet uCis;
+        private Uživatel uzivatel;
+        private string status;
+        private static WebViewForm _validationWebViewForm;
+        private Action<int, TypOperace, TypDokladu> _invalidateRaiseListInvalidAction;
+
         public FormTcpV(Guid uuid, global::CommonForms.FormParams formParams, string status = null)
         {
             // A form without a list-refresh action is rejected, because every save calls it.

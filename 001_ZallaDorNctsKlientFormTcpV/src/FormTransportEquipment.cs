@@ -5,6 +5,7 @@ using ZallaDor.Ncts.Klient.KlientFormy;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.XtraGrid.Views.Base;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 

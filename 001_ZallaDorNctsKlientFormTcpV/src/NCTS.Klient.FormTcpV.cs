@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils;
 using ZallaDor.Ncts.Klient;
-using DataEF.Report;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.G2.GuiForms.PlatnostForm;
 using ZallaDor.G2.CommonForms;

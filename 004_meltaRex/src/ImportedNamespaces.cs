@@ -38,6 +38,7 @@ namespace ZallaDor.PostLine.DataEF.Models.D { }
 namespace ZallaDor.PostLine.DataEF.Models.DDovozCP.Verification { }
 namespace ZallaDor.PostLine.DataEF.Models.Enums { }
 namespace ZallaDor.PostLine.DataEF.Views.TcpP { }
+namespace ZallaDor.PostLine.Vyvoz { }
 namespace ZallaDor.PostLine.Dokumenty.Dovoz { }
 namespace ZallaDor.PostLine.Dokumenty.Dovoz.DovozCP { }
 namespace ZallaDor.PostLine.Dokumenty.Dovoz.DovozCP.Forward { }

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using ZallaDor.Common;
 using ZallaDor.NctsCis;
-using ZallaDor.Ncts.Klient.Common.EFModels;
 using ZallaDor.Ncts.Klient.Forms.NctsDataBindings;
 using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
 using ZallaDor.Ncts.Klient.Frm;

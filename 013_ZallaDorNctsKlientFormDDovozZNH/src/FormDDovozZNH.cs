@@ -36,6 +36,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using ZallaDor.Ncts.Klient;
 using GoodsShipmentItem = ZallaDor.PostLine.DataEF.Models.DDovozZNH.GoodsShipmentItem;
+using TypStavuElektronickéhoDokumentu = ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 {
@@ -543,9 +544,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
                 {
                     SetMetadata();
 
-                    PostLine.DataEF.Queries.DocAdd(ddovozZNH, TypDokladu.DovozZNH, formDataContext);
+                    PostLine.DataEF.Queries.DocAdd(ddovozZNH, TypDokladu.DDovozZNH, formDataContext);
 
-                    _invalidateRaiseListInvalidAction(ddovozZNH.ID, TypOperace.ADD, TypDokladu.DovozZNH);
+                    _invalidateRaiseListInvalidAction(ddovozZNH.ID, TypOperace.ADD, TypDokladu.DDovozZNH);
                 }
                 else
                 {
@@ -577,9 +578,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
                         ddovozZNH.Metadata_Nazev = "Nový " + ddovozZNH.Metadata_Nazev + " - Kopie";
                         novyDokument = true;
 
-                        PostLine.DataEF.Queries.DocAdd(ddovozZNH, TypDokladu.DovozZNH, formDataContext);
+                        PostLine.DataEF.Queries.DocAdd(ddovozZNH, TypDokladu.DDovozZNH, formDataContext);
 
-                        _invalidateRaiseListInvalidAction(ddovozZNH.ID, TypOperace.ADD, TypDokladu.DovozZNH);
+                        _invalidateRaiseListInvalidAction(ddovozZNH.ID, TypOperace.ADD, TypDokladu.DDovozZNH);
 
                         WriteLogInfo(novyDokument);
 
@@ -606,7 +607,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 
                     PostLine.DataEF.Queries.SaveChanges(formDataContext);
 
-                    _invalidateRaiseListInvalidAction(ddovozZNH.ID, TypOperace.UPDATE, TypDokladu.DovozZNH);
+                    _invalidateRaiseListInvalidAction(ddovozZNH.ID, TypOperace.UPDATE, TypDokladu.DDovozZNH);
                 }
 
                 WriteLogInfo(novyDokument);

@@ -18,6 +18,7 @@ using ZallaDor.PostLine.Utilities;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
 using DovozCPReport;
+using DevExpress.XtraReports.UI;
 using System.IO;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozZNH

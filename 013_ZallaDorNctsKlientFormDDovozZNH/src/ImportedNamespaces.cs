@@ -6,3 +6,4 @@ namespace ZallaDor.Ncts.Klient.Forms.NctsDataBindings { }
 namespace ZallaDor.NctsCis { }
 namespace ZallaDor.PostLine.DataEF.XmlValidation { }
 namespace ZallaDor.PostLine.Utilities { }
+namespace ZallaDor.PostLine.DataEF.CommonTypes.Definitions { }

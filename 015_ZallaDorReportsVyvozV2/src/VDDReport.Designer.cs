@@ -70,7 +70,7 @@ namespace ZallaDor.Reports.Vyvoz_V2
             ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
         }
 
-        private static void AddRows(DevExpress.XtraReports.UI.XRTable table, string[,] radky)
+        internal static void AddRows(DevExpress.XtraReports.UI.XRTable table, string[,] radky)
         {
             for (int i = 0; i < radky.GetLength(0); i++)
             {
@@ -84,7 +84,7 @@ namespace ZallaDor.Reports.Vyvoz_V2
         }
 
         /// <summary>The boxes the ReportHeader prints: caption, data member, format.</summary>
-        private static readonly string[,] Radky1 =
+        internal static readonly string[,] Radky1 =
         {
             { "WatermarkText", "Header.WatermarkText", null },
             { "Par0", "Header.Par0", null },
@@ -152,7 +152,7 @@ namespace ZallaDor.Reports.Vyvoz_V2
         };
 
         /// <summary>The boxes the Detail prints: caption, data member, format.</summary>
-        private static readonly string[,] Radky2 =
+        internal static readonly string[,] Radky2 =
         {
             { "Par32", "Detail.Par32", null },
             { "Par2", "Detail.Par2", null },

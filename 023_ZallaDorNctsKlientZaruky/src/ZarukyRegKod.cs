@@ -340,10 +340,10 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 		// Names the callers use; a name that means an existing value repeats it.
 		DotazPřijat = 4,
 		NeuvolněnoCeloSADovozem = 5,
-		Podán = 6,
-		Připraveno = 7,
+		Podán = Porizovano,
+		Připraveno = Porizovano,
 		VrácenoNaZákladěFormálníKontroly = 8,
-		Založen = 9,
+		Založen = Porizovano,
 		ZpracovávaSe = 10
 	}
 	public enum ZarukyDotazStav
@@ -359,9 +359,9 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 
 		// Names the callers use; a name that means an existing value repeats it.
 		DotazPřijat = 4,
-		Meridlove = 5,
+		Meridlove = Porizovano,
 		NeuvolněnoCeloSADovozem = 6,
-		RozpracovanýDotaz = 7,
+		RozpracovanýDotaz = Porizovano,
 		VrácenoNaZákladěFormálníKontroly = 8,
 		Vse = 9,
 		ZpracovávaSe = 10,

@@ -19,8 +19,6 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN {
     using DevExpress.XtraGrid.Views.BandedGrid;
     using ZallaDor;
     using ZallaDor.Ncts.Klient.Frm;
-    using ZallaDor.Tcp.Klient;
-    using ZallaDor.Tcp.Klient.KlientServer;
     using ZallaDor.Ncts.Klient;
     using ZallaDor.Ncts.NctsServer;
     using ZallaDor.Ncts.Klient.Frm;

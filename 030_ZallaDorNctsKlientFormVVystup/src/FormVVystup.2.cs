@@ -12,7 +12,7 @@ using ZallaDor.PostLine.DataEF.Validations;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SubjektyData = ZallaDor.PostLine.DataEF.Models.ReferenceTables.Subjekt;
+using ZallaDor.Ncts.Klient.FormVVystupZ;
 
 namespace ZallaDor.Ncts.Klient.FormVVystup
 {

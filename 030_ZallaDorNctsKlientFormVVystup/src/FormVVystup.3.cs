@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using ZallaDor.Ncts.Klient.FormVVystupZ;
 
 namespace ZallaDor.Ncts.Klient.FormVVystup
 {

@@ -3,7 +3,6 @@ using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.ReferenceTables;
 using ZallaDor.Ncts.Data;
-using ZallaDor.Ncts.Doklady;
 using System;
 using System.Data;
 using System.Drawing;

@@ -14,7 +14,6 @@ using ZallaDor.Ncts.Klient.FrmVyvoz;
 using ZallaDor.Ncts.Klient.FrmZaznamy;
 using ValueTypeDesetinneCislo = ZallaDor.Common.DesetinneCislo;
 using ValueTypeCeleCislo = ZallaDor.Common.CeleCislo;
-using ValueTypeNullableTime = ZallaDor.Common.Čas;
 using ValueTypeDatum = ZallaDor.Common.Datum;
 using ZallaDor.DataTypes;
 

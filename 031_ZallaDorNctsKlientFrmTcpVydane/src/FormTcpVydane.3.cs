@@ -6,7 +6,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using ZallaDor.CommonForms;
 using ZallaDor.DataTypes;
-using ZallaDor.Dovoz.WebService.API;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.FrmTcpPrijate;
 using ZallaDor.Ncts.Klient.FrmVyvoz;

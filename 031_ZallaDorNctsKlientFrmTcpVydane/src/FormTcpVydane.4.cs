@@ -20,7 +20,6 @@ using Grid = SourceGrid;
 
 using Base;
 using Common;
-using DB;
 using DokladyCommon;
 using FormZaznamy;
 using Reporting;

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using ZallaDor.Ncts.CommonForms;
 using ZallaDor.Ncts.DataTypes;
 using ZallaDor.Ncts.DocumentsCommon;
 using ZallaDor.Ncts.ReferenceTables;

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DokladyCommon;
 using DovozReport;
-using FormVyvoz.TCP;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using System;

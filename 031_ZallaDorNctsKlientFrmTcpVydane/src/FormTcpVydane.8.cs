@@ -9,8 +9,6 @@ using ZallaDor.CommonForms.Dokument;
 using ZallaDor.DataTypes;
 using ZallaDor.DatCom;
 using ZallaDor.Ncts.Klient.FormSearches;
-using TCom = ZallaDor.Tcp;
-using TAppServer = ZallaDor.Ncts.Appl22.AppServer;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 {

@@ -9,7 +9,6 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Gui.Properties;
 using ZallaDor.Ncts.Klient.Dovoz.Zaznamy;
-using ZallaDor.Ncts.Klient.Dovoz.Ciselniky;
 using ZallaDor.Ncts.Klient.Doklady;
 using ZallaDor.CommonForms;
 using DevExpress.XtraEditors;
@@ -20,7 +19,6 @@ using ZallaDor.Ncts.Klient.FrmVyvoz;
 using DevExpress.Utils;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
-using AppLog = ZallaDor.Gui.History;
 using ZallaDor.Ncts.Klient.Tcp;
 
 using ZallaDor.Ncts.Klient.FrmZaznamy.Vyvoz;

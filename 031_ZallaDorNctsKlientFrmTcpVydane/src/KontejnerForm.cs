@@ -123,7 +123,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			txtCislo.Text = gc.GC01;
 		}
 
-		public KontejnerForm(Ciselniky cis, ZallaDor.Ncts.Klient.Tcp.EVTC evtc)
+		public KontejnerForm(Ciselniky cis, ZallaDor.Ncts.Klient.EVTC evtc)
 		{
 			InitializeComponent();
 			// Prefills the number from evtc.EVTC01 for editing.

@@ -50,7 +50,7 @@ namespace ZallaDor.Reports.ExportDocList
             {
                 DovozZNH ZNH = DovozZNH.Parse(serverConnection.NactiDoklad(id, TypDokladu.Dovoz));
 
-                foreach (var item in ZNH.G)
+                foreach (G item in ZNH.G)
                 {
                     index++;
                     string ix = index.ToString().Trim();

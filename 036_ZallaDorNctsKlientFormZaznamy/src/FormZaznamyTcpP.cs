@@ -251,7 +251,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
         {
             if (tcp != null)
             {
-                foreach (var polozka in tcp.G)
+                foreach (Tcp.G polozka in tcp.G)
                 {
                     DataRow drZaznamTcpP = dtZaznamyTcpP.NewRow();
                     drZaznamTcpP[mn] = polozka.G08N.IsSet ? (decimal)polozka.G08N : 0M;
@@ -259,7 +259,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                     drZaznamTcpP[hm] = polozka.G08.IsSet ? (decimal)polozka.G08 : 0M;
                     drZaznamTcpP[zhm] = polozka.G08.IsSet ? (decimal)polozka.G08 : 0M;
                     drZaznamTcpP[pc] = polozka.G01.IsSet ? (int)polozka.G01 : 0;
-                    foreach (var gpd in polozka.GPD)
+                    foreach (Tcp.GPD gpd in polozka.GPD)
                     {
                         // On the legacy declaration, the invoice number is the reference of the
                         // first document with code 380 on that item.

@@ -11,7 +11,6 @@ using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using ZallaDor.PostLine.Reference;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
-using ZallaDor.PostLine.DataEF.Tables;
 using DovozGoodsItem = ZallaDor.Ncts.Klient.Dovoz_CP.G;
 using DovozGoodsAddition = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
 using TcpGoodsItem = ZallaDor.Ncts.Klient.Tcp.G;

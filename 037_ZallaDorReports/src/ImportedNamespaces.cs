@@ -3,3 +3,5 @@
 namespace ZallaDor.Reports.DovozReport.Controls { }
 namespace ZallaDor.Reference { }
 namespace ZallaDor.Doklady.Common.DovozCV { }
+namespace ZallaDor.Doklady.DovozReport { }
+namespace ZallaDor.Reports.DovozReport.Model { }

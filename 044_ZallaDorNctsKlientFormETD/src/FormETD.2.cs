@@ -211,11 +211,11 @@ namespace ZallaDor.Ncts.Klient.FormETD
 			// editor empty instead of showing a default.
 			if (this.etd.H91.IsSet)
 			{
-				this.deH91.DateTime = this.etd.H91;
+				this.deH91.DateTime = (DateTime)this.etd.H91;
 			}
 			if (this.etd.H36.IsSet)
 			{
-				this.deH36.DateTime = this.etd.H36;
+				this.deH36.DateTime = (DateTime)this.etd.H36;
 			}
 
 			txtTP01.Text = etd.TP01;

@@ -12,6 +12,7 @@ using ZallaDor.Ncts.Klient.ETD;
 
 namespace ZallaDor.Ncts.Klient.FormETD
 {
+    using FormGPD = ZallaDor.Ncts.Klient.FormDovozZNH.FormGPD;
 	public partial class FormETD : CommonForms.PostLineBaseForm
 	{
 		private void btnPolozkyZboziPridat_Click(object sender, System.EventArgs e)

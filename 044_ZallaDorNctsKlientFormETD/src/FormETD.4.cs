@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ZallaDor.CommonForms;
 using ZallaDor.DataTypes;
-using ZallaDor.Klient.User;
 using ZallaDor.Ncts.Klient.ETD;
 using ZallaDor.ReferenceTables;
 using ZallaDor.Server.KomunikačníVrstvaKlienta;
@@ -16,6 +15,7 @@ using System.Windows.Forms;
 
 namespace ZallaDor.Ncts.Klient.FormETD
 {
+    using AdresaVPolozkachForm = ZallaDor.Ncts.Klient.FrmTcpVydane.AdresaVPolozkachForm;
   /// <summary>
   /// Summary description for FormETD.
   /// </summary>

@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace ZallaDor.Ncts.Klient.FormETD
 {
+    using SIID = ZallaDor.Ncts.Klient.ETD.SIID;
     public partial class FormETD : CommonForms.PostLineBaseForm
     {
         /// <summary>

@@ -10,14 +10,13 @@ using DevExpress.XtraGrid.Columns;
 
 using ZallaDor.Ncts.Common;
 using ZallaDor.Ncts.Common.TableTypes;
-using ZallaDor.Ncts.DataEF;
-using ZallaDor.Ncts.DataEF.Context;
-using ZallaDor.Ncts.DataEF.Repositories;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Context;
+using ZallaDor.PostLine.DataEF.Repositories;
 using ZallaDor.Ncts.DataTypes;
 using ZallaDor.Ncts.Dokumenty.TED;
 using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Frm;
-using Vydejky = ZallaDor.Ncts.Ciselniky.Vydejky;
 
 namespace ZallaDor.Ncts.Klient.FormTETDU {
 	public partial class FormTETDU : XtraForm, IDocumentForm {

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using NzDataTypes = Nz.NCTS.Data.EDI.Server.Types;
 
 namespace ZallaDor.Ncts.Klient.FormTETDU
 {

@@ -8,7 +8,6 @@ using ZallaDor.Ncts.Ks;
 using System.Xml.Serialization;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts2.Tp;
-using ZallaDor.Ncts.Doc.Ncts2;
 using ZallaDor.Ncts.Vat;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZallaDor;

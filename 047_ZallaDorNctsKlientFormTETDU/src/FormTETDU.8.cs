@@ -2,13 +2,11 @@ namespace ZallaDor.Ncts.Klient.FormTETDU {
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
     using EfMetaData.Enums;
-    using Modules.Data;
     using ZallaDor.DataTypes;
     using ZallaDor.Modules.Server;
     using ZallaDor.PostLine.DataEF.Models;
     using ZallaDor.PostLine.DataEF.Models.TETDU;
     using ZallaDor.PostLine.DataEF.Models.TETDU.MRN;
-    using ZallaDor.Tcp.User;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

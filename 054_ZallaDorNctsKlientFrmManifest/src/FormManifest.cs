@@ -20,6 +20,7 @@ using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 using NctsCombo = ZallaDor.Ncts.Klient.FrmVystup.NctsCombo;
 using NctsTextBox = ZallaDor.Ncts.Klient.FrmVystup.NctsTextBox;
+using AdresaVPolozkachForm = ZallaDor.Ncts.Klient.FrmVyvoz.AdresaVPolozkachForm;
 
 namespace ZallaDor.Ncts.Klient.FrmManifest
 {
@@ -1510,7 +1511,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 			this.txtMH06.Text = manifest.MH06;
 			if (manifest.MH12.IsSet)
 			{
-				this.deMH12.DateTime = manifest.MH12;
+				this.deMH12.DateTime = (DateTime)manifest.MH12;
 			}
 			this.txtMH13.Text = manifest.MH13;
 			this.txtMH14.Text = manifest.MH14;

@@ -10,6 +10,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
     using DevExpress.XtraEditors;
     using ZallaDor.Common;
     using ZallaDor.Ncts.Klient.Frm;
+    using NakladoveKusyGrid = ZallaDor.Ncts.Klient.FrmVystup.NakladoveKusyGrid;
 
 	/// <summary>
 	/// Celni Informace
@@ -194,7 +195,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
             this.btnMIPGPDel = new DevExpress.XtraEditors.SimpleButton();
             this.btnMIPGPAdd = new DevExpress.XtraEditors.SimpleButton();
             this.btnMIPGPEdit = new DevExpress.XtraEditors.SimpleButton();
-            this.gridMIPGP = new ZallaDor.Ncts.Klient.Frm.NakladoveKusyGrid();
+            this.gridMIPGP = new NakladoveKusyGrid();
             this.dtMIPGP = new System.Data.DataTable();
             this.dataColumn1 = new System.Data.DataColumn();
             this.dataColumn2 = new System.Data.DataColumn();
@@ -207,7 +208,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
             this.lblMISD2 = new DevExpress.XtraEditors.LabelControl();
             this.txtMISD01 = new DevExpress.XtraEditors.TextEdit();
             this.lblMISD01 = new DevExpress.XtraEditors.LabelControl();
-            this.gridMITRGP = new ZallaDor.Ncts.Klient.Frm.NakladoveKusyGrid();
+            this.gridMITRGP = new NakladoveKusyGrid();
             this.dsGridData = new System.Data.DataSet();
             this.dtMIEXPGP = new System.Data.DataTable();
             this.dcMIEXPGP01 = new System.Data.DataColumn();
@@ -236,7 +237,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
             this.btMIEXPGPDel = new DevExpress.XtraEditors.SimpleButton();
             this.btMIEXPGPAdd = new DevExpress.XtraEditors.SimpleButton();
             this.btMIEXPGPEdit = new DevExpress.XtraEditors.SimpleButton();
-            this.gridMIEXPGP = new ZallaDor.Ncts.Klient.Frm.NakladoveKusyGrid();
+            this.gridMIEXPGP = new NakladoveKusyGrid();
             this.dataGridTableStyle1 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn4 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn5 = new System.Windows.Forms.DataGridTextBoxColumn();

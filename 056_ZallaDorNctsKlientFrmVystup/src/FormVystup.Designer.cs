@@ -208,7 +208,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
                 this.grpQDORS.Enabled = true;
                 for (int i = 0; i < this.vystup.QDORS.Rows.Count; i++)
                 {
-                    this.vystup.QDORS[i] = new ZallaDor.Ncts.Klient.Vyvoz.QDORS(this.vystup.QDORS[i].QDORS01, this.vystup.QDORS[i].QDORS01LNG, null);
+                    this.vystup.QDORS[i] = new ZallaDor.Ncts.Klient.QDORS(this.vystup.QDORS[i].QDORS01, this.vystup.QDORS[i].QDORS01LNG, null);
                 }
                 return;
             }
@@ -848,12 +848,10 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
             this.gridQDORS.RowHeaderWidth = 18;
             this.gridQDORS.Size = new System.Drawing.Size(1024, 148);
             this.gridQDORS.TabIndex = 0;
+            // The five styles carry no mapping name. Mono's collection refuses a second style with
+            // the same (empty) name, so only the first is added: NctsGrid reads TableStyles[0].
             this.gridQDORS.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
-            this.dataGridTableStyle5,
-            this.dataGridTableStyle4,
-            this.dataGridTableStyle3,
-            this.dataGridTableStyle2,
-            this.dataGridTableStyle1});
+            this.dataGridTableStyle5});
             this.gridQDORS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridQDORS_KeyDown);
             // 
             // dataGridTableStyle5
@@ -1954,7 +1952,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
             dForm.ShowDialog(this);
             if (dForm.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                this.vystup.QDORS[this.gridQDORS.CurrentRowIndex] = new ZallaDor.Ncts.Klient.Vyvoz.QDORS(dForm.txtTotoznost.Text.Length > 0 ? dForm.txtTotoznost.Text.Trim() : null, this.LNG, dForm.cmbStatniPrislusnost.EditValue != null ? dForm.cmbStatniPrislusnost.EditValue.ToString().Trim() : null);
+                this.vystup.QDORS[this.gridQDORS.CurrentRowIndex] = new ZallaDor.Ncts.Klient.QDORS(dForm.txtTotoznost.Text.Length > 0 ? dForm.txtTotoznost.Text.Trim() : null, this.LNG, dForm.cmbStatniPrislusnost.EditValue != null ? dForm.cmbStatniPrislusnost.EditValue.ToString().Trim() : null);
             }
             dForm.Dispose();
         }

@@ -1355,6 +1355,8 @@ namespace ZallaDor.Ncts.Klient
                 : new MSSQL(config["DbSource"], config["DbName"], config["DbUserId"], config["DbPassword"]);
             if (RefTableEnabled())
                 db.SetRefTableEnabled(true);
+            // The EF layer (062's PostLineContext) opens its connections with this database's settings.
+            DatabaseRef.db = db;
 
             Číselníky = db.NačtiČíselníky(DateTime.Now, "");
             uživatelskéČíselníky = db.NačtiUživatelskéČíselníky();
@@ -1370,6 +1372,17 @@ namespace ZallaDor.Ncts.Klient
                 hlídačImport = SpustHlídač(manualScan, config["DirFromExternal"], hlídač_NovýSouborImport);
             if (serverImport)
                 triggerServerImport = SpustHlídač(manualScan, config["DirServerImportMsg"], trigger_NewFileServerImport);
+            // External import (CZ529C, Declaration XML) owned by the UserNameForExternal user; external exports (Charge XML, CC029C copies).
+            if (!string.IsNullOrEmpty(config["DirServerImportExternal"]))
+            {
+                Directory.CreateDirectory(config["DirServerImportExternal"]);
+                serverImportExternal = new ServerImportExternal(this, manualScan, config["DirServerImportExternal"], config["DirServerImportExternalArchiv"],
+                    config["UserNameForExternal"] != null ? GetMasterUser().Id : -1);
+            }
+            if (!string.IsNullOrEmpty(config["DirServerExportExternal"]))
+                serverExportExternal = new ServerExportExternal(Directory.CreateDirectory(config["DirServerExportExternal"]).FullName);
+            if (!string.IsNullOrEmpty(config["DirServerExportVystup"]))
+                serverExportVystup = new ServerExportExternal(Directory.CreateDirectory(config["DirServerExportVystup"]).FullName);
 
             // Exports by the rules of ExportImportRules.yaml beside the program; without the file there is none.
             eiBridgeExporter = ExportImportBridge.Export.ExportEngineFactory.Create(Path.Combine(

@@ -104,9 +104,11 @@ namespace ZallaDor.PostLine.DataEF
                 case Ncts.Klient.TypDokladu.VVystup:
                     source.QueryableSource = GetQSVVystup(uzivatel, selectedId);
                     break;
+                case Ncts.Klient.TypDokladu.Manifest:
                 case Ncts.Klient.TypDokladu.VManifest:
                     source.QueryableSource = GetQSVManifest(uzivatel, selectedId);
                     break;
+                case Ncts.Klient.TypDokladu.VystupEXS:
                 case Ncts.Klient.TypDokladu.VEXS:
                     source.QueryableSource = GetQSVExs(uzivatel, selectedId);
                     break;
@@ -159,8 +161,10 @@ namespace ZallaDor.PostLine.DataEF
                     return GetQSVVyvoz(uzivatel, selectedId);
                 case Ncts.Klient.TypDokladu.VVystup:
                     return GetQSVVystup(uzivatel, selectedId);
+                case Ncts.Klient.TypDokladu.Manifest:
                 case Ncts.Klient.TypDokladu.VManifest:
                     return GetQSVManifest(uzivatel, selectedId);
+                case Ncts.Klient.TypDokladu.VystupEXS:
                 case Ncts.Klient.TypDokladu.VEXS:
                     return GetQSVExs(uzivatel, selectedId);
                 case Ncts.Klient.TypDokladu.DovozPN:

@@ -39,24 +39,30 @@ namespace ZallaDor.PostLine.DataEF
                     case TypDokladu.Tcp:
                         return postLineContext.TcpV.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.TcpP:
+                    case TypDokladu.TcpPrijate:
                         return postLineContext.TcpP.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.TETDU:
                         return postLineContext.TETDU.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.TETDO:
                         return postLineContext.TETDO.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.Vyvoz:
+                    case TypDokladu.VVyvoz:
                         return postLineContext.VVyvoz.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.Vystup:
+                    case TypDokladu.VVystup:
                         return postLineContext.VVystup.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.Manifest:
+                    case TypDokladu.VManifest:
                         return postLineContext.VManifest.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.Vozidlo:
+                    case TypDokladu.VystupEXS:
                         return postLineContext.VExs.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.DovozPN:
                         return postLineContext.DovozPN.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.DovozDU:
                         return postLineContext.DovozDU.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.DovozZNH:
+                    case TypDokladu.DDovozZNH:
                         return postLineContext.DDovozZNH.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.DovozCP:
                         return postLineContext.DDovozCP.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();

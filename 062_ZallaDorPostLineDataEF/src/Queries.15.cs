@@ -36,6 +36,7 @@ namespace ZallaDor.PostLine.DataEF
                 switch (typDokladu)
                 {
                     case TypDokladu.TcpV:
+                    case TypDokladu.TcpVydane:
                         var original = TcpVGet(UUID, dbcontext, true, true);
                         // The copy is built by serialising the original to XML and transforming it
                         // with this message template. Fields the template does not carry are lost
@@ -86,6 +87,7 @@ namespace ZallaDor.PostLine.DataEF
                         return tcpv.ID;
 
                     case TypDokladu.TcpP:
+                    case TypDokladu.TcpPrijate:
                         var originalP = TcpPGet(UUID, dbcontext, true, true);
                         var tcpP = Extensions.TransformExtension.Transform(originalP.ToXml(), "E_ARR_NOT_CZ007C").TcpPFromXml();
                         tcpP.ID = 0;

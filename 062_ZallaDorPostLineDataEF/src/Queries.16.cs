@@ -176,9 +176,11 @@ namespace ZallaDor.PostLine.DataEF
             switch (typDokladu)
             {
                 case TypDokladu.TCP_Vyvoz:
+                case TypDokladu.TcpVydane:
                     dcGridTcpV.SaveChanges();
                     break;
                 case TypDokladu.TCP_Prislusenstvi:
+                case TypDokladu.TcpPrijate:
                     dcGridTcpP.SaveChanges();
                     break;
                 case TypDokladu.TET_Dovoz_Prijemce:

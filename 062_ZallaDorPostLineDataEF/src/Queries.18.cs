@@ -727,7 +727,7 @@ namespace ZallaDor.PostLine.DataEF
         /// <summary>
         /// Vrací, zda existují pro SaveChanges() nějaké unsaved changes tracked entit v tomto Contextu
         /// </summary>
-        public static bool HasChanges(PostLineContext dc)
+        public static bool HasChanges(this PostLineContext dc)
         {
             return dc.ChangeTracker.HasChanges();
         }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ciselniky = DokladyCommon.Ciselniky;
+using Ciselniky = ZallaDor.Ncts.Klient.Ciselniky;
 
 namespace ZallaDor.Ncts.Klient.FormVVystupZ
 {

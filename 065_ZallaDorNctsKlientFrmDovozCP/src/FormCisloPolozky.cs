@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_ZV;
-
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP;
 
 /// <summary>

@@ -10,7 +10,7 @@ using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
 using ZallaDor.Common;
-
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	/// <summary>
@@ -540,18 +540,18 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
       this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
       this.teQGPA17 = new DevExpress.XtraEditors.TextEdit();
       this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
-      this.gridGPAGMJD = new ZallaDor.Ncts.Klient.Frm.GVMJDGrid();
+      this.gridGPAGMJD = new GVMJDGrid();
       this.dataGridTableStyle1 = new System.Windows.Forms.DataGridTableStyle();
       this.dataGridTextBoxColumn8 = new System.Windows.Forms.DataGridTextBoxColumn();
       this.dataGridTextBoxColumn9 = new System.Windows.Forms.DataGridTextBoxColumn();
       this.dataGridTextBoxColumn10 = new System.Windows.Forms.DataGridTextBoxColumn();
       this.dataGridTextBoxColumn11 = new System.Windows.Forms.DataGridTextBoxColumn();
-      this.gridNakladoveKusy = new ZallaDor.Ncts.Klient.Frm.NakladoveKusyGrid();
+      this.gridNakladoveKusy = new NakladoveKusyGrid();
       this.dgtsQGPAP = new System.Windows.Forms.DataGridTableStyle();
       this.dataGridTextBoxColumn1 = new System.Windows.Forms.DataGridTextBoxColumn();
       this.dataGridTextBoxColumn2 = new System.Windows.Forms.DataGridTextBoxColumn();
       this.dataGridTextBoxColumn3 = new System.Windows.Forms.DataGridTextBoxColumn();
-      this.gridGVMJD = new ZallaDor.Ncts.Klient.Frm.GVMJDGrid();
+      this.gridGVMJD = new GVMJDGrid();
       this.dgtsGVMJD = new System.Windows.Forms.DataGridTableStyle();
       this.dataGridTextBoxColumn4 = new System.Windows.Forms.DataGridTextBoxColumn();
       this.dataGridTextBoxColumn5 = new System.Windows.Forms.DataGridTextBoxColumn();

@@ -11,7 +11,7 @@ using ZallaDor.CommonForms;
 using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 using NctsCombo = ZallaDor.Ncts.Klient.FrmVystup.NctsCombo;
-
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	public class FormSO : PostLineBaseForm
@@ -1300,7 +1300,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			// One extra row for the column headers, and two columns: the document number and its
 			// MRN.
 			gridDoklady.Redim(dovozSO.HCO.Count+1,2);
-			gridDoklady.VytvořNázvySloupců("Číslo dokladu","MRN");
+			gridDoklady.VytvořNázvySloupců(new string[] { "Číslo dokladu", "MRN" });
 			for(int i=0;i<dovozSO.HCO.Count;i++)
 			{
 				ZallaDor.Ncts.Klient.Dovoz_SO.HCO polozka=(ZallaDor.Ncts.Klient.Dovoz_SO.HCO)dovozSO.HCO[i];

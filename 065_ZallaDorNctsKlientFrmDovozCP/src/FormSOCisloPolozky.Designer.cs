@@ -16,7 +16,7 @@ using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Dovoz_SO;
 using ZallaDor.Ncts.Klient.Frm;
 using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
-
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	public class FormSOCisloPolozky : XtraForm
@@ -82,7 +82,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             this.dtGPA = new System.Data.DataTable();
             this.dcGPA02 = new System.Data.DataColumn();
             this.dsGridsData = new System.Data.DataSet();
-            this.gridGPA = new ZallaDor.Ncts.Klient.FrmDovozCP.PredchoziDokladyGrid();
+            this.gridGPA = new PredchoziDokladyGrid();
             this.dataGridTableStyle1 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn1 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.txtG24 = new DevExpress.XtraEditors.TextEdit();

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
 using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
-
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     /// <summary>
@@ -149,7 +149,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             this.dataGridTextBoxColumn9 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn10 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn11 = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.gridNakladoveKusy = new ZallaDor.Ncts.Klient.FrmDovozCP.NakladoveKusyGrid();
+            this.gridNakladoveKusy = new NakladoveKusyGrid();
             this.dgtsQGPAP = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn1 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn2 = new System.Windows.Forms.DataGridTextBoxColumn();

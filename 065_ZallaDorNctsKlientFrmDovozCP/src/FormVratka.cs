@@ -12,6 +12,7 @@ using System.Reflection;
 using NewCombo = ZallaDor.Ncts.Klient.Frm.NewCombo;
 using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 using NctsCombo = ZallaDor.Ncts.Klient.FrmVystup.NctsCombo;
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	public class FormVratka : ZallaDor.CommonForms.PostLineBaseForm
@@ -339,7 +340,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			this.dtGCO.BeginInit();
 			this.TCAR05Master.Properties.BeginInit();
 			this.cmbGU01.Properties.BeginInit();
-			this.errProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.errProvider).BeginInit();
 			this.dsGridsData.BeginInit();
 			this.SuspendLayout();
 			// 
@@ -1068,7 +1069,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			this.dtGCO.EndInit();
 			this.TCAR05Master.Properties.EndInit();
 			this.cmbGU01.Properties.EndInit();
-			this.errProvider.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.errProvider).EndInit();
 			this.dsGridsData.EndInit();
 			this.ResumeLayout(false);
 

@@ -14,6 +14,8 @@ using System.Reflection;
 
 using ZallaDor.Ncts.Klient.Dovoz_SVP;
 using ZallaDor.Ncts.Klient.Frm;
+using ZallaDor.Ncts.Klient.FrmDovozESD;
+using FormPredlozenyDoklad = ZallaDor.Ncts.Klient.FrmDovozCP.FormPredlozenyDoklad;
 
 using ZallaDor.Ncts.Klient;
 using DevExpress.XtraEditors;
@@ -334,7 +336,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
             this.lblG02Mj = new DevExpress.XtraEditors.LabelControl();
             this.label20 = new DevExpress.XtraEditors.LabelControl();
             this.G02Master = new DevExpress.XtraEditors.TextEdit();
-            this.gridNakladoveKusy = new ZallaDor.Ncts.Klient.Dovoz_SVP.NakladoveKusyGrid();
+            this.gridNakladoveKusy = new ZallaDor.Ncts.Klient.FrmDovozESD.NakladoveKusyGrid();
             this.dtGP = new System.Data.DataTable();
             this.GP01 = new System.Data.DataColumn();
             this.GP03 = new System.Data.DataColumn();
@@ -345,13 +347,13 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
             this.dataGridTextBoxColumn5 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn6 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn1 = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.gridPredlozeneDoklady = new ZallaDor.Ncts.Klient.Dovoz_SVP.PredlozeneDokladyGrid();
+            this.gridPredlozeneDoklady = new ZallaDor.Ncts.Klient.FrmDovozESD.PredlozeneDokladyGrid();
             this.dataGridTableStyle5 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn9 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn10 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.txtG04 = new DevExpress.XtraEditors.MemoEdit();
             this.txtG06 = new DevExpress.XtraEditors.TextEdit();
-            this.cmbGU01 = new ZallaDor.Ncts.Klient.Frm.NctsCombo();
+            this.cmbGU01 = new ZallaDor.Ncts.Klient.FrmDovozESD.NctsCombo();
             this.errProvider = new System.Windows.Forms.ErrorProvider();
             this.dsGridsData = new System.Data.DataSet();
             ((System.ComponentModel.ISupportInitialize)(this.grpVLA)).BeginInit();
@@ -1441,8 +1443,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
         # region Promenne
         private Ciselniky cis;
         private ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVP dovozSVP;
-        private ZallaDor.Ncts.Klient.Frm.NctsCombo cmbGU01 = new ZallaDor.Ncts.Klient.Frm.NctsCombo();
-        private ZallaDor.Ncts.Klient.Frm.dsTempTables TempTables = new ZallaDor.Ncts.Klient.Frm.dsTempTables();
+        private ZallaDor.Ncts.Klient.FrmDovozESD.NctsCombo cmbGU01 = new ZallaDor.Ncts.Klient.FrmDovozESD.NctsCombo();
+        private ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables TempTables = new ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables();
         private IAppServerConnection Páťa;
         private Uživatel Uživatel;
         private System.Windows.Forms.Form FormMain;
@@ -2794,7 +2796,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 
 			// The dialog receives the existing entry to show. On OK the entry is replaced with a
 			// new GP, not changed in place.
-			NakladoveKusyForm nakladovePolozkyForm = new NakladoveKusyForm(cis, (ZallaDor.Ncts.Klient.Dovoz_SVP.GP)((ZallaDor.Ncts.Klient.Dovoz_SVP.G)this.dovozSVP.G[this.IndexPoložkyZboží]).GP[this.gridNakladoveKusy.CurrentRowIndex]);
+			ZallaDor.Ncts.Klient.Dovoz_SVP.GP gpSVP = (ZallaDor.Ncts.Klient.Dovoz_SVP.GP)((ZallaDor.Ncts.Klient.Dovoz_SVP.G)this.dovozSVP.G[this.IndexPoložkyZboží]).GP[this.gridNakladoveKusy.CurrentRowIndex];
+			NakladoveKusyForm nakladovePolozkyForm = new NakladoveKusyForm(cis, new ZallaDor.Ncts.Klient.Dovoz.GP(gpSVP.GP01, gpSVP.GP03, gpSVP.GP04, gpSVP.GP05));
 			nakladovePolozkyForm.ShowDialog(this);
 
 			//pokud user stiskl OK, opraví záznam
@@ -2863,7 +2866,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 				return;
 			}
 
-			FormPredlozenyDoklad predlozeneDokladyForm = new FormPredlozenyDoklad(cis, (ZallaDor.Ncts.Klient.Dovoz_SVP.GPD)((ZallaDor.Ncts.Klient.Dovoz_SVP.G)this.dovozSVP.G[this.IndexPoložkyZboží]).GPD[this.gridPredlozeneDoklady.CurrentRowIndex]);
+			ZallaDor.Ncts.Klient.Dovoz_SVP.GPD gpdSVP = (ZallaDor.Ncts.Klient.Dovoz_SVP.GPD)((ZallaDor.Ncts.Klient.Dovoz_SVP.G)this.dovozSVP.G[this.IndexPoložkyZboží]).GPD[this.gridPredlozeneDoklady.CurrentRowIndex];
+			FormPredlozenyDoklad predlozeneDokladyForm = new FormPredlozenyDoklad(cis, new ZallaDor.Ncts.Klient.Dovoz_CP.GPD { GPD00 = gpdSVP.GPD00, GPD01 = gpdSVP.GPD01, GPD02 = gpdSVP.GPD02, GPD03 = gpdSVP.GPD03, GPD04 = gpdSVP.GPD04, GPD11 = gpdSVP.GPD11, GPDMJO01 = gpdSVP.GPDMJO01, GPDMJO02 = gpdSVP.GPDMJO02 });
 			predlozeneDokladyForm.ShowDialog(this);
 
 			//pokud user stiskl OK, opraví záznam

@@ -83,7 +83,7 @@ namespace DovozCPReport
                 // The date printed on the list must match the selection mode: now for unprinted
                 // items, otherwise the chosen day.
                 var model = new DDovozCPDTPaymentListModel(
-                    dokumenty: dokumenty,
+                    doklady: dokumenty,
                     datum: chbNevytistene.Checked ? DateTime.Now : dateEditDatum.DateTime,
                     ref1: teRef1.Text,
                     ref2: teRef2.Text);

@@ -636,10 +636,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
 			// One extra row is added for the column headers, so item i is shown in grid row i+1.
 			gridPolozkyZbozi.Redim(dovozSD.AISD.Count + 1, 3);
 			
-			gridPolozkyZbozi.VytvořNázvySloupců("Číslo položky", //0
+			gridPolozkyZbozi.VytvořNázvySloupců(new string[] { "Číslo položky", //0
 											   "Zbožový kód", //1
 											   "Textové označení zboží" //2
-											   );
+											   });
 
 			for (int i = 0; i < dovozSD.AISD.Count; i++)
 			{

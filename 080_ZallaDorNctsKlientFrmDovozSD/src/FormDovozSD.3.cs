@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Controls;
 
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Frm;
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 using ZallaDor.Common;
 using GC = ZallaDor.Ncts.Klient.Dovoz.GC;
 

@@ -1,6 +1,7 @@
 using ZallaDor.Common;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Dovoz;
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -15,11 +15,9 @@ using ZallaDor.Communications.Tcp;
 using ZallaDor.Ncts.Databaze;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Gui;
-using ZallaDor.Ncts.Klient.Gui.FrmDovoz;
 using ZallaDor.Server.Remoting.Interfaces;
-using ZallaDor.Ncts.Klient.Gui.FrmDovoz.GridDefinitions;
 using ZallaDor.Ncts.Databaze.EDGED;
-using ZallaDor.Ncts.Klient.Gui.FrmDovoz.TempTables;
+using ZallaDor.Ncts.Klient.FrmDovozESD;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD {
     public partial class FormDovozSD : ZallaDor.CommonForms.PostLineBaseForm {        

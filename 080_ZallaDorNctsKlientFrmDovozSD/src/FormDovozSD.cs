@@ -4,7 +4,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
     using ZallaDor.AppUtils;
     using ZallaDor.CommonForms;
     using ZallaDor.Database;
-    using ZallaDor.Db;
     using ZallaDor.Ncts.Klient.Frm;
     using ZallaDor.Ncts;
     using ZallaDor.Ncts.Klient;

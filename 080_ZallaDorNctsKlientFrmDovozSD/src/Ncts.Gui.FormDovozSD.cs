@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using ZallaDor.Common;
-using ZallaDor.Common.Exception;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.Ncts.Klient.Frm;

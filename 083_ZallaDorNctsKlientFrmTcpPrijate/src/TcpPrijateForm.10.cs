@@ -20,11 +20,8 @@ using System.Data;
 using ZallaDor.Ncts.Klient;
 using System.Windows.Forms;
 using System.ComponentModel;
-using FormVyvoz;
 using ZallaDor.Ncts.Klient.Tcp.Import;
 using ZallaDor.CommonForms;
-using SystemConfig = ZallaDor.Ncts.Klient.SystemConfig;
-using SystemInfo = ZallaDor.Ncts.Klient.SystemInfo;
 using ZallaDor.Ncts.Klient.Extensions;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpPrijate

@@ -7,7 +7,6 @@ using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Tcp;
-using ZallaDor.Ncts.Communication.TypeConversion;
 using ZallaDor.Communication;
 using ZallaDor.Ncts.Klient.Frm;
 

@@ -13,9 +13,7 @@ using ZallaDor.Ncts.Klient.FrmVyvoz;
 using ZallaDor.Ncts.Klient.ProudDokladyCommon.DataTypes;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.ReferenceTables;
-using ZallaDor.Tcp.Utils;
 using DevExpress.XtraEditors.Repository;
-using ZallaDor.Ncts.Klient.Properties;
 using ZallaDor.Ncts.Klient.AdrFunctions;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpPrijate

@@ -335,7 +335,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             FormHelper.UnbindControlEvents(this);
             FormHelper.UnbindDataFromDevExpressControls(this);
 
-            dc.DataContextDispose();
+            ZallaDor.PostLine.DataEF.Queries.DataContextDispose(dc);
 
             bsTcp.Dispose();
 
@@ -381,11 +381,11 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             if (!pridat)
             {
                 var docFromDB = Queries.TcpPGet(tcpp.UUID, null, false, true);
-                // Optimistic concurrency check against a fresh copy from the database. Any
-                // Metadata_Aktivni other than false (null included), a different Metadata_Stav, or
-                // a different last-modified stamp rejects the save. Every save rewrites the stamp,
-                // so a mismatch means another save happened after this form loaded.
-                if (docFromDB.Metadata_Aktivni != false || docFromDB.Metadata_Stav != tcpp.Metadata_Stav || docFromDB.Metadata_NaposledyUpraveno != tcpp.Metadata_NaposledyUpraveno)
+                // Optimistic concurrency check against a fresh copy from the database. A deleted
+                // document (Metadata_Aktivni false), a different Metadata_Stav, or a different
+                // last-modified stamp rejects the save. Every save rewrites the stamp, so a
+                // mismatch means another save happened after this form loaded.
+                if (docFromDB.Metadata_Aktivni == false || docFromDB.Metadata_Stav != tcpp.Metadata_Stav || docFromDB.Metadata_NaposledyUpraveno != tcpp.Metadata_NaposledyUpraveno)
                 {
                     XtraMessageBox.Show("Tento doklad byl změněn a již nelze upravit.", "Upozornění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;

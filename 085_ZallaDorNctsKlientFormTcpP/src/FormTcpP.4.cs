@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF.Models.TcpP;
-using Message = Gui.Message;
 using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FormTcpP

@@ -40,6 +40,11 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         /// </summary>
         private readonly BindingSource bsTcp = new BindingSource { DataSource = typeof(TcpP) };
         public Guid? UUID { get; set; }
+
+        /// <summary>
+        /// The document type of this form (attachments folder check and attachment window).
+        /// </summary>
+        public TypDokladu GetTypDokladu => TypDokladu.TcpP;
         private IAppServerConnection serverConnection;
         private Ciselniky cis;
         private DataSet uCis;

@@ -235,7 +235,7 @@ namespace ZallaDor.Ncts.Klient.Tcp
 		Obchod = 89,
 		ObehDokončen = 90,
 		Odeslána_oprava = 91,
-		Odešlo = 92,
+		Odešlo = Odeslano,
 		Odmítnuto = 93,
 		Odmítnuto_celní_správou_ = 94,
 		Opraven = 95,

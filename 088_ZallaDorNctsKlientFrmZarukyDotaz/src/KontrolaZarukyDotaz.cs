@@ -151,7 +151,7 @@ namespace ZallaDor.Ncts.Klient.FrmZarukyDotaz
 					}
 
 				// DruhPeriodyVydaniPotvrzeni
-					if (guf.GUQ03.IsSet && guf.GUQ02.IsSet && guf.GUQ02 > guf.GUQ03)
+					if (guf.GUQ03.IsSet && guf.GUQ02.IsSet && (DateTime)guf.GUQ02 > (DateTime)guf.GUQ03)
 						pravidla += "<li>Položka " + Convert.ToString(i+1) + " - Období </li>\n<br><div class=\"vysvetleni\">začátek nesmí být větší než konec.</div>";
 
 				// Tzatvrzeni

@@ -12,7 +12,6 @@ using ZallaDor.Ncts.Klient.Frm;
 using System.Xml.Serialization;
 using ZallaDor.Ncts.Klient.Dovoz;
 using ZallaDor.IASDataAccess;
-using ZallaDor.Klient.IASDataAccess;
 using ZallaDor.Ncts.Klient.FormPostDataSet;
 using ZallaDor.Ncts.Klient.FormVyvozESV;
 using ZallaDor.Ncts.Klient;

@@ -262,7 +262,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD {
 		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn1;
 		private SimpleButton btnGDOPRHOdebrat;
 		private SimpleButton btnGDOPRHPridat;
-		private ZallaDor.Ncts.Klient.FrmVyvoz.NctsGrid gridGDOPRH;
+		private NctsGrid gridGDOPRH;
 		private DataTable dtGDOPRH;
 		private DataColumn dataColumn6;
 		private DataColumn dataColumn7;

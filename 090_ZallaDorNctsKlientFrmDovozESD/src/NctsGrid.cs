@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using ThisApp = ZallaDor.Ncts.Klient.Dovoz.ApplDovoz;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozESD
 {

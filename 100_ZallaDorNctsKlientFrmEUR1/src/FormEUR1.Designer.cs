@@ -1246,7 +1246,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 
 			eur1 = new ZallaDor.Ncts.Klient.VyvozEUR1.EUR1(cis);
 			//přidej ocekavany prazdny zaznam polozky
-			eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G());
+			eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G(new ZallaDor.Common.CeleCislo(), null, null, null));
 
 			this.PřeindexujPoložkyZboží();
 			fm.Closing += new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
@@ -1316,7 +1316,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 			//pokud se nenacetlo jiz nastavene zadne zbozi
 			if(eur1.G.Count == 0){
 				//pridej prazdnou odber.polozku
-				eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G());
+				eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G(new ZallaDor.Common.CeleCislo(), null, null, null));
 			}		
 	
 			PřeindexujPoložkyZboží();
@@ -1453,7 +1453,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 			if (eur1.TCE05 != null) cmbTCE05.SelectedValue = eur1.TCE05;
 
 			if(eur1.G.Count==0) {
-                ZallaDor.Ncts.Klient.VyvozEUR1.G g = new ZallaDor.Ncts.Klient.VyvozEUR1.G();
+                ZallaDor.Ncts.Klient.VyvozEUR1.G g = new ZallaDor.Ncts.Klient.VyvozEUR1.G(new ZallaDor.Common.CeleCislo(), null, null, null);
 				eur1.G.Add(g);
 			}
 			UpdateGridPolozkyZbozi();
@@ -1812,7 +1812,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 
 		private void btnPolozkyZboziPridat_Click(object sender, System.EventArgs e) {
 			UpdateTcpPolozkyZbozi(IndexPoložkyZboží);
-			eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G());
+			eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G(new ZallaDor.Common.CeleCislo(), null, null, null));
 
 			PřeindexujPoložkyZboží();
 			UpdateGridPolozkyZbozi(eur1.G.Count-1);
@@ -1824,7 +1824,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 				if(DevExpress.XtraEditors.XtraMessageBox.Show("Chcete opravdu vymazat první položku? (Automaticky bude vytvořena jiná - doklad musí mít alespoň jednu položku.)", "Smazání položky", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel) 
 					return;
 				eur1.G.RemoveAt(0);
-				eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G());
+				eur1.G.Add(new ZallaDor.Ncts.Klient.VyvozEUR1.G(new ZallaDor.Common.CeleCislo(), null, null, null));
 
 				//je potřeba přeřadit ostatní pozice, aby byly správně očíslovány
 				PřeindexujPoložkyZboží();

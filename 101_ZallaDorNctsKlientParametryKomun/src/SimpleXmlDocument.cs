@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Collections;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.Import.Common;
 using ZallaDor.Ncts.Klient.DokladyCommon;
 using ZallaDor.Ncts.Klient.DataTypes;
 using ZallaDor.Ncts.Klient.ReferenceTables;

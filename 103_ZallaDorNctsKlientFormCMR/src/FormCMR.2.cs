@@ -11,6 +11,7 @@ using CommonForms;
 
 namespace ZallaDor.Ncts.Klient.FormCMR
 {
+    using QSPV = ZallaDor.Ncts.Klient.VyvozCMR.QSPV;
     public partial class FormCMR : ZallaDor.CommonForms.PostLineBaseForm
     {	
 

@@ -10,6 +10,7 @@ using System.ComponentModel;
 
 namespace ZallaDor.Ncts.Klient.FormCMR
 {
+    using QSPV = ZallaDor.Ncts.Klient.VyvozCMR.QSPV;
     public partial class FormCMR : PostLineBaseForm
     {
         private Form _MainForm;

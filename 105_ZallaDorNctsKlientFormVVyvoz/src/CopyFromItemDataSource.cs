@@ -42,5 +42,6 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 		public bool TaricAdditionalCode { get; set; }
 
 		public bool TransportDocument { get; set; }
+		public bool GrossMass { get; set; }
 	}
 }

@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.Services.DataServices.Gui;
-using ZallaDor.Ncts.Klient.Helper;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using ZallaDor.Taric.DataObjects;

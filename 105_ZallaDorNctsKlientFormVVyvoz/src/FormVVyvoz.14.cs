@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Ncts.Frm;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using PostLineWS;
-using static ZallaDor.Ncts.Klient.Frm.DetailForm;
 
 namespace ZallaDor.Ncts.Klient.FormVVyvoz
 {

@@ -13,6 +13,7 @@ using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ZallaDor.Ncts.Klient.Frm;
+using FormCopyFromItem = ZallaDor.Ncts.Klient.FormTcpV.FormCopyFromItem;
 
 namespace ZallaDor.Ncts.Klient.FormVVyvoz
 {

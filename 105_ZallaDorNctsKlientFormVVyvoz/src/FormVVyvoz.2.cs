@@ -21,14 +21,6 @@ using ZallaDor.PostLine.DataEF.Models.VVyvoz;
 using ReferenceTables.Models.Countries;
 using TaricObjects;
 using ZallaDor.Ncts.Klient;
-using TABELCOEEB = DataTypes.CS_CL038.TABELCOEEB;
-using VIDIMCgModul = DataTypes.CS_CL018.VIDIMCgModul;
-using VIDPREUP = DataTypes.CS_CL006.VIDPREUP;
-using ISADVSEXPWAERT = DataTypes.CS_CL023.ISADVSEXPWAERT;
-using FMODWT = DataTypes.CS_CL005.FMODWT;
-using TYPIND = DataTypes.CS_CL115.TYPIND;
-using DSMPV1 = DataTypes.CS_CL019.DSMPV1;
-using PlaceOfLoading = ZallaDor.PostLine.DataEF.Models.VVyvoz.PlaceOfLoading;
 
 namespace ZallaDor.Ncts.Klient.FormVVyvoz
 {

@@ -16,8 +16,6 @@ using ZallaDor.Ncts.Klient.Grids.Ext;
 using ZallaDor.Ncts.Klient.Grids.Columns.Buttons;
 using ZallaDor.Ncts.Klient.Grids.Utils;
 using DevExpress.XtraTab;
-using Tpp = ZallaDor.Ncts.Data.Tabulky.Export.RozhraniTPP;
-using Vvyvoz = ZallaDor.Ncts.Data.Tabulky.Export.RozhraniVVYVOZ;
 using ZallaDor.Ncts.Klient.Nastaveni;
 using ZallaDor.Ncts.Data.Tabulky.Eproc.NctsProcesy;
 

@@ -55,3 +55,4 @@ namespace ZallaDor.Taric.DataObjects { }
 namespace Gui { }
 namespace ZallaDor.Ncts.Data.Tabulky.Eproc { }
 namespace ZallaDor.Ncts.Data.Tabulky.Eproc.NctsProcesy { }
+namespace PostLineWS { }

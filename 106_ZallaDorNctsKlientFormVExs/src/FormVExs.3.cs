@@ -200,8 +200,8 @@ namespace ZallaDor.Ncts.Klient.FormVExs
             Frm.FormHelper.ClearRootLists(vexs);
             vexs = null;
             this.UnbindEvents();
-            this.UnbindControlEvents();
-            this.UnbindDataFromDevExpressControls();
+            Frm.FormHelper.UnbindControlEvents(this);
+            Frm.FormHelper.UnbindDataFromDevExpressControls(this);
             Queries.DataContextDispose(formDataContext);
             bsExs.Dispose();
             bsGridItem.Dispose();

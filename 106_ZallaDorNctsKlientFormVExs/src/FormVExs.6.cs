@@ -2,7 +2,7 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models.VExs;
 using System.Windows.Forms;
-using Ciselniky = ZallaDor.Ncts.Klient.FormVExs.Ciselniky;
+using Ciselniky = ZallaDor.Ncts.Klient.Ciselniky;
 
 
 namespace ZallaDor.Ncts.Klient.FormVExs

@@ -25,3 +25,4 @@ namespace ZallaDor.PostLine.DataEF.Models.VTt1 { }
 namespace ZallaDor.PostLine.DataEF.ReferenceTables { }
 namespace ZallaDor.PostLine.DataEF.Repository { }
 namespace Gui.Base { }
+namespace ZallaDor.Ncts.Klient.Frm.Controls { }

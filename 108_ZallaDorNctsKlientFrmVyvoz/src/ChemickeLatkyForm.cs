@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using Bradatia = ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using DataTypeConversion;
-using Nti = ZallaDor.Trans.Import;
 using ZallaDor.Ncts.Klient;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz

@@ -3,8 +3,6 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using Nz.Gui;
-	using Nz.RefTab;
 	using DevExpress.XtraEditors;
 
 	/// <summary>

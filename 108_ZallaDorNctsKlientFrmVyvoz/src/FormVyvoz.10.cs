@@ -13,7 +13,6 @@ using SourceGrid.Cells;
 using ZallaDor.CommonForms;
 using ZallaDor.Gui.Tgr;
 using ZallaDor.Common;
-using ZallaDor.Doklady.DokladyCommon;
 
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.FrmVyvoz.dsTempTablesTableAdapters;

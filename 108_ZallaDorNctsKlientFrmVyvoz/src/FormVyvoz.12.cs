@@ -19,6 +19,7 @@ using ZallaDor.Ncts.Klient.Vyvoz.TempTable;
 using SourceGrid;
 using CellContext = SourceGrid.CellContext;
 using ZallaDor.PostLine.DataEF;
+using dsTempTables = ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {
@@ -433,9 +434,8 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 
         private void FormVyvoz_FormClosed(object sender, FormClosedEventArgs e)
         {
-             // Reports the document as closed to the base form; this reads Id.Value, so it throws
-             // if the document never got an Id.
-             base.OnDocumentSavedOrClosed(vyvoz.Id.Value, true);
+             // Reports the document as closed to the base form with its Id.
+             base.OnDocumentSavedOrClosed((int)vyvoz.Id, true);
         }
         public FormVyvoz(IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, int Id, string status = null)
         {

@@ -24,6 +24,7 @@ using ZallaDor.Common;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Vyvoz;
+using ZadejHmotnostForm = ZallaDor.Ncts.Klient.FrmTcpVydane.ZadejHmotnostForm;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {
@@ -37,7 +38,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         {
             // The active item's own weight is taken from the text box first, so the checks and the
             // sum below use what is currently typed in and not the last value stored.
-            G g = ((VyvozVystupData)vyvoz).G[IndexPoložkyZboží];
+            G g = (G)((VyvozVystupData)vyvoz).G[IndexPoložkyZboží];
             if (txtG08.Text.Trim().Length > 0)
                 g.G08 = (DesetinneCislo)txtG08.Text.Trim();
             else
@@ -403,7 +404,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 exportt3Data.GOODS = goods.ToArray();
 
                 // Export as XML Document
-                XmlDocument resultT3 = TARIC3CZ.Static.ExportAsXmlDocument(exportt3Data, EKodJazyka.cs);
+                XmlDocument resultT3 = TARICObjects.TARIC3CZ.Static.ExportAsXmlDocument(exportt3Data, EKodJazyka.cs);
                 // When show is false, the XML document is returned without opening the browser.
                 // The code that calls it reads the codes from the document itself.
                 if (!show)

@@ -7,7 +7,6 @@ using ZallaDor.Nctsax.Nctsn4;
 using DevExpress.XtraGrid.Columns;
 using ZallaDor.Nctsax.Nctsn4.FrmVyvoz.ValidationRules;
 using ZallaDor.CommonForms.Validation;
-using ZallaDor.Vyvoz;
 using ZallaDor.DataTypes;
 using CheckBox = System.Windows.Forms.CheckBox;
 using ZallaDor.Nctsax.Nctsn4.FrmVyvoz.DummyClasses; 

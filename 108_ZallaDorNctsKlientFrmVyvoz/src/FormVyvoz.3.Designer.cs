@@ -12,18 +12,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Internal;
-using Import;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.CommonForms;
-using ZallaDor.Dokument;
 using ZallaDor.Doklady.Common;
 using ZallaDor.Gen.Wx32.ReferenceTables;
 using ZallaDor.Gen.Wx32.User;
-using ZallaDor.Vyvoz.Impl;
-using ZallaDor.Vyvoz.Interface;
-using ZallaDor.Vyvoz.Interface.Primary;
-using ZallaDor.Vyvoz.Interface.References;
-using ZallaDor.Vyvoz.Interface.Secondary;
 
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz;

@@ -8,7 +8,6 @@ using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF;
 using DokladyCommon;
 using ZallaDor.Ncts.Klient;
-using Import;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

@@ -9,18 +9,18 @@ using System.Xml;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using ZallaDor.Ncts.Klient.Investigation;
 using ZallaDor.Ncts.Klient.Transit;
-using ZallaDor.Ncts.Klient.TcpVydane;
 
 using ZallaDor.DataTypes;
 
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.ReferenceTables;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.Ncts.Klient.SourceGrid;
 using ZallaDor.Ncts.Klient.Services;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using ZallaDor.CommonForms;
+using ZaveraForm = ZallaDor.Ncts.Klient.FrmTcpVydane.ZaveraForm;
+using TrasaForm = ZallaDor.Ncts.Klient.FrmTcpVydane.TrasaForm;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

@@ -22,8 +22,8 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.References;
 using ZallaDor.Ncts.Klient.Vyvoz;
 
-using Ciselniky = ZallaDor.Ncts.Klient.References.Ciselniky;
-using Uživatel = ZallaDor.Storage.Uživatel;
+using Ciselniky = ZallaDor.Ncts.Klient.Ciselniky;
+using Uživatel = ZallaDor.Ncts.Klient.Uživatel;
 
 namespace ZallaDor.Ncts.Klient.FrmVyvoz
 {

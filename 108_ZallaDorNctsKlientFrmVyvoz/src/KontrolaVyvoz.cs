@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.Common;
-using Ciselniky = ZallaDor.Ncts.Klient.ReferenceTables.Ciselniky;
+using Ciselniky = ZallaDor.Ncts.Klient.Ciselniky;
 using CommonValidation = ZallaDor.Ncts.Klient.CommonValidation;
 using Uživatel = ZallaDor.Common.Uzivatel;
 using VyvozData = ZallaDor.Ncts.Klient.Vyvoz.VyvozData;

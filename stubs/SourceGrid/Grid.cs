@@ -13,6 +13,7 @@ namespace SourceGrid
         private Cell[,] cells = new Cell[0, 0];
         private bool redraw = true;
         private bool redimming;
+        private bool settingFocus;
 
         public Grid()
         {
@@ -28,7 +29,9 @@ namespace SourceGrid
             view.BackgroundColor = SystemColors.Window;
             view.CurrentCellChanged += (s, e) =>
             {
-                if (!redimming) OnCellFocusChange(new CellEventArgs(FocusCell));
+                // Nothing takes focus until the user or SetFocusCell moves it: the current cell the view picks for
+                // itself while it is made or shown (binding, a tab page coming up) is not reported.
+                if (!redimming && (settingFocus || view.Focused)) OnCellFocusChange(new CellEventArgs(FocusCell));
             };
             Controls.Add(view);
         }
@@ -125,7 +128,9 @@ namespace SourceGrid
         {
             if (cell == null || cell.Grid != this || cell.Row >= view.RowCount || cell.Col >= view.ColumnCount)
                 return;
-            view.CurrentCell = view[cell.Col, cell.Row];
+            settingFocus = true;
+            try { view.CurrentCell = view[cell.Col, cell.Row]; }
+            finally { settingFocus = false; }
         }
 
         public void AutoSizeColumn(int col, int minWidth)

@@ -133,6 +133,7 @@ namespace PostLine.SqlClientStandIn
             s = Regex.Replace(s, @"\bSELECT\s+(\w+)\s*=\s*lastval\(\)", "SELECT lastval() AS $1", ro);   // SELECT id = SCOPE_IDENTITY()
             s = Regex.Replace(s, @"^\s*EXEC(UTE)?\s+([\w\.]+)\s*(.*?)\s*;?\s*$", m => "SELECT * FROM " + m.Groups[2].Value + "(" + m.Groups[3].Value + ")",
                               RegexOptions.IgnoreCase | RegexOptions.Singleline);                    // exec Proc @a, @b
+            s = Apply(s);
             s = Convert(s);
             s = SelectAlias(s);
             s = Output(s);
@@ -151,6 +152,25 @@ namespace PostLine.SqlClientStandIn
                 else r.Append(s[i]);
             }
             return r.ToString();
+        }
+
+        /// <summary>OUTER APPLY (subquery) alias becomes LEFT JOIN LATERAL (subquery) alias ON true; CROSS APPLY, CROSS JOIN LATERAL.</summary>
+        static string Apply(string s)
+        {
+            var apply = new Regex(@"\b(OUTER|CROSS)\s+APPLY\s*\(", RegexOptions.IgnoreCase);
+            for (Match m = apply.Match(s); m.Success; m = apply.Match(s))
+            {
+                int depth = 0, end = m.Index + m.Length - 1;
+                for (; end < s.Length; end++)
+                    if (s[end] == '(') depth++;
+                    else if (s[end] == ')' && --depth == 0) break;
+                Match alias = new Regex(@"\G\s*(AS\s+)?\w+", RegexOptions.IgnoreCase).Match(s, Math.Min(end + 1, s.Length));
+                bool outer = m.Groups[1].Value.ToUpperInvariant() == "OUTER";
+                int after = alias.Success ? alias.Index + alias.Length : end + 1;
+                s = s.Substring(0, m.Index) + (outer ? "LEFT JOIN LATERAL (" : "CROSS JOIN LATERAL (") + s.Substring(m.Index + m.Length, after - m.Index - m.Length)
+                    + (outer ? " ON true" : "") + s.Substring(after);
+            }
+            return s;
         }
 
         /// <summary>A batch of statements without ';' between them (INSERT ... VALUES (...) UPDATE ...): each UPDATE, INSERT or

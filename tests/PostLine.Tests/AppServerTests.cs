@@ -27,7 +27,7 @@ namespace PostLine.Tests
 
         AppServer Start()
         {
-            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van", "ts_in", "import_msg", "import_out" })
                 Directory.CreateDirectory(Dir(d));
             string cfg = Path.Combine(folder, "AppServer.exe.config");
             File.WriteAllText(cfg,
@@ -39,6 +39,9 @@ namespace PostLine.Tests
                 "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
                 "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
                 "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                "<add key=\"TSDirInput\" value=\"" + Dir("ts_in") + "\" /><add key=\"TSDirOutput\" value=\"" + Dir("ts_out") + "\" />" +
+                "<add key=\"DirServerImportMsg\" value=\"" + Dir("import_msg") + "\" /><add key=\"DirServerImportOut\" value=\"" + Dir("import_out") + "\" />" +
+                "<add key=\"UserNameForExternal\" value=\"" + Login + "\" />" +
                 "</appSettings></configuration>");
             return new AppServer(true, cfg);
         }
@@ -69,6 +72,57 @@ namespace PostLine.Tests
                 Thread.Sleep(200);
             Assert.True(File.Exists(moved));
             Assert.False(File.Exists(Path.Combine(Dir("from_van"), "nesmysl.xml")));
+        }
+
+        // Time stamping (010 TSALineEngine through the server): each "CZnnnA *.xml" of TSDirInput is stamped by the
+        // authority's client (its stand-in) and packed with its stamp into TSDirOutput/<message type>; other files stay.
+        [Fact]
+        public void TimeStamping_PacksEachMessageFileWithItsStamp()
+        {
+            AppServer server = Start();
+            string text = "<CC618A>" + Guid.NewGuid() + "</CC618A>";
+            File.WriteAllText(Path.Combine(Dir("ts_in"), "CZ618A 1.xml"), text);
+            File.WriteAllText(Path.Combine(Dir("ts_in"), "jiny.xml"), text);
+
+            Assert.Equal("", server.TimeStampAllValidFilesFromInputDir());
+
+            string zip = Directory.GetFiles(Path.Combine(Dir("ts_out"), "CZ618A"), "CZ618A 1.xml.tst_*.zip").Single();
+            using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
+            using (var stamp = new StreamReader(archive.GetEntry("CZ618A 1.xml.tst").Open()))
+            {
+                string hash = BitConverter.ToString(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(text))).Replace("-", "");
+                Assert.Contains(hash, stamp.ReadToEnd());
+                Assert.NotNull(archive.GetEntry("CZ618A 1.xml"));
+            }
+            Assert.False(File.Exists(Path.Combine(Dir("ts_in"), "CZ618A 1.xml")));
+            Assert.True(File.Exists(Path.Combine(Dir("ts_in"), "jiny.xml")));
+        }
+
+        // ServerImport: a shipment XML dropped into DirServerImportMsg becomes the declaration its references and statuses
+        // name (CRN with 'I' at index 12 and the CT/MV status: a v2 import for low-value goods, DDovozZNH), and the server
+        // answers in DirServerImportOut.
+        [Fact]
+        public void ShipmentDroppedIntoTheImportFolder_BecomesADeclaration_AndIsAnswered()
+        {
+            Start();
+            string crn = "CZ" + (DateTime.Now.Ticks % 10000000000L).ToString("D10") + "I1";
+            File.WriteAllText(Path.Combine(Dir("import_msg"), "shipment.xml"),
+                "<Shipment><ShipmentNumber>1Z" + crn + "</ShipmentNumber><Declarations><Declaration>" +
+                "<DeclarationReferenceNumbers><DeclarationReferenceNumber><Type>CRN</Type><Number>" + crn + "</Number></DeclarationReferenceNumber></DeclarationReferenceNumbers>" +
+                "<BrokerageStatuses><BrokerageStatus><StatusType>CT</StatusType><StatusValue>MV</StatusValue></BrokerageStatus></BrokerageStatuses>" +
+                "<TotalWeight>2.5</TotalWeight></Declaration></Declarations></Shipment>");
+
+            for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == 0; i++)
+                Thread.Sleep(200);
+            string response = File.ReadAllText(Directory.GetFiles(Dir("import_out")).Single());
+            Assert.Contains(crn, response);
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT goodsshipment_consignment_referencenumberucr FROM dbo.ddovozznh WHERE metadata_info = @crn", c);
+                cmd.Parameters.AddWithValue("crn", crn);
+                Assert.Equal("1Z" + crn, cmd.ExecuteScalar());
+            }
         }
 
         public void Dispose()

@@ -128,9 +128,54 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void LoginManager_WrongPassword_ShowsTheCodesMessage_AndLeavesTheLoginFormOpen()
+        {
+            IAppServer server = StartServer();
+
+            var manager = new LoginManager(server);
+            bool succeeded = false;
+            AuthFailureEventArgs failure = null;
+            string titulekHlášení = null;
+            bool formulářZůstal = false;
+            manager.AuthenticationSucceeded += (s, e) => succeeded = true;
+            manager.AuthenticationFailed += (s, e) => failure = e;
+            RunLogin(manager, form =>
+            {
+                // The message box runs its own loop inside the OK click; it is read and closed from there.
+                EventHandler hlášení = null;
+                hlášení = (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible && f.Modal);
+                    if (box == null)
+                        return;
+                    Application.Idle -= hlášení;
+                    titulekHlášení = box.Text;
+                    box.Close();
+                };
+                Application.Idle += hlášení;
+                form.txtLogin.Text = Login;
+                form.txtHeslo.EditValue = "spatne";
+                form.btnOK.PerformClick();
+                formulářZůstal = form.Visible;
+                form.btnStorno.PerformClick();
+            });
+
+            Assert.False(succeeded);
+            Assert.Equal("Chyba", titulekHlášení);
+            Assert.True(formulářZůstal);
+            Assert.Equal(AuthFailureType.CancelledByUser, failure.FailureType);
+        }
+
+        [Fact]
         public void GetModul_GivesEachModuleTypeItsOwnControl_OnceAndOfThatType()
         {
-            var typy = Enum.GetValues(typeof(TypModuluEnum)).Cast<TypModuluEnum>().Where(t => t != TypModuluEnum.None).ToList();
+            // The lists read the settings of the logged-in user's workplace, as after the client's login.
+            var mc = MainController.Instance;
+            mc.Databáze = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            DatabaseRef.db = mc.Databáze;
+            mc.Uživatel = new Uživatel { Id = 1, Login = "admin", Pracoviště = "PostLine", Nastavení = new UživatelskéNastavení() };
+            // Intrastat's control first tells that the module is not activated (a modal refusal: its licence stays in force).
+            var typy = Enum.GetValues(typeof(TypModuluEnum)).Cast<TypModuluEnum>().Where(t => t != TypModuluEnum.None && t != TypModuluEnum.Intrastat).ToList();
             foreach (TypModuluEnum typ in typy)
             {
                 var modul = ModulyController.GetModul(typ, true, false);

@@ -16,15 +16,15 @@ namespace PostLine.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "ecr-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string previous = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            // Mono keeps the user's certificate stores below this folder.
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            // The user's own store, as the sending tests use it (Mono reads its folder once per process); the
+            // certificate is taken out again afterwards.
+            X509Certificate2 certificate = null;
             try
             {
                 string p12 = Path.Combine(folder, "podpis.p12");
                 Run("makecert", "-r -n \"CN=PostLine Test\" -p12 \"" + p12 + "\" heslo \"" + Path.Combine(folder, "podpis.cer") + "\"");
                 Run("certmgr", "-importKey -c -p heslo My \"" + p12 + "\"");
-                var certificate = new X509Certificate2(p12, "heslo");
+                certificate = new X509Certificate2(p12, "heslo");
                 var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                 store.Open(OpenFlags.ReadWrite);
                 store.Add(certificate);
@@ -44,7 +44,13 @@ namespace PostLine.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", previous);
+                if (certificate != null)
+                {
+                    var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+                    store.Open(OpenFlags.ReadWrite);
+                    store.Remove(certificate);
+                    store.Close();
+                }
                 Directory.Delete(folder, true);
             }
         }

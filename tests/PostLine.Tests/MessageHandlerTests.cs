@@ -1,4 +1,3 @@
-#if WIP_HANDLERS
 using System;
 using System.IO;
 using Xunit;
@@ -95,10 +94,39 @@ namespace PostLine.Tests
             Assert.Equal(DovozZNHStav.Porizovano, stored.Stav);
         }
 
+        // The release of an old export (C_R_PROV) as PřijetíZprávy fills it: the handler prints the document's VDD into
+        // the PDF named under DirVDDvPDF and moves the declaration to released.
+        [Fact]
+        public void ReleaseOfAnExport_WritesItsVddPdf_AndReleasesIt()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(server.Číselníky);
+            vyvoz.H01 = mrn;
+            vyvoz.Stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Prijato;
+            vyvoz.VlastnikId = (ZallaDor.Common.CeleCislo)(long)1;
+            vyvoz.H43 = (ZallaDor.Common.CeleCislo)(long)1;
+            vyvoz.COEXP01 = vyvoz.COEXIT01 = "CZ590201";
+            // Stored as the client stores it: inserted without its MRN, which the next save writes.
+            vyvoz.Id = (ZallaDor.Common.CeleCislo)(long)server.db.VložVyvoz(vyvoz).Id;
+            server.db.UpravVyvoz(vyvoz);
+            string pdf = Path.Combine(folder, "VDD " + mrn + ".pdf");
+
+            var handler = new ZprávaC_R_PROV { VDDPdfFileName = pdf };
+            Receive(handler, server, "", mrn, "<root><H><H01>" + mrn + "</H01></H></root>");
+
+            var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            Assert.Contains(mrn, text);
+            var stored = server.db.NačtiVyvoz(server.db.NajdiVyvozSMrn(mrn), server.Číselníky);
+            Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.PropuštěnDlePodaného, stored.Stav);
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }
         }
     }
 }
-#endif

@@ -79,6 +79,16 @@ namespace PostLine.Tests
                 Application.DoEvents();
 
                 Assert.Equal(new[] { druhá }, Titulky(grid));
+
+                // Výběr - vybrat vše: the messages (a list without UUIDs) are all selected by their ids.
+                grid.showSelected = false;
+                grid.RowsUnselectAll();
+                modul.NactiSeznamZprav();
+                Application.DoEvents();
+                modul.GetModulController.OnVyberVse();
+                Assert.Contains(zprávy[0].Id, grid.selectedId);
+                Assert.Contains(zprávy[1].Id, grid.selectedId);
+                Assert.Equal(grid.DataRowCount, grid.selectedId.Count);
             }
             finally
             {

@@ -175,5 +175,78 @@ namespace PostLine.Tests
                 }
             }
         }
+
+        // 057 PostLineAutoImport: every file of the input folder goes through the importer that the specification's
+        // code names, the documents land in the database and the file in the archive (PostLineAutoImport.exe run as the
+        // program runs; the specification is read next to the exe).
+        static string RunAutoImport(string dir, string specFile, string inputDir)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PostLineAutoImport.exe");
+            Directory.CreateDirectory(Path.Combine(dir, "archiv"));
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" admin " + specFile + " \"" + inputDir + "\" \"" + Path.Combine(dir, "archiv") + "\"") { WorkingDirectory = dir, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var run = System.Diagnostics.Process.Start(start)) Assert.True(run.WaitForExit(120000));
+            return File.ReadAllText(Path.Combine(dir, "Log.txt"), System.Text.Encoding.GetEncoding(1250));
+        }
+
+        [Fact]
+        public void AutoImportStoresTheRowsOfAnExcelFileAsTheSpecificationSays()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ai-" + Guid.NewGuid().ToString("N"));
+            string input = Path.Combine(dir, "in");
+            Directory.CreateDirectory(input);
+            string ucr = "PT-" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            // The specification of code TETDO001: a TETDO whose first item is the pattern of every imported row.
+            var etdo = new ZallaDor.PostLine.DataEF.Models.TETDO.TETDO();
+            var hc = new ZallaDor.PostLine.DataEF.Models.TETDO.HouseConsignment();
+            var ci = new ZallaDor.PostLine.DataEF.Models.TETDO.ConsignmentItem();
+            ci.Packaging.Add(new ZallaDor.PostLine.DataEF.Models.TETDO.Packaging());
+            ci.PreviousDocument.Add(new ZallaDor.PostLine.DataEF.Models.TETDO.PreviousDocument());
+            hc.ConsignmentItem.Add(ci);
+            etdo.Consignment_HouseConsignment.Add(hc);
+            var spec = new System.Xml.XmlDocument();
+            spec.LoadXml(ZallaDor.PostLine.DataEF.Extensions.TETDO_ToXmlExtension.ToXml(etdo));
+            spec.DocumentElement.AppendChild(spec.CreateElement("ImportSpecification")).AppendChild(spec.CreateElement("Code")).InnerText = "TETDO001";
+            string specFile = "spec-" + ucr + ".xml";
+            spec.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, specFile));
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("List1");
+                string[][] rows = { new[] { "A", "B", "C", "D", "E", "F", "G", "H", "I" },
+                    new[] { ucr + "-1", "", "DE", "3", "12.5", "Knihy", "24CZ590000000001A1", "1", "100" },
+                    new[] { ucr + "-2", "", "AT", "1", "4", "Hracky", "24CZ590000000001A1", "2", "50" } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        ws.Cell(r + 1, c + 1).SetValue(rows[r][c]);
+                wb.SaveAs(Path.Combine(input, "etd.xlsx"));
+            }
+            try
+            {
+                string log = RunAutoImport(dir, specFile, input);
+
+                Assert.Contains("OK: ", log);
+                Assert.Equal(2, Count("SELECT count(*) FROM dbo.tetdo_consignmentitem WHERE referencenumberucr LIKE '" + ucr + "-%'"));
+                Assert.True(File.Exists(Path.Combine(dir, "archiv", "etd.xlsx")));
+                Assert.Empty(Directory.GetFiles(input));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, specFile));
+            }
+        }
+
+        [Fact]
+        public void AutoImportRefusesASpecificationThatIsNotThere()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ai-" + Guid.NewGuid().ToString("N"));
+            string input = Path.Combine(dir, "in");
+            Directory.CreateDirectory(input);
+            File.WriteAllText(Path.Combine(input, "soubor.xlsx"), "x");
+
+            string log = RunAutoImport(dir, "neni-" + Guid.NewGuid().ToString("N") + ".xml", input);
+
+            Assert.Contains("Error: Chybí default!", log);
+            Assert.True(File.Exists(Path.Combine(input, "soubor.xlsx")));
+        }
     }
 }

@@ -593,8 +593,8 @@ namespace meltaRex.Controllers
 
 
                 // Modules without Grid use GridM, and only GridM gets the user's column filter
-                // here.
-                if (novyModul.Grid == null)
+                // here (the settings page has neither).
+                if (novyModul.Grid == null && novyModul.GridM != null)
                 {
                     novyModul.GridM.SetColumnFilter(Uživatel, ModulyController.aktualniTypModulu);
                 }
@@ -709,7 +709,7 @@ namespace meltaRex.Controllers
             {
                 // The chooser is closed on the control's own thread, because this may be called
                 // off the UI thread.
-                if (aktualniModul.GridM.InvokeRequired)
+                if (aktualniModul.GridM?.InvokeRequired == true)
                     aktualniModul.GridM.Invoke(new Action(() =>
                     {
                         aktualniModul.GridM?.gridView.HideCustomization();

@@ -164,15 +164,14 @@ namespace meltaRex.UserControls
                     selectedUUIDs.Clear();
                     for (int i = 0; i < gridView.DataRowCount; i++)
                     {
-                        // The casts assume every row has a non-null int ID and a Guid UUID; a null
-                        // cell throws here and stops the loop. Empty UUIDs are skipped, so in this
-                        // branch the two lists can end up with different lengths.
+                        // Every row has an int ID; a list without UUIDs (the messages) or an empty
+                        // UUID adds none, so in this branch the two lists can end up with different lengths.
                         int v = (int)gridView.GetRowCellValue(i, "ID");
                         selectedId.Add(v);
-                        Guid g = (Guid)gridView.GetRowCellValue(i, "UUID");
+                        Guid? g = gridView.GetRowCellValue(i, "UUID") as Guid?;
                         if (g != null)
                         {
-                            if (g != Guid.Empty) { selectedUUIDs.Add(g); }
+                            if (g != Guid.Empty) { selectedUUIDs.Add(g.Value); }
                         }
                     }
                 }

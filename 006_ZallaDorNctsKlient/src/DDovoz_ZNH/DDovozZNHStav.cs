@@ -61,7 +61,7 @@ namespace ZallaDor.Ncts.Klient.DDovoz_ZNH
         PodanoRozhodnutiEO = 31,
         Pozastaveno = 32,
         Předáno = 33,
-        Rozpracovany = 34,
+        Rozpracovany = Porizovano,
         Stornovany = 35,
         UdaneInformaceDoplnujeZadatel = 36,
         VYZADANA_INFORMACE = 37,
@@ -82,6 +82,8 @@ namespace ZallaDor.Ncts.Klient.DDovoz_ZNH
         KeZpracovaniOpravnemSubjektem = Opravovano,
         PrijatCelniVymer = Vymer,
         StavPodanoMinulyRegistraceZruseni = Zruseno,
-        PrijatPrijemVSP = 46
+        PrijatPrijemVSP = 46,
+        Rozpracován = Porizovano,
+        Odeslán = Odeslano
     }
 }

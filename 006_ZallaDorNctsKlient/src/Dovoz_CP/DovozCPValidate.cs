@@ -1178,7 +1178,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
         public static string PR246(DovozCP dcp)
         {
 	        bool rtrn = true;
-	        if (!string.IsNullOrEmpty(dcp.TDKL09) && !dcp.TDKL09.SW("CZ")) { rtrn = false; }
+	        if (!string.IsNullOrEmpty(dcp.TDKL09) && !CommonValidation.SW(dcp.TDKL09, "CZ")) { rtrn = false; }
 	        if (!rtrn) { return "PR246"; }
 	        return "";
         }
@@ -1245,7 +1245,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
         public static string PR218(DovozCP dcp)
         {
 	        bool rtrn = true;
-	        if (!string.IsNullOrEmpty(dcp.COIMP01) && !dcp.COIMP01.SW("CZ")) { rtrn = false; }
+	        if (!string.IsNullOrEmpty(dcp.COIMP01) && !CommonValidation.SW(dcp.COIMP01, "CZ")) { rtrn = false; }
 	        if (!rtrn) { return "PR218"; }
 	        return "";
         }
@@ -1284,7 +1284,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
         public static string PR247(DovozCP dcp)
         {
 	        bool rtrn = true;
-	        if (!string.IsNullOrEmpty(dcp.TCE08) && dcp.H65 == 1 && !dcp.TCE08.SW("CZ")) { rtrn = false; }
+	        if (!string.IsNullOrEmpty(dcp.TCE08) && dcp.H65 == 1 && !CommonValidation.SW(dcp.TCE08, "CZ")) { rtrn = false; }
 	        if (!rtrn) { return "PR247"; }
 	        return "";
         }
@@ -2232,7 +2232,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 	        // G23 is dereferenced with SW here, so the outcome on a null G23 depends on that
 	        // helper. The listed G25 values are the only ones accepted for G23 48 with G24 00, or
 	        // G23 starting with 6 with G24 21 or 22.
-	        if ((g.G23 == "48" && g.G24 == "00") || g.G23.SW("6") && (g.G24 == "21" || g.G24 == "22")) {
+	        if ((g.G23 == "48" && g.G24 == "00") || CommonValidation.SW(g.G23, "6") && (g.G24 == "21" || g.G24 == "22")) {
 		        if (g.G25 != "B01" && g.G25 != "B02" && g.G25 != "B03" && g.G25 != "B04" 
 			        && g.G25 != "B05" && g.G25 != "06B" && g.G25 != "01B" && g.G25 != "02B" 
 			        && g.G25 != "03B" && g.G25 != "08B" && g.G25 != "F01" && g.G25 != "01F" 
@@ -2253,8 +2253,8 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
         {
 	        bool rtrn = true;
 	        // G34 is allowed only for tariff codes starting with 02, 04, 16, 17 or 35.
-	        if (!g.GZB01.SW("02") && !g.GZB01.SW("04") && !g.GZB01.SW("16") 
-		        && !g.GZB01.SW("35") && !g.GZB01.SW("17") && g.G34.IsSet) { rtrn = false; };
+	        if (!CommonValidation.SW(g.GZB01, "02") && !CommonValidation.SW(g.GZB01, "04") && !CommonValidation.SW(g.GZB01, "16") 
+		        && !CommonValidation.SW(g.GZB01, "35") && !CommonValidation.SW(g.GZB01, "17") && g.G34.IsSet) { rtrn = false; };
 	        if (!rtrn) { return "PO242"; }
 	        return "";
         }

@@ -36,6 +36,6 @@ namespace ZallaDor.Ncts.Klient.Dovoz_PN
         PNZruseno = 13,
         Předáno = 14,
         Přijatá = 15,
-        Rozpracovaný = 16
+        Rozpracovaný = Porizovano
     }  // DovozPNStav
 }

@@ -381,7 +381,7 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		vsOperaceVydanaNaZBV = 166,
 		vsPotvzeniOdphOK = 167,
 		vsPrijaty = 168,
-		vsPripraveny = 169,
+		vsPripraveny = Porizovano,
 		vsSetreni = 170,
 		vsStornovany = 171,
 		vsVCCEKOdmitnut = 172,

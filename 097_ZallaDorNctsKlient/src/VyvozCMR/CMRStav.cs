@@ -25,10 +25,10 @@ namespace ZallaDor.Ncts.Klient.VyvozCMR
 		MRNPApotvrzeno,
 		Nacitany,
 		Nove,
-		Porizovany,
-		PositivniPrijeti,
-		Rozpracovaný,
-		Spusteno,
-		Uvolnen
+		Porizovany = Porizovano,
+		PositivniPrijeti = 8,
+		Rozpracovaný = Porizovano,
+		Spusteno = Porizovano,
+		Uvolnen = 11
 	}
 }

@@ -63,7 +63,8 @@ namespace DevExpress.Spreadsheet
         public WorksheetCollection Worksheets { get; private set; }
         void New() { book?.Dispose(); book = new XLWorkbook(); book.Worksheets.Add("Sheet1"); Worksheets = new WorksheetCollection(this); }
         /// <summary>Reads an xlsx file (ClosedXML reads no other format).</summary>
-        public void LoadDocument(string fileName) { using (var s = File.OpenRead(fileName)) { book?.Dispose(); book = new XLWorkbook(s); } Worksheets = new WorksheetCollection(this); }
+        // Loaded from a copy in memory: ClosedXML saves a loaded workbook by reading its source again.
+        public void LoadDocument(string fileName) { book?.Dispose(); book = new XLWorkbook(new MemoryStream(File.ReadAllBytes(fileName))); Worksheets = new WorksheetCollection(this); }
         public void SaveDocument(string fileName) => SaveDocument(fileName, DocumentFormat.Xlsx);
         /// <summary>Writes the workbook as xlsx whatever the format asked (ClosedXML writes no other), under the given name.</summary>
         public void SaveDocument(string fileName, DocumentFormat format) { using (var s = File.Create(fileName)) book.SaveAs(s); }

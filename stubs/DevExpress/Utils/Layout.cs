@@ -76,7 +76,23 @@ namespace DevExpress.Utils.Layout
             RowCount = Math.Max(1, Rows.Count);
             foreach (TablePanelColumn c in Columns) ColumnStyles.Add(new ColumnStyle(c.SizeType, c.NativeSize));
             foreach (TablePanelRow r in Rows) RowStyles.Add(new RowStyle(r.SizeType, r.NativeSize));
+            ClampSpans();
             ResumeLayout(true);
+        }
+        /// <summary>A span past the last column or row ends at it (Mono's table layout throws where TablePanel lets it run on).</summary>
+        void ClampSpans()
+        {
+            foreach (Control c in Controls)
+            {
+                int col = GetColumn(c), row = GetRow(c);
+                if (col >= 0 && col < ColumnCount && col + GetColumnSpan(c) > ColumnCount) SetColumnSpan(c, ColumnCount - col);
+                if (row >= 0 && row < RowCount && row + GetRowSpan(c) > RowCount) SetRowSpan(c, RowCount - row);
+            }
+        }
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            if (initCount == 0) ClampSpans();
+            base.OnLayout(levent);
         }
         public void BeginInit() { initCount++; }
         public void EndInit() { if (initCount > 0 && --initCount == 0) ApplyStyles(); }

@@ -53,6 +53,8 @@ namespace DevExpress.XtraEditors
         }
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
+        /// <summary>Enter moves the focus to the next control of the form.</summary>
+        public bool EnterMoveNextControl { get; set; }
 
         /// <summary>Changes the value: EditValueChanging may cancel it; the display follows; EditValueChanged is raised.</summary>
         protected bool SetEditValue(object value, bool byUser)
@@ -162,7 +164,16 @@ namespace DevExpress.XtraEditors
         /// <summary>Enter/Leave once per visit, also when focus passes from the editor to its native control.</summary>
         protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); properties.RaiseEnter(e); }
         protected override void OnLeave(EventArgs e) { if (!entered) return; entered = false; base.OnLeave(e); properties.RaiseLeave(e); }
-        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (!e.Handled) properties.RaiseKeyDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled) properties.RaiseKeyDown(e);
+            if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && FindForm() != null)
+            {
+                FindForm().SelectNextControl(this, true, true, true, true);
+                e.Handled = true;
+            }
+        }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); if (!e.Handled) properties.RaiseKeyPress(e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); properties.RaiseDoubleClick(e); }

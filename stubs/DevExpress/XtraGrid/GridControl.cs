@@ -335,9 +335,10 @@ namespace DevExpress.XtraGrid
                     captionLabel.Text = g.ViewCaption;
                     captionLabel.Visible = g.OptionsView.ShowViewCaption;
                     if (g.Appearance.ViewCaption.Options.UseFont) captionLabel.Font = g.Appearance.ViewCaption.Font;
-                    if (g.RowHeight > 0) table.RowTemplate.Height = g.RowHeight;
                     if (g.Appearance.HeaderPanel.Options.UseFont) table.ColumnHeadersDefaultCellStyle.Font = g.Appearance.HeaderPanel.Font;
                     if (g.Appearance.Row.Options.UseFont) table.DefaultCellStyle.Font = g.Appearance.Row.Font;
+                    // At least a line of the cell font: Mono's text cell draws no line that does not fit whole.
+                    if (g.RowHeight > 0) table.RowTemplate.Height = Math.Max(g.RowHeight, (table.DefaultCellStyle.Font ?? table.Font).Height + 7);
                     findBox.Visible = g.OptionsFind.AlwaysVisible;
                     if (findBox.Text != g.FindFilterText) findBox.Text = g.FindFilterText;
                     footer.Visible = g.OptionsView.ShowFooter;

@@ -264,6 +264,8 @@ namespace DevExpress.XtraReports.UI
         public abstract BandKind BandKind { get; }
         public bool KeepTogetherWithDetailReports { get; set; }
         public PrintOnPages PrintOn { get; set; }
+        public DevExpress.XtraPrinting.PaddingInfo SnapLinePadding { get; set; }
+        public bool Expanded { get; set; } = true;
     }
     /// <summary>The top margin: its height is the report's top margin once the band is in a report.</summary>
     public class TopMarginBand : Band

@@ -137,10 +137,6 @@ namespace meltaRex.Base.Enums
         , VykonUzivatelu
         , VyuzitiZaruk
         , ZakazatKopii
-        , Zpatky,
-
-        // Names the callers use; a name that means an existing value repeats it.
-        SystémovéŘízení_Odesílání,
-        SystémovéŘízení_Prohlížení
+        , Zpatky
     }
 }

@@ -34,6 +34,7 @@ using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.Reports;
 using DovozCP = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP;
+using GC = System.GC;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -97,7 +98,7 @@ namespace meltaRex.UserControls.Moduly
         public override void OnNovy()
         {
             // Bit test on the user's rights mask. Any non-zero result grants the right.
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_Editace) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_Editace) != 0)
             {
                 // An empty Guid stands for a new document. CanShowForm decides whether another
                 // editor form of this type may be opened.
@@ -129,7 +130,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 return;
             }
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_Editace) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_Editace) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 var frm = new FormSO(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, false);
@@ -148,7 +149,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnOdpisZeZR()
         {
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_Editace) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_Editace) != 0)
             {
                 if (!FormHelper.CanShowForm(Guid.Empty, typeof(FormDDovozCP)))
                 {
@@ -195,7 +196,7 @@ namespace meltaRex.UserControls.Moduly
                 // && binds tighter than ||. The send is refused without Dovoz_Editace. It is also
                 // refused for non-owners, unless they are at the same workplace with
                 // DovozCp_EditacePracovani, or hold DovozCp_EditaceSpravce.
-                if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.Dovoz_Editace) == 0 || dovoz_SO.VlastnikId != mc.Uživatel.Id && (dovoz_SO.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditacePracovani) == 0) && (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditaceSpravce) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Dovoz_Editace) == 0 || dovoz_SO.VlastnikId != mc.Uživatel.Id && (dovoz_SO.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditacePracovani) == 0) && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditaceSpravce) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání dokladu Dovoz.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
@@ -298,11 +299,11 @@ namespace meltaRex.UserControls.Moduly
 
             // && binds tighter than ||. Editing needs DovozCp_Editace, plus one of: ownership, the
             // same workplace with DovozCp_EditacePracovani, or DovozCp_EditaceSpravce.
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_Editace) != 0 &&
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_Editace) != 0 &&
                 (mc.Uživatel.Id == dovozSO.VlastnikId ||
                 mc.Uživatel.Pracoviště == dovozSO.VlastnikPracoviste &&
-                (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditacePracovani) != 0 ||
-                (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditaceSpravce) != 0))
+                (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditacePracovani) != 0 ||
+                (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditaceSpravce) != 0))
             {
                 if (!FormSO.CanShowForm(dovozSOId))
                 {
@@ -367,7 +368,7 @@ namespace meltaRex.UserControls.Moduly
             ZallaDor.Ncts.Klient.Dovoz_SO.DovozSOStav stav = ZallaDor.Ncts.Klient.Dovoz_SO.DovozSO.Parse(mc.Číselníky, mc.Páťa.NactiDovozSO(dovozSOId)).Stav;
             // Non-admins may delete only ZPRACOVANO_SP documents. An admin deleting any other
             // state gets a second warning that customs may still be about to reply.
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.Admin) > 0 || stav == ZallaDor.Ncts.Klient.Dovoz_SO.DovozSOStav.ZPRACOVANO_SP)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Admin) > 0 || stav == ZallaDor.Ncts.Klient.Dovoz_SO.DovozSOStav.ZPRACOVANO_SP)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -438,10 +439,10 @@ namespace meltaRex.UserControls.Moduly
                 }
                 else if (stav == ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ZPRACOVANO_SP || stav == ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ODESLANO_SP)
                 {
-                    if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_Editace) != 0 && (mc.Uživatel.Id == dovoz_cp.Metadata_VlastnikId ||
+                    if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_Editace) != 0 && (mc.Uživatel.Id == dovoz_cp.Metadata_VlastnikId ||
                     mc.Uživatel.Pracoviště == dovoz_cp.Metadata_VlastnikPracoviste &&
-                    (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditacePracovani) != 0 ||
-                    (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditaceSpravce) != 0))
+                    (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditacePracovani) != 0 ||
+                    (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditaceSpravce) != 0))
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         if (FormHelper.CanShowForm(uuid))
@@ -503,10 +504,10 @@ namespace meltaRex.UserControls.Moduly
             // opens in view mode.
             if (dovoz_cp.Metadata_Stav.Value != (int)DDovozCPStav.ZPRACOVANO_SP)
             {
-                if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_Editace) != 0 && (mc.Uživatel.Id == dovoz_cp.Metadata_VlastnikId ||
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_Editace) != 0 && (mc.Uživatel.Id == dovoz_cp.Metadata_VlastnikId ||
                 mc.Uživatel.Pracoviště == dovoz_cp.Metadata_VlastnikPracoviste &&
-                (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditacePracovani) != 0 ||
-                (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_EditaceSpravce) != 0))
+                (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditacePracovani) != 0 ||
+                (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_EditaceSpravce) != 0))
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     if (FormHelper.CanShowForm(uuid))
@@ -579,7 +580,7 @@ namespace meltaRex.UserControls.Moduly
                 // stav dokladu
                 dovoz_cp.Metadata_Stav = Queries.GetDocState(mc.GridDovozCP_v2.FocusedUUID, TypDokladu.DovozCP) ?? -1;
                 DDovozCPStav stav = (DDovozCPStav)dovoz_cp.Metadata_Stav.Value;
-                if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.Admin) > 0 || stav == DDovozCPStav.ZPRACOVANO_SP || stav == DDovozCPStav.ODESLANO_SP)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Admin) > 0 || stav == DDovozCPStav.ZPRACOVANO_SP || stav == DDovozCPStav.ODESLANO_SP)
                 {
                     // smaznou se pouze verejne informace dokladu, celý doklad zůstane v DB i s logem pro audit
                     if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -713,7 +714,7 @@ namespace meltaRex.UserControls.Moduly
             base.OnImport();
             try
             {
-                if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.DovozCp_Editace) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozCp_Editace) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového DDovozCP pomocí importu vývozu ze souboru.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -1300,10 +1301,10 @@ namespace meltaRex.UserControls.Moduly
                     // && binds tighter than ||. The check refuses when the user lacks
                     // Dovoz_Editace, or when all three hold: not the owner, not (same workplace
                     // with OdesilaniPodrizene), and no OdesilaniVse.
-                    if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.Dovoz_Editace) == 0
+                    if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Dovoz_Editace) == 0
                         || mc.Uživatel.Id != dovozCP.Metadata_VlastnikId
-                        && (mc.Uživatel.Pracoviště != dovozCP.Metadata_VlastnikPracoviste || (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.OdesilaniPodrizene) == 0)
-                        && (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Enums.Prava.OdesilaniVse) == 0)
+                        && (mc.Uživatel.Pracoviště != dovozCP.Metadata_VlastnikPracoviste || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OdesilaniPodrizene) == 0)
+                        && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OdesilaniVse) == 0)
                     {
                         if (!isSilent)
                         {

@@ -33,6 +33,7 @@ using ZallaDor.PostLine.DataEF.ObjectExtensions;
 using DovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD;
 using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
 using GC = System.GC;
+using GPA = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPA;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -1521,7 +1522,7 @@ namespace meltaRex.UserControls.Moduly
 						Cursor.Current = Cursors.WaitCursor;
 						DovozDU dovozDUe = Queries.DovozDUGet(focusedUUID, postLineContext, true, false, "GetDovozDUDocument", null);
 						Application.DoEvents();
-						ZallaDor.Reports.DovozDUReport.DovozDUReport dovozDUReport = new ZallaDor.Reports.DovozDUReport.DovozDUReport(dovozDUe);
+						ZallaDor.Reports.DovozDUReport.DovozDUReportFull dovozDUReport = new ZallaDor.Reports.DovozDUReport.DovozDUReportFull(dovozDUe);
 						string printSettingsFilename = Path.Combine(BaseModulController.PostLineDataDirectoryPath, "PostLinePrinterSettingsDovozSD.xml");
 						dovozDUReport.Show(ZallaDor.Reports.PrintSettings.Load(printSettingsFilename));
 						if (dovozDUReport.PrintSettings != null && ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower() != "true")

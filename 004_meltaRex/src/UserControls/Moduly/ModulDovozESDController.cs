@@ -26,7 +26,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnNovy()
         {
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.VytvaretDovozyESD) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.VytvaretDovozyESD) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 FormDovozESD frmDovozESD = new FormDovozESD(false, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm);
@@ -84,8 +84,8 @@ namespace meltaRex.UserControls.Moduly
             // workplace right, or to any holder of the access-to-all right. The && binds tighter
             // than ||, so the workplace match and its right must both hold.
             if ((CeleCislo)mc.Uživatel.Id == Dovoz.VlastnikId
-                || mc.Uživatel.Pracoviště == Dovoz.VlastnikPracoviste && ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.OvlivnovatDokladyVRamciPracoviste) != 0)
-                || (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.PristupKeVsemDoklady) != 0)
+                || mc.Uživatel.Pracoviště == Dovoz.VlastnikPracoviste && ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OvlivnovatDokladyVRamciPracoviste) != 0)
+                || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PristupKeVsemDoklady) != 0)
             {
                 // A state below Arrival opens the ESD form, and Arrival or later opens the OPRI
                 // form. This relies on the numeric order of DovozESDStav.
@@ -140,7 +140,7 @@ namespace meltaRex.UserControls.Moduly
             DovozESDStav dovozESDStav = (DovozESDStav) mc.GridDovozESD.FocusedDataRow["StavId"];
             // Administrators may delete in any state; everyone else may delete only DraftNew.
             // Anything other than DraftNew takes a second, stronger confirmation.
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.Administrace) > 0 || (dovozESDStav == DovozESDStav.DraftNew))
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Administrace) > 0 || (dovozESDStav == DovozESDStav.DraftNew))
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -286,8 +286,8 @@ namespace meltaRex.UserControls.Moduly
                     // Sending needs the send right. On top of that, the user must be the owner, or
                     // belong to the owner's workplace and hold the workplace right, or hold the
                     // access-to-all right.
-                    if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.OdesilatDovozyESD) == 0
-                        || dovoz.VlastnikId != (CeleCislo)mc.Uživatel.Id && (dovoz.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.OvlivnovatDokladyVRamciPracoviste) == 0) && (mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.PristupKeVsemDoklady) == 0)
+                    if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OdesilatDovozyESD) == 0
+                        || dovoz.VlastnikId != (CeleCislo)mc.Uživatel.Id && (dovoz.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OvlivnovatDokladyVRamciPracoviste) == 0) && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.PristupKeVsemDoklady) == 0)
                     {
                         XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání DovozESD.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -410,7 +410,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (mc.GridDovozESD.DataRowCount == 0)
                     return;
-                if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.VytvaretDovozyESD) != 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.VytvaretDovozyESD) != 0)
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     DovozESD dovoz = DovozESD.Parse(mc.Číselníky, mc.Páťa.NactiDovozESD((int) mc.GridDovozESD.FocusedDataRow["Id"]));
@@ -513,7 +513,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnNovyOPRI()
         {
-            if ((mc.Uživatel.Oprávnění & (long)meltaRex.Base.Uzivatel.PravaUzivatele.VytvaretDovozyESD) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.VytvaretDovozyESD) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 FormDovozOPRI frmDovozOPRI = new FormDovozOPRI(false, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm);

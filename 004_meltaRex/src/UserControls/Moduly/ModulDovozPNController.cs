@@ -12,6 +12,7 @@ using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.DovozPN;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
+using DataEF = ZallaDor.PostLine.DataEF;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -332,9 +333,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 try
                 {
-                    // forceNoChecksOnDemo lets demo-status documents be viewed even though they
-                    // cannot be sent or exported.
-                    document = DataEF.Queries.DovozPNGet(id, forceNoChecksOnDemo: true);
+                    document = DataEF.Queries.DovozPNGet(id);
                     doc = document.ToXml().Transform("ViewDovozPN");
                 }
                 catch (Exception ex)
@@ -483,7 +482,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 Cursor.Current = Cursors.WaitCursor;
 
-                DovozPN document = DataEF.Queries.DovozPNGet(dovozPN.UUID, forceNoChecksOnDemo: true);
+                DovozPN document = DataEF.Queries.DovozPNGet(dovozPN.UUID);
                 string xml = DataEF.Queries.SerializeXml(document);
                 // The demo check comes after the file dialog, so a demo document is rejected only
                 // once the user has picked a file, and nothing is written.

@@ -348,10 +348,10 @@ namespace meltaRex.UserControls.Moduly
                         // This replaces any scenario GUID set just above with the one returned for
                         // the empty key, so the earlier fallback only matters if this call throws.
                         d.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid(String.Empty).ToUpper();
-                        string envelope = ECR20Helpers.GetECREnvelope20(d.Id.Value, d.AOSD01, d.AOSD02, d.IdSubjektu, d.DeklarantGuidScenare, pasAppRef, "ICS", false);
+                        string envelope = ECR20Helpers.GetECREnvelope20((int)d.Id, d.AOSD01, d.AOSD02, d.IdSubjektu, d.DeklarantGuidScenare, pasAppRef, "ICS", false);
                         // The message is sent only when signing succeeds. A false result ends the
                         // method silently, with no message shown to the user.
-                        if (ECR20Helpers.SignMessageInECREnvelope20(d.Id.Value, eDOCType, ref message, envelope, mc.Uživatel.PodpisovýCertifikát, false))
+                        if (ECR20Helpers.SignMessageInECREnvelope20((int)d.Id, eDOCType, ref message, envelope, mc.Uživatel.PodpisovýCertifikát, false))
                         {
                             Log.Write("Zpráva podepsána, začínám odesílat zprávu SD s ID " + d.Id);
                             Cursor.Current = Cursors.WaitCursor;
@@ -434,7 +434,7 @@ namespace meltaRex.UserControls.Moduly
                 dC.VlastnikPracoviste = mc.Uživatel.Pracoviště;
                 string xml = mc.Páťa.VlozDovozSD(dC.ToString());
                 ZallaDor.Ncts.Klient.Dovoz.DovozSD novy = ZallaDor.Ncts.Klient.Dovoz.DovozSD.Parse(mc.Číselníky, xml);
-                DocumentSavedOrClosed(novy, new DocumentSavedOrClosedArgs(novy.Id.Value, false));
+                DocumentSavedOrClosed(novy, new DocumentSavedOrClosedArgs((int)novy.Id, false));
             }
             catch (Exception err)
             {
@@ -732,7 +732,7 @@ namespace meltaRex.UserControls.Moduly
 
                 #endregion
 
-                DovozSDReport zPrintForm = new DovozSDReport(d.ToString());
+                DovozSDReportFull zPrintForm = new DovozSDReportFull(d.ToString());
 
                 string fileName = Path.Combine(BaseModulController.PostLineDataDirectoryPath, "PostLinePrinterSettingsDovozSD.xml");
                 zPrintForm.Show(PrintSettings.Load(fileName));
@@ -1071,8 +1071,8 @@ namespace meltaRex.UserControls.Moduly
                         Cursor.Current = Cursors.WaitCursor;
                         // The envelope here takes GuidScenare, while the fallback above fills
                         // DeklarantGuidScenare, which the envelope does not use.
-                        string envelope = ECR20Helpers.GetECREnvelope20(d.Id.Value, d.AOSD01, d.AOSD02, d.IdSubjektu, d.GuidScenare, pasAppRef, "ICS", false);
-                        if (ECR20Helpers.SignMessageInECREnvelope20(d.Id.Value, eDOCType, ref message, envelope, mc.Uživatel.PodpisovýCertifikát, false))
+                        string envelope = ECR20Helpers.GetECREnvelope20((int)d.Id, d.AOSD01, d.AOSD02, d.IdSubjektu, d.GuidScenare, pasAppRef, "ICS", false);
+                        if (ECR20Helpers.SignMessageInECREnvelope20((int)d.Id, eDOCType, ref message, envelope, mc.Uživatel.PodpisovýCertifikát, false))
                         {
                             Log.Write("Zpráva podepsána, začínám odesílat zprávu SD s ID " + d.Id);
                             Cursor.Current = Cursors.WaitCursor;
@@ -1185,7 +1185,7 @@ namespace meltaRex.UserControls.Moduly
 
                 string xml = mc.Páťa.VlozDovozSD(nSD.ToString());
                 ZallaDor.Ncts.Klient.Dovoz.DovozSD novy = ZallaDor.Ncts.Klient.Dovoz.DovozSD.Parse(mc.Číselníky, xml);
-                DocumentSavedOrClosed(novy, new DocumentSavedOrClosedArgs(novy.Id.Value, false));
+                DocumentSavedOrClosed(novy, new DocumentSavedOrClosedArgs((int)novy.Id, false));
             }
             catch (Exception err)
             {

@@ -31,7 +31,7 @@ namespace meltaRex.UserControls.Moduly
         {
             // Creating a declaration needs the DovozSVP_Založení right bit. Copying checks the
             // same bit.
-            if ((mc.Uživatel.Oprávnění & (long) OprávněníUživatele.DovozSVP_Založení) != 0)
+            if ((mc.Uživatel.Oprávnění & OprávněníUživatele.DovozSVP_Založení) != 0)
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP frmovozSVP = new ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP(false, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm);
@@ -96,8 +96,8 @@ namespace meltaRex.UserControls.Moduly
             // Operace_Editace, or for anyone with Operace_EdiaceCizí. Each condition is enough on
             // its own.
             if ((CeleCislo)(long)mc.Uživatel.Id == svp.VlastnikId || (mc.Uživatel.Pracoviště == svp.VlastnikPracoviste &&
-                (mc.Uživatel.Oprávnění & (long)OprávněníUživatele.Operace_Editace) != 0) ||
-                (mc.Uživatel.Oprávnění & (long)OprávněníUživatele.Operace_EdiaceCizí) != 0)
+                (mc.Uživatel.Oprávnění & OprávněníUživatele.Operace_Editace) != 0) ||
+                (mc.Uživatel.Oprávnění & OprávněníUživatele.Operace_EdiaceCizí) != 0)
             {
                 ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP frmDovozSVP = new ZallaDor.Ncts.Klient.FrmDovozSVP.FormDovozSVP(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridDovozSVP.FocusedDataRow["Id"]);
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -138,7 +138,7 @@ namespace meltaRex.UserControls.Moduly
 
             // A declaration can be deleted freely only in state Nový. In any other state the user
             // needs administrator rights and must confirm a second, stronger warning.
-            if ((mc.Uživatel.Oprávnění & (long)OprávněníUživatele.Operace_AdministrátorskýMód) > 0L || intDovozSVPstav == ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav.Nový)
+            if ((mc.Uživatel.Oprávnění & OprávněníUživatele.Operace_AdministrátorskýMód) > 0L || intDovozSVPstav == ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav.Nový)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -245,10 +245,10 @@ namespace meltaRex.UserControls.Moduly
                     // as editing. That means being the owner, or being on the owner's workplace
                     // with Operace_Editace, or holding Operace_EdiaceCizí. Operace_EdiaceCizí
                     // overrides everything, even a missing send right.
-                    if (((mc.Uživatel.Oprávnění & (long)OprávněníUživatele.DovozSVP_Odeslání) == 0L ||
+                    if (((mc.Uživatel.Oprávnění & OprávněníUživatele.DovozSVP_Odeslání) == 0 ||
                        (dovozSVP.VlastnikId != (CeleCislo)(long)mc.Uživatel.Id && (dovozSVP.VlastnikPracoviste != mc.Uživatel.Pracoviště ||
-                       (mc.Uživatel.Oprávnění & (long)OprávněníUživatele.Operace_Editace) == 0)) &&
-                        (mc.Uživatel.Oprávnění & (long)OprávněníUživatele.Operace_EdiaceCizí) == 0))
+                       (mc.Uživatel.Oprávnění & OprávněníUživatele.Operace_Editace) == 0)) &&
+                        (mc.Uživatel.Oprávnění & OprávněníUživatele.Operace_EdiaceCizí) == 0))
                     {
                         XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání DovozSVP.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -391,7 +391,7 @@ namespace meltaRex.UserControls.Moduly
             
 
                 if (mc.GridDovozSVP.DataRowCount == 0) return;
-                if ((mc.Uživatel.Oprávnění & (long)OprávněníUživatele.DovozSVP_Založení) == 0L)
+                if ((mc.Uživatel.Oprávnění & OprávněníUživatele.DovozSVP_Založení) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového DovozSVP pomocí kopie ze stávajícího výstupu.", "Nedostatečná oprávnění", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
@@ -481,7 +481,7 @@ namespace meltaRex.UserControls.Moduly
 
                     try
                     {
-                        VUReport.VUReport report = new VUReport.VUReport(dt,
+                        ZallaDor.Reports.VUReport.VUReport report = new ZallaDor.Reports.VUReport.VUReport(dt,
                                                     $"Dovoz za období od {selectedDoVU.DateFrom.ToString("dd.MM.yyyy")} do {selectedDoVU.DateTo.ToString("dd.MM.yyyy")}",
                                                     $"Filtr: Stav {selectedDoVU.State}");
 

@@ -10,6 +10,8 @@ namespace meltaRex.UserControls.Moduly
     using meltaRex.Controllers;
     using ZallaDor.PostLine.DataEF;
     using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
+    using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
+    using GC = System.GC;
     using ZallaDor.Reports.ExportDocList;
     using ZallaDor.Reports.ZensaVo;
     using ZallaDor.Common;

@@ -17,6 +17,7 @@ using ZallaDor.PostLine.DataEF.Models.DDovozZNH;
 using ZallaDor.Reports;
 using meltaRex.Controllers;
 using System;
+using Opravneni = ZallaDor.Ncts.Klient.Oprávnění;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
@@ -841,7 +842,7 @@ namespace meltaRex.UserControls.Moduly
                 string lastPrinterSettingFileName = Path.Combine(BaseModulController.PostLineDataDirectoryPath, @"PostLinePrinterSettingsZNHTiskDDovozZNH.xml");
                 DovozZNHReport.DDovozZNHJSDReport DDovozZNHJSDReport = new DovozZNHReport.DDovozZNHJSDReport(model);
                 Cursor.Current = Cursors.Default;
-                DDovozZNHJSDReport.Show();
+                DDovozZNHJSDReport.Show(null, null);
                 return;
             }
             catch (Exception ex)

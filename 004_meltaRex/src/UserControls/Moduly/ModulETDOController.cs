@@ -16,6 +16,8 @@ using ZallaDor.Ncts.Gui;
 using ZallaDor.Common;
 using System.Configuration;
 using meltaRex.Controllers;
+using CastiProgramu = ZallaDor.Ncts.Klient.Oprávnění;
+using FormStorno = ZallaDor.Ncts.Klient.Frm.FormStorno;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -219,7 +221,7 @@ namespace meltaRex.UserControls.Moduly
                 etdoCopy.TCR05 = null;
             }
 
-            foreach (var f in etdoCopy.G)
+            foreach (G f in etdoCopy.G)
             {
                 if (!string.IsNullOrEmpty(f.GTCE07))
                 { // dodatek N.6
@@ -302,11 +304,11 @@ namespace meltaRex.UserControls.Moduly
 
                     Log.Write($"Načtena zpráva ETDO s ID {doklad.Id}");
 
-                    if (!((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.CastiProgramu.ETD_OdeslatZpravu) != 0 &&
+                    if (!((mc.Uživatel.Oprávnění & CastiProgramu.ETD_OdeslatZpravu) != 0 &&
                           ((CeleCislo)mc.Uživatel.Id == doklad.VlastnikId ||
                            (mc.Uživatel.Pracoviště == doklad.VlastnikPracoviste &&
-                            (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.CastiProgramu.PracovisteETD_UpravovatCiziETD) != 0) ||
-                           (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.CastiProgramu.G_SpravceUzivatelu_ZobrazitVsechnySpisy) != 0)))
+                            (mc.Uživatel.Oprávnění & CastiProgramu.PracovisteETD_UpravovatCiziETD) != 0) ||
+                           (mc.Uživatel.Oprávnění & CastiProgramu.G_SpravceUzivatelu_ZobrazitVsechnySpisy) != 0)))
                     {
                         XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání dokladu Dovoz.", "Nedostatečná oprávnění",
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -626,13 +628,13 @@ namespace meltaRex.UserControls.Moduly
                 {
                     // není .xml, a protože filterIndex 1 = .xml, jedná se o custom formáty
 
-                    if (mc.ImportníModulyETDO[dialog.FilterIndex - 4].HromadnéZpracování)
+                    if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyETDO[dialog.FilterIndex - 4]).HromadnéZpracování)
                     {
                         // hromadné zpracování - importují se celé skupiny dokladů v 1 plugins
 
                         try
                         {
-                            foreach (XmlDocument document in mc.ImportníModulyETDO[dialog.FilterIndex - 4].Importuj(dialog.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+                            foreach (XmlDocument document in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyETDO[dialog.FilterIndex - 4]).Importuj(dialog.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                             {
                                 importované.Add(document);
                             }
@@ -655,7 +657,7 @@ namespace meltaRex.UserControls.Moduly
                             try
                             {
                                 document = new XmlDocument();
-                                document = mc.ImportníModulyETDO[dialog.FilterIndex - 4].Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+                                document = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyETDO[dialog.FilterIndex - 4]).Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                             }
                             catch (ImportException ex)
                             {

@@ -20,6 +20,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using TypUživateleFlagEnum = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {

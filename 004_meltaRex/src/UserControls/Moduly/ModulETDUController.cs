@@ -28,7 +28,7 @@ namespace meltaRex.UserControls.Moduly
     }
     public override void OnNovy()
     {
-      if ((mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.vytvořeníDokladu) != 0)
+      if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.vytvořeníDokladu) != 0)
       {
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         ZallaDor.Ncts.Klient.FormETD.FormETD v = new ZallaDor.Ncts.Klient.FormETD.FormETD(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, ZallaDor.Ncts.Klient.TypDokladu.ETDU, this.status());
@@ -84,7 +84,7 @@ namespace meltaRex.UserControls.Moduly
       // Editing needs the Založen state. The user must also be the owner, or belong to the owner's
       // workplace and hold editaceVlastnichDokladů, or hold editaceVšechDokladů. The && binds
       // tighter than ||, so the workplace test is paired only with the own-documents right.
-      if (dok.Stav == ZallaDor.Ncts.Klient.ETD.ETDStav.Založen && ((ZallaDor.Common.CeleCislo)mc.Uživatel.Id == dok.VlastnikId || mc.Uživatel.Pracoviště == dok.VlastnikPracoviste && (mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.editaceVlastnichDokladů) != 0 || (mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.editaceVšechDokladů) != 0))
+      if (dok.Stav == ZallaDor.Ncts.Klient.ETD.ETDStav.Založen && ((ZallaDor.Common.CeleCislo)mc.Uživatel.Id == dok.VlastnikId || mc.Uživatel.Pracoviště == dok.VlastnikPracoviste && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.editaceVlastnichDokladů) != 0 || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.editaceVšechDokladů) != 0))
       {
         // The document is parsed above only to check state and rights. The form receives the id
         // and does its own loading.
@@ -135,7 +135,7 @@ namespace meltaRex.UserControls.Moduly
       ZallaDor.Ncts.Klient.ETD.ETDStav stav = (ZallaDor.Ncts.Klient.ETD.ETDStav)this.mc.GridETDU.FocusedDataRow["StavId"];
       // An administrator may delete in any state. Everyone else may delete only documents still in
       // Založen.
-      if (this.mc.Uživatel.Oprávnění.HasFlag(Facade.BusinessEntities.Výkon.U.Oprávnění.je_administrátor) || stav == ZallaDor.Ncts.Klient.ETD.ETDStav.Založen)
+      if (this.mc.Uživatel.Oprávnění.HasFlag(ZallaDor.Ncts.Klient.Oprávnění.je_administrátor) || stav == ZallaDor.Ncts.Klient.ETD.ETDStav.Založen)
       {
         DialogResult dialogResult = DevExpress.XtraEditors.XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
         if (dialogResult == DialogResult.OK)
@@ -276,10 +276,10 @@ namespace meltaRex.UserControls.Moduly
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             ZallaDor.Common.Log.Write(string.Format("Načtena zpráva ETDU s ID {0}", dok.Id));
             // kontrola práv
-            if ((mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.odeslaníDokladu) == 0
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.odeslaníDokladu) == 0
               || (dok.VlastnikId != (ZallaDor.Common.CeleCislo)mc.Uživatel.Id &&
-              (dok.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.editaceVlastnichDokladů) == 0)
-              && (mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.editaceVšechDokladů) == 0))
+              (dok.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.editaceVlastnichDokladů) == 0)
+              && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.editaceVšechDokladů) == 0))
             {
               DevExpress.XtraEditors.XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání dokladu Dovoz.", "Nedostatečná oprávnění", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
               return;
@@ -316,7 +316,7 @@ namespace meltaRex.UserControls.Moduly
               case "CZ094A":
                 // The unloader data comes from a modal dialog. Cancelling returns without sending,
                 // and the finally still reapplies the menu.
-                ZallaDor.Ncts.Klient.FormETD.FormInfoOVykladce fInfoOVykladce = new ZallaDor.Ncts.Klient.FormETD.FormInfoOVykladce();
+                ZallaDor.Ncts.Klient.InfoOVykladceForm fInfoOVykladce = new ZallaDor.Ncts.Klient.InfoOVykladceForm();
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 fInfoOVykladce.Icon = mc.meltaRexIcon;
                 fInfoOVykladce.ShowDialog(mc.mainForm);
@@ -411,7 +411,7 @@ namespace meltaRex.UserControls.Moduly
       {
         if (mc.GridETDU.DataRowCount == 0)
           return;
-        if ((mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.vytvořeníDokladu) != 0)
+        if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.vytvořeníDokladu) != 0)
         {
           System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
           ZallaDor.Ncts.Klient.ETD.ETD dok = ZallaDor.Ncts.Klient.ETD.ETD.Parse(mc.Číselníky, mc.Páťa.NactiDoklad((int)mc.GridETDU.FocusedDataRow["Id"], ZallaDor.Ncts.Klient.TypDokladu.ETDU));
@@ -487,7 +487,7 @@ namespace meltaRex.UserControls.Moduly
       int importOdDokladu = 0;
       try
       {
-        if ((mc.Uživatel.Oprávnění & Facade.BusinessEntities.Výkon.U.Oprávnění.importDokladu) != 0)
+        if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.importDokladu) != 0)
         {
           System.Windows.Forms.OpenFileDialog saveFileDialog = new System.Windows.Forms.OpenFileDialog();
           saveFileDialog.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);

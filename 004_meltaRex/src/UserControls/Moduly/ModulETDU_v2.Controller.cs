@@ -19,7 +19,7 @@ using ZallaDor.Ncts.Alzabox;
 using ZallaDor.PostLine.Data;
 using ZallaDor.Ncts.Klient.FormETD;
 using ZallaDor.Ncts.Gui;
-using k = meltaRex.Base.Konstanty;
+using k = ZallaDor.Ncts.Klient;
 using meltaRex.Controllers;
 using meltaRex.UserControls.ModulPosty;
 using DevExpress.XtraGrid.Views.Grid;
@@ -374,7 +374,7 @@ namespace meltaRex.UserControls.Moduly
                                     // Both confirmation boxes start checked. The dialog result
                                     // decides the send, and anything other than OK aborts before
                                     // etd is changed.
-                                    FormInfoOVykladce fi = new FormInfoOVykladce();
+                                    InfoOVykladceForm fi = new InfoOVykladceForm();
                                     fi.Icon = mc.meltaRexIcon;
                                     fi.chkVYK02.Checked = true;
                                     fi.chkVYK04.Checked = true;

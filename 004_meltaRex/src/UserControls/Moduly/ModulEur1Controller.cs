@@ -18,7 +18,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnNovy()
         {
-            if ((this.mc.Uživatel.Oprávnění & 0x2000L) != 0L)
+            if (((long)this.mc.Uživatel.Oprávnění & 0x2000L) != 0L)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 ZallaDor.Ncts.Klient.FrmEUR1.FormEUR1 r = new ZallaDor.Ncts.Klient.FrmEUR1.FormEUR1(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, this.mc.mainForm);
@@ -37,7 +37,7 @@ namespace meltaRex.UserControls.Moduly
         {
             // Editing needs at least one row, and the 0x40000000 permission bit must be clear.
             // That bit blocks editing rather than granting it.
-            if ((((uint) this.mc.GridEur1.DataRowCount) > 0) && ((this.mc.Uživatel.Oprávnění & 0x40000000L) == 0L))
+            if ((((uint) this.mc.GridEur1.DataRowCount) > 0) && (((long)this.mc.Uživatel.Oprávnění & 0x40000000L) == 0L))
             {
                 Cursor.Current = Cursors.WaitCursor;
                 ZallaDor.Ncts.Klient.VyvozEUR1.EUR1 eur = ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(this.mc.Číselníky, this.mc.Páťa.NactiEUR1((int) this.mc.GridEur1.FocusedDataRow["Id"]));
@@ -54,7 +54,7 @@ namespace meltaRex.UserControls.Moduly
                         Cursor.Current = Cursors.Default;
                         frm.Show();
                     }
-                    else if (((this.mc.Uživatel.Pracoviště == eur.VlastnikPracoviste) && ((this.mc.Uživatel.Oprávnění & 0x80000L) != 0L)) || ((this.mc.Uživatel.Oprávnění & 0x200000L) != 0L))
+                    else if (((this.mc.Uživatel.Pracoviště == eur.VlastnikPracoviste) && (((long)this.mc.Uživatel.Oprávnění & 0x80000L) != 0L)) || (((long)this.mc.Uživatel.Oprávnění & 0x200000L) != 0L))
                     {
                         ZallaDor.Ncts.Klient.FrmEUR1.FormEUR1 frm = new ZallaDor.Ncts.Klient.FrmEUR1.FormEUR1(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, this.mc.mainForm, (int) this.mc.GridEur1.FocusedDataRow["Id"]);
                         frm.Icon = this.mc.meltaRexIcon;
@@ -101,7 +101,7 @@ namespace meltaRex.UserControls.Moduly
             ZallaDor.Ncts.Klient.VyvozEUR1.EUR1Stav stavId = (ZallaDor.Ncts.Klient.VyvozEUR1.EUR1Stav) this.mc.GridEur1.FocusedDataRow["StavId"];
             // Without the 0x80000000 permission bit, only drafts can be deleted. With it,
             // non-draft certificates can be deleted after a second, stronger confirmation below.
-            if (((this.mc.Uživatel.Oprávnění & 0x80000000L) <= 0L) && (stavId != ZallaDor.Ncts.Klient.VyvozEUR1.EUR1Stav.Koncept))
+            if ((((long)this.mc.Uživatel.Oprávnění & 0x80000000L) <= 0L) && (stavId != ZallaDor.Ncts.Klient.VyvozEUR1.EUR1Stav.Koncept))
             {
                 XtraMessageBox.Show("EUR1 se nachází ve stavu, kdy by smazán být neměl, čeká pravděpodobně na zprávu od celního úřadu." + Environment.NewLine + "Pokud si přesto přejete tento doklad smazat, pak musíte mít oprávnění administrátora aplikace PostLine.", "Smazání dokladu", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -139,7 +139,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (this.mc.GridEur1.DataRowCount > 0)
                 {
-                    if ((this.mc.Uživatel.Oprávnění & 0x2000L) != 0L)
+                    if (((long)this.mc.Uživatel.Oprávnění & 0x2000L) != 0L)
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         ZallaDor.Ncts.Klient.VyvozEUR1.EUR1 eUR = ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(this.mc.Číselníky, this.mc.Páťa.NactiEUR1((int) this.mc.GridEur1.FocusedDataRow["Id"]));
@@ -346,7 +346,7 @@ namespace meltaRex.UserControls.Moduly
             int num = 0;
             try
             {
-                if ((this.mc.Uživatel.Oprávnění & 0x2000L) == 0L)
+                if (((long)this.mc.Uživatel.Oprávnění & 0x2000L) == 0L)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového EUR1 pomocí importu EUR1 ze souboru.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }

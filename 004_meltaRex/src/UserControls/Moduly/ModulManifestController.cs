@@ -44,7 +44,7 @@ namespace meltaRex.UserControls.Moduly
         }
         public override void OnNovy()
         {
-            if ((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.ZakládáníDokladu) != 0)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ZakládáníDokladu) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 FormManifest form =
@@ -100,8 +100,8 @@ namespace meltaRex.UserControls.Moduly
                 || manifestU.Stav == ManifestStav.NutnáIndikaceRučníKontroly)
                 && ((manifestU.VlastnikId == (CeleCislo)((long)mc.Uživatel.Id))
                 || (manifestU.VlastnikPracoviste == mc.Uživatel.Pracoviště
-                && ((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.ÚpravaDokladuJinéhoUživateleStejnéhoPracoviště) != 0)
-                || ((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.ÚpravaDokladuDalšíchUživatelů) != 0))))
+                && ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ÚpravaDokladuJinéhoUživateleStejnéhoPracoviště) != 0)
+                || ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ÚpravaDokladuDalšíchUživatelů) != 0))))
             {
                 FormManifest form
                     = new FormManifest(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
@@ -144,7 +144,7 @@ namespace meltaRex.UserControls.Moduly
             ManifestStav stav = (ManifestStav)mc.GridManifest.FocusedDataRow["StavId"];
             // A user with the delete-any-document right may delete in any state. Without it, only
             // Založen manifests can be deleted.
-            if ((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.SmazáníJakéhokoliDokladu) > 0
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.SmazáníJakéhokoliDokladu) > 0
                 || stav == ManifestStav.Založen)
             {
                 if (DevExpress.XtraEditors.XtraMessageBox.Show(
@@ -210,7 +210,7 @@ namespace meltaRex.UserControls.Moduly
             // Round-tripping through ToString and Parse gives an independent copy. The manifest
             // that is later stored by OdesliDoklad keeps every field.
             Manifest r = Manifest.Parse(mc.Číselníky, manifest.ToString());
-            foreach (var mi in r.MI)
+            foreach (ZallaDor.Ncts.Klient.Manifest.MI mi in r.MI)
             {
                 if (!string.IsNullOrEmpty(mi.GTCE07))
                 {
@@ -280,11 +280,11 @@ namespace meltaRex.UserControls.Moduly
                     // ownership test that editing uses: owner, same workplace with the
                     // same-workplace right, or the edit-other-users right. Lacking the send right
                     // blocks sending even for the owner.
-                    if (((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.OdesílaníDokladů) == 0)
+                    if (((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OdesílaníDokladů) == 0)
                         || (!(manifest.VlastnikId == (CeleCislo)((long)mc.Uživatel.Id))
                         && !(manifest.VlastnikPracoviste == mc.Uživatel.Pracoviště
-                        && ((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.ÚpravaDokladuJinéhoUživateleStejnéhoPracoviště) != 0))
-                        && (mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.ÚpravaDokladuDalšíchUživatelů) == 0))
+                        && ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ÚpravaDokladuJinéhoUživateleStejnéhoPracoviště) != 0))
+                        && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ÚpravaDokladuDalšíchUživatelů) == 0))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(
                             "Nemáte dostatečná oprávnění k odeslání manifestu.",
@@ -448,7 +448,7 @@ namespace meltaRex.UserControls.Moduly
             try
             {
                 if (mc.GridManifest.DataRowCount == 0) return;
-                if ((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.ZakládáníDokladu) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ZakládáníDokladu) == 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(
                         "Nemáte dostatečná oprávnění k založení nového výstupu pomocí kopie ze stávajícího výstupu.",
@@ -505,7 +505,7 @@ namespace meltaRex.UserControls.Moduly
             ArrayList xmlDokumenty = new ArrayList();
             try
             {
-                if ((mc.Uživatel.Oprávnění & meltaRex.DataTypes.TOprávnění.ZakládáníDokladu) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ZakládáníDokladu) == 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(
                         "Nemáte dostatečná oprávnění k založení nového manifestu pomocí importu výstupu ze souboru.",

@@ -206,7 +206,7 @@ namespace meltaRex.UserControls.Moduly
             // Formatting to text and parsing again gives a separate object, so the clearing below
             // does not touch the caller's instance.
             ZallaDor.Ncts.Klient.Manifest.Manifest fixedManifest = ZallaDor.Ncts.Klient.Manifest.Manifest.Parse(mc.Číselníky, manifest.ToString());
-            foreach (var mi in fixedManifest.MI)
+            foreach (ZallaDor.Ncts.Klient.Manifest.MI mi in fixedManifest.MI)
             {
                 if (!string.IsNullOrEmpty(mi.GTCE07))
                 {
@@ -626,7 +626,7 @@ namespace meltaRex.UserControls.Moduly
                 filters.Append("|Exportovaný výstup (*.xml)|*.xml");
                 filters.Append("|Excel (*.xlsx)|*.xlsx");
                 filters.Append("|Text (*.txt)|*.txt");
-                foreach (var imp in mc.ImportníModulyTcpP)
+                foreach (ZallaDor.Ncts.Klient.Module.IImportModule imp in mc.ImportníModulyTcpP)
                     filters.AppendFormat("|{0} (*.{1})|*.{1}", imp.PopisImportovanéhoFormátu, imp.KoncovkaImportovanéhoFormátu);
                 dlg.Filter = filters.ToString();
                 if (dlg.ShowDialog(mc.mainForm) != System.Windows.Forms.DialogResult.OK)
@@ -684,11 +684,11 @@ namespace meltaRex.UserControls.Moduly
                     if (dlg.FilterIndex != 1)
                     {
 
-                        if (mc.ImportníModulyVystup[dlg.FilterIndex - 2].HromadnéZpracování)
+                        if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 2]).HromadnéZpracování)
                         {
                             try
                             {
-                                foreach (var doc in mc.ImportníModulyVystup[dlg.FilterIndex - 2].Importuj(dlg.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+                                foreach (XmlDocument doc in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 2]).Importuj(dlg.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                                 {
                                     dokumenty.Add(doc);
                                 }
@@ -708,7 +708,7 @@ namespace meltaRex.UserControls.Moduly
                                 try
                                 {
                                     dokument = new System.Xml.XmlDocument();
-                                    dokument = mc.ImportníModulyVystup[dlg.FilterIndex - 2].Importuj(fn, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+                                    dokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 2]).Importuj(fn, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                                 }
                                 catch (ZallaDor.Ncts.Klient.Module.ImportException ex)
                                 {

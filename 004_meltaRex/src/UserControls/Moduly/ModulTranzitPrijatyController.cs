@@ -25,6 +25,7 @@ using meltaRex.Controllers;
 using ZallaDor.Common;
 using System.Linq;
 
+using UzivatelOpravneniEnum = ZallaDor.Ncts.Klient.Oprávnění;
 namespace meltaRex.UserControls.Moduly
 {
     public class ModulTranzitPrijatyController : BaseModulController

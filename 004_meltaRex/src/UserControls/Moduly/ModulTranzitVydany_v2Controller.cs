@@ -82,7 +82,7 @@ namespace meltaRex.UserControls.Moduly
                 var ctx = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
                 // The document is loaded on the same context that saves it, so setting the active
                 // flag alone restores it.
-                var tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: docUuid, ctx: ctx, TCPVydaneKompletni: false);
+                var tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: docUuid, dbContext: ctx, load: false);
                 tcpV.Metadata_Aktivni = true;
 
                 ZallaDor.PostLine.DataEF.Queries.SaveChanges(ctx);
@@ -260,7 +260,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnSmazat()
         {
-            base.OnSmazat(TypDokladu.TCPVydane, ZallaDor.Ncts.Klient.Oprávnění.SmazáníTranzituVeStavuNávrh, ZallaDor.Ncts.Klient.TypLog.SmazanDokladTCP_PRI_V); // id log typu
+            base.OnSmazat(TypDokladu.TCPVydane, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Porizovano, ZallaDor.Ncts.Klient.TypLog.SmazanDokladTCP_PRI_V); // id log typu
         }
 
         public override void OnVykonUzivatelu()
@@ -392,7 +392,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnVyberOdeslat()
         {
-            base.OnVyberOdeslat(TypDokladu.TCPVydane, ZallaDor.Ncts.Klient.Oprávnění.SmazáníTranzituVeStavuNávrh, OdesliTcpV);
+            base.OnVyberOdeslat(TypDokladu.TCPVydane, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Porizovano, OdesliTcpV);
         }
 
         private bool OdesliTcpV(Guid uuid)
@@ -448,7 +448,7 @@ namespace meltaRex.UserControls.Moduly
                     // A fresh context is used so that the changes made below are saved with
                     // SaveChanges on this same context at the end of each branch.
                     var ctx = ZallaDor.PostLine.DataEF.Queries.GetNewDbContext();
-                    tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: uuid, ctx: ctx, loadReference: true);
+                    tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: uuid, dbContext: ctx, load: true);
                     // Documents with status "D" are never sent; the demo message is shown instead.
                     if (tcpV.Metadata_Status == "D")
                     {
@@ -484,7 +484,7 @@ namespace meltaRex.UserControls.Moduly
                                 if (tcpV.Metadata_Stav != 19 && tcpV.Metadata_Stav != 8 && tcpV.Metadata_Stav != 11)
                                     return false;
 
-                                tcpV.Metadata_DeklarantGuidScenare = ZallaDor.Ncts.Klient.ZpravyOdesilane.GetScenarioGuid(null).ToUpper();
+                                tcpV.Metadata_DeklarantGuidScenare = mc.Páťa.GetScenarioGuid().ToUpper();
                                 tcpV.Invalidation_justification = duvodStorna;
                                 tcpV.Invalidation_requestDateAndTime = mc.Páťa.AppServerNow();
                                 // FixC0250 works on a copy, so the blanked name and address fields
@@ -561,7 +561,7 @@ namespace meltaRex.UserControls.Moduly
                                 {
                                     // Yes opens the editor instead of sending, Cancel aborts and
                                     // No sends anyway.
-                                    switch (ShellEditValidation(tcpV, typZpravyDlouhy))
+                                    switch (ShellEditValidation(tcpV, typZpravyDlouhy, "TcpV"))
                                     {
                                         case DialogResult.Yes: OnUpravit(); return false;
                                         case DialogResult.Cancel: return false;
@@ -581,7 +581,7 @@ namespace meltaRex.UserControls.Moduly
 
                                 // A new scenario GUID is taken for every message, replacing the
                                 // one set above, which only applies when it was null.
-                                tcpV.Metadata_DeklarantGuidScenare = ZallaDor.Ncts.Klient.ZpravyOdesilane.GetScenarioGuid(null).ToUpper();
+                                tcpV.Metadata_DeklarantGuidScenare = mc.Páťa.GetScenarioGuid().ToUpper();
                                 var ecr20 = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcpV.ID, tcpV.TransitOperation_MRN, tcpV.TransitOperation_LRN, tcpV.Metadata_IdSubjektu, tcpV.Metadata_DeklarantGuidScenare, typZpravyDlouhy, "NCTS", isFallback);
 
                                 // Sending and all state changes happen only if signing succeeds; a
@@ -624,7 +624,7 @@ namespace meltaRex.UserControls.Moduly
                                 if (tcpV.TransitOperation_MRN != null) tcpV.TransitOperation_LRN = null;
                                 var xmlZprava = FixC0250(tcpV).ToXml().Transform(typZpravy);
 
-                                tcpV.Metadata_DeklarantGuidScenare = ZallaDor.Ncts.Klient.ZpravyOdesilane.GetScenarioGuid(null).ToUpper();
+                                tcpV.Metadata_DeklarantGuidScenare = mc.Páťa.GetScenarioGuid().ToUpper();
                                 var ecr20 = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcpV.ID, tcpV.TransitOperation_MRN, tcpV.TransitOperation_LRN, tcpV.Metadata_IdSubjektu, tcpV.Metadata_DeklarantGuidScenare, typZpravyDlouhy, "NCTS", false);
 
                                 if (ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20(tcpV.ID, typZpravy, ref xmlZprava, ecr20, mc.Uživatel.PodpisovýCertifikát, isSilent))
@@ -660,7 +660,7 @@ namespace meltaRex.UserControls.Moduly
                                 {
                                     // The amendment is validated against the CZ015C rules, not
                                     // CZ013C.
-                                    switch (ShellEditValidation(tcpV, "CZ015C"))
+                                    switch (ShellEditValidation(tcpV, "CZ015C", "TcpV"))
                                     {
                                         case DialogResult.Yes: OnUpravit(); return false;
                                         case DialogResult.Cancel: return false;
@@ -677,7 +677,7 @@ namespace meltaRex.UserControls.Moduly
                                     }
                                 }
 
-                                tcpV.Metadata_DeklarantGuidScenare = ZallaDor.Ncts.Klient.ZpravyOdesilane.GetScenarioGuid(null).ToUpper();
+                                tcpV.Metadata_DeklarantGuidScenare = mc.Páťa.GetScenarioGuid().ToUpper();
                                 var ecr20 = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcpV.ID, tcpV.TransitOperation_MRN, tcpV.TransitOperation_LRN, tcpV.Metadata_IdSubjektu, tcpV.Metadata_DeklarantGuidScenare, typZpravyDlouhy, "NCTS", false);
                                 // Unlike the other branches, signing here runs with isSilent
                                 // false, so signing prompts can appear even during silent sending.
@@ -779,7 +779,7 @@ namespace meltaRex.UserControls.Moduly
                 var id = (mc.GridTcpV_v2.FocusedDataRow as TcpV).ID;
                 var uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, TypDokladu.TCPVydane);
                 var ctx = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
-                var tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: uuid, ctx: ctx, loadReference: true);
+                var tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: uuid, dbContext: ctx, load: true);
 
                 if (tcpV.Metadata_Status == "D")
                 {
@@ -835,7 +835,7 @@ namespace meltaRex.UserControls.Moduly
                         {
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                            tcpV.Metadata_DeklarantGuidScenare = ZallaDor.Ncts.Klient.ZpravyOdesilane.GetScenarioGuid(null).ToUpper();
+                            tcpV.Metadata_DeklarantGuidScenare = mc.Páťa.GetScenarioGuid().ToUpper();
                             var ecr20 = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcpV.ID, tcpV.TransitOperation_MRN, tcpV.TransitOperation_LRN, tcpV.Metadata_IdSubjektu, tcpV.Metadata_DeklarantGuidScenare, typZpravyDlouhy, "NCTS", false);
                             if (ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20(tcpV.ID, typZpravy, ref xmlZprava, ecr20, mc.Uživatel.PodpisovýCertifikát, false))
                             {
@@ -964,7 +964,7 @@ namespace meltaRex.UserControls.Moduly
                     {
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                        tcpV.DeklarantGuidScenare = ZallaDor.Ncts.Klient.ZpravyOdesilane.GetScenarioGuid(null).ToUpper();
+                        tcpV.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid().ToUpper();
                         var ecr20 = ZallaDor.Common.ECR20Helpers.GetECREnvelope20(tcpV.Id, tcpV.H02, tcpV.H01, tcpV.IdSubjektu, tcpV.DeklarantGuidScenare, "CZ111A", "NCTS", false);
                         if (ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20(tcpV.Id, typZpravy, ref xmlZprava, ecr20, mc.Uživatel.PodpisovýCertifikát, false))
                         {
@@ -1058,7 +1058,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnKopirovat()
         {
-            int newId = ZallaDor.PostLine.DataEF.Queries.CopyDoc(uuid: mc.GridTcpV_v2.FocusedUUID, typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane, UserId: mc.Uživatel.Id, isKopieDoNovy: false);
+            int newId = ZallaDor.PostLine.DataEF.Queries.CopyDoc(UUID: mc.GridTcpV_v2.FocusedUUID, typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane, userId: mc.Uživatel.Id, full: false);
             mc.RaiseListInvalid(newId, TypOperace.NewItem, TypDokladu.TCPVydane);
         }
 
@@ -1163,7 +1163,7 @@ namespace meltaRex.UserControls.Moduly
                             tcpV.Metadata_Aktivni = true;
                             tcpV.Metadata_VlastnikId = mc.Uživatel.Id;
 
-                            int id = ZallaDor.PostLine.DataEF.Queries.DocAdd(typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane, data: tcpV);
+                            int id = ZallaDor.PostLine.DataEF.Queries.DocAdd(doc: tcpV, typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane);
 
                             // This throws if a house consignment has a null item list; the outer
                             // catch then reports the error after the document has already been
@@ -1216,7 +1216,7 @@ namespace meltaRex.UserControls.Moduly
                                     tcpV.Metadata_PocetPolozek = tcpV.Consignment_HouseConsignment.SelectMany(c => c.ConsignmentItem).Count();
                                 }
                                 catch { }
-                                id = ZallaDor.PostLine.DataEF.Queries.DocAdd(typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane, data: tcpV);
+                                id = ZallaDor.PostLine.DataEF.Queries.DocAdd(doc: tcpV, typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane);
                                 count++;
                             }
                         }
@@ -1252,7 +1252,7 @@ namespace meltaRex.UserControls.Moduly
                         tcpV.Metadata_Stav = (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.VychoziStav;
                         tcpV.Metadata_Vytvoreno = mc.Páťa.AppServerNow();
                         tcpV.Metadata_NaposledyUpraveno = mc.Páťa.AppServerNow();
-                        int id = ZallaDor.PostLine.DataEF.Queries.DocAdd(typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane, data: tcpV);
+                        int id = ZallaDor.PostLine.DataEF.Queries.DocAdd(doc: tcpV, typDokladu: ZallaDor.Ncts.Klient.TypDokladu.TCPVydane);
 
                         mc.GridTcpV_v2.Reload();
                         mc.GridTcpV_v2.SetFocusedRowById(id);
@@ -1433,7 +1433,7 @@ namespace meltaRex.UserControls.Moduly
                 var isPoznamka18 = System.Configuration.ConfigurationSettings.AppSettings["TDDPoznamkaD18"] != null ? System.Configuration.ConfigurationSettings.AppSettings["TDDPoznamkaD18"].ToLower().Trim() == "true" : true;
                 var isDeklarant50 = System.Configuration.ConfigurationSettings.AppSettings["TDDDeklarantD50"] != null ? System.Configuration.ConfigurationSettings.AppSettings["TDDDeklarantD50"].ToLower().Trim() == "true" : true;
                 // TDD
-                var report = new TDD2Report(tcpV, isPoznamka18: isPoznamka18, isDeklarant50: isDeklarant50, isTisknoutRazitko: isToTisknoutRazitko, isPouzeSecurity: false);
+                var report = new TDD2Report(tcpV, poznamkaD18: isPoznamka18, DeklarantD50: isDeklarant50, tisknoutRazitko: isToTisknoutRazitko);
                 // When a non-zero transport amount is set, the FED03 pages are appended after the
                 // TDD pages, and page numbering continues across both.
                 if ((tcpV.Metadata_DopravaCastka != null) && (tcpV.Metadata_DopravaCastka != 0.0M))
@@ -1488,7 +1488,7 @@ namespace meltaRex.UserControls.Moduly
 
                     var isPoznamka18 = System.Configuration.ConfigurationSettings.AppSettings["TDDPoznamkaD18"] != null ? System.Configuration.ConfigurationSettings.AppSettings["TDDPoznamkaD18"].ToLower().Trim() == "true" : true;
                     var isDeklarant50 = System.Configuration.ConfigurationSettings.AppSettings["TDDDeklarantD50"] != null ? System.Configuration.ConfigurationSettings.AppSettings["TDDDeklarantD50"].ToLower().Trim() == "true" : true;
-                    var report = new TDD2Report(tcpV, isPoznamka18: isPoznamka18, isDeklarant50: isDeklarant50, isTisknoutRazitko: isToTisknoutRazitko, isPouzeSecurity: false);
+                    var report = new TDD2Report(tcpV, poznamkaD18: isPoznamka18, DeklarantD50: isDeklarant50, tisknoutRazitko: isToTisknoutRazitko);
                     report.CreateDocument();
 
                     if ((tcpV.Metadata_DopravaCastka != null) && (tcpV.Metadata_DopravaCastka != 0.0M))
@@ -1825,7 +1825,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnVyberSmazat()
         {
-            base.OnVyberSmazat(TypDokladu.TCPVydane, ZallaDor.Ncts.Klient.Oprávnění.SmazáníTranzituVeStavuNávrh, ZallaDor.Ncts.Klient.TypLog.SmazanDokladTCP_PRI_V, false);
+            base.OnVyberSmazat(TypDokladu.TCPVydane, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Porizovano, ZallaDor.Ncts.Klient.TypLog.SmazanDokladTCP_PRI_V, false);
         }
 
         public override void OnVyberZrusit()
@@ -1843,7 +1843,7 @@ namespace meltaRex.UserControls.Moduly
         {
             var tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: mc.GridTcpV_v2.FocusedUUID);
 
-            var formZaznamy = new ZallaDor.Ncts.Klient.FormZaznamy.FormZaznamyTcpV(mc.Databáze.GetConnectionString(), tcpV, mc.Páťa, Zaznamy.TcpVydané);
+            var formZaznamy = new ZallaDor.Ncts.Klient.FormZaznamy.FormZaznamyTcpV(mc.Databáze.GetConnectionString(), tcpV, mc.Páťa);
             formZaznamy.ShowDialog();
         }
 

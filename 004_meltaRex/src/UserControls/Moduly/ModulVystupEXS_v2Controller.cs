@@ -60,7 +60,7 @@ namespace meltaRex.UserControls.Moduly
         {
             if (!FormHelper.CanShowForm(Guid.Empty, typeof(FormVExs)))
                 return;
-            if ((this.mc.Uživatel.Oprávnění & (long) 16384) != 0L)
+            if (((long)this.mc.Uživatel.Oprávnění & (long) 16384) != 0L)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 CommonForms.FormUtils.ShowCenteredOnScreen((XtraForm) new FormVExs(Guid.Empty, mc.GetFormParams(), status())
@@ -124,7 +124,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
             VystupEXSStav stav = (VystupEXSStav) vexs.Metadata_Stav.Value;
             bool lzeUpravit = stav == VystupEXSStav.NEODESLANA || stav == VystupEXSStav.ZAMITNUTA_TOCL || stav == VystupEXSStav.OBSAHUJICI_CHYBY_TOCL;
-            if (lzeUpravit && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || this.mc.Uživatel.Pracoviště == vexs.Metadata_VlastnikPracoviste && ((long) this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long) this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
+            if (lzeUpravit && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || this.mc.Uživatel.Pracoviště == vexs.Metadata_VlastnikPracoviste && ((long) (long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long) (long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
             {
                 if (!FormHelper.CanShowForm(uuid, (Type) null))
                     return;
@@ -247,7 +247,7 @@ namespace meltaRex.UserControls.Moduly
                     return false;
                 }
                 
-                if (((long) this.mc.Uživatel.Oprávnění & 65536L) != 0L && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || vexs.Metadata_VlastnikPracoviste == this.mc.Uživatel.Pracoviště && ((long) this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long) this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
+                if (((long) (long)this.mc.Uživatel.Oprávnění & 65536L) != 0L && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || vexs.Metadata_VlastnikPracoviste == this.mc.Uživatel.Pracoviště && ((long) (long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long) (long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
                 {
                     string ediMessage = "";
                     string msgType = "";
@@ -486,7 +486,7 @@ namespace meltaRex.UserControls.Moduly
             new ArrayList();
             try
             {
-                if (((long) this.mc.Uživatel.Oprávnění & 16384L) == 0L)
+                if (((long) (long)this.mc.Uživatel.Oprávnění & 16384L) == 0L)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového dokladu pomocí importu vývozu ze souboru.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -547,7 +547,7 @@ namespace meltaRex.UserControls.Moduly
                                 VExs.Metadata_Vytvoreno = new DateTime?(this.mc.Páťa.AppServerNow());
                                 VExs.Metadata_NaposledyUpraveno = new DateTime?(this.mc.Páťa.AppServerNow());
                                 int docId = DataEF.Queries.DocAdd((object) VExs, TypDokladu.VystupEXS, false);
-                                this.mc.GridVystupEXS_v2.Reload(true, new int?(-1));
+                                this.mc.GridVystupEXS_v2.Reload(true, -1);
                                 this.mc.GridVystupEXS_v2.SetFocusedRowById(docId);
                                 this.mc.GridVystupEXS_v2.gridView.TopRowIndex = this.mc.GridVyvoz_v2.FocusedRowHandle;
                                 this.mc.RaiseListInvalid(docId, TypOperace.Create, TypDokladu.VystupEXS);
@@ -843,7 +843,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (this.mc.GridVystupEXS_v2.DataRowCount == 0)
                     return;
-                if (((long) this.mc.Uživatel.Oprávnění & 8192L) == 0L)
+                if (((long) (long)this.mc.Uživatel.Oprávnění & 8192L) == 0L)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -865,7 +865,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (this.mc.GridVystupEXS_v2.DataRowCount == 0)
                     return;
-                if (((long) this.mc.Uživatel.Oprávnění & 8192L) == 0L)
+                if (((long) (long)this.mc.Uživatel.Oprávnění & 8192L) == 0L)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }

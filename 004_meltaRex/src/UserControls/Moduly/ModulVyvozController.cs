@@ -21,6 +21,7 @@ using ZallaDor.Ncts.Klient.EORI;
 using ZallaDor.Ncts.Klient.FormZaznamy;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.FrmVyvoz;
+using FormVyvoz = ZallaDor.Ncts.Klient.FrmVyvoz.FormVyvoz;
 using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Klient.Module;
 using ZallaDor.Ncts.Klient.DalvoNo;
@@ -73,7 +74,7 @@ namespace meltaRex.UserControls.Moduly
         {
             // Creating a new declaration is gated on the "view all workplace documents" permission
             // bit.
-            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
+            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 FormVyvoz frm = new FormVyvoz(false, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, status());
@@ -112,7 +113,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnEvidencniKniha()
         {
-            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -137,7 +138,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
 
 
-            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportEvidenčníKnihy) == 0)
+            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportEvidenčníKnihy) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -413,8 +414,8 @@ namespace meltaRex.UserControls.Moduly
                 // Because && binds tighter than ||, the last clause is on its own. Someone with
                 // the edit-anything bit passes whatever the owner or workplace is.
                 if (vyvoz.VlastnikId == (int)mc.Uživatel.Id ||
-                    (mc.Uživatel.Pracoviště == vyvoz.VlastnikPracoviste && ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) != 0 ||
-                    ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) != 0))
+                    (mc.Uživatel.Pracoviště == vyvoz.VlastnikPracoviste && ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) != 0 ||
+                    ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) != 0))
                 {
                     FormVyvoz frm = new FormVyvoz(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridVyvoz.FocusedDataRow["Id"], status());
                     Cursor.Current = Cursors.Default;
@@ -464,7 +465,7 @@ namespace meltaRex.UserControls.Moduly
             // Users with the delete-anything bit may delete in any state. Everyone else may delete
             // only Nový or T2L drafts. Any other state asks for a second confirmation before
             // deleting.
-            if ((((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozSmazáníDokladůCokoliv) > 0) || stav == VyvozStav.Nový || stav == VyvozStav.T2L)
+            if ((((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozSmazáníDokladůCokoliv) > 0) || stav == VyvozStav.Nový || stav == VyvozStav.T2L)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -502,7 +503,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnNovyPodleSablony()
         {
-            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
+            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 // The false flag opens a new declaration from the stored template.
@@ -770,10 +771,10 @@ namespace meltaRex.UserControls.Moduly
                     // Sending is refused when the user lacks the VyvozStornování bit. It is also
                     // refused when the user is not the owner and has neither workplace edit rights
                     // for the owner's workplace nor the edit-anything right.
-                    if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozStornování) == 0 ||
+                    if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozStornování) == 0 ||
                         (vyvoz.VlastnikId != (int)mc.Uživatel.Id &&
-                        (vyvoz.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) == 0)
-                        && ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) == 0))
+                        (vyvoz.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) == 0)
+                        && ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) == 0))
                     {
                         XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání vývozu.", "Nedostatečná oprávnění",
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -996,7 +997,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1154,7 +1155,7 @@ namespace meltaRex.UserControls.Moduly
             int uspesneImportovany = 0;
             try
             {
-                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí importu vývozu ze souboru.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1554,7 +1555,7 @@ namespace meltaRex.UserControls.Moduly
                 {
                     if (XtraMessageBox.Show($"Je zvolena možnost tisknout razítko, vývozní doklad však neobsahuje{Environment.NewLine}elementy Číslo povolení ZJP a Kódové číslo schváleného odesilatele.{Environment.NewLine}Chcete tyto elementy doplnit?", "Chybějící elementy", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                     {
-                        IdSubjektuSeznamForm fi = new IdSubjektuSeznamForm(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky);
+                        IdSubjektuSeznamForm fi = new IdSubjektuSeznamForm(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, true);
                         fi.Icon = mc.mainForm.Icon;
                         DialogResult updResult = fi.ShowDialog(mc.mainForm);
                         mc.uživatelskéČíselníky = fi.UživatelskéČíselníky;
@@ -2033,7 +2034,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2067,7 +2068,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.TranzitZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.TranzitZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového TcpV pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2178,7 +2179,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportSezVývVstupů) == 0)
+                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportSezVývVstupů) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového výstupu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2248,7 +2249,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového CMR pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2309,7 +2310,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového CMR pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -499,7 +499,7 @@ namespace meltaRex.UserControls.Moduly
                     //Nejdříve získám ze db přesný Guid ke scénáři (UUID) pro ECR register
                     vystup.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                     //Nutné vygenerovat správnou strukturu v ECR Envelope 2.0 
-                    string envelopeStart = ECR20Helpers.GetECREnvelope20((int)vystup.Id, vystup.H01, vystup.H02, vystup.IdSubjektu, vystup.DeklarantGuidScenare, okod);
+                    string envelopeStart = ECR20Helpers.GetECREnvelope20((int)vystup.Id, vystup.H01, vystup.H02, vystup.IdSubjektu, vystup.DeklarantGuidScenare, okod, "NCTS");
                     //Podepíšu a odeslám DB, rozhraní
                     if (ECR20Helpers.SignMessageInECREnvelope20((int)vystup.Id, zpravaKod, ref xmlZprava, envelopeStart, mc.Uživatel.PodpisovýCertifikát))
                     {

@@ -33,6 +33,7 @@ using System.Xml;
 using MeltaRexLicenseManager = ZallaDor.Common.MeltaRexLicenseManager;
 using LicenseType = ZallaDor.Common.MeltaRexLicenseManager.LicenseType;
 using FormVystup = ZallaDor.Ncts.Klient.FrmVystup.FormVystup;
+using FormManifest = ZallaDor.Ncts.Klient.FrmManifest.FormManifest;
 
 #endregion
 
@@ -93,7 +94,7 @@ namespace meltaRex.UserControls.Moduly
       {
         return;
       }
-      if ((this.mc.Uživatel.Oprávnění & 16384L) != 0L)
+      if (((long)this.mc.Uživatel.Oprávnění & 16384L) != 0L)
       {
         FormVVystup obj = new FormVVystup(Guid.Empty, this.mc.GetFormParams(), status())
         {
@@ -110,7 +111,7 @@ namespace meltaRex.UserControls.Moduly
       {
         return;
       }
-      if ((this.mc.Uživatel.Oprávnění & 16384L) != 0L)
+      if (((long)this.mc.Uživatel.Oprávnění & 16384L) != 0L)
       {
         FormVVystupZ obj = new FormVVystupZ(Guid.Empty, this.mc.GetFormParams(), status())
         {
@@ -127,7 +128,7 @@ namespace meltaRex.UserControls.Moduly
     }
     public override void OnNovyManifest()
     {
-      if ((this.mc.Uživatel.Oprávnění & 16384L) != 0L)
+      if (((long)this.mc.Uživatel.Oprávnění & 16384L) != 0L)
       {
         Cursor.Current = Cursors.WaitCursor;
         FormManifest obj = new FormManifest(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, (Form)this.mc.mainForm);
@@ -140,7 +141,7 @@ namespace meltaRex.UserControls.Moduly
     }
     public override void OnEvidencniKniha()
     {
-      if ((this.mc.Uživatel.Oprávnění & 16384L) == 0L)
+      if (((long)this.mc.Uživatel.Oprávnění & 16384L) == 0L)
       {
         XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
@@ -195,7 +196,7 @@ namespace meltaRex.UserControls.Moduly
         long id = this.mc.Uživatel.Id;
         // Editing is allowed to the owner, to the owner's workplace with right bit 524288, or to
         // anyone with bit 2097152.
-        if (id == vlastnikId.GetValueOrDefault() && vlastnikId.HasValue || this.mc.Uživatel.Pracoviště == vVystup.Metadata_VlastnikPracoviste && (this.mc.Uživatel.Oprávnění & 524288L) != 0L || (this.mc.Uživatel.Oprávnění & 2097152L) != 0L)
+        if (id == vlastnikId.GetValueOrDefault() && vlastnikId.HasValue || this.mc.Uživatel.Pracoviště == vVystup.Metadata_VlastnikPracoviste && ((long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L)
         {
           // Records flagged Metadata_ZpetnyVystup open in FormVVystupZ, all others in FormVVystup.
           if (vVystup.Metadata_ZpetnyVystup.HasValue && vVystup.Metadata_ZpetnyVystup.Value)
@@ -247,7 +248,7 @@ namespace meltaRex.UserControls.Moduly
     }
     public override void OnNovyPodleSablony()
     {
-      if ((this.mc.Uživatel.Oprávnění & 16384L) != 0L)
+      if (((long)this.mc.Uživatel.Oprávnění & 16384L) != 0L)
       {
         Cursor.Current = Cursors.WaitCursor;
         FormVystup obj = new FormVystup(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, (Form)this.mc.mainForm, false, this.mc.Páťa.NačtiŠablonuVystup(), this.mc.Páťa);
@@ -332,7 +333,7 @@ namespace meltaRex.UserControls.Moduly
           // Sending needs right bit 65536, plus one of: being the owner, the owner's workplace
           // with bit 524288, or bit 2097152. The owner test compares a nullable, so a record with
           // no owner passes only through the workplace or 2097152 routes.
-          if ((this.mc.Uživatel.Oprávnění & 65536L) == 0L || !(vVystup.Metadata_VlastnikId == (long?)this.mc.Uživatel.Id || vVystup.Metadata_VlastnikPracoviste == this.mc.Uživatel.Pracoviště && (this.mc.Uživatel.Oprávnění & 524288L) != 0L || (this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
+          if (((long)this.mc.Uživatel.Oprávnění & 65536L) == 0L || !(vVystup.Metadata_VlastnikId == (long?)this.mc.Uživatel.Id || vVystup.Metadata_VlastnikPracoviste == this.mc.Uživatel.Pracoviště && ((long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
           {
             if (!isSilent)
             {
@@ -678,7 +679,7 @@ namespace meltaRex.UserControls.Moduly
     /// Sends exit notification CZ590C for a record in state 7 and moves it to state 16. Any other
     /// state returns false without a message. infoData must not be null.
     /// </summary>
-    public bool SendOznameni(Guid uuid = default(Guid), ExportOperationInfo infoData = null, bool isSilent = false)
+    public bool SendOznameni(Guid uuid = default(Guid), ExportOperationInfo infoData = default, bool isSilent = false)
     {
       PostLineContext jalveNixContext = Queries.GetNewDbContext();
       VVystup dok = Queries.VVystupGet(uuid, jalveNixContext, true, true);
@@ -797,7 +798,7 @@ namespace meltaRex.UserControls.Moduly
       base.OnImport();
       try
       {
-        if ((this.mc.Uživatel.Oprávnění & 16384L) == 0L)
+        if (((long)this.mc.Uživatel.Oprávnění & 16384L) == 0L)
         {
           XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového výstupu pomocí importu vývozu ze souboru.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
@@ -1127,7 +1128,7 @@ namespace meltaRex.UserControls.Moduly
         {
           return;
         }
-        if ((this.mc.Uživatel.Oprávnění & 16384L) == 0L)
+        if (((long)this.mc.Uživatel.Oprávnění & 16384L) == 0L)
         {
           XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového manifestu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }

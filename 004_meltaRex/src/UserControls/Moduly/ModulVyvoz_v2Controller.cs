@@ -113,7 +113,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
             }
 
-            if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozZapis) != 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozZapis) != 0)
             {
                 FormUtils.ShowCenteredOnScreen(new ZallaDor.Ncts.Klient.FormVVyvoz.FormVVyvoz(Guid.Empty, mc.GetFormParams(), status()) { Icon = mc.meltaRexIcon }, mc.mainForm);
             }
@@ -134,7 +134,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnEvidencniKniha()
         {
-            if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozZapis) == 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozZapis) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -161,7 +161,7 @@ namespace meltaRex.UserControls.Moduly
             // read from the same grid.
             if (mc.GridVyvoz.DataRowCount == 0) return;
 
-            if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozProhlížení2) == 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozProhlížení2) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -320,7 +320,7 @@ namespace meltaRex.UserControls.Moduly
                 Cursor.Current = Cursors.WaitCursor;
                 // Sending needs the send right, plus one of these: ownership of the document, the
                 // workplace right with a matching workplace, or the right to all exports.
-                if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozOdesilat) != 0 && ((data.Metadata_VlastnikId == mc.Uživatel.Id) || (data.Metadata_VlastnikPracoviste == mc.Uživatel.Pracoviště && ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozPracoviště) != 0) || ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozVše) != 0))))
+                if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozOdesilat) != 0 && ((data.Metadata_VlastnikId == mc.Uživatel.Id) || (data.Metadata_VlastnikPracoviste == mc.Uživatel.Pracoviště && (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozPracoviště) != 0) || (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozVše) != 0))))
                 {
                     FormSetreni setreni = new FormSetreni(data, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky);
                     Cursor.Current = Cursors.Default;
@@ -438,8 +438,8 @@ namespace meltaRex.UserControls.Moduly
                 || (data.Metadata_Stav == (int)Vyvoz.VyvozStav.NezpracovanCCRece))
             {
                 if ((mc.Uživatel.Id == data.Metadata_VlastnikId)
-                || (mc.Uživatel.Pracoviště == data.Metadata_VlastnikPracoviste && (mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozPracoviště) != 0)
-                || (mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozVše) != 0)
+                || (mc.Uživatel.Pracoviště == data.Metadata_VlastnikPracoviste && ((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozPracoviště) != 0)
+                || ((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozVše) != 0)
                 {
                     // CanShowForm stops a second editor from opening for the same document.
                     if (!ZallaDor.Ncts.Klient.Frm.FormHelper.CanShowForm(uuid))
@@ -490,7 +490,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public override void OnNovyPodleSablony()
         {
-            if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozZapis) != 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozZapis) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
 
@@ -775,7 +775,7 @@ namespace meltaRex.UserControls.Moduly
                     return false;
                 }
 
-                if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozOdesilat) != 0 && ((data.Metadata_VlastnikId == mc.Uživatel.Id) || (data.Metadata_VlastnikPracoviste == mc.Uživatel.Pracoviště && ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozPracoviště) != 0) || ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozVše) != 0))))
+                if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozOdesilat) != 0 && ((data.Metadata_VlastnikId == mc.Uživatel.Id) || (data.Metadata_VlastnikPracoviste == mc.Uživatel.Pracoviště && (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozPracoviště) != 0) || (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozVše) != 0))))
                 {
                     string xslTrans, scenario;
                     string originalLRN;
@@ -1140,7 +1140,7 @@ namespace meltaRex.UserControls.Moduly
             base.OnImport();
             try
             {
-                if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozZapis) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozZapis) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí importu vývozu ze souboru.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -1294,7 +1294,7 @@ namespace meltaRex.UserControls.Moduly
                         // other UUID.
                         for (int i = UUIDs.Count - 1; i >= 0; i--)
                             UUIDs[i].ParentNode.RemoveChild(UUIDs[i]);
-                        VVyvoz data = (VVyvoz)doc.OuterXml.DeserializeXml(typeof(VVyvoz));
+                        VVyvoz data = (VVyvoz)ZallaDor.PostLine.DataEF.Queries.DeserializeXml(doc.OuterXml, typeof(VVyvoz));
 
                         // ID 0 and the stripped UUIDs make DocAdd insert a new document instead of
                         // touching the exported one. The state is reset to Uvolnen so the import
@@ -1754,7 +1754,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (mc.GridVyvoz.DataRowCount == 0) return;
 
-                if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozZapis) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozZapis) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -1792,7 +1792,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz_v2.DataRowCount == 0)
                     return;
 
-                if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.TCPVUpravy) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.TCPVUpravy) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového TcpV pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -2180,7 +2180,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (mc.GridVyvoz_v2.DataRowCount == 0) return;
 
-                if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozZapis) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozZapis) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového CMR pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -2282,7 +2282,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (mc.GridVyvoz_v2.DataRowCount == 0) return;
 
-                if ((mc.Uživatel.Oprávnění & (long)UživatelData.OprávněníEnum.VývozZapis) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)ZallaDor.Ncts.Klient.Oprávnění.VývozZapis) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového CMR pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

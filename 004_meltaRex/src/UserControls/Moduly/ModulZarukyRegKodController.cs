@@ -32,7 +32,7 @@ namespace meltaRex.UserControls.Moduly
         /// Událost po stisku tlačítka Nový
         /// </summary>
 	public override void OnNovy() {
-            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_ZK_NOVÝ) != 0) {
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_ZK_NOVÝ) != 0) {
                 Cursor.Current = Cursors.WaitCursor;
                 FormZarukyRegKod fZaruky = new FormZarukyRegKod(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, -1);
                 Cursor.Current = Cursors.Default;
@@ -70,8 +70,8 @@ namespace meltaRex.UserControls.Moduly
                 // user.
                 if ((CeleCislo)mc.Uživatel.Id == Zaruky.VlastnikId ||
                     (mc.Uživatel.Pracoviště == Zaruky.VlastnikPracoviste &&
-                    ((mc.Uživatel.Oprávnění & Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_ZK_ÚPRAVA_PVP_SMĚNA_OSTATNÍ) != 0) ||
-                    ((mc.Uživatel.Oprávnění & Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_DV_ÚPRAVA_PVP_SMĚNA_OSTATNÍ) != 0)))
+                    ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_ZK_ÚPRAVA_PVP_SMĚNA_OSTATNÍ) != 0) ||
+                    ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_DV_ÚPRAVA_PVP_SMĚNA_OSTATNÍ) != 0)))
                 {
                     FormZarukyRegKod form = new FormZarukyRegKod(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridZarukyRegKod.FocusedDataRow["Id"]);
                     Cursor.Current = Cursors.Default;
@@ -135,7 +135,7 @@ namespace meltaRex.UserControls.Moduly
             ZarukyRegKodStav stav = (ZarukyRegKodStav)mc.GridZarukyRegKod.FocusedDataRow["StavId"];
             // Prepared records can be deleted by anyone who gets here. Other states need
             // SLOŽKA_DV_SMAZAT_ZAHAJENÉ and a second warning confirmation.
-            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.UOPRÁVNĚNÍ.SLOŽKA_DV_SMAZAT_ZAHAJENÉ) > 0 || stav == ZarukyRegKodStav.Připraveno)
+            if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.SLOŽKA_DV_SMAZAT_ZAHAJENÉ) > 0 || stav == ZarukyRegKodStav.Připraveno)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání Dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -212,7 +212,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridZarukyRegKod.DataRowCount == 0)
                     return;
 
-                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_ZK_NOVÝ) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_ZK_NOVÝ) == 0)
                 {
                     XtraMessageBox.Show(
                                         "Nemáte dostatečná oprávnění k založení nového dokladu pomocí kopie ze stávajícího.",
@@ -328,7 +328,7 @@ namespace meltaRex.UserControls.Moduly
 
             try
             {
-                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_ZK_NOVÝ) == 0)
+                if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_ZK_NOVÝ) == 0)
                 {
                     XtraMessageBox.Show(
                                         "Nemáte dostatečná oprávnění k založení nového dokladu pomocí importu ze souboru.",
@@ -369,11 +369,11 @@ namespace meltaRex.UserControls.Moduly
                     // Batch modules receive all selected files at once, and a single
                     // ImportException aborts the whole import. Other modules are called per file,
                     // and a failing file is skipped.
-                    if (mc.ImportníModulyVyvoz[openFileDialog.FilterIndex - 2].HromadnéZpracování)
+                    if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVyvoz[openFileDialog.FilterIndex - 2]).HromadnéZpracování)
                     {
                         try
                         {
-                            foreach (XmlDocument d in mc.ImportníModulyVyvoz[openFileDialog.FilterIndex - 2].Importuj(openFileDialog.FileNames,
+                            foreach (XmlDocument d in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVyvoz[openFileDialog.FilterIndex - 2]).Importuj(openFileDialog.FileNames,
                                                 mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                             {
                                 alNactenéZProhlížeče.Add(d);
@@ -393,7 +393,7 @@ namespace meltaRex.UserControls.Moduly
                             try
                             {
                                 xd = new XmlDocument();
-                                xd = mc.ImportníModulyVyvoz[openFileDialog.FilterIndex - 2].Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+                                xd = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVyvoz[openFileDialog.FilterIndex - 2]).Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                             }
                             catch (ImportException imEx)
                             {
@@ -516,10 +516,10 @@ namespace meltaRex.UserControls.Moduly
                     // send their own record, a record from their own workplace if they also hold
                     // FORMULÁŘ_COP_OSTATNÍ_ZOBRAZIT, or any record if they hold
                     // FORMULÁŘ_COP_OSTATNÍ_ODESLAT.
-                    if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_ZK_ODESLAT) == 0 ||
+                    if ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_ZK_ODESLAT) == 0 ||
                         ((zarukyRegKod.VlastnikId != (CeleCislo)mc.Uživatel.Id) &&
-                        ((zarukyRegKod.VlastnikPracoviste != mc.Uživatel.Pracoviště) || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_COP_OSTATNÍ_ZOBRAZIT) == 0) &&
-                        (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.UOPRÁVNĚNÍ.FORMULÁŘ_COP_OSTATNÍ_ODESLAT) == 0))
+                        ((zarukyRegKod.VlastnikPracoviste != mc.Uživatel.Pracoviště) || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_COP_OSTATNÍ_ZOBRAZIT) == 0) &&
+                        (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.FORMULÁŘ_COP_OSTATNÍ_ODESLAT) == 0))
                     {
                         XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání ZarukyRegKod.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }

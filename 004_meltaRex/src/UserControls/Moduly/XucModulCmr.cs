@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Base;
 using ZallaDor;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.Ncts.Klient.V;
 using ZallaDor.Ncts.Klient.VyvozCMR;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;

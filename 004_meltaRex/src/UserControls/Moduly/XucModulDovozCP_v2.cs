@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using DevExpress.Data.Linq;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using static ZallaDor.Ncts.Klient.PostUtils;
+using NeSys = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -493,5 +493,14 @@ namespace meltaRex.UserControls.Moduly
 
         #endregion
 
+    }
+
+    /// <summary>
+    /// Nonzero: the rights test the module writes as <c>(Uživatel.Oprávnění &amp; NeSys.X).Nonzero()</c>, true when the masked
+    /// rights hold any bit.
+    /// </summary>
+    internal static class OprávněníExtensions
+    {
+        public static bool Nonzero(this ZallaDor.Ncts.Klient.Oprávnění oprávnění) => oprávnění != 0;
     }
 }

@@ -108,6 +108,57 @@ namespace meltaRex.UserControls.Moduly
             GridDovozDU.userLayout = Uživatel.Nastavení.GridDovozDULayout;
         }
 
+        /// <summary>
+        /// Switches the module's actions for the focused row: the controller implements New, Edit,
+        /// Delete, Send, Copy, Print, Import and Export; edit, send and delete apply to a document
+        /// still in Pořizováno (the state OnSmazat and the sending path test).
+        /// </summary>
+        protected override void NastavOvladaciListu()
+        {
+            GridDovozDU.ContextMenu = null;
+            this.ResetMenuItems(_modulController);
+
+            bool set = GridDovozDU.FocusedDataRow != null;
+            bool smazany = set && this.IsRowDeleted(GridDovozDU.FocusedDataRow);
+
+            _modulController.IsEnabledFiltr = true;
+            if (smazany)
+            {
+                _modulController.IsEnabledObnovitSmazany = true;
+                return;
+            }
+            _modulController.IsEnabledKopirovatBunkuDoClipboardu = true;
+            _modulController.IsEnabledServis = true;
+            _modulController.IsEnabledSeznamZprav = true;
+            _modulController.IsEnabledNovySpolecnyTranzit = true;
+            _modulController.IsEnabledImport = true;
+            _modulController.IsEnabledExportSeznamu = true;
+            _modulController.IsEnabledVyberVse = true;
+            _modulController.IsEnabledVyberZrusit = GridDovozDU.selectedId.Count > 0;
+            _modulController.IsEnabledVyberOdeslat = _modulController.IsEnabledVyberZrusit;
+            _modulController.IsEnabledVyberFiltr = _modulController.IsEnabledVyberZrusit;
+            _modulController.IsEnabledVyberSmazat = _modulController.IsEnabledVyberZrusit;
+            if (!set)
+            {
+                return;
+            }
+
+            DovozDUStav stav = (DovozDUStav)((DovozDU)GridDovozDU.FocusedDataRow).Metadata_Stav.GetValueOrDefault();
+            _modulController.IsEnabledProhlednout = true;
+            _modulController.IsEnabledKopirovat = true;
+            _modulController.IsEnabledExport = true;
+            _modulController.IsEnabledPosledniZprava = true;
+            _modulController.IsEnabledTiskSD = true;
+            _modulController.IsEnabledTiskSDFull = true;
+            _modulController.IsEnabledTiskStitkuM = true;
+            _modulController.IsEnabledKopieDoPresunSD = true;
+            _modulController.IsEnabledKopieDoDovozZNH = true;
+            _modulController.IsEnabledDotazStavSD = stav != DovozDUStav.Porizovano;
+            _modulController.IsEnabledUpravit = true;
+            _modulController.IsEnabledOdeslat = stav == DovozDUStav.Porizovano;
+            _modulController.IsEnabledSmazat = stav == DovozDUStav.Porizovano || ((long)Uživatel.Oprávnění & 0x80000000L) != 0;
+        }
+
         protected override void VirtSetForExpeditors()
         {
             

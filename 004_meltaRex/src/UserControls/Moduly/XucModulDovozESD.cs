@@ -93,7 +93,7 @@ namespace meltaRex.UserControls.Moduly
 		protected override void NastavOvladaciListu()
 		{
 			// Users with the Expedice right get their own toolbar setup and skip everything below.
-			if ((Uživatel.Oprávnění & (int)OpravneniUzivatele.Expedice) == (int)OpravneniUzivatele.Expedice)
+			if ((Uživatel.Oprávnění & OpravneniUzivatele.Expedice) == OpravneniUzivatele.Expedice)
 			{
 				SetForExpeditors();
 				return;
@@ -113,7 +113,7 @@ namespace meltaRex.UserControls.Moduly
 			_modulController.IsEnabledImport2 = false;
 			_modulController.IsEnabledTiskESDFull = true;
 
-			if ((Uživatel.Oprávnění & (int)OpravneniUzivatele.Zupc) == (int)OpravneniUzivatele.Zupc)
+			if ((Uživatel.Oprávnění & OpravneniUzivatele.Zupc) == OpravneniUzivatele.Zupc)
 			{
 				_modulController.IsEnabledNovySpolecnyTranzit = true;
 				_modulController.IsEnabledImport = false;
@@ -291,7 +291,7 @@ namespace meltaRex.UserControls.Moduly
 				return;
 
 			// Expedice users get no keyboard actions, matching the double click below.
-			if ((Uživatel.Oprávnění & (int)OpravneniUzivatele.Expedice) == (int)OpravneniUzivatele.Expedice)
+			if ((Uživatel.Oprávnění & OpravneniUzivatele.Expedice) == OpravneniUzivatele.Expedice)
 				return; // expedice nemá k dispozici žádnou akci
 
 			if (GridDovozESD.FocusedDataRow == null)
@@ -317,7 +317,7 @@ namespace meltaRex.UserControls.Moduly
 		/// </summary>
 		private void GridDovozESD_DoubleClickRow(object sender, EventArgs ea)
 		{
-			if ((Uživatel.Oprávnění & (int)OpravneniUzivatele.Expedice) == (int)OpravneniUzivatele.Expedice)
+			if ((Uživatel.Oprávnění & OpravneniUzivatele.Expedice) == OpravneniUzivatele.Expedice)
 				return; // preference společnosti uživatele
 
 			Cursor.Current = Cursors.WaitCursor;
@@ -330,7 +330,7 @@ namespace meltaRex.UserControls.Moduly
 			// PrecistaniVsech, or for any user with Veduci; for anyone else the double click does
 			// nothing.
 			if ((CeleCislo)Uživatel.Id == dovozESD.VlastnikId || 
-				(Uživatel.Pracoviště == dovozESD.VlastnikPracoviste && ((Uživatel.Oprávnění & (int)OpravneniUzivatele.PrecistaniVsech) == (int)OpravneniUzivatele.PrecistaniVsech)) || ((Uživatel.Oprávnění & (int)OpravneniUzivatele.Veduci) == (int)OpravneniUzivatele.Veduci))
+				(Uživatel.Pracoviště == dovozESD.VlastnikPracoviste && ((Uživatel.Oprávnění & OpravneniUzivatele.PrecistaniVsech) == OpravneniUzivatele.PrecistaniVsech)) || ((Uživatel.Oprávnění & OpravneniUzivatele.Veduci) == OpravneniUzivatele.Veduci))
 			{
 				// Records in a state before Prijaty open in the ESD edit form; Prijaty and every
 				// later state open in the OPRI follow-up form instead.

@@ -15,6 +15,7 @@ using ZallaDor.PostLine.DataEF.Models.DovozPN;
 using ZallaDor.PostLine.DataEF.Models.Enums;
 using meltaRex.Controllers;
 using meltaRex.UserControls.OldCustomControls;
+using Opravneni = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -39,7 +40,7 @@ namespace meltaRex.UserControls.Moduly
 
             string[] visibleFields = new string[] 
               { 
-                  nameof(DovozPN.Comp_Stav)
+                  "Comp_Stav"
                 , nameof(DovozPN.Metadata_Nazev)
                 , nameof(DovozPN.Metadata_Stav)
                 , nameof(DovozPN.Metadata_PocetPriloh)

@@ -149,7 +149,7 @@ namespace meltaRex.UserControls.Moduly
 
             _modulController.IsEnabledKopieDoDDovozZNH = false;
 
-            if ((Uživatel.Oprávnění & Uživatel.Oprávnění_DovozZNHMůžeSpolečnýTranzit) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.DovozZNHMůžeSpolečnýTranzit) != 0)
             {
                 _modulController.IsEnabledNovySpolecnyTranzit = true;
                 if (GridDovozZNH.FocusedDataRow != null)
@@ -363,7 +363,7 @@ namespace meltaRex.UserControls.Moduly
             if (GridDovozZNH.DataRowCount == 0) return;
 
             // Users with view-only rights cannot open or delete from the keyboard.
-            if ((Uživatel.Oprávnění & Uživatel.OprávněníJenProhlížení) != 0) return;
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.JenProhlížení) != 0) return;
             if (GridDovozZNH.FocusedDataRow == null) return;
 
             switch (ea.KeyData)

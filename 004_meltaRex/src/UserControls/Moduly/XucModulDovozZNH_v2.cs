@@ -6,6 +6,8 @@ using meltaRex.Controllers;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Xsd;
 using System;
+using Opravneni = ZallaDor.Ncts.Klient.Oprávnění;
+using DDovoz_ZNHQueries = ZallaDor.PostLine.DataEF.Queries;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Windows.Forms;
@@ -229,7 +231,7 @@ namespace meltaRex.UserControls.Moduly
                 GridDovozZNH_v2.DataSource = DDovoz_ZNHQueries.DocumentSource(
                     uzivatel: Uživatel,
                     typDokladu: TypDokladu.DovozZNH_v2,
-                    selectedIds: mc.GridDovozZNH_v2.showSelected ? mc.GridDovozZNH_v2.selectedId : null);
+                    selectedId: mc.GridDovozZNH_v2.showSelected ? mc.GridDovozZNH_v2.selectedId : null);
             }
         }
 

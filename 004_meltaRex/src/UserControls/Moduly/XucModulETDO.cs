@@ -14,6 +14,7 @@ using System.Collections;
 using System.Linq;
 using meltaRex.Controllers;
 using meltaRex.Base.Enums;
+using enOpravneni = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {

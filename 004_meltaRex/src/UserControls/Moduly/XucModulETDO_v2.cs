@@ -113,7 +113,7 @@ namespace meltaRex.UserControls.Moduly
             mc.AkceVsechny[MoznostiEnum.VyberFiltr].Text = "Výběr filtr (" + mc.GridETDO_v2.selectedId.Count + ") " +
                                                       (mc.GridETDO_v2.showSelected ? "- aktivní" : "");
             _modulController.IsEnabledObnovitSmazany = false;
-            if ((Uživatel.Oprávnění & ZallaDor.PostLine.DataEF.Oprávnění.OdusiNovyDokl) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OdusiNovyDokl) != 0)
             {
                 _modulController.IsEnabledNovySpolecnyTranzit = true;
                 _modulController.IsEnabledImport = true;
@@ -199,7 +199,7 @@ namespace meltaRex.UserControls.Moduly
             // holding SpravaVsechDoklad.
             if (stav == ETDStav.Rozpracovany || stav == ETDStav.OdeslanyNezpracovany ||
                 stav == ETDStav.AktivniCzam || stav == ETDStav.Zadna_akce ||
-                (Uživatel.Oprávnění & ZallaDor.PostLine.DataEF.Oprávnění.SpravaVsechDoklad) != 0)
+                (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.SpravaVsechDoklad) != 0)
             {
                 _modulController.IsEnabledSmazat = true;
             }
@@ -306,7 +306,7 @@ namespace meltaRex.UserControls.Moduly
             if (GridETDO_v2.DataRowCount == 0)
                 return;
 
-            if ((Uživatel.Oprávnění & ZallaDor.PostLine.DataEF.Oprávnění.OsobniOmezeni) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.OsobniOmezeni) != 0)
                 return;
 
             if (GridETDO_v2.FocusedDataRow == null)

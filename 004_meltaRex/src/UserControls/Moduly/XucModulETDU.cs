@@ -14,6 +14,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
+using VolbyOprávnění = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -284,7 +285,7 @@ namespace meltaRex.UserControls.Moduly
             // browser.
             if (etd.Stav == ETDStav.Rozepsán && (Uživatel.Id == etd.VlastnikId || ((Uživatel.Pracoviště == etd.VlastnikPracoviste && (Uživatel.Oprávnění & VolbyOprávnění.EDIT_TRANZITŮ_PRACOVIŠTĚ) != 0) || (Uživatel.Oprávnění & VolbyOprávnění.EDIT_ODESLANYCH_TRANZITU) != 0)))
             {
-                ZallaDor.Ncts.Klient.FormETD.FormETD f = new ZallaDor.Ncts.Klient.FormETD.FormETD(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)GridETDU.FocusedDataRow["Id"], TypDokladu.ETDU, MeltaRexLicenseManager.Static.IsEnabled(LicenseType.DispoEDISimulace) ? null : "D");
+                ZallaDor.Ncts.Klient.FormETD.FormETD f = new ZallaDor.Ncts.Klient.FormETD.FormETD(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)GridETDU.FocusedDataRow["Id"], TypDokladu.ETDU, ZallaDor.Common.MeltaRexLicenseManager.Static.IsEnabled(LicenseType.DispoEDISimulace) ? null : "D");
                 f.Icon = meltaRexIcon;
                 Cursor.Current = Cursors.Default;
                 f.Show();

@@ -141,7 +141,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Creating, importing, copying and restoring all need the edit-documents right;
             // without it they are switched off together.
-            if ((Uživatel.Oprávnění & (uint)OprávněníModuluEnum.EditovatDokumenty) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.EditovatDokumenty) != 0)
             {
                 // vybrano (canEdit)
                 this._modulController.IsEnabledNovySpolecnyTranzit = true;
@@ -223,7 +223,7 @@ namespace meltaRex.UserControls.Moduly
                 // holds the delete-documents right.
                 if (nStav == ZallaDor.Ncts.Klient.ETD.ETDStav.Vychozí ||
                     nStav == ZallaDor.Ncts.Klient.ETD.ETDStav.Odesláno ||
-                    (Uživatel.Oprávnění & (uint)OprávněníModuluEnum.MazatDokumenty) != 0)
+                    (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.MazatDokumenty) != 0)
                 {
                     _modulController.IsEnabledSmazat = true;
                 }
@@ -317,7 +317,7 @@ namespace meltaRex.UserControls.Moduly
         {
             Grid_KeyDown(ea);
             if (GridETDU_v2.DataRowCount == 0) return;
-            if ((Uživatel.Oprávnění & (uint)OprávněníModuluEnum.ZdrojPotvrzeníNa25) != 0) return;
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ZdrojPotvrzeníNa25) != 0) return;
             if (GridETDU_v2.FocusedDataRow == null) return;
             switch (ea.KeyData)
             {

@@ -10,6 +10,7 @@ using ZallaDor.Ncts.Klient.VyvozEUR1;
 using meltaRex.UserControls.OldCustomControls;
 using meltaRex.Base.Enums;
 using ZallaDor.Ncts.Klient;
+using NastaveniUživatele = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {

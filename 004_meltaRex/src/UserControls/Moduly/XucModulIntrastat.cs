@@ -141,7 +141,7 @@ namespace meltaRex.UserControls.Moduly
 
 
             // Sending also needs the send permission flag, even when a row is focused.
-            if ((this.Uživatel.Oprávnění & MoznostiEnum.SystémovéŘízení_Odesílání) == 0)                
+            if ((this.Uživatel.Oprávnění & Oprávnění.SystémovéŘízení_Odesílání) == 0)                
                 _modulController.IsEnabledOdeslat = false;
         }
 
@@ -221,7 +221,7 @@ namespace meltaRex.UserControls.Moduly
 
             // A user with the view permission flag gets no Enter or Delete actions; only F5 works
             // for them.
-            if ((this.Uživatel.Oprávnění & MoznostiEnum.SystémovéŘízení_Prohlížení) != 0)
+            if ((this.Uživatel.Oprávnění & Oprávnění.SystémovéŘízení_Prohlížení) != 0)
                 return;
 
             if (this.GridIntrastat.FocusedDataRow == null)

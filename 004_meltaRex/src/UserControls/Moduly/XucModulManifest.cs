@@ -83,7 +83,7 @@ namespace meltaRex.UserControls.Moduly
         {
             // Expeditor users get their own reduced toolbar and skip all the rights and state
             // rules below.
-            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.Oprávnění.imp_exp) != 0) // Expedice přeshraničních zásilek
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.imp_exp) != 0) // Expedice přeshraničních zásilek
             {
                 SetForExpeditors();
                 return;
@@ -111,7 +111,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Only a holder of customs authorisation may start a new transit or import; copying
             // also needs a focused row.
-            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.Oprávnění.tdt) != 0) // Držitel celního povolení
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.tdt) != 0) // Držitel celního povolení
             {
                 _modulController.IsEnabledNovySpolecnyTranzit = true;
                 _modulController.IsEnabledImport = true;
@@ -207,7 +207,7 @@ namespace meltaRex.UserControls.Moduly
 
                 // Deleting is allowed for a manifest still in work, or in any state when the user
                 // holds the delete right.
-                if (stav == ZallaDor.Ncts.Klient.Manifest.ManifestStav.Rozpracovan || (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.Oprávnění.mazat) != 0)
+                if (stav == ZallaDor.Ncts.Klient.Manifest.ManifestStav.Rozpracovan || (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.mazat) != 0)
                 {
                     _modulController.IsEnabledSmazat = true;
                 }
@@ -323,7 +323,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
 
             // Expeditors get no Enter or Delete shortcuts; only the refresh above works for them.
-            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.Oprávnění.imp_exp) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.imp_exp) != 0)
                 return;
             if (this.GridManifest.FocusedDataRow == null)
                 return;
@@ -362,7 +362,7 @@ namespace meltaRex.UserControls.Moduly
             }
             else
             {
-                if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.Oprávnění.imp_exp) != 0)
+                if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.imp_exp) != 0)
                     return;
 
                 Cursor.Current = Cursors.WaitCursor;
@@ -381,8 +381,8 @@ namespace meltaRex.UserControls.Moduly
 
                     if ((ZallaDor.Common.CeleCislo)Uživatel.Id == dokument.VlastnikId
                         || (Uživatel.Pracoviště == dokument.VlastnikPracoviste
-                            && (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.Oprávnění.cela_prostrednictvim_tdt) != 0)
-                        || (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Uživatel.Oprávnění.expedice) != 0)
+                            && (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.cela_prostrednictvim_tdt) != 0)
+                        || (Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.expedice) != 0)
                     {
                         ZallaDor.Common.MeltaRexLicenseManager.Static.IsEnabled(ZallaDor.Common.MeltaRexLicenseManager.LicenseType.Expedice);
 

@@ -36,6 +36,12 @@ namespace meltaRex.UserControls.Moduly
         private CheckEdit checkEdit_VDDFirstItemOnFirstPage;
         private CheckEdit ceAddToTaricHistory;
         private CheckEdit ceManualAdditionsAndDeductions;
+        private CheckEdit ceEURItemLines;
+        private CheckEdit ceATRItemLines;
+
+        /// <summary>The EUR.1 / A.TR print draws the line that closes each item of box 8 (the Eur1 module's prints read it).</summary>
+        public static bool PrintEURItemLines;
+        public static bool PrintATRItemLines;
 
         private GroupControl grpInfo;
         private LabelControl lcWorkplace;
@@ -68,11 +74,36 @@ namespace meltaRex.UserControls.Moduly
             get { return _modulController ?? (_modulController = new ModulNastaveniController()); }
         }
 
+        /// <summary>The settings page holds no list: no grid to load, filter or lay out.</summary>
+        public override meltaRex.UserControls.OldCustomControls.NctsGridControl Grid
+        {
+            get { return null; }
+        }
+
+        public override ModulGrid GridM
+        {
+            get { return null; }
+        }
+
+        internal override void NactiSeznam(ZallaDor.Ncts.Klient.SeznamIdEventArgs sa = null)
+        {
+        }
+
+        /// <summary>The page has no list: of the shared actions it offers saving the user's settings (ModulNastaveniController).</summary>
+        protected override void NastavOvladaciListu()
+        {
+            _modulController.IsEnabledSeznamZprav = false;
+            _modulController.IsEnabledKopirovatBunkuDoClipboardu = false;
+            _modulController.IsEnabledServis = false;
+            _modulController.IsEnabledUlozitNastaveni = true;
+        }
+
         /// <summary>
         /// On activation the page shows the stored values: the INFO column names of the workplace and the switches.
         /// </summary>
         protected override void OnActivateModul()
         {
+            NastavOvládacíLištu(false);
             ReadInfoData();
             checkEdit_NNT.CheckedChanged -= checkEdit_NNT_CheckedChanged;
             checkEdit_NNT.Checked = ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower() == "true";
@@ -162,11 +193,18 @@ namespace meltaRex.UserControls.Moduly
             btResetFormDovozCP = Tlačítko(grpSeznamy, "Formulář dovozu CP", 10, 210, btResetFormDovozCP_Click);
             btResetAll = Tlačítko(grpSeznamy, "Všechny seznamy", 220, 210, btResetAll_Click);
 
-            grpTisk = new GroupControl { Text = "Tisk a formuláře", Left = 10, Top = 280, Width = 440, Height = 140 };
+            grpTisk = new GroupControl { Text = "Tisk a formuláře", Left = 10, Top = 280, Width = 440, Height = 160 };
             checkEdit_NNT = Volba(grpTisk, "Neukládat nastavení tisku", 30);
             checkEdit_VDDFirstItemOnFirstPage = Volba(grpTisk, "VDD: první položka na první stránce", 55);
             ceAddToTaricHistory = Volba(grpTisk, "Ukládat popisy zboží do historie TARIC", 80);
             ceManualAdditionsAndDeductions = Volba(grpTisk, "Ruční zadávání přirážek a srážek", 105);
+            ceEURItemLines = Volba(grpTisk, "EUR.1: čára za každou položkou", 130);
+            ceEURItemLines.Width = 200;
+            ceEURItemLines.CheckedChanged += (s, e) => PrintEURItemLines = ceEURItemLines.Checked;
+            ceATRItemLines = Volba(grpTisk, "A.TR: čára za každou položkou", 130);
+            ceATRItemLines.Left = 220;
+            ceATRItemLines.Width = 200;
+            ceATRItemLines.CheckedChanged += (s, e) => PrintATRItemLines = ceATRItemLines.Checked;
 
             grpInfo = new GroupControl { Text = "Názvy sloupců INFO", Left = 460, Top = 10, Width = 300, Height = 410 };
             lcWorkplace = new LabelControl { Left = 10, Top = 30, Width = 280 };
@@ -187,7 +225,7 @@ namespace meltaRex.UserControls.Moduly
             grpInfo.Controls.Add(btnSave);
             grpInfo.Controls.Add(btnCancel);
 
-            grpExport = new GroupControl { Text = "Export", Left = 10, Top = 430, Width = 750, Height = 70 };
+            grpExport = new GroupControl { Text = "Export", Left = 10, Top = 450, Width = 750, Height = 70 };
             deExportOd = new DateEdit { Left = 10, Top = 35, Width = 120 };
             deExportDo = new DateEdit { Left = 140, Top = 35, Width = 120 };
             deExportOd.DateTime = DateTime.Today.AddDays(-30);

@@ -14,6 +14,7 @@ using ZallaDor.Ncts.Klient.Tcp;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
 
+using eOpravneniImig = ZallaDor.Ncts.Klient.Oprávnění;
 namespace meltaRex.UserControls.Moduly
 {
   
@@ -72,14 +73,14 @@ namespace meltaRex.UserControls.Moduly
     protected override void NastavOvladaciListu()
     {
       //Pokud je normální STANDARD
-      if ((Uživatel.Oprávnění & (int)eOpravneniImig.OnlyWebView) != 0) // repair 297997
+      if ((Uživatel.Oprávnění & eOpravneniImig.OnlyWebView) != 0) // repair 297997
       { //Expedit
         SetForExpeditors();
         return;
       }
 
       GridTcpP.ContextMenu = null;
-      GetModulController.IsEnabledZakazatKopii = (Uživatel.Oprávnění & (int)eOpravneniImig.ZakazatKopii) != 0;
+      GetModulController.IsEnabledZakazatKopii = (Uživatel.Oprávnění & eOpravneniImig.ZakazatKopii) != 0;
       GetModulController.IsEnabledStorno = false;
       GetModulController.IsEnabledTiskTDD = false;
       GetModulController.IsEnabledTiskAD = false;
@@ -103,7 +104,7 @@ namespace meltaRex.UserControls.Moduly
 
       TcpPrijateStav stavTcpPřijaté;
 
-      if ((Uživatel.Oprávnění & (int)eOpravneniImig.ImportTcp) != 0)
+      if ((Uživatel.Oprávnění & eOpravneniImig.ImportTcp) != 0)
       {
         GetModulController.IsEnabledNovySpolecnyTranzit = true;
         GetModulController.IsEnabledImport = true;
@@ -171,7 +172,7 @@ namespace meltaRex.UserControls.Moduly
         mc.AkceVsechny[MoznostiEnum.TiskTDD].TextLong = "Tisk - TDD";
         GetModulController.IsEnabledTiskTDD = true;
 
-        if ((Uživatel.Oprávnění & (int)eOpravneniImig.KopieDoDovozu) != 0)
+        if ((Uživatel.Oprávnění & eOpravneniImig.KopieDoDovozu) != 0)
         {
           GetModulController.IsEnabledKopieDoDovozu = true;
         }
@@ -216,7 +217,7 @@ namespace meltaRex.UserControls.Moduly
 
           // In any other state, delete is allowed only with the ZakazatKopii right.
           default:
-            if ((Uživatel.Oprávnění & (int)eOpravneniImig.ZakazatKopii) != 0)
+            if ((Uživatel.Oprávnění & eOpravneniImig.ZakazatKopii) != 0)
               GetModulController.IsEnabledSmazat = true;
             else
               GetModulController.IsEnabledSmazat = false;
@@ -330,7 +331,7 @@ namespace meltaRex.UserControls.Moduly
 
       if (GridTcpP.DataRowCount == 0) return; //Pokud není žádný řádek s daty, nemůže nastavit tlačítka Upravit, Smazat, Prohlédnout
       // Expeditors get F5 only. Enter and Delete are ignored for them.
-      if ((Uživatel.Oprávnění & (int)eOpravneniImig.OnlyWebView) != 0) return; //Expeditor
+      if ((Uživatel.Oprávnění & eOpravneniImig.OnlyWebView) != 0) return; //Expeditor
       if (GridTcpP.FocusedDataRow == null) return; //Pokud check doklad nemá žádný řádek pro editaci
 
       switch (ea.KeyData)
@@ -365,7 +366,7 @@ namespace meltaRex.UserControls.Moduly
         return;
       }
 
-      if ((Uživatel.Oprávnění & (int)eOpravneniImig.OnlyWebView) != 0) return; //Expeditor nemůže nic otevřít
+      if ((Uživatel.Oprávnění & eOpravneniImig.OnlyWebView) != 0) return; //Expeditor nemůže nic otevřít
       Cursor.Current = Cursors.WaitCursor;
       // The document is loaded fresh from the source by Id, so the state and owner checks use
       // stored values, not the grid row.
@@ -373,8 +374,8 @@ namespace meltaRex.UserControls.Moduly
       if (tcpPřijatý.Stav == TcpPrijateStav.Rozepsany)
       {
         if ((CeleCislo)Uživatel.Id == tcpPřijatý.VlastnikId ||
-            (Uživatel.Pracoviště == tcpPřijatý.VlastnikPracoviste && ((Uživatel.Oprávnění & (int)eOpravneniImig.UpravitTcpPrijateDokladyPracoviste) != 0)) ||
-            (Uživatel.Oprávnění & (int)eOpravneniImig.UpravitCiziTcpPrijateDoklady) != 0)
+            (Uživatel.Pracoviště == tcpPřijatý.VlastnikPracoviste && ((Uživatel.Oprávnění & eOpravneniImig.UpravitTcpPrijateDokladyPracoviste) != 0)) ||
+            (Uživatel.Oprávnění & eOpravneniImig.UpravitCiziTcpPrijateDoklady) != 0)
         {
           // Without the NovyEditor license the form gets "D" as its last argument; with the
           // license it gets null.

@@ -20,6 +20,7 @@ using ZallaDor.PostLine.DataEF.Views.TcpP;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Tcp;
 
+using UzivatelOpravneniEnum = ZallaDor.Ncts.Klient.Oprávnění;
 namespace meltaRex.UserControls.Moduly
 {
     public class XucModulTranzitPrijaty_v2 : XucBaseModul

@@ -502,7 +502,7 @@ namespace meltaRex.UserControls.Moduly
             // rebuilt in the middle of a reload.
             if (GridTcpV.IsDataChanging) return;
 
-            if (ModulyController.aktualniTypModulu == TypModulu.Expedice)
+            if (ModulyController.aktualniTypModulu == TypModuluEnum.TranzitVydany)
                 NastavOvládacíLištu(false);
         }
 

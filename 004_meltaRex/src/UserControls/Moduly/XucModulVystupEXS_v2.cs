@@ -94,9 +94,9 @@ namespace meltaRex.UserControls.Moduly
             {
                 // Restoring a deleted row only depends on the same edit right (2 << 13) that
                 // enables new documents and copies; no other action is enabled for a deleted row.
-                _modulController.IsEnabledObnovitSmazany = (Uživatel.Oprávnění & (2 << 13)) != 0;
+                _modulController.IsEnabledObnovitSmazany = ((long)Uživatel.Oprávnění & (2 << 13)) != 0;
             }
-            else if ((Uživatel.Oprávnění & (2 << 29)) != 0)
+            else if (((long)Uživatel.Oprávnění & (2 << 29)) != 0)
             {
                 SetForExpeditors();
             }
@@ -131,7 +131,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 _modulController.IsEnabledStorno = stavDoc == VystupEXSStav.R;
                 // *** Editace ***
-                if ((Uživatel.Oprávnění & (2 << 13)) != 0)
+                if (((long)Uživatel.Oprávnění & (2 << 13)) != 0)
                 {
                     _modulController.IsEnabledNovySpolecnyTranzit = true;
                     if (GridVystupEXS_v2.FocusedDataRow != null)
@@ -197,7 +197,7 @@ namespace meltaRex.UserControls.Moduly
                         break;                                 
                     default:
                         {
-                            if ((Uživatel.Oprávnění & (2 << 30)) != 0)
+                            if (((long)Uživatel.Oprávnění & (2 << 30)) != 0)
                                 _modulController.IsEnabledSmazat = true;
                         }
                         break;
@@ -272,7 +272,7 @@ namespace meltaRex.UserControls.Moduly
             // The order of these checks matters: the base handler always runs first, and then
             // Enter and Delete are ignored for an empty grid, for 2 << 29 users, or when no row is
             // focused.
-            if ((Uživatel.Oprávnění & (2 << 29)) != 0) return;
+            if (((long)Uživatel.Oprávnění & (2 << 29)) != 0) return;
             if (GridVystupEXS_v2.FocusedDataRow == null) return;
             switch (ea.KeyData)
             {

@@ -19,6 +19,7 @@ using ZallaDor.Common;
 using static ZallaDor.Common.MeltaRexLicenseManager;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.FrmVystup;
+using FormManifest = ZallaDor.Ncts.Klient.FrmManifest.FormManifest;
 using ZallaDor.Ncts.Klient.Vyvoz;
 using OprávněníUživatele = ZallaDor.Ncts.Klient.Oprávnění;
 

@@ -49,7 +49,7 @@ namespace meltaRex.UserControls.Moduly
 
         protected override void NastavOvladaciListu()
         {
-            if ((Uživatel.Oprávnění & Enums.Oprávnění.ExpeditorSkupiny) != 0)
+            if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ExpeditorSkupiny) != 0)
             {
                 SetForExpeditors();
             }
@@ -198,7 +198,7 @@ namespace meltaRex.UserControls.Moduly
 
                 // Enter and Delete do nothing for expeditor-group users. Their toolbar is set up
                 // through SetForExpeditors instead.
-                if ((Uživatel.Oprávnění & Enums.Oprávnění.ExpeditorSkupiny) != 0)
+                if ((Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ExpeditorSkupiny) != 0)
                     return;
 
                 if (GridZarukyDotaz.FocusedDataRow == null)
@@ -236,8 +236,8 @@ namespace meltaRex.UserControls.Moduly
             // instead of the form.
             if (zadost.Stav == ZarukyDotazStav.Meridlove &&
                 (mc.Uživatel.Id == zadost.VlastnikId ||
-                ((mc.Uživatel.Pracoviště == zadost.VlastnikPracoviste) && ((mc.Uživatel.Oprávnění & Enums.Oprávnění.SchvalovaniZarukDotazu) != 0)) ||
-                ((mc.Uživatel.Oprávnění & Enums.Oprávnění.Administrator) != 0)))
+                ((mc.Uživatel.Pracoviště == zadost.VlastnikPracoviste) && ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.SchvalovaniZarukDotazu) != 0)) ||
+                ((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Administrator) != 0)))
             {
                 // The form gets the row Id, not the parsed object, and is shown modeless, so the
                 // grid is not refreshed when it closes.

@@ -295,11 +295,11 @@ namespace ZallaDor.Reports.ReportZpetnyDovoz
         {
             List<PredchoziDoklad> predchoziDoklady = new List<PredchoziDoklad>();
 
-            foreach (var g in dovozCP.G)
+            foreach (G g in dovozCP.G)
             {
 
 
-                foreach (var gpa in g.GPA)
+                foreach (GPA gpa in g.GPA)
                 {
                     predchoziDoklady.Add(new PredchoziDoklad
                     {

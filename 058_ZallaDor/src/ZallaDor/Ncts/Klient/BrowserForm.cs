@@ -11,7 +11,7 @@ namespace ZallaDor.Ncts.Klient
     /// Upravit (Yes), Přesto odeslat (No) a Zrušit (Cancel); je-li zadán Export, nabídne uložení
     /// jeho textu do souboru ExportFileName.
     /// </summary>
-    public class BrowserForm : Form
+    public class BrowserForm : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Prohlížeč okna; po SetCatchNavigation místo přechodu na odkaz zapíše jeho adresu do

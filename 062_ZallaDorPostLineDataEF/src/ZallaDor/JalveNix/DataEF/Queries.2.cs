@@ -265,6 +265,7 @@ namespace ZallaDor.PostLine.DataEF
                     return tcp.ID;
 
                 case TypDokladu.Tcpp:
+                case TypDokladu.TcpPrijate:
                     var tcpP = (Models.TcpP.TcpP)doc;
                     dc.TcpP.Add(tcpP);
                     if (identityInsert)

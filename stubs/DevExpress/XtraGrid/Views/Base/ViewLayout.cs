@@ -46,7 +46,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 P("ActiveFilterEnabled", view.ActiveFilterEnabled),
                 P("FindFilterText", view.FindFilterText));
             if (view is Grid.GridView gv) root.Add(P("ShowAutoFilterRow", gv.OptionsView.ShowAutoFilterRow), P("ShowGroupPanel", gv.OptionsView.ShowGroupPanel), P("ShowFooter", gv.OptionsView.ShowFooter));
-            using (var w = XmlWriter.Create(stream, new XmlWriterSettings { Indent = true, CloseOutput = false, Encoding = new System.Text.UTF8Encoding(false) }))
+            // No XML declaration: the client keeps a layout as the inner XML of an element of the user's settings.
+            using (var w = XmlWriter.Create(stream, new XmlWriterSettings { Indent = true, CloseOutput = false, OmitXmlDeclaration = true, Encoding = new System.Text.UTF8Encoding(false) }))
                 root.Save(w);
         }
 

@@ -101,7 +101,7 @@ namespace ZallaDor.Ncts.Klient.Frm
         /// Recurses into children first so nested editors lose their bindings before their
         /// container does.
         /// </summary>
-        public static void UnbindDataFromDevExpressControls(Control parentControl)
+        public static void UnbindDataFromDevExpressControls(this Control parentControl)
         {
             foreach (Control control in parentControl.Controls)
             {
@@ -130,7 +130,7 @@ namespace ZallaDor.Ncts.Klient.Frm
             }
         }
 
-        public static void UnbindControlEvents(Control parentControl)
+        public static void UnbindControlEvents(this Control parentControl)
         {
             foreach (Control control in parentControl.Controls)
             {
@@ -220,7 +220,7 @@ namespace ZallaDor.Ncts.Klient.Frm
         /// Empties every public instance list property and field of the object, without recursing;
         /// null lists are skipped.
         /// </summary>
-        public static void ClearRootLists(object rootObject)
+        public static void ClearRootLists(this object rootObject)
         {
             if (rootObject == null) return;
 

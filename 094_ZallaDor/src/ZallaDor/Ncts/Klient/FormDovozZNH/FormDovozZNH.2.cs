@@ -15,7 +15,6 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
     using ZallaDor.Ncts.Klient.Dovoz_ZNH;
     using ZallaDor.Ncts.Klient.Frm;
     using ZallaDor.Ncts.ReferenceTables;
-    using ZallaDor.Ncts.Tcp;
     using ZallaDor.Ncts.Klient;
     using System;
     using System.ComponentModel;

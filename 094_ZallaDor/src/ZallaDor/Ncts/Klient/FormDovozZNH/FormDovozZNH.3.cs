@@ -158,7 +158,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
         {
             if (this.txtGZB01.Properties.Buttons[0] == e.Button)
             {
-                FormMiniCIT ecit = new FormMiniCIT(Soltelor, cis, txtGZB01.Text) {
+                FormMiniCIT ecit = new FormMiniCIT(Páťa, cis, txtGZB01.Text) {
                     Icon = base.Icon
                 };
                 if (ecit.ShowDialog() == DialogResult.OK)
@@ -422,7 +422,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 
         private void teH63_Activate(object sender, ButtonPressedEventArgs e)
         {
-            KódSchválenéhoUZSeznamForm schvaleneho = new KódSchválenéhoUZSeznamForm(Soltelor, cis, uživatelskéČíselníky, true) {
+            KódSchválenéhoUZSeznamForm schvaleneho = new KódSchválenéhoUZSeznamForm(Páťa, cis, uživatelskéČíselníky, true) {
                 Icon = base.Icon
             };
             DialogResult result = schvaleneho.ShowDialog();
@@ -438,7 +438,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 
         private void teGUF01_Activate(object sender, ButtonPressedEventArgs e)
         {
-            FormZajisteniSeznam seznam = new FormZajisteniSeznam(Soltelor, cis, uživatelskéČíselníky, true) {
+            FormZajisteniSeznam seznam = new FormZajisteniSeznam(Páťa, cis, uživatelskéČíselníky, true) {
                 Icon = base.Icon
             };
             seznam.ShowDialog();
@@ -475,7 +475,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
             // from the application server clock.
             if (this.isPriravik)
             {
-                this.znh.Vytvoreno = (DatumCas) Soltelor.AppServerNow();
+                this.znh.Vytvoreno = (DatumCas) Páťa.AppServerNow();
             }
         }
 

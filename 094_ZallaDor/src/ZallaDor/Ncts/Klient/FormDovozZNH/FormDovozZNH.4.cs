@@ -12,6 +12,7 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.PostLine.DataEF;
 using G = ZallaDor.Ncts.Klient.Dovoz_ZNH.G;
 using GPD = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPD;
+using GPA = ZallaDor.Ncts.Klient.Dovoz_ZNH.GPA;
 
 namespace ZallaDor.Ncts.Klient.FormDovozZNH
 {

@@ -13,8 +13,7 @@ using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.FormDovozCP;
 using ZallaDor.DataTypes;
-using ZallaDor.Ncts.DataEF.Models;
-using static ZallaDor.Ncts.Klient.Dovoz.Dovoz;
+using ZallaDor.PostLine.DataEF.Models;
 using DevExpress.XtraEditors;
 namespace ZallaDor.Ncts.Klient.FormDovozZNH
 {

@@ -1,0 +1,85 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace ZallaDor.Ncts.Klient.FrmDovozSVP
+{
+    /// <summary>
+    /// Reason of the cancellation of an SVP declaration (ModulDovozSVPController): the caller reads txtDůvodStorna after OK and writes it into the
+    /// declaration before the message is built.
+    /// </summary>
+    public class FormStorno : XtraForm
+    {
+        public int Id;
+        public string GuidScenare;
+        private LabelControl lbl;
+        public MemoEdit txtDůvodStorna;
+        private SimpleButton btnOK;
+        private SimpleButton btnStorno;
+
+        public FormStorno(int id, string guidScenare)
+        {
+            Id = id;
+            GuidScenare = guidScenare;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.lbl = new LabelControl();
+            this.txtDůvodStorna = new MemoEdit();
+            this.btnOK = new SimpleButton();
+            this.btnStorno = new SimpleButton();
+            this.SuspendLayout();
+            // 
+            // lbl
+            // 
+            this.lbl.Location = new System.Drawing.Point(12, 12);
+            this.lbl.Name = "lbl";
+            this.lbl.Text = "Důvod storna";
+            // 
+            // txtDůvodStorna
+            // 
+            this.txtDůvodStorna.Location = new System.Drawing.Point(12, 31);
+            this.txtDůvodStorna.Name = "txtDůvodStorna";
+            this.txtDůvodStorna.Properties.MaxLength = 512;
+            this.txtDůvodStorna.Size = new System.Drawing.Size(360, 80);
+            this.txtDůvodStorna.TabIndex = 0;
+            // 
+            // btnOK
+            // 
+            this.btnOK.DialogResult = DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(216, 121);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 25);
+            this.btnOK.TabIndex = 1;
+            this.btnOK.Text = "OK";
+            // 
+            // btnStorno
+            // 
+            this.btnStorno.DialogResult = DialogResult.Cancel;
+            this.btnStorno.Location = new System.Drawing.Point(297, 121);
+            this.btnStorno.Name = "btnStorno";
+            this.btnStorno.Size = new System.Drawing.Size(75, 25);
+            this.btnStorno.TabIndex = 2;
+            this.btnStorno.Text = "Storno";
+            // 
+            // FormStorno
+            // 
+            this.CancelButton = this.btnStorno;
+            this.ClientSize = new System.Drawing.Size(384, 158);
+            this.Controls.Add(this.btnStorno);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.txtDůvodStorna);
+            this.Controls.Add(this.lbl);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FormStorno";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Storno dokladu SVP";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,3 @@
+<?xml version="1.0" encoding="windows-1250"?>
+<!-- CZ515A_def: the element definitions (dataType, range) the server import checks values by; none are given, so values pass unchecked. -->
+<CZ515A/>

@@ -1,0 +1,10 @@
+<?xml version="1.0" encoding="windows-1250"?>
+<!-- D_I_EVYK: the customs message D_I_EVYK made from the document: its fields under the message's element. -->
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:output method="xml" encoding="utf-8" omit-xml-declaration="yes"/>
+  <xsl:template match="/*">
+    <D_I_EVYK>
+      <xsl:copy-of select="*[normalize-space(.)!='' and not(self::ID or self::Stav or self::PredchoziStav)]"/>
+    </D_I_EVYK>
+  </xsl:template>
+</xsl:stylesheet>

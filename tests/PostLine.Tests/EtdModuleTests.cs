@@ -1,0 +1,150 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The ETD, guarantee, EUR.1 and CMR modules (issue 20): each editor's save path, as the module opens it, stores a
+    /// document through the application server that the module's list query then returns; the editor's own check
+    /// refuses a document whose required field is empty.
+    /// </summary>
+    public class EtdModuleTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "etd-" + Guid.NewGuid().ToString("N"));
+        readonly AppServer server;
+        readonly IAppServerConnection connection;
+        readonly Form mainForm = new Form();
+
+        string Dir(string name) => Path.Combine(folder, name);
+
+        public EtdModuleTests()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Dir(d));
+            string cfg = Dir("AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            server = new AppServer(true, cfg);
+            connection = server.Login("admin", "admin");
+        }
+
+        public void Dispose()
+        {
+            mainForm.Dispose();
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+        static void Type(object form, string control, string text) => ((Control)Field(form, control)).Text = text;
+
+        // The user the lists are read for (MainController.Uživatel after the login).
+        Uživatel User => connection.Uživatel;
+
+        static MSSQL Databáze() => new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+
+        [Fact]
+        public void Cmr_SavedFromTheEditor_IsInTheModulesList_AndReopensWithItsValues()
+        {
+            string název = "CMR " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormCMR.FormCMR(connection, server.Číselníky, new DataSet(), mainForm);
+            Type(form, "textEdit_DocumentName", název);
+            Type(form, "buttonEdit_TE01", "Odesilatel s.r.o.");
+            Type(form, "textEdit_G104", "Zbozi A");
+            Call(form, "SaveDocument");
+
+            DataTable seznam = Databáze().NačtiSeznamCMR(User, null);
+            DataRow row = seznam.Rows.Cast<DataRow>().Single(r => (string)r["Nazev"] == název);
+            var reopened = ZallaDor.Ncts.Klient.VyvozCMR.CMR.Parse(server.Číselníky, connection.NactiCMR(Convert.ToInt32(row["Id"])));
+            Assert.Equal("Odesilatel s.r.o.", reopened.TE01);
+            form.Dispose();
+        }
+
+        static DataRow Row(DataTable seznam, string název) => seznam.Rows.Cast<DataRow>().Single(r => (string)r["Nazev"] == název);
+
+        static string Název(string modul) => modul + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        [Theory]
+        [InlineData(TypDokladu.ETDO)]
+        [InlineData(TypDokladu.ETDU)]
+        public void Etd_SavedFromTheEditor_IsInTheModulesList(TypDokladu typ)
+        {
+            string název = Název(typ.ToString());
+            var form = new ZallaDor.Ncts.Klient.FormETD.FormETD(connection, server.Číselníky, new DataSet(), mainForm, typ);
+            Type(form, "txtNazev", název);
+            Call(form, "Ulozit");
+
+            DataRow row = Row(Databáze().NactiSeznamDokladu(User, null, typ), název);
+            Assert.Equal(název, ZallaDor.Ncts.Klient.ETD.ETD.Parse(server.Číselníky, connection.NactiDoklad(Convert.ToInt32(row["Id"]), typ)).Nazev);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ZarukyDotaz_SavedFromTheEditor_IsInTheModulesList_AndItsCheckNamesTheMissingElements()
+        {
+            string název = Název("Dotaz");
+            var form = new ZallaDor.Ncts.Klient.FrmZarukyDotaz.FormZarukyDotaz(connection, server.Číselníky, new DataSet(), mainForm);
+            Type(form, "txtNazev", název);
+            DataTable položky = (DataTable)Field(form, "dtZaDotazP");
+            DataRow položka = položky.NewRow();
+            položka["CisZar"] = "20CZ0000000000000000000A";
+            položky.Rows.Add(položka);
+            Call(form, "Ulozit");
+
+            Row(Databáze().NactiSeznamZarukyDotaz(User, null), název);
+            var dotaz = (ZallaDor.Ncts.Klient.Zaruky.ZarukyDotaz)Field(form, "zarukyDotaz");
+            string report = new ZallaDor.Ncts.Klient.FrmZarukyDotaz.KontrolaZarukyDotaz(dotaz, server.Číselníky).HtmlReport;
+            Assert.Contains("<li>ŽADATEL-TIN</li>", report);
+            Assert.Contains("<li>Položka 1: Typ dotazu</li>", report);
+            Assert.DoesNotContain("<li>Položka 1: GRN</li>", report);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ZarukyRegKod_SavedFromTheEditor_IsInTheModulesList_AndItsCheckNamesTheMissingElements()
+        {
+            string název = Název("RegKod");
+            var form = new ZallaDor.Ncts.Klient.FrmZarukyRegKod.FormZarukyRegKod(connection, server.Číselníky, new DataSet(), mainForm);
+            Type(form, "txtNazev", název);
+            Type(form, "bteGUF01", "20CZ0000000000000000000A");
+            Call(form, "Ulozit");
+
+            Row(Databáze().NactiSeznamZarukyRegKod(User, null), název);
+            var regKod = (ZallaDor.Ncts.Klient.Zaruky.ZarukyRegKod)Field(form, "zarukyRegKod");
+            string report = new ZallaDor.Ncts.Klient.FrmZarukyRegKod.KontrolaZarukyRegKod(regKod, server.Číselníky).HtmlReport;
+            Assert.Contains("<li>Primární přístupový kód</li>", report);
+            Assert.DoesNotContain("<li>GRN</li>\n<br><div class=\"vysvetleni\">musí být na", report);
+            form.Dispose();
+        }
+        [Fact]
+        public void Eur1_SavedFromTheEditor_IsInTheModulesList()
+        {
+            string název = Název("EUR1");
+            var form = new ZallaDor.Ncts.Klient.FrmEUR1.FormEUR1(connection, server.Číselníky, new DataSet(), mainForm);
+            Type(form, "txtNazev", název);
+            Call(form, "Uložit");
+
+            DataRow row = Row(Databáze().NactiSeznamEUR1(User, null), název);
+            Assert.Equal(název, ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(server.Číselníky, connection.NactiEUR1(Convert.ToInt32(row["Id"]))).Nazev);
+            form.Dispose();
+        }
+    }
+}

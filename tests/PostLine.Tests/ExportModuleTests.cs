@@ -1,0 +1,214 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Validations;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The export-side v2 modules (issue 19): each editor's save path, as the module controller opens it, stores a
+    /// document with its two goods items that the module's list query (with the type the module's list passes) then
+    /// returns; the module's validation refuses a document whose required field is empty.
+    /// </summary>
+    [Collection("Okna")]
+    public class ExportModuleTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"));
+        readonly AppServer server;
+        readonly IAppServerConnection connection;
+
+        string Dir(string name) => Path.Combine(folder, name);
+
+        public ExportModuleTests()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Dir(d));
+            string cfg = Dir("AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            server = new AppServer(true, cfg);
+            connection = server.Login("admin", "admin");
+            // As MainController.Init: the EF context of the editors and lists reads its connection from here.
+            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static void Click(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+
+        // What MainController.GetFormParams hands every editor: the list callback goes to the server.
+        CommonForms.FormParams FormParams() =>
+            new CommonForms.FormParams((id, op, typ) => connection.RaiseListInvalid(id, op, typ), connection, server.Číselníky, new DataSet(), connection.Uživatel, connection.Uživatel.Nastavení);
+
+        [Fact]
+        public void Manifest_v2_SavedFromTheEditorWithTwoItems_IsInTheModulesList()
+        {
+            string název = "MAN " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormVManifest.FormVManifest(Guid.Empty, FormParams());
+            var manifest = (ZallaDor.PostLine.DataEF.Models.VManifest.VManifest)Field(form, "vmanifest");
+            manifest.Metadata_Nazev = název;
+            manifest.CustomsOfficeOfExitActual_referenceNumber = "CZ590201";
+            Click(form, "btManifestItemAdd_Click");
+            Click(form, "btManifestItemAdd_Click");
+            Click(form, "btUlozit_Click");
+
+            // XucModulManifest_v2 reads its list with TypDokladu.Manifest.
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.Manifest)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VManifest.VManifest>().Where(m => m.Metadata_Nazev == název).ToList());
+            var stored = Queries.VManifestGet(row.UUID);
+            Assert.Equal("CZ590201", stored.CustomsOfficeOfExitActual_referenceNumber);
+            Assert.Equal(new int?[] { 1, 2 }, stored.ManifestItem.Select(i => i.manifestItemNumber).OrderBy(n => n));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Manifest_v2_Validation_AsksForTheEmptyCustomsOfficeOfExit()
+        {
+            var manifest = new ZallaDor.PostLine.DataEF.Models.VManifest.VManifest();
+            Assert.Contains(manifest.CZ547C_Validate().Errors, e => e.ElementName == "CustomsOfficeOfExitActual");
+
+            manifest.CustomsOfficeOfExitActual_referenceNumber = "CZ590201";
+            Assert.DoesNotContain(manifest.CZ547C_Validate().Errors, e => e.ElementName == "CustomsOfficeOfExitActual");
+        }
+
+        [Fact]
+        public void VystupEXS_v2_SavedFromTheEditorWithTwoItems_IsInTheModulesList()
+        {
+            string název = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormVExs.FormVExs(Guid.Empty, FormParams(), null);
+            var vexs = (ZallaDor.PostLine.DataEF.Models.VExs.VExs)Field(form, "vexs");
+            vexs.Metadata_Nazev = název;
+            vexs.CustomsOfficeOfExitDeclared_referenceNumber = "CZ590201";
+            Click(form, "btConsignmentItemAdd_Click");
+            Click(form, "btConsignmentItemAdd_Click");
+            Click(form, "btUlozit_Click");
+
+            // XucModulVystupEXS_v2 reads its list with TypDokladu.EXS.
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == název).ToList());
+            var stored = Queries.VExsGet(row.UUID);
+            Assert.Equal("CZ590201", stored.CustomsOfficeOfExitDeclared_referenceNumber);
+            Assert.Equal(2, stored.Consignment_ConsignmentItem.Count);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void VystupEXS_v2_Validation_AsksForTheEmptyCustomsOfficeOfExit()
+        {
+            var vexs = new ZallaDor.PostLine.DataEF.Models.VExs.VExs();
+            Assert.Contains(vexs.CZ615C_Validate().Errors, e => e.ElementName.EndsWith("CustomsOfficeOfExitDeclared"));
+
+            vexs.CustomsOfficeOfExitDeclared_referenceNumber = "CZ590201";
+            Assert.DoesNotContain(vexs.CZ615C_Validate().Errors, e => e.ElementName.EndsWith("CustomsOfficeOfExitDeclared"));
+        }
+
+        [Fact]
+        public void Vystup_v2_SavedFromTheEditorWithTwoItems_IsInTheModulesList()
+        {
+            string název = "VYS " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormVVystup.FormVVystup(Guid.Empty, FormParams());
+            var vvystup = (ZallaDor.PostLine.DataEF.Models.VVystup.VVystup)Field(form, "vvystup");
+            vvystup.Metadata_Nazev = název;
+            vvystup.CustomsOfficeOfExitActual_referenceNumber = "CZ590201";
+            Click(form, "btGoodsItemAdd_Click");
+            Click(form, "btGoodsItemAdd_Click");
+            Click(form, "btUlozit_Click");
+
+            // XucModulVyvozVystup_v2 reads its list with TypDokladu.VVýstup.
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVýstup)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VVystup.VVystup>().Where(d => d.Metadata_Nazev == název).ToList());
+            var stored = Queries.VVystupGet(row.UUID);
+            Assert.Equal("CZ590201", stored.CustomsOfficeOfExitActual_referenceNumber);
+            Assert.Equal(2, stored.GoodsShipment_GoodsItem.Count);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Vystup_v2_Validation_AsksForTheEmptyCustomsOfficeOfExit()
+        {
+            var vvystup = new ZallaDor.PostLine.DataEF.Models.VVystup.VVystup();
+            Assert.Contains(vvystup.CZ507C_Validate().Errors, e => e.ElementName.EndsWith("CustomsOfficeOfExitActual"));
+
+            vvystup.CustomsOfficeOfExitActual_referenceNumber = "CZ590201";
+            Assert.DoesNotContain(vvystup.CZ507C_Validate().Errors, e => e.ElementName.EndsWith("CustomsOfficeOfExitActual"));
+        }
+
+        [Fact]
+        public void Vyvoz_v2_SavedFromTheEditorWithTwoItems_IsInTheModulesList()
+        {
+            string název = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormVVyvoz.FormVVyvoz(Guid.Empty, FormParams());
+            var vvyvoz = (ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz)Field(form, "vvyvoz");
+            vvyvoz.Metadata_Nazev = název;
+            vvyvoz.CustomsOfficeOfExport_referenceNumber = "CZ590201";
+            Click(form, "btGoodsItemAdd_Click");
+            Click(form, "btGoodsItemAdd_Click");
+            Click(form, "btUlozit_Click");
+
+            // XucModulVyvoz_v2 reads its list with TypDokladu.tdVyvoz_v2 (asked to be VVyvoz); the list query of VVyvoz:
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVyvoz)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz>().Where(d => d.Metadata_Nazev == název).ToList());
+            var stored = Queries.VVyvozGet(row.UUID);
+            Assert.Equal("CZ590201", stored.CustomsOfficeOfExport_referenceNumber);
+            Assert.Equal(2, stored.GoodsShipment_GoodsItem.Count);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Vystup_SavedFromTheEditorThroughTheServer_IsInTheModulesList()
+        {
+            string název = "VYSTUP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var mainForm = new System.Windows.Forms.Form())
+            {
+                // As ModulVyvozVystupController.OnNovy opens it (a demo client passes status "D").
+                var form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(connection, server.Číselníky, new DataSet(), mainForm, connection, "D");
+                // The form refuses a second document with the same MRN, so each run takes a new one (its last
+                // character is the check digit FormVystup's MRN check computes).
+                string mrn = "26" + DateTime.Now.Ticks.ToString().Substring(3, 15);
+                int součet = mrn.Select((c, i) => (c - '0') << i).Sum() % 11;
+                mrn += (součet == 10 ? 0 : součet).ToString();
+                ((System.Windows.Forms.Control)Field(form, "txtNazevDokladu")).Text = název;
+                ((System.Windows.Forms.Control)Field(form, "txtH01")).Text = mrn;
+                Click(form, "btnUlozit_Click");
+
+                // XucModulVyvozVystup reads its list with MSSQL.NačtiSeznamVystup.
+                DataTable seznam = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline").NačtiSeznamVystup(connection.Uživatel, null);
+                DataRow row = Assert.Single(seznam.Rows.Cast<DataRow>(), r => (r["Nazev"] as string) == název);
+                var stored = ZallaDor.Ncts.Klient.Vyvoz.VystupData.Parse(server.Číselníky, connection.NačtiVystup(Convert.ToInt32(row["Id"])));
+                Assert.Equal(mrn, stored.H01);
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Vyvoz_v2_Validation_AsksForTheEmptyCustomsOfficeOfExport()
+        {
+            var vvyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz();
+            Assert.Contains(vvyvoz.CZ515C_Validate().Errors, e => e.ElementName.EndsWith("CustomsOfficeOfExport"));
+
+            vvyvoz.CustomsOfficeOfExport_referenceNumber = "CZ590201";
+            Assert.DoesNotContain(vvyvoz.CZ515C_Validate().Errors, e => e.ElementName.EndsWith("CustomsOfficeOfExport"));
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Validations;
+using PN = ZallaDor.PostLine.DataEF.Models.DovozPN;
+using ZNH = ZallaDor.PostLine.DataEF.Models.DDovozZNH;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The v2 import modules (issue 18): each editor's save path, as the module controller opens it, stores a document
+    /// that the module's list query then returns; the module's validation refuses a document whose required group is empty.
+    /// </summary>
+    [Collection("Okna")]
+    public class ImportV2ModuleTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "impv2-" + Guid.NewGuid().ToString("N"));
+        readonly AppServer server;
+        readonly IAppServerConnection connection;
+
+        string Dir(string name) => Path.Combine(folder, name);
+
+        public ImportV2ModuleTests()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Dir(d));
+            string cfg = Dir("AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            server = new AppServer(true, cfg);
+            connection = server.Login("admin", "admin");
+            // As MainController.Init: the EF context of the editors and lists reads its connection from here.
+            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
+                args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+
+        // What MainController.GetFormParams hands every editor: the list callback goes to the server.
+        CommonForms.FormParams FormParams() =>
+            new CommonForms.FormParams((id, op, typ) => connection.RaiseListInvalid(id, op, typ), connection, server.Číselníky, new DataSet(), connection.Uživatel, connection.Uživatel.Nastavení);
+
+        [Fact]
+        public void DovozPN_SavedFromTheEditorWithTwoItems_IsInTheModulesList()
+        {
+            string název = "PN " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDovozPN.FormDovozPN(Guid.Empty, FormParams());
+            var pn = (PN.DovozPN)Field(form, "dovozPN");
+            pn.Metadata_Nazev = název;
+            pn.declarant_identificationNumber = "CZ12345678";
+            Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
+            Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
+            Call(form, "btUlozit_Click", form, EventArgs.Empty);
+
+            var listed = Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DovozPN).Cast<PN.DovozPN>()
+                .Where(d => d.Metadata_Nazev == název).ToList();
+            var row = Assert.Single(listed);
+            var stored = Queries.DovozPNGet(row.UUID);
+            Assert.Equal("CZ12345678", stored.declarant_identificationNumber);
+            Assert.Equal(new int?[] { 1, 2 }, stored.consignment.OrderBy(c => c.sequenceNumber).Select(c => c.sequenceNumber));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DovozPN_Validation_AsksForTheEmptyCustomsOfficeOfPresentation()
+        {
+            var pn = new PN.DovozPN { presentationNotificationOperation_presentationDateAndTime = DateTime.Now };
+            Assert.Contains(pn.CZ375C_Validate().Errors, e => e.ElementName == "customsOfficeOfPresentation");
+
+            pn.customsOfficeOfPresentation_referenceNumber = "CZ590201";
+            Assert.DoesNotContain(pn.CZ375C_Validate().Errors, e => e.ElementName == "customsOfficeOfPresentation");
+        }
+
+        [Fact]
+        public void DDovozZNH_SavedFromTheEditorWithTwoItems_IsInTheModulesList()
+        {
+            string název = "ZNH " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDDovozZNH.FormDDovozZNH(Guid.Empty, FormParams());
+            var znh = (ZNH.DDovozZNH)Field(form, "ddovozZNH");
+            znh.Metadata_Nazev = název;
+            znh.Declarant_identificationNumber = "CZ12345678";
+            // The editor starts a new document with item 1; the second as the item grid adds it.
+            znh.GoodsShipment_GoodsShipmentItem.Add(new ZNH.GoodsShipmentItem { declarationGoodsItemNumber = 2 });
+            Call(form, "btUlozit_Click", form, EventArgs.Empty);
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DDovozZNH).Cast<ZNH.DDovozZNH>()
+                .Where(d => d.Metadata_Nazev == název).ToList());
+            var stored = Queries.DDovozZNHGet(row.UUID);
+            Assert.Equal("CZ12345678", stored.Declarant_identificationNumber);
+            Assert.Equal(2, stored.GoodsShipment_GoodsShipmentItem.Count);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DDovozZNH_Validation_AsksForTheEmptyDeclarant()
+        {
+            var znh = new ZNH.DDovozZNH();
+            Assert.Contains(znh.CZ485C_Validate().Errors, e => e.ElementName == "Declarant");
+
+            znh.Declarant_identificationNumber = "CZ12345678";
+            Assert.DoesNotContain(znh.CZ485C_Validate().Errors, e => e.ElementName == "Declarant");
+        }
+    }
+}

@@ -1,0 +1,359 @@
+using System;
+using System.Collections;
+using System.IO;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The reports the module controllers print and that no file of the first commit held (issue 21): each is fed the
+    /// way its module feeds it and writes a PDF that holds the document's own values.
+    /// </summary>
+    public class ModuleReportTests
+    {
+        internal const string DovozCP =
+            "<root><Stav>Porizovano</Stav><Nazev>Dovoz rep21</Nazev>" +
+            "<H><H01>26CZ6100000021RP1</H01><H06>REF-21/7</H06></H>" +
+            "<TCE><TCE01>Kovárna Hronov s.r.o.</TCE01></TCE><TCR><TCR01>Shanghai Tools Ltd.</TCR01></TCR>" +
+            "<TRAN><TRAN01>USD</TRAN01><TRAN02>5400</TRAN02></TRAN>" +
+            "<G><G01>1</G01><G04>Kleště kombinované</G04><G13>98000</G13><GZB><GZB01>82032000</GZB01></GZB>" +
+            "<GIMPOPL><GIMPOPLV><GIMPOPLV01>A00</GIMPOPLV01><GIMPOPLV05>1666.5</GIMPOPLV05></GIMPOPLV>" +
+            "<GIMPOPLV><GIMPOPLV01>B00</GIMPOPLV01><GIMPOPLV05>20929.97</GIMPOPLV05></GIMPOPLV></GIMPOPL></G>" +
+            "<G><G01>2</G01><G04>Pilníky ploché</G04><G13>12000</G13><GZB><GZB01>82031000</GZB01></GZB>" +
+            "<GIMPOPL><GIMPOPLV><GIMPOPLV01>A00</GIMPOPLV01><GIMPOPLV05>204</GIMPOPLV05></GIMPOPLV></GIMPOPL></G>" +
+            "</root>";
+
+        /// <summary>
+        /// The old import module's lists (OnTiskSeznamVymer and its siblings) read each selected declaration from the
+        /// application server; the list of assessments sums each declaration's duty over its items.
+        /// </summary>
+        [Fact]
+        public void ReportDovozSeznam_ListsTheStoredDeclarationWithItsDuty()
+        {
+            using (var s = new InProcessServer())
+            {
+                int id = s.Connection.VlozDovozCP(DovozCP).Id;
+                var report = new ZallaDor.Reports.ReportDokladySeznam.ReportDovozSeznam(new ArrayList { id }, s.Server.Číselníky, s.Connection);
+                string text = ReportPdf.Text("ReportDovozSeznam", report.PrintPDF);
+                Assert.Contains("26CZ6100000021RP1", text);
+                Assert.Contains("Kovárna Hronov", text);
+                Assert.Contains("1870.5", text);
+            }
+        }
+
+        /// <summary>One-document reports over the document's XML (ceny, odpisy, záruky, HS): the items of the declaration.</summary>
+        [Fact]
+        public void ReportCenyDovozCP_PrintsEachItemWithItsChargesFromTheDeclarationsXml()
+        {
+            string text = ReportPdf.Text("ReportCenyDovozCP", new ZallaDor.Reports.ReportCeny.ReportCenyDovozCP(DovozCP).PrintPDF);
+            Assert.Contains("26CZ6100000021RP1", text);
+            Assert.Contains("Kleště kombinované", text);
+            Assert.Contains("82032000", text);
+            Assert.Contains("20929.97", text);
+            Assert.Contains("5400 USD", text);
+        }
+    }
+
+    public class ReportSeznamTests
+    {
+        /// <summary>The v2 modules' list of documents (OnTiskSeznamu) reads each selected document through the EF layer.</summary>
+        [Fact]
+        public void ReportSeznam_ListsTheSelectedTransitWithItsParties()
+        {
+            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            var tcpV = new ZallaDor.PostLine.DataEF.Models.TcpV.TcpV
+            {
+                TransitOperation_MRN = mrn, Metadata_Nazev = "Tranzit rep21", Metadata_Aktivni = true,
+                Consignment_Consignor_name = "Mlýny Kroměříž a.s.", Consignment_Consignee_name = "Müller Mühlen AG", Consignment_grossMass = 21500m,
+            };
+            int id;
+            using (var dc = ZallaDor.PostLine.DataEF.Queries.GetNewDbContext())
+                id = ZallaDor.PostLine.DataEF.Queries.DocAdd(tcpV, TypDokladu.Tcp, dc, identityInsert: false);
+
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var report = new ZallaDor.Reports.ReportDokladyV2Seznam.ReportSeznam(new ArrayList { id }, form, TypDokladu.TcpV);
+                Assert.True(report.DataLoaded);
+                string text = ReportPdf.Text("ReportSeznam", report.PrintPDF);
+                Assert.Contains(mrn, text);
+                Assert.Contains("Mlýny Kroměříž", text);
+                Assert.Contains("Müller Mühlen", text);
+                Assert.Contains("21500", text);
+            }
+        }
+    }
+
+    public class TranzitJSDReportTests
+    {
+        /// <summary>
+        /// The transit JSD of the fallback procedure (ModulTranzitVydany: TiskHavarijniPostup): the header and the first item
+        /// on the form, the other items on the continuation sheets that the module prints from the form's Model.
+        /// </summary>
+        [Fact]
+        public void TranzitJSDReport_PrintsTheFirstItemOnTheFormAndTheRestOnContinuationSheets()
+        {
+            string xml = "<root><H><H01>26CZ5100000021TJ1</H01><H02>T1</H02></H><TCR><TCR01>Pila Jeseník a.s.</TCR01><TCR05>CZ</TCR05></TCR>" +
+                "<TCE><TCE01>Holzhandel Graz GmbH</TCE01></TCE>" +
+                "<G><G01>1</G01><G02>4407</G02><G04>Řezivo smrkové</G04><G06>5200</G06></G>" +
+                "<G><G01>2</G01><G04>Hranoly</G04></G><G><G01>3</G01><G04>Prkna</G04></G><G><G01>4</G01><G04>Lišty dubové</G04></G></root>";
+            var report = new ZallaDor.Reports.TranzitJSDReport.TranzitJSDReport(xml, false, "Celní úřad Olomouc (CZ)", "Zollamt Graz (AT)", "Česká republika", "Rakousko");
+            string text = ReportPdf.Text("TranzitJSD", report.PrintPDF);
+            Assert.Contains("26CZ5100000021TJ1", text);
+            Assert.Contains("Pila Jeseník", text);
+            Assert.Contains("Řezivo smrkové", text);
+            Assert.Contains("Zollamt Graz", text);
+            Assert.DoesNotContain("Lišty dubové", text);
+
+            string detail = ReportPdf.Text("TranzitJSDDetail", new ZallaDor.Reports.TranzitJSDReport.TranzitJSDDetailReport(report.Model).PrintPDF);
+            Assert.Contains("Lišty dubové", detail);
+            Assert.DoesNotContain("Řezivo smrkové", detail);
+        }
+    }
+
+    public class ReportIntrastatSeznamTests
+    {
+        const string Intrastat = "Data Source=127.0.0.1;initial catalog=INTRASTAT;User ID=postline;Password=postline";
+
+        /// <summary>The Intrastat module's list of declarations (OnTiskSeznamu) sums each declaration's lines.</summary>
+        [Fact]
+        public void ReportIntrastatSeznam_SumsTheLinesOfTheSelectedDeclaration()
+        {
+            string name = "Rep21 " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var con = new System.Data.SqlClient.SqlConnection(Intrastat))
+            {
+                con.Open();
+                var insert = new System.Data.SqlClient.SqlCommand("INSERT INTO IS_H (Typ, Obdobi, DRUH, zj_naz) VALUES ('O', '2026-11', 'N', @n)", con);
+                insert.Parameters.AddWithValue("@n", name);
+                insert.ExecuteNonQuery();
+                var select = new System.Data.SqlClient.SqlCommand("SELECT id_IS_H FROM IS_H WHERE zj_naz = @n", con);
+                select.Parameters.AddWithValue("@n", name);
+                int id = Convert.ToInt32(select.ExecuteScalar());
+                foreach (var fakt in new[] { 1200, 345 })
+                {
+                    var line = new System.Data.SqlClient.SqlCommand("INSERT INTO IS_P (id_IS_H, pc, fakt, hm) VALUES (@id, 1, @f, 10)", con);
+                    line.Parameters.AddWithValue("@id", id);
+                    line.Parameters.AddWithValue("@f", fakt);
+                    line.ExecuteNonQuery();
+                }
+                try
+                {
+                    var report = new ZallaDor.Intrastat.ReportIntrastatSeznam(Intrastat, new ArrayList { id });
+                    string text = ReportPdf.Text("IntrastatSeznam", report.PrintPDF);
+                    Assert.Contains(name, text);
+                    Assert.Contains("2026-11", text);
+                    Assert.Contains("1545", text);
+                }
+                finally
+                {
+                    var delete = new System.Data.SqlClient.SqlCommand("DELETE FROM IS_P WHERE id_IS_H = @id; DELETE FROM IS_H WHERE id_IS_H = @id", con);
+                    delete.Parameters.AddWithValue("@id", id);
+                    delete.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    public class DDovozCPOdpisyReportTests
+    {
+        /// <summary>The v2 import module's write-off print (OnOdpisy): each write-off request and the items it writes off.</summary>
+        [Fact]
+        public void DDovozCPOdpisyReport_PrintsTheWriteOffRequestsOfTheDeclaration()
+        {
+            var dovoz = new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP
+            {
+                ImportOperation_MRN = "26CZ6100000021OD1",
+                WriteOffRequestOperation = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestOperation>
+                {
+                    new ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestOperation
+                    {
+                        MRN = "25CZ6100000099AP7",
+                        WriteOffRequestItem = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestItem>
+                        {
+                            new ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestItem { declarationGoodsItemNumber = 7, previousProcedure = "5100" },
+                        },
+                    },
+                },
+            };
+            string text = ReportPdf.Text("DDovozCPOdpisy", new DovozCPReport.DDovozCPOdpisyReport(dovoz).PrintPDF);
+            Assert.Contains("26CZ6100000021OD1", text);
+            Assert.Contains("25CZ6100000099AP7", text);
+            Assert.Contains("5100", text);
+        }
+    }
+
+    /// <summary>An application server in this process over the shared test database, logged in as admin.</summary>
+    internal sealed class InProcessServer : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "rep-" + Guid.NewGuid().ToString("N"));
+        public readonly AppServer Server;
+        public readonly IAppServerConnection Connection;
+
+        public InProcessServer()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Path.Combine(folder, d));
+            string cfg = Path.Combine(folder, "AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Path.Combine(folder, "from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Path.Combine(folder, "to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Path.Combine(folder, "archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Path.Combine(folder, "archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Path.Combine(folder, "archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            Server = new AppServer(true, cfg);
+            Connection = Server.Login("admin", "admin");
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+    }
+}
+
+namespace PostLine.Tests
+{
+    public class DovozReportTests
+    {
+        /// <summary>
+        /// The old import module's JSD print (ModulDovozCPController.OnTisk): the declaration on the form, and its items
+        /// after the first on the continuation sheets built from the form's Model.
+        /// </summary>
+        [Fact]
+        public void DovozReport_PrintsTheDeclarationAndTheContinuationSheets()
+        {
+            var report = new ZallaDor.Reports.DovozReport.DovozReport(ModuleReportTests.DovozCP, false, true);
+            string text = ReportPdf.Text("DovozReport", report.ExportToPdf);
+            Assert.Contains("REF-21/7", text);
+            Assert.Contains("Kovárna Hronov", text);
+            Assert.Contains("Kleště kombinované", text);
+
+            string detail = ReportPdf.Text("DovozDetailReport", new ZallaDor.Reports.DovozReport.DovozDetailReport(report.Model).ExportToPdf);
+            Assert.Contains("Pilníky ploché", detail);
+        }
+    }
+}
+namespace PostLine.Tests
+{
+    public class ReportIntrastatTests
+    {
+        const string Intrastat = "Data Source=127.0.0.1;initial catalog=INTRASTAT;User ID=postline;Password=postline";
+
+        /// <summary>The Intrastat module's print of one declaration (OnTisk): the reporting unit and each line's values.</summary>
+        [Fact]
+        public void ReportIntrastatVyvoz_PrintsTheReportingUnitAndTheLines()
+        {
+            string name = "Rep21V " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var con = new System.Data.SqlClient.SqlConnection(Intrastat))
+            {
+                con.Open();
+                var insert = new System.Data.SqlClient.SqlCommand("INSERT INTO IS_H (Typ, Obdobi, DRUH, zj_naz) VALUES ('O', '2026-11', 'N', @n)", con);
+                insert.Parameters.AddWithValue("@n", name);
+                insert.ExecuteNonQuery();
+                var select = new System.Data.SqlClient.SqlCommand("SELECT id_IS_H FROM IS_H WHERE zj_naz = @n", con);
+                select.Parameters.AddWithValue("@n", name);
+                int id = Convert.ToInt32(select.ExecuteScalar());
+                var line = new System.Data.SqlClient.SqlCommand("INSERT INTO IS_P (id_IS_H, pc, nom, stat_1, fakt, hm) VALUES (@id, 1, '84713000', 'DE', 48200, 12)", con);
+                line.Parameters.AddWithValue("@id", id);
+                line.ExecuteNonQuery();
+                try
+                {
+                    var report = new ZallaDor.Intrastat.ReportIntrastatVyvoz(Intrastat, id, false);
+                    string text = ReportPdf.Text("IntrastatVyvoz", report.ExportToPdf);
+                    Assert.Contains(name, text);
+                    Assert.Contains("84713000", text);
+                    Assert.Contains("48200", text);
+                }
+                finally
+                {
+                    var delete = new System.Data.SqlClient.SqlCommand("DELETE FROM IS_P WHERE id_IS_H = @id; DELETE FROM IS_H WHERE id_IS_H = @id", con);
+                    delete.Parameters.AddWithValue("@id", id);
+                    delete.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}
+namespace PostLine.Tests
+{
+    public class T2LFullReportTests
+    {
+        /// <summary>The v2 export module's T2L print: the export's header boxes and, from two items up, the loading list of its items.</summary>
+        [Fact]
+        public void T2LFullReport_PrintsTheExportAndItsItems()
+        {
+            var vyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz
+            {
+                ExportOperation_MRN = "26CZ5100000021T2L",
+                Exporter_name = "Porcelán Klášterec a.s.",
+                GoodsShipment_GoodsItem = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem>
+                {
+                    new ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem { declarationGoodsItemNumber = 1, Commodity_descriptionOfGoods = "Talíře mělké" },
+                    new ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem { declarationGoodsItemNumber = 2, Commodity_descriptionOfGoods = "Šálky s podšálky" },
+                },
+            };
+            string text = ReportPdf.Text("T2LFull", new ZallaDor.Reports.Vyvoz_V2.T2LFullReport(vyvoz, false).PrintPDF);
+            Assert.Contains("26CZ5100000021T2L", text);
+            Assert.Contains("Talíře mělké", text);
+            Assert.Contains("Šálky s podšálky", text);
+        }
+    }
+}
+namespace PostLine.Tests
+{
+    public class ReportZpetnyDovozTests
+    {
+        /// <summary>
+        /// The old import module's return-import print (OnTiskZpetnyDovoz): the export item that a goods item's previous
+        /// document (export MRN and item number) names is found through the EF layer and printed.
+        /// </summary>
+        [Fact]
+        public void ReportZpetnyDovoz_PrintsTheExportItemThePreviousDocumentNames()
+        {
+            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            var vyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz
+            {
+                ExportOperation_MRN = mrn, Metadata_Aktivni = true,
+                GoodsShipment_GoodsItem = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem>
+                {
+                    new ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem { declarationGoodsItemNumber = 2, Commodity_descriptionOfGoods = "Soustruh SV18", Commodity_GoodsMeasure_grossMass = 830m },
+                },
+            };
+            using (var dc = ZallaDor.PostLine.DataEF.Queries.GetNewDbContext())
+                ZallaDor.PostLine.DataEF.Queries.DocAdd(vyvoz, TypDokladu.VVyvoz, dc, identityInsert: false);
+
+            using (var s = new InProcessServer())
+            {
+                var dovoz = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(s.Server.Číselníky,
+                    "<root><Stav>Porizovano</Stav><G><G01>1</G01><G04>Soustruh</G04><GPA><GPA02>" + mrn + "</GPA02><QGPA04>2</QGPA04></GPA></G></root>");
+                var report = new ZallaDor.Reports.ReportZpetnyDovoz.ReportZpetnyDovoz(dovoz);
+                Assert.Single(report.Model.PrintItems);
+                string text = ReportPdf.Text("ZpetnyDovoz", report.PrintPDF);
+                Assert.Contains(mrn, text);
+                Assert.Contains("Soustruh SV18", text);
+                Assert.Contains("830", text);
+            }
+        }
+    }
+}
+namespace PostLine.Tests
+{
+    public class DV1ReportTests
+    {
+        /// <summary>The old import module's D.V.1 print (OnTiskDV1): the declaration of customs value over the declaration's XML.</summary>
+        [Fact]
+        public void DV1Report_PrintsTheDeclarationsParties()
+        {
+            var report = new ZallaDor.Reports.DV1Report.DV1Report(ModuleReportTests.DovozCP);
+            string text = ReportPdf.Text("DV1", report.PrintPDF);
+            Assert.Contains("Kovárna Hronov", text);
+            Assert.Contains("Shanghai Tools", text);
+        }
+    }
+}

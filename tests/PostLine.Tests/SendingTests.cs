@@ -1,0 +1,193 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using Xunit;
+using ZallaDor.Common;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient.Tcp;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models.TcpV;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// Sending a transit declaration to customs (issue 14), from the step after the client's licence and permission
+    /// checks (ModulTranzitVydany_v2Controller.OdesliTcpV): the stored TcpV turned into E_DEC_DAT_CZ015C by its template of
+    /// Templates.dll, put in its ECR envelope and signed with the user's certificate, handed to the server's OdešliTcpV,
+    /// answered by the customs stand-in, and the reply taken in by the server's own watcher and handler.
+    /// </summary>
+    public class SendingTests : IClassFixture<SendingTests.Server>
+    {
+        /// <summary>The certificates, the folders and the in-process server both tests share.</summary>
+        public class Server : IDisposable
+        {
+            public readonly string Folder = Path.Combine(Path.GetTempPath(), "sending-" + Guid.NewGuid().ToString("N"));
+            public readonly X509Certificate2 Podpis;
+            public readonly X509Certificate2 Celnice;
+            public readonly IAppServerConnection Connection;
+            readonly AppServer server;
+
+            public string Dir(string name) => Path.Combine(Folder, name);
+
+            public Server()
+            {
+                foreach (string d in new[] { "from_van", "to_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "customs" })
+                    Directory.CreateDirectory(Dir(d));
+                // The user's signing certificate in the MY store with its key (README: makecert -p12, certmgr -importKey).
+                Run("makecert", "-r -n \"CN=PostLine Odesilatel\" -p12 \"" + Dir("podpis.p12") + "\" heslo \"" + Dir("podpis.cer") + "\"");
+                Run("certmgr", "-importKey -c -p heslo My \"" + Dir("podpis.p12") + "\"");
+                Podpis = new X509Certificate2(Dir("podpis.p12"), "heslo");
+                Store(StoreName.My, s => s.Add(Podpis));
+                // The customs' key pair: its public part is the server's encryption certificate (AddressBook), the
+                // stand-in holds the private key.
+                Run("makecert", "-r -n \"CN=Celni sprava\" -p12 \"" + Dir("customs.p12") + "\" celnice \"" + Dir("customs.cer") + "\"");
+                Celnice = new X509Certificate2(Dir("customs.p12"), "celnice", X509KeyStorageFlags.Exportable);
+                Store(StoreName.AddressBook, s => s.Add(new X509Certificate2(Celnice.RawData)));
+
+                string cfg = Dir("AppServer.exe.config");
+                File.WriteAllText(cfg,
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                    "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                    "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                    "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                    "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                    "<add key=\"CryptCertificate\" value=\"" + Celnice.Issuer + "|" + Celnice.SerialNumber + "\" />" +
+                    "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
+                    "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
+                    "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                    "</appSettings></configuration>");
+                server = new AppServer(true, cfg);
+                Connection = server.Login("admin", "admin");
+                DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            }
+
+            static void Store(StoreName name, Action<X509Store> change)
+            {
+                var store = new X509Store(name, StoreLocation.CurrentUser);
+                store.Open(OpenFlags.ReadWrite);
+                change(store);
+                store.Close();
+            }
+
+            public void Dispose()
+            {
+                Store(StoreName.My, s => s.Remove(Podpis));
+                Store(StoreName.AddressBook, s => s.Remove(Celnice));
+                try { Directory.Delete(Folder, true); } catch { }
+            }
+        }
+
+        readonly Server s;
+
+        public SendingTests(Server server)
+        {
+            s = server;
+        }
+
+        // A declaration as the client stores it, in state Pořizováno; declarationType empty when asked.
+        static TcpV Store(string declarationType)
+        {
+            var tcpV = new TcpV
+            {
+                TransitOperation_LRN = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant(),
+                TransitOperation_declarationType = declarationType,
+                CustomsOfficeOfDeparture_referenceNumber = "CZ590201",
+                CustomsOfficeOfDestinationDeclared_referenceNumber = "DE004058",
+                HolderOfTheTransitProcedure_identificationNumber = "CZ12345678",
+                Metadata_IdSubjektu = "CZ12345678",
+                Metadata_VlastnikId = 1,
+                Metadata_Stav = (int)TcpVydaneStav.Porizovano,
+                Metadata_Status = "L",
+                Metadata_Aktivni = true
+            };
+            using (var dc = Queries.GetNewDbContext())
+                Queries.DocAdd(tcpV, TypDokladu.Tcp, dc, identityInsert: false);
+            return tcpV;
+        }
+
+        // What the controller does once the checks passed: message, envelope, signature, send, state Odesláno.
+        void Send(TcpV stored)
+        {
+            var ctx = Queries.GetNewDbContext();
+            TcpV tcpV = Queries.TcpVGet(stored.UUID, ctx, true);
+            tcpV.Metadata_DeklarantGuidScenare = Guid.NewGuid().ToString().ToUpper();
+            string xmlZprava = tcpV.ToXml().Transform("E_DEC_DAT_CZ015C");
+            string ecr20 = ECR20Helpers.GetECREnvelope20(tcpV.ID, tcpV.TransitOperation_MRN, tcpV.TransitOperation_LRN, tcpV.Metadata_IdSubjektu, tcpV.Metadata_DeklarantGuidScenare, "CZ015C", "NCTS", false);
+            Assert.True(ECR20Helpers.SignMessageInECREnvelope20(tcpV.ID, "E_DEC_DAT_CZ015C", ref xmlZprava, ecr20, "PostLine Odesilatel |" + s.Podpis.SerialNumber, true));
+
+            s.Connection.OdešliTcpV(xmlZprava, tcpV.ID, tcpV.TransitOperation_LRN, "CZ015C");
+
+            tcpV.Metadata_PredchoziStav = tcpV.Metadata_Stav;
+            tcpV.Metadata_Stav = (int)TcpVydaneStav.Odeslano;
+            Queries.SaveChanges(ctx);
+        }
+
+        // The stand-in answers what waits in DirToVAN; the server's watcher takes the reply in, archives it to ArchivOdCU
+        // (as "<type>-<MRN or LRN>.xml.signed") and hands it to its handler, which changes the stored document.
+        string Answer(TcpV tcpV, string replyType, Func<TcpV, bool> handled)
+        {
+            Assert.True(File.Exists(Path.Combine(s.Dir("to_van"), tcpV.TransitOperation_LRN + "-CZ015C.xml")));
+            var odpovědi = new Customs.Celnice(s.Dir("to_van"), s.Dir("from_van"), s.Celnice, s.Dir("customs")).ZpracujVše();
+            string reply = Path.GetFileName(Assert.Single(odpovědi));
+            Assert.EndsWith("-" + replyType + ".xml", reply);
+            string archived = replyType + "-" + reply.Substring(0, reply.Length - replyType.Length - 5) + ".xml.signed";
+            Func<bool> isArchived = () => Directory.GetFiles(s.Dir("archiv_od_cu")).Any(f => string.Equals(Path.GetFileName(f), archived, StringComparison.OrdinalIgnoreCase));
+            for (int i = 0; i < 300 && !(isArchived() && handled(Reload(tcpV))); i++)
+                Thread.Sleep(200);
+            Assert.True(isArchived());
+            Assert.False(File.Exists(Path.Combine(s.Dir("from_van"), reply)));
+            return reply;
+        }
+
+        static TcpV Reload(TcpV tcpV)
+        {
+            return Queries.TcpVGet(tcpV.UUID, Queries.GetNewDbContext());
+        }
+
+        [Fact]
+        public void Declaration_IsAcceptedByCustoms_AndTheHandlerSetsTheMrnAndApprovedState()
+        {
+            TcpV tcpV = Store("T1");
+
+            Send(tcpV);
+            string reply = Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
+
+            TcpV back = Reload(tcpV);
+            Assert.Equal((int)TcpVydaneStav.Schválený, back.Metadata_Stav);
+            Assert.Equal((int)TcpVydaneStav.Odeslano, back.Metadata_PredchoziStav);
+            Assert.Matches("^[0-9]{2}CZ[0-9]{12}J[0-9]$", back.TransitOperation_MRN);
+            Assert.StartsWith(back.TransitOperation_MRN + "-", reply);
+        }
+
+        [Fact]
+        public void DeclarationWithoutItsType_IsRejected_AndTheHandlerRecordsTheRejection()
+        {
+            TcpV tcpV = Store(null);
+
+            Send(tcpV);
+            Answer(tcpV, "CZ056C", t => t.Metadata_Stav != (int)TcpVydaneStav.Odeslano && s.Connection.NajdiPosledníZprávuKTcpV(t.ID) > 0);
+
+            TcpV back = Reload(tcpV);
+            // The rejection returns the document to the state it was sent from, without an MRN.
+            Assert.Equal((int)TcpVydaneStav.Porizovano, back.Metadata_Stav);
+            Assert.Null(back.TransitOperation_MRN);
+            ZallaDor.Ncts.Common.Zpráva zpráva = s.Connection.NačtiZprávu(s.Connection.NajdiPosledníZprávuKTcpV(back.ID));
+            Assert.Contains("CZ056C - E_DEP_REJ", zpráva.Titulek);
+            Assert.Contains("/CC015C/TransitOperation/declarationType", zpráva.Obsah);
+        }
+
+        internal static void Run(string program, string arguments)
+        {
+            using (var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
+        }
+    }
+}

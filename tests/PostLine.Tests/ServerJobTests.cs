@@ -1,0 +1,184 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.PostLine.DataEF.Extensions;
+using ZallaDor.PostLine.DataEF.Models.VVyvoz;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The server's external import (ServerImportExternal, DirServerImportExternal) and external export
+    /// (ServerExportExternal, DirServerExportExternal), started by AppServer(manualScan, cfgFile) against the shared
+    /// test database, with their folders in a temporary data folder.
+    /// </summary>
+    public class ServerJobTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "srvjobs-" + Guid.NewGuid().ToString("N"));
+
+        string Dir(string name)
+        {
+            return Path.Combine(folder, name);
+        }
+
+        AppServer Start()
+        {
+            Directory.CreateDirectory(Dir("from_van"));
+            string cfg = Path.Combine(folder, "AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" />" +
+                "<add key=\"UserNameForExternal\" value=\"admin\" />" +
+                "<add key=\"DirServerImportExternal\" value=\"" + Dir("external_in") + "\" />" +
+                "<add key=\"DirServerExportExternal\" value=\"" + Dir("external_out") + "\" />" +
+                "<add key=\"DirFromExternal\" value=\"" + Dir("expeditors_in") + "\" /><add key=\"DirToExternal\" value=\"" + Dir("expeditors_out") + "\" />" +
+                "</appSettings></configuration>");
+            return new AppServer(true, cfg);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(200);
+        }
+
+        static object Scalar(string sql, string value)
+        {
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand(sql, c);
+                cmd.Parameters.AddWithValue("v", value);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        // CZ529C: the export declaration's data file ("<UCR>_*.xml", CZ529C on its first line) waits in Zpracovani until
+        // the message workbook's row with that UCR arrives; the row makes the declaration (named by the UCR, AWB in its
+        // note, finished with an exit document when the row's exit flag is Y), the MRN is written back, and the files are archived.
+        [Fact]
+        public void CZ529CRow_MakesTheExportDeclarationFromItsDataFile_AndArchivesBoth()
+        {
+            Start();
+            string ucr = "26CZ-" + Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
+            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string ucr2 = ucr + "-2", mrn2 = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            File.WriteAllText(Path.Combine(Dir("external_in"), ucr + "_01.xml"),
+                new VVyvoz { ExportOperation_MRN = mrn, Metadata_Info = "CZ529C", Exporter_name = "Sklo Nový Bor" }.ToXml());
+            File.WriteAllText(Path.Combine(Dir("external_in"), ucr2 + "_01.xml"),
+                new VVyvoz { ExportOperation_MRN = mrn2, Metadata_Info = "CZ529C", Exporter_name = "Sklo Nový Bor" }.ToXml());
+            WaitFor(() => Directory.Exists(Path.Combine(Dir("external_in"), "Zpracovani"))
+                && Directory.GetFiles(Path.Combine(Dir("external_in"), "Zpracovani")).Length == 2);
+
+            string workbook = Path.Combine(folder, "zprava.xlsx");
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("List1");
+                string[][] rows = { new[] { "Referenční číslo UCR", "AWB", "CÚ Výstupu", "Umístění", "Výstup", "MRN" },
+                    new[] { ucr, "123456789", "CZ510201", "CZ51020101", "Y", "" },
+                    new[] { ucr2, "123456780", "CZ510201", "CZ51020101", "N", "" } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        ws.Cell(r + 1, c + 1).SetValue(rows[r][c]);
+                wb.SaveAs(workbook);
+            }
+            File.Move(workbook, Path.Combine(Dir("external_in"), "zprava.xlsx"));
+
+            string archiv = Path.Combine(Dir("external_in"), "Archiv");
+            WaitFor(() => Directory.Exists(archiv) && Directory.GetFiles(archiv, "zprava_*.xlsx").Length == 1);
+            Assert.Single(Directory.GetFiles(archiv, ucr + "_01_*.xml"));
+            Assert.Single(Directory.GetFiles(archiv, ucr2 + "_01_*.xml"));
+            // The MRN of each row that made its declaration is written back into the message workbook.
+            using (var wb = new ClosedXML.Excel.XLWorkbook(Directory.GetFiles(archiv, "zprava_*.xlsx").Single()))
+                Assert.Equal(mrn, wb.Worksheet(1).Cell(2, 6).GetString());
+            Assert.Equal("123456789", Scalar("SELECT metadata_poznamka FROM dbo.vvyvoz WHERE metadata_nazev = @v", ucr));
+            Assert.Equal(mrn, Scalar("SELECT exportoperation_mrn FROM dbo.vvyvoz WHERE metadata_nazev = @v", ucr));
+            Assert.Equal((int)VVyvozStav.Ukončeno, Convert.ToInt32(Scalar("SELECT metadata_stav FROM dbo.vvyvoz WHERE metadata_nazev = @v", ucr)));
+            Assert.Equal("CZ510201", Scalar("SELECT customsofficeofexitactual_referencenumber FROM dbo.vvyvoz WHERE metadata_nazev = @v", ucr));
+            Assert.Equal(1L, Scalar("SELECT count(*) FROM dbo.vvystup WHERE exportoperation_mrn = @v", mrn));
+            // A row whose exit flag is not Y leaves its declaration waiting for the exit, with no exit document.
+            Assert.Equal((int)VVyvozStav.CekaNaVystup, Convert.ToInt32(Scalar("SELECT metadata_stav FROM dbo.vvyvoz WHERE metadata_nazev = @v", ucr2)));
+            Assert.Equal(0L, Scalar("SELECT count(*) FROM dbo.vvystup WHERE exportoperation_mrn = @v", mrn2));
+        }
+
+        // Error paths: a Declaration file that its handler recognises but cannot read, and a file no handler knows, both
+        // go to "Chyba" under the archive folder (by default "Archiv" under the watched folder), and nothing is saved.
+        [Fact]
+        public void UnreadableDeclarationAndUnknownFile_GoToChyba()
+        {
+            Start();
+            string reference = "REF-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            File.WriteAllText(Path.Combine(Dir("external_in"), "vadna.xml"),
+                "<Declaration><Type>EXPORT</Type><Reference>" + reference + "</Reference><CollectedShipmentGoods><ShipmentGoods>" +
+                "<NetWeight>hodně</NetWeight></ShipmentGoods></CollectedShipmentGoods></Declaration>");
+            File.WriteAllText(Path.Combine(Dir("external_in"), "nesmysl.txt"), "tohle není zpráva");
+
+            string chyba = Path.Combine(Dir("external_in"), "Archiv", "Chyba");
+            WaitFor(() => Directory.Exists(chyba) && Directory.GetFiles(chyba).Length == 2);
+            Assert.Single(Directory.GetFiles(chyba, "vadna_*.xml"));
+            Assert.Single(Directory.GetFiles(chyba, "nesmysl_*.xml"));
+            Assert.Empty(Directory.GetFiles(Dir("external_in")));
+            Assert.Null(Scalar("SELECT metadata_nazev FROM dbo.vvyvoz WHERE metadata_nazev = @v", reference));
+        }
+
+        // ServerExportExternal: a released export (state 11) that the server is told of becomes a Charge XML named by
+        // the declaration, with its MRN as the customs reference.
+        [Fact]
+        public void ReleasedExport_IsWrittenAsChargeXml()
+        {
+            AppServer server = Start();
+            string nazev = "EXP-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+
+            server.NotifyStateChanged(new VVyvoz { Metadata_Stav = 11, Metadata_Nazev = nazev, ExportOperation_MRN = mrn, Metadata_Vytvoreno = new DateTime(2026, 3, 2) });
+            server.NotifyStateChanged(new VVyvoz { Metadata_Stav = 1, Metadata_Nazev = nazev + "x", Metadata_Vytvoreno = new DateTime(2026, 3, 2) });
+
+            string file = Directory.GetFiles(Dir("external_out")).Single();
+            Assert.StartsWith(nazev + "_", Path.GetFileName(file));
+            var charge = System.Xml.Linq.XDocument.Load(file);
+            Assert.Equal("Charge", charge.Root.Name.LocalName);
+            string text = charge.ToString();
+            Assert.Contains("<ReferenceID agencyID=\"CB\">" + mrn + "</ReferenceID>", text);
+            Assert.Contains("<CustomsRegistrationMethod>EXP</CustomsRegistrationMethod>", text);
+            Assert.Contains("<Date>2026-03-02</Date>", text);
+        }
+
+        // EXPEDITORS (DirFromExternal/DirToExternal): a "newdoc" request for an export becomes a declaration owned by the
+        // UserNameForExternal user and is answered by a clocanmsg carrying the stored document; an unreadable request
+        // is answered by an error clocanmsg (and stays, so each later scan answers it again).
+        [Fact]
+        public void ExpeditorsRequest_MakesTheDocumentAndAnswersWithClocanmsg_AndABadOneWithAnError()
+        {
+            Start();
+            string zbozi = "Sklo " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            File.WriteAllText(Path.Combine(Dir("expeditors_in"), "pozadavek.xml"),
+                "<newdoc type=\"vyvoz\"><root><G><G01>1</G01><G04>" + zbozi + "</G04></G></root></newdoc>");
+            WaitFor(() => Directory.Exists(Dir("expeditors_out")) && Directory.GetFiles(Dir("expeditors_out")).Length == 1);
+            var answer = System.Xml.Linq.XDocument.Load(Directory.GetFiles(Dir("expeditors_out")).Single()).Root;
+            Assert.Equal("clocanmsg", answer.Name.LocalName);
+            Assert.Equal("docdata", (string)answer.Element("type"));
+            Assert.Equal("created", (string)answer.Element("state"));
+            Assert.Equal("pozadavek.xml", (string)answer.Element("filename"));
+            Assert.Contains(zbozi, answer.Element("data").ToString());
+            Assert.False(File.Exists(Path.Combine(Dir("expeditors_in"), "pozadavek.xml")));
+
+            File.WriteAllText(Path.Combine(Dir("expeditors_in"), "vadny.xml"), "<newdoc type=\"vyvoz\"><root>");
+            WaitFor(() => Directory.GetFiles(Dir("expeditors_out")).Length == 2);
+            var error = Directory.GetFiles(Dir("expeditors_out")).Select(f => System.Xml.Linq.XDocument.Load(f).Root)
+                .First(m => (string)m.Element("type") == "error");
+            Assert.Equal("vadny.xml", (string)error.Element("filename"));
+            Assert.Contains("parsování", (string)error.Element("text"));
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch { }
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Validations;
+using TcpPModel = ZallaDor.PostLine.DataEF.Models.TcpP.TcpP;
+using TcpVModel = ZallaDor.PostLine.DataEF.Models.TcpV.TcpV;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The v2 transit modules (issue 16): each editor's save path, as the module controller opens it, stores a document
+    /// that the module's list query then returns; the module's validation refuses a document whose required field is empty.
+    /// </summary>
+    [Collection("Okna")]
+    public class TransitModuleTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "transit-" + Guid.NewGuid().ToString("N"));
+        readonly AppServer server;
+        readonly IAppServerConnection connection;
+
+        string Dir(string name) => Path.Combine(folder, name);
+
+        public TransitModuleTests()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Dir(d));
+            string cfg = Dir("AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            server = new AppServer(true, cfg);
+            connection = server.Login("admin", "admin");
+            // As MainController.Init: the EF context of the editors and lists reads its connection from here.
+            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static void Click(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+
+        // What MainController.GetFormParams hands every editor: the list callback goes to the server.
+        CommonForms.FormParams FormParams() =>
+            new CommonForms.FormParams((id, op, typ) => connection.RaiseListInvalid(id, op, typ), connection, server.Číselníky, new DataSet(), connection.Uživatel, connection.Uživatel.Nastavení);
+
+        [Fact]
+        public void TcpP_SavedFromTheEditor_IsInTheModulesList_AndSavesAgainAfterReopening()
+        {
+            string název = "TcpP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormTcpP.FormTcpP(Guid.Empty, FormParams());
+            var tcpp = (TcpPModel)Field(form, "tcpp");
+            tcpp.Metadata_Nazev = název;
+            tcpp.TransitOperation_MRN = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpper();
+            Click(form, "btUlozit_Click");
+            form.Dispose();
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.TcpP).Cast<TcpPModel>()
+                .Where(d => d.Metadata_Nazev == název).ToList());
+
+            // Edit: the editor reopens the stored document and its save goes through (the stored copy is active).
+            var edit = new ZallaDor.Ncts.Klient.FormTcpP.FormTcpP(row.UUID, FormParams());
+            ((TcpPModel)Field(edit, "tcpp")).TransitOperation_otherThingsToReport = "upraveno";
+            Assert.True((bool)edit.GetType().GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, null));
+            edit.Dispose();
+            Assert.Equal("upraveno", Queries.TcpPGet(row.UUID, null, false, false).TransitOperation_otherThingsToReport);
+        }
+
+        [Fact]
+        public void TcpV_SavedFromTheEditor_IsInTheModulesList()
+        {
+            string název = "TcpV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormTcpV.FormTcpV(Guid.Empty, FormParams());
+            var tcpv = (TcpVModel)Field(form, "tcpv");
+            tcpv.Metadata_Nazev = název;
+            tcpv.TransitOperation_declarationType = "T1";
+            // A new declaration starts with one goods item; the item tab's Add gives the second.
+            Click(form, "btConsignmentItemAdd_Click");
+            Click(form, "btUlozit_Click");
+            form.Dispose();
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.TcpV).Cast<TcpVModel>()
+                .Where(d => d.Metadata_Nazev == název).ToList());
+            var stored = Queries.TcpVGet(row.UUID, null, true, false);
+            Assert.Equal("T1", stored.TransitOperation_declarationType);
+            Assert.Equal(new int?[] { 1, 2 }, stored.Consignment_HouseConsignment.SelectMany(h => h.ConsignmentItem)
+                .Select(i => i.declarationGoodsItemNumber).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void Validation_AsksForTheEmptyRequiredFields()
+        {
+            // As the editor starts a new arrival: the notification time set, the MRN still empty.
+            var tcpp = new TcpPModel { TransitOperation_arrivalNotificationDateAndTime = DateTime.Now };
+            Assert.Contains(CZ007C_Validation.CZ007C_Validate(tcpp).Errors, e => e.ElementName == "MRN");
+            tcpp.TransitOperation_MRN = "26CZ5902010000001F";
+            Assert.DoesNotContain(CZ007C_Validation.CZ007C_Validate(tcpp).Errors, e => e.ElementName == "MRN");
+
+            // A departure without its office of departure: the required group is reported until it is filled.
+            var tcpv = new TcpVModel();
+            Assert.Contains(CZ015C_Validation.CZ015C_Validate(tcpv).Errors, e => e.ElementName == "CustomsOfficeOfDeparture");
+            tcpv.CustomsOfficeOfDeparture_referenceNumber = "CZ590201";
+            Assert.DoesNotContain(CZ015C_Validation.CZ015C_Validate(tcpv).Errors, e => e.ElementName == "CustomsOfficeOfDeparture");
+        }
+    }
+}
