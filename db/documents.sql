@@ -699,3 +699,12 @@ ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS castka numeric;
 ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS poznamka text;
 ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS datumuvolneni timestamp;
 ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS aktivni boolean DEFAULT true;
+-- The time of the last change is compared with the copy a client holds (AppServerConnection.Uprav*): SQL Server keeps a
+-- datetime on a 1/300 s grid, and the client's copy is read through SqlDateTime, so the stored value keeps 10 ms steps
+-- (each one lies on that grid) and both reads agree.
+DO $$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['vyvoz','vystup','vystupexs','tcpvydane','tcpprijate','dovozcp','dovozsd','dovozsvp','dovozesd',
+    'dovozznh','etdo','etdu','manifest','cmr','eur1','zarukydotaz','zarukyregkod'] LOOP
+    EXECUTE format('ALTER TABLE dbo.%I ALTER COLUMN naposledyupraveno TYPE timestamp(2)', t);
+  END LOOP;
+END $$;

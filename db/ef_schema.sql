@@ -9848,6 +9848,9 @@ CREATE OR REPLACE FUNCTION dbo.getdovozpndocument("UUID" uuid) RETURNS TABLE(dat
   SELECT d, length(d)::bigint FROM dbo.ef_document('dovozpn', "UUID") AS d WHERE d IS NOT NULL $f$;
 CREATE OR REPLACE FUNCTION dbo.getdovozdudocument("UUID" uuid) RETURNS TABLE(data bytea, size bigint) LANGUAGE sql STABLE AS $f$
   SELECT d, length(d)::bigint FROM dbo.ef_document('dovozdu', "UUID") AS d WHERE d IS NOT NULL $f$;
+-- FormDovozDU loads its document through GetDovozDU_CZ385C (the same document as GetDovozDUDocument).
+CREATE OR REPLACE FUNCTION dbo.getdovozdu_cz385c("UUID" uuid) RETURNS TABLE(data bytea, size bigint) LANGUAGE sql STABLE AS $f$
+  SELECT d, length(d)::bigint FROM dbo.ef_document('dovozdu', "UUID") AS d WHERE d IS NOT NULL $f$;
 CREATE OR REPLACE FUNCTION dbo.getddovozcpdocument("UUID" uuid) RETURNS TABLE(data bytea, size bigint) LANGUAGE sql STABLE AS $f$
   SELECT d, length(d)::bigint FROM dbo.ef_document('ddovozcp', "UUID") AS d WHERE d IS NOT NULL $f$;
 CREATE OR REPLACE FUNCTION dbo.getddovozznhdocument("UUID" uuid) RETURNS TABLE(data bytea, size bigint) LANGUAGE sql STABLE AS $f$

@@ -161,7 +161,8 @@ DO $d$ DECLARE t text; BEGIN
 END $d$;
 
 -- "Výkon uživatelů" (005 VykonUzivatelu -> MSSQL.VýkonUživatelů, part 092): procedure "VykonUzivatelu" + the TypDokladu name,
--- (TypDokladu.DovozCP = 6 prints as "Dovoz_CP", so the procedure is VykonUzivateluDovoz_CP), one row per document filed (DeklaracePodana) in [PocatecniDatum, KoncoveDatum) (the caller passes the end day + 1): the
+-- (TypDokladu.DovozCP = 6 has several names, and the one it prints under depends on the runtime: VykonUzivateluDovoz_CP,
+-- with the same procedure under the other names below), one row per document filed (DeklaracePodana) in [PocatecniDatum, KoncoveDatum) (the caller passes the end day + 1): the
 -- representative as the document XML holds it (<REP01>..</REP01>, which the caller cuts out), state, MRN, date, items,
 -- consignee, note. UzivatelId = int.MinValue means every user, else the documents that user owns; JmenoZastupce (with %)
 -- narrows the representative. FiltrVykonu 0 (<nerozhoduje>) is the only state filter the filter form offers for Dovoz CP.
@@ -175,3 +176,11 @@ LANGUAGE sql STABLE AS $f$
     AND ($4 IS NULL OR $4 = -2147483648 OR d.vlastnikid = $4)
     AND ($5 IS NULL OR d.zastupce LIKE $5)
 $f$;
+DO $d$ DECLARE n text; BEGIN
+  FOREACH n IN ARRAY ARRAY['dovozcp','cp','ncts_dovoz_cp'] LOOP
+    EXECUTE format('CREATE OR REPLACE FUNCTION dbo.%I(pocatecnidatum timestamp DEFAULT NULL, koncovedatum timestamp DEFAULT NULL, '
+      'filtrvykonu integer DEFAULT 0, uzivatelid integer DEFAULT NULL, jmenozastupce text DEFAULT NULL) RETURNS TABLE (jmenozastupce text, '
+      'stavdokladu text, mrn text, datumpodani timestamp, pocetpolozek integer, prijemce text, poznamka text) LANGUAGE sql STABLE AS '
+      '$f$ SELECT * FROM dbo.vykonuzivateludovoz_cp($1, $2, $3, $4, $5) $f$', 'vykonuzivatelu' || n);
+  END LOOP;
+END $d$;

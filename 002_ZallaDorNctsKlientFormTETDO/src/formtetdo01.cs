@@ -114,7 +114,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDO
             {
                 
                 var tetdoUložená =
-                    Queries.TETDOGet(tetdo.UUID, null, readOnly: true);
+                    Queries.TETDOGet(tetdo.UUID, null, tracking: false);
 
                 //kontrola jestli záznam neobydlel zrušením
                 if ((tetdoUložená.Metadata_Aktivni == false) ||

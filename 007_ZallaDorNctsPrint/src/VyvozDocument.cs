@@ -288,7 +288,7 @@ namespace ZallaDor.Ncts.Print
     /// when no printer is valid, when the dialog is cancelled, or on any exception, which is shown
     /// to the user.
     /// </summary>
-    public bool PrintDocument(ZallaDor.Ncts.Klient.Vyvoz.VyvozData vyvoz, bool showDialog, bool printStamp, NctsDocumentStampSettings stampSettings, bool altDukaz, bool demo)
+    public bool PrintDocument(ZallaDor.Ncts.Klient.Vyvoz.VyvozData vyvoz, bool showDialog, bool printStamp, NctsDocumentStampSettings stampSettings, bool altDukaz = false, bool demo = false)
     {
 
       try

@@ -29,7 +29,9 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
             {
                 foreach (int id in filteredId)
                 {
-                    var uuid = Queries.DocUUIDById(id, typDok);
+                    // The EXS v2 and transit v2 lists name their kind by the old module's name (VystupEXS, TcpVydane); the EF
+                    // lookup knows it by the v2 name.
+                    var uuid = Queries.DocUUIDById(id, typDok == TypDokladu.VystupEXS ? TypDokladu.VExs : typDok == TypDokladu.TcpVydane ? TypDokladu.TcpV : typDok);
                     if (uuid == Guid.Empty)
                     {
                         continue;
@@ -40,20 +42,20 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                         case TypDokladu.TcpV:
                         case TypDokladu.TcpVydane:
                             var tcp = Queries.TcpVGet(uuid, context);
-                            t.Rows.Add(tcp.Metadata_Nazev, tcp.Metadata_Status, tcp.TransitOperation_MRN, tcp.TransitOperation_LRN, tcp.Consignment_Consignor_name ?? tcp.HolderOfTheTransitProcedure_name, tcp.Consignment_Consignee_name, tcp.CustomsOfficeOfDeparture_referenceNumber, tcp.Consignment_grossMass, Text(tcp.Metadata_Vytvoreno));
+                            t.Rows.Add(tcp.Metadata_Nazev, Stav<ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav>(tcp.Metadata_Stav), tcp.TransitOperation_MRN, tcp.TransitOperation_LRN, tcp.Consignment_Consignor_name ?? tcp.HolderOfTheTransitProcedure_name, tcp.Consignment_Consignee_name, tcp.CustomsOfficeOfDeparture_referenceNumber, tcp.Consignment_grossMass, Text(tcp.Metadata_Vytvoreno));
                             break;
                         case TypDokladu.VVystup:
                             var vystup = Queries.VVystupGet(uuid, context);
-                            t.Rows.Add(vystup.Metadata_Nazev, vystup.Metadata_Status, vystup.ExportOperation_MRN, vystup.ExportOperation_LRN, vystup.Exporter_name, vystup.GoodsShipment_Consignment_Consignee_name, vystup.CustomsOfficeOfExitDeclared_referenceNumber, vystup.GoodsShipment_Consignment_grossMass, Text(vystup.Metadata_Vytvoreno));
+                            t.Rows.Add(vystup.Metadata_Nazev, Stav<ZallaDor.Ncts.Klient.Vyvoz.VystupStav>(vystup.Metadata_Stav), vystup.ExportOperation_MRN, vystup.ExportOperation_LRN, vystup.Exporter_name, vystup.GoodsShipment_Consignment_Consignee_name, vystup.CustomsOfficeOfExitDeclared_referenceNumber, vystup.GoodsShipment_Consignment_grossMass, Text(vystup.Metadata_Vytvoreno));
                             break;
                         case TypDokladu.VExs:
                         case TypDokladu.VystupEXS:
                             var exs = Queries.VExsGet(uuid, context);
-                            t.Rows.Add(exs.Metadata_Nazev, exs.Metadata_Status, exs.ExportOperation_MRN, exs.ExportOperation_LRN, exs.Consignment_Consignor_name, exs.Consignment_Consignee_name, exs.CustomsOfficeOfExitDeclared_referenceNumber, exs.Consignment_grossMass, Text(exs.Metadata_Vytvoreno));
+                            t.Rows.Add(exs.Metadata_Nazev, Stav<ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav>(exs.Metadata_Stav), exs.ExportOperation_MRN, exs.ExportOperation_LRN, exs.Consignment_Consignor_name, exs.Consignment_Consignee_name, exs.CustomsOfficeOfExitDeclared_referenceNumber, exs.Consignment_grossMass, Text(exs.Metadata_Vytvoreno));
                             break;
                         default:
                             var vyvoz = Queries.VVyvozGet(uuid, context);
-                            t.Rows.Add(vyvoz.Metadata_Nazev, vyvoz.Metadata_Status, vyvoz.ExportOperation_MRN, vyvoz.ExportOperation_LRN, vyvoz.Exporter_name, vyvoz.GoodsShipment_Consignment_Consignee_name, vyvoz.CustomsOfficeOfExport_referenceNumber, vyvoz.GoodsShipment_Consignment_grossMass, Text(vyvoz.Metadata_Vytvoreno));
+                            t.Rows.Add(vyvoz.Metadata_Nazev, Stav<ZallaDor.Ncts.Klient.Vyvoz.VyvozStav>(vyvoz.Metadata_Stav), vyvoz.ExportOperation_MRN, vyvoz.ExportOperation_LRN, vyvoz.Exporter_name, vyvoz.GoodsShipment_Consignment_Consignee_name, vyvoz.CustomsOfficeOfExport_referenceNumber, vyvoz.GoodsShipment_Consignment_grossMass, Text(vyvoz.Metadata_Vytvoreno));
                             break;
                     }
                 }
@@ -65,6 +67,21 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                 Queries.DataContextDispose(context);
             }
             Nastav(t);
+        }
+
+        /// <summary>
+        /// The state's name (its Description), as the v2 lists show it. The state enums repeat a value under other names
+        /// (N = Porizovano), so the member carrying the Description is looked up by value.
+        /// </summary>
+        static string Stav<T>(int? stav)
+        {
+            if (stav == null)
+            {
+                return string.Empty;
+            }
+            var pole = typeof(T).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .FirstOrDefault(f => Convert.ToInt32(f.GetValue(null)) == stav.Value && f.IsDefined(typeof(System.ComponentModel.DescriptionAttribute), false));
+            return pole != null ? ((System.ComponentModel.DescriptionAttribute)pole.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false)[0]).Description : string.Empty;
         }
     }
 

@@ -384,68 +384,18 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         private void SubscribeAdditionalSupplyChainActorIfChanged<T>(BaseGridUserControl<T> sourceControl)
         {
-            // The snapshot is taken on Enter and compared on Leave. A null data source on Leave
-            // skips the comparison.
-            List<AdditionalSupplyChainActor> enteredActorsSnapshot = null;
-
-            sourceControl.Enter += (s, e) =>
-            {
-                BaseGridUserControl<T> current = sourceControl;
-                if (current == null || current.DataSource == null)
-                {
-                    enteredActorsSnapshot = null;
-                    return;
-                }
-
-                enteredActorsSnapshot = CloneActors(current.DataSource);
-            };
-
-            sourceControl.Leave += (s, e) =>
-            {
-                BaseGridUserControl<T> current = sourceControl;
-                if (current == null || current.DataSource == null)
-                {
-                    return;
-                }
-
-                if (!ActorsEqual(enteredActorsSnapshot, current.DataSource))
-                {
-                    _editorService.SetAdditionalSupplyChainActor(GoodsShipmentSelectedItem, GoodsShipmentItemSelectedItem);
-                }
-            };
+            // The snapshot is taken on Enter and compared on Leave (n<T>.hr / n<T>.hs).
+            var handlers = new n<T> { hq = this, sourceControl = sourceControl };
+            sourceControl.Enter += handlers.hr;
+            sourceControl.Leave += handlers.hs;
         }
 
         private void SubscribeArrivalTransportMeansIfChanged(ArrivalTransportMeansControl sourceControl)
         {
-            List<ArrivalTransportMeans> enteredSnapshot = null;
-
-            sourceControl.Enter += (s, e) =>
-            {
-                ArrivalTransportMeansControl current = sourceControl;
-                if (current?.ArrivalsList == null)
-                {
-                    enteredSnapshot = null;
-                    return;
-                }
-
-                // ToList copies the list itself, not its elements, so the snapshot keeps the same
-                // element objects.
-                enteredSnapshot = current.ArrivalsList.ToList();
-            };
-
-            sourceControl.Leave += (s, e) =>
-            {
-                ArrivalTransportMeansControl current = sourceControl;
-                if (current?.ArrivalsList == null)
-                {
-                    return;
-                }
-
-                if (!ArrivalsListEqual(enteredSnapshot, current.ArrivalsList))
-                {
-                    _editorService.SetArrivalTransportMeans(GoodsShipmentSelectedItem, GoodsShipmentItemSelectedItem);
-                }
-            };
+            // The snapshot is taken on Enter and compared on Leave (o.hu / o.hv).
+            var handlers = new o { ht = this, sourceControl = sourceControl };
+            sourceControl.Enter += handlers.hu;
+            sourceControl.Leave += handlers.hv;
         }
 
         private void TabControlMain_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)

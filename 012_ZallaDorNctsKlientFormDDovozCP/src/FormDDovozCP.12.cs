@@ -9,17 +9,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
-using FormDDovozCP.Config.DDovozCP;
-using FormDovozCP.Config.DDovozCP;
-using FormDovozCP.FormDataHelpers;
-using FormDovozCP.FormDataHelpers.Goods_Shipment;
 using ZallaDor.Common.Classes;
 using ZallaDor.Common.Classes.Grid;
 using ZallaDor.Common.Controls;
 using ZallaDor.Common.Controls.TextEdit;
 using ZallaDor.Common.DataTypes;
 using ZallaDor.Common.Dialogs;
-using ZallaDor.DokladyCommon.Controllers;
 using ZallaDor.Ncts.Klient.DataAccess;
 using ZallaDor.Ncts.Klient.DokladCommon.DataAccess;
 using ZallaDor.Ncts.Klient.DokladCommon.FormHelpers;
@@ -32,9 +27,6 @@ using ZallaDor.PostLine.DataEF.Models.DTVD;
 using ZallaDor.PostLine.DataEF.Services;
 using ZallaDor.PostLine.DataEF.Services.DDovozCP;
 using ZallaDor.PostLine.DataEF.Services.TARIC;
-using ZallaDor.PostLine.DovozCP.Report.Models.Print;
-using ZallaDor.PostLine.DovozCP.Services.Dialogs;
-using ZallaDor.PostLine.DovozCP.Services.Print;
 using ZallaDor.PostLine.TARIC.Classes;
 using ZallaDor.PostLine.TARIC.Controllers;
 using ZallaDor.PostLine.TARIC.Servers.Classes;
@@ -54,18 +46,11 @@ using System.Linq;
 using System.Windows.Forms;
 using ZallaDor.PostLine.DokladyCommon;
 using ZallaDor.TARIC.Client.Services.Models.Response;
-using ZallaDor.PostLine.DovozCP.Report;
-using FormDovozCP;
 using ZallaDor.PostLine.DataEF.Models.DIE318;
 using ZallaDor.Ncts.Klient.DataAccess.Commands.Parameters;
-using FormDovozCP.Controls_GoodsShipmentItem;
-using FormDovozCP.FormDataHelpers.Goods_Shipment_Item;
 using DevExpress.Utils;
-using ZallaDor.Tcp.Client;
-using ZallaDor.Tcp.Messages;
 using ZallaDor.Ncts.Klient.FormDDovozCP.TARIC;
 using ZallaDor.Common.Forms;
-using FormDovozCP.Controls;
 using ZallaDor.Ncts.Klient.TARICSync.RequestExecuter.Client;
 using ZallaDor.Ncts.Klient.TARICSync.RequestExecuter.Client.Services;
 
@@ -253,7 +238,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 						}
 						// After a declined change the item actors stay editable, matching the
 						// unchecked state.
-						meltaRex.Enabled = true;
+						ucGSI_AdditionalSupplyChainActor.Enabled = true;
 						SetPartyTabPagesVisibility();
 						return;
 					}
@@ -261,7 +246,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 			}
 
 			// Item actors are editable only when the shipment's actors do not apply to every item.
-			meltaRex.Enabled = !ucAdditionalSupplyChainActor.ceIs_Everywhere.Checked;
+			ucGSI_AdditionalSupplyChainActor.Enabled = !ucAdditionalSupplyChainActor.ceIs_Everywhere.Checked;
 			SetPartyTabPagesVisibility();
 		}
 
@@ -274,7 +259,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 			ucGoodsShipment_AdditionalSupplyChainActor.ContentEnabled = isSingleAdditionalSupplyChainActorForDocument;
 			ucAdditionalSupplyChainActor.ceIs_Everywhere.Visible = !isSingleAdditionalSupplyChainActorForDocument;
 			ucAdditionalSupplyChainActor.Enabled = !isSingleAdditionalSupplyChainActorForDocument;
-			meltaRex.Enabled = !isSingleAdditionalSupplyChainActorForDocument;
+			ucGSI_AdditionalSupplyChainActor.Enabled = !isSingleAdditionalSupplyChainActorForDocument;
 
 			if( !isSingleAdditionalSupplyChainActorForDocument )
 			{
@@ -293,7 +278,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 				}
 				// Evaluated again after the unconditional enable above, so the item editor ends up
 				// disabled whenever the derived checkbox is checked.
-				meltaRex.Enabled = !ucAdditionalSupplyChainActor.ceIs_Everywhere.Checked;
+				ucGSI_AdditionalSupplyChainActor.Enabled = !ucAdditionalSupplyChainActor.ceIs_Everywhere.Checked;
 			}
 
 			SetPartyTabPagesVisibility();
@@ -470,7 +455,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 				grcGSI_Buyer.Enabled ||
 				grcGSI_Seller.Enabled ||
 				grcGSI_Exporter.Enabled ||
-				meltaRex.Enabled;
+				ucGSI_AdditionalSupplyChainActor.Enabled;
 		}
 		#endregion
 

@@ -14,8 +14,6 @@ using ZallaDor.PostLine.DataEF.Requests.DovozCPReport;
 using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Validations;
 using DockStyle = System.Windows.Forms.DockStyle;
-using Bootstrapper = ZallaDor.Ncts.Klient.Frm.Bootstrapper;
-using CommonFunctions = ZallaDor.PostLine.DataEF.CommonFunctions;
 using DevExpress.XtraSplashScreen;
 using TARIC;
 using ZallaDor.PostLine.DataEF.Models.ReferenceTables;
@@ -192,8 +190,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             ucGSI_Authorisation.Ciselniky = cis;
             ucGSI_Authorisation.Items = GoodsShipmentItemSelectedItem.Authorisation;
 
-            meltaRex.Ciselniky = cis;
-            meltaRex.Items = GoodsShipmentItemSelectedItem.AdditionalSupplyChainActor;
+            ucGSI_AdditionalSupplyChainActor.Ciselniky = cis;
+            ucGSI_AdditionalSupplyChainActor.Items = GoodsShipmentItemSelectedItem.AdditionalSupplyChainActor;
 
             ucGSI_Procedure_AdditionalProcedure.Ciselniky = cis;
             ucGSI_Procedure_AdditionalProcedure.Items = GoodsShipmentItemSelectedItem.Procedure_AdditionalProcedure;

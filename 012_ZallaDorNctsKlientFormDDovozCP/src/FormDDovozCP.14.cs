@@ -23,8 +23,6 @@ using ZallaDor.PostLine.DataEF.Models.Ncts;
 using ZallaDor.PostLine.DataEF.Models.NctsSets;
 using ZallaDor.PostLine.DataEF.Models.ReferenceTable;
 using ZallaDor.PostLine.DataEF.Models.User;
-using static ZallaDor.Ncts.Klient.Validation.CommonValidation;
-using Utils = ZallaDor.Ncts.Klient.Doklady.Utils;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {

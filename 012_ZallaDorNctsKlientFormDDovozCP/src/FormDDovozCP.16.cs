@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using DovozCPReport;
-using FormDovozCP;
 using ZallaDor.Ncts.Klient.ExportZprava;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.Frm.Attachments;
@@ -33,19 +32,12 @@ using ZallaDor.Ncts.Klient.FormDDovozCP.Zprava;
 using ZallaDor.Ncts.Klient.FormDovozCP;
 using ZallaDor.Ncts.Klient.FormDovozCP.FormDovozCPReportParamControl;
 using NzResources.Strings;
-using ZallaDor.Ncts.Klient.Functions;
 using ZallaDor.Ncts.Gui;
-using ZallaDor.Ncts.Klient.Gui.HistoryLogDisplay;
-using ZallaDor.Ncts.Klient.Gui.PluginImportFm;
-using ZallaDor.Ncts.Klient.Gui.Resource;
-using ZallaDor.Ncts.Klient.Gui.Sign;
-using ZallaDor.Ncts.Klient.Gui.Templates;
 using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Klient.Import.TARIC;
 using ZallaDor.Ncts.Klient.Plugins.DialogClasses;
 using ZallaDor.Ncts.Klient.ProjectFunctions.DialogSelectionStrings;
 using ZallaDor.Ncts.Klient.ProjectFunctions.VisibleFields;
-using ZallaDor.Klient.Functions;
 using ZallaDor.Ncts.Klient.ProjectFunctions.BarcodeRead;
 using ZallaDor.Ncts.Klient.TARIC.Model;
 using ZallaDor.Ncts.Klient.TARIC.Model.Consts;
@@ -53,15 +45,12 @@ using ZallaDor.Ncts.Klient.TARIC.Model.Contracts;
 using ZallaDor.Ncts.Klient.TARIC.Model.Enumerator;
 using ZallaDor.Ncts.Klient.TARIC.Model.TCP;
 using ZallaDor.Ncts.Klient.TARIC.Model.Utils;
-using ZallaDor.Ncts.Tcp.Services;
 using ZallaDor.PostLine.DataEF.Models;
 using ZallaDor.PostLine.DataEF.Models.Base;
 using ZallaDor.PostLine.DataEF.Models.Cla.TC.CESP.FunctionCA;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP;
 using ZallaDor.PostLine.DataEF.Models.IntAsser;
 using ZallaDor.PostLine.DataEF.Models.IntAsser.TRASYS;
-using ZallaDor.PostLine.Type.RQ.Gui;
-using ZallaDor.PostLine.Type.RQ.Tcp;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {
@@ -75,6 +64,12 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         private sealed partial class n<T>
         {
+            public FormDDovozCP hq;
+
+            public BaseGridUserControl<T> sourceControl;
+
+            public List<(int?, string, string)> enteredActorsSnapshot;
+
             internal void hr(object s, EventArgs e)
             {
                 // Ordered by sequence number, so a pure reordering of the list compares equal. A

@@ -158,9 +158,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             BindCombos();
             BindEvents();
 
-            (GoodsShipment gs, GoodsShipmentItem item) = _editorService.EnsureDefaultGoodsShipmentAndItem();
+            (GoodsShipment defaultGs, GoodsShipmentItem item) = _editorService.EnsureDefaultGoodsShipmentAndItem();
             // An existing selection is not replaced by the default shipment.
-            if (GoodsShipmentSelectedItem == null && gs != null) GoodsShipmentSelectedItem = gs;
+            if (GoodsShipmentSelectedItem == null && defaultGs != null) GoodsShipmentSelectedItem = defaultGs;
             if (item != null) GoodsShipmentItemSelectedItem = item;
             // The amendment type is hidden for new documents. It is cleared whenever the amendment
             // tab is not shown, so it is never saved outside Amendment, Correction or Error400.

@@ -22,6 +22,7 @@ using ZallaDor.Ncts.Klient;
 using System.Xml;
 using TARICObjects;
 using TARICObjects.TARIC3CZ;
+using TARIC3CZ = TARICObjects.TARIC3CZ;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using FormDovozCP;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Common;
 using ZallaDor.JazykovyPopis;

@@ -10,32 +10,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using ZallaDor.Ncts.Klient.Application;
 using ZallaDor.Common;
-using ZallaDor.Ncts.Klient.DataEF.TemporaryWorkingDatabase; 
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Klient.DataEF.ReferenceTables;
 using ZallaDor.Ncts.Klient.DataTypes.CommonData;
 using ZallaDor.Ncts.Gui;
-using ZallaDor.Ncts.Klient.Controls;
 using ZallaDor.Ncts.Klient.DataTypes.Report; 
 using ZallaDor.PostLine.DataEF;
-using ZallaDor.Ncts.Klient.DovozCPReport;
-using ZallaDor.Ncts.Klient.DataEF.AppserverStoredProcedures;
 using ZallaDor.Ncts.Klient;
-using ZallaDor.Ncts.Klient.DataEF.NctsSystematicModel;
 using System.Drawing.Printing;
-using static ZallaDor.Ncts.Klient.Common.LoadDataHelper;
-using static ZallaDor.Ncts.Klient.Common.LoadDataHelper.CWD;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.CommonResource;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperDeclarationDialect;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperDocuments;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperDocuments_StatusCaption;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperDocuments_ToolTip;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperFilledDataInDeclarations;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperFormDDovozCP;
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperFormDDovozCP_ToolTip; 
-using static ZallaDor.Ncts.Klient.Gui.Resources.Language.ResHelperSeaFreight;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {

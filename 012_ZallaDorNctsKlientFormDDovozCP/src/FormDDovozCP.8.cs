@@ -3,21 +3,14 @@ using CommonForms;
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using DataEF.DataTable;
 using ZallaDor.PostLine.DataEF;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DataCommon.Reference.Compatible;
-using DataEF.Table;
-using DataEF.DataSource;
 using Utils;
 using Common;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Ref;
-using FormDDovozCP.Data;
 using System.CodeDom;
-using static FormDDovozCP.nsDovozCP;
-using DovozCP.Data;
 
 namespace ZallaDor.Ncts.Klient.FormDDovozCP
 {

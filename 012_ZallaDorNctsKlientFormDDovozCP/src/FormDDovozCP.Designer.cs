@@ -22,6 +22,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         private void InitializeComponent()
         {
+            InitializeComponentPart1();
             InitializeComponentPart2();
             InitializeComponentPart3();
             InitializeComponentPart4();

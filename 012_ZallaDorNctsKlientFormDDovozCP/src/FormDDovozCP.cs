@@ -23,7 +23,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ZallaDor.PostLine.DataEF.Models.DDovozCP.EntryCorrection;
 using DevExpress.XtraGrid;
 using ZallaDor.PostLine.DataOperator.Taric;
 using ZallaDor.PostLine.DataEF.Models.DDovozCP.Form;
@@ -33,7 +32,6 @@ using ZallaDor.PostLine.DataEF.Models.Common;
 using DevExpress.XtraTab;
 using DovozCPReport;
 using System.ComponentModel;
-using FormDovozCP;
 using ZallaDor.Ncts.Klient;
 using Ciselniky=ZallaDor.Ncts.Klient.Ciselniky;
 namespace ZallaDor.Ncts.Klient.FormDDovozCP

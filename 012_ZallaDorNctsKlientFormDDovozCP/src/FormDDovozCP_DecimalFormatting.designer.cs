@@ -14,18 +14,18 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         private void GoodsShipment_BindDecimalData()
         {
-            Bind.Decimal(tetotalAmountInvoiced, bsGoodsShipment.DataSource, "totalAmountInvoiced", formDataContext, decimalShow:true, cis: cis);
+            Bind.Decimal(tetotalAmountInvoiced, bsGoodsShipment.DataSource, "totalAmountInvoiced", formDataContext, isPrice: true, cis: cis);
             Bind.Decimal(teexchangeRate, bsGoodsShipment.DataSource, "exchangeRate", formDataContext);
             Bind.Decimal(teConsignment_grossMass, bsGoodsShipment.DataSource, "Consignment_grossMass", formDataContext);
         }
 
         private void GoodsShipmentItem_BindDecimalData()
         {
-            Bind.Decimal(teGSI_statisticalValue, bsGoodsShipmentItem.DataSource, "statisticalValue", formDataContext, decimalShow: true, cis: cis);
-            Bind.Decimal(teGSI_postalValueAmount, bsGoodsShipmentItem.DataSource, "postalValueAmount", formDataContext, decimalShow: true, cis: cis);
-            Bind.Decimal(teGSI_CustomsValuation_postalChargesAmount, bsGoodsShipmentItem.DataSource, "CustomsValuation_postalChargesAmount", formDataContext, decimalShow: true, cis: cis);
+            Bind.Decimal(teGSI_statisticalValue, bsGoodsShipmentItem.DataSource, "statisticalValue", formDataContext, isPrice: true, cis: cis);
+            Bind.Decimal(teGSI_postalValueAmount, bsGoodsShipmentItem.DataSource, "postalValueAmount", formDataContext, isPrice: true, cis: cis);
+            Bind.Decimal(teGSI_CustomsValuation_postalChargesAmount, bsGoodsShipmentItem.DataSource, "CustomsValuation_postalChargesAmount", formDataContext, isPrice: true, cis: cis);
             Bind.Decimal(teGSI_Commodity_AdditionalQuotaMU_quantity, bsGoodsShipmentItem.DataSource, "Commodity_AdditionalQuotaMU_quantity", formDataContext);            
-            Bind.Decimal(teGSI_Commodity_InvoiceLine_itemAmountInvoiced, bsGoodsShipmentItem.DataSource, "Commodity_InvoiceLine_itemAmountInvoiced", formDataContext, decimalShow:true, cis: cis);
+            Bind.Decimal(teGSI_Commodity_InvoiceLine_itemAmountInvoiced, bsGoodsShipmentItem.DataSource, "Commodity_InvoiceLine_itemAmountInvoiced", formDataContext, isPrice: true, cis: cis);
             Bind.Decimal(teGSI_Commodity_GoodsMeasure_grossMass, bsGoodsShipmentItem.DataSource, "Commodity_GoodsMeasure_grossMass", formDataContext);
             Bind.Decimal(teGSI_Commodity_GoodsMeasure_netMass, bsGoodsShipmentItem.DataSource, "Commodity_GoodsMeasure_netMass", formDataContext);
             Bind.Decimal(teGSI_Commodity_GoodsMeasure_supplementaryUnits, bsGoodsShipmentItem.DataSource, "Commodity_GoodsMeasure_supplementaryUnits", formDataContext);

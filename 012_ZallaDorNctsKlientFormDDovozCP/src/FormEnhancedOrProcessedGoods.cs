@@ -10,7 +10,6 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraEditors.Filtering;
 
-    using FormDovozCP.Support.RunningFiles;
 
     using ZallaDor.Ncts.Klient.Frm;
     using ZallaDor.Ncts.Klient.Nastaveni;

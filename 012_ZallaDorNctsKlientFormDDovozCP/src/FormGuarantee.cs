@@ -124,8 +124,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private void BindCombos()
         {
             this.gcguaranteeType.DropDownWidth = 800;
-            this.gcguaranteeType.AddColumn("ZAJDL_JRT", 50, "Kód", null, null);
-            this.gcguaranteeType.AddColumn("POPIS", 750, "Popis", null, null);
+            this.gcguaranteeType.AddColumn("ZAJDL_JRT", 50, "Kód");
+            this.gcguaranteeType.AddColumn("POPIS", 750, "Popis");
             this.gcguaranteeType.DataSource = this._cis.Tables["cs_zajdl_jrt"];
             this.gcguaranteeType.DisplayMember = "ZAJDL_JRT";
             this.gcguaranteeType.ValueMember = "ZAJDL_JRT";

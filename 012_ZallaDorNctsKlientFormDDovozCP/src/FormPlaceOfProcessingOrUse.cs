@@ -91,8 +91,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private void BindCombos()
         {
             gctypeOfLocation.DropDownWidth = 238;
-            gctypeOfLocation.AddColumn("TYPUMIST", 50, txtHeader: "Kód");
-            gctypeOfLocation.AddColumn("POPIS", 150, txtHeader: "Popis");
+            gctypeOfLocation.AddColumn("TYPUMIST", 50, "Kód");
+            gctypeOfLocation.AddColumn("POPIS", 150, "Popis");
             // The first column is the one CreateOptional sorts or shows by; code and description
             // are kept as display and value member code.
             gctypeOfLocation.DataSource = Ciselniky.CreateOptional(_cis.Tables["cs_TYPUMIST"], new[] { "POPIS", "TYPUMIST" });
@@ -102,16 +102,16 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             gctypeOfLocation.Properties.MaxLength = 1;
 
             gcqualifierOfIdentification.DropDownWidth = 238;
-            gcqualifierOfIdentification.AddColumn("KVIDEN", 50, txtHeader: "Kód");
-            gcqualifierOfIdentification.AddColumn("POPIS", 150, txtHeader: "Popis");
+            gcqualifierOfIdentification.AddColumn("KVIDEN", 50, "Kód");
+            gcqualifierOfIdentification.AddColumn("POPIS", 150, "Popis");
             gcqualifierOfIdentification.DataSource = Ciselniky.CreateOptional(_cis.Tables["cs_KVIDEN"], new[] { "POPIS", "KVIDEN" });
             gcqualifierOfIdentification.DisplayMember = "KVIDEN";
             gcqualifierOfIdentification.ValueMember = "KVIDEN";
             gcqualifierOfIdentification.Properties.MaxLength = 1;
 
             gcAddress_country.DropDownWidth = 260;
-            gcAddress_country.AddColumn("ZEMADR_A", 60, txtHeader: "Kód");
-            gcAddress_country.AddColumn("POPIS", 200, txtHeader: "Popis");
+            gcAddress_country.AddColumn("ZEMADR_A", 60, "Kód");
+            gcAddress_country.AddColumn("POPIS", 200, "Popis");
             gcAddress_country.DataSource = Ciselniky.CreateOptional(_cis.Tables["cs_zemadr_a"], new[] { "POPIS", "ZEMADR_A" });
             gcAddress_country.DisplayMember = "ZEMADR_A";
             gcAddress_country.ValueMember = "ZEMADR_A";

@@ -15,7 +15,6 @@ using DevExpress.XtraEditors.Mask;
 using ZallaDor.Ncts.Data.Model;
 using ZallaDor.Common;
 using ZallaDor.Common.CustomDevExpress;
-using ZallaDor.DovozCP;
 using DevExpress.XtraEditors.Container;
 using GeneratedDataCommon;
 

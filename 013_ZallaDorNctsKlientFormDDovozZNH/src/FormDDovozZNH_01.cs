@@ -438,6 +438,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
             beGoodsShipment_Consignment_LocationOfGoods_authorisationNumber.ButtonClick -= beGoodsShipment_Consignment_LocationOfGoods_authorisationNumber_ButtonClick;
             beExporter_name.ButtonClick -= (s, e) => VyberZAdresáře("Exporter");
             sbImportFormDU.Click -= SbImportFormDU_Click;
+            ucGoodsShipmentItem.FocusedRowChanged -= ucGoodsShipmentItem_FocusedRowChanged;
             teGoodsShipment_Consignment_referenceNumberUCR.EditValueChanging -= TeUCR_EditValueChanging;
         }
 

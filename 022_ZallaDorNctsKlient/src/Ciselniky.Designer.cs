@@ -572,15 +572,16 @@ namespace ZallaDor.Ncts.Klient {
 		/// <param name="columns">Seznam sloupcu, ktere chceme ponechat</param>
 		/// <param name="fileredColumnValues">Pole uchovavajici konkretni hodnoty ve sloupci 1 chceme ponechat</param>
 		/// <param name="include">TRUE: Ponecha v datech jenom zadane hodnoty FALSE: Vypusti zadane hodnoty</param>
+		/// <param name="allowNull">FALSE: prazdny prvni radek ma v textovych sloupcich "" (filtr X='' ho ponecha)</param>
 		public static DataTable CreateOptional(DataTable dt, string[] columns
-			, string[] fileredColumnValues=null, bool include=false)
+			, string[] fileredColumnValues=null, bool include=false, bool allowNull=true)
 		{
 			DataTable dataTable = new DataTable();
 			dataTable.Columns.AddRange(columns.Select(col => new DataColumn(col, dt.Columns[col].DataType)).ToArray());
 			var newRow = dataTable.NewRow();
 			foreach (DataColumn dc in dataTable.Columns)
 			{
-				newRow[dc] = dc.DefaultValue;
+				newRow[dc] = !allowNull && dc.DataType == typeof(string) ? (object)"" : dc.DefaultValue;
 			}
 
 			dataTable.Rows.Add(newRow);
@@ -597,6 +598,11 @@ namespace ZallaDor.Ncts.Klient {
 				dataTable.Rows.Add(newRow);
 			}
 			return dataTable;
+		}
+
+		public static DataTable CreateOptional(DataTable dt, string[] columns, bool allowNull)
+		{
+			return CreateOptional(dt, columns, null, false, allowNull);
 		}
 
 		private static string EscapeFilterValue(string value)

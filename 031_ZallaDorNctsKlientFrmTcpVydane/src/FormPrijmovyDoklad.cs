@@ -223,6 +223,72 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			tcpv.NaposledyUpraveno = x.NaposledyUpraveno;
 		}
 
+		/// <summary>
+		/// Naplní formulář z uloženého příjmového dokladu; dosud neuložený se sestaví z ceníku
+		/// CenikSluzby.xml u programu a z příjemce tranzitu.
+		/// </summary>
+		private void UpdateControls()
+		{
+			txtPocetPolozek.Text = tcpv.H43.IsSet ? tcpv.H43.ToString() : tcpv.G.Count.ToString();
+			bool novy = tcpv.PrijmovyDoklad == null || tcpv.PrijmovyDoklad.Length == 0;
+			XmlDocument xmlDocument = new XmlDocument();
+			if (novy)
+			{
+				string cestaCeniku = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "CenikSluzby.xml");
+				if (!File.Exists(cestaCeniku))
+					throw new System.Exception("Soubor [CenikSluzby.xml] nebyl nalezen.");
+				xmlDocument.Load(cestaCeniku);
+			}
+			else
+			{
+				xmlDocument.LoadXml(tcpv.PrijmovyDoklad);
+			}
+			SimpleXmlDocumentReader reader = new SimpleXmlDocumentReader(xmlDocument);
+			if (novy)
+			{
+				txtTCE01.Text = tcpv.TCE01;
+				txtTCE02.Text = tcpv.TCE02;
+				txtTCE03.Text = tcpv.TCE03;
+				txtTCE04.Text = tcpv.TCE04;
+				txtTCE07.Text = tcpv.TCE07;
+				txtTCE08.Text = "";
+			}
+			else
+			{
+				txtTCE01.Text = reader.GetNodeAsString("/*/TCE/TCE01");
+				txtTCE02.Text = reader.GetNodeAsString("/*/TCE/TCE02");
+				txtTCE03.Text = reader.GetNodeAsString("/*/TCE/TCE03");
+				txtTCE04.Text = reader.GetNodeAsString("/*/TCE/TCE04");
+				txtTCE07.Text = reader.GetNodeAsString("/*/TCE/TCE07");
+				txtTCE08.Text = reader.GetNodeAsString("/*/TCE/TCE08");
+				txtTCRTelefon.Text = reader.GetNodeAsString("/*/TCE/TCETelefon");
+				txtSlovyCZK.Text = reader.GetNodeAsString("/*/SlovyCZK");
+				txtCisloDokladu.Text = reader.GetNodeAsString("/*/CisloDokladu");
+				txtDPH20Zaklad.Text = reader.GetNodeAsString("/*/ZakladDPH20");
+				txtDPH20.Text = reader.GetNodeAsString("/*/DPH20");
+				txtDPH10Zaklad.Text = reader.GetNodeAsString("/*/ZakladDPH10");
+				txtDPH10.Text = reader.GetNodeAsString("/*/DPH10");
+				txtDPH14Zaklad.Text = reader.GetNodeAsString("/*/ZakladDPH14");
+				txtDPH14.Text = reader.GetNodeAsString("/*/DPH14");
+				txtDPH15Zaklad.Text = reader.GetNodeAsString("/*/ZakladDPH15");
+				txtDPH15.Text = reader.GetNodeAsString("/*/DPH15");
+				txtDPH21Zaklad.Text = reader.GetNodeAsString("/*/ZakladDPH21");
+				txtDPH21.Text = reader.GetNodeAsString("/*/DPH21");
+			}
+			UpdateDPH();
+			dtCeny.Rows.Clear();
+			for (int i = 1; i <= reader.SelectNodes("/*/ROW").Count; i++)
+			{
+				DataRow dataRow = dtCeny.NewRow();
+				dataRow["dcKod"] = reader.GetNodeAsString("/*/ROW[" + i.ToString() + "]/Kod");
+				dataRow["dcPopis"] = reader.GetNodeAsString("/*/ROW[" + i.ToString() + "]/Popis");
+				dataRow["dcJCena"] = reader.GetNodeAsString("/*/ROW[" + i.ToString() + "]/JCena");
+				dataRow["dcKs"] = reader.GetNodeAsString("/*/ROW[" + i.ToString() + "]/Ks");
+				dataRow["dcCena"] = reader.GetNodeAsString("/*/ROW[" + i.ToString() + "]/Cena");
+				dtCeny.Rows.Add(dataRow);
+			}
+		}
+
 		private void UpdateDPH()
 		{
 		}

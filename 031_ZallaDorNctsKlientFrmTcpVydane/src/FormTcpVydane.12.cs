@@ -18,6 +18,8 @@ using ZallaDor.Ncts.Gui;
 using ZallaDor.Ncts.Klient.Report;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Doklady;
+using FormZajištění = ZallaDor.Ncts.Klient.Frm.FormZajisteni;
+
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 {
     /// <summary>

@@ -27,7 +27,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			if (form.DialogResult == DialogResult.OK)
 			{
 				ZallaDor.Ncts.Klient.Tcp.GPA gpa = new ZallaDor.Ncts.Klient.Tcp.GPA();
-				tcpv.G[IndexPoložkyZboží].GPA.Add(gpa);
+				((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA.Add(gpa);
 				// Every field follows the same rule: an empty text box or unselected combo is
 				// stored as null, or as a default-constructed value type for numeric and date
 				// fields, rather than as an empty string.
@@ -62,7 +62,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			// After an add the last row is selected, which is the entry just appended; if the
 			// dialog was cancelled this simply selects the last existing row, or -1 when the list
 			// is empty.
-			gridPredchoziDoklady.CurrentRowIndex = tcpv.G[IndexPoložkyZboží].GPA.Count-1;
+			gridPredchoziDoklady.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA.Count-1;
 		}
 
 		private void btnPredchoziDokladyOdebrat_Click(object sender, System.EventArgs e)
@@ -70,7 +70,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			// CurrentRowIndex is -1 when nothing is selected; removal is skipped then, but the
 			// grid is still rebuilt.
 			if(gridPredchoziDoklady.CurrentRowIndex != -1)
-				tcpv.G[IndexPoložkyZboží].GPA.RemoveAt(gridPredchoziDoklady.CurrentRowIndex);
+				((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA.RemoveAt(gridPredchoziDoklady.CurrentRowIndex);
 
 			UpdateGridPredchoziDoklady();
 			// After removal the selection goes back to the first row, since the removed row's
@@ -86,7 +86,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			if (gridPredchoziDoklady.CurrentRowIndex == -1)
 				return;
 
-			ZallaDor.Ncts.Klient.Tcp.GPA oldGPA = (ZallaDor.Ncts.Klient.Tcp.GPA)tcpv.G[IndexPoložkyZboží].GPA[gridPredchoziDoklady.CurrentRowIndex];
+			ZallaDor.Ncts.Klient.Tcp.GPA oldGPA = (ZallaDor.Ncts.Klient.Tcp.GPA)((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA[gridPredchoziDoklady.CurrentRowIndex];
 			FormPředchozíDoklad form = new FormPředchozíDoklad(cis, oldGPA);
 
 			form.ShowDialog(this);
@@ -99,7 +99,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 				ZallaDor.Ncts.Klient.Tcp.GPA gpa = new ZallaDor.Ncts.Klient.Tcp.GPA();
 				// The edited entry is replaced by a fresh GPA object rather than changed in place,
 				// so a cancelled dialog leaves the original object untouched in the list.
-				tcpv.G[IndexPoložkyZboží].GPA[gridPredchoziDoklady.CurrentRowIndex]= gpa;
+				((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA[gridPredchoziDoklady.CurrentRowIndex]= gpa;
 				gpa.GPA01 = form.cmbDruhDokladu.SelectedValue != null ? (form.cmbDruhDokladu.SelectedValue.ToString().Trim()) : null;
 				gpa.GPA02 = form.txtOznaceniDokladu.Text.Length > 0 ? form.txtOznaceniDokladu.Text.Trim() : null;
 				gpa.GPA04 = form.txtDoplnujiciZaznamy.Text.Length > 0 ? form.txtDoplnujiciZaznamy.Text.Trim() : null;
@@ -140,18 +140,18 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 				// A produced document carries only kind, reference and additional remarks, so it
 				// is built in a single constructor call with the same null-for-empty rule as
 				// above.
-				tcpv.G[IndexPoložkyZboží].GPD.Add(new ZallaDor.Ncts.Klient.Tcp.GPD(form.cmbDruhDokladu.SelectedValue != null ? (form.cmbDruhDokladu.SelectedValue.ToString().Trim()) : null,form.txtOznaceniDokladu.Text.Length > 0 ? form.txtOznaceniDokladu.Text.Trim() : null,form.txtDoplnujiciZaznamy.Text.Length > 0 ? form.txtDoplnujiciZaznamy.Text.Trim() : null));
+				((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD.Add(new ZallaDor.Ncts.Klient.Tcp.GPD(form.cmbDruhDokladu.SelectedValue != null ? (form.cmbDruhDokladu.SelectedValue.ToString().Trim()) : null,form.txtOznaceniDokladu.Text.Length > 0 ? form.txtOznaceniDokladu.Text.Trim() : null,form.txtDoplnujiciZaznamy.Text.Length > 0 ? form.txtDoplnujiciZaznamy.Text.Trim() : null));
 			}
 			form.Dispose();
 
 			UpdateGridPredlozeneDoklady();
-			gridPredlozeneDoklady.CurrentRowIndex = tcpv.G[IndexPoložkyZboží].GPD.Count-1;
+			gridPredlozeneDoklady.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD.Count-1;
 		}
 
 		private void btnPredlozeneDokladyOdebrat_Click(object sender, System.EventArgs e)
 		{
 			if(gridPredlozeneDoklady.CurrentRowIndex != -1)
-				tcpv.G[IndexPoložkyZboží].GPD.RemoveAt(gridPredlozeneDoklady.CurrentRowIndex);
+				((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD.RemoveAt(gridPredlozeneDoklady.CurrentRowIndex);
 
 			UpdateGridPredlozeneDoklady();
 			if (TempTables.PredlozeneDoklady.Rows.Count > 0)
@@ -164,13 +164,13 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 		{
 			if (gridPredlozeneDoklady.CurrentRowIndex == -1)
 				return;
-			ZallaDor.Ncts.Klient.Tcp.GPD oldGpd = (ZallaDor.Ncts.Klient.Tcp.GPD)tcpv.G[IndexPoložkyZboží].GPD[gridPredlozeneDoklady.CurrentRowIndex];
+			ZallaDor.Ncts.Klient.Tcp.GPD oldGpd = (ZallaDor.Ncts.Klient.Tcp.GPD)((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD[gridPredlozeneDoklady.CurrentRowIndex];
 			FormPředloženýDoklad form = new FormPředloženýDoklad(cis, oldGpd);
 
 			form.ShowDialog(this);
 			if (form.DialogResult == DialogResult.OK)
 			{
-				tcpv.G[IndexPoložkyZboží].GPD[gridPredlozeneDoklady.CurrentRowIndex] = new ZallaDor.Ncts.Klient.Tcp.GPD(form.cmbDruhDokladu.SelectedValue != null ? (form.cmbDruhDokladu.SelectedValue.ToString().Trim()) : null,form.txtOznaceniDokladu.Text.Length > 0 ? form.txtOznaceniDokladu.Text.Trim() : null,form.txtDoplnujiciZaznamy.Text.Length > 0 ? form.txtDoplnujiciZaznamy.Text.Trim() : null);
+				((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD[gridPredlozeneDoklady.CurrentRowIndex] = new ZallaDor.Ncts.Klient.Tcp.GPD(form.cmbDruhDokladu.SelectedValue != null ? (form.cmbDruhDokladu.SelectedValue.ToString().Trim()) : null,form.txtOznaceniDokladu.Text.Length > 0 ? form.txtOznaceniDokladu.Text.Trim() : null,form.txtDoplnujiciZaznamy.Text.Length > 0 ? form.txtDoplnujiciZaznamy.Text.Trim() : null);
 			}
 			form.Dispose();
 

@@ -93,7 +93,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             this.dataGridTextBoxColumn16 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn17 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTableStyle9 = new System.Windows.Forms.DataGridTableStyle();
-            this.gridOznaceniZaver = new ZallaDor.Ncts.Klient.FrmVyvoz.OznaceniZaverGrid();
+            this.gridOznaceniZaver = new OznaceniZaverGrid();
             this.dataGridTableStyle584 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn1168 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTableStyle575 = new System.Windows.Forms.DataGridTableStyle();
@@ -225,7 +225,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             this.dataGridTextBoxColumn18 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.gridPolozkyZbozi = new NctsSourceGrid();
             this.dataGridTableStyle10 = new System.Windows.Forms.DataGridTableStyle();
-            this.gridCUTranzitni = new ZallaDor.Ncts.Klient.FrmVyvoz.TranzitniCUGrid();
+            this.gridCUTranzitni = new TranzitniCUGrid();
             this.dataGridTableStyle585 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn1169 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn1170 = new System.Windows.Forms.DataGridTextBoxColumn();

@@ -1143,22 +1143,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			this.gridQDORS.RowHeaderWidth = 30;
 			this.gridQDORS.Size = new System.Drawing.Size(640, 103);
 			this.gridQDORS.TabIndex = 0;
+			// Only the style mapped to dtQDORS applies to the grid. The unnamed copies the designer left beside it
+			// (dataGridTableStyle1-12, 14-16) match no table; Mono counts a second empty MappingName (the grid's own
+			// style has one) as a duplicate, so the mapping is set before the style is added.
+			this.dataGridTableStyle13.MappingName = "dtQDORS";
 			this.gridQDORS.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
-				this.dataGridTableStyle16,
-				this.dataGridTableStyle15,
-				this.dataGridTableStyle14,
-				this.dataGridTableStyle12,
-				this.dataGridTableStyle11,
-				this.dataGridTableStyle10,
-				this.dataGridTableStyle9,
-				this.dataGridTableStyle8,
-				this.dataGridTableStyle7,
-				this.dataGridTableStyle6,
-				this.dataGridTableStyle5,
-				this.dataGridTableStyle4,
-				this.dataGridTableStyle3,
-				this.dataGridTableStyle2,
-				this.dataGridTableStyle1,
 				this.dataGridTableStyle13});
 			this.gridQDORS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridQDORS_KeyDown);
 			// 
@@ -2747,6 +2736,163 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             // Uses the same "d. M. yyyy" format that HandleTextBoxDatum produces.
             this.txtH30.Text = DateTime.Now.ToString("d. M. yyyy");
             this.txtH30.Focus();
+        }
+
+        // ------------------------------------------------------- Doklad <-> formulář
+
+        /// <summary>Naplní ovládací prvky z dokladu tcpv.</summary>
+        private void UpdateControls()
+        {
+            this.txtNazevDokladu.Text = tcpv.Nazev;
+            this.txtH01.Text = tcpv.H01;
+            this.txtH30.Text = tcpv.H30.IsSet ? tcpv.H30.ToString() : "";
+            this.cmbH78.EditValue = tcpv.H78;
+            this.cmbQDOR07.EditValue = tcpv.QDOR07.IsSet ? tcpv.QDOR07.ToString() : null;
+            this.cmbCOPEX01.EditValue = tcpv.COP01;
+            this.cmbH16N.EditValue = tcpv.H16N;
+            this.txtIdSubjektu.Text = tcpv.IdSubjektu;
+            this.txtZJP02.Text = tcpv.ZJP02;
+            this.txtPoznamka.Text = tcpv.Poznamka;
+            this.txtH60.Text = tcpv.H60;
+            this.txtH61.Text = tcpv.H61;
+            this.txtH62.Text = tcpv.H62;
+            this.txtH63.Text = tcpv.H63;
+
+            this.txtTP01.Text = tcpv.TP01;
+            this.txtTP02.Text = tcpv.TP02;
+            this.txtTP03.Text = tcpv.TP03;
+            this.txtTP04.Text = tcpv.TP04;
+            this.cmbTP05.EditValue = tcpv.TP05;
+            this.txtTP07.Text = tcpv.TP07;
+
+            this.txtREP01N.Text = tcpv.REP01N;
+            this.txtREP02N.Text = tcpv.REP02N;
+            this.txtREP03N.Text = tcpv.REP03N;
+            this.txtREP04N.Text = tcpv.REP04N;
+            this.cmbREP05N.EditValue = tcpv.REP05N;
+            this.txtREP07N.Text = tcpv.REP07N;
+
+            this.dtQDORS.Rows.Clear();
+            foreach (DataRow r in tcpv.QDORS.Rows)
+                this.dtQDORS.Rows.Add(r["QDORS01"], r["QDORS01LNG"], r["QDORS02"]);
+
+            this.hasMrn = tcpv.H01 != null && tcpv.H01.Length > 0;
+            this.odeslano = tcpv.Stav != TcpVydaneStav.Nenastaven && tcpv.Stav != TcpVydaneStav.UVSO_Porizovano;
+            this.btnUlozit.Enabled = !this.odeslano;
+        }
+
+        /// <summary>Přenese hodnoty ovládacích prvků do dokladu tcpv.</summary>
+        private void UpdateUkonceniVyvozuSO()
+        {
+            if (tcpv.Stav == TcpVydaneStav.Nenastaven)
+                tcpv.Stav = TcpVydaneStav.UVSO_Porizovano;
+            tcpv.Nazev = Hodnota(this.txtNazevDokladu.Text);
+            tcpv.H01 = Hodnota(this.txtH01.Text);
+            tcpv.H30 = this.txtH30.Text.Trim().Length > 0 ? (Datum)this.txtH30.Text : new Datum();
+            tcpv.H78 = Hodnota(this.cmbH78.EditValue);
+            tcpv.QDOR07 = Hodnota(this.cmbQDOR07.EditValue) != null ? (CeleCislo)Hodnota(this.cmbQDOR07.EditValue) : new CeleCislo();
+            tcpv.COP01 = Hodnota(this.cmbCOPEX01.EditValue);
+            tcpv.H16N = Hodnota(this.cmbH16N.EditValue);
+            tcpv.IdSubjektu = Hodnota(this.txtIdSubjektu.Text);
+            tcpv.ZJP02 = Hodnota(this.txtZJP02.Text);
+            tcpv.Poznamka = Hodnota(this.txtPoznamka.Text);
+            tcpv.H60 = Hodnota(this.txtH60.Text);
+            tcpv.H61 = Hodnota(this.txtH61.Text);
+            tcpv.H62 = Hodnota(this.txtH62.Text);
+            tcpv.H63 = Hodnota(this.txtH63.Text);
+
+            tcpv.TP01 = Hodnota(this.txtTP01.Text);
+            tcpv.TP02 = Hodnota(this.txtTP02.Text);
+            tcpv.TP03 = Hodnota(this.txtTP03.Text);
+            tcpv.TP04 = Hodnota(this.txtTP04.Text);
+            tcpv.TP05 = Hodnota(this.cmbTP05.EditValue);
+            tcpv.TP07 = Hodnota(this.txtTP07.Text);
+
+            tcpv.REP01N = Hodnota(this.txtREP01N.Text);
+            tcpv.REP02N = Hodnota(this.txtREP02N.Text);
+            tcpv.REP03N = Hodnota(this.txtREP03N.Text);
+            tcpv.REP04N = Hodnota(this.txtREP04N.Text);
+            tcpv.REP05N = Hodnota(this.cmbREP05N.EditValue);
+            tcpv.REP07N = Hodnota(this.txtREP07N.Text);
+
+            tcpv.QDORS.Rows.Clear();
+            foreach (DataRow r in this.dtQDORS.Rows)
+                tcpv.QDORS.Add(Hodnota(r["QDORS01"]), Hodnota(r["QDORS01LNG"]), Hodnota(r["QDORS02"]));
+            // Počet položek (doklad ukončení vývozu položky nemá)
+            tcpv.H43 = tcpv.G.Count;
+        }
+
+        private static string Hodnota(object o)
+        {
+            if (o == null || o == DBNull.Value)
+                return null;
+            string s = o.ToString().Trim();
+            return s.Length > 0 ? s : null;
+        }
+
+        private void btnUlozit_Click(object sender, EventArgs e)
+        {
+            if (this.odeslano)
+                return;
+
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                UpdateUkonceniVyvozuSO();
+                tcpv.VlastnikId = (long)db.Uživatel.Id;
+                tcpv.VlastnikPracoviste = db.Uživatel.Pracoviště;
+
+                // Nový doklad se vloží, uložený se upraví
+                UpravaVysledek vysledek = tcpv.Id.IsSet ? db.UpravTcpVydané(tcpv.ToString()) : db.VložTcpVydané(tcpv.ToString());
+                if (!tcpv.Id.IsSet)
+                {
+                    tcpv.Id = vysledek.Id;
+                    tcpv.Vytvoreno = vysledek.NaposledyUpraveno;
+                }
+                tcpv.NaposledyUpraveno = vysledek.NaposledyUpraveno;
+
+                obsahDokladu = tcpv.ToString();
+                dokladUlozen = true;
+                NazevDokladu();
+                OnDocumentSavedOrClosed((int)tcpv.Id);
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                XtraMessageBox.Show(ex.Message, "Doklad se nepodařilo uložit", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        private void btnKontrola_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            UpdateUkonceniVyvozuSO();
+            KontrolaTcpV tcpk = new KontrolaTcpV(tcpv, cis);
+
+            // uzavře se dříve otevřené okno reportu
+            if (formKontrolaShown)
+            {
+                formKontrola.Close();
+                formKontrola.Dispose();
+                this.BringToFront();
+                formKontrolaShown = false;
+            }
+
+            formKontrola = new BrowserForm(tcpk.HtmlReport, false);
+            formKontrola.Text = "Výsledek kontroly";
+            formKontrola.Icon = this.Icon;
+            formKontrola.Width = 600;
+            formKontrola.Height = 500;
+            formKontrola.StartPosition = FormStartPosition.CenterParent;
+            formKontrola.Closed += new EventHandler(formKontrola_Closed);
+            formKontrola.Show();
+            formKontrolaShown = true;
+
+            this.Cursor = Cursors.Default;
         }
 
     }

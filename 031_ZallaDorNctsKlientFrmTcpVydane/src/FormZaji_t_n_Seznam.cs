@@ -8,6 +8,7 @@ using SourceGrid;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.Frm;
+using FormZajištění = ZallaDor.Ncts.Klient.Frm.FormZajisteni;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 {

@@ -158,6 +158,7 @@ namespace ZallaDor.Ncts.Klient
 
             AddToTaricHistory = (xn = x.SelectSingleNode("/*/AddToTaricHistory")) != null && Convert.ToBoolean(xn.InnerXml);
             ManualAdditionsAndDeductions = (xn = x.SelectSingleNode("/*/ManualAdditionsAndDeductions")) != null && Convert.ToBoolean(xn.InnerXml);
+            AutoSetExchangeRate = (xn = x.SelectSingleNode("/*/AutoSetExchangeRate")) != null && Convert.ToBoolean(xn.InnerXml);
 
             // When the element is missing, the default is false.
             if ((xn = x.SelectSingleNode("/*/DocAutoSend_PotvrzeniVymeru")) != null)
@@ -599,6 +600,10 @@ namespace ZallaDor.Ncts.Klient
 
             xmlElement = document.CreateElement("ManualAdditionsAndDeductions");
             xmlElement.InnerText = ManualAdditionsAndDeductions.ToString();
+            document.DocumentElement.AppendChild(xmlElement);
+
+            xmlElement = document.CreateElement("AutoSetExchangeRate");
+            xmlElement.InnerText = AutoSetExchangeRate.ToString();
             document.DocumentElement.AppendChild(xmlElement);
 
             xmlElement = document.CreateElement("DocAutoSend_PotvrzeniVymeru");
@@ -1183,6 +1188,11 @@ namespace ZallaDor.Ncts.Klient
         /// Přirážky a srážky se zadávají ručně.
         /// </summary>
         public Boolean ManualAdditionsAndDeductions;
+
+        /// <summary>
+        /// Nový doklad dostane kurzy měn sám.
+        /// </summary>
+        public Boolean AutoSetExchangeRate;
 
 
         /// <summary>

@@ -61,20 +61,28 @@ namespace ZallaDor.Ncts.Klient
         {
             switch (typDokladu)
             {
+                case TypDokladu.DovozCP:
+                case TypDokladu.cpDovoz:
                 case TypDokladu.PD_Dovoz:
+                case TypDokladu.DDovozCP:
                 case TypDokladu.DA_Dovoz_CP:
                     return config["DirDovozPrilohy"];
 
+                case TypDokladu.DDovozZNH:
                 case TypDokladu.DZNH_Dovoz:
                     return config["DirDovozZNHPrilohy"];
 
+                case TypDokladu.TcpV:
                 case TypDokladu.TrDV_V_U:
                     return config["DirTranzitVydanyPrilohy"];
 
+                case TypDokladu.TcpP:
                 case TypDokladu.TrDV_V_D:
                     return config["DirTranzitPrijatyPrilohy"];
 
+                case TypDokladu.Vyvoz:
                 case TypDokladu.DD_Vyvoz:
+                case TypDokladu.VVyvoz:
                 case TypDokladu.PD_Vyvoz:
                     return config["DirVyvozPrilohy"];
             }
@@ -225,27 +233,35 @@ namespace ZallaDor.Ncts.Klient
             
             switch (typDokladu)
             {
+                case TypDokladu.DovozCP:
+                case TypDokladu.cpDovoz:
                 case TypDokladu.PD_Dovoz:
                     OnZměnaDovoz(new DovozSeznamEventArgs(-1, -1, -1, Id, -1, ""));
                 break;
 
+                case TypDokladu.Vyvoz:
                 case TypDokladu.DD_Vyvoz:
                      OnZměnaVyvoz(new VyvozSeznamEventArgs(Id, -1, -1, -1, ""));
                     break;
 
+                case TypDokladu.DDovozCP:
                 case TypDokladu.DA_Dovoz_CP:
                     RaiseDocListInvalid(Id, TypOperace.Edit, TypDokladu.DA_Dovoz_CP);
                     break;
 
+                case TypDokladu.DDovozZNH:
                 case TypDokladu.DZNH_Dovoz:
                     RaiseDocListInvalid(Id, TypOperace.Edit, TypDokladu.DZNH_Dovoz);
                     break;
+                case TypDokladu.VVyvoz:
                 case TypDokladu.PD_Vyvoz:
                     RaiseDocListInvalid(Id, TypOperace.Edit, TypDokladu.PD_Vyvoz);
                     break;
+                case TypDokladu.TcpV:
                 case TypDokladu.TrDV_V_U:
                     RaiseDocListInvalid(Id, TypOperace.Edit, TypDokladu.TrDV_V_U);
                     break;
+                case TypDokladu.TcpP:
                 case TypDokladu.TrDV_V_D:
                     RaiseDocListInvalid(Id, TypOperace.Edit, TypDokladu.TrDV_V_D);
                     break;
@@ -711,24 +727,32 @@ namespace ZallaDor.Ncts.Klient
 
             switch (typDokladu)
             {
+                case TypDokladu.DovozCP:
+                case TypDokladu.cpDovoz:
                 case TypDokladu.PD_Dovoz:
+                case TypDokladu.DDovozCP:
                 case TypDokladu.DA_Dovoz_CP:
                     if ((config["DirDovozPrilohy"] != null) && (config["DirDovozPrilohy"] != "")) isEnabled = true;
                     break;
 
+                case TypDokladu.DDovozZNH:
                 case TypDokladu.DZNH_Dovoz:
                     if ((config["DirDovozZNHPrilohy"] != null) && (config["DirDovozZNHPrilohy"] != "")) isEnabled = true;
                     break;
 
+                case TypDokladu.TcpV:
                 case TypDokladu.TrDV_V_U:
                     if ((config["DirTranzitVydanyPrilohy"] != null) && (config["DirTranzitVydanyPrilohy"] != "")) isEnabled = true;
                     break;
 
+                case TypDokladu.TcpP:
                 case TypDokladu.TrDV_V_D:
                     if ((config["DirTranzitPrijatyPrilohy"] != null) && (config["DirTranzitPrijatyPrilohy"] != "")) isEnabled = true;
                     break;
 
+                case TypDokladu.Vyvoz:
                 case TypDokladu.DD_Vyvoz:
+                case TypDokladu.VVyvoz:
                 case TypDokladu.PD_Vyvoz:
                     if ((config["DirVyvozPrilohy"] != null) && (config["DirVyvozPrilohy"] != "")) isEnabled = true;
                     break;

@@ -1261,6 +1261,8 @@ namespace ZallaDor.Ncts.Klient
         private HlídačPříchozíchSouborů hlídačTest;
         private HlídačPříchozíchSouborů hlídačImport;
         private HlídačPříchozíchSouborů triggerServerImport;
+        private HlídačPříchozíchSouborů triggerServerImport2;
+        private HlídačPříchozíchSouborů triggerServerImport3;
 
         private ServerImportExternal serverImportExternal;
         private ServerExportExternal serverExportExternal;
@@ -1372,6 +1374,18 @@ namespace ZallaDor.Ncts.Klient
                 hlídačImport = SpustHlídač(manualScan, config["DirFromExternal"], hlídač_NovýSouborImport);
             if (serverImport)
                 triggerServerImport = SpustHlídač(manualScan, config["DirServerImportMsg"], trigger_NewFileServerImport);
+            // ServerImport2/ServerImport3: their definitions (ServerImDef002.xml, ServerImDef003.xml beside the program) name
+            // the folder each watches; the RenvoVo parcels' import (ServerDovozZNH001) writes the parcels' states to its dirState.
+            var import2 = new ServerImport2(Číselníky, db, this);
+            serverImport2 = import2.dirIn != null;
+            if (serverImport2)
+                triggerServerImport2 = SpustHlídač(manualScan, import2.dirIn, trigger_NewFileServerImport2);
+            var import3 = new ServerImport3(Číselníky, db, this);
+            serverImport3 = import3.dirIn != null;
+            if (serverImport3)
+                triggerServerImport3 = SpustHlídač(manualScan, import3.dirIn, trigger_NewFileServerImport3);
+            if (import3.code == "ServerDovozZNH001" && import3.dirState != null)
+                serverExportRenvoVo = new RenvoVo.ServerExportRenvoVo(import3.dirState);
             // External import (CZ529C, Declaration XML) owned by the UserNameForExternal user; external exports (Charge XML, CC029C copies).
             if (!string.IsNullOrEmpty(config["DirServerImportExternal"]))
             {

@@ -121,6 +121,7 @@ namespace ZallaDor.PostLine.DataEF
                 case Ncts.Klient.TypDokladu.DDovozZNH:
                     source.QueryableSource = GetQSDDovozZNH(uzivatel, selectedId);
                     break;
+                case Ncts.Klient.TypDokladu.DovozCP:
                 case Ncts.Klient.TypDokladu.DDovozCP:
                     source.QueryableSource = GetQSDDovozCP(uzivatel, selectedId);
                     break;
@@ -173,6 +174,7 @@ namespace ZallaDor.PostLine.DataEF
                     return GetQSDovozDU(uzivatel, selectedId);
                 case Ncts.Klient.TypDokladu.DDovozZNH:
                     return GetQSDDovozZNH(uzivatel, selectedId);
+                case Ncts.Klient.TypDokladu.DovozCP:
                 case Ncts.Klient.TypDokladu.DDovozCP:
                     return GetQSDDovozCP(uzivatel, selectedId);
                 case Ncts.Klient.TypDokladu.TETDO:

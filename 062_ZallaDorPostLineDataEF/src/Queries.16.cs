@@ -210,6 +210,7 @@ namespace ZallaDor.PostLine.DataEF
                 case TypDokladu.ZP_Dovoz_ZNH:
                     dcGridDDovozZNH.SaveChanges();
                     break;
+                case TypDokladu.DovozCP:
                 case TypDokladu.ZP_Dovoz_CP:
                     dcGridDDovozCP.SaveChanges();
                     break;

@@ -455,8 +455,9 @@ namespace ZallaDor.PostLine.DataEF
         /// <param name="dbContext">Kontext databáze (volitelné)</param>
         /// <param name="load">Zda při deserializaci načíst i položky (default: true)</param>
         /// <param name="tracking">Zda nechat EF sledovat tento objekt - výhodné při modifikaci v paměti (default: true)</param>
+        /// <param name="excludeBinaryAttachments">Bez binárního obsahu příloh (přílohy dokladu se zde s dokladem nenačítají)</param>
         /// <returns>Instance requested type of data document class</returns>
-        public static object GetDocument(ZallaDor.Ncts.Klient.TypDokladu typDokladu, Guid uuid, PostLineContext dbContext = null, bool load = true, bool tracking = true)
+        public static object GetDocument(ZallaDor.Ncts.Klient.TypDokladu typDokladu, Guid uuid, PostLineContext dbContext = null, bool load = true, bool tracking = true, bool excludeBinaryAttachments = false)
         {
             // Each document type maps to its own loader. Any type not listed returns null instead
             // of throwing, so callers must check for null.

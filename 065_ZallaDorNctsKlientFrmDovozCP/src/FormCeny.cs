@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ZallaDor.Common;
 
+using FormVedlesiVydaje = ZallaDor.Ncts.Klient.FormDDovozCP.FormVedlesiVydaje;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	/// <summary>

@@ -20,6 +20,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using TARICObjects;
 using TARICObjects.TARIC3CZ;
+using TARIC3CZ = TARICObjects.TARIC3CZ;
 using TARICObjects_ImportT3;
 using ValidationHelpers;
 
@@ -72,7 +73,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 UpdateDovoz();
 
                 dovoz.VlastnikId = (CeleCislo)Uživatel.Id;
-                dovoz.VlastnikPracoviste = (int)Uživatel.Pracoviště;
+                dovoz.VlastnikPracoviste = Uživatel.Pracoviště;
 
                 DoplnFILENUMBER(ref dovoz);
 

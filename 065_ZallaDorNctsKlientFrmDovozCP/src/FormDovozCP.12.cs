@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Base;
 using ZallaDor.Ncts.Klient;
 using SourceGrid;
 
+using dsTempTables = ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	/// <summary>

@@ -14,7 +14,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
     using ZallaDor.Ncts.Klient;
     using ZallaDor.Ncts.Klient.Dovoz_CP;
     using ZallaDor.Ncts.Klient.Frm;
-    using ZallaDor.Ncts.Vyvoz.MenaExtern;
     using ZallaDor.Zaznamy;
     using System;
     using System.Data;

@@ -22,10 +22,8 @@ using ZallaDor.Ncts.Klient.Dovoz_MRN;
 using ZallaDor.Reference;
 using ZallaDor.TariCData;
 using ZallaDor.Ncts.Klient;
-using static ZallaDor.Konstanta.PELVAVIO;
 using AuthorityManagement;
 using Dovoz_;
-using static Dovoz_.FormDovozManager;
 using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP

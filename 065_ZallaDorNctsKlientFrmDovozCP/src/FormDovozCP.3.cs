@@ -6,6 +6,7 @@ using DevExpress.XtraEditors.Controls;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Frm;
 
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	/// <summary>

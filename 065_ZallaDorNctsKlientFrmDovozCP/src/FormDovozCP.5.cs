@@ -8,13 +8,11 @@ using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Frm;
 using SourceGrid;
 using System.Globalization;
-using ZallaDor.TARICObjects;
 using ZallaDor.Dbms;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.ReferenceTables;
 using ZallaDor.DokladyCommon;
-using ZallaDor.DokladyCommon.JS1.Vystupy;
 using ZallaDor.ReportDovozManipulace;
 using DevExpress.XtraEditors.Repository;
 

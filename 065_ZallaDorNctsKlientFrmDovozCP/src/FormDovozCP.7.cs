@@ -4,15 +4,9 @@ using System.Configuration;
 using DevExpress.XtraEditors;
 using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.XmlReader;
-using ZallaDor.Xml.Ncts562Cp;
 using System.Xml.Serialization;
-using ZallaDor.Context;
 using DataImportPELVAVIO;
 using DataImportPELVAVIO.Mapping.SD;
-using ZallaDor.XmlReader.Dovoz_CP;
-using ZallaDor.XmlReader.NCTS_SD_CP;
-using ZallaDor.Xml.NCTS_SD_CP;
 using ZallaDor.Validation.XmlSchema;
 using DevExpress.XtraGrid.Columns;
 

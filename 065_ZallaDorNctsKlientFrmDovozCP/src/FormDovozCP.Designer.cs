@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+using NctsGrid = ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

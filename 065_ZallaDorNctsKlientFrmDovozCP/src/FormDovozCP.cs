@@ -11,12 +11,11 @@ using ZallaDor.Ncts.Klient.Dovoz_CP;
 using ZallaDor.Ncts.Klient.DovozReport;
 using ZallaDor.Ncts.Klient.DovozReport_XML_Datasety;
 using ZallaDor.Ncts.Klient.Frm;
-using ZallaDor.Ncts.Klient.FrmDovozCP.DovozCP;
 using ZallaDor.Ncts.WinKlient.Dovoz_CP;
 using ZallaDor.WinKlient.Funkce;
 using ZallaDor.WinKlient.GUI;
 using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
-using NctsGrid = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsGrid;
+using NctsGrid = ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {

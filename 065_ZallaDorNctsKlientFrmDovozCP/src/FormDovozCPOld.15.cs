@@ -18,12 +18,11 @@ using ZallaDor.Ncts.Klient.REST;
 using ZallaDor.Common;
 using System.Configuration;
 using ZallaDor.Ncts.Klient.FrmZaznamy;
-using ZallaDor.Report;
 using ZallaDor.ImportPELVAVIO;
-using ZallaDor.Report.DeklaraceService;
 using ZallaDor.Ncts.Klient.DataExport;
 using System.IO.Compression;
 
+using dsTempTables = ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
 	public partial class FormDovozCPOld : PostLineBaseForm

@@ -1,3 +1,4 @@
+using NctsGrid = ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public partial class FormDovozCPOld

@@ -13,7 +13,6 @@ using ZallaDor.Ncts.Common.WildCards;
 using ZallaDor.Ncts.CommonValidation;
 using ZallaDor.Ncts.CommonValidation.Dovoz.PostLine;
 using ZallaDor.Ncts.CommonValidation.SeznamyKody;
-using ZallaDor.Ncts.DataEF.EntityKlienta;
 using ZallaDor.Ncts.Klient.Celni;
 using ZallaDor.Ncts.Klient.FormLib.VnitrniSoubory;
 using ZallaDor.Ncts.Klient.GlobalniNastaveni;

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.CommonForms;
 
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     public partial class FormDovozCPOld : PostLineBaseForm

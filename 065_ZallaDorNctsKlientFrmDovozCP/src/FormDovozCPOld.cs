@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using DevExpress.XtraEditors;
+using NctsButtonEdit = ZallaDor.Ncts.Klient.FrmTcpVydane.NctsButtonEdit;
+using NctsGrid = ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid;
 
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
@@ -275,10 +277,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
         /// </summary>
         String status = null;
         /// <summary>
-        /// This starts at -1, a value that is never a valid list position. Code that reads it must
-        /// check for -1 before using it as an index.
+        /// The goods item shown on the goods tab: the first one, which every declaration the form opens holds.
         /// </summary>
-        int IndexPoložkyZboží = -1;
+        int IndexPoložkyZboží = 0;
         /// <summary>
         /// This is not initialised here, so the language makes it false until it is assigned.
         /// </summary>

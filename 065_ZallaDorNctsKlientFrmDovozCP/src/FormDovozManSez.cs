@@ -233,7 +233,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 {
                     // Renumbering keeps Id equal to the list index. Example: deleting Id 1 from
                     // 0,1,2 leaves 0,2, which becomes 0,1.
-                    dovoz.VYCS[i].Id = (CeleCislo)i;
+                    ((VYCS)dovoz.VYCS[i]).Id = (CeleCislo)i;
                 }
                 UlozDovoz();
                 UpdateDtVy();
@@ -341,7 +341,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dovoz.MACS.RemoveAt(GetFocusedMaId());
                 for (int i = 0; i < dovoz.MACS.Count; i++)
                 {
-                    dovoz.MACS[i].Id = (CeleCislo)i;
+                    ((MACS)dovoz.MACS[i]).Id = (CeleCislo)i;
                 }
                 UlozDovoz();
                 UpdateDtMa();

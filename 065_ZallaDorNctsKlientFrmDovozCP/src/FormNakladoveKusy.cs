@@ -7,8 +7,9 @@ using ZallaDor.Ncts.Klient.FrmDovozESD;
 namespace ZallaDor.Ncts.Klient.FrmDovozCP
 {
     /// <summary>
-    /// Packages (QGPAP) of a previous document of an import declaration (FormPredchoziDoklad): the caller reads
-    /// cmbDruh, txtPocetNakladovychKusu and txtPocetKusu after OK. The marks field is offered only when zcEnabled.
+    /// Packages of an import declaration: of a goods item (GP, the editors FormDovozCP/FormDovozCPOld) or of a previous
+    /// document (QGPAP, FormPredchoziDoklad). The caller reads txtZnackyACisla, cmbDruh, txtPocetNakladovychKusu and
+    /// txtPocetKusu after OK. The marks field is offered only when zcEnabled.
     /// </summary>
     public class FormNakladoveKusy : XtraForm
     {
@@ -38,6 +39,18 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             this.cmbDruh.SelectedValue = qgpap.QGPAP01;
             if (qgpap.QGPAP02.IsSet) this.txtPocetNakladovychKusu.Text = qgpap.QGPAP02.ToString();
             if (qgpap.QGPAP03.IsSet) this.txtPocetKusu.Text = qgpap.QGPAP03.ToString();
+        }
+
+        public FormNakladoveKusy(Ciselniky cis) : this(cis, true)
+        {
+        }
+
+        public FormNakladoveKusy(Ciselniky cis, GP gp) : this(cis, true)
+        {
+            this.txtZnackyACisla.Text = gp.GP01;
+            this.cmbDruh.SelectedValue = gp.GP03;
+            if (gp.GP04.IsSet) this.txtPocetNakladovychKusu.Text = gp.GP04.ToString();
+            if (gp.GP05.IsSet) this.txtPocetKusu.Text = gp.GP05.ToString();
         }
 
         private void BindDruh(Ciselniky cis)

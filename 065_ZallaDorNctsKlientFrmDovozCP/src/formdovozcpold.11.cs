@@ -14,8 +14,7 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Ncts.Klient.FrmDovoz;
 using ZallaDor.Ncts.Klient.Tools2;
 using ZallaDor.Ncts.Validation;
-using ZallaDor.Ncts.ValidationHelpers.Dovoz_CP;
-using ZallaDor.Ncts.ValidationHelpers.Dovoz_CP.Dane;
+using ValidationHelpers;
 using ZallaDor.Schema;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozCP

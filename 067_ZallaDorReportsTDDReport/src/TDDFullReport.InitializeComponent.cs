@@ -832,7 +832,7 @@ namespace ZallaDor.Reports.TDDReport
             ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
         }
 
-        private static void AddRows(DevExpress.XtraReports.UI.XRTable table, string[,] radky)
+        internal static void AddRows(DevExpress.XtraReports.UI.XRTable table, string[,] radky)
         {
             for (int i = 0; i < radky.GetLength(0); i++)
             {
@@ -846,7 +846,7 @@ namespace ZallaDor.Reports.TDDReport
         }
 
         /// <summary>The boxes the ReportHeader prints: caption, data member, format.</summary>
-        private static readonly string[,] Radky1 =
+        internal static readonly string[,] Radky1 =
         {
             { "Par0", "Header.Par0", null },
             { "Par1B", "Header.Par1B", null },
@@ -953,7 +953,7 @@ namespace ZallaDor.Reports.TDDReport
         };
 
         /// <summary>The boxes the Detail prints: caption, data member, format.</summary>
-        private static readonly string[,] Radky2 =
+        internal static readonly string[,] Radky2 =
         {
             { "Row1A", "Items.Row1A", null },
             { "Row1B", "Items.Row1B", null },

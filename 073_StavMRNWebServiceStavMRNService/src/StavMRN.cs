@@ -237,7 +237,8 @@ namespace StavMRNWebService.StavMRNService
 				customBinding.Name = "StavMRNWebServiceSoap12";
 				customBinding.Elements.Add(textMessageEncodingBindingElement);
 				customBinding.Elements.Add(httpsBinding);
-				EndpointAddress endpointAddress = new EndpointAddress("https://app.celnisprava.cz/stavmrn_ws/StavMRNWebService.asmx");
+				// The client config's StavMRNWebServiceURL points the service at this machine.
+				EndpointAddress endpointAddress = new EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["StavMRNWebServiceURL"] ?? "https://app.celnisprava.cz/stavmrn_ws/StavMRNWebService.asmx");
 				ChannelFactory<StavMRNWebServiceSoapChannel> channelFactory = new ChannelFactory<StavMRNWebServiceSoapChannel>(customBinding, endpointAddress);
 				if (useProxy)
 				{

@@ -241,7 +241,8 @@ namespace DovozCPReport
                 else
                 {
                     row.Cells.Add(new DevExpress.XtraReports.UI.XRTableCell { Dpi = 254F, Text = radky[i, 0], Weight = 1D });
-                    cell.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, radky[i, 1], radky[i, 2]));
+                    // The model builds the assessment text (Header.Text) as HTML: it prints through the cell's Html.
+                    cell.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding(radky[i, 1] == "Header.Text" ? "Html" : "Text", null, radky[i, 1], radky[i, 2]));
                 }
 
                 row.Cells.Add(cell);

@@ -21,6 +21,7 @@ using ZallaDor.AppServerInterface;
 using ZallaDor.ClassHelpers;
 using ZallaDor.Ncts.Klient;
 using DevExpress.XtraTab; 
+using FormNacistPol = ZallaDor.Ncts.Klient.FormDovozDU.FormNacistPol;
 
 namespace ZallaDor.Ncts.Klient.FrmDovozSD
 {

@@ -95,12 +95,12 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 if (ConfigurationManager.AppSettings["DynamickeNacitaniDokladu"]?.ToLower() == "true")
                 {
                     dovozDU = ZallaDor.PostLine.DataEF.Queries.DovozDUGet(
-                        uuid, formDataContext, includeLookups: true, noTracking: true, includeProcedureName: "GetDovozDUHeader");
+                        uuid, formDataContext, load: true, tracking: false, storedProcedureName: "GetDovozDUHeader");
                 }
                 else
                 {
                     dovozDU = ZallaDor.PostLine.DataEF.Queries.DovozDUGet(
-                        uuid, formDataContext, includeLookups: true, noTracking: true, includeProcedureName: "GetDovozDU_CZ385C");
+                        uuid, formDataContext, load: true, tracking: false, storedProcedureName: "GetDovozDU_CZ385C");
 
                     _areItemsHeadersLoaded = true;
                     _isFullyLoaded = true;
@@ -195,7 +195,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 if (!isNewDovozDU)
                 {
                     var dbDovozDU = ZallaDor.PostLine.DataEF.Queries.DovozDUGet(
-                        dovozDU.UUID, formDataContext, includeLookups: false, noTracking: true, includeProcedureName: "GetDovozDUDocument");
+                        dovozDU.UUID, formDataContext, load: false, tracking: false, storedProcedureName: "GetDovozDUDocument");
 
                     if (dbDovozDU.Metadata_Aktivni == false
                         || dbDovozDU.Metadata_Stav != dovozDU.Metadata_Stav
@@ -320,7 +320,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
         /// by Element. It returns null, changing nothing, on Cancel or when no address was chosen.
         /// The dialog is disposed on every path.
         /// </summary>
-        public Ncts.Klient.Frm.Adresa VyberZAdresáře(string Element)
+        public Ncts.Klient.Adresa VyberZAdresáře(string Element)
         {
             ZallaDor.Ncts.Klient.Frm.AdresarForm AdresarFrm = new ZallaDor.Ncts.Klient.Frm.AdresarForm(serverConnection, cis, uCis, true)
             {

@@ -24,6 +24,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 
         private void InitializeComponent()
         {
+            InitializeComponentPart1();
             InitializeComponentPart2();
             InitializeComponentPart3();
             InitializeComponentPart4();

@@ -81,7 +81,7 @@ public partial class FormDovozDU : DevExpress.XtraEditors.XtraForm, IDocumentFor
         {
             _newGoodsItems.Remove(g1.UUID);
 
-            g1.DetacheEntity(formDataContext);
+            Queries.DetacheEntity(g1, formDataContext);
         }
 
         ((consignmentHouseLevel)bsConsignmentHouseLevel.DataSource).goodsItem.Remove(g1);
@@ -467,7 +467,7 @@ public partial class FormDovozDU : DevExpress.XtraEditors.XtraForm, IDocumentFor
         this.UnbindControlEvents();
         this.UnbindDataFromDevExpressControls();
 
-        formDataContext.DataContextDispose();
+        Queries.DataContextDispose(formDataContext);
         bsDovozDU.Dispose();
         bsConsignmentHouseLevel.Dispose();
         bsGoodsItem.Dispose();
@@ -481,7 +481,7 @@ public partial class FormDovozDU : DevExpress.XtraEditors.XtraForm, IDocumentFor
 
     private void beMetadata_IdSubjektu_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
     {
-        using var form = new IdSubjektuSeznamForm(serverConnection, cis, uCis, allowMultipleSelection: true)
+        using var form = new IdSubjektuSeznamForm(serverConnection, cis, uCis, true)
         {
             Icon = Icon
         };

@@ -17,7 +17,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
     /// Dialog that copies house levels or single goods items from earlier declarations, found by
     /// MRN, into the current declaration.
     /// </summary>
-    public class FormNacistPol : XtraForm
+    public partial class FormNacistPol : XtraForm
     {
         #region ClassMembers
         private DovozDU dovozDU;

@@ -41,7 +41,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             this.segoodsItemIdentifier = new DevExpress.XtraEditors.SpinEdit();
             this.gcType = new global::ZallaDor.Ncts.Klient.Frm.GridCombo();
             this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.ucPackaging = new global::PackagingControl();
+            this.ucPackaging = new PackagingControl();
             ((System.ComponentModel.ISupportInitialize)(this.teReferenceNumber.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tegrossMass.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.teguaranteeAmount.Properties)).BeginInit();

@@ -69,8 +69,8 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             gcType.DataBindings.Add("SelectedValue", bsPreviousDocument, "type", true, DataSourceUpdateMode.OnPropertyChanged, null);
             teReferenceNumber.DataBindings.Add("Text", bsPreviousDocument, "referenceNumber");
             segoodsItemIdentifier.BindAndConfigure(1, 99999, 5, bsPreviousDocument, "goodsItemIdentifier", (newValue) => Data.goodsItemIdentifier = newValue);
-            tegrossMass.Decimal(bsPreviousDocument.DataSource, "grossMass", _dc, false);
-            teguaranteeAmount.Decimal(bsPreviousDocument.DataSource, "guaranteeAmount", _dc, false);
+            Bind.Decimal(tegrossMass, bsPreviousDocument.DataSource, "grossMass", _dc, false);
+            Bind.Decimal(teguaranteeAmount, bsPreviousDocument.DataSource, "guaranteeAmount", _dc, false);
             // A null packaging list becomes an empty one, so the control always gets a list. It
             // edits that same list object, which is why Storno cannot undo its changes.
             Data.packaging = Data.packaging ?? new List<packaging>();

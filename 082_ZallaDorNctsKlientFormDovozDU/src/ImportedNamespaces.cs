@@ -36,3 +36,6 @@ namespace ZallaDor.Ncts.Klient.Tisk.DovFrm { }
 namespace ZallaDor.Ncts.Utils { }
 namespace ZallaDor.PostLine.Reference { }
 namespace ZallaDor.Postline.Common { }
+namespace ZallaDor.Ncts.Klient.DataTypes.TableTypes { }
+namespace ZallaDor.Ncts.Klient.Extension { }
+namespace ZallaDor.Ncts.Model.Entity { }

@@ -190,7 +190,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
         private void grid_DoubleClick(object sender, EventArgs e)
         {
             // A double-click on a column header does not open the edit dialog.
-            if(global::CommonForms.GridViewExtensions.WasHeaderDoubleClick(grid.MainView)) return;
+            if(global::CommonForms.GridViewExtensions.WasHeaderDoubleClick((DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView)) return;
             btEdit_Click(sender, e);
         }
 

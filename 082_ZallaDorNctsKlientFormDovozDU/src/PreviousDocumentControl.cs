@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
 using CommonForms;
 using ZallaDor.PostLine.DataEF.Models.DovozDU;
 using ZallaDor.PostLine.DataEF.Models;

@@ -27,8 +27,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 			dataGridTableStyle1.AllowSorting = false;
 
 			this.TableStyles.Add (dataGridTableStyle1);
-			// Only child control 2 is disabled here, unlike the two-column grids.
-			this.Controls[2].Enabled = false;
+			// Only the one column's editing text box (child control 2) is disabled here, unlike the two-column grids.
+			((DataGridTextBoxColumn)dataGridColumnStyle1).TextBox.Enabled = false;
 		}
 	}
 }

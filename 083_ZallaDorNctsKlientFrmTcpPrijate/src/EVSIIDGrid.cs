@@ -25,7 +25,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 			dataGridTableStyle1.GridColumnStyles.Add (dataGridColumnStyle1);
 
 			this.TableStyles.Add (dataGridTableStyle1);
-			this.Controls[2].Enabled = false;
+			((DataGridTextBoxColumn)dataGridColumnStyle1).TextBox.Enabled = false;
 		}
 	}
 }

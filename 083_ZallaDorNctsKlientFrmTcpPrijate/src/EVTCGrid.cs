@@ -24,10 +24,10 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 			dataGridTableStyle1.GridColumnStyles.Add (dataGridColumnStyle1);
 			dataGridTableStyle1.AllowSorting = false;
 
-			// Child control 2 is disabled once the table style is attached, as in the other
-			// single-column grids.
+			// The column's editing text box (child control 2) is disabled once the table style is attached, as in
+			// the other single-column grids.
 			this.TableStyles.Add (dataGridTableStyle1);
-			this.Controls[2].Enabled = false;
+			((DataGridTextBoxColumn)dataGridColumnStyle1).TextBox.Enabled = false;
 		}
 	}
 }

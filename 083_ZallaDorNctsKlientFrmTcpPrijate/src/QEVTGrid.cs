@@ -35,10 +35,10 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 			dataGridTableStyle1.AllowSorting = false;
 
 			this.TableStyles.Add (dataGridTableStyle1);
-			// Disables the DataGrid's child controls at indexes 2 and 3, which relies on the
-			// DataGrid's own control order.
-			this.Controls[2].Enabled = false;
-			this.Controls[3].Enabled = false;
+			// Disables the editing text boxes of the columns (the DataGrid's child controls 2 and 3 where the grid
+			// creates them with the column styles; Mono creates them only when a cell is edited).
+			((DataGridTextBoxColumn)dataGridColumnStyle1).TextBox.Enabled = false;
+			((DataGridTextBoxColumn)dataGridColumnStyle2).TextBox.Enabled = false;
 		}
 	}
 }

@@ -23,6 +23,9 @@ using System.ComponentModel;
 using ZallaDor.Ncts.Klient.Tcp.Import;
 using ZallaDor.CommonForms;
 using ZallaDor.Ncts.Klient.Extensions;
+using KontejnerForm = ZallaDor.Ncts.Klient.FrmTcpVydane.KontejnerForm;
+using FormZajisteni = ZallaDor.Ncts.Klient.FrmDovozSD.FormZajištění;
+using GUF = ZallaDor.Ncts.Klient.Dovoz.GUF;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 {

@@ -514,6 +514,220 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate {
 		#endregion konstruktory na základě šablony
 		#endregion Konstruktory
 
+		#region doklad <-> formulář
+		/// <summary>Naplní ovládací prvky z dokladu tcpp.</summary>
+		private void UpdateControls()
+		{
+			txtNazevDokladu.Text = tcpp.Nazev;
+			txtH01.Text = tcpp.H01;
+			txtH30.Text = tcpp.H30.IsSet ? tcpp.H30.ToString() : "";
+			chkH64.Checked = tcpp.H64 == "1";
+			cmbH78.EditValue = tcpp.H78;
+			txtH60.Text = tcpp.H60;
+			txtH61.EditValue = tcpp.H61;
+			txtH62.Text = tcpp.H62;
+			txtH63.EditValue = tcpp.H63;
+			cmbQDOR07.EditValue = tcpp.QDOR07.IsSet ? tcpp.QDOR07.ToString() : null;
+			cmbCOP01.EditValue = tcpp.COP01;
+			cmbH27.EditValue = tcpp.H27;
+			txtH24D.Text = tcpp.H24D.IsSet ? tcpp.H24D.ToString() : "";
+			txtH81.Text = tcpp.H81;
+			txtIdSubjektu.Text = tcpp.IdSubjektu;
+			txtZJP02.Text = tcpp.ZJP02;
+			txtPoznamka.Text = tcpp.Poznamka;
+			txtSVP01.Text = tcpp.SVP01;
+			txtSVP07.Text = tcpp.SVP07;
+
+			txtTD01.Text = tcpp.TD01;
+			txtTD02.Text = tcpp.TD02;
+			txtTD03.Text = tcpp.TD03;
+			txtTD04.Text = tcpp.TD04;
+			cmbTD05.EditValue = tcpp.TD05;
+			txtTD07.Text = tcpp.TD07;
+
+			txtSKL01.Text = tcpp.SKL01;
+			cmbSKL02.EditValue = tcpp.SKL02;
+			txtSKL05.Text = tcpp.SKL05;
+			txtSKLA01.Text = tcpp.SKLA01;
+			txtSKLA02.Text = tcpp.SKLA02;
+			txtSKLA03.Text = tcpp.SKLA03;
+			txtSKLA04.Text = tcpp.SKLA04;
+			txtSKLA05.Text = tcpp.SKLA05;
+
+			// Zajištění: sloupce 0 GUF01, 1 GUF02VS, 2 GUF03, 3 GUF05, 4 GUF01Z
+			dtGUF.Rows.Clear();
+			cmbGU01D.EditValue = null;
+			foreach (GU gu in tcpp.GU)
+			{
+				if (gu.GU01D != null)
+					cmbGU01D.EditValue = gu.GU01D;
+				foreach (ZallaDor.Ncts.Klient.Tcp.GUF guf in gu.GUF)
+				{
+					DataRow dr = dtGUF.NewRow();
+					dr[0] = guf.GUF01 ?? "";
+					dr[1] = guf.GUF02VS ?? "";
+					dr[2] = guf.GUF03 ?? "";
+					dr[3] = guf.GUF05.IsSet ? guf.GUF05.ToString() : "";
+					dr[4] = guf.GUF01Z ?? "";
+					dtGUF.Rows.Add(dr);
+				}
+			}
+
+			UpdateGridEV();
+			if (tcpp.EV.Count > 0 && gridEV.CurrentRowIndex >= 0 && gridEV.CurrentRowIndex < tcpp.EV.Count)
+				UpdateTabUdalost();
+		}
+
+		/// <summary>Přenese hodnoty ovládacích prvků do dokladu tcpp.</summary>
+		private void UpdateTpp()
+		{
+			tcpp.Nazev = Hodnota(txtNazevDokladu.Text);
+			tcpp.H01 = Hodnota(txtH01.Text);
+			tcpp.H30 = txtH30.Text.Trim().Length > 0 ? (Datum)txtH30.Text.Trim() : default(Datum);
+			tcpp.H64 = chkH64.Checked ? "1" : "0";
+			tcpp.H78 = Hodnota(cmbH78.EditValue);
+			tcpp.H60 = Hodnota(txtH60.Text);
+			tcpp.H61 = Hodnota(txtH61.Text);
+			tcpp.H62 = Hodnota(txtH62.Text);
+			tcpp.H63 = Hodnota(txtH63.Text);
+			tcpp.QDOR07 = Hodnota(cmbQDOR07.EditValue) != null ? (CeleCislo)Hodnota(cmbQDOR07.EditValue) : default(CeleCislo);
+			tcpp.COP01 = Hodnota(cmbCOP01.EditValue);
+			tcpp.H27 = Hodnota(cmbH27.EditValue);
+			tcpp.H24D = Hodnota(txtH24D.Text) != null ? (CeleCislo)Hodnota(txtH24D.Text) : default(CeleCislo);
+			tcpp.H81 = Hodnota(txtH81.Text);
+			tcpp.IdSubjektu = Hodnota(txtIdSubjektu.Text);
+			tcpp.ZJP02 = Hodnota(txtZJP02.Text);
+			tcpp.Poznamka = Hodnota(txtPoznamka.Text);
+			tcpp.SVP01 = Hodnota(txtSVP01.Text);
+			tcpp.SVP07 = Hodnota(txtSVP07.Text);
+
+			tcpp.TD01 = Hodnota(txtTD01.Text);
+			tcpp.TD02 = Hodnota(txtTD02.Text);
+			tcpp.TD03 = Hodnota(txtTD03.Text);
+			tcpp.TD04 = Hodnota(txtTD04.Text);
+			tcpp.TD05 = Hodnota(cmbTD05.EditValue);
+			tcpp.TD07 = Hodnota(txtTD07.Text);
+
+			tcpp.SKL01 = Hodnota(txtSKL01.Text);
+			tcpp.SKL02 = Hodnota(cmbSKL02.EditValue);
+			tcpp.SKL05 = Hodnota(txtSKL05.Text);
+			tcpp.SKLA01 = Hodnota(txtSKLA01.Text);
+			tcpp.SKLA02 = Hodnota(txtSKLA02.Text);
+			tcpp.SKLA03 = Hodnota(txtSKLA03.Text);
+			tcpp.SKLA04 = Hodnota(txtSKLA04.Text);
+			tcpp.SKLA05 = Hodnota(txtSKLA05.Text);
+
+			tcpp.GU.Clear();
+			if (dtGUF.Rows.Count > 0 || Hodnota(cmbGU01D.EditValue) != null)
+			{
+				GU gu = new GU();
+				gu.GU01D = Hodnota(cmbGU01D.EditValue);
+				foreach (DataRow r in dtGUF.Rows)
+					gu.GUF.Add(new ZallaDor.Ncts.Klient.Tcp.GUF(Hodnota(r[0]), Hodnota(r[4]), Hodnota(r[1]), Hodnota(r[2]),
+						Hodnota(r[3]) != null ? (DesetinneCislo)Hodnota(r[3]) : new DesetinneCislo()));
+				tcpp.GU.Add(gu);
+			}
+
+			if (tcpp.EV.Count > 0 && gridEV.CurrentRowIndex >= 0 && gridEV.CurrentRowIndex < tcpp.EV.Count)
+				UpdateTppUdalost(gridEV.CurrentRowIndex);
+		}
+
+		private static string Hodnota(object o)
+		{
+			if (o == null || o == DBNull.Value)
+				return null;
+			string s = o.ToString().Trim();
+			return s.Length > 0 ? s : null;
+		}
+
+		private void btnUlozit_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				UpdateTpp();
+				if (šablona)
+				{
+					db.UpravŠablonuTcpPřijaté(tcpp.ToString());
+					obsahDokladu = tcpp.ToString();
+					return;
+				}
+				if (tcpp.Stav == TcpPrijateStav.Nenastaven)
+					tcpp.Stav = TcpPrijateStav.Pořizování;
+				// Server vrací uložený doklad s jeho Id a časy
+				ZallaDor.Ncts.Klient.Tcp.TcpPrijate ulozeny = ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(cis,
+					tcpp.Id.IsSet ? db.UpravTcpPřijaté(tcpp.ToString()) : db.VložTcpPřijaté(tcpp.ToString()));
+				tcpp.Id = ulozeny.Id;
+				tcpp.Vytvoreno = ulozeny.Vytvoreno;
+				tcpp.NaposledyUpraveno = ulozeny.NaposledyUpraveno;
+				obsahDokladu = tcpp.ToString();
+				NazevDokladu();
+				OnDocumentSavedOrClosed((int)tcpp.Id);
+			}
+			catch (Exception ex)
+			{
+				Cursor = Cursors.Default;
+				XtraMessageBox.Show(ex.Message, "Doklad se nepodařilo uložit", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+
+		/// <summary>Povinné údaje přijatého tranzitu, které nejsou vyplněny.</summary>
+		internal static System.Collections.Specialized.StringCollection ChybejiciUdaje(ZallaDor.Ncts.Klient.Tcp.TcpPrijate tcpp)
+		{
+			System.Collections.Specialized.StringCollection chybějící = new System.Collections.Specialized.StringCollection();
+			if (tcpp.H01 == null) chybějící.Add("MRN");
+			if (!tcpp.H30.IsSet) chybějící.Add("Datum příjezdu");
+			if (tcpp.COP01 == null) chybějící.Add("Pracoviště CÚ předložení zboží");
+			if (tcpp.H64 == "1" ? tcpp.H63 == null : (tcpp.H78 == null && tcpp.H61 == null && tcpp.H62 == null)) chybějící.Add("Umístění zboží");
+			if (tcpp.TD01 == null) chybějící.Add("Název/jméno příjemce");
+			if (tcpp.TD02 == null) chybějící.Add("Ulice a číslo domu příjemce");
+			if (tcpp.TD03 == null) chybějící.Add("PSČ příjemce");
+			if (tcpp.TD04 == null) chybějící.Add("Město příjemce");
+			if (tcpp.TD05 == null) chybějící.Add("Stát příjemce");
+			return chybějící;
+		}
+
+		private void btnKontrola_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			UpdateTpp();
+			System.Collections.Specialized.StringCollection chybějící = ChybejiciUdaje(tcpp);
+			string html = "<html>\n<head>\n<title>Výsledek kontrol</title>\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">\n</head>\n<body>";
+			if (chybějící.Count == 0)
+				html += "<p>Kontrola nenalezla žádné chyby.</p>";
+			else
+			{
+				html += "<p>Chybí povinné údaje:</p>\n<ul>";
+				foreach (string název in chybějící)
+					html += "<li>" + System.Net.WebUtility.HtmlEncode(název) + "</li>\n";
+				html += "</ul>";
+			}
+			html += "</body>\n</html>";
+
+			// uzavře se dříve otevřené okno reportu
+			if (formKontrolaShown)
+			{
+				formKontrola.Close();
+				formKontrola.Dispose();
+				formKontrolaShown = false;
+			}
+			formKontrola = new BrowserForm(html, false);
+			formKontrola.Text = "Výsledek kontroly";
+			formKontrola.Icon = this.Icon;
+			formKontrola.Width = 600;
+			formKontrola.Height = 500;
+			formKontrola.StartPosition = FormStartPosition.CenterParent;
+			formKontrola.Closed += delegate { formKontrolaShown = false; };
+			formKontrola.Show();
+			formKontrolaShown = true;
+			Cursor = Cursors.Default;
+		}
+		#endregion doklad <-> formulář
+
 		#region překryté metody
 		/// <summary>
 		/// Vyčiští všechny použité prostředky.

@@ -92,7 +92,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
             btnGUFOdebrat = new DevExpress.XtraEditors.SimpleButton();
             btnGUFPridat = new DevExpress.XtraEditors.SimpleButton();
             btnGUFUpravit = new DevExpress.XtraEditors.SimpleButton();
-            gridGUF = new FrmVyvoz.NctsGrid();
+            gridGUF = new NctsGrid();
             dtGUF = new DataTable();
             dataColumn1 = new System.Data.DataColumn();
             dataColumn2 = new System.Data.DataColumn();

@@ -919,39 +919,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
             (this.gridQDORS).RowHeaderWidth = 18;
             (this.gridQDORS).Size = new System.Drawing.Size(640, 103);
             (this.gridQDORS).TabIndex = 0;
-            (this.gridQDORS).TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
-            this.dataGridTableStyle157,
-            this.dataGridTableStyle152,
-            this.dataGridTableStyle147,
-            this.dataGridTableStyle142,
-            this.dataGridTableStyle137,
-            this.dataGridTableStyle132,
-            this.dataGridTableStyle127,
-            this.dataGridTableStyle122,
-            this.dataGridTableStyle117,
-            this.dataGridTableStyle112,
-            this.dataGridTableStyle107,
-            this.dataGridTableStyle102,
-            this.dataGridTableStyle97,
-            this.dataGridTableStyle92,
-            this.dataGridTableStyle87,
-            this.dataGridTableStyle82,
-            this.dataGridTableStyle77,
-            this.dataGridTableStyle72,
-            this.dataGridTableStyle67,
-            this.dataGridTableStyle62,
-            this.dataGridTableStyle57,
-            this.dataGridTableStyle52,
-            this.dataGridTableStyle47,
-            this.dataGridTableStyle42,
-            this.dataGridTableStyle37,
-            this.dataGridTableStyle32,
-            this.dataGridTableStyle27,
-            this.dataGridTableStyle22,
-            this.dataGridTableStyle17,
-            this.dataGridTableStyle11,
-            this.dataGridTableStyle6,
-            this.dataGridTableStyle1});
+            // The grid's own unnamed style (QDORSGrid) is the one that shows tcpp.QDORS; the unnamed copies the
+            // designer left (dataGridTableStyle7-157) are not added: Mono counts a second empty MappingName as a duplicate.
             (this.gridQDORS).KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridQDORS_KeyDown);
             // 
             // dataGridTableStyle157

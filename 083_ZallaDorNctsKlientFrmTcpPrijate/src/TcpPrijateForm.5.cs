@@ -442,41 +442,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
       this.gridEVTC.RowHeaderWidth = 18;
       this.gridEVTC.Size = new Size(208, 143);
       this.gridEVTC.TabIndex = 0;
-      this.gridEVTC.TableStyles.AddRange(new DataGridTableStyle[32]
-      {
-        this.dataGridTableStyle159,
-        this.dataGridTableStyle154,
-        this.dataGridTableStyle149,
-        this.dataGridTableStyle144,
-        this.dataGridTableStyle139,
-        this.dataGridTableStyle134,
-        this.dataGridTableStyle129,
-        this.dataGridTableStyle124,
-        this.dataGridTableStyle119,
-        this.dataGridTableStyle114,
-        this.dataGridTableStyle109,
-        this.dataGridTableStyle104,
-        this.dataGridTableStyle99,
-        this.dataGridTableStyle94,
-        this.dataGridTableStyle89,
-        this.dataGridTableStyle84,
-        this.dataGridTableStyle79,
-        this.dataGridTableStyle74,
-        this.dataGridTableStyle69,
-        this.dataGridTableStyle64,
-        this.dataGridTableStyle59,
-        this.dataGridTableStyle54,
-        this.dataGridTableStyle49,
-        this.dataGridTableStyle44,
-        this.dataGridTableStyle39,
-        this.dataGridTableStyle34,
-        this.dataGridTableStyle29,
-        this.dataGridTableStyle24,
-        this.dataGridTableStyle19,
-        this.dataGridTableStyle13,
-        this.dataGridTableStyle8,
-        this.dataGridTableStyle3
-      });
+      // The grid's own unnamed style (EVTCGrid) is the one that shows its rows; the unnamed copies the designer
+      // left are not added: Mono counts a second empty MappingName as a duplicate.
       this.gridEVTC.KeyDown += new KeyEventHandler(this.gridEVTC_KeyDown);
       this.dataGridTableStyle159.AllowSorting = false;
       this.dataGridTableStyle159.DataGrid = (DataGrid) this.gridEVTC;
@@ -1012,41 +979,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
       this.gridEVSIID.RowHeaderWidth = 18;
       this.gridEVSIID.Size = new Size(264, 267);
       this.gridEVSIID.TabIndex = 0;
-      this.gridEVSIID.TableStyles.AddRange(new DataGridTableStyle[32]
-      {
-        this.dataGridTableStyle160,
-        this.dataGridTableStyle155,
-        this.dataGridTableStyle150,
-        this.dataGridTableStyle145,
-        this.dataGridTableStyle140,
-        this.dataGridTableStyle135,
-        this.dataGridTableStyle130,
-        this.dataGridTableStyle125,
-        this.dataGridTableStyle120,
-        this.dataGridTableStyle115,
-        this.dataGridTableStyle110,
-        this.dataGridTableStyle105,
-        this.dataGridTableStyle100,
-        this.dataGridTableStyle95,
-        this.dataGridTableStyle90,
-        this.dataGridTableStyle85,
-        this.dataGridTableStyle80,
-        this.dataGridTableStyle75,
-        this.dataGridTableStyle70,
-        this.dataGridTableStyle65,
-        this.dataGridTableStyle60,
-        this.dataGridTableStyle55,
-        this.dataGridTableStyle50,
-        this.dataGridTableStyle45,
-        this.dataGridTableStyle40,
-        this.dataGridTableStyle35,
-        this.dataGridTableStyle30,
-        this.dataGridTableStyle25,
-        this.dataGridTableStyle20,
-        this.dataGridTableStyle14,
-        this.dataGridTableStyle9,
-        this.dataGridTableStyle4
-      });
+      // The grid's own unnamed style (EVSIIDGrid) is the one that shows its rows; the unnamed copies the designer
+      // left are not added: Mono counts a second empty MappingName as a duplicate.
       this.gridEVSIID.KeyDown += new KeyEventHandler(this.gridEVSIID_KeyDown);
       this.dataGridTableStyle160.DataGrid = (DataGrid) this.gridEVSIID;
       this.dataGridTableStyle160.GridColumnStyles.AddRange(new DataGridColumnStyle[1]

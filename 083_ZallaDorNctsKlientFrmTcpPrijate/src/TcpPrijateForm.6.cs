@@ -428,39 +428,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
       this.gridEV.RowHeaderWidth = 18;
       this.gridEV.Size = new System.Drawing.Size(110, 224);
       this.gridEV.TabIndex = 1;
-      this.gridEV.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
-                                                                                        this.dataGridTableStyle161,
-                                                                                        this.dataGridTableStyle156,
-                                                                                        this.dataGridTableStyle151,
-                                                                                        this.dataGridTableStyle146,
-                                                                                        this.dataGridTableStyle141,
-                                                                                        this.dataGridTableStyle136,
-                                                                                        this.dataGridTableStyle131,
-                                                                                        this.dataGridTableStyle126,
-                                                                                        this.dataGridTableStyle121,
-                                                                                        this.dataGridTableStyle116,
-                                                                                        this.dataGridTableStyle111,
-                                                                                        this.dataGridTableStyle106,
-                                                                                        this.dataGridTableStyle101,
-                                                                                        this.dataGridTableStyle96,
-                                                                                        this.dataGridTableStyle91,
-                                                                                        this.dataGridTableStyle86,
-                                                                                        this.dataGridTableStyle81,
-                                                                                        this.dataGridTableStyle76,
-                                                                                        this.dataGridTableStyle71,
-                                                                                        this.dataGridTableStyle66,
-                                                                                        this.dataGridTableStyle61,
-                                                                                        this.dataGridTableStyle56,
-                                                                                        this.dataGridTableStyle51,
-                                                                                        this.dataGridTableStyle46,
-                                                                                        this.dataGridTableStyle41,
-                                                                                        this.dataGridTableStyle36,
-                                                                                        this.dataGridTableStyle31,
-                                                                                        this.dataGridTableStyle26,
-                                                                                        this.dataGridTableStyle21,
-                                                                                        this.dataGridTableStyle15,
-                                                                                        this.dataGridTableStyle10,
-                                                                                        this.dataGridTableStyle5});
+      // The grid's own unnamed style (EVGrid) is the one that shows its rows; the unnamed copies the designer
+      // left are not added: Mono counts a second empty MappingName as a duplicate.
       this.gridEV.CurrentRowChanged += new NctsGrid.RowChangedEventHandler(this.gridEV_CurrentRowChanged);
       this.gridEV.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridEV_KeyDown);
       // 

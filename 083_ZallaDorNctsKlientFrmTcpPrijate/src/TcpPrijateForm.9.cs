@@ -10,6 +10,7 @@ using ZallaDor.Ncts.Klient.Frm;
 using ZallaDor.Schranky;
 using ZallaDor.Ncts.Klient.Tcp;
 using ZallaDor.Ncts.Klient.FrmVyvoz;
+using FormZajisteni = ZallaDor.Ncts.Klient.FrmDovozSD.FormZajištění;
 
 namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 {

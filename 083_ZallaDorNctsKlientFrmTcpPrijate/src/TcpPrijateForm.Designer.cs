@@ -851,39 +851,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
             this.gridQEVT.RowHeaderWidth = 18;
             this.gridQEVT.Size = new System.Drawing.Size(480, 104);
             this.gridQEVT.TabIndex = 0;
-            this.gridQEVT.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
-            this.dataGridTableStyle158,
-            this.dataGridTableStyle153,
-            this.dataGridTableStyle148,
-            this.dataGridTableStyle143,
-            this.dataGridTableStyle138,
-            this.dataGridTableStyle133,
-            this.dataGridTableStyle128,
-            this.dataGridTableStyle123,
-            this.dataGridTableStyle118,
-            this.dataGridTableStyle113,
-            this.dataGridTableStyle108,
-            this.dataGridTableStyle103,
-            this.dataGridTableStyle98,
-            this.dataGridTableStyle93,
-            this.dataGridTableStyle88,
-            this.dataGridTableStyle83,
-            this.dataGridTableStyle78,
-            this.dataGridTableStyle73,
-            this.dataGridTableStyle68,
-            this.dataGridTableStyle63,
-            this.dataGridTableStyle58,
-            this.dataGridTableStyle53,
-            this.dataGridTableStyle48,
-            this.dataGridTableStyle43,
-            this.dataGridTableStyle38,
-            this.dataGridTableStyle33,
-            this.dataGridTableStyle28,
-            this.dataGridTableStyle23,
-            this.dataGridTableStyle18,
-            this.dataGridTableStyle12,
-            this.dataGridTableStyle7,
-            this.dataGridTableStyle2});
+            // The grid's own unnamed style (QEVTGrid) is the one that shows its rows; the unnamed copies the designer
+            // left are not added: Mono counts a second empty MappingName as a duplicate.
             this.gridQEVT.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridQEVT_KeyDown);
             // 
             // dataGridTableStyle158

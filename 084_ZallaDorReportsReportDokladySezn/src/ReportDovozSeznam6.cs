@@ -1385,7 +1385,7 @@ namespace ZallaDor.Reports.ReportDokladySeznam
             // 
             Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { Detail, TopMargin, BottomMargin, ReportHeader });
             ComponentStorage.AddRange(new IComponent[] { dtData1 });
-            DataMember = "dtData";
+            DataMember = "dtData1";
             DataSource = dsData;
             Dpi = 254F;
             Landscape = true;

@@ -328,10 +328,9 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
   /// </summary>
   private string status = null;
   /// <summary>
-  /// Starts at -1 rather than 0 because 0 is a valid first index in a zero-based list, so -1 cannot
-  /// be mistaken for the first goods item.
+  /// Index of the goods item shown on the item tab; a document always has an item at index 0.
   /// </summary>
-  private int IndexPoložkyZboží = -1;
+  private int IndexPoložkyZboží = 0;
   /// <summary>
   /// Starts false; a bool field defaults to false anyway.
   /// </summary>

@@ -61,6 +61,31 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 			}
 		}
 
+		/// <summary>
+		/// The grid's table styles. The designer adds many styles without a mapping name; Mono's DataGrid
+		/// refuses a second style with the same (also empty) mapping name, which .NET takes. The grid finds a
+		/// style by its mapping name, so of the unnamed ones only the first is ever used: the later are left out.
+		/// </summary>
+		public new TableStylesList TableStyles { get { return new TableStylesList(base.TableStyles); } }
+
+		public class TableStylesList
+		{
+			private readonly GridTableStylesCollection styles;
+			internal TableStylesList(GridTableStylesCollection styles) { this.styles = styles; }
+			public DataGridTableStyle this[int index] { get { return styles[index]; } }
+			public void Add(DataGridTableStyle table)
+			{
+				if (string.IsNullOrEmpty(table.MappingName) && styles.Contains(""))
+					return;
+				styles.Add(table);
+			}
+			public void AddRange(DataGridTableStyle[] tables)
+			{
+				foreach (DataGridTableStyle table in tables)
+					Add(table);
+			}
+		}
+
 		protected override void OnEnter(EventArgs e)
 		{
 			base.OnGotFocus(e);

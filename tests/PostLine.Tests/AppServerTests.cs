@@ -42,8 +42,25 @@ namespace PostLine.Tests
                 "<add key=\"TSDirInput\" value=\"" + Dir("ts_in") + "\" /><add key=\"TSDirOutput\" value=\"" + Dir("ts_out") + "\" />" +
                 "<add key=\"DirServerImportMsg\" value=\"" + Dir("import_msg") + "\" /><add key=\"DirServerImportOut\" value=\"" + Dir("import_out") + "\" />" +
                 "<add key=\"UserNameForExternal\" value=\"" + Login + "\" />" +
+                "<add key=\"DirVyvozPrilohy\" value=\"" + Dir("vyvoz_prilohy") + "\" />" +
                 "</appSettings></configuration>");
             return new AppServer(true, cfg);
+        }
+
+        // Přílohy (FormPrilohy): an export declaration's attachment is stored under the server's DirVyvozPrilohy and read back;
+        // a kind with no attachment folder set is refused by CheckDirectory.
+        [Fact]
+        public void Attachment_OfAnExport_IsStoredInItsFolderAndReadBack()
+        {
+            IAppServerConnection connection = Start().Login(Login, Heslo);
+            string obsah = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("faktura 2026/0815"));
+
+            Assert.True(connection.CheckDirectory(TypDokladu.VVyvoz));
+            Assert.False(connection.CheckDirectory(TypDokladu.DDovozZNH));
+            connection.UlozPrilohy("42", "faktura.txt", obsah, TypDokladu.VVyvoz);
+
+            Assert.Equal("faktura 2026/0815", File.ReadAllText(Path.Combine(Dir("vyvoz_prilohy"), "42", "faktura.txt")));
+            Assert.Equal(obsah, connection.NactiPrilohu("42", "faktura.txt", TypDokladu.VVyvoz));
         }
 
         [Fact]

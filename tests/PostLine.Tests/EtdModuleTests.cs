@@ -146,5 +146,81 @@ namespace PostLine.Tests
             Assert.Equal(název, ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(server.Číselníky, connection.NactiEUR1(Convert.ToInt32(row["Id"]))).Nazev);
             form.Dispose();
         }
+
+        // What MainController.GetFormParams hands every editor.
+        CommonForms.FormParams FormParams() =>
+            new CommonForms.FormParams((id, op, typ) => connection.RaiseListInvalid(id, op, typ), connection, server.Číselníky, new DataSet(), connection.Uživatel, connection.Uživatel.Nastavení);
+
+        [Fact]
+        public void Tetdu_SavedFromTheEditorWithTwoItems_IsInTheModulesList_AndReopensWithItsValues()
+        {
+            string název = Název("TETDU");
+            var form = new ZallaDor.Ncts.Klient.FormTETDU.FormTETDU(Guid.Empty, FormParams(), "D");
+            var tetdu = (ZallaDor.PostLine.DataEF.Models.TETDU.TETDU)Field(form, "tetdu");
+            tetdu.Metadata_Nazev = název;
+            tetdu.TransitOperation_LRN = "LRN" + název.Substring(6);
+            // A house consignment with two goods items and one supporting document, as the grids' add buttons build them.
+            var hc = new ZallaDor.PostLine.DataEF.Models.TETDU.HouseConsignment { sequenceNumber = 1 };
+            hc.ConsignmentItem.Add(new ZallaDor.PostLine.DataEF.Models.TETDU.ConsignmentItem { goodsItemNumber = 1, declarationGoodsItemNumber = 1 });
+            hc.ConsignmentItem.Add(new ZallaDor.PostLine.DataEF.Models.TETDU.ConsignmentItem { goodsItemNumber = 2, declarationGoodsItemNumber = 2, Commodity_descriptionOfGoods = "Notebooky" });
+            tetdu.Consignment_HouseConsignment.Add(hc);
+            tetdu.Consignment_SupportingDocument.Add(new ZallaDor.PostLine.DataEF.Models.TETDU.SupportingDocument { sequenceNumber = 1, type = "N380", referenceNumber = "FAKT-1" });
+            Call(form, "btUlozit_Click", null, EventArgs.Empty);
+            form.Dispose();
+
+            // The list of the ETD - přijaté module (XucModulETDU_v2) reads the TETDU documents.
+            var row = Assert.Single(ZallaDor.PostLine.DataEF.Queries.GetQueryableSource(User, TypDokladu.TETDU)
+                .Cast<ZallaDor.PostLine.DataEF.Models.TETDU.TETDU>().Where(d => d.Metadata_Nazev == název).ToList());
+            Assert.Equal(2, row.Metadata_PocetPolozek);
+
+            var edit = new ZallaDor.Ncts.Klient.FormTETDU.FormTETDU(row.UUID, FormParams(), "D");
+            var stored = (ZallaDor.PostLine.DataEF.Models.TETDU.TETDU)Field(edit, "tetdu");
+            Assert.Equal(tetdu.TransitOperation_LRN, stored.TransitOperation_LRN);
+            Assert.Equal("FAKT-1", stored.Consignment_SupportingDocument.Single().referenceNumber);
+            Assert.Equal("Notebooky", stored.Consignment_HouseConsignment.Single().ConsignmentItem.Single(i => i.goodsItemNumber == 2).Commodity_descriptionOfGoods);
+            edit.Dispose();
+        }
+
+        [Fact]
+        public void Tetdo_SavedFromTheEditorWithTwoItems_IsInTheModulesList_AndReopensWithItsValues()
+        {
+            string název = Název("TETDO");
+            var form = new ZallaDor.Ncts.Klient.FormTETDO.FormTETDO(Guid.Empty, FormParams(), "D");
+            var tetdo = (ZallaDor.PostLine.DataEF.Models.TETDO.TETDO)Field(form, "tetdo");
+            tetdo.Metadata_Nazev = název;
+            // A house consignment with two goods items, as the grids' add buttons build them.
+            Call(form, "btHouseConsignmentAdd_Click", null, EventArgs.Empty);
+            Call(form, "btConsignmentItemAdd_Click", null, EventArgs.Empty);
+            Call(form, "btConsignmentItemAdd_Click", null, EventArgs.Empty);
+            var položky = tetdo.Consignment_HouseConsignment.Single().ConsignmentItem;
+            položky[0].Commodity_GoodsMeasure_grossMass = 2;
+            položky[1].Commodity_GoodsMeasure_grossMass = 3;
+            položky[1].Commodity_descriptionOfGoods = "Notebooky";
+            Call(form, "Save");
+            form.Dispose();
+
+            // The list of the ETD - odeslané module (XucModulETDO_v2) reads the TETDO documents.
+            var row = Assert.Single(ZallaDor.PostLine.DataEF.Queries.GetQueryableSource(User, TypDokladu.TETDO)
+                .Cast<ZallaDor.PostLine.DataEF.Models.TETDO.TETDO>().Where(d => d.Metadata_Nazev == název).ToList());
+            Assert.Equal(2, row.Metadata_PocetPolozek);
+
+            var edit = new ZallaDor.Ncts.Klient.FormTETDO.FormTETDO(row.UUID, FormParams(), "D");
+            var stored = (ZallaDor.PostLine.DataEF.Models.TETDO.TETDO)Field(edit, "tetdo");
+            Assert.Equal(5m, stored.Consignment_grossMass);
+            Assert.Equal(new int?[] { 1, 2 }, stored.Consignment_HouseConsignment.Single().ConsignmentItem.Select(i => i.goodsItemNumber).OrderBy(n => n));
+            Assert.Equal("Notebooky", stored.Consignment_HouseConsignment.Single().ConsignmentItem.Single(i => i.goodsItemNumber == 2).Commodity_descriptionOfGoods);
+            edit.Dispose();
+        }
+
+        [Fact]
+        public void Tetdu_Validation_AsksForTheEmptyAdditionalDeclarationType()
+        {
+            // The transit operation group is in use (its declaration type is filled) but its additional declaration type is empty.
+            var tetdu = new ZallaDor.PostLine.DataEF.Models.TETDU.TETDU { TransitOperation_declarationType = "T1" };
+            Assert.Contains(ZallaDor.PostLine.DataEF.Validations.CZ087C_Validation.CZ087C_Validate(tetdu).Errors, e => e.ElementName == "additionalDeclarationType" && e.AttemptedValue == null);
+
+            tetdu.TransitOperation_additionalDeclarationType = "A";
+            Assert.DoesNotContain(ZallaDor.PostLine.DataEF.Validations.CZ087C_Validation.CZ087C_Validate(tetdu).Errors, e => e.ElementName == "additionalDeclarationType" && e.AttemptedValue == null);
+        }
     }
 }

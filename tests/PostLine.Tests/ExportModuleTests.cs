@@ -172,6 +172,8 @@ namespace PostLine.Tests
             var stored = Queries.VVyvozGet(row.UUID);
             Assert.Equal("CZ590201", stored.CustomsOfficeOfExport_referenceNumber);
             Assert.Equal(2, stored.GoodsShipment_GoodsItem.Count);
+            // A new declaration is stored in the state in which ModulVyvoz_v2Controller edits, deletes and sends it.
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Uvolnen, stored.Metadata_Stav);
             form.Dispose();
         }
 
@@ -199,6 +201,58 @@ namespace PostLine.Tests
                 Assert.Equal(mrn, stored.H01);
                 form.Dispose();
             }
+        }
+
+        [Fact]
+        public void VystupEXS_SavedFromTheEditorThroughTheServer_IsInTheModulesListAndEditable()
+        {
+            string název = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // As ModulVystupEXSController.OnNovy opens it (a demo client passes status "D").
+            var form = new ZallaDor.Ncts.Klient.FrmVystupEXS.FormVystupEXS(connection, server.Číselníky, new DataSet(), null, "D");
+            ((System.Windows.Forms.Control)Field(form, "txtNazev")).Text = název;
+            ((System.Windows.Forms.Control)Field(form, "txtCOEXIT01")).Text = "CZ590201";
+            var položky = (DataTable)Field(form, "dtPolozky");
+            položky.Rows.Add(DBNull.Value, "84713000", "Notebooky", 12m);
+            položky.Rows.Add(DBNull.Value, "85171300", "Telefony", 5m);
+            Click(form, "btnUlozit_Click");
+
+            // XucModulVystupEXS reads its list with MSSQL.NactiSeznamVystupEXS.
+            DataTable seznam = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline").NactiSeznamVystupEXS(connection.Uživatel, null);
+            DataRow row = Assert.Single(seznam.Rows.Cast<DataRow>(), r => (r["Nazev"] as string) == název);
+            var stored = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS.Parse(server.Číselníky, connection.NactiVystupEXS(Convert.ToInt32(row["Id"])));
+            Assert.Equal("CZ590201", stored.COEXIT01);
+            Assert.Equal(2, stored.G.Count);
+            Assert.Equal(17m, (decimal)stored.H45);
+            // The state in which ModulVystupEXSController edits and sends it.
+            Assert.Equal(ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Rozpracovany, stored.Stav);
+            form.Dispose();
+
+            // Edit, as ModulVystupEXSController.OnUpravit opens it: the server takes the change of a draft.
+            var úprava = new ZallaDor.Ncts.Klient.FrmVystupEXS.FormVystupEXS(connection, server.Číselníky, new DataSet(), null, Convert.ToInt32(row["Id"]), "D");
+            ((System.Windows.Forms.Control)Field(úprava, "txtNazev")).Text = název + "u";
+            Click(úprava, "btnUlozit_Click");
+            Assert.Equal(název + "u", ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS.Parse(server.Číselníky, connection.NactiVystupEXS(Convert.ToInt32(row["Id"]))).Nazev);
+            úprava.Dispose();
+        }
+
+        [Fact]
+        public void Vyvoz_Old_SavedFromTheEditorWithTwoItems_IsADraftTheModuleEdits()
+        {
+            // As ModulVyvozController.OnNovy opens it.
+            string název = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FrmVyvoz.FormVyvoz(false, connection, server.Číselníky, new DataSet(), new System.Windows.Forms.Form());
+            ((System.Windows.Forms.Control)Field(form, "txtNazev")).Text = název;
+            Click(form, "btnPolozkyZboziPridat_Click");
+            Click(form, "btnUlozit_Click");
+
+            int id = (int)((ZallaDor.Ncts.Klient.Vyvoz.VyvozData)Field(form, "vyvoz")).Id;
+            var stored = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(server.Číselníky, connection.NačtiVyvoz(id));
+            Assert.Equal(název, stored.Nazev);
+            Assert.Equal(2, stored.G.Count);
+            // The states in which XucModulVyvoz offers Upravit and ModulVyvozController.OnUpravit opens it.
+            Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Připravován, stored.Stav);
+            Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Nový, stored.Stav);
+            form.Dispose();
         }
 
         [Fact]

@@ -10,6 +10,7 @@ using ZallaDor.PostLine.DataEF;
 using ZallaDor.PostLine.DataEF.Validations;
 using PN = ZallaDor.PostLine.DataEF.Models.DovozPN;
 using ZNH = ZallaDor.PostLine.DataEF.Models.DDovozZNH;
+using DU = ZallaDor.PostLine.DataEF.Models.DovozDU;
 
 namespace PostLine.Tests
 {
@@ -122,6 +123,83 @@ namespace PostLine.Tests
 
             znh.Declarant_identificationNumber = "CZ12345678";
             Assert.DoesNotContain(znh.CZ485C_Validate().Errors, e => e.ElementName == "Declarant");
+        }
+        [Fact]
+        public void DovozDU_SavedFromTheEditorWithTwoItems_IsInTheModulesListAndReopensInTheEditor()
+        {
+            string název = "DU " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU(Guid.Empty, FormParams(), "D", null);
+            var du = (DU.DovozDU)Field(form, "dovozDU");
+            du.Metadata_Nazev = název;
+            du.declarant_identificationNumber = "CZ12345678";
+            du.consignment_consignmentHouseLevel.Add(new DU.consignmentHouseLevel
+            {
+                sequenceNumber = 1,
+                goodsItem = new System.Collections.Generic.List<DU.goodsItem>
+                {
+                    new DU.goodsItem { goodsItemNumber = 1, commodity_descriptionOfGoods = "Boty" },
+                    new DU.goodsItem { goodsItemNumber = 2, commodity_descriptionOfGoods = "Kabelky" }
+                }
+            });
+            Call(form, "btUlozit_Click", form, EventArgs.Empty);
+            form.Dispose();
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DovozDU).Cast<DU.DovozDU>()
+                .Where(d => d.Metadata_Nazev == název).ToList());
+            // Upravit: the editor loads the stored document (GetDovozDU_CZ385C) with its items.
+            var edit = new ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU(row.UUID, FormParams(), "D", null);
+            var loaded = (DU.DovozDU)Field(edit, "dovozDU");
+            Assert.Equal("CZ12345678", loaded.declarant_identificationNumber);
+            Assert.Equal(new[] { "Boty", "Kabelky" }, loaded.consignment_consignmentHouseLevel.Single().goodsItem
+                .OrderBy(g => g.goodsItemNumber).Select(g => g.commodity_descriptionOfGoods));
+            edit.Dispose();
+        }
+
+        [Fact]
+        public void DovozDU_Validation_AsksForTheEmptyDeclarant()
+        {
+            var du = new DU.DovozDU();
+            Assert.Contains(CZ385C_Validation.CZ385C_Validate(du).Errors, e => e.ElementName == "declarant");
+
+            du.declarant_identificationNumber = "CZ12345678";
+            Assert.DoesNotContain(CZ385C_Validation.CZ385C_Validate(du).Errors, e => e.ElementName == "declarant");
+        }
+
+        /// <summary>
+        /// 107 DT Payment List (the ZNH module's Tisk seznamu): duty (A..), VAT (B00) and the F00 charge of a posted
+        /// declaration go into its row, which the report prints; a declaration with nothing to pay gets no row.
+        /// </summary>
+        [Fact]
+        public void DDovozZNH_DTPaymentList_PrintsTheDutiesOfEachPostedDeclaration()
+        {
+            var posted = new ZNH.DDovozZNH
+            {
+                UUID = Guid.NewGuid(),
+                Payment_dueDate = new DateTime(2026, 12, 1),
+                Payment_paymentReference = "VS778899",
+                ImportOperation_MRN = "26CZ5900000000MRN1",
+                Importer_identificationNumber = "CZ87654321",
+                Payment_AmountByTaxType = new System.Collections.Generic.List<ZNH.AmountByTaxType>
+                {
+                    new ZNH.AmountByTaxType { taxType = "A00", amount = 120.50m },
+                    new ZNH.AmountByTaxType { taxType = "B00", amount = 46.20m },
+                    new ZNH.AmountByTaxType { taxType = "F00", amount = 15m }
+                }
+            };
+            var nothing = new ZNH.DDovozZNH { UUID = Guid.NewGuid(), Payment_dueDate = new DateTime(2026, 12, 1) };
+
+            var model = new DovozZNHReport.Models.DDovozZNHDTPaymentListModel(
+                new System.Collections.Generic.List<ZNH.DDovozZNH> { posted, nothing }, new DateTime(2026, 12, 2), "R1", "2026");
+            var r = Assert.Single(model.Rows);
+            Assert.Equal((120.50m, 46.20m, 15m, 182m), (r.dcDuty, r.dcVAT, r.dcHandlingFee, r.dcAmount));
+            Assert.Equal("CZ87654321", r.dcTIN);
+
+            var report = new DovozZNHReport.DDovozZNHDTPaymentListReport(model);
+            Assert.Equal(new[] { posted.UUID }, report.ReportedUUIDs);
+            string text = ReportPdf.Text("ZNHDTPaymentList", report.PrintPDF);
+            Assert.Contains("26CZ5900000000MRN1", text);
+            Assert.Contains("VS778899", text);
+            Assert.Contains("CZ87654321", text);
         }
     }
 }

@@ -190,6 +190,197 @@ namespace PostLine.Tests
             }
         }
 
+        [Fact]
+        public void Filtr_RefusesAWrongDate_AndTheDateItKeepsNarrowsTheModuleList()
+        {
+            Přihlásit();
+            Filtr filtr = mc.Uživatel.Nastavení.Filtr;
+            Func<int> počet = () => System.Linq.Queryable.Count(System.Linq.Queryable.Cast<object>(Queries.GetQueryableSource(mc.Uživatel, TypDokladu.TETDO)));
+            var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline");
+            c.Open();
+            var vlož = new Npgsql.NpgsqlCommand("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, @v, now()) RETURNING id", c);
+            vlož.Parameters.AddWithValue("v", mc.Uživatel.Id);
+            int id = (int)vlož.ExecuteScalar();
+            using (var form = new FormFilter(filtr, TypModuluEnum.ETDO_v2))
+            try
+            {
+                Assert.NotEqual(0, počet());
+                form.Show();
+                Application.DoEvents();
+                var od = Všechny(form).OfType<DevExpress.XtraEditors.TextEdit>().Single(t => t.Name == "teVytvorenoOd");
+                var ok = Všechny(form).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "btnOK");
+
+                // "Vytvořeno od" takes a date or a whole number: a word is refused.
+                od.Text = "abc";
+                Assert.False(form.ValidateChildren());
+
+                // A whole number counts days back from today: -2 is the day after tomorrow.
+                od.Text = "-2";
+                Assert.True(form.ValidateChildren());
+                ok.PerformClick();
+                // What BaseModulController.OnFiltr does with an OK: the dialog's filter becomes the user's.
+                mc.Uživatel.Nastavení.Filtr = form.f;
+                Assert.Equal("-2", mc.Uživatel.Nastavení.Filtr.VytvořeníMladšíNež);
+                Assert.Equal(0, počet());
+            }
+            finally
+            {
+                mc.Uživatel.Nastavení.Filtr = filtr;
+                var smaž = new Npgsql.NpgsqlCommand("DELETE FROM dbo.tetdo WHERE id = @id", c);
+                smaž.Parameters.AddWithValue("id", id);
+                smaž.ExecuteNonQuery();
+                c.Dispose();
+            }
+        }
+
+        [Fact]
+        public void InfoSloupec_DoubleClickOnTheInfoCell_StoresTheTextOfTheInfoForm()
+        {
+            Přihlásit();
+            string text = "info " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline");
+            c.Open();
+            var vlož = new Npgsql.NpgsqlCommand("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_stav, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, 1, @v, now()) RETURNING id", c);
+            vlož.Parameters.AddWithValue("v", mc.Uživatel.Id);
+            int id = (int)vlož.ExecuteScalar();
+            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            using (var form = new Form())
+            using (var časovač = new Timer { Interval = 200 })
+            try
+            {
+                modul.Dock = DockStyle.Fill;
+                form.Controls.Add(modul);
+                form.Show();
+                modul.NactiSeznam(null);
+                Application.DoEvents();
+                modul.GridM.SetFocusedRowById(id);
+                modul.GridM.gridView.FocusedColumn = modul.GridM.gridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(k => k.Name == "colMetadata_Info");
+
+                // The user writes the note into the info form the double click opens and confirms it.
+                časovač.Tick += (o, e) =>
+                {
+                    var info = Application.OpenForms.OfType<FormInfo>().FirstOrDefault();
+                    if (info == null) return;
+                    časovač.Stop();
+                    info.txtInfo.Text = text;
+                    info.btnOK.PerformClick();
+                };
+                časovač.Start();
+                Assert.True(modul.Grid_DoubleClickRow(TypDokladu.TETDO));
+
+                var čti = new Npgsql.NpgsqlCommand("SELECT metadata_info FROM dbo.tetdo WHERE id = @id", c);
+                čti.Parameters.AddWithValue("id", id);
+                Assert.Equal(text, (string)čti.ExecuteScalar());
+            }
+            finally
+            {
+                form.Controls.Clear();
+                var smaž = new Npgsql.NpgsqlCommand("DELETE FROM dbo.tetdo WHERE id = @id", c);
+                smaž.Parameters.AddWithValue("id", id);
+                smaž.ExecuteNonQuery();
+                c.Dispose();
+            }
+        }
+
+        [Fact]
+        public void VyberSmazat_DeletesTheSelectedDocument_AfterTheQuestion()
+        {
+            Přihlásit();
+            var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline");
+            c.Open();
+            var vlož = new Npgsql.NpgsqlCommand("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_stav, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, 1, @v, now()) RETURNING id", c);
+            vlož.Parameters.AddWithValue("v", mc.Uživatel.Id);
+            int id = (int)vlož.ExecuteScalar();
+            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var aktivní = ModulyController.aktualniTypModulu;
+            using (var form = new Form())
+            using (var časovač = new Timer { Interval = 200 })
+            try
+            {
+                modul.Dock = DockStyle.Fill;
+                form.Controls.Add(modul);
+                form.Show();
+                modul.NactiSeznam(null);
+                Application.DoEvents();
+                modul.GridM.SetFocusedRowById(id);
+                modul.GridM.RowSelect(id, modul.GridM.FocusedUUID);
+                // The module the main window shows (MainController.AktivujModul) is the one the actions work on.
+                ModulyController.aktualniTypModulu = TypModuluEnum.ETDO_v2;
+
+                // The user answers the question "Chcete smazat vybrané doklady (1)?" with Yes, then the count with OK.
+                var odpovědi = new System.Collections.Generic.List<string>();
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        var tlačítko = Všechny(okno).OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK");
+                        if (okno == form || tlačítko == null) continue;
+                        odpovědi.Add(tlačítko.Text);
+                        tlačítko.PerformClick();
+                    }
+                };
+                časovač.Start();
+                modul.GetModulController.OnVyberSmazat();
+                časovač.Stop();
+
+                Assert.Equal(new[] { "Yes", "OK" }, odpovědi);
+                var čti = new Npgsql.NpgsqlCommand("SELECT metadata_aktivni FROM dbo.tetdo WHERE id = @id", c);
+                čti.Parameters.AddWithValue("id", id);
+                Assert.False((bool)čti.ExecuteScalar());
+                Assert.Empty(modul.GridM.selectedId);
+            }
+            finally
+            {
+                form.Controls.Clear();
+                modul.GridM.RowsUnselectAll();
+                ModulyController.aktualniTypModulu = aktivní;
+                var smaž = new Npgsql.NpgsqlCommand("DELETE FROM dbo.tetdo WHERE id = @id", c);
+                smaž.Parameters.AddWithValue("id", id);
+                smaž.ExecuteNonQuery();
+                c.Dispose();
+            }
+        }
+
+        [Fact]
+        public void KopirovatBunku_PutsTheFocusedCellsTextOnTheClipboard()
+        {
+            Přihlásit();
+            string název = "TETDO kop-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline");
+            c.Open();
+            var vlož = new Npgsql.NpgsqlCommand("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_stav, metadata_vlastnikid, metadata_vytvoreno, metadata_nazev) VALUES (true, 1, @v, now(), @n) RETURNING id", c);
+            vlož.Parameters.AddWithValue("v", mc.Uživatel.Id);
+            vlož.Parameters.AddWithValue("n", název);
+            int id = (int)vlož.ExecuteScalar();
+            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var aktivní = ModulyController.aktualniTypModulu;
+            using (var form = new Form())
+            try
+            {
+                modul.Dock = DockStyle.Fill;
+                form.Controls.Add(modul);
+                form.Show();
+                modul.NactiSeznam(null);
+                Application.DoEvents();
+                ModulyController.aktualniTypModulu = TypModuluEnum.ETDO_v2;
+                modul.GridM.SetFocusedRowById(id);
+                modul.GridM.gridView.FocusedColumn = modul.GridM.gridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(k => k.FieldName == "Metadata_Nazev");
+
+                modul.GetModulController.OnKopirovatBunkuDoClipboardu();
+
+                Assert.Equal(název, Clipboard.GetText());
+            }
+            finally
+            {
+                form.Controls.Clear();
+                ModulyController.aktualniTypModulu = aktivní;
+                var smaž = new Npgsql.NpgsqlCommand("DELETE FROM dbo.tetdo WHERE id = @id", c);
+                smaž.Parameters.AddWithValue("id", id);
+                smaž.ExecuteNonQuery();
+                c.Dispose();
+            }
+        }
+
         static System.Collections.Generic.IEnumerable<Control> Všechny(Control c)
         {
             foreach (Control d in c.Controls)

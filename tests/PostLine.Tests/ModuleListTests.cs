@@ -99,5 +99,14 @@ namespace PostLine.Tests
                     db.SmažZprávu(z.Id);
             }
         }
+
+        // The lists' state column: a state value that has several names shows the text of the name with a Description
+        // (ETD - přijaté: U_Porizovano, also named Rozepsán and T2e_CistaNova, is "Pořizováno").
+        [Fact]
+        public void ModuleList_StateText_IsTheDescriptionOfAValueWithSeveralNames()
+        {
+            Assert.Equal("Pořizováno", ModulGrid.GetEnumValues(default(ZallaDor.Ncts.Klient.ETD.ETDStav))[(int)ZallaDor.Ncts.Klient.ETD.ETDStav.U_Porizovano]);
+            Assert.Equal("Pořizováno", ZallaDor.Common.ExtraAttr.DescriptionAttr(ZallaDor.Ncts.Klient.ETD.ETDStav.T2e_CistaNova));
+        }
     }
 }

@@ -42,6 +42,36 @@ namespace PostLine.Tests
             }
         }
 
+        /// <summary>The import module's Seznam 6 (first commit's designer): one row per goods item of each selected declaration.</summary>
+        [Fact]
+        public void ReportDovozSeznam6_PrintsEachItemOfTheSelectedDeclaration()
+        {
+            using (var s = new InProcessServer())
+            {
+                int id = s.Connection.VlozDovozCP(DovozCP).Id;
+                var report = new ZallaDor.Reports.ReportDokladySeznam.ReportDovozSeznam6(new ArrayList { id }, s.Server.Číselníky, s.Connection);
+                string text = ReportPdf.Text("ReportDovozSeznam6", report.ExportToPdf);
+                Assert.Contains("26CZ6100000021RP1", text);
+                Assert.Contains("Kleště", text);
+                Assert.Contains("Pilníky", text);
+            }
+        }
+
+        /// <summary>The old modules' list of documents (OnTiskSeznamu of the import and transit modules) for the kind it is given.</summary>
+        [Fact]
+        public void ReportDokladySeznam_ListsTheStoredDeclarationOfTheGivenKind()
+        {
+            using (var s = new InProcessServer())
+            {
+                int id = s.Connection.VlozDovozCP(DovozCP).Id;
+                var report = new ZallaDor.Reports.ReportDokladySeznam.ReportDokladySeznam(new ArrayList { id }, s.Server.Číselníky, s.Connection, TypDokladu.DovozCP);
+                string text = ReportPdf.Text("ReportDokladySeznam", report.PrintPDF);
+                Assert.Contains("26CZ6100000021RP1", text);
+                Assert.Contains("REF-21/7", text);
+                Assert.Contains("Shanghai Tools", text);
+            }
+        }
+
         /// <summary>One-document reports over the document's XML (ceny, odpisy, záruky, HS): the items of the declaration.</summary>
         [Fact]
         public void ReportCenyDovozCP_PrintsEachItemWithItsChargesFromTheDeclarationsXml()
@@ -81,6 +111,36 @@ namespace PostLine.Tests
                 Assert.Contains("Mlýny Kroměříž", text);
                 Assert.Contains("Müller Mühlen", text);
                 Assert.Contains("21500", text);
+            }
+        }
+
+        /// <summary>
+        /// The EXS v2 module prints its list under the old kind's name (TypDokladu.VystupEXS); the list finds the EXS and
+        /// names its state as the module's grid does.
+        /// </summary>
+        [Fact]
+        public void ReportSeznam_UnderTheExsModulesKind_ListsTheExsWithItsState()
+        {
+            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            var exs = new ZallaDor.PostLine.DataEF.Models.VExs.VExs
+            {
+                ExportOperation_MRN = mrn, Metadata_Nazev = "EXS rep21", Metadata_Aktivni = true, Metadata_Stav = 1,
+                Consignment_Consignor_name = "Sklárna Harrachov a.s.",
+            };
+            using (var dc = ZallaDor.PostLine.DataEF.Queries.GetNewDbContext())
+            {
+                dc.VExs.Add(exs);
+                dc.SaveChanges();
+            }
+
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var report = new ZallaDor.Reports.ReportDokladyV2Seznam.ReportSeznam(new ArrayList { exs.ID }, form, TypDokladu.VystupEXS);
+                string text = ReportPdf.Text("ReportSeznamExs", report.PrintPDF);
+                Assert.Contains(mrn, text);
+                Assert.Contains("Sklárna Harrachov", text);
+                Assert.Contains("Pořizováno", text);
             }
         }
     }

@@ -114,6 +114,17 @@ namespace PostLine.Tests
             foreach (var value in new[] { "26CZ51000000TD443", "Spedice Ostrava a.s.", "Ocelové plechy válcované za tepla" })
                 Assert.Contains(value, text);
         }
+
+        /// <summary>The transit module's TBDD print (ModulTranzitVydanyController: the declaration's XML, descriptions, stamp).</summary>
+        [Fact]
+        public void TBDDFullReport_PrintsTheTransitDeclaration()
+        {
+            const string tcp = "<TcpV><H><H01>26CZ51000000TB917</H01></H><TP><TP01>Logistika Zlín s.r.o.</TP01></TP>" +
+                "<G><G01>1</G01><G04>Pneumatiky nákladní</G04></G></TcpV>";
+            string text = ReportPdf.Text("TBDD", new ZallaDor.Reports.TDDReport.TBDDFullReport(tcp, new ZallaDor.Reports.DescriptionHelper(), true, true, false, false).PrintPDF);
+            foreach (var value in new[] { "26CZ51000000TB917", "Logistika Zlín s.r.o.", "Pneumatiky nákladní" })
+                Assert.Contains(value, text);
+        }
     }
 }
 

@@ -176,6 +176,89 @@ namespace PostLine.Tests
             Assert.Contains("parsování", (string)error.Element("text"));
         }
 
+        // ExportImportBridge (NotifyStateChanged → ProcessExport): a rules file without the vendor's signature gives no
+        // configuration, so nothing is exported; behind that check, the rule for released exports (state 11) writes a CSV
+        // named by the declaration with its MRN, and a declaration in another state matches no rule.
+        [Fact]
+        public void BridgeExport_WritesTheRuleFileForAReleasedExport_AndAnUnsignedRulesFileExportsNothing()
+        {
+            string rules = Path.Combine(folder, "ExportImportRules.yaml");
+            Directory.CreateDirectory(Dir("bridge"));
+            File.WriteAllText(rules, "ExportImportRules:\n  Settings:\n    EnableExport: true\n#SIG:nepodepsano\n");
+            Assert.False(ExportImportBridge.Export.ExportEngineFactory.Create(rules).IsExportEnabled);
+
+            var pravidlo = new ExportImportBridge.Models.ExportRule
+            {
+                Name = "propusteno",
+                FilterRules = new ExportImportBridge.Models.DocumentFilterRules { DocumentType = "VVyvoz",
+                    Conditions = { new ExportImportBridge.Models.FilterCondition { Param = "Metadata_Stav", Values = { "11" } } } },
+                FileRules = new ExportImportBridge.Models.FileRule { ExportDir = Dir("bridge"), Name = "{Metadata_Nazev}", Type = "csv",
+                    Structure = new ExportImportBridge.Models.DocumentStructure { Columns = { new ExportImportBridge.Models.ColumnMapping("MRN", "ExportOperation_MRN") { Name = "MRN" } } } }
+            };
+            var engine = new ExportImportBridge.Export.ExportEngine(new Pravidla(pravidlo));
+            string nazev = "EIB-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            engine.ProcessExport(new VVyvoz { Metadata_Stav = 1, Metadata_Nazev = nazev + "x", ExportOperation_MRN = "26CZ0" });
+            engine.ProcessExport(new VVyvoz { Metadata_Stav = 11, Metadata_Nazev = nazev, ExportOperation_MRN = "26CZ1234567890ABCD" });
+
+            string file = Path.Combine(Dir("bridge"), nazev + ".csv");
+            WaitFor(() => File.Exists(file));
+            Assert.Equal(new[] { "MRN", "26CZ1234567890ABCD" }, File.ReadAllLines(file));
+            Assert.Single(Directory.GetFiles(Dir("bridge")));
+        }
+
+        // RenvoVo (ServerImport3, code ServerDovozZNH001): the parcels' workbook becomes one DovozZNH per tracking number
+        // with a goods item per row, and the file is archived; the document's state goes out as a one-row status workbook.
+        [Fact]
+        public void RenvoVoParcels_BecomeDovozZNH_AndTheirStateAWorkbook()
+        {
+            AppServer server = Start();
+            string trk = "TRK-" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string soubor = Path.Combine(folder, "parcels.xlsx");
+            Directory.CreateDirectory(Dir("renvo_archiv"));
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("Parcels");
+                string[] h = { "Tracking number", "Parcel ID", "Recipient name", "Sender name", "Item name", "Quantity of the same items", "Price on item level", "Currency" };
+                string[][] r = { new[] { trk, "PCL-77", "Jana Nováková", "Shop Ltd", "Tričko", "2", "7.5", "EUR" }, new[] { trk, "PCL-77", "Jana Nováková", "Shop Ltd", "Kabelka", "1", "12", "EUR" } };
+                for (int i = 0; i < h.Length; i++)
+                {
+                    ws.Cell(1, i + 1).SetValue(h[i]);
+                    for (int j = 0; j < r.Length; j++)
+                        ws.Cell(j + 2, i + 1).SetValue(r[j][i]);
+                }
+                wb.SaveAs(soubor);
+            }
+
+            new ZallaDor.Ncts.Klient.RenvoVo.ServerImportRenvoVo(server.Číselníky, server, Dir("renvo_archiv"), "admin").Import(soubor);
+
+            Assert.Equal(2, Scalar("SELECT pocetpolozek FROM dbo.dovozznh WHERE nazev = @v", "RenvoVo " + trk));
+            Assert.Equal("Jana Nováková", Scalar("SELECT prijemce FROM dbo.dovozznh WHERE nazev = @v", "RenvoVo " + trk));
+            Assert.True(File.Exists(Path.Combine(Dir("renvo_archiv"), "parcels.xlsx")) && !File.Exists(soubor));
+
+            Directory.CreateDirectory(Dir("renvo_stav"));
+            var znh = new ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH { H06 = "PCL-77", TCE01 = "Jana Nováková", Stav = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav.Propusteno };
+            new ZallaDor.Ncts.Klient.RenvoVo.ServerExportRenvoVo(Dir("renvo_stav")).Export(znh);
+            using (var wb = new ClosedXML.Excel.XLWorkbook(Directory.GetFiles(Dir("renvo_stav"), "PCL-77_*.xlsx").Single()))
+            {
+                var ws = wb.Worksheet(1);
+                Assert.Equal("Status", ws.Cell(1, 3).GetString());
+                Assert.Equal("Jana Nováková", ws.Cell(2, 7).GetString());
+                Assert.Equal("READY", ws.Cell(2, 3).GetString());
+            }
+        }
+
+        class Pravidla : ExportImportBridge.Configuration.IConfigurationProvider
+        {
+            readonly ExportImportBridge.Models.ExportImportConfiguration configuration = new ExportImportBridge.Models.ExportImportConfiguration();
+            public Pravidla(ExportImportBridge.Models.ExportRule pravidlo)
+            {
+                configuration.Settings = new ExportImportBridge.Models.ConfigurationSettings { EnableExport = true };
+                configuration.ExportRules.Add(pravidlo);
+            }
+            public ExportImportBridge.Models.ExportImportConfiguration GetConfiguration() { return configuration; }
+            public void Reload() { }
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }

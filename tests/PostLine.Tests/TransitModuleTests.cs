@@ -120,5 +120,95 @@ namespace PostLine.Tests
             tcpv.CustomsOfficeOfDeparture_referenceNumber = "CZ590201";
             Assert.DoesNotContain(CZ015C_Validation.CZ015C_Validate(tcpv).Errors, e => e.ElementName == "CustomsOfficeOfDeparture");
         }
+
+        static void Text(object form, string field, string value) =>
+            ((DevExpress.XtraEditors.BaseEdit)Field(form, field)).Text = value;
+
+        static string Text(object form, string field) =>
+            ((DevExpress.XtraEditors.BaseEdit)Field(form, field)).Text;
+
+        [Fact]
+        public void UkonceniVyvozuSO_SavedFromTheForm_ReopensWithItsValues()
+        {
+            // As ModulTranzitVydany_v2Controller.OnNovyUkonceniVyvozuSo opens it.
+            var main = new System.Windows.Forms.Form();
+            var form = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormUkonceniVyvozuSO(connection, server.Číselníky, new DataSet(), main, connection);
+            Text(form, "txtNazevDokladu", "UVSO test");
+            Text(form, "txtH01", "26CZ5902010000001F");
+            Text(form, "txtTP01", "Hlavní povinný s.r.o.");
+            Click(form, "btnUlozit_Click");
+            var tcpv = (ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv");
+            Assert.True(tcpv.Id.IsSet);
+            form.Dispose();
+
+            var stored = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, connection.NačtiTcpVydané((int)tcpv.Id));
+            Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.UVSO_Porizovano, stored.Stav);
+            var edit = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormUkonceniVyvozuSO(connection, server.Číselníky, new DataSet(), main, (int)tcpv.Id, connection);
+            Assert.Equal("26CZ5902010000001F", Text(edit, "txtH01"));
+            Assert.Equal("Hlavní povinný s.r.o.", Text(edit, "txtTP01"));
+            edit.Dispose();
+            connection.SmažTcpVydané((int)tcpv.Id);
+        }
+
+        [Fact]
+        public void UkonceniVyvozuSO_Kontrola_NamesTheEmptyMrn()
+        {
+            var tcpv = new ZallaDor.Ncts.Klient.Tcp.TcpVydane(server.Číselníky) { Stav = ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.UVSO_Porizovano };
+            var kontrolaType = typeof(ZallaDor.Ncts.Klient.FrmTcpVydane.FormUkonceniVyvozuSO).Assembly.GetType("ZallaDor.Ncts.Klient.FrmTcpVydane.KontrolaTcpV");
+            Func<string> report = () => (string)kontrolaType.GetProperty("HtmlReport").GetValue(Activator.CreateInstance(kontrolaType, tcpv, server.Číselníky));
+            Assert.Contains("<li>MRN</li>", report());
+            tcpv.H01 = "26CZ5902010000001F";
+            Assert.DoesNotContain("<li>MRN</li>", report());
+        }
+
+        static string[] Chybejici(ZallaDor.Ncts.Klient.Tcp.TcpPrijate tcpp) =>
+            ((System.Collections.Specialized.StringCollection)typeof(ZallaDor.Ncts.Klient.FrmTcpPrijate.TcpPrijateForm)
+                .GetMethod("ChybejiciUdaje", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { tcpp })).Cast<string>().ToArray();
+
+        [Fact]
+        public void TcpPrijate_SavedFromTheOldEditor_ReopensWithItsValues_AndChecksTheMrn()
+        {
+            var main = new System.Windows.Forms.Form();
+            var form = new ZallaDor.Ncts.Klient.FrmTcpPrijate.TcpPrijateForm(connection, server.Číselníky, new DataSet(), main);
+            Text(form, "txtNazevDokladu", "TPP test");
+            Text(form, "txtTD01", "Příjemce a.s.");
+            var tcpp = (ZallaDor.Ncts.Klient.Tcp.TcpPrijate)Field(form, "tcpp");
+            form.GetType().GetMethod("UpdateTpp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            Assert.Contains("MRN", Chybejici(tcpp));
+
+            Text(form, "txtH01", "26CZ5902010000001F");
+            Click(form, "btnUlozit_Click");
+            Assert.True(tcpp.Id.IsSet);
+            Assert.DoesNotContain("MRN", Chybejici(tcpp));
+            form.Dispose();
+
+            var edit = new ZallaDor.Ncts.Klient.FrmTcpPrijate.TcpPrijateForm(connection, server.Číselníky, new DataSet(), main, (int)tcpp.Id);
+            Assert.Equal("26CZ5902010000001F", Text(edit, "txtH01"));
+            Assert.Equal("Příjemce a.s.", Text(edit, "txtTD01"));
+            Text(edit, "txtTD01", "Příjemce 2");
+            Click(edit, "btnUlozit_Click");
+            edit.Dispose();
+            Assert.Equal("Příjemce 2", ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(server.Číselníky, connection.NačtiTcpPřijaté((int)tcpp.Id)).TD01);
+            connection.SmažTcpPřijaté((int)tcpp.Id);
+        }
+
+        [Fact]
+        public void TcpVydane_SavedFromTheOldEditor_ReopensWithItsValues()
+        {
+            // As ModulTranzitVydanyController.OnNovy opens it (international transit).
+            var main = new System.Windows.Forms.Form();
+            var form = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(false, connection, server.Číselníky, new DataSet(), main);
+            Text(form, "txtNazev", "TcpVydane test");
+            Text(form, "txtTP01", "Hlavní povinný s.r.o.");
+            form.GetType().GetMethod("Uložit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            var tcpv = (ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv");
+            Assert.True(tcpv.Id.IsSet);
+            form.Dispose();
+
+            var edit = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(connection, server.Číselníky, new DataSet(), main, (int)tcpv.Id);
+            Assert.Equal("Hlavní povinný s.r.o.", Text(edit, "txtTP01"));
+            edit.Dispose();
+            connection.SmažTcpVydané((int)tcpv.Id);
+        }
     }
 }

@@ -42,15 +42,15 @@ namespace ZallaDor.Ncts.Klient.Dovoz
         OPRI_Rozhodnuto = 34,
 
         // Names the callers use; a name that means an existing value repeats it.
-        Arrival = 35,
+        Arrival = OPRI_Porizovano,
         Chyba = 36,
         Chybný = 37,
         DUOPodáno = 38,
-        DraftNew = 39,
+        DraftNew = Porizovano,
         EXPORTOVANO_NCa_UKONČENO = 40,
         EnsNaNaAPZaslano = 41,
         FyzickéPřijetíVPodmínkáchProtokolu = 42,
-        Kontrolovaný = 43,
+        Kontrolovaný = Kontrola,
         Napsaný = 44,
         NeopravenoOpravenéOdeláno = 45,
         NepotvrzenoPřiuvolňování = 46,

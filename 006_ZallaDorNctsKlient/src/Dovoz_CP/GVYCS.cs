@@ -9,6 +9,8 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
         public CeleCislo G01;
         public DesetinneCislo GMJ02, GMJZ02;
 
+        public GVYCS() { }
+
         public GVYCS(CeleCislo g01, DesetinneCislo gmj02, DesetinneCislo gmjz02)
         {
             G01 = g01;

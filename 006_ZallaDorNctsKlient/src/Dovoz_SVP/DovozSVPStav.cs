@@ -36,7 +36,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_SVP
         Invalid = Nespecifikovano,
         Navratka = 14,
         NeopravenoOpravenéOdesláno = 15,
-        Nový = 16,
+        Nový = Porizovano,
         ODESL = 17,
         OpravaPříjemce = 18,
         OpravaPříjemceOdesláno = 19,

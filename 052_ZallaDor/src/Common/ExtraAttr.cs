@@ -9,7 +9,9 @@ namespace ZallaDor.Common
 		/// </summary>
 		public static string DescriptionAttr<T>(this T source)
 		{
-			System.Reflection.FieldInfo fi = source.GetType().GetField(source.ToString());
+			// A value with several names takes the name that has a Description (ToString may give another one).
+			System.Reflection.FieldInfo fi = System.Linq.Enumerable.FirstOrDefault(source.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static),
+				f => f.GetValue(null).Equals(source) && f.IsDefined(typeof(DescriptionAttribute), false)) ?? source.GetType().GetField(source.ToString());
 			// A value that matches no single field, such as combined flags or an undefined number,
 			// has no field and falls back to ToString.
 			if (fi == null)

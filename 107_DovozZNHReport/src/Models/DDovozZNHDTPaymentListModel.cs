@@ -156,13 +156,13 @@ namespace DovozZNHReport.Models
 			foreach (var dokum in doklady)
 			{
 				var dan = DDovozZNHFedReportHelper.GetDutiesAndTaxes(dokum);
-				var duty = dan.duty;
-				var vat = dan.vat;
-				var handlingFee = dan.handlingFee;
+				var duty = dan.Duty;
+				var vat = dan.Vat;
+				var handlingFee = dan.TotalCustoms;
 				var paymentInfo = dan.Item4;
-				var date = dan.paymentDate;
-				var tin = dan.tin;
-				var inco = dan.incotermsAndLocation;
+				var date = dan.DatumPodani;
+				var tin = dan.ICO;
+				var inco = dan.AdresaEORI;
 
 				var sum = duty + vat + handlingFee;
 				// Documents that have no charges and no payment info get no row. Position numbers

@@ -31,6 +31,9 @@ namespace DevExpress.XtraEditors.Repository
         public object Tag { get; set; }
         public string NullText { get { return nullText; } set { nullText = value ?? ""; OnPropertiesChanged(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
+        /// <summary>For an editor's own settings, in step with the editor's Enabled.</summary>
+        public virtual bool Enabled { get { return OwnerEdit == null ? enabled : OwnerEdit.Enabled; } set { enabled = value; if (OwnerEdit != null) OwnerEdit.Enabled = value; } }
+        bool enabled = true;
         public bool AllowMouseWheel { get; set; } = true;
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;

@@ -134,6 +134,13 @@ namespace DevExpress.XtraTab
             }
             finally { syncing = false; }
             lastSelected = SelectedTab as XtraTabPage;
+            ShowSelectedOnly();
+        }
+
+        // Only the selected page shows, whatever a page's Visible says (XtraTabPage.Show() makes every page visible); Mono's TabPage.Visible hides Control.Visible.
+        void ShowSelectedOnly()
+        {
+            foreach (TabPage p in base.TabPages) ((Control)p).Visible = p == SelectedTab;
         }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
@@ -155,6 +162,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            ShowSelectedOnly();
             var page = SelectedTab as XtraTabPage;
             if (page == lastSelected) return;
             var prev = lastSelected;

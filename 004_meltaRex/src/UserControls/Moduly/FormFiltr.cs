@@ -25,6 +25,7 @@ namespace meltaRex.UserControls.Moduly
         public Filtr Filtr
         {
             get { return f; }
+            set { f = value; }
         }
     }
 }

@@ -53,6 +53,8 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using FormDovozCP = ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP;
+using FormStorno = ZallaDor.Ncts.Klient.FrmDovozSVP.FormStorno;
+using FormOprava = ZallaDor.Ncts.Klient.FrmDovozSVP.FormOprava;
 using GC = System.GC;
 using G = ZallaDor.Ncts.Klient.Dovoz_CP.G;
 using GPA = ZallaDor.Ncts.Klient.Dovoz_CP.GPA;
@@ -95,7 +97,7 @@ namespace meltaRex.UserControls.Moduly
 		{
 			// Bit 4194304 of Oprávnění is the right to create import documents. The same bit
 			// guards returns, write-offs, copy, import and the evidence book.
-			if ((mc.Uživatel.Oprávnění & 4194304L) != 0)
+			if (((long)mc.Uživatel.Oprávnění & 4194304L) != 0)
 			{
 				// The AppSettings key FormDovozCPNew picks the editor. Only the value "true"
 				// (trimmed, any case) opens FormDovozCP. A missing key or any other value falls
@@ -143,7 +145,7 @@ namespace meltaRex.UserControls.Moduly
 
 		public override void OnNovyVratka()
 		{
-			if ((mc.Uživatel.Oprávnění & 4194304L) != 0)
+			if (((long)mc.Uživatel.Oprávnění & 4194304L) != 0)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				FormVratka v = new FormVratka(mc.Páťa,
@@ -167,7 +169,7 @@ namespace meltaRex.UserControls.Moduly
 
 		public override void OnNovyOdpis()
 		{
-			if ((mc.Uživatel.Oprávnění & 4194304L) != 0)
+			if (((long)mc.Uživatel.Oprávnění & 4194304L) != 0)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				FormSO v = new FormSO(mc.Páťa,
@@ -192,7 +194,7 @@ namespace meltaRex.UserControls.Moduly
 
 		public override void OnAzsProdlouzeni()
 		{
-			if ((mc.Uživatel.Oprávnění & 4194304L) != 0)
+			if (((long)mc.Uživatel.Oprávnění & 4194304L) != 0)
 			{
 				// This reads FocusedDataRow without checking for an empty grid, so it needs a
 				// focused row to exist.
@@ -355,8 +357,8 @@ namespace meltaRex.UserControls.Moduly
 				// Edit rights: the owner; or a user from the same workplace with bit 67108864; or
 				// anyone with bit 268435456, which works as an override across the whole company.
 				if ((d.VlastnikId == (CeleCislo)mc.Uživatel.Id)
-						|| (d.VlastnikPracoviste == mc.Uživatel.Pracoviště && (mc.Uživatel.Oprávnění & 67108864L) != 0)
-						|| (mc.Uživatel.Oprávnění & 268435456L) != 0)
+						|| (d.VlastnikPracoviste == mc.Uživatel.Pracoviště && ((long)mc.Uživatel.Oprávnění & 67108864L) != 0)
+						|| ((long)mc.Uživatel.Oprávnění & 268435456L) != 0)
 				{
 					// pokračujeme dále	
 				}
@@ -489,7 +491,7 @@ namespace meltaRex.UserControls.Moduly
 			DovozCPStav historieOdpovidajicichStavu = (DovozCPStav)mc.GridDovozCP.FocusedDataRow["StavId"];
 			// Bit 2147483648 is the admin right. It allows deletion in any state, but the second
 			// warning below still asks for confirmation.
-			if ((mc.Uživatel.Oprávnění & (Int64)2147483648L) > 0)
+			if (((long)mc.Uživatel.Oprávnění & (Int64)2147483648L) > 0)
 			{
 				// mažeme
 			}
@@ -734,7 +736,7 @@ namespace meltaRex.UserControls.Moduly
 
 				if (result == DialogResult.Yes)
 				{
-					DovozReport r = new DovozReport(vymer, isPriravik, bTisknoutVypocet);
+					ZallaDor.Reports.DovozReport.DovozReport r = new ZallaDor.Reports.DovozReport.DovozReport(vymer, isPriravik, bTisknoutVypocet);
 					string fileName = Path.Combine(PostLineDataDirectoryPath, "PostLinePrinterSettingsDovoz.xml");
 					r.Show(ZallaDor.Reports.PrintSettings.Load(fileName));
 					if (r.PrintSettings != null)
@@ -1466,7 +1468,7 @@ namespace meltaRex.UserControls.Moduly
 				return;
 			}
 
-			if ((mc.Uživatel.Oprávnění & 4194304L) == 0)
+			if (((long)mc.Uživatel.Oprávnění & 4194304L) == 0)
 			{
 				XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového DovozCP pomocí kopie ze stávajícího výstupu.",
 									"Nedostatečná oprávnění",
@@ -1532,7 +1534,7 @@ namespace meltaRex.UserControls.Moduly
 					return;
 				}
 
-				if ((mc.Uživatel.Oprávnění & 4194304L) == 0)
+				if (((long)mc.Uživatel.Oprávnění & 4194304L) == 0)
 				{
 					XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového DovozCP pomocí kopie ze stávajícího výstupu.",
 										"Nedostatečná oprávnění",
@@ -1709,7 +1711,7 @@ namespace meltaRex.UserControls.Moduly
 
 		public override void OnEvidencniKniha()
 		{
-			if ((mc.Uživatel.Oprávnění & 4194304L) == 0)
+			if (((long)mc.Uživatel.Oprávnění & 4194304L) == 0)
 			{
 				XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení dovozů v rámci celé firmy.",
 									"Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1751,7 +1753,7 @@ namespace meltaRex.UserControls.Moduly
 
 			try
 			{
-				if ((mc.Uživatel.Oprávnění & 4194304L) == 0)
+				if (((long)mc.Uživatel.Oprávnění & 4194304L) == 0)
 				{
 					XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového dovozu pomocí importu dovozu ze souboru.",
 										"Nedostatečná oprávnění",
@@ -1857,13 +1859,13 @@ namespace meltaRex.UserControls.Moduly
 				// choosing them with non-Excel files would pick the wrong module.
 				if (fd.FilterIndex != 1)
 				{
-					if (this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2].HromadnéZpracování)
+					if (((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2]).HromadnéZpracování)
 					{
 						// A batch module gets all files at once, and one failure aborts the whole
 						// import. Per-file modules skip failing files.
 						try
 						{
-							foreach (XmlDocument zp in this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2].Importuj(fd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+							foreach (XmlDocument zp in ((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2]).Importuj(fd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
 							{
 								aXMLSoubory.Add(zp);
 							}
@@ -1883,7 +1885,7 @@ namespace meltaRex.UserControls.Moduly
 							try
 							{
 								dokument = new XmlDocument();
-								dokument = this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2].Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+								dokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2]).Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
 							}
 							catch (ZallaDor.Ncts.Klient.Module.ImportException ex)
 							{
@@ -1968,11 +1970,11 @@ namespace meltaRex.UserControls.Moduly
 									{
 										if (gpa.QGPA02.IsSet)
 										{
-											if ((DateTime)gpa.QGPA02 < (Datum)"20190501")
+											if ((DateTime)gpa.QGPA02 < (DateTime)(Datum)"20190501")
 											{
 												gpa.QGPA07 = "136605S0018";
 											}
-											else if ((DateTime)gpa.QGPA02 < (Datum)"20240422")
+											else if ((DateTime)gpa.QGPA02 < (DateTime)(Datum)"20240422")
 											{
                                                 gpa.QGPA07 = "19CZ640000CW00029";
                                             }
@@ -2232,7 +2234,7 @@ namespace meltaRex.UserControls.Moduly
 
 					// Sending needs bit 8388608, plus owner, workplace or override rights on the
 					// document, in the same pattern as editing.
-					if ((mc.Uživatel.Oprávnění & 8388608L) == 0 || !(d.VlastnikId == (CeleCislo)mc.Uživatel.Id) && (d.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & 67108864L) == 0) && (mc.Uživatel.Oprávnění & 268435456L) == 0)
+					if (((long)mc.Uživatel.Oprávnění & 8388608L) == 0 || !(d.VlastnikId == (CeleCislo)mc.Uživatel.Id) && (d.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)mc.Uživatel.Oprávnění & 67108864L) == 0) && ((long)mc.Uživatel.Oprávnění & 268435456L) == 0)
 					{
 						XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání dokladu Dovoz.",
 											"Nedostatečná oprávnění",
@@ -2493,7 +2495,7 @@ namespace meltaRex.UserControls.Moduly
 					Cursor.Current = Cursors.Default;
 					Log.Write(string.Format("Načtena zpráva dovozZV s ID {0}", dzv.Id));
 
-					if ((mc.Uživatel.Oprávnění & 8388608L) == 0 || !(dzv.VlastnikId == (CeleCislo)mc.Uživatel.Id) && (dzv.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & 67108864L) == 0) && (mc.Uživatel.Oprávnění & 268435456L) == 0)
+					if (((long)mc.Uživatel.Oprávnění & 8388608L) == 0 || !(dzv.VlastnikId == (CeleCislo)mc.Uživatel.Id) && (dzv.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)mc.Uživatel.Oprávnění & 67108864L) == 0) && ((long)mc.Uživatel.Oprávnění & 268435456L) == 0)
 					{
 						XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání dokladu Dovoz.",
 											"Nedostatečná oprávnění",
@@ -2621,7 +2623,7 @@ namespace meltaRex.UserControls.Moduly
 					Cursor.Current = Cursors.Default;
 					Log.Write(string.Format("Načtena zpráva dovozZV s ID {0}", dso.Id));
 
-					if ((mc.Uživatel.Oprávnění & 8388608L) == 0 || !(dso.VlastnikId == (CeleCislo)mc.Uživatel.Id) && (dso.VlastnikPracoviste != mc.Uživatel.Pracoviště || (mc.Uživatel.Oprávnění & 67108864L) == 0) && (mc.Uživatel.Oprávnění & 268435456L) == 0)
+					if (((long)mc.Uživatel.Oprávnění & 8388608L) == 0 || !(dso.VlastnikId == (CeleCislo)mc.Uživatel.Id) && (dso.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)mc.Uživatel.Oprávnění & 67108864L) == 0) && ((long)mc.Uživatel.Oprávnění & 268435456L) == 0)
 					{
 						XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání dokladu Dovoz.",
 											"Nedostatečná oprávnění",
@@ -3106,7 +3108,7 @@ namespace meltaRex.UserControls.Moduly
 			try
 			{
 				string fileName = Path.Combine(PostLineDataDirectoryPath, "PostLinePrinterSettingsZpetnyDovoz.xml");
-				ReportZpetnyDovoz r = new ReportZpetnyDovoz(d);
+				ZallaDor.Reports.ReportZpetnyDovoz.ReportZpetnyDovoz r = new ZallaDor.Reports.ReportZpetnyDovoz.ReportZpetnyDovoz(d);
 				// Only shows the report when it has items. Printer settings are still saved either
 				// way.
 				if (r.Model.PrintItems.Count() > 0)
@@ -3147,9 +3149,9 @@ namespace meltaRex.UserControls.Moduly
 			DovozCP d = DovozCP.Parse(mc.Číselníky, mc.Páťa.NactiDovozCP((int)mc.GridDovozCP.FocusedDataRow["Id"]));
 			if (!((CeleCislo)mc.Uživatel.Id == d.VlastnikId))
 			{
-				if (!(mc.Uživatel.Pracoviště == d.VlastnikPracoviste) || (mc.Uživatel.Oprávnění & (Int64)67108864L) == 0L)
+				if (!(mc.Uživatel.Pracoviště == d.VlastnikPracoviste) || ((long)mc.Uživatel.Oprávnění & (Int64)67108864L) == 0L)
 				{
-					if ((mc.Uživatel.Oprávnění & (Int64)268435456L) == 0L)
+					if (((long)mc.Uživatel.Oprávnění & (Int64)268435456L) == 0L)
 					{
 						Cursor.Current = Cursors.Default;
 						XtraMessageBox.Show("Nemáte dostatečná oprávnění k úpravě tohoto dovozu.",

@@ -81,7 +81,7 @@ namespace meltaRex.UserControls.Moduly
                 dovoz_cp.Metadata_Aktivni = true;
                 Queries.SaveChanges(db);
                 mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel obnovil smazaný Dovoz CP s id {0}", dovoz_cp.ID), 218);
-                mc.RaiseListInvalid(id, TypOperace.UPD, TypDokladu.DovozCP);
+                mc.RaiseListInvalid(id, TypOperace.UPD, TypDokladu.DDovozCP);
             }
             catch (Exception ex)
             {
@@ -607,7 +607,7 @@ namespace meltaRex.UserControls.Moduly
                             // entity changed just above.
                             Queries.SaveChangesGrid(TypDokladu.DovozCP);
                             mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel smazal DDovozCP s id {0}", dovoz_cp.ID), 217);
-                            mc.RaiseListInvalid(dovoz_cp.ID, TypOperace.DEL, TypDokladu.DovozCP);
+                            mc.RaiseListInvalid(dovoz_cp.ID, TypOperace.DEL, TypDokladu.DDovozCP);
                             (mc.GridDovozCP_v2).FocusedRowHandle = mc.GridDovozCP_v2.DataRowCount > selectedRowHandle ? selectedRowHandle : selectedRowHandle - 1;
                             Cursor.Current = Cursors.Default;
                         }
@@ -650,7 +650,7 @@ namespace meltaRex.UserControls.Moduly
                         TypDokladu.DovozCP,
                         mc.Uživatel.Id,
                         modInversion);
-                    mc.RaiseListInvalid(copyId, TypOperace.INS, TypDokladu.DovozCP);
+                    mc.RaiseListInvalid(copyId, TypOperace.INS, TypDokladu.DDovozCP);
                 }
                 finally
                 {
@@ -668,8 +668,8 @@ namespace meltaRex.UserControls.Moduly
             Queries.SetDocHeaderColumnValue(mc.GridDovozCP_v2.FocusedUUID,
                              "Metadata_IsCopyProhibited",
                              !modInversion,
-                              TypDokladu.DovozCP);
-            mc.RaiseListInvalid(mc.GridDovozCP_v2.FocusedId, TypOperace.INS, TypDokladu.DovozCP);
+                              TypDokladu.DDovozCP);
+            mc.RaiseListInvalid(mc.GridDovozCP_v2.FocusedId, TypOperace.INS, TypDokladu.DDovozCP);
         }
 
         /// <summary>
@@ -760,7 +760,7 @@ namespace meltaRex.UserControls.Moduly
                             }
                             else
                             {
-                                mc.RaiseListInvalid(importCelniSklad.NewDocId, TypOperace.INS, TypDokladu.DovozCP);
+                                mc.RaiseListInvalid(importCelniSklad.NewDocId, TypOperace.INS, TypDokladu.DDovozCP);
                             }
                         }
                         finally
@@ -828,14 +828,14 @@ namespace meltaRex.UserControls.Moduly
                                         // upravujeme doklad - na serveru se IdInterni nemeni
                                         mc.Páťa.UpravDovozCP(document);
                                         int docId = Queries.DocAdd(ConvertDovoz.ToEFC(dovoz_cp, mc.Databáze, false), TypDokladu.DovozCP, false);
-                                        mc.RaiseListInvalid(docId, TypOperace.INS, TypDokladu.DovozCP);
+                                        mc.RaiseListInvalid(docId, TypOperace.INS, TypDokladu.DDovozCP);
                                     }
                                     else
                                     {
                                         // vkladame doklad
                                         mc.Páťa.VlozDovozCP(document);
                                         int docId = Queries.DocAdd(ConvertDovoz.ToEFC(dovoz_cp, mc.Databáze, false), TypDokladu.DovozCP, false);
-                                        mc.RaiseListInvalid(docId, TypOperace.INS, TypDokladu.DovozCP);
+                                        mc.RaiseListInvalid(docId, TypOperace.INS, TypDokladu.DDovozCP);
                                     }
                                 }
                             }
@@ -885,7 +885,7 @@ namespace meltaRex.UserControls.Moduly
                                 mc.GridDovozCP_v2.Reload(true, -1);    // provedeme reload bez opětovného načítání XML součástí
                                 mc.GridDovozCP_v2.SetFocusedRowById(newId);
                                 mc.GridDovozCP_v2.gridView.TopRowIndex = mc.GridDovozCP_v2.FocusedRowHandle;
-                                mc.RaiseListInvalid(newId, TypOperace.INS, TypDokladu.DovozCP);
+                                mc.RaiseListInvalid(newId, TypOperace.INS, TypDokladu.DDovozCP);
                             }
                         }
                     }
@@ -943,7 +943,7 @@ namespace meltaRex.UserControls.Moduly
                             mc.GridDovozCP_v2.Reload(true, -1);    // provedeme reload bez opětovného načítání XML součástí
                             mc.GridDovozCP_v2.SetFocusedRowById(docId);
                             mc.GridDovozCP_v2.gridView.TopRowIndex = mc.GridDovozCP_v2.FocusedRowHandle;
-                            mc.RaiseListInvalid(docId, TypOperace.INS, TypDokladu.DovozCP);
+                            mc.RaiseListInvalid(docId, TypOperace.INS, TypDokladu.DDovozCP);
                         }
                         catch (Exception)
                         {
@@ -1558,7 +1558,7 @@ namespace meltaRex.UserControls.Moduly
                     Cursor.Current = Cursors.Default;
                     if (dovozCP != null)
                     {
-                        mc.RaiseListInvalid(dovozCP.ID, TypOperace.UPD, TypDokladu.DovozCP);
+                        mc.RaiseListInvalid(dovozCP.ID, TypOperace.UPD, TypDokladu.DDovozCP);
                     }
                     AplikujRychlouZmenuDoMenu();
                 }

@@ -136,7 +136,7 @@ namespace meltaRex.UserControls.Moduly
         public override void OnSmazat()
         {
             // 187 is the code written to the database log for a deletion.
-            OnSmazat(TypDokladu.ETDO, 1, 187);
+            OnSmazat(TypDokladu.TETDO, 1, 187);
         }
 
         public override void OnObnovitSmazany()
@@ -148,7 +148,7 @@ namespace meltaRex.UserControls.Moduly
 
                 // The cast fails if no row is focused, and the catch then reports the id as -1.
                 idSmazanehoDoklad = ((TETDO)mc.GridETDO_v2.FocusedDataRow).ID;
-                Guid smazanyETDO_uuid = Queries.DocUUIDById(idSmazanehoDoklad, TypDokladu.ETDO);
+                Guid smazanyETDO_uuid = Queries.DocUUIDById(idSmazanehoDoklad, TypDokladu.TETDO);
                 // A separate context is used, so the entity it returns can be reactivated and
                 // saved. Restoring only sets the active flag. The state and owner stay as they
                 // were.
@@ -160,7 +160,7 @@ namespace meltaRex.UserControls.Moduly
 
                 // 188 is the code written to the database log for a restore.
                 mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel obnovil smazaný ETDO s id {0}", etdo.ID), 188);
-                mc.RaiseListInvalid(idSmazanehoDoklad, TypOperace.Zmena, TypDokladu.ETDO);
+                mc.RaiseListInvalid(idSmazanehoDoklad, TypOperace.Zmena, TypDokladu.TETDO);
 
             }
             catch (Exception ex)
@@ -352,7 +352,7 @@ namespace meltaRex.UserControls.Moduly
                                         // than from the loaded entity, so a document sent in the
                                         // meantime, for example from another window while the
                                         // validation dialog was open, is not sent twice.
-                                        if (Queries.GetDocState(uuid, TypDokladu.ETDO, null) != 1)
+                                        if (Queries.GetDocState(uuid, TypDokladu.TETDO, null) != 1)
                                         {
                                             if (!isSilent)
                                             {
@@ -476,7 +476,7 @@ namespace meltaRex.UserControls.Moduly
                     Cursor.Current = Cursors.Default;
                     if (callFromUI && etdo != null)
                     {
-                        mc.RaiseListInvalid(etdo.ID, TypOperace.Zmena, TypDokladu.ETD);
+                        mc.RaiseListInvalid(etdo.ID, TypOperace.Zmena, TypDokladu.TETDO);
                     }
                     AplikujRychlouZmenuDoMenu();
                 }
@@ -536,8 +536,8 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnKopirovat()
         {
-            int id = Queries.CopyDoc(mc.GridETDO_v2.FocusedUUID, TypDokladu.ETDO, mc.Uživatel.Id, false);
-            mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.ETDO);
+            int id = Queries.CopyDoc(mc.GridETDO_v2.FocusedUUID, TypDokladu.TETDO, mc.Uživatel.Id, false);
+            mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.TETDO);
         }
 
         public override void OnStorno()
@@ -600,11 +600,11 @@ namespace meltaRex.UserControls.Moduly
                         etdoImp.Metadata_Vytvoreno = DateTime.Now;
                         etdoImp.Metadata_NaposledyUpraveno = etdoImp.Metadata_Vytvoreno;
 
-                        int id = Queries.DocAdd(etdoImp, TypDokladu.ETDO, false);
+                        int id = Queries.DocAdd(etdoImp, TypDokladu.TETDO, false);
                         mc.GridETDO_v2.Reload(true, -1);//rebind a refok
                         mc.GridETDO_v2.SetFocusedRowById(id);
                         mc.GridETDO_v2.gridView.TopRowIndex = mc.GridETDO_v2.FocusedRowHandle;
-                        mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.ETDO);
+                        mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.TETDO);
                     }
                 }
                 else
@@ -637,11 +637,11 @@ namespace meltaRex.UserControls.Moduly
                             novyETDO.Metadata_Vytvoreno = mc.Páťa.AppServerNow();
                             novyETDO.Metadata_NaposledyUpraveno = mc.Páťa.AppServerNow();
 
-                            int id = Queries.DocAdd(novyETDO, TypDokladu.ETDO, false);
+                            int id = Queries.DocAdd(novyETDO, TypDokladu.TETDO, false);
                             mc.GridETDO_v2.Reload(true, -1);//rebind a refok
                             mc.GridETDO_v2.SetFocusedRowById(id);
                             mc.GridETDO_v2.gridView.TopRowIndex = mc.GridETDO_v2.FocusedRowHandle;
-                            mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.ETDO);
+                            mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.TETDO);
                         }
                         catch (Exception ex)
                         {
@@ -752,12 +752,12 @@ namespace meltaRex.UserControls.Moduly
         {
             // Sends in silent mode, so the batch shows no dialog for each document, and passes the
             // uuid so the validation dialog is skipped.
-            OnVyberOdeslat(TypDokladu.ETDO, 1, (uuid) => OdesliETD("CZ085C", uuid, true));
+            OnVyberOdeslat(TypDokladu.TETDO, 1, (uuid) => OdesliETD("CZ085C", uuid, true));
         }
 
         public override void OnVyberSmazat()
         {
-            OnVyberSmazat(TypDokladu.ETDO, 1, 187, false);
+            OnVyberSmazat(TypDokladu.TETDO, 1, 187, false);
         }
 
         public override void OnVyberZrusit()

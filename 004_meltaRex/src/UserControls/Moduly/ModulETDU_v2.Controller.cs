@@ -27,6 +27,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Xml;
 using DevExpress.XtraGrid.Views.Base;
 using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Extensions;
 using ZallaDor.PostLine.DataEF.Models.TETDU;
 using ZallaDor.PostLine.DataEF.Models;
 using System.Xml.Serialization;
@@ -62,7 +63,7 @@ namespace meltaRex.UserControls.Moduly
 
             if ((mc.Uživatel.Oprávnění & k.Oprávnění.Vytváření) != 0)
             {
-                meltaRex.CommonForms.FormUtils.ShowCenteredOnScreen(new FormTETDU(Guid.Empty, mc.GetFormParams(), status()) { Icon = mc.meltaRexIcon }, mc.mainForm);
+                CommonForms.FormUtils.ShowCenteredOnScreen(new FormTETDU(Guid.Empty, mc.GetFormParams(), status()) { Icon = mc.meltaRexIcon }, mc.mainForm);
 
                 return;
             }
@@ -88,7 +89,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
 
 
-            TETDU etd = PostLineDataEF.TETDUGet(currentETDU_UUID, logErrors: false);
+            TETDU etd = PostLineDataEF.TETDUGet(currentETDU_UUID);
             Cursor.Current = System.Windows.Forms.Cursors.Default;
 
             // Inactive (deleted) records are never opened for editing; they are only restored via
@@ -105,7 +106,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (FormHelper.CanShowForm(currentETDU_UUID))
                 {
-                    meltaRex.CommonForms.FormUtils.ShowCenteredOnScreen(new FormTETDU(currentETDU_UUID, mc.GetFormParams(), status()) { Icon = mc.meltaRexIcon }, mc.mainForm);
+                    CommonForms.FormUtils.ShowCenteredOnScreen(new FormTETDU(currentETDU_UUID, mc.GetFormParams(), status()) { Icon = mc.meltaRexIcon }, mc.mainForm);
                 }
             }
             else
@@ -126,7 +127,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
 
             // -1 means no message exists for the document.
-            int nZpravaID = mc.Páťa.NajdiPosledníZprávuKDokladu(currentETDU_ID, TypDokladu.ETDU);
+            int nZpravaID = mc.Páťa.NajdiPosledníZprávuKDokladu(currentETDU_ID, TypDokladu.TETDU);
             Cursor.Current = Cursors.Default;
             if (nZpravaID == -1)
             {
@@ -139,7 +140,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnSmazat()
         {
-            base.OnSmazat(TypDokladu.ETD, 51, 197);
+            base.OnSmazat(TypDokladu.TETDU, 51, 197);
         }
 
         public override void OnObnovitSmazany()
@@ -150,18 +151,18 @@ namespace meltaRex.UserControls.Moduly
                 Cursor.Current = Cursors.WaitCursor;
                 // The row is read as TETDU, so a focused row of another type throws and the error
                 // ends in the catch below.
-                currentDocId = ((TETDU)mc.GridETDO_v2.FocusedDataRow).ID;
+                currentDocId = ((TETDU)mc.GridETDU_v2.FocusedDataRow).ID;
 
-                Guid uuid = PostLineDataEF.DocUUIDById(currentDocId, TypDokladu.ETD);
+                Guid uuid = PostLineDataEF.DocUUIDById(currentDocId, TypDokladu.TETDU);
                 // A separate context is used so the entity loaded here is tracked and SaveChanges
                 // writes the restored flag.
                 var context = new PostLineContext();
-                TETDU etd = PostLineDataEF.TETDUGet(uuid, context, logErrors: false);
+                TETDU etd = PostLineDataEF.TETDUGet(uuid, context);
                 etd.Metadata_Aktivni = true;
                 PostLineDataEF.SaveChanges(context, null);
 
                 mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, String.Format("Uživatel obnovil smazaný ETDU s id {0}", etd.ID), 198);
-                mc.RaiseListInvalid(currentDocId, TypOperace.nový2, TypDokladu.ETD);
+                mc.RaiseListInvalid(currentDocId, TypOperace.nový2, TypDokladu.TETDU);
             }
             catch (Exception exc)
             {
@@ -284,7 +285,7 @@ namespace meltaRex.UserControls.Moduly
                         uuid = mc.GridETDU_v2.FocusedUUID;
                     }
 
-                    etd = PostLineDataEF.TETDUGet(uuid, context, logErrors: true);
+                    etd = PostLineDataEF.TETDUGet(uuid, context);
                     // Records with Metadata_Status "D" come from status() when the license lacks
                     // XML-only generation. They are never signed or sent.
                     if (etd.Metadata_Status == "D")
@@ -355,7 +356,7 @@ namespace meltaRex.UserControls.Moduly
                                                 // from etd. Another user or window may have sent the
                                                 // document since it was loaded, and a second send
                                                 // must be refused.
-                                                int? state = PostLineDataEF.GetDocState(uuid, TypDokladu.ETD);
+                                                int? state = PostLineDataEF.GetDocState(uuid, TypDokladu.TETDU);
                                                 if (state != 51)
                                                 {
                                                     if (!isSilent)
@@ -427,7 +428,8 @@ namespace meltaRex.UserControls.Moduly
                                 etd.TransitOperation_LRN,
                                 etd.Metadata_IdSubjektu,
                                 etd.Metadata_DeklarantGuidScenare,
-                                zpravaKod);
+                                zpravaKod,
+                                "NCTS");
 
                         // When signing fails, nothing is sent and nothing is saved, and the method
                         // falls through to return false.
@@ -491,7 +493,7 @@ namespace meltaRex.UserControls.Moduly
                     Cursor.Current = Cursors.Default;
 
                     if (isRowFocused && etd != null)
-                        mc.RaiseListInvalid(etd.ID, TypOperace.nový2, TypDokladu.ETD);
+                        mc.RaiseListInvalid(etd.ID, TypOperace.nový2, TypDokladu.TETDU);
 
                     AplikujRychlouZmenuDoMenu();
                 }
@@ -514,7 +516,7 @@ namespace meltaRex.UserControls.Moduly
 
                 try
                 {
-                    tetdu = PostLineDataEF.TETDUGet(docUUID, logErrors: true);
+                    tetdu = PostLineDataEF.TETDUGet(docUUID);
 
                     // If loading or the transform fails, an HTML error page with the exception
                     // text is shown instead. If loading failed, tetdu is still null and the log
@@ -541,9 +543,9 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnKopirovat()
         {
-            int newIdDokladu = PostLineDataEF.CopyDoc(mc.GridETDU_v2.FocusedUUID, TypDokladu.ETD, mc.Uživatel.Id);
+            int newIdDokladu = PostLineDataEF.CopyDoc(mc.GridETDU_v2.FocusedUUID, TypDokladu.TETDU, mc.Uživatel.Id);
 
-            mc.RaiseListInvalid(newIdDokladu, TypOperace.nový, TypDokladu.ETD);
+            mc.RaiseListInvalid(newIdDokladu, TypOperace.nový, TypDokladu.TETDU);
         }
 
         public override void OnStorno()
@@ -609,13 +611,13 @@ namespace meltaRex.UserControls.Moduly
                         etd.Metadata_Vytvoreno = DateTime.Now;
                         etd.Metadata_NaposledyUpraveno = etd.Metadata_Vytvoreno;
 
-                        int idNovehoDokladu = PostLineDataEF.DocAdd(etd, TypDokladu.ETD);
+                        int idNovehoDokladu = PostLineDataEF.DocAdd(etd, TypDokladu.TETDU);
 
                         mc.GridETDU_v2.Reload(true);
                         mc.GridETDU_v2.SetFocusedRowById(idNovehoDokladu);
                         mc.GridETDU_v2.gridView.TopRowIndex = mc.GridETDU_v2.FocusedRowHandle;
 
-                        mc.RaiseListInvalid(idNovehoDokladu, TypOperace.nový, TypDokladu.ETD);
+                        mc.RaiseListInvalid(idNovehoDokladu, TypOperace.nový, TypDokladu.TETDU);
                     }
                 }
                 else
@@ -641,11 +643,11 @@ namespace meltaRex.UserControls.Moduly
                             etd.Metadata_NaposledyUpraveno = mc.Páťa.AppServerNow();
 
 
-                            int id = PostLineDataEF.DocAdd(etd, TypDokladu.ETD);
+                            int id = PostLineDataEF.DocAdd(etd, TypDokladu.TETDU);
                             mc.GridETDU_v2.Reload(true);
                             mc.GridETDU_v2.SetFocusedRowById(id);
                             mc.GridETDU_v2.gridView.TopRowIndex = mc.GridETDU_v2.FocusedRowHandle;
-                            mc.RaiseListInvalid(id, TypOperace.nový, TypDokladu.ETD);
+                            mc.RaiseListInvalid(id, TypOperace.nový, TypDokladu.TETDU);
                         }
                         catch (Exception exc)
                         {
@@ -699,7 +701,7 @@ namespace meltaRex.UserControls.Moduly
                 Cursor.Current = Cursors.WaitCursor;
                 // The document is reloaded by UUID so the export contains the full stored record,
                 // not just the grid row.
-                TETDU zprava = PostLineDataEF.TETDUGet(etdu.UUID, logErrors: true);
+                TETDU zprava = PostLineDataEF.TETDUGet(etdu.UUID);
                 string innerText = PostLineDataEF.SerializeXml(zprava);
                 if (zprava.Metadata_Status == "D")
                 {
@@ -759,7 +761,7 @@ namespace meltaRex.UserControls.Moduly
                 Guid docUUID = ((TETDU)mc.GridETDU_v2.gridView.GetFocusedRow()).UUID;
 
                 PostLineContext context = new PostLineContext();
-                TETDU etd = PostLineDataEF.TETDUGet(docUUID, context, logErrors: true);
+                TETDU etd = PostLineDataEF.TETDUGet(docUUID, context);
                 if (etd.Metadata_Status == "D")
                 {
                     mc.DemoMsg();
@@ -809,7 +811,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnVyberOdeslat()
         {
-            base.OnVyberOdeslat(TypDokladu.ETD, 51, OdesliETD);
+            base.OnVyberOdeslat(TypDokladu.TETDU, 51, OdesliETD);
         }
 
         /// <summary>
@@ -823,7 +825,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnVyberSmazat()
         {
-            base.OnVyberSmazat(TypDokladu.ETD, 51, 197);
+            base.OnVyberSmazat(TypDokladu.TETDU, 51, 197);
         }
 
         public override void OnVyberZrusit()

@@ -620,11 +620,11 @@ namespace meltaRex.UserControls.Moduly
                         // A batch module gets all the files in one call, and one ImportException
                         // cancels the whole import; otherwise each file is imported alone and a
                         // failing file is skipped.
-                        if (mc.ImportníModulyTcpP[openDlg.FilterIndex - 2].HromadnéZpracování)
+                        if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyTcpP[openDlg.FilterIndex - 2]).HromadnéZpracování)
                         {
                             try
                             {
-                                foreach (XmlDocument tcpPDoc in mc.ImportníModulyTcpP[openDlg.FilterIndex - 2].Importuj(openDlg.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+                                foreach (XmlDocument tcpPDoc in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyTcpP[openDlg.FilterIndex - 2]).Importuj(openDlg.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                                 {
                                     a.Add(tcpPDoc);
                                 }
@@ -643,7 +643,7 @@ namespace meltaRex.UserControls.Moduly
                                 try
                                 {
                                     tcpPxml = new XmlDocument();
-                                    tcpPxml = mc.ImportníModulyTcpP[openDlg.FilterIndex - 2].Importuj(filename, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+                                    tcpPxml = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyTcpP[openDlg.FilterIndex - 2]).Importuj(filename, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                                 }
                                 catch (ImportException ex)
                                 {

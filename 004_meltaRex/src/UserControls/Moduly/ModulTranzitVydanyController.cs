@@ -35,6 +35,9 @@ using ZallaDor.Ncts.Klient.FormZaznamy;
 using ZallaDor.PostLine.DataEF.Models.TcpV;
 using FormTcpVydane = ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane;
 using G = ZallaDor.Ncts.Klient.Tcp.G;
+using GPA = ZallaDor.Ncts.Klient.Tcp.GPA;
+using GUF = ZallaDor.Ncts.Klient.Tcp.GUF;
+using FormOprava = ZallaDor.Ncts.Klient.FrmDovozSVP.FormOprava;
 
 namespace meltaRex.UserControls.Moduly
 {
@@ -446,7 +449,7 @@ namespace meltaRex.UserControls.Moduly
                                     // QGPA04 is 1-based. For example, QGPA04 = 2 reads AISD[1].
                                     // The upper bound is checked, but a value of 0 or below would
                                     // index out of range and break the whole batch.
-                                    if ((int)gpa.QGPA04 <= dovozsd.AISD.Count && (int)dovozsd.AISD[(int)gpa.QGPA04 - 1].G_PoznKontrola > 0)
+                                    if ((int)gpa.QGPA04 <= dovozsd.AISD.Count && (int)((AISD)dovozsd.AISD[(int)gpa.QGPA04 - 1]).G_PoznKontrola > 0)
                                     {
                                         message += tcpName + "   - DovozSD:" + gpa.GPA02 + " / Položka: " + gpa.QGPA04.ToString() + Environment.NewLine;
                                         removeFromSelect.Add(tcpid);
@@ -1290,11 +1293,11 @@ namespace meltaRex.UserControls.Moduly
 					{
 						// Batch modules get all files in one call, so one ImportException aborts
 						// the whole import. Per-file modules skip only the failing file.
-						if (mc.ImportníModulyTcpV[dialog.FilterIndex - 2].HromadnéZpracování)
+						if (((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 2]).HromadnéZpracování)
 						{
 							try
 							{
-								foreach (XmlDocument xmltcpv in mc.ImportníModulyTcpV[dialog.FilterIndex - 2].Importuj(dialog.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+								foreach (XmlDocument xmltcpv in ((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 2]).Importuj(dialog.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
 								{
 									ar.Add(xmltcpv);
 								}
@@ -1313,7 +1316,7 @@ namespace meltaRex.UserControls.Moduly
 								try
 								{
 									xdoc = new XmlDocument();
-									xdoc = mc.ImportníModulyTcpV[dialog.FilterIndex - 2].Importuj(importFile, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+									xdoc = ((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 2]).Importuj(importFile, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
 								}
 								catch (ImportException ie)
 								{
@@ -1359,9 +1362,9 @@ namespace meltaRex.UserControls.Moduly
 								// The shipment-level flags are turned off when the data sits on
 								// items instead. For example, when item 1 has G10 set, the country
 								// of dispatch is per item.
-								if (tvydane.G[0].G10 != null)
+								if (((G)tvydane.G[0]).G10 != null)
 									tvydane.ZemeOdeslaniProZasilku = false;
-								if (tvydane.G[0].G11 != null)
+								if (((G)tvydane.G[0]).G11 != null)
 									tvydane.ZemeUrceniProZasilku = false;
 								if (tvydane.TCR01 == null)
 								{

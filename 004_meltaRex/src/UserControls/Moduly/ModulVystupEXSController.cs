@@ -26,6 +26,7 @@ using ZallaDor.Ncts.Klient.Vyvoz;
 using PrintSettings = ZallaDor.Reports.PrintSettings;
 using ZallaDor.Reports;
 using OprávněníUživatele = ZallaDor.Ncts.Klient.Oprávnění;
+using G = ZallaDor.Ncts.Klient.Vystup_EXS.G;
 
 
 

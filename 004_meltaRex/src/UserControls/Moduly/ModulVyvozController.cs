@@ -26,6 +26,7 @@ using ZallaDor.Ncts.Klient.Import;
 using ZallaDor.Ncts.Klient.Module;
 using ZallaDor.Ncts.Klient.DalvoNo;
 using ZallaDor.Ncts.Klient.Vyvoz;
+using ZallaDor.Ncts.Klient.UPSVyvozAmazon;
 using ZallaDor.Ncts.Print;
 using ZallaDor.Ncts.Statistics;
 using ZallaDor.Reports;
@@ -42,6 +43,7 @@ using CMR = ZallaDor.Ncts.Klient.VyvozCMR.CMR;
 using EUR1 = ZallaDor.Ncts.Klient.VyvozEUR1.EUR1;
 using TcpVydane = ZallaDor.Ncts.Klient.Tcp.TcpVydane;
 using TcpVydaneStav = ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav;
+using TypUdaleObchodníka = ZallaDor.Ncts.Klient.Oprávnění;
 
 namespace meltaRex.UserControls.Moduly
 {

@@ -431,7 +431,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Each change is written to the database at once, one call per edited cell, with no
             // separate save step.
-            Queries.SetDocHeaderColumnValue(uuid, CustomsDebtPaymentFieldName, e.Value, TypDokladu.DovozCP);
+            Queries.SetDocHeaderColumnValue(uuid, CustomsDebtPaymentFieldName, e.Value, TypDokladu.DDovozCP);
         }
 
         private void GridDovozCP_v2_MouseUp(object sender, MouseEventArgs e)

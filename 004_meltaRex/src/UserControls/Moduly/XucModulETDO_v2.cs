@@ -35,7 +35,7 @@ namespace meltaRex.UserControls.Moduly
 
             TypModulu = TypModuluEnum.ETDO_v2;
 
-            GridETDO_v2.ModulTypDokadu = TypDokladu.ETDO_v2;
+            GridETDO_v2.ModulTypDokadu = TypDokladu.TETDO;
             GridETDO_v2.FocusedDocumentChanged += GridETDO_v2_FocusedRowChanged;
 
             string[] a = { "Comp_Stav", "Metadata_Nazev", "Metadata_Stav", "Metadata_PocetPriloh", "Metadata_VlastnikId", "Metadata_VlastnikPracoviste", "Metadata_Vytvoreno", "Metadata_NaposledyUpraveno", "Metadata_DeklaracePodana", "Metadata_Poznamka", "Metadata_Info", "Metadata_Info2", "Metadata_CUInfo", "TransitOperation_LRN", "Consignment_referenceNumberUCR", "Consignment_Consignor_name", "Consignment_Consignee_name", "Representative_status", "Consignment_countryOfDestination"};
@@ -290,7 +290,7 @@ namespace meltaRex.UserControls.Moduly
                 {
                     // When the grid is in show-selected mode only the selected ids are loaded;
                     // otherwise null is passed and the full list is queried.
-                    GridETDO_v2.DataSource = Queries.DocumentSource(Uživatel, TypDokladu.ETDO_v2,
+                    GridETDO_v2.DataSource = Queries.DocumentSource(Uživatel, TypDokladu.TETDO,
                         mc.GridETDO_v2.showSelected ? mc.GridETDO_v2.selectedId : null);
                 }
             }

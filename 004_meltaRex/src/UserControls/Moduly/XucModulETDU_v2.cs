@@ -44,7 +44,7 @@ namespace meltaRex.UserControls.Moduly
             InitializeComponent();
 
             TypModulu = TypModuluEnum.ETDU_v2;
-            GridETDU_v2.ModulTypDokadu = ZallaDor.Ncts.Klient.TypDokladu.ETDU;
+            GridETDU_v2.ModulTypDokadu = ZallaDor.Ncts.Klient.TypDokladu.TETDU;
             GridETDU_v2.FocusedDocumentChanged += new EventHandler(GridETDU_v2_FocusedRowChanged);
 
             var fieldsToAdd = new string[] {"Comp_Stav",
@@ -302,7 +302,7 @@ namespace meltaRex.UserControls.Moduly
                 }
             // With showSelected set, only the selected ids are loaded; otherwise null is passed
             // and the query is not narrowed to a selection.
-            GridETDU_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, ZallaDor.Ncts.Klient.TypDokladu.ETDU, mc.GridETDU_v2.showSelected ? mc.GridETDU_v2.selectedId : null, null);
+            GridETDU_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, ZallaDor.Ncts.Klient.TypDokladu.TETDU, mc.GridETDU_v2.showSelected ? mc.GridETDU_v2.selectedId : null, null);
         }
         #endregion
         #endregion
@@ -338,7 +338,7 @@ namespace meltaRex.UserControls.Moduly
         private void GridETDU_v2_DoubleClickRow(object sender, EventArgs ea)
         {
             // The shared handler comes first; when it reports true, the edit action is skipped.
-            if (Grid_DoubleClickRow(TypDokladu.ETDU))
+            if (Grid_DoubleClickRow(TypDokladu.TETDU))
                 return;
             GetModulController.OnUpravit();
         }

@@ -47,7 +47,7 @@ namespace ZallaDor.Ncts.Gui
         }
 
         /// <summary>The text of an HTML page: no scripts or styles, a line per paragraph, row or break, a tab per cell.</summary>
-        private static string TextStránky(string html)
+        internal static string TextStránky(string html)
         {
             string s = Regex.Replace(html, @"<!--.*?-->|<(script|style|head)\b.*?</\1\s*>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\s+", " ");

@@ -37,6 +37,11 @@ namespace ZallaDor.Ncts.Klient
         private readonly Prohlížeč browser = new Prohlížeč();
         private readonly Button btExport = new Button();
 
+        // Mono's WebBrowser draws nothing without its Gecko engine (not packaged for this platform): there the
+        // page's text is shown instead, as in WebViewForm.
+        private static readonly bool bezProhlížeče = Type.GetType("Mono.Runtime") != null;
+        private readonly TextBox text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+
         public BrowserForm(string html) : this(html, false)
         {
         }
@@ -47,7 +52,7 @@ namespace ZallaDor.Ncts.Klient
             Height = 600;
             StartPosition = FormStartPosition.CenterParent;
             browser.Dock = DockStyle.Fill;
-            Controls.Add(browser);
+            Controls.Add(bezProhlížeče ? (Control)text : browser);
 
             FlowLayoutPanel tlačítka = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
             if (volbyOdeslání)
@@ -91,6 +96,8 @@ namespace ZallaDor.Ncts.Klient
         public void UpdateContent(string html)
         {
             browser.DocumentText = html ?? "";
+            if (bezProhlížeče)
+                text.Text = ZallaDor.Ncts.Gui.WebViewForm.TextStránky(html ?? "");
         }
 
         /// <summary>

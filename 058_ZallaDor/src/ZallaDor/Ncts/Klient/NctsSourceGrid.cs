@@ -12,7 +12,7 @@ namespace ZallaDor.Ncts.Klient
         /// <summary>
         /// Do řádku 0 zapíše názvy sloupců; mřížka musí mít už rozměr (Redim).
         /// </summary>
-        public void VytvořNázvySloupců(string[] názvy)
+        public void VytvořNázvySloupců(params string[] názvy)
         {
             CellVisualProperties záhlaví = new CellVisualProperties(true);
             záhlaví.BackColor = SystemColors.Control;

@@ -454,5 +454,45 @@ namespace ZallaDor.PostLine.DataEF
             }
             return d;
         }
+
+        /// <summary>
+        /// Builds the NCTS P5 received-transit record (TcpP) from an old received transit
+        /// (TcpPrijate): header, trader at destination, customs office and location of goods.
+        /// </summary>
+        public static TcpP ToEFC(ZallaDor.Ncts.Klient.Tcp.TcpPrijate t, ZallaDor.Ncts.Klient.Databáze db)
+        {
+            var efC = new TcpP();
+
+            efC.Metadata_Nazev = t.Nazev;
+            efC.Metadata_Aktivni = true;
+            efC.Metadata_Stav = 1;
+            if (t.VlastnikId.IsSet) efC.Metadata_VlastnikId = (long)t.VlastnikId;
+            efC.Metadata_VlastnikPracoviste = t.VlastnikPracoviste;
+            efC.Metadata_Vytvoreno = t.Vytvoreno.IsSet ? (DateTime)t.Vytvoreno : DateTime.Now;
+            efC.Metadata_NaposledyUpraveno = DateTime.Now;
+            efC.Metadata_Poznamka = t.Poznamka;
+            efC.Metadata_IdSubjektu = t.IdSubjektu;
+            efC.Metadata_CisloJednacihoPovoleni = t.CisloJednacihoPovoleni;
+            efC.Metadata_KodoveCislo = t.KodoveCislo;
+            efC.Metadata_Status = t.Status;
+
+            efC.TransitOperation_MRN = t.H01;
+            if (t.H30.IsSet) efC.TransitOperation_arrivalNotificationDateAndTime = (DateTime)t.H30;
+            efC.TransitOperation_simplifiedProcedure = t.H64 == "1";
+
+            efC.CustomsOfficeOfDestinationActual_referenceNumber = t.H78 ?? t.COP01;
+            efC.TraderAtDestination_identificationNumber = t.TD07;
+            efC.TraderAtDestination_name = t.TD01;
+            efC.TraderAtDestination_Address_streetAndNumber = t.TD02;
+            efC.TraderAtDestination_Address_postcode = t.TD03;
+            efC.TraderAtDestination_Address_city = t.TD04;
+            efC.TraderAtDestination_Address_country = t.TD05;
+
+            if (t.QDOR07.IsSet) efC.Consignment_modeOfTransportAtDestination = (int)t.QDOR07;
+            efC.Consignment_LocationOfGoods_authorisationNumber = t.H63;
+            efC.Consignment_LocationOfGoods_additionalIdentifier = t.H61;
+            efC.Consignment_LocationOfGoods_CustomsOffice_referenceNumber = t.H78;
+            return efC;
+        }
     }
 }

@@ -217,9 +217,10 @@ namespace ZallaDor.PostLine.DataEF
 
         /// <summary>
         /// When the test override is set, the document goes to it and 0 is returned with no
-        /// database access.
+        /// database access. delParentDocLinkAttr: the document is a copy that keeps no link to the one it
+        /// was made from (no model here stores such a link, so there is nothing to remove).
         /// </summary>
-        public static int DocAdd(object doc, TypDokladu typDokladu, bool identityInsert = true)
+        public static int DocAdd(object doc, TypDokladu typDokladu, bool identityInsert = true, bool delParentDocLinkAttr = false)
         {
             if (QueriesTestSeams.DocAddOverride != null)
             {

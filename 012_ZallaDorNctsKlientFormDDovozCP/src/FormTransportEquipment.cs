@@ -1,0 +1,121 @@
+// Written: the edit dialog TransportEquipmentControl opens for one TransportEquipment row of FormDDovozCP; no file held it. Modelled on the
+// part's FormIdentificationOfGoods: the row is bound in place, Storno puts an existing row's values back.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils.Layout;
+using DevExpress.XtraEditors;
+using ZallaDor.Ncts.Klient.Frm;
+using ZallaDor.PostLine.DataEF.Models;
+using ZallaDor.PostLine.DataEF.Models.DDovozCP;
+
+namespace ZallaDor.Ncts.Klient.FormDDovozCP
+    {
+    public class FormTransportEquipment : XtraForm
+        {
+        Ciselniky _cis;
+        TransportEquipment _backupData;
+        bool _isNew;
+
+        public TransportEquipment Data { get; set; }
+
+        public FormTransportEquipment(TransportEquipment data, Ciselniky cis, PostLineContext dataContext, bool isNew = true)
+            {
+            _cis = cis;
+            Data = data;
+            _isNew = isNew;
+
+            if (!_isNew)
+                {
+                _backupData = new TransportEquipment()
+                    {
+                    containerIdentificationNumber = data.containerIdentificationNumber
+                    };
+                }
+
+            InitializeComponent();
+            BindCombos();
+            BindData();
+            btStorno.Click += btStorno_Click;
+            Closed += Form_Closed;
+            }
+
+        private void BindCombos()
+            {
+
+            }
+
+        private void BindData()
+            {
+            tecontainerIdentificationNumber.DataBindings.Add("Text", Data, "containerIdentificationNumber", true, DataSourceUpdateMode.OnValidation, null);
+            }
+
+        private void btStorno_Click(object sender, EventArgs e)
+            {
+            if (_isNew) return;
+            Data.containerIdentificationNumber = _backupData.containerIdentificationNumber;
+            }
+
+        private void Form_Closed(object sender, EventArgs e)
+            {
+            FormHelper.UnbindControlEvents(this);
+            FormHelper.UnbindDataFromDevExpressControls(this);
+            }
+
+        #region Form Designer code
+
+        private System.ComponentModel.IContainer components = null;
+        private TablePanel tablePanel1;
+        public SimpleButton btStorno;
+        private SimpleButton btUlozit;
+        private TextEdit tecontainerIdentificationNumber;
+        private LabelControl lblcontainerIdentificationNumber;
+
+        protected override void Dispose(bool disposing)
+            {
+            if (disposing && (components != null))
+                {
+                components.Dispose();
+                }
+            base.Dispose(disposing);
+            }
+
+        private void InitializeComponent()
+            {
+            tablePanel1 = new TablePanel();
+            btStorno = new SimpleButton { Text = "Storno", DialogResult = DialogResult.Cancel, Size = new Size(74, 24) };
+            btUlozit = new SimpleButton { Text = "Uložit", DialogResult = DialogResult.OK, Size = new Size(74, 24) };
+            SuspendLayout();
+            tablePanel1.Columns.AddRange(new TablePanelColumn[] {
+            new TablePanelColumn(TablePanelEntityStyle.Relative, 40F),
+            new TablePanelColumn(TablePanelEntityStyle.Relative, 30F),
+            new TablePanelColumn(TablePanelEntityStyle.Relative, 30F)});
+            tablePanel1.Rows.AddRange(new TablePanelRow[] {
+            new TablePanelRow(TablePanelEntityStyle.AutoSize, 26F),
+            new TablePanelRow(TablePanelEntityStyle.AutoSize, 26F)});
+            tablePanel1.Dock = DockStyle.Fill;
+            tecontainerIdentificationNumber = new TextEdit();
+            lblcontainerIdentificationNumber = new LabelControl { Text = "Identifikační číslo kontejneru", Margin = new Padding(6) };
+            tecontainerIdentificationNumber.Dock = DockStyle.Fill;
+            tecontainerIdentificationNumber.Size = new Size(260, 20);
+            tablePanel1.Controls.Add(lblcontainerIdentificationNumber); tablePanel1.SetRow(lblcontainerIdentificationNumber, 0); tablePanel1.SetColumn(lblcontainerIdentificationNumber, 0);
+            tablePanel1.Controls.Add(tecontainerIdentificationNumber); tablePanel1.SetRow(tecontainerIdentificationNumber, 0); tablePanel1.SetColumn(tecontainerIdentificationNumber, 1); tablePanel1.SetColumnSpan(tecontainerIdentificationNumber, 2);
+            tablePanel1.Controls.Add(btUlozit); tablePanel1.SetRow(btUlozit, 1); tablePanel1.SetColumn(btUlozit, 1);
+            tablePanel1.Controls.Add(btStorno); tablePanel1.SetRow(btStorno, 1); tablePanel1.SetColumn(btStorno, 2);
+            AcceptButton = btUlozit;
+            CancelButton = btStorno;
+            ClientSize = new Size(460, 90);
+            ControlBox = false;
+            Controls.Add(tablePanel1);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = "FormTransportEquipment";
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "DOPRAVNÍ ZAŘÍZENÍ";
+            ResumeLayout(false);
+            }
+
+        #endregion //Form Designer code
+        }
+    }

@@ -1,0 +1,170 @@
+// Written (not in the first commit): the supporting-documents grid of FormDovozDU (ucsupportingDocuments,
+// ucconsignment_supportingDocuments, ucgoodsItem_supportingDocuments; members Ciselniky/supportingDocuments), made
+// like the part's AdditionalReferenceControl.
+namespace ZallaDor.Ncts.Klient.FormDovozDU {
+    partial class SupportingDocumentsControl {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            this.gcSupportingDocuments = new DevExpress.XtraEditors.GroupControl();
+            this.btEdit = new DevExpress.XtraEditors.SimpleButton();
+            this.btDel = new DevExpress.XtraEditors.SimpleButton();
+            this.btAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.grid = new DevExpress.XtraGrid.GridControl();
+            this.gvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gcSequenceNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gctype = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcreferenceNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.gcSupportingDocuments)).BeginInit();
+            this.gcSupportingDocuments.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvMain)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gcSupportingDocuments
+            // 
+            this.gcSupportingDocuments.Controls.Add(this.btEdit);
+            this.gcSupportingDocuments.Controls.Add(this.btDel);
+            this.gcSupportingDocuments.Controls.Add(this.btAdd);
+            this.gcSupportingDocuments.Controls.Add(this.grid);
+            this.gcSupportingDocuments.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcSupportingDocuments.Location = new System.Drawing.Point(0, 0);
+            this.gcSupportingDocuments.Name = "gcSupportingDocuments";
+            this.gcSupportingDocuments.Size = new System.Drawing.Size(460, 167);
+            this.gcSupportingDocuments.TabIndex = 10;
+            this.gcSupportingDocuments.Text = "PŘEDKLÁDANÉ DOKLADY";
+            // 
+            // btEdit
+            // 
+            this.btEdit.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.btEdit.Location = new System.Drawing.Point(400, 2);
+            this.btEdit.Name = "btEdit";
+            this.btEdit.Size = new System.Drawing.Size(50, 18);
+            this.btEdit.TabIndex = 2;
+            this.btEdit.Text = "Upravit";
+            // 
+            // btDel
+            // 
+            this.btDel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.btDel.Location = new System.Drawing.Point(370, 2);
+            this.btDel.Name = "btDel";
+            this.btDel.Size = new System.Drawing.Size(29, 18);
+            this.btDel.TabIndex = 1;
+            this.btDel.Text = "-";
+            // 
+            // btAdd
+            // 
+            this.btAdd.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.btAdd.Location = new System.Drawing.Point(340, 2);
+            this.btAdd.Name = "btAdd";
+            this.btAdd.Size = new System.Drawing.Size(29, 18);
+            this.btAdd.TabIndex = 0;
+            this.btAdd.Text = "+";
+            // 
+            // grid
+            // 
+            this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grid.Font = new System.Drawing.Font("Tahoma", 8F);
+            this.grid.Location = new System.Drawing.Point(2, 23);
+            this.grid.MainView = this.gvMain;
+            this.grid.Name = "grid";
+            this.grid.Size = new System.Drawing.Size(456, 142);
+            this.grid.TabIndex = 3;
+            this.grid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvMain});
+            // 
+            // gvMain
+            // 
+            this.gvMain.Appearance.ViewCaption.Options.UseFont = true;
+            this.gvMain.Appearance.ViewCaption.Options.UseTextOptions = true;
+            this.gvMain.Appearance.ViewCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gvMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gcSequenceNumber,
+            this.gctype,
+            this.gcreferenceNumber});
+            this.gvMain.GridControl = this.grid;
+            this.gvMain.Name = "gvMain";
+            this.gvMain.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
+            this.gvMain.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.False;
+            this.gvMain.OptionsBehavior.Editable = false;
+            this.gvMain.OptionsCustomization.AllowGroup = false;
+            this.gvMain.OptionsFind.AllowFindPanel = false;
+            this.gvMain.OptionsMenu.EnableGroupPanelMenu = false;
+            this.gvMain.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gvMain.OptionsView.ShowGroupPanel = false;
+            // 
+            // gcSequenceNumber
+            // 
+            this.gcSequenceNumber.Caption = "Pořadové číslo";
+            this.gcSequenceNumber.FieldName = "sequenceNumber";
+            this.gcSequenceNumber.Name = "gcSequenceNumber";
+            this.gcSequenceNumber.Visible = true;
+            this.gcSequenceNumber.VisibleIndex = 0;
+            this.gcSequenceNumber.Width = 110;
+            // 
+            // gctype
+            // 
+            this.gctype.Caption = "Druh";
+            this.gctype.FieldName = "type";
+            this.gctype.Name = "gctype";
+            this.gctype.Visible = true;
+            this.gctype.VisibleIndex = 1;
+            this.gctype.Width = 60;
+            // 
+            // gcreferenceNumber
+            // 
+            this.gcreferenceNumber.Caption = "Referenční číslo";
+            this.gcreferenceNumber.FieldName = "referenceNumber";
+            this.gcreferenceNumber.Name = "gcreferenceNumber";
+            this.gcreferenceNumber.Visible = true;
+            this.gcreferenceNumber.VisibleIndex = 2;
+            this.gcreferenceNumber.Width = 261;
+            // 
+            // SupportingDocumentsControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.gcSupportingDocuments);
+            this.Name = "SupportingDocumentsControl";
+            this.Size = new System.Drawing.Size(460, 167);
+            ((System.ComponentModel.ISupportInitialize)(this.gcSupportingDocuments)).EndInit();
+            this.gcSupportingDocuments.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvMain)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.GroupControl gcSupportingDocuments;
+        private DevExpress.XtraGrid.GridControl grid;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvMain;
+        private DevExpress.XtraGrid.Columns.GridColumn gcSequenceNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn gctype;
+        private DevExpress.XtraGrid.Columns.GridColumn gcreferenceNumber;
+        private DevExpress.XtraEditors.SimpleButton btEdit;
+        private DevExpress.XtraEditors.SimpleButton btDel;
+        private DevExpress.XtraEditors.SimpleButton btAdd;
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient.Dovoz_CP;
+using FormDovozCPOld = ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCPOld;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The import module DovozCP, older generation (issue 17): the editor the module opens for New (FormDovozCPOld) stores
+    /// the declaration through the application server in the state the module's Upravit/Smazat accept, Upravit reopens it
+    /// with the saved values, the server's delete takes it off the list; the declaration's rules name a goods item's
+    /// missing commodity code and check a previous document's MRN.
+    /// </summary>
+    public class DovozCPModuleTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "impcp-" + Guid.NewGuid().ToString("N"));
+        readonly AppServer server;
+        readonly IAppServerConnection connection;
+        readonly Form mainForm = new Form();
+
+        string Dir(string name) => Path.Combine(folder, name);
+
+        public DovozCPModuleTests()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Dir(d));
+            string cfg = Dir("AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            server = new AppServer(true, cfg);
+            connection = server.Login("admin", "admin");
+        }
+
+        public void Dispose()
+        {
+            mainForm.Dispose();
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static object Call(object o, string name) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(o, null);
+
+        static MSSQL Databáze() => new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+
+        DataRow[] VSeznamu(string název) =>
+            Databáze().NačtiSeznamDovozCP(connection.Uživatel, null).Rows.Cast<DataRow>().Where(r => r["Nazev"] as string == název).ToArray();
+
+        [Fact]
+        public void DovozCP_SavedFromTheEditor_IsEditedAndDeletedFromTheModulesList()
+        {
+            string název = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // As ModulDovozCPController.OnNovy opens it in this (unlicensed) client: status "D".
+            var form = new FormDovozCPOld(false, connection, server.Číselníky, new DataSet(), mainForm, "D");
+            ((Control)Field(form, "txtNazev")).Text = název;
+            Assert.True((bool)Call(form, "Uložit"));
+            form.Dispose();
+
+            DataRow row = Assert.Single(VSeznamu(název));
+            // The draft state OnUpravit lets the owner edit and OnSmazat deletes after one question (Rozpracovana), and for which
+            // the list offers Upravit and Odeslat (VNavrhu).
+            DovozCPStav stav = (DovozCPStav)Convert.ToInt32(row["StavId"]);
+            Assert.Equal(DovozCPStav.Rozpracovana, stav);
+            Assert.Equal(DovozCPStav.VNavrhu, stav);
+
+            // OnUpravit: the document read back by its Id opens with the saved values.
+            int id = (int)row["Id"];
+            DovozCP d = DovozCP.Parse(server.Číselníky, connection.NactiDovozCP(id));
+            var edit = new FormDovozCPOld(connection, server.Číselníky, new DataSet(), mainForm, d, "D");
+            Assert.Equal(název, ((Control)Field(edit, "txtNazev")).Text);
+            edit.Dispose();
+
+            // OnSmazat.
+            connection.SmazDovozCP(id);
+            Assert.Empty(VSeznamu(název));
+        }
+
+        [Fact]
+        public void DovozCP_Validation_NamesTheMissingCommodityCodeOfAGoodsItem()
+        {
+            // As App.Start prepares the validation after the login.
+            CommonValidation.Init(server.Číselníky, connection.GetLimit150E());
+            var dovoz = new DovozCP(server.Číselníky);
+            dovoz.G.Add(new G { GZB01 = "85171200" });
+            dovoz.G.Add(new G());
+
+            string chyby = DovozCPValidate.Validate(dovoz);
+
+            Assert.Contains("GZB01", chyby);
+        }
+
+        [Fact]
+        public void DovozCP_PreviousDocument_MustCarryAValidMrn()
+        {
+            var dovoz = new DovozCP(server.Číselníky);
+            var g = new G();
+            dovoz.G.Add(g);
+            // 17 characters and their check digit (2^i weights, modulo 11); a changed last digit breaks it.
+            Assert.Equal("", DovozCPValidate.QP002_GPA(dovoz, g, new GPA { GPA03 = "N", GPA02 = "24CZ59000001ABCDE2" }));
+            Assert.Equal("QP002_GPA", DovozCPValidate.QP002_GPA(dovoz, g, new GPA { GPA03 = "N", GPA02 = "24CZ59000001ABCDE3" }));
+            // Type "Z" carries no MRN.
+            Assert.Equal("", DovozCPValidate.QP002_GPA(dovoz, g, new GPA { GPA03 = "Z", GPA02 = "faktura 12" }));
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZallaDor.Ncts.Klient;
+using ZallaDor.Ncts.Klient.Dovoz;
+using FormDovozSD = ZallaDor.Ncts.Klient.FrmDovozSD.FormDovozSD;
+
+namespace PostLine.Tests
+{
+    /// <summary>
+    /// The import module DovozSD (issue 17): FormDovozSD opened as the module opens it for New stores the declaration
+    /// through the application server in the state the module's Upravit/Smazat accept, Upravit reopens it with the
+    /// saved values and stores the edit, the server's delete takes it off the list, and the form's check names the missing
+    /// fields. A new DovozESD is saved in a state that the module's Upravit opens in the ESD editor; an edited DovozZNH is stored.
+    /// </summary>
+    public class DovozSDModuleTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "impsd-" + Guid.NewGuid().ToString("N"));
+        readonly AppServer server;
+        readonly IAppServerConnection connection;
+        readonly Form mainForm = new Form();
+
+        string Dir(string name) => Path.Combine(folder, name);
+
+        public DovozSDModuleTests()
+        {
+            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
+                Directory.CreateDirectory(Dir(d));
+            string cfg = Dir("AppServer.exe.config");
+            File.WriteAllText(cfg,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
+                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
+                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
+                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
+                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
+                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
+                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
+                "</appSettings></configuration>");
+            server = new AppServer(true, cfg);
+            connection = server.Login("admin", "admin");
+        }
+
+        public void Dispose()
+        {
+            mainForm.Dispose();
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static void Call(object o, string name) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(o, null);
+
+        static MSSQL Databáze() => new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+
+        DataRow[] VSeznamu(string název) =>
+            Databáze().NačtiSeznamDovozSD(connection.Uživatel, null).Rows.Cast<DataRow>().Where(r => r["Nazev"] as string == název).ToArray();
+
+        // As the module's New opens it (ModulDovozSDController.OnNovy), then Uložit as its button runs it.
+        string UložNový(string název)
+        {
+            var form = new FormDovozSD(false, connection, server.Číselníky, new DataSet(), mainForm, new UživatelskéNastavení());
+            ((Control)Field(form, "txtNazev")).Text = název;
+            Call(form, "Uložit");
+            form.Dispose();
+            return název;
+        }
+
+        [Fact]
+        public void SavedFromTheEditor_IsListedForEdit_ReopensWithItsValues_AndDeleteTakesItOff()
+        {
+            string název = UložNový("SD " + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+            DataRow row = Assert.Single(VSeznamu(název));
+            // The state the module's Upravit opens and Smazat deletes without the administrator's right.
+            Assert.Equal(DovozSDStav.Zavedený, (DovozSDStav)Convert.ToInt32(row["StavId"]));
+
+            // Upravit: the document read back from the server, in the edit form.
+            DovozSD dSD = DovozSD.Parse(server.Číselníky, connection.NactiDovozSD((int)row["Id"]));
+            var form = new FormDovozSD(connection, server.Číselníky, new DataSet(), mainForm, new UživatelskéNastavení(), dSD);
+            Assert.Equal(název, ((Control)Field(form, "txtNazev")).Text);
+            form.Dispose();
+
+            // The edit form's Uložit stores the edited document as the server's UpravDovozSD(string).
+            dSD.Nazev = název + " upr";
+            connection.UpravDovozSD(dSD.ToString());
+            row = Assert.Single(VSeznamu(název + " upr"));
+
+            connection.SmazDovozSD((int)row["Id"]);
+            Assert.Empty(VSeznamu(název + " upr"));
+        }
+
+        [Fact]
+        public void DovozESD_SavedNew_IsInAStateItsUpravitOpensInTheEsdEditor()
+        {
+            string název = "ESD " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FrmDovozESD.FormDovozESD(false, connection, server.Číselníky, new DataSet(), mainForm);
+            ((Control)Field(form, "txtNazev")).Text = název;
+            Call(form, "Uložit");
+            form.Dispose();
+
+            DataRow row = Assert.Single(Databáze().NačtiSeznamDovozESD(connection.Uživatel, null).Rows.Cast<DataRow>(), r => r["Nazev"] as string == název);
+            // ModulDovozESDController.OnUpravit: below Arrival FormDovozESD, from Arrival on FormDovozOPRI (which drops the goods items).
+            Assert.True(Convert.ToInt32(row["StavId"]) < (int)DovozESDStav.Arrival);
+            connection.SmazDovozESD((int)row["Id"]);
+        }
+
+        [Fact]
+        public void DovozZNH_EditOfASavedDocument_IsStored()
+        {
+            string název = "ZNH " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDovozZNH.FormDovozZNH(connection, server.Číselníky, new DataSet(), mainForm);
+            ((Control)Field(form, "txtNazev")).Text = název;
+            Call(form, "Ulozit");
+            form.Dispose();
+            DataRow row = Assert.Single(Databáze().NactiSeznamDokladu(connection.Uživatel, null, TypDokladu.DovozZNH).Rows.Cast<DataRow>(), r => r["Nazev"] as string == název);
+
+            // Upravit (ModulDovozZNHController) reads the document back; the edit form's Ulozit stores it as UpravDoklad(text, its kind).
+            var znh = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH.Parse(connection.NactiDoklad((int)row["Id"], TypDokladu.DovozZNH));
+            znh.Nazev = název + " upr";
+            connection.UpravDoklad(znh.ToString(), znh.TypDokladu);
+
+            Assert.Single(Databáze().NactiSeznamDokladu(connection.Uživatel, null, TypDokladu.DovozZNH).Rows.Cast<DataRow>(), r => r["Nazev"] as string == název + " upr");
+        }
+
+        [Fact]
+        public void Check_NamesTheMissingRequiredFields()
+        {
+            var sd = new DovozSD(server.Číselníky);
+            sd.AISD.Add(new AISD());
+            Type kontrola = typeof(FormDovozSD).Assembly.GetType("ZallaDor.Ncts.Klient.FrmDovozSD.KontrolaDovozSD");
+            object k = Activator.CreateInstance(kontrola, sd, server.Číselníky);
+
+            string html = (string)kontrola.GetProperty("HtmlReport").GetValue(k);
+
+            Assert.Contains("Chybějící povinné elementy", html);
+            Assert.Contains("Celní úřad vstupu", html);
+            Assert.Contains("Položka 1: Způsob proclení", html);
+            Assert.DoesNotContain("Nebyly nalezeny žádné formální chyby", html);
+        }
+    }
+}
