@@ -144,6 +144,7 @@ namespace ZallaDor.Ncts.Klient.Import
                             else document = importTools.importVManifest(filePath, doc, formImportSelect.selectedCode);
                             break;
                         }
+                    case TypDokladu.DovozZNH:
                     case TypDokladu.TRANZNH:
                         {
                             documents = importTools.importDovozZNH(filePath, doc, formImportSelect.selectedCode);

@@ -47,20 +47,27 @@ namespace PostLine.Tests
             return new AppServer(true, cfg);
         }
 
-        // Přílohy (FormPrilohy): an export declaration's attachment is stored under the server's DirVyvozPrilohy and read back;
-        // a kind with no attachment folder set is refused by CheckDirectory.
+        // Přílohy (FormPrilohy): an export declaration's attachment is stored under the server's DirVyvozPrilohy, read back,
+        // and listed when the form opens; a kind with no attachment folder set is refused by CheckDirectory.
         [Fact]
-        public void Attachment_OfAnExport_IsStoredInItsFolderAndReadBack()
+        public void Attachment_OfAnExport_IsStoredInItsFolderReadBackAndListed()
         {
             IAppServerConnection connection = Start().Login(Login, Heslo);
             string obsah = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("faktura 2026/0815"));
+            string složka = Path.Combine("000000000042", "volne_prilohy");
 
             Assert.True(connection.CheckDirectory(TypDokladu.VVyvoz));
             Assert.False(connection.CheckDirectory(TypDokladu.DDovozZNH));
-            connection.UlozPrilohy("42", "faktura.txt", obsah, TypDokladu.VVyvoz);
+            connection.UlozPrilohy(složka, "faktura.txt", obsah, TypDokladu.VVyvoz);
 
-            Assert.Equal("faktura 2026/0815", File.ReadAllText(Path.Combine(Dir("vyvoz_prilohy"), "42", "faktura.txt")));
-            Assert.Equal(obsah, connection.NactiPrilohu("42", "faktura.txt", TypDokladu.VVyvoz));
+            Assert.Equal("faktura 2026/0815", File.ReadAllText(Path.Combine(Dir("vyvoz_prilohy"), složka, "faktura.txt")));
+            Assert.Equal(obsah, connection.NactiPrilohu(složka, "faktura.txt", TypDokladu.VVyvoz));
+            using (var form = new ZallaDor.Ncts.Klient.Frm.FormPrilohy(connection, 42, null, TypDokladu.VVyvoz))
+            {
+                var seznam = (DataTable)typeof(ZallaDor.Ncts.Klient.Frm.FormPrilohy).GetField("dtPrilohy",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal("faktura.txt", Assert.Single(seznam.Rows.Cast<DataRow>())["dcFileName"]);
+            }
         }
 
         [Fact]

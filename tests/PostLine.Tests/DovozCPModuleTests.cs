@@ -18,45 +18,11 @@ namespace PostLine.Tests
     /// with the saved values, the server's delete takes it off the list; the declaration's rules name a goods item's
     /// missing commodity code and check a previous document's MRN.
     /// </summary>
-    public class DovozCPModuleTests : IDisposable
+    public class DovozCPModuleTests : InProcessServer
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "impcp-" + Guid.NewGuid().ToString("N"));
-        readonly AppServer server;
-        readonly IAppServerConnection connection;
-        readonly Form mainForm = new Form();
-
-        string Dir(string name) => Path.Combine(folder, name);
-
-        public DovozCPModuleTests()
+        public DovozCPModuleTests() : base("impcp")
         {
-            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
-                Directory.CreateDirectory(Dir(d));
-            string cfg = Dir("AppServer.exe.config");
-            File.WriteAllText(cfg,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
-                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
-                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
-                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
-                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
-                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
-                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
-                "</appSettings></configuration>");
-            server = new AppServer(true, cfg);
-            connection = server.Login("admin", "admin");
         }
-
-        public void Dispose()
-        {
-            mainForm.Dispose();
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        static object Call(object o, string name) =>
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(o, null);
 
         static MSSQL Databáze() => new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
 

@@ -14,42 +14,11 @@ namespace PostLine.Tests
     /// document through the application server that the module's list query then returns; the editor's own check
     /// refuses a document whose required field is empty.
     /// </summary>
-    public class EtdModuleTests : IDisposable
+    public class EtdModuleTests : InProcessServer
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "etd-" + Guid.NewGuid().ToString("N"));
-        readonly AppServer server;
-        readonly IAppServerConnection connection;
-        readonly Form mainForm = new Form();
-
-        string Dir(string name) => Path.Combine(folder, name);
-
-        public EtdModuleTests()
+        public EtdModuleTests() : base("etd")
         {
-            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
-                Directory.CreateDirectory(Dir(d));
-            string cfg = Dir("AppServer.exe.config");
-            File.WriteAllText(cfg,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
-                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
-                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
-                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
-                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
-                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
-                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
-                "</appSettings></configuration>");
-            server = new AppServer(true, cfg);
-            connection = server.Login("admin", "admin");
         }
-
-        public void Dispose()
-        {
-            mainForm.Dispose();
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
         static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
@@ -146,10 +115,6 @@ namespace PostLine.Tests
             Assert.Equal(název, ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(server.Číselníky, connection.NactiEUR1(Convert.ToInt32(row["Id"]))).Nazev);
             form.Dispose();
         }
-
-        // What MainController.GetFormParams hands every editor.
-        CommonForms.FormParams FormParams() =>
-            new CommonForms.FormParams((id, op, typ) => connection.RaiseListInvalid(id, op, typ), connection, server.Číselníky, new DataSet(), connection.Uživatel, connection.Uživatel.Nastavení);
 
         [Fact]
         public void Tetdu_SavedFromTheEditorWithTwoItems_IsInTheModulesList_AndReopensWithItsValues()

@@ -15,45 +15,11 @@ namespace PostLine.Tests
     /// returns, in the draft state the list offers for editing; the ZNH validation answers a goods item without its
     /// commodity code.
     /// </summary>
-    public class ImportModuleTests : IDisposable
+    public class ImportModuleTests : InProcessServer
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "impold-" + Guid.NewGuid().ToString("N"));
-        readonly AppServer server;
-        readonly IAppServerConnection connection;
-        readonly Form mainForm = new Form();
-
-        string Dir(string name) => Path.Combine(folder, name);
-
-        public ImportModuleTests()
+        public ImportModuleTests() : base("impold")
         {
-            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
-                Directory.CreateDirectory(Dir(d));
-            string cfg = Dir("AppServer.exe.config");
-            File.WriteAllText(cfg,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
-                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
-                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
-                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
-                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
-                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
-                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
-                "</appSettings></configuration>");
-            server = new AppServer(true, cfg);
-            connection = server.Login("admin", "admin");
         }
-
-        public void Dispose()
-        {
-            mainForm.Dispose();
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        static void Call(object o, string name) =>
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(o, null);
 
         static string NovýNázev(string modul) => modul + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
 

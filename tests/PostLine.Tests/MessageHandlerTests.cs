@@ -24,6 +24,7 @@ namespace PostLine.Tests
                 "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
                 "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
                 "<add key=\"LOEnabled\" value=\"false\" />" +
+                "<add key=\"DirToBISI\" value=\"" + Path.Combine(folder, "bisi") + "\" />" +
                 "</appSettings></configuration>");
             return new AppServer(true, cfg);
         }
@@ -122,6 +123,25 @@ namespace PostLine.Tests
             Assert.Contains(mrn, text);
             var stored = server.db.NačtiVyvoz(server.db.NajdiVyvozSMrn(mrn), server.Číselníky);
             Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.PropuštěnDlePodaného, stored.Stav);
+        }
+
+        // The release of an old import declaration (C_R_PROD): the handler moves it to "released into the procedure" and
+        // leaves the message for BISI under DirToBISI as "<MRN>.C_R_PROD".
+        [Fact]
+        public void ReleaseOfAnImportDeclaration_ReleasesIt_AndLeavesTheMessageForBisi()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var cp = new ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP { VlastnikId = (ZallaDor.Common.CeleCislo)(long)1, H01 = mrn,
+                H43 = (ZallaDor.Common.CeleCislo)(long)1, Stav = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.OpravaZamitnuta };
+            cp.Id = (ZallaDor.Common.CeleCislo)(long)server.db.VlozDovozCP(cp).Id;
+            server.db.UpravDovozCP(cp);
+
+            Receive(new ZprávaC_R_PROD(), server, "", mrn, "<root><H><H01>" + mrn + "</H01></H></root>");
+
+            var stored = server.db.NactiDovozCP((int)cp.Id, server.Číselníky);
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.UvolnenoDoRezimu, stored.Stav);
+            Assert.Contains(mrn, File.ReadAllText(Path.Combine(folder, "bisi", mrn + ".C_R_PROD")));
         }
 
         public void Dispose()

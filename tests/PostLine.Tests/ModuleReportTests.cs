@@ -242,38 +242,6 @@ namespace PostLine.Tests
             Assert.Contains("5100", text);
         }
     }
-
-    /// <summary>An application server in this process over the shared test database, logged in as admin.</summary>
-    internal sealed class InProcessServer : IDisposable
-    {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "rep-" + Guid.NewGuid().ToString("N"));
-        public readonly AppServer Server;
-        public readonly IAppServerConnection Connection;
-
-        public InProcessServer()
-        {
-            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
-                Directory.CreateDirectory(Path.Combine(folder, d));
-            string cfg = Path.Combine(folder, "AppServer.exe.config");
-            File.WriteAllText(cfg,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
-                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
-                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
-                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
-                "<add key=\"DirFromVAN\" value=\"" + Path.Combine(folder, "from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Path.Combine(folder, "to_van") + "\" />" +
-                "<add key=\"ArchivOdCU\" value=\"" + Path.Combine(folder, "archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Path.Combine(folder, "archiv_vadne") + "\" />" +
-                "<add key=\"ArchivProCU\" value=\"" + Path.Combine(folder, "archiv_pro_cu") + "\" />" +
-                "</appSettings></configuration>");
-            Server = new AppServer(true, cfg);
-            Connection = Server.Login("admin", "admin");
-        }
-
-        public void Dispose()
-        {
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-    }
 }
 
 namespace PostLine.Tests

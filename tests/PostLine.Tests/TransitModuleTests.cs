@@ -17,50 +17,17 @@ namespace PostLine.Tests
     /// that the module's list query then returns; the module's validation refuses a document whose required field is empty.
     /// </summary>
     [Collection("Okna")]
-    public class TransitModuleTests : IDisposable
+    public class TransitModuleTests : InProcessServer
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "transit-" + Guid.NewGuid().ToString("N"));
-        readonly AppServer server;
-        readonly IAppServerConnection connection;
-
-        string Dir(string name) => Path.Combine(folder, name);
-
-        public TransitModuleTests()
+        public TransitModuleTests() : base("transit")
         {
-            foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })
-                Directory.CreateDirectory(Dir(d));
-            string cfg = Dir("AppServer.exe.config");
-            File.WriteAllText(cfg,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                "<add key=\"DbType\" value=\"MSSQL\" /><add key=\"DbSource\" value=\"127.0.0.1\" />" +
-                "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
-                "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
-                "<add key=\"DoNotEncrypt\" value=\"true\" /><add key=\"LOEnabled\" value=\"false\" />" +
-                "<add key=\"DirFromVAN\" value=\"" + Dir("from_van") + "\" /><add key=\"DirToVAN\" value=\"" + Dir("to_van") + "\" />" +
-                "<add key=\"ArchivOdCU\" value=\"" + Dir("archiv_od_cu") + "\" /><add key=\"ArchivVadne\" value=\"" + Dir("archiv_vadne") + "\" />" +
-                "<add key=\"ArchivProCU\" value=\"" + Dir("archiv_pro_cu") + "\" />" +
-                "</appSettings></configuration>");
-            server = new AppServer(true, cfg);
-            connection = server.Login("admin", "admin");
             // As MainController.Init: the EF context of the editors and lists reads its connection from here.
             DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
         }
 
-        public void Dispose()
-        {
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
         static void Click(object form, string handler) =>
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(form, new object[] { form, EventArgs.Empty });
-
-        // What MainController.GetFormParams hands every editor: the list callback goes to the server.
-        CommonForms.FormParams FormParams() =>
-            new CommonForms.FormParams((id, op, typ) => connection.RaiseListInvalid(id, op, typ), connection, server.Číselníky, new DataSet(), connection.Uživatel, connection.Uživatel.Nastavení);
 
         [Fact]
         public void TcpP_SavedFromTheEditor_IsInTheModulesList_AndSavesAgainAfterReopening()

@@ -20,8 +20,8 @@ namespace ZallaDor.Ncts.Klient.VyvozEUR1
 		Uzavreno,
 
 		// Names the callers use; a name that means an existing value repeats it.
-		Koncept,
-		Odeslán,
+		Koncept = Porizovano,
+		Odeslán = 4,
 		Rozpracován,
 		Uvolnen,
 		Pořizováno = Porizovano

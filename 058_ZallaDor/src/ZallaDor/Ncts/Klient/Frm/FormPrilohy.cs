@@ -49,6 +49,17 @@ namespace ZallaDor.Ncts.Klient.Frm
 		}
 
 		/// <summary>
+		/// Načte znovu seznam příloh dokladu ze serveru (soubory ve složce dokladu a jeho volné přílohy).
+		/// </summary>
+		public new void Refresh()
+		{
+			dtPrilohy.Clear();
+			foreach (DataRow row in Páťa.NactiSeznamPriloh(id, typDokladu).Rows)
+				dtPrilohy.Rows.Add(row["dcFileName"]);
+			base.Refresh();
+		}
+
+		/// <summary>
 		/// Returns a Czech label for the save dialog filter, e.g. ".PDF" gives "Dokument PDF" and
 		/// ".xyz" gives "Soubor XYZ"; an empty extension returns an empty string.
 		/// </summary>
