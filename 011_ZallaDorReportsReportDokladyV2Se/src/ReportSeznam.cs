@@ -70,18 +70,12 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
         }
 
         /// <summary>
-        /// The state's name (its Description), as the v2 lists show it. The state enums repeat a value under other names
-        /// (N = Porizovano), so the member carrying the Description is looked up by value.
+        /// The state's name (its Description), as the v2 lists show it; the state enums repeat a value under other names
+        /// (N = Porizovano), and ExtraAttr.DescriptionAttr takes the name that has the Description.
         /// </summary>
         static string Stav<T>(int? stav)
         {
-            if (stav == null)
-            {
-                return string.Empty;
-            }
-            var pole = typeof(T).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
-                .FirstOrDefault(f => Convert.ToInt32(f.GetValue(null)) == stav.Value && f.IsDefined(typeof(System.ComponentModel.DescriptionAttribute), false));
-            return pole != null ? ((System.ComponentModel.DescriptionAttribute)pole.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false)[0]).Description : string.Empty;
+            return stav == null ? string.Empty : ZallaDor.Common.ExtraAttr.DescriptionAttr((T)Enum.ToObject(typeof(T), stav.Value));
         }
     }
 

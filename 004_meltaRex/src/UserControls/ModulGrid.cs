@@ -329,12 +329,8 @@ namespace meltaRex.UserControls
 
             foreach (var r in enumValues)
             {
-                // A value with several names takes the name that has a Description (ToString may give another one).
-                var field = value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => f.GetValue(null).Equals(r) && f.IsDefined(typeof(System.ComponentModel.DescriptionAttribute), false)) ?? value.GetType().GetField(r.ToString());
-                var enumMemberAttributes = field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute)) as System.ComponentModel.DescriptionAttribute[];
-                // Enum members without a Description attribute fall back to their member name.
-                // Names that share a value (Porizovano/Pořizováno) give that value's one entry.
-                var description = enumMemberAttributes.Any() ? enumMemberAttributes[0].Description : r.ToString();
+                // The member's Description (for a value with several names, the name that has one), else its name.
+                var description = ZallaDor.Common.ExtraAttr.DescriptionAttr(r);
                 dictionary[(int)r] = description;
             }
 
