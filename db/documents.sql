@@ -699,6 +699,8 @@ ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS castka numeric;
 ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS poznamka text;
 ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS datumuvolneni timestamp;
 ALTER TABLE dbo.vyuzitizajisteni ADD COLUMN IF NOT EXISTS aktivni boolean DEFAULT true;
+ALTER TABLE dbo.ucszajisteni ALTER COLUMN aktivni SET DEFAULT true;   -- ef_schema.sql may have made it first, without SQL Server's default
+ALTER TABLE dbo.vyuzitizajisteni ALTER COLUMN aktivni SET DEFAULT true;
 -- The time of the last change is compared with the copy a client holds (AppServerConnection.Uprav*): SQL Server keeps a
 -- datetime on a 1/300 s grid, and the client's copy is read through SqlDateTime, so the stored value keeps 10 ms steps
 -- (each one lies on that grid) and both reads agree.

@@ -9859,3 +9859,16 @@ CREATE OR REPLACE FUNCTION dbo.getdovozduconsignmenthouseleveldetail("UUID" uuid
   SELECT d, length(d)::bigint FROM dbo.ef_document('dovozdu_consignmenthouselevel', "UUID") AS d WHERE d IS NOT NULL $f$;
 CREATE OR REPLACE FUNCTION dbo.getdovozdugoodsitemdetail("UUID" uuid) RETURNS TABLE(data bytea, size bigint) LANGUAGE sql STABLE AS $f$
   SELECT d, length(d)::bigint FROM dbo.ef_document('dovozdu_goodsitem', "UUID") AS d WHERE d IS NOT NULL $f$;
+-- The goods descriptions used per commodity code (062 Queries.UpdateTaricDescriptionHistory, read by 058 FormTaricDescription):
+-- a description already kept for the user and document kind is dated again; a new one is kept when the user's setting says so.
+CREATE OR REPLACE FUNCTION dbo.updatetaricdescriptionhistory("TaricCode" text, "Description" text, "UserId" integer, "DocumentTypeId" integer,
+    "AddToTaricHistory" boolean) RETURNS void LANGUAGE plpgsql AS $f$
+BEGIN
+  UPDATE dbo.ucstaricdescriptionhistory SET lastchange = now()
+   WHERE tariccode = trim("TaricCode") AND description = "Description" AND userid IS NOT DISTINCT FROM "UserId"
+     AND documenttypeid IS NOT DISTINCT FROM "DocumentTypeId";
+  IF NOT FOUND AND "AddToTaricHistory" THEN
+    INSERT INTO dbo.ucstaricdescriptionhistory (tariccode, description, lastchange, userid, documenttypeid)
+    VALUES (trim("TaricCode"), "Description", now(), "UserId", "DocumentTypeId");
+  END IF;
+END $f$;

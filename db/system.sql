@@ -15,6 +15,7 @@ CREATE TABLE IF NOT EXISTS dbo.nastaveni (klic text PRIMARY KEY, hodnota text);
 CREATE TABLE IF NOT EXISTS dbo.reftable (typreference integer, typdokladu integer, id bigint, reference text, pc0 integer, pc1 integer, pc2 integer);
 CREATE INDEX IF NOT EXISTS reftable_id ON dbo.reftable (id, typdokladu);
 CREATE TABLE IF NOT EXISTS dbo.tmpdovozsdnev (id serial PRIMARY KEY);
+ALTER TABLE dbo.tmpdovozsdnev ADD COLUMN IF NOT EXISTS nevmrn text, ADD COLUMN IF NOT EXISTS sd_mrn text, ADD COLUMN IF NOT EXISTS sd_g01 integer;
 
 -- States of the legacy documents (code lists: filled by the code-list updater).
 DO $d$ DECLARE s text; BEGIN

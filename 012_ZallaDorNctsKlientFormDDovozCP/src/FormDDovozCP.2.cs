@@ -441,8 +441,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 if (createNew)
                 {
                     SetMetadata();
-                    Queries.DocAdd(ddovozCP, TypDokladu.nzDDovozCP, formDataContext, false);
-                    _invalidateRaiseListInvalidAction(ddovozCP.ID, TypOperace.Vlozeno, TypDokladu.nzDDovozCP);
+                    Queries.DocAdd(ddovozCP, TypDokladu.DDovozCP, formDataContext, false);
+                    _invalidateRaiseListInvalidAction(ddovozCP.ID, TypOperace.Vlozeno, TypDokladu.DDovozCP);
                 }
                 else
                 {
@@ -467,8 +467,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                         ddovozCP.Metadata_Nazev = "Nový " + ddovozCP.Metadata_Nazev + " - Kopie";
                         createNew = true;
 
-                        Queries.DocAdd(ddovozCP, TypDokladu.nzDDovozCP, formDataContext, false);
-                        _invalidateRaiseListInvalidAction(ddovozCP.ID, TypOperace.Vlozeno, TypDokladu.nzDDovozCP);
+                        Queries.DocAdd(ddovozCP, TypDokladu.DDovozCP, formDataContext, false);
+                        _invalidateRaiseListInvalidAction(ddovozCP.ID, TypOperace.Vlozeno, TypDokladu.DDovozCP);
 
                         WriteLogInfo(createNew);
                         Close();
@@ -489,7 +489,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
                     SetMetadata();
                     Queries.SaveChanges(formDataContext, null);
-                    _invalidateRaiseListInvalidAction(ddovozCP.ID, TypOperace.Upraveno, TypDokladu.nzDDovozCP);
+                    _invalidateRaiseListInvalidAction(ddovozCP.ID, TypOperace.Upraveno, TypDokladu.DDovozCP);
                 }
                 WriteLogInfo(createNew);
 

@@ -102,23 +102,23 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnDovozDUListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozUvolnění, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.NCTSDovozDodejka)
+            else if (ea.TypDokladu == TypDokladu.DDovozZNH)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
                     || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0
                     || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0
                     )
-                    OnDDovozZNHListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozDodejka, ea.TypOperace, ea.Id, ea.VlastníkId));
+                    OnDDovozZNHListInvalid(new SeznamIdEventArgs(TypDokladu.DDovozZNH, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.NCTSDovozKomplet)
+            else if (ea.TypDokladu == TypDokladu.DDovozCP)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
                     || (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciCeléFirmy) != 0
                     || ea.VlastníkPracoviště == this.oprávněníUživatele.Pracoviště && (this.oprávněníUživatele.Oprávnění & Oprávnění.ProhlíženíDovozVRámciPracoviště) != 0
                     )
-                    OnDDovozCPListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozKomplet, ea.TypOperace, ea.Id, ea.VlastníkId));
+                    OnDDovozCPListInvalid(new SeznamIdEventArgs(TypDokladu.DDovozCP, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
         }
 

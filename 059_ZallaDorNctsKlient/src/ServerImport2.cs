@@ -210,8 +210,8 @@ namespace ZallaDor.Ncts.Klient
             }
             doc.Metadata_Aktivni = true;
             doc.Metadata_Info2 = info2;
-            var DocAddedId = Queries.DocAdd(doc, TypDokladu.Vyvoz);
-            appServer.RaiseDocListInvalid(DocAddedId, TypOperace.Zmena, TypDokladu.Vyvoz);
+            var DocAddedId = Queries.DocAdd(doc, TypDokladu.Tcp);
+            appServer.RaiseDocListInvalid(DocAddedId, TypOperace.Zmena, TypDokladu.TcpV);
         }
         private DataTable GetInvoiceNumbers(DataTable dtOrig, string ArtNr = null)
         {

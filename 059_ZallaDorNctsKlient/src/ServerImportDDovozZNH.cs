@@ -33,7 +33,7 @@ namespace ZallaDor.Ncts.Klient
                 Guid? docId = ZallaDor.PostLine.DataEF.Queries.FindDDovozZNHUUIDByCRNAsync(CRN).GetAwaiter().GetResult();
                 if (docId != null && docId != Guid.Empty)
                 {
-                    int? stav = ZallaDor.PostLine.DataEF.Queries.GetDocState((Guid)docId, TypDokladu.ddovozZNH);
+                    int? stav = ZallaDor.PostLine.DataEF.Queries.GetDocState((Guid)docId, TypDokladu.DDovozZNH);
                     // Only states 0 and 1 allow a re-import; any other state, or a null state,
                     // refuses the replacement.
                     if (stav != 1 && stav != 0)
@@ -44,8 +44,8 @@ namespace ZallaDor.Ncts.Klient
 
                     // The existing document is deleted before the new one is saved, so each CRN
                     // keeps only one document. If saving fails later, the old one is already gone.
-                    ZallaDor.PostLine.DataEF.Queries.DocumentDelete((Guid)docId, TypDokladu.ddovozZNH);
-                    appServer.RaiseDocListInvalid(-1, TypOperace.Delet, TypDokladu.ddovozZNH, -1, "", "");
+                    ZallaDor.PostLine.DataEF.Queries.DocumentDelete((Guid)docId, TypDokladu.DDovozZNH);
+                    appServer.RaiseDocListInvalid(-1, TypOperace.Delet, TypDokladu.DDovozZNH, -1, "", "");
                 }
 
                 try
@@ -71,8 +71,8 @@ namespace ZallaDor.Ncts.Klient
                 ddovozZNH.Metadata_PocetPolozek = ddovozZNH.GoodsShipment_GoodsShipmentItem.Count;
                 ddovozZNH.Metadata_PocetPriloh = 0;
 
-                ZallaDor.PostLine.DataEF.Queries.DocAdd(ddovozZNH, TypDokladu.ddovozZNH, false);
-                appServer.RaiseDocListInvalid(ddovozZNH.ID, TypOperace.NoveUlozeni, TypDokladu.ddovozZNH, -1, "", "");
+                ZallaDor.PostLine.DataEF.Queries.DocAdd(ddovozZNH, TypDokladu.DDovozZNH, false);
+                appServer.RaiseDocListInvalid(ddovozZNH.ID, TypOperace.NoveUlozeni, TypDokladu.DDovozZNH, -1, "", "");
                 importDoc = true;
             }
             catch (Exception ex)

@@ -207,11 +207,11 @@ namespace ZallaDor.PostLine.DataEF
                 case TypDokladu.ZP_Dovoz_DU:
                     dcGridDovozDU.SaveChanges();
                     break;
-                case TypDokladu.ZP_Dovoz_ZNH:
+                case TypDokladu.DDovozZNH:
                     dcGridDDovozZNH.SaveChanges();
                     break;
                 case TypDokladu.DovozCP:
-                case TypDokladu.ZP_Dovoz_CP:
+                case TypDokladu.DDovozCP:
                     dcGridDDovozCP.SaveChanges();
                     break;
             }

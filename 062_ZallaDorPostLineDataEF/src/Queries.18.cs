@@ -487,9 +487,9 @@ namespace ZallaDor.PostLine.DataEF
                 case TypDokladu.TTCPP:
                     return Queries.TcpPGet(uuid, dbContext, load, tracking);
 
-                case TypDokladu.TZNH:
+                case TypDokladu.DDovozZNH:
                     return Queries.DDovozZNHGet(uuid, dbContext, load, tracking, "GetDDovozZNHDocument", null);
-                case TypDokladu.TCELNI_PROHLASENI:
+                case TypDokladu.DDovozCP:
                     return Queries.DDovozCPGet(uuid, dbContext, load, tracking, "GetDDovozCPDocument", null);
             }
 

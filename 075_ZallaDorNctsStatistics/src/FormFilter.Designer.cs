@@ -78,7 +78,7 @@ using System.Drawing;
                 this.lblPracoviste.Visible = true;
                 this.tePracoviste.Visible = true;
             }
-            else if (typDokladu == ZallaDor.Ncts.Klient.TypDokladu.VyvozniAle_COT || typDokladu == ZallaDor.Ncts.Klient.TypDokladu.Vyvoz_IEX506)
+            else if (typDokladu == ZallaDor.Ncts.Klient.TypDokladu.VyvozniAle_COT || typDokladu == ZallaDor.Ncts.Klient.TypDokladu.Vyvoz_IEX506 || typDokladu == ZallaDor.Ncts.Klient.TypDokladu.Vývoz)
             {
                 this.cmbStav.Properties.Items.Add("navrženo  'až'  ukončeno");
                 this.cmbStav.Properties.Items.Add("ukončeno 'až'  odepsáno");

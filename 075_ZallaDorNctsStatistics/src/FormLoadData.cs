@@ -552,15 +552,16 @@ namespace ZallaDor.Ncts.Statistics
 
                 if (cancel)
                 {
-                    this.DialogResult = DialogResult.Cancel;
+                    this.BeginInvoke(new MethodInvoker(delegate { this.DialogResult = DialogResult.Cancel; }));
                 }
                 else
                 {
                     // Setting DialogResult closes a modal form, so reaching the last item ends the
                     // dialog with OK. With an empty list both values are 0 and the first call
-                    // already closes it.
+                    // already closes it. The close is posted, not made inside this call: Mono raises
+                    // Closing at once, whose wait for the loader would block the loader's Invoke.
                     if (itemsSoFar == totalItems)
-                        this.DialogResult = DialogResult.OK;
+                        this.BeginInvoke(new MethodInvoker(delegate { this.DialogResult = DialogResult.OK; }));
                 }
             }
             else
@@ -1064,7 +1065,7 @@ namespace ZallaDor.Ncts.Statistics
                                 detailRow["DruhZbozi"] = g.G04;
                                 detailRow["MnozstviZbozi"] = g.G08.IsSet ? (decimal)g.G08 : (object)DBNull.Value;
                                 detailRow["Polsa"] = g.GZB01;
-                                detailRow["CelniHodnota"] = g.G27.ToString();
+                                detailRow["CelniHodnota"] = g.G27.IsSet ? (decimal)g.G27 : (object)DBNull.Value;
 
                                 dsTcp.Tables["tblDetail"].Rows.Add(detailRow);
                             }

@@ -4,7 +4,7 @@
   <xsl:output method="xml" encoding="utf-8" omit-xml-declaration="yes"/>
   <xsl:template match="/*">
     <root>
-      <xsl:copy-of select="*[not(self::ID or self::Stav or self::PredchoziStav)]"/>
+      <xsl:copy-of select="*[not(self::ID or self::Id or self::Stav or self::PredchoziStav)]"/>
     </root>
   </xsl:template>
 </xsl:stylesheet>

@@ -2,13 +2,15 @@
 // cannot run here: UseSqlServer hands on to Npgsql's EF Core provider (PostgreSQL). It turns the SQL
 // Server connection string into an Npgsql one and installs a model customizer that maps every table
 // to schema dbo and every table and column name to lower case (the PostgreSQL database keeps the
-// names unquoted, so the given T-SQL finds them), and an interceptor for the T-SQL the code hands to EF.
+// names unquoted, so the given T-SQL finds them), an interceptor for the T-SQL the code hands to EF, and a
+// connection whose own commands take T-SQL's bracketed names (TSqlDbConnection.cs).
 using System;
 using System.Linq;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.SqlServer;
 using Npgsql;
 using Npgsql.EntityFrameworkCore.PostgreSQL.Infrastructure;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Storage.Internal;
 
 namespace Microsoft.EntityFrameworkCore
 {
@@ -20,6 +22,7 @@ namespace Microsoft.EntityFrameworkCore
             optionsBuilder.UseNpgsql(SqlServerConnectionString.ToNpgsql(connectionString), sqlServerOptionsAction);
             optionsBuilder.ReplaceService<IModelCustomizer, LowerCaseDboModelCustomizer>();
             optionsBuilder.AddInterceptors(TSqlCommandInterceptor.Instance);
+            optionsBuilder.ReplaceService<INpgsqlRelationalConnection, TSqlRelationalConnection>();
             return optionsBuilder;
         }
 

@@ -71,11 +71,22 @@ namespace System.Data.SqlClient
         }
     }
 
+    [Serializable]
     public sealed class SqlException : DbException
     {
         internal SqlException(Exception inner) : base(inner.Message, inner)
         {
             Number = inner is PostgresException pe && int.TryParse(pe.SqlState, out var n) ? n : 0;
+        }
+        // A server's SQL error reaches a remoting client as SqlClient's does.
+        SqlException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+            Number = info.GetInt32(nameof(Number));
+        }
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(Number), Number);
         }
         public int Number { get; }
     }
@@ -260,6 +271,14 @@ namespace System.Data.SqlClient
                 // A string of no declared type goes as PostgreSQL's "unknown", so the server takes it as the type the
                 // SQL compares it with (SQL Server converts an nvarchar value the same way: Id = @Id with "5").
                 if (v == DBNull.Value || v is string || v is char) p.NpgsqlDbType = NpgsqlDbType.Unknown;
+                return p;
+            }
+            // A value that is no string given as (n)varchar: SQL Server converts it to the type of the column it is stored in or
+            // compared with; it goes with its own type (an int 1 into a bit column, a number compared with an int column).
+            if (v != DBNull.Value && !(v is string) && !(v is char) && (sqlDbType == SqlDbType.NVarChar || sqlDbType == SqlDbType.VarChar
+                || sqlDbType == SqlDbType.NChar || sqlDbType == SqlDbType.Char))
+            {
+                p.Value = v;
                 return p;
             }
             NpgsqlDbType t;

@@ -149,6 +149,19 @@ namespace PostLine.Tests
             }
         }
 
+        // ServerImport's error path: a shipment file that is no XML is deleted (the watcher deletes every file it hands on)
+        // and nothing is answered.
+        [Fact]
+        public void UnreadableShipment_IsDeletedUnanswered()
+        {
+            Start();
+            File.WriteAllText(Path.Combine(Dir("import_msg"), "vadna.xml"), "<Shipment><ShipmentNumber>");
+            for (int i = 0; i < 100 && File.Exists(Path.Combine(Dir("import_msg"), "vadna.xml")); i++)
+                Thread.Sleep(200);
+            Assert.False(File.Exists(Path.Combine(Dir("import_msg"), "vadna.xml")));
+            Assert.Empty(Directory.GetFiles(Dir("import_out")));
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }

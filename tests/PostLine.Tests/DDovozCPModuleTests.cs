@@ -78,6 +78,44 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void DDovozCP_ZakazatKopii_StoresTheFlagThroughTheContextsOwnCommand()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDDovozCP.FormDDovozCP(Guid.Empty, FormParams(), "D");
+            Click(form, "btUlozit_Click");
+            var uuid = ((CP.DDovozCP)Field(form, "ddovozCP")).UUID;
+            form.Dispose();
+
+            // As ModulDovozCP_v2Controller.OnZakazatKopii stores it: T-SQL with the column name in brackets.
+            Queries.SetDocHeaderColumnValue(uuid, "Metadata_IsCopyProhibited", true, TypDokladu.DDovozCP);
+            Assert.True(Queries.DDovozCPGet(uuid).Metadata_IsCopyProhibited);
+            Assert.Equal(true, Queries.GetDocHeaderColumnValue(uuid, "Metadata_IsCopyProhibited", TypDokladu.DDovozCP));
+        }
+
+        [Fact]
+        public void DDovozCP_GoodsDescription_IsKeptInTheTaricHistoryOnlyWhenTheUserSaysSo()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDDovozCP.FormDDovozCP(Guid.Empty, FormParams(), "D");
+            string kept = "Telefony " + Guid.NewGuid().ToString("N").Substring(0, 8), notKept = kept + " jen jednou";
+            ((DevExpress.XtraEditors.ButtonEdit)Field(form, "beGSI_CommodityCode")).Text = "8517120000";
+            var description = (DevExpress.XtraEditors.MemoEdit)Field(form, "meGSI_Commodity_descriptionOfGoods");
+            var nastavení = ((Uživatel)Field(form, "uzivatel")).Nastavení;
+            var update = form.GetType().GetMethod("UpdateTaricDescriptionHistory", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            nastavení.AddToTaricHistory = true;
+            description.Text = kept;
+            update.Invoke(form, null);
+            nastavení.AddToTaricHistory = false;
+            description.Text = notKept;
+            update.Invoke(form, null);
+            form.Dispose();
+
+            var history = Queries.ucsTaricDescriptionHistory(connection.Uživatel.Id, TypDokladu.CZ417)
+                .Cast<ZallaDor.PostLine.DataEF.Models.ucsTaricDescriptionHistory>().Where(h => h.TaricCode == "8517120000").ToList();
+            Assert.Contains(history, h => h.Description == kept);
+            Assert.DoesNotContain(history, h => h.Description == notKept);
+        }
+
+        [Fact]
         public void DDovozCP_Validation_AsksForTheEmptyDeclarant()
         {
             var cp = new CP.DDovozCP();

@@ -231,5 +231,175 @@ namespace PostLine.Tests
             vvyvoz.CustomsOfficeOfExport_referenceNumber = "CZ590201";
             Assert.DoesNotContain(vvyvoz.CZ515C_Validate().Errors, e => e.ElementName.EndsWith("CustomsOfficeOfExport"));
         }
+
+        // Runs a menu action of a module on the document focused in the module's list, as the main window does.
+        void NaŘádku(meltaRex.Base.Enums.TypModuluEnum typ, int id, Action<meltaRex.Controllers.IModulController> akce)
+        {
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Uživatel = connection.Uživatel;
+            mc.Číselníky = server.Číselníky;
+            mc.Databáze = DatabaseRef.db;
+            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(typ, true, false);
+            var hlášení = new System.Collections.Generic.List<object>();
+            using (var form = new System.Windows.Forms.Form())
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // A message box the action shows (its failure) is read and closed, so the test fails instead of waiting.
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add(okno.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(okno) ?? okno.Text);
+                        okno.Close();
+                    }
+                };
+                časovač.Start();
+                form.Controls.Add(modul);
+                form.Show();
+                modul.NactiSeznam(null);
+                if (typ != meltaRex.Base.Enums.TypModuluEnum.Vyvoz)
+                    modul.GridM.SetFocusedRowById(id);
+                else // the old module's grid over the list's DataTable
+                    modul.Grid.gridView.FocusedRowHandle = Enumerable.Range(0, modul.Grid.DataRowCount).First(h => Convert.ToInt32(modul.Grid.gridView.GetDataRow(h)["Id"]) == id);
+                akce(modul.GetModulController);
+                form.Controls.Clear();
+            }
+            Assert.Empty(hlášení);
+        }
+
+        // Kopie do CMR / Kopie do EUR.1 of an old Vývoz (ModulVyvozController) read the Vývoz's state into the other
+        // document's own states; the server stores the copies.
+        [Fact]
+        public void Vyvoz_Old_CopiesToCmrAndEur1_AreStored()
+        {
+            string název = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(server.Číselníky) { Nazev = název, Stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano,
+                VlastnikId = (ZallaDor.Common.CeleCislo)(long)connection.Uživatel.Id, H43 = (ZallaDor.Common.CeleCislo)(long)0 };
+            int id = (int)connection.VložVyvoz(vyvoz.ToString()).Id;
+
+            NaŘádku(meltaRex.Base.Enums.TypModuluEnum.Vyvoz, id, c => { c.OnKopieDoCMR(); c.OnKopieDoEUR1(); });
+
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                foreach (string tabulka in new[] { "cmr", "eur1" })
+                {
+                    var počet = new Npgsql.NpgsqlCommand("SELECT count(*) FROM dbo." + tabulka + " WHERE nazev = @n AND aktivni", c);
+                    počet.Parameters.AddWithValue("n", "Kopie " + název);
+                    Assert.Equal(1L, (long)počet.ExecuteScalar());
+                }
+            }
+        }
+
+        // Kopie do Výstupu / Kopie do TcpV of a Vývoz v2 store the converted document under the kind DocAdd stores and the
+        // target module lists.
+        [Fact]
+        public void Vyvoz_v2_CopiesToExitAndTransit_AreInTheirModulesLists()
+        {
+            string název = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var vvyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz { Metadata_Nazev = název, Metadata_Aktivni = true, Metadata_Stav = 1,
+                Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, CustomsOfficeOfExport_referenceNumber = "CZ590201" };
+            int id = Queries.DocAdd(vvyvoz, TypDokladu.VVyvoz, false);
+
+            NaŘádku(meltaRex.Base.Enums.TypModuluEnum.Vyvoz_v2, id, c => { c.OnKopieDoVystupu(); c.OnKopieDoTcpV(); });
+
+            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVýstup)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VVystup.VVystup>().Where(d => d.Metadata_Nazev == název).ToList());
+            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.TcpV)
+                .Cast<ZallaDor.PostLine.DataEF.Models.TcpV.TcpV>().Where(d => d.Metadata_Nazev == "Kopie " + název).ToList());
+        }
+
+        // Kopie do Dovozu (a Vývoz v2), Kopie do Výstupu and Kopírovat of an EXS v2 store the document for the module that lists it.
+        [Fact]
+        public void VystupEXS_v2_CopiesToExportAndExit_AreInTheirModulesLists()
+        {
+            string název = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var vexs = new ZallaDor.PostLine.DataEF.Models.VExs.VExs { Metadata_Nazev = název, Metadata_Aktivni = true, Metadata_Stav = 1,
+                Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, CustomsOfficeOfExitDeclared_referenceNumber = "CZ590201" };
+            int id = Queries.DocAdd(vexs, TypDokladu.VEXs, false);
+
+            NaŘádku(meltaRex.Base.Enums.TypModuluEnum.VystupEXS_v2, id, c => { c.OnKopieDoDovozu(); c.OnKopieDoVystupu(); c.OnKopirovat(); });
+
+            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVyvoz)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz>().Where(d => d.Metadata_Nazev == název).ToList());
+            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVýstup)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VVystup.VVystup>().Where(d => d.Metadata_Nazev == název).ToList());
+            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == "Kopie " + název).ToList());
+        }
+
+        /// <summary>
+        /// The EORI query of the old export (ModulVyvozController.EORIValidate), which the client reaches only from Odeslat
+        /// after the signing-certificate and licence checks: it begins behind them, with the user's signing certificate and a
+        /// server that encrypts for customs (SendingTests' fixture).
+        /// </summary>
+        [Collection("Okna")]
+        public class Eori : IClassFixture<SendingTests.Server>
+        {
+            readonly SendingTests.Server s;
+            readonly meltaRex.Controllers.MainController mc = meltaRex.Controllers.MainController.Instance;
+
+            public Eori(SendingTests.Server server)
+            {
+                s = server;
+                mc.Páťa = s.Connection;
+                mc.Číselníky = ((AppServer)typeof(SendingTests.Server).GetField("server", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s)).Číselníky;
+                mc.Uživatel = s.Connection.Uživatel;
+                mc.Uživatel.PodpisovýCertifikát = "PostLine Odesilatel |" + s.Podpis.SerialNumber;
+            }
+
+            ZallaDor.Ncts.Klient.Vyvoz.VyvozData Vyvoz(string tinOdesílatele, params string[] tinyPoložek)
+            {
+                var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(mc.Číselníky) { Nazev = "EORI", IdSubjektu = "CZ12345678", H02 = "EX",
+                    VlastnikId = (ZallaDor.Common.CeleCislo)(long)mc.Uživatel.Id, Stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano,
+                    TE01 = "Odesilatel", TE_EOT01A = "CZ" + Guid.NewGuid().ToString("N").Substring(0, 10), TE07 = tinOdesílatele, H43 = (ZallaDor.Common.CeleCislo)(long)tinyPoložek.Length };
+                for (int i = 0; i < tinyPoložek.Length; i++)
+                    vyvoz.G.Add(new ZallaDor.Ncts.Klient.Vyvoz.G { G01 = (ZallaDor.Common.CeleCislo)(long)(i + 1), GTE01 = "Odesilatel " + (i + 1),
+                        GTE_EOT01A = "CZ" + Guid.NewGuid().ToString("N").Substring(0, 10), GTE07 = tinyPoložek[i] });
+                vyvoz.Id = (long)s.Connection.VložVyvoz(vyvoz.ToString()).Id;
+                return vyvoz;
+            }
+
+            [Fact]
+            public void Vyvoz_Old_EoriQuery_CarriesTheConsignorsWithoutTin_AndIsSentInsteadOfTheDeclaration()
+            {
+                var controller = new meltaRex.UserControls.Moduly.ModulVyvozController();
+                // Every consignor with its TIN: nothing to check, the declaration may go.
+                Assert.True(controller.EORIValidate(Vyvoz("CZ12345678", "CZ87654321")));
+
+                // The header consignor and item 1 have an EORI number but no TIN; item 2 has its TIN.
+                var vyvoz = Vyvoz(null, null, "CZ87654321");
+                string seznam = null;
+                using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    // "Ověřit EORI" in the dialog that lists them.
+                    časovač.Tick += (o, e) =>
+                    {
+                        var okno = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.EORI.FormEORIValidate>().FirstOrDefault();
+                        if (okno == null) return;
+                        časovač.Stop();
+                        seznam = ((System.Windows.Forms.Control)Field(okno, "meSeznam")).Text;
+                        ((System.Windows.Forms.Button)Field(okno, "btOverit")).PerformClick();
+                    };
+                    časovač.Start();
+                    Assert.False(controller.EORIValidate(vyvoz));
+                }
+                Assert.Equal("Osoby - odesílatel" + Environment.NewLine + "Položka: 1 - odesílatel" + Environment.NewLine, seznam);
+
+                // The query CZE01A went through the server, signed, with the two numbers under their pointers.
+                var g = (ZallaDor.Ncts.Klient.Vyvoz.G[])vyvoz.G.ToArray(typeof(ZallaDor.Ncts.Klient.Vyvoz.G));
+                string zpráva = System.Text.RegularExpressions.Regex.Replace(Directory.GetFiles(s.Dir("archiv_pro_cu"), "*.signed")
+                    .Select(File.ReadAllText).Single(t => t.Contains(vyvoz.TE_EOT01A)), @">\s+<", "><");
+                Assert.Contains("<MessageMetadata Type=\"CZE01A\"", zpráva);
+                Assert.Contains("<EOT00>Vyvoz/" + vyvoz.Id + "/0</EOT00><EOT01>Odesilatel</EOT01><EOT01A>" + vyvoz.TE_EOT01A + "</EOT01A>", zpráva);
+                Assert.Contains("<EOT00>Vyvoz/" + vyvoz.Id + "/1</EOT00><EOT01>Odesilatel 1</EOT01><EOT01A>" + g[0].GTE_EOT01A + "</EOT01A>", zpráva);
+                Assert.DoesNotContain(g[1].GTE_EOT01A, zpráva);
+                Assert.Contains(Directory.GetFiles(s.Dir("to_van")), f => Path.GetFileName(f) == "EX-D_N_PODV.xml");
+                // The declaration records the query as sent.
+                var stored = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(mc.Číselníky, s.Connection.NačtiVyvoz((int)vyvoz.Id), false);
+                Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.OdeslánDotazEORI, stored.PredchoziStav);
+            }
+        }
     }
 }

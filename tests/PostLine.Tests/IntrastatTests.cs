@@ -148,6 +148,23 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void VykonUzivatelu_FilterOfDovozCP_OffersItsStates_AndClosesWithOk()
+        {
+            // As VykonUzivatelu.Show opens it for the kind ModulDovozCPController passes.
+            using (var filtr = new ZallaDor.Ncts.Statistics.Vykon.FormFilter(TypDokladu.DovozCP))
+            {
+                // A refused OK keeps the dialog open: it is then cancelled, so the test fails instead of waiting.
+                filtr.Closing += (s, e) => { if (e.Cancel) filtr.BeginInvoke((Action)(() => filtr.DialogResult = DialogResult.Cancel)); };
+                var výsledek = DialogResult.None;
+                var hlášení = Obsluha(null, () => výsledek = filtr.ShowDialog());
+
+                Assert.Empty(hlášení);
+                Assert.Equal(DialogResult.OK, výsledek);
+                Assert.Equal("<nerozhoduje>", filtr.cmbStav.Text);
+            }
+        }
+
+        [Fact]
         public void EvidenceBook_DovozCP_ListsTheBookEntriesOfThePeriod_InTheirOrder()
         {
             var db = Db();
@@ -170,6 +187,62 @@ namespace PostLine.Tests
 
             var předtím = db.NactiKnihuDovozCP(-1, dnes.AddYears(-1), dnes.AddYears(-1));
             Assert.DoesNotContain(předtím.Rows.Cast<DataRow>(), r => ids.Contains((int)r["Id"]));
+        }
+
+        [Fact]
+        public void EvidenceBook_Vyvoz_AsTheModuleOpensIt_LoadsTheEntriesOfTheChosenState()
+        {
+            using (var s = new InProcessServer())
+            {
+                var název = "Kniha " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                int Zapiš(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav stav)
+                {
+                    var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(s.Server.Číselníky) { Nazev = název, Stav = stav, VlastnikPracoviste = s.Connection.Uživatel.Pracoviště };
+                    vyvoz.VlastnikId = (CeleCislo)(long)1;
+                    vyvoz.H43 = (CeleCislo)(long)1;
+                    int id = (int)(long)s.Server.db.VložVyvoz(vyvoz).Id;
+                    s.Server.db.ZapišDoKnihyVyvoz(id);
+                    return id;
+                }
+                int uzavřený = Zapiš(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Uzavreno);
+                Zapiš(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Propusteno);
+
+                // The book's Filtr button, today's entries, the state the filter offers first ("ukončeno 'až' odepsáno").
+                var řádky = new List<DataRow>();
+                var hotové = new HashSet<Form>();
+                EventHandler kniha = (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Visible || !hotové.Add(f))
+                            continue;
+                        if (f.GetType().Name == "FormVyvoz")
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                object Pole(string jméno) => f.GetType().GetField(jméno, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                                f.GetType().GetMethod("tbMenu_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                    .Invoke(f, new[] { Pole("tbMenu"), new ToolBarButtonClickEventArgs((ToolBarButton)Pole("tbBtnFilter")) });
+                                řádky.AddRange(((DataSet)Pole("dsTcpv")).Tables["tblMaster"].Rows.Cast<DataRow>());
+                                f.Close();
+                            }));
+                        else if (f is ZallaDor.Ncts.Statistics.FormFilter filtr)
+                        {
+                            // A refused OK keeps the dialog open: it is then cancelled, so the test fails instead of waiting.
+                            filtr.Closing += (x, c) => { if (c.Cancel) filtr.BeginInvoke((Action)(() => filtr.DialogResult = DialogResult.Cancel)); };
+                            filtr.deOd.DateTime = filtr.deDo.DateTime = DateTime.Today;
+                            filtr.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                Application.Idle += kniha;
+                List<string> hlášení;
+                try { hlášení = Obsluha(null, () => new ZallaDor.Ncts.Statistics.EvidenceBook(s.Connection, s.Server.Číselníky, s.Connection.Uživatel, TypDokladu.Vývoz).Show(null, null)); }
+                finally { Application.Idle -= kniha; }
+
+                Assert.Contains(hlášení, m => m.Contains("Evidenční kniha byla úspěšně vytvořena."));
+                var naše = Assert.Single(řádky, r => (string)r["NazevDokladu"] == název);
+                Assert.Equal(uzavřený, (int)naše["DbId"]);
+            }
         }
 
         [Fact]

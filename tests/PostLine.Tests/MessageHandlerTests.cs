@@ -3,6 +3,9 @@ using System.IO;
 using Xunit;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.Ncts.Klient.Dovoz_ZNH;
+using ZallaDor.PostLine.DataEF;
+using ZallaDor.PostLine.DataEF.Extensions;
+using M = ZallaDor.PostLine.DataEF.Models.TcpV;
 
 namespace PostLine.Tests
 {
@@ -14,7 +17,7 @@ namespace PostLine.Tests
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "handlers-" + Guid.NewGuid().ToString("N"));
 
-        AppServer Start()
+        AppServer Start(string klíče = "")
         {
             Directory.CreateDirectory(folder);
             string cfg = Path.Combine(folder, "AppServer.exe.config");
@@ -24,7 +27,7 @@ namespace PostLine.Tests
                 "<add key=\"DbName\" value=\"POSTLINE\" /><add key=\"DbUserId\" value=\"postline\" />" +
                 "<add key=\"DbPassword\" value=\"postline\" /><add key=\"DbPasswordEncrypted\" value=\"false\" />" +
                 "<add key=\"LOEnabled\" value=\"false\" />" +
-                "<add key=\"DirToBISI\" value=\"" + Path.Combine(folder, "bisi") + "\" />" +
+                "<add key=\"DirToBISI\" value=\"" + Path.Combine(folder, "bisi") + "\" />" + klíče +
                 "</appSettings></configuration>");
             return new AppServer(true, cfg);
         }
@@ -52,6 +55,7 @@ namespace PostLine.Tests
             handler.lrn = lrn.ToLower();
             handler.mrn = mrn.ToLower();
             handler.Config = server.config;
+            handler.InicializeGenius();
             handler.ZpracujZprávu();
         }
 
@@ -116,17 +120,14 @@ namespace PostLine.Tests
             var handler = new ZprávaC_R_PROV { VDDPdfFileName = pdf };
             Receive(handler, server, "", mrn, "<root><H><H01>" + mrn + "</H01></H></root>");
 
-            var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            string text = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
-            Assert.Contains(mrn, text);
+            Assert.Contains(mrn, PdfText(pdf));
             var stored = server.db.NačtiVyvoz(server.db.NajdiVyvozSMrn(mrn), server.Číselníky);
             Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.PropuštěnDlePodaného, stored.Stav);
         }
 
-        // The release of an old import declaration (C_R_PROD): the handler moves it to "released into the procedure" and
-        // leaves the message for BISI under DirToBISI as "<MRN>.C_R_PROD".
+        // The release of an old import declaration (C_R_PROD): the handler moves it to "released into the procedure",
+        // prints its JSD into the PDF named under DirDovozDanoveOdpovedi and leaves the message for BISI under DirToBISI
+        // as "<MRN>.C_R_PROD".
         [Fact]
         public void ReleaseOfAnImportDeclaration_ReleasesIt_AndLeavesTheMessageForBisi()
         {
@@ -134,14 +135,57 @@ namespace PostLine.Tests
             string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
             var cp = new ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP { VlastnikId = (ZallaDor.Common.CeleCislo)(long)1, H01 = mrn,
                 H43 = (ZallaDor.Common.CeleCislo)(long)1, Stav = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.OpravaZamitnuta };
+            cp.G.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.G { G01 = (ZallaDor.Common.CeleCislo)(long)1, G23 = "40", G24 = "00" });
             cp.Id = (ZallaDor.Common.CeleCislo)(long)server.db.VlozDovozCP(cp).Id;
             server.db.UpravDovozCP(cp);
 
-            Receive(new ZprávaC_R_PROD(), server, "", mrn, "<root><H><H01>" + mrn + "</H01></H></root>");
+            string jsd = Path.Combine(folder, "JSD " + mrn + ".pdf");
+            Receive(new ZprávaC_R_PROD { JsdPdfFileName = jsd }, server, "", mrn, "<root><H><H01>" + mrn + "</H01></H></root>");
 
             var stored = server.db.NactiDovozCP((int)cp.Id, server.Číselníky);
             Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.UvolnenoDoRezimu, stored.Stav);
             Assert.Contains(mrn, File.ReadAllText(Path.Combine(folder, "bisi", mrn + ".C_R_PROD")));
+            Assert.StartsWith("%PDF", File.ReadAllText(jsd));
+        }
+
+        static string PdfText(string pdf)
+        {
+            var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return text;
+        }
+
+        // The release of a transit declaration (E_REL_TRA, CZ029C): the handler releases it and prints its TDD into the PDF
+        // named under DirTDDvPDF, copies that to DirToTRK under the complement of the first item's supporting document, and,
+        // with the DirToGenius folder present, prints the copy for Genius named by the AWB in the note.
+        [Fact]
+        public void ReleaseOfATransit_WritesItsTddPdf_ItsTrkCopy_AndTheCopyForGenius()
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "genius"));
+            AppServer server = Start("<add key=\"DirToTRK\" value=\"" + Path.Combine(folder, "trk") + "\" />" +
+                "<add key=\"DirToGenius\" value=\"" + Path.Combine(folder, "genius") + "\" />");
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var polozka = new M.ConsignmentItem { goodsItemNumber = 1, declarationGoodsItemNumber = 1 };
+            polozka.SupportingDocument.Add(new M.SupportingDocument { sequenceNumber = 1, type = "N380", referenceNumber = "F-1", complementOfInformation = "TRK" + lrn });
+            var zasilka = new M.HouseConsignment { sequenceNumber = 1 };
+            zasilka.ConsignmentItem.Add(polozka);
+            var tcpV = new M.TcpV { TransitOperation_LRN = lrn, TransitOperation_MRN = mrn, Metadata_VlastnikId = 1, Metadata_Aktivni = true,
+                Metadata_Stav = (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.PodanoCeske, Metadata_Poznamka = "123456789" };
+            tcpV.Consignment_HouseConsignment.Add(zasilka);
+            using (var dc = Queries.GetNewDbContext())
+                Queries.DocAdd(tcpV, TypDokladu.Tcp, dc, identityInsert: false);
+            string tdd = Path.Combine(folder, "TDD " + mrn + ".pdf");
+
+            var handler = new ZprávaE_REL_TRA_CC029C { TDDPdfFileName = tdd, Config = server.config };
+            Receive(handler, server, lrn, mrn, Queries.TcpVGet(tcpV.UUID, Queries.GetNewDbContext(), true).ToXml());
+
+            Assert.Contains(mrn, PdfText(tdd));
+            Assert.Equal(File.ReadAllBytes(tdd), File.ReadAllBytes(Path.Combine(folder, "trk", "TRK" + lrn + " Tranzit.pdf")));
+            Assert.True(File.Exists(Path.Combine(folder, "genius", "12345678901_CCZ.pdf")));
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Propusteno, Queries.TcpVGet(tcpV.UUID, Queries.GetNewDbContext(), true).Metadata_Stav);
         }
 
         public void Dispose()

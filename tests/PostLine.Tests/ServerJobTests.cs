@@ -207,7 +207,8 @@ namespace PostLine.Tests
         }
 
         // RenvoVo (ServerImport3, code ServerDovozZNH001): the parcels' workbook becomes one DovozZNH per tracking number
-        // with a goods item per row, and the file is archived; the document's state goes out as a one-row status workbook.
+        // with a goods item per row, and the file is archived (an unreadable one too, with nothing saved); the document's
+        // state goes out as a one-row status workbook.
         [Fact]
         public void RenvoVoParcels_BecomeDovozZNH_AndTheirStateAWorkbook()
         {
@@ -234,6 +235,11 @@ namespace PostLine.Tests
             Assert.Equal(2, Scalar("SELECT pocetpolozek FROM dbo.dovozznh WHERE nazev = @v", "RenvoVo " + trk));
             Assert.Equal("Jana Nováková", Scalar("SELECT prijemce FROM dbo.dovozznh WHERE nazev = @v", "RenvoVo " + trk));
             Assert.True(File.Exists(Path.Combine(Dir("renvo_archiv"), "parcels.xlsx")) && !File.Exists(soubor));
+            // A file that is no workbook gives no parcels: it is archived all the same and nothing is saved.
+            File.WriteAllText(soubor, "no workbook");
+            new ZallaDor.Ncts.Klient.RenvoVo.ServerImportRenvoVo(server.Číselníky, server, Dir("renvo_archiv"), "admin").Import(soubor);
+            Assert.Equal("no workbook", File.ReadAllText(Path.Combine(Dir("renvo_archiv"), "parcels.xlsx")));
+            Assert.Equal(2, Scalar("SELECT pocetpolozek FROM dbo.dovozznh WHERE nazev = @v", "RenvoVo " + trk));
 
             Directory.CreateDirectory(Dir("renvo_stav"));
             var znh = new ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH { H06 = "PCL-77", TCE01 = "Jana Nováková", Stav = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav.Propusteno };
@@ -245,6 +251,47 @@ namespace PostLine.Tests
                 Assert.Equal("Jana Nováková", ws.Cell(2, 7).GetString());
                 Assert.Equal("READY", ws.Cell(2, 3).GetString());
             }
+        }
+
+        // ServerImport2 (ServerImDef002.xml beside the program, code ServerTcpV001): the rows of a pipe-separated shipment
+        // file become one transit declaration named by its invoices, a goods item per article, and the file is archived;
+        // a file without the article columns is only deleted.
+        [Fact]
+        public void ShipmentRowsOfServerImport2_BecomeATransitDeclaration_AndABadFileIsDropped()
+        {
+            AppServer server = Start();
+            foreach (string d in new[] { "im2_in", "im2_out", "im2_archiv" })
+                Directory.CreateDirectory(Dir(d));
+            string ucr = "26CZVAL" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpperInvariant();
+            Func<string, string, string, string[]> radek = (art, faktura, hs) =>
+            {
+                string[] c = Enumerable.Repeat("", 80).ToArray();
+                c[3] = "VAL-1"; c[4] = faktura; c[12] = ucr; c[28] = "3"; c[31] = "25.5"; c[32] = "Krabice"; c[33] = "3"; c[34] = "0";
+                c[37] = "CZK"; c[39] = art; c[41] = "Ložiska"; c[42] = "2"; c[45] = "1.5"; c[47] = "10"; c[72] = "DE004058"; c[78] = hs;
+                return c;
+            };
+            string soubor = Path.Combine(Dir("im2_in"), "zasilka.csv"), vadny = Path.Combine(Dir("im2_in"), "vadny.csv");
+            File.WriteAllLines(soubor, new[] { radek("ART-1", "INV-1", "84821010"), radek("ART-2", "INV-2", "84831095"), radek("ART-1", "INV-3", "84821010") }
+                .Select(c => string.Join("|", c)), System.Text.Encoding.GetEncoding(1250));
+            File.WriteAllText(vadny, "jen|tri|sloupce");
+            string definice = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "ServerImDef002.xml");
+            File.WriteAllText(definice, "<TcpVydane><ImportSpecification><dirIn>" + Dir("im2_in") + "</dirIn><dirOut>" + Dir("im2_out") +
+                "</dirOut><dirArchive>" + Dir("im2_archiv") + "</dirArchive><Code>ServerTcpV001</Code></ImportSpecification>" +
+                "<SazbaCelnihoDluhu>10</SazbaCelnihoDluhu><G><G01>1</G01><GPA><GPA01>337</GPA01></GPA></G></TcpVydane>");
+            try
+            {
+                server.trigger_NewFileServerImport2(null, new HlídačPříchozíchSouborů.NovýSouborEventArgs(soubor));
+                server.trigger_NewFileServerImport2(null, new HlídačPříchozíchSouborů.NovýSouborEventArgs(vadny));
+            }
+            finally
+            {
+                File.Delete(definice);
+            }
+
+            Assert.Equal(2, Scalar("SELECT metadata_pocetpolozek FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr));
+            Assert.Equal("INV-1, INV-2, INV-3", Scalar("SELECT metadata_nazev FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr));
+            Assert.Equal(new[] { "zasilka.csv" }, Directory.GetFiles(Dir("im2_archiv")).Select(Path.GetFileName));
+            Assert.Empty(Directory.GetFiles(Dir("im2_in")));
         }
 
         class Pravidla : ExportImportBridge.Configuration.IConfigurationProvider

@@ -72,6 +72,50 @@ namespace PostLine.Tests
                 .Select(i => i.declarationGoodsItemNumber).OrderBy(n => n));
         }
 
+        // Obnovit smazaný doklad of the v2 departure list (ModulTranzitVydany_v2Controller.OnObnovitSmazany) looks the
+        // focused TcpV up by its id and makes it active again; a message box it shows (its failure) fails the test.
+        [Fact]
+        public void TcpV_Deleted_IsRestoredFromTheModulesList()
+        {
+            var tcpv = new TcpVModel { Metadata_Nazev = "TcpV " + Guid.NewGuid().ToString("N").Substring(0, 8), Metadata_Aktivni = false,
+                Metadata_Stav = 1, Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
+            int id = Queries.DocAdd(tcpv, TypDokladu.TCPVydane);
+
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Uživatel = connection.Uživatel;
+            mc.Číselníky = server.Číselníky;
+            mc.Databáze = DatabaseRef.db;
+            var filtr = mc.Uživatel.Nastavení.Filtr;
+            filtr.ShowDelted = true; // the list shows deleted documents (filter "smazané")
+            mc.Uživatel.Nastavení.Filtr = filtr;
+            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.TranzitVydany_v2, true, false);
+            var hlášení = new System.Collections.Generic.List<string>();
+            using (var form = new System.Windows.Forms.Form())
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add(okno.Text);
+                        okno.Close();
+                    }
+                };
+                časovač.Start();
+                form.Controls.Add(modul);
+                form.Show();
+                modul.NactiSeznam(null);
+                modul.GridM.SetFocusedRowById(id);
+                modul.GetModulController.OnObnovitSmazany();
+                form.Controls.Clear();
+            }
+            filtr.ShowDelted = false;
+            mc.Uživatel.Nastavení.Filtr = filtr;
+            Assert.Empty(hlášení);
+            Assert.True(Queries.TcpVGet(tcpv.UUID, null, false, false).Metadata_Aktivni == true);
+        }
+
         [Fact]
         public void Validation_AsksForTheEmptyRequiredFields()
         {
@@ -110,6 +154,10 @@ namespace PostLine.Tests
 
             var stored = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, connection.NačtiTcpVydané((int)tcpv.Id));
             Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.UVSO_Porizovano, stored.Stav);
+            // The saved draft is in the states for which XucModulTranzitVydany offers Upravit/Odeslat and
+            // ModulTranzitVydanyController.OnUpravit opens this form (OnOdeslat sends CZ047A for it).
+            Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.UkončenaPřeprava, stored.Stav);
+            Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.ČekáNaUkončeníVývozuSO, stored.Stav);
             var edit = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormUkonceniVyvozuSO(connection, server.Číselníky, new DataSet(), main, (int)tcpv.Id, connection);
             Assert.Equal("26CZ5902010000001F", Text(edit, "txtH01"));
             Assert.Equal("Hlavní povinný s.r.o.", Text(edit, "txtTP01"));
@@ -160,6 +208,17 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void TcpPrijate_CopiedToAnImport_StartsAsItsDraft()
+        {
+            // As ModulTranzitPrijatyController.OnKopieDoDovozu copies an old arrival: the states set to Nova, the text read as a DovozCP.
+            var a = new ZallaDor.Ncts.Klient.Tcp.TcpPrijate(server.Číselníky) { Nazev = "TPP kopie" };
+            a.Stav = ZallaDor.Ncts.Klient.Tcp.TcpPrijateStav.Nova;
+            a.PredchoziStav = ZallaDor.Ncts.Klient.Tcp.TcpPrijateStav.Nova;
+            var kopie = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(server.Číselníky, a.ToString());
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano, kopie.Stav);
+        }
+
+        [Fact]
         public void TcpVydane_SavedFromTheOldEditor_ReopensWithItsValues()
         {
             // As ModulTranzitVydanyController.OnNovy opens it (international transit).
@@ -171,6 +230,10 @@ namespace PostLine.Tests
             var tcpv = (ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv");
             Assert.True(tcpv.Id.IsSet);
             form.Dispose();
+            // The state a copy and an import give a new declaration, and the one ModulTranzitVydanyController sends (CZ015A)
+            // and lets delete without the "waiting for customs" warning.
+            Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Nový,
+                ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, connection.NačtiTcpVydané((int)tcpv.Id)).Stav);
 
             var edit = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(connection, server.Číselníky, new DataSet(), main, (int)tcpv.Id);
             Assert.Equal("Hlavní povinný s.r.o.", Text(edit, "txtTP01"));

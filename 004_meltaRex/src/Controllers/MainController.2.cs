@@ -239,6 +239,8 @@ namespace meltaRex.Controllers
                     ctrl.OnImport2(); break;
                 case MoznostiEnum.Export:
                     ctrl.OnExport(); break;
+                case MoznostiEnum.EvidencniKniha:
+                    ctrl.OnEvidencniKniha(); break;
                 case MoznostiEnum.VyuzitiZaruk: 
                     ctrl.OnVyuzitiZaruk(); break;
                 case MoznostiEnum.VykonUzivatelu:

@@ -166,11 +166,19 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 
         #region Serializace a deserializace
 
+        // The first name declared for a state: the names added later repeat values and Mono may print any of them, while
+        // the documents copied from a Vývoz (CMR, EUR.1, TcpV, Výstup) read the state back by the first one.
+        static string NázevStavu(VyvozStav stav)
+        {
+            System.Reflection.FieldInfo pole = System.Array.Find(typeof(VyvozStav).GetFields(), f => f.IsLiteral && stav.Equals(f.GetValue(null)));
+            return pole != null ? pole.Name : stav.ToString();
+        }
+
         protected override void ProcessToXml(SimpleXmlDocument doc)
 		{
 			this.WriteApplicationData(doc);
-			doc.SetNode("Stav", Stav.ToString());
-			doc.SetNode("PredchoziStav", PredchoziStav.ToString());
+			doc.SetNode("Stav", NázevStavu(Stav));
+			doc.SetNode("PredchoziStav", NázevStavu(PredchoziStav));
 
 			WriteHead(doc);
 

@@ -161,8 +161,16 @@ namespace DevExpress.XtraEditors
         {
             var d = dropDown;
             dropDown = null;
-            if (d != null) { d.Close(); d.Dispose(); }
+            // A closed drop-down is disposed with the editor: Mono's modal loop keeps the top-level windows it found and asks
+            // each for its handle when the dialog ends.
+            if (d != null) { d.Close(); closedDropDowns.Add(d); }
             if (CanFocus) Focus();
+        }
+        readonly System.Collections.Generic.List<ToolStripDropDown> closedDropDowns = new System.Collections.Generic.List<ToolStripDropDown>();
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) { foreach (var d in closedDropDowns) d.Dispose(); closedDropDowns.Clear(); }
+            base.Dispose(disposing);
         }
         protected virtual void OnPopupClosed() { }
         /// <summary>The value chosen in the popup becomes EditValue.</summary>

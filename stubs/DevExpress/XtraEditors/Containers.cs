@@ -38,6 +38,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public FormIconOptions IconOptions { get; }
+        // Closing validates through ValidateChildren(); Mono's Selectable constraint also takes hidden and disabled controls,
+        // which .NET never validates.
+        public override bool ValidateChildren() => ValidateChildren(ValidationConstraints.Selectable | ValidationConstraints.Enabled | ValidationConstraints.Visible);
     }
 
     public class XtraUserControl : UserControl

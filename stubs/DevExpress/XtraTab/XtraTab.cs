@@ -91,7 +91,13 @@ namespace DevExpress.XtraTab
             set
             {
                 if (value == null) return;
-                if (base.TabPages.Contains(value)) SelectedTab = value;
+                if (base.TabPages.Contains(value))
+                {
+                    bool stored = !IsHandleCreated && SelectedTab != value;
+                    SelectedTab = value;
+                    // Without a handle Mono's TabControl only stores the index: no page switch, no change event.
+                    if (stored) OnSelectedIndexChanged(EventArgs.Empty);
+                }
                 else pendingSelection = value;
             }
         }

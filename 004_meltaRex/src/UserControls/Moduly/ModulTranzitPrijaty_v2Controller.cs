@@ -82,7 +82,7 @@ namespace meltaRex.UserControls.Moduly
                 id = ((ZallaDor.PostLine.DataEF.Models.TcpP.TcpP)
                     mc.GridTcpP_v2.FocusedDataRow).ID;
 
-                Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
+                Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpP);
 
                 ZallaDor.PostLine.DataEF.Models.PostLineContext dbContext = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
 
@@ -719,7 +719,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         public void SendInfoOvykladce(int id, FormVykladka sf)
         {
-            Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
+            Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpP);
 
             ZallaDor.PostLine.DataEF.Models.PostLineContext dbContext = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
 
@@ -1669,7 +1669,7 @@ namespace meltaRex.UserControls.Moduly
                 //Převedeme vybrané id na uuid
                 foreach (int id in mc.GridTcpP_v2.selectedId)
                 {
-                    Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, TypDokladu.TcpPrijate);
+                    Guid uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, TypDokladu.TcpP);
                     // Ids whose uuid cannot be found are left out. If none is found,
                     // BuildTcpV006Document returns null and the warning below is shown.
                     if (uuid != Guid.Empty) listUUIDTcpPrijate.Add(uuid);
@@ -1740,7 +1740,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Attachments need a storage directory set for this document type. Without it the form
             // is not opened.
-            if (!mc.Páťa.CheckDirectory(ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate))
+            if (!mc.Páťa.CheckDirectory(ZallaDor.Ncts.Klient.TypDokladu.TcpP))
             {
                 XtraMessageBox.Show("Pro Tranzit přijatý nemáte nastaven adresář pro ukládání příloh v Administrační konzoli!", "Chyba - neexistující adresář příloh",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1750,7 +1750,7 @@ namespace meltaRex.UserControls.Moduly
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             // The form gets the focused id and the grid's data source, so the attachments belong
             // to the selected document.
-            DevExpress.XtraEditors.XtraForm frm = new ZallaDor.Ncts.Klient.Frm.FormPrilohy(mc.Páťa, mc.GridTcpP_v2.FocusedId, mc.GridTcpP_v2.DataSource, ZallaDor.Ncts.Klient.TypDokladu.TcpPrijate);
+            DevExpress.XtraEditors.XtraForm frm = new ZallaDor.Ncts.Klient.Frm.FormPrilohy(mc.Páťa, mc.GridTcpP_v2.FocusedId, mc.GridTcpP_v2.DataSource, ZallaDor.Ncts.Klient.TypDokladu.TcpP);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             frm.Icon = mc.meltaRexIcon;
             frm.ShowDialog(mc.mainForm);

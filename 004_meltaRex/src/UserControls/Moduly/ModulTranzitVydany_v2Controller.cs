@@ -78,7 +78,7 @@ namespace meltaRex.UserControls.Moduly
                 // NullReferenceException, which the catch below reports.
                 id = (mc.GridTcpV_v2.FocusedDataRow as TcpV).ID;
 
-                var docUuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TCPVydane);
+                var docUuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, ZallaDor.Ncts.Klient.TypDokladu.TcpV);
                 var ctx = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
                 // The document is loaded on the same context that saves it, so setting the active
                 // flag alone restores it.
@@ -777,7 +777,7 @@ namespace meltaRex.UserControls.Moduly
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
                 var id = (mc.GridTcpV_v2.FocusedDataRow as TcpV).ID;
-                var uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, TypDokladu.TCPVydane);
+                var uuid = ZallaDor.PostLine.DataEF.Queries.DocUUIDById(id, TypDokladu.TcpV);
                 var ctx = new ZallaDor.PostLine.DataEF.Models.PostLineContext();
                 var tcpV = ZallaDor.PostLine.DataEF.Queries.TcpVGet(uuid: uuid, dbContext: ctx, load: true);
 
@@ -1880,7 +1880,7 @@ namespace meltaRex.UserControls.Moduly
         public override void OnPrilohy()
         {
             if (mc.GridTcpV_v2.DataRowCount == 0) return;
-            if (!mc.Páťa.CheckDirectory(TypDokladu.TCPVydane))
+            if (!mc.Páťa.CheckDirectory(TypDokladu.TcpV))
             {
                 XtraMessageBox.Show("Pro Tranzit přijatý nemáte nastaven adresář pro ukládání příloh v Administrační konzoli!", "Chyba - neexistující adresář příloh", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -1888,7 +1888,7 @@ namespace meltaRex.UserControls.Moduly
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             ArrayList chyby = new ArrayList();
-            XtraForm form = new ZallaDor.Ncts.Klient.Frm.FormPrilohy(mc.Páťa, mc.GridTcpV_v2.FocusedId, mc.GridTcpV_v2.DataSource, TypDokladu.TCPVydane);
+            XtraForm form = new ZallaDor.Ncts.Klient.Frm.FormPrilohy(mc.Páťa, mc.GridTcpV_v2.FocusedId, mc.GridTcpV_v2.DataSource, TypDokladu.TcpV);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             form.Icon = mc.meltaRexIcon;
             form.ShowDialog(mc.mainForm);

@@ -443,10 +443,10 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnKopirovat()
         {
-            int docId = DataEF.Queries.CopyDoc(this.mc.GridVystupEXS_v2.FocusedUUID, TypDokladu.VystupEXS, (long) this.mc.Uživatel.Id, false);
+            int docId = DataEF.Queries.CopyDoc(this.mc.GridVystupEXS_v2.FocusedUUID, TypDokladu.VExs, (long) this.mc.Uživatel.Id, false);
             if (ConfigurationSettings.AppSettings["Priravik"] != null && ConfigurationSettings.AppSettings["Priravik"].ToLower().Trim() == "true")
             {
-                Guid DocUuid = DataEF.Queries.DocUUIDById(docId, TypDokladu.VystupEXS);
+                Guid DocUuid = DataEF.Queries.DocUUIDById(docId, TypDokladu.VExs);
                 PostLineContext dataContext = new PostLineContext();
                 VExs vVExs = DataEF.Queries.VExsGet(DocUuid, dataContext, true, true);
                 vVExs.Metadata_AutoVystup = 1;
@@ -524,7 +524,7 @@ namespace meltaRex.UserControls.Moduly
                                 data.Metadata_Vytvoreno = new DateTime?(this.mc.Páťa.AppServerNow());
                                 data.Metadata_NaposledyUpraveno = data.Metadata_Vytvoreno;
                                 data.ExportOperation_LRN = (string) null;
-                                int vyvozId = DataEF.Queries.DocAdd((object) data, TypDokladu.VystupEXS, false);
+                                int vyvozId = DataEF.Queries.DocAdd((object) data, TypDokladu.VEXs, false);
                                 this.mc.RaiseListInvalid(vyvozId, TypOperace.Create, TypDokladu.VystupEXS);
                             }
                         }
@@ -546,7 +546,7 @@ namespace meltaRex.UserControls.Moduly
                                 VExs.Metadata_Stav = new int?(1);
                                 VExs.Metadata_Vytvoreno = new DateTime?(this.mc.Páťa.AppServerNow());
                                 VExs.Metadata_NaposledyUpraveno = new DateTime?(this.mc.Páťa.AppServerNow());
-                                int docId = DataEF.Queries.DocAdd((object) VExs, TypDokladu.VystupEXS, false);
+                                int docId = DataEF.Queries.DocAdd((object) VExs, TypDokladu.VEXs, false);
                                 this.mc.GridVystupEXS_v2.Reload(true, -1);
                                 this.mc.GridVystupEXS_v2.SetFocusedRowById(docId);
                                 this.mc.GridVystupEXS_v2.gridView.TopRowIndex = this.mc.GridVyvoz_v2.FocusedRowHandle;
@@ -849,7 +849,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 else
                 {
-                    DataEF.Queries.DocAdd((object)DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, (PostLineContext)null, true, true)), TypDokladu.Vyvoz_v2, false);
+                    DataEF.Queries.DocAdd((object)DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, (PostLineContext)null, true, true)), TypDokladu.VVyvoz, false);
                 }
             }
             catch (Exception ex)
@@ -871,7 +871,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 else
                 {
-                    DataEF.Queries.DocAdd((object) DataEF.ConvertVyvoz.ToVVystup(DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, (PostLineContext)null, true, true)), (string) null), TypDokladu.Vystup_v2, false);
+                    DataEF.Queries.DocAdd((object) DataEF.ConvertVyvoz.ToVVystup(DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, (PostLineContext)null, true, true)), (string) null), TypDokladu.VVystup, false);
                 }
             }
             catch (Exception ex)

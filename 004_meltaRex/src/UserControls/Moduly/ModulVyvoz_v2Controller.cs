@@ -2129,7 +2129,7 @@ namespace meltaRex.UserControls.Moduly
                     newHouse.ConsignmentItem.Add(newConsignmentItem);
                 }
 
-                PostLineDataEF.Queries.DocAdd(newTcpV,TypDokladu.TcpV);
+                PostLineDataEF.Queries.DocAdd(newTcpV,TypDokladu.Tcp);
 
             }
             catch (Exception ex)
@@ -2160,9 +2160,9 @@ namespace meltaRex.UserControls.Moduly
 
                 var redoc = PostLineDataEF.ConvertVyvoz.ToVVystup(vyvefc, param);
 
-                int id = PostLineDataEF.Queries.DocAdd(redoc, TypDokladu.Vystup);
+                int id = PostLineDataEF.Queries.DocAdd(redoc, TypDokladu.VVystup);
 
-                mc.RaiseListInvalid(id, TypOperace.Created, TypDokladu.Vystup);
+                mc.RaiseListInvalid(id, TypOperace.Created, TypDokladu.VVystup);
             }
             catch (Exception ex)
             {

@@ -34,7 +34,7 @@ namespace meltaRex.UserControls.Moduly
             IsPriravik = ConfigurationSettings.AppSettings["Priravik"] != null && ConfigurationSettings.AppSettings["Priravik"].ToLower().Trim() == "true";
 
             TypModulu = TypModuluEnum.DovozZNH_v2;
-            GridDovozZNH_v2.ModulTypDokadu = TypDokladu.DovozZNH_v2;
+            GridDovozZNH_v2.ModulTypDokadu = TypDokladu.DDovozZNH;
             GridDovozZNH_v2.FocusedDocumentChanged += GridDovozZNH_v2_FocusedRowChanged;
             GridDovozZNH_v2.defaultVisibleFields.AddRange(new string[] {
                                                                       "Comp_Stav",
@@ -230,7 +230,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 GridDovozZNH_v2.DataSource = DDovoz_ZNHQueries.DocumentSource(
                     uzivatel: Uživatel,
-                    typDokladu: TypDokladu.DovozZNH_v2,
+                    typDokladu: TypDokladu.DDovozZNH,
                     selectedId: mc.GridDovozZNH_v2.showSelected ? mc.GridDovozZNH_v2.selectedId : null);
             }
         }
@@ -270,7 +270,7 @@ namespace meltaRex.UserControls.Moduly
         {
             // The shared handler runs first; edit opens only if it reports that it did not handle
             // the double click.
-            if (!Grid_DoubleClickRow(TypDokladu.DovozZNH_v2))
+            if (!Grid_DoubleClickRow(TypDokladu.DDovozZNH))
             {
                 GetModulController.OnUpravit();
             }

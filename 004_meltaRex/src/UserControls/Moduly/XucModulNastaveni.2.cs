@@ -230,7 +230,7 @@ namespace meltaRex.UserControls.Moduly
             if (dr["Propusteno"] != DBNull.Value)
                 outputRow[9] = ((DateTime)dr["Propusteno"]).ToString("yyyyMMdd");
 
-            string amount = dr["POPL02"] == DBNull.Value ? null : dr["POPL02"].ToString();
+            string amount = dr["POPL02"] == DBNull.Value ? null : Convert.ToString(dr["POPL02"], System.Globalization.CultureInfo.InvariantCulture);
             // A NULL MRN or UCR becomes an empty string so the description text never contains
             // "null" gaps. A NULL amount stays null, which leaves its fields empty.
             string mrn = dr["MRN"] == DBNull.Value ? string.Empty : dr["MRN"].ToString();

@@ -312,12 +312,12 @@ namespace ZallaDor.Ncts.Klient
             this.idDokladu = idDokladu;
             switch (typDokladu)
             {
-                case TypDokladu.DDovoz_ZNH:
+                case TypDokladu.DDovozZNH:
                     this.ddovozZNHStav = (DDovozZNHStav)stavDokladu;
                     this.lblDDovozZNHAktualniStav.Text = $"{aktualniStavCaption} {((DDovozZNHStav)stavDokladu).DescriptionAttr()}";
                     this.lblDDovozZNHId.Text = $"{idDokladuCaption} {idDokladu}";
                     break;
-                case TypDokladu.DDovoz_CP:
+                case TypDokladu.DDovozCP:
                     this.ddovozCPStav = (DDovozCPStav)stavDokladu;
                     this.lblDDovozCPAktualniStav.Text = $"{aktualniStavCaption} {((DDovozCPStav)stavDokladu).DescriptionAttr()}";
                     this.lblDDovozCPId.Text = $"{idDokladuCaption} {idDokladu}";

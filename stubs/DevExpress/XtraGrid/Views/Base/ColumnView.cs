@@ -372,7 +372,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public object EditingValue
         {
             get { return FocusedValue; }
-            set { if (activeEditor != null) activeEditor.EditValue = value; else SetRowCellValue(focusedRowHandle, focusedColumn, value); }
+            // A value given to the open editor counts as its input: the cell takes it when the editor closes.
+            set { if (activeEditor != null) { activeEditor.EditValue = value; activeEditor.IsModified = true; } else SetRowCellValue(focusedRowHandle, focusedColumn, value); }
         }
         public void SetFocusedValue(object value) => EditingValue = value;
 
