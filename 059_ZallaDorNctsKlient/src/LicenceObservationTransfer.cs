@@ -1,9 +1,8 @@
 using System;
 using System.Reflection;
 
-// The service host (AppServer.exe) and the tests reach the server's internal members.
+// The service host (AppServer.exe) reaches the server's internal members.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("AppServer")]
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("PostLine.Tests")]
 namespace ZallaDor.Ncts.Klient
 {
 	internal static class OptionalLicenceTransfer

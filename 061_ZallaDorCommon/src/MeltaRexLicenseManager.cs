@@ -34,20 +34,24 @@ namespace ZallaDor.Common
             Eur = 0x20000,
             FullForwarder = 0x40000,
             // Jména, pod kterými přehled modulů (041) a moduly kontrolují licence výše
-            TrArrival = TcpPrijate, PostLine = TcpPrijate, JalveNixCoreAgent = TcpPrijate, NovyEditor = TcpPrijate,
-            TrDeparture = TcpVydane, NCTS = TcpVydane, DigitalSignature = TcpVydane, AutoFill = TcpVydane, VO = TcpVydane, Full = TcpVydane,
+            TrArrival = TcpPrijate,
+            TrDeparture = TcpVydane, NCTS = TcpVydane,
             Export = Vyvoz, HHO = Vyvoz, Odpisy = Vyvoz, ExportOdpisy = Vyvoz,
             Departure = Vystup, VyvozVolnyObeh = Vystup, Tranzit = Vystup, TransitNetwork = Vystup,
             ImportESD = DovozESD, TranzitESD = DovozESD,
             ImportSD = DovozSD, DOVOZ_SD_4C = DovozSD,
-            Import = DovozCP, Dovoz = DovozCP, dovozCP = DovozCP, PovolitSPstDvojti = DovozCP,
-            DepartureEXS = VystupEXS, POSTLINE_VExs = VystupEXS, UpiDitNew = VystupEXS,
-            Guarantee = Zaruky, TiskTanDlePuvodnihoVzoru = Zaruky, OdesílaniTcp = Zaruky, Zaruky_registrace_kodu = Zaruky,
+            Import = DovozCP, Dovoz = DovozCP, dovozCP = DovozCP,
+            DepartureEXS = VystupEXS, POSTLINE_VExs = VystupEXS,
+            Guarantee = Zaruky, Zaruky_registrace_kodu = Zaruky,
             ImportSVP = DovozSVP,
-            TrETD = ETD, ETDO = ETD, NCTS_Odesilaci = ETD, ReferenceETDU = ETD, CMR_Pouze_Generovani_XML = ETD, Editace = ETD, DispoEDISimulace = ETD,
-            UzivatelskeRozhrani = Manifest, Meltarex18 = Manifest, Expedice = Manifest,
-            ImportZNH = DovozZNH, meltaRexNctsDovozZNH = DovozZNH, Q21_ETD = DovozZNH,
-            DaillyBooks = DenniCiselniky, CodelistsModule = DenniCiselniky
+            TrETD = ETD, ETDO = ETD, NCTS_Odesilaci = ETD, ReferenceETDU = ETD, CMR_Pouze_Generovani_XML = ETD,
+            Expedice = Manifest,
+            ImportZNH = DovozZNH, meltaRexNctsDovozZNH = DovozZNH,
+            DaillyBooks = DenniCiselniky, CodelistsModule = DenniCiselniky,
+            // Funkce, které nejsou modulem: bit, který klíč žádného modulu nenese
+            Full = 0x80000, DigitalSignature = Full, AutoFill = Full, VO = Full, NovyEditor = Full, JalveNixCoreAgent = Full, PostLine = Full,
+            Q21_ETD = Full, PovolitSPstDvojti = Full, UpiDitNew = Full, Editace = Full, DispoEDISimulace = Full, Meltarex18 = Full,
+            UzivatelskeRozhrani = Full, TiskTanDlePuvodnihoVzoru = Full, OdesílaniTcp = Full
         }
 
         public static string OCHRANNY_KOD = "POSTK506";

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server's client (System.Data.SqlClient / Microsoft.Data.SqlClient): turns the T-SQL
 // that the program's given SQL uses into PostgreSQL and a SQL Server connection string into an Npgsql one.
-// Compiled as source into each assembly that uses SqlClient (see README, "Outside hosts and their stand-ins").
+// Compiled as source into each assembly that uses SqlClient (see README, "Stand-ins for what cannot be had here").
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

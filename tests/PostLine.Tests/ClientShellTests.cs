@@ -11,7 +11,7 @@ using ZallaDor.Ncts.Klient;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The client shell (issue 15): the start's splash screen, the login as App.UserLogin runs it (LoginManager over
+    /// The client shell: the start's splash screen, the login as App.UserLogin runs it (LoginManager over
     /// the application server's own classes, in process, against the shared test database) and the module controls
     /// of the main window.
     /// </summary>
@@ -179,16 +179,11 @@ namespace PostLine.Tests
             foreach (TypModuluEnum typ in typy)
             {
                 var modul = ModulyController.GetModul(typ, true, false);
-
-                // A module whose control this build lacks gives none (the main window does not offer it).
-                Assert.Equal(ModulyController.ExistujeModul(typ), modul != null);
-                if (modul == null)
-                    continue;
                 Assert.Equal(typ, modul.TypModulu);
                 Assert.Same(modul, ModulyController.GetModul(typ, false, false));
             }
             Assert.IsType<meltaRex.UserControls.Moduly.XucModulZpravy>(ModulyController.GetModul(TypModuluEnum.Zpravy, false, false));
-            var vytvořené = typy.Select(t => ModulyController.GetModul(t, false, false)).Where(m => m != null).ToList();
+            var vytvořené = typy.Select(t => ModulyController.GetModul(t, false, false)).ToList();
             Assert.Equal(vytvořené.Count, vytvořené.Select(m => m.GetType()).Distinct().Count());
         }
 

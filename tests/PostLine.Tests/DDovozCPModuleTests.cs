@@ -12,7 +12,7 @@ using CP = ZallaDor.PostLine.DataEF.Models.DDovozCP;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The DovozCP_v2 module (issue 18, part 012): the editor's save path, as the module controller opens it, stores a
+    /// The DovozCP_v2 module (part 012): the editor's save path, as the module controller opens it, stores a
     /// document that the module's list query returns; the module's validation refuses a document without a declarant.
     /// </summary>
     [Collection("Okna")]

@@ -11,7 +11,7 @@ namespace PostLine.Tests
 {
     /// <summary>
     /// The EF Core data layer (PostLineContext and Queries of part 062) against the test database that db/create.sh
-    /// makes (see /work/notes/db-sql.md). The context finds the database as the programs join it: through
+    /// makes. The context finds the database as the programs join it: through
     /// DatabaseRef.db, the MSSQL made from the settings (DbSource 127.0.0.1, DbName POSTLINE, DbUserId/DbPassword postline).
     /// </summary>
     public class DataLayerEfTests

@@ -10,7 +10,7 @@ namespace PostLine.Tests
 {
     /// <summary>
     /// The ADO.NET data layer (MSSQL : Databáze over the SqlClient stand-in) against the test database that
-    /// db/create.sh makes (see /work/notes/db-sql.md): settings as the programs read them (DbSource 127.0.0.1, DbName
+    /// db/create.sh makes: settings as the programs read them (DbSource 127.0.0.1, DbName
     /// POSTLINE, DbUserId/DbPassword postline).
     /// </summary>
     public class DataLayerSqlTests

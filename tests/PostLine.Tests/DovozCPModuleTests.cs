@@ -13,7 +13,7 @@ using FormDovozCPOld = ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCPOld;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The import module DovozCP, older generation (issue 17): the editor the module opens for New (FormDovozCPOld) stores
+    /// The import module DovozCP, older generation: the editor the module opens for New (FormDovozCPOld) stores
     /// the declaration through the application server in the state the module's Upravit/Smazat accept, Upravit reopens it
     /// with the saved values, the server's delete takes it off the list; the declaration's rules name a goods item's
     /// missing commodity code and check a previous document's MRN.

@@ -12,7 +12,7 @@ using FormDovozSD = ZallaDor.Ncts.Klient.FrmDovozSD.FormDovozSD;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The import module DovozSD (issue 17): FormDovozSD opened as the module opens it for New stores the declaration
+    /// The import module DovozSD: FormDovozSD opened as the module opens it for New stores the declaration
     /// through the application server in the state the module's Upravit/Smazat accept, Upravit reopens it with the
     /// saved values and stores the edit, the server's delete takes it off the list, and the form's check names the missing
     /// fields. A new DovozESD is saved in a state that the module's Upravit opens in the ESD editor; an edited DovozZNH is stored.

@@ -10,7 +10,7 @@ using ZallaDor.Ncts.Klient;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The ETD, guarantee, EUR.1 and CMR modules (issue 20): each editor's save path, as the module opens it, stores a
+    /// The ETD, guarantee, EUR.1 and CMR modules: each editor's save path, as the module opens it, stores a
     /// document through the application server that the module's list query then returns; the editor's own check
     /// refuses a document whose required field is empty.
     /// </summary>

@@ -11,7 +11,7 @@ using ZallaDor.PostLine.DataEF.Validations;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The export-side v2 modules (issue 19): each editor's save path, as the module controller opens it, stores a
+    /// The export-side v2 modules: each editor's save path, as the module controller opens it, stores a
     /// document with its two goods items that the module's list query (with the type the module's list passes) then
     /// returns; the module's validation refuses a document whose required field is empty.
     /// </summary>

@@ -10,7 +10,7 @@ using ZallaDor.Ncts.Klient;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The older import modules DovozSD, DovozESD, DovozSVP and DovozZNH (issue 17): each editor's save path, as the
+    /// The older import modules DovozSD, DovozESD, DovozSVP and DovozZNH: each editor's save path, as the
     /// module opens it for New, stores a document through the application server that the module's list query then
     /// returns, in the draft state the list offers for editing; the ZNH validation answers a goods item without its
     /// commodity code.

@@ -15,7 +15,7 @@ using DU = ZallaDor.PostLine.DataEF.Models.DovozDU;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The v2 import modules (issue 18): each editor's save path, as the module controller opens it, stores a document
+    /// The v2 import modules: each editor's save path, as the module controller opens it, stores a document
     /// that the module's list query then returns; the module's validation refuses a document whose required group is empty.
     /// </summary>
     [Collection("Okna")]

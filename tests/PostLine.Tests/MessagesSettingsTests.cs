@@ -14,7 +14,7 @@ using ZallaDor.PostLine.DataEF;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The Zpravy and Nastaveni modules (issue 25) as the main window joins them: the client's MainController over a
+    /// The Zpravy and Nastaveni modules as the main window joins them: the client's MainController over a
     /// connection of the application server (its own classes, in process, on the shared test database).
     /// </summary>
     [Collection("Okna")]

@@ -12,7 +12,7 @@ using ZallaDor.Ncts.Klient;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The module lists of the client (issue 15): a module control made by ModulyController.GetModul reads its list
+    /// The module lists of the client: a module control made by ModulyController.GetModul reads its list
     /// through the data layer from the shared test database, as the main window does when the module is activated.
     /// </summary>
     [Collection("Okna")]

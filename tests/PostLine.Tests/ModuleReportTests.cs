@@ -7,7 +7,7 @@ using ZallaDor.Ncts.Klient;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The reports the module controllers print and that no file of the first commit held (issue 21): each is fed the
+    /// The reports the module controllers print and that no file of the first commit held: each is fed the
     /// way its module feeds it and writes a PDF that holds the document's own values.
     /// </summary>
     public class ModuleReportTests

@@ -13,7 +13,7 @@ using TcpVModel = ZallaDor.PostLine.DataEF.Models.TcpV.TcpV;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The v2 transit modules (issue 16): each editor's save path, as the module controller opens it, stores a document
+    /// The v2 transit modules: each editor's save path, as the module controller opens it, stores a document
     /// that the module's list query then returns; the module's validation refuses a document whose required field is empty.
     /// </summary>
     [Collection("Okna")]

@@ -187,14 +187,12 @@ namespace meltaRex.Controllers
                 {
                     #region NCTS
                     // The last argument selects which pending documents are returned: 1 for first
-                    // sending as CZ415A, 5 for confirmation sending as CZ471A. The DovozCP controller is
-                    // called late-bound, so the shell builds without it; a build that lacks the module gives
-                    // null from GetModul, and the catch below ends the loop.
+                    // sending as CZ415A, 5 for confirmation sending as CZ471A.
                     foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.Dovoz_CP, 1).Rows)
                     {
                         if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
                         {
-                            ((dynamic)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ415A", Convert.ToInt32(dr["Id"]), false);
+                            ((ModulDovozCPController)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ415A", Convert.ToInt32(dr["Id"]), false);
                         }
                     }
                     #endregion
@@ -214,7 +212,7 @@ namespace meltaRex.Controllers
                     {
                         if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
                         {
-                            ((dynamic)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ471A", Convert.ToInt32(dr["Id"]), false);
+                            ((ModulDovozCPController)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ471A", Convert.ToInt32(dr["Id"]), false);
                         }
                     }
                     #endregion

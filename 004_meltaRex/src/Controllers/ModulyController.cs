@@ -40,69 +40,44 @@ namespace meltaRex.Controllers
             return modul;
         }
 
-        /// <summary>
-        /// The module control classes (meltaRex.UserControls.Moduly), by module type.
-        /// </summary>
-        private static readonly Dictionary<TypModuluEnum, string> třídyModulů = new Dictionary<TypModuluEnum, string>
-        {
-            { TypModuluEnum.TranzitVydany, "XucModulTranzitVydany" },
-            { TypModuluEnum.TranzitPrijaty, "XucModulTranzitPrijaty" },
-            { TypModuluEnum.Zpravy, "XucModulZpravy" },
-            { TypModuluEnum.Nastaveni, "XucModulNastaveni" },
-            { TypModuluEnum.Vyvoz, "XucModulVyvoz" },
-            { TypModuluEnum.Vystup, "XucModulVyvozVystup" },
-            { TypModuluEnum.DovozESD, "XucModulDovozESD" },
-            { TypModuluEnum.DovozSD, "XucModulDovozSD" },
-            { TypModuluEnum.DovozCP, "XucModulDovozCP" },
-            { TypModuluEnum.Eur1, "XucModulEur1" },
-            { TypModuluEnum.Cmr, "XucModulCmr" },
-            { TypModuluEnum.VystupEXS, "XucModulVystupEXS" },
-            { TypModuluEnum.ZarukyDotaz, "XucModulZarukyDotaz" },
-            { TypModuluEnum.ZarukyRegKod, "XucModulZarukyRegKod" },
-            { TypModuluEnum.DovozSVP, "XucModulDovozSVP" },
-            { TypModuluEnum.ETDO, "XucModulETDO" },
-            { TypModuluEnum.ETDU, "XucModulETDU" },
-            { TypModuluEnum.Manifest, "XucModulManifest" },
-            { TypModuluEnum.DovozCP_v2, "XucModulDovozCP_v2" },
-            { TypModuluEnum.DovozZNH, "XucModulDovozZNH" },
-            { TypModuluEnum.Intrastat, "XucModulIntrastat" },
-            { TypModuluEnum.TranzitVydany_v2, "XucModulTranzitVydany_v2" },
-            { TypModuluEnum.TranzitPrijaty_v2, "XucModulTranzitPrijaty_v2" },
-            { TypModuluEnum.Vyvoz_v2, "XucModulVyvoz_v2" },
-            { TypModuluEnum.Vystup_v2, "XucModulVyvozVystup_v2" },
-            { TypModuluEnum.VystupEXS_v2, "XucModulVystupEXS_v2" },
-            { TypModuluEnum.Manifest_v2, "XucModulManifest_v2" },
-            { TypModuluEnum.DovozPN, "XucModulDovozPN" },
-            { TypModuluEnum.DovozDU, "XucModulDovozDU" },
-            { TypModuluEnum.ETDO_v2, "XucModulETDO_v2" },
-            { TypModuluEnum.ETDU_v2, "XucModulETDU_v2" },
-            { TypModuluEnum.DovozZNH_v2, "XucModulDovozZNH_v2" },
-        };
-
-        /// <summary>
-        /// The module's control class, or null where this build holds none (a module whose control does not compile
-        /// yet is left out of the build).
-        /// </summary>
-        private static System.Type TřídaModulu(TypModuluEnum typModulu)
-        {
-            string třída;
-            if (!třídyModulů.TryGetValue(typModulu, out třída))
-                return null;
-            return typeof(XucBaseModul).Assembly.GetType(typeof(XucBaseModul).Namespace + "." + třída);
-        }
-
-        /// <summary>
-        /// Whether this build holds the module's control (the main window offers only those).
-        /// </summary>
-        public static bool ExistujeModul(TypModuluEnum typModulu)
-        {
-            return TřídaModulu(typModulu) != null;
-        }
-
         private static XucBaseModul VytvořModul(TypModuluEnum typModulu)
         {
-            System.Type třída = TřídaModulu(typModulu);
-            return třída == null ? null : (XucBaseModul)System.Activator.CreateInstance(třída);
+            switch (typModulu)
+            {
+                case TypModuluEnum.TranzitVydany: return new XucModulTranzitVydany();
+                case TypModuluEnum.TranzitPrijaty: return new XucModulTranzitPrijaty();
+                case TypModuluEnum.Zpravy: return new XucModulZpravy();
+                case TypModuluEnum.Nastaveni: return new XucModulNastaveni();
+                case TypModuluEnum.Vyvoz: return new XucModulVyvoz();
+                case TypModuluEnum.Vystup: return new XucModulVyvozVystup();
+                case TypModuluEnum.DovozESD: return new XucModulDovozESD();
+                case TypModuluEnum.DovozSD: return new XucModulDovozSD();
+                case TypModuluEnum.DovozCP: return new XucModulDovozCP();
+                case TypModuluEnum.Eur1: return new XucModulEur1();
+                case TypModuluEnum.Cmr: return new XucModulCmr();
+                case TypModuluEnum.VystupEXS: return new XucModulVystupEXS();
+                case TypModuluEnum.ZarukyDotaz: return new XucModulZarukyDotaz();
+                case TypModuluEnum.ZarukyRegKod: return new XucModulZarukyRegKod();
+                case TypModuluEnum.DovozSVP: return new XucModulDovozSVP();
+                case TypModuluEnum.ETDO: return new XucModulETDO();
+                case TypModuluEnum.ETDU: return new XucModulETDU();
+                case TypModuluEnum.Manifest: return new XucModulManifest();
+                case TypModuluEnum.DovozCP_v2: return new XucModulDovozCP_v2();
+                case TypModuluEnum.DovozZNH: return new XucModulDovozZNH();
+                case TypModuluEnum.Intrastat: return new XucModulIntrastat();
+                case TypModuluEnum.TranzitVydany_v2: return new XucModulTranzitVydany_v2();
+                case TypModuluEnum.TranzitPrijaty_v2: return new XucModulTranzitPrijaty_v2();
+                case TypModuluEnum.Vyvoz_v2: return new XucModulVyvoz_v2();
+                case TypModuluEnum.Vystup_v2: return new XucModulVyvozVystup_v2();
+                case TypModuluEnum.VystupEXS_v2: return new XucModulVystupEXS_v2();
+                case TypModuluEnum.Manifest_v2: return new XucModulManifest_v2();
+                case TypModuluEnum.DovozPN: return new XucModulDovozPN();
+                case TypModuluEnum.DovozDU: return new XucModulDovozDU();
+                case TypModuluEnum.ETDO_v2: return new XucModulETDO_v2();
+                case TypModuluEnum.ETDU_v2: return new XucModulETDU_v2();
+                case TypModuluEnum.DovozZNH_v2: return new XucModulDovozZNH_v2();
+                default: return null;
+            }
         }
     }
 }

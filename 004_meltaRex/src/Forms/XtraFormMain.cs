@@ -47,8 +47,6 @@ namespace meltaRex.Forms
             SkupinyController.Init();
             foreach (Skupina skupina in SkupinyController.Skupiny)
             {
-                // Only the modules whose control this build holds are offered; a group left empty is not shown.
-                skupina.Moduly.RemoveAll(m => !ModulyController.ExistujeModul(m.TypModulu));
                 if (skupina.Moduly.Count == 0)
                     continue;
                 ToolStripButton tlačítko = new ToolStripButton(skupina.Cislo + "  " + skupina.Jmeno);
