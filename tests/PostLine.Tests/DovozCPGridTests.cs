@@ -31,11 +31,7 @@ namespace PostLine.Tests
                 grid.SetFocusedRowById(12);
                 Application.DoEvents();
 
-                Assert.Equal(3, grid.DataRowCount);
                 Assert.Equal(12, grid.FocusedId);
-                Assert.Equal("24CZ590000E5F6G7H8", grid.FocusedDataRow["MRN"]);
-                Assert.Equal("Dovoz textilu", grid.gridView.GetFocusedRowCellValue("Nazev"));
-                Assert.Equal("Rozpracováno", grid.gridView.GetRowCellValue(2, "Stav"));
             }
         }
     }

@@ -40,11 +40,8 @@ namespace PostLine.Tests
             form.Dispose();
 
             DataRow row = Assert.Single(VSeznamu(název));
-            // The draft state OnUpravit lets the owner edit and OnSmazat deletes after one question (Rozpracovana), and for which
-            // the list offers Upravit and Odeslat (VNavrhu).
-            DovozCPStav stav = (DovozCPStav)Convert.ToInt32(row["StavId"]);
-            Assert.Equal(DovozCPStav.Rozpracovana, stav);
-            Assert.Equal(DovozCPStav.VNavrhu, stav);
+            // The draft state, which OnUpravit lets the owner edit and OnSmazat deletes after one question.
+            Assert.Equal(DovozCPStav.Porizovano, (DovozCPStav)Convert.ToInt32(row["StavId"]));
 
             // OnUpravit: the document read back by its Id opens with the saved values.
             int id = (int)row["Id"];

@@ -217,8 +217,7 @@ namespace PostLine.Tests
             Assert.Equal(název, stored.Nazev);
             Assert.Equal(2, stored.G.Count);
             // The states in which XucModulVyvoz offers Upravit and ModulVyvozController.OnUpravit opens it.
-            Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Připravován, stored.Stav);
-            Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Nový, stored.Stav);
+            Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano, stored.Stav);
             form.Dispose();
         }
 

@@ -153,11 +153,9 @@ namespace PostLine.Tests
             form.Dispose();
 
             var stored = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, connection.NačtiTcpVydané((int)tcpv.Id));
+            // The saved draft, for which XucModulTranzitVydany offers Upravit/Odeslat and ModulTranzitVydanyController.OnUpravit
+            // opens this form.
             Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.UVSO_Porizovano, stored.Stav);
-            // The saved draft is in the states for which XucModulTranzitVydany offers Upravit/Odeslat and
-            // ModulTranzitVydanyController.OnUpravit opens this form (OnOdeslat sends CZ047A for it).
-            Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.UkončenaPřeprava, stored.Stav);
-            Assert.Equal(ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.ČekáNaUkončeníVývozuSO, stored.Stav);
             var edit = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormUkonceniVyvozuSO(connection, server.Číselníky, new DataSet(), main, (int)tcpv.Id, connection);
             Assert.Equal("26CZ5902010000001F", Text(edit, "txtH01"));
             Assert.Equal("Hlavní povinný s.r.o.", Text(edit, "txtTP01"));
@@ -207,15 +205,41 @@ namespace PostLine.Tests
             connection.SmažTcpPřijaté((int)tcpp.Id);
         }
 
+        // Kopie do Dovozu of the old arrival list (ModulTranzitPrijatyController.OnKopieDoDovozu) on the focused arrival.
         [Fact]
         public void TcpPrijate_CopiedToAnImport_StartsAsItsDraft()
         {
-            // As ModulTranzitPrijatyController.OnKopieDoDovozu copies an old arrival: the states set to Nova, the text read as a DovozCP.
-            var a = new ZallaDor.Ncts.Klient.Tcp.TcpPrijate(server.Číselníky) { Nazev = "TPP kopie" };
-            a.Stav = ZallaDor.Ncts.Klient.Tcp.TcpPrijateStav.Nova;
-            a.PredchoziStav = ZallaDor.Ncts.Klient.Tcp.TcpPrijateStav.Nova;
-            var kopie = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(server.Číselníky, a.ToString());
-            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano, kopie.Stav);
+            string název = "TPP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FrmTcpPrijate.TcpPrijateForm(connection, server.Číselníky, new DataSet(), mainForm);
+            Text(form, "txtNazevDokladu", název);
+            Text(form, "txtH01", "26CZ5902010000001F");
+            Click(form, "btnUlozit_Click");
+            var tcpp = (ZallaDor.Ncts.Klient.Tcp.TcpPrijate)Field(form, "tcpp");
+            form.Dispose();
+
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Uživatel = connection.Uživatel;
+            mc.Číselníky = server.Číselníky;
+            mc.Databáze = DatabaseRef.db;
+            var modul = meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.TranzitPrijaty, true, false);
+            using (var okno = new System.Windows.Forms.Form())
+            {
+                okno.Controls.Add(modul);
+                okno.Show();
+                modul.NactiSeznam(null);
+                mc.GridTcpP.gridView.FocusedRowHandle = Enumerable.Range(0, mc.GridTcpP.DataRowCount).First(h => Convert.ToInt32(mc.GridTcpP.gridView.GetDataRow(h)["Id"]) == (int)tcpp.Id);
+                modul.GetModulController.OnKopieDoDovozu();
+                okno.Controls.Clear();
+            }
+
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            using (var cmd = new Npgsql.NpgsqlCommand("SELECT stavid FROM dbo.dovozcp WHERE nazev = @nazev", c))
+            {
+                c.Open();
+                cmd.Parameters.AddWithValue("nazev", "Kopie " + název);
+                Assert.Equal((int)ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano, Assert.IsType<int>(cmd.ExecuteScalar()));
+            }
         }
 
         [Fact]
