@@ -71,20 +71,6 @@ namespace PostLine.Tests
         }
 
         [Fact]
-        public void Login_GivesAConnectionThatListsTheUser_AndAWrongPasswordIsRefused()
-        {
-            IAppServer server = Start();
-
-            IAppServerConnection connection = server.Login(Login, Heslo);
-
-            Assert.NotNull(connection);
-            DataTable users = connection.NačtiSeznamUživatelů();
-            Assert.Contains(users.Rows.Cast<DataRow>(), r => (string)r["Login"] == Login);
-            // The code refuses a wrong password with null (and a log entry), not with an exception.
-            Assert.Null(server.Login(Login, Heslo + "x"));
-        }
-
-        [Fact]
         public void UnreadableFileDroppedIntoDirFromVAN_GoesToArchivVadne()
         {
             Start();

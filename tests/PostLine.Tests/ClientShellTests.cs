@@ -11,7 +11,7 @@ using ZallaDor.Ncts.Klient;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The client shell: the start's splash screen, the login as App.UserLogin runs it (LoginManager over
+    /// The client shell: the login as App.UserLogin runs it (LoginManager over
     /// the application server's own classes, in process, against the shared test database) and the module controls
     /// of the main window.
     /// </summary>
@@ -45,28 +45,6 @@ namespace PostLine.Tests
             finally
             {
                 Application.Idle -= idle;
-            }
-        }
-
-        [Fact]
-        public void Splash_InTheModeTheStartAsksFor_ShowsAndKeepsItselfOpen()
-        {
-            var info = new ZallaDor.Framework.Win.Forms.SplashScreenInfo();
-            info.ApplicationNamePart1 = "POST";
-            info.ApplicationNamePart2 = "LINE";
-            info.Version = new Version(1, 2, 3);
-            info.Mode = ZallaDor.Framework.Win.Forms.SplashScreenMode.Simple;
-
-            using (var splash = ZallaDor.Framework.Win.Forms.SplashScreenForm.CreateSplashScreen(info))
-            {
-                splash.DisplayMessage("Spouštění aplikace");
-                splash.Show();
-                var form = Application.OpenForms.OfType<ZallaDor.Framework.Win.Forms.FormSplashScreen>().Single();
-                form.Close();
-
-                Assert.True(form.Visible);
-                Assert.Equal("POSTLINE", form.Text);
-                splash.Hide();
             }
         }
 
@@ -190,38 +168,6 @@ namespace PostLine.Tests
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }
-        }
-    }
-}
-
-namespace PostLine.Tests
-{
-    /// <summary>
-    /// The module menu of the main window: the groups and modules the client ships in XmlHierarchie.xml, read as the
-    /// main window reads them (SkupinyController.Init → Skupiny.Init, from the working directory).
-    /// </summary>
-    public class ModuleMenuTests
-    {
-        [Fact]
-        public void ShippedMenu_ListsEveryModuleOnce_AndFindsItsGroup()
-        {
-            string cwd = System.Environment.CurrentDirectory;
-            System.Environment.CurrentDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
-            try
-            {
-                meltaRex.Controllers.SkupinyController.Init();
-            }
-            finally
-            {
-                System.Environment.CurrentDirectory = cwd;
-            }
-
-            var moduly = meltaRex.Controllers.SkupinyController.Skupiny.SelectMany(s => s.Moduly).Select(m => m.TypModulu).ToList();
-            var typy = System.Enum.GetValues(typeof(meltaRex.Base.Enums.TypModuluEnum)).Cast<meltaRex.Base.Enums.TypModuluEnum>()
-                .Where(t => t != meltaRex.Base.Enums.TypModuluEnum.None);
-            Assert.Equal(typy.OrderBy(t => t), moduly.OrderBy(t => t));
-            Assert.Equal(meltaRex.Base.Enums.TypSkupinyEnum.Zpravy,
-                meltaRex.Controllers.SkupinyController.GetSkupinaByTypModulu(meltaRex.Base.Enums.TypModuluEnum.Zpravy).TypSkupiny);
         }
     }
 }

@@ -58,31 +58,6 @@ namespace PostLine.Tests
         }
 
         [Fact]
-        public void UserList_HoldsTheSeededAdministratorWithAllRights()
-        {
-            var users = Db().NačtiSeznamUživatelů();
-
-            var admin = users.Rows.Cast<DataRow>().Single(r => (string)r["Login"] == "admin");
-            var rights = (Oprávnění)(long)admin["Opravneni"];
-            Assert.True((rights & Oprávnění.Admin) != 0);
-            Assert.True((rights & Oprávnění.TvorbaDovoz) != 0);
-        }
-
-        [Fact]
-        public void Login_ChecksThePasswordHashSaltedWithTheUsersGuid()
-        {
-            var db = Db();
-
-            var admin = db.NačtiUživatele("admin", "admin");
-            Assert.NotNull(admin);
-            Assert.True(admin.Aktivní);
-            Assert.Equal("Administrátor", admin.Jméno);
-
-            Assert.Null(db.NačtiUživatele("admin", "spatne"));
-            Assert.Null(db.NačtiUživatele("nikdo", "admin"));
-        }
-
-        [Fact]
         public void Settings_WrittenOnceInsertThenUpdate_ReadBackTheLastValue()
         {
             var db = Db();

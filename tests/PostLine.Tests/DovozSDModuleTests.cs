@@ -47,15 +47,13 @@ namespace PostLine.Tests
             // The state the module's Upravit opens and Smazat deletes without the administrator's right.
             Assert.Equal(DovozSDStav.Zavedený, (DovozSDStav)Convert.ToInt32(row["StavId"]));
 
-            // Upravit: the document read back from the server, in the edit form.
+            // Upravit: the document read back from the server, in the edit form, whose Uložit stores the edit.
             DovozSD dSD = DovozSD.Parse(server.Číselníky, connection.NactiDovozSD((int)row["Id"]));
             var form = new FormDovozSD(connection, server.Číselníky, new DataSet(), mainForm, new UživatelskéNastavení(), dSD);
             Assert.Equal(název, ((Control)Field(form, "txtNazev")).Text);
+            ((Control)Field(form, "txtNazev")).Text = název + " upr";
+            Call(form, "Uložit");
             form.Dispose();
-
-            // The edit form's Uložit stores the edited document as the server's UpravDovozSD(string).
-            dSD.Nazev = název + " upr";
-            connection.UpravDovozSD(dSD.ToString());
             row = Assert.Single(VSeznamu(název + " upr"));
 
             connection.SmazDovozSD((int)row["Id"]);
@@ -86,11 +84,14 @@ namespace PostLine.Tests
             Call(form, "Ulozit");
             form.Dispose();
             DataRow row = Assert.Single(Databáze().NactiSeznamDokladu(connection.Uživatel, null, TypDokladu.DovozZNH).Rows.Cast<DataRow>(), r => r["Nazev"] as string == název);
+            // A draft the list offers for editing (XucModulDovozZNH: Upravit for Vytvoren, ...).
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav.Vytvoren, (ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav)Convert.ToInt32(row["StavId"]));
 
-            // Upravit (ModulDovozZNHController) reads the document back; the edit form's Ulozit stores it as UpravDoklad(text, its kind).
-            var znh = ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH.Parse(connection.NactiDoklad((int)row["Id"], TypDokladu.DovozZNH));
-            znh.Nazev = název + " upr";
-            connection.UpravDoklad(znh.ToString(), znh.TypDokladu);
+            // Upravit (ModulDovozZNHController) opens the document by its Id; the edit form's Ulozit stores the edit.
+            var edit = new ZallaDor.Ncts.Klient.FormDovozZNH.FormDovozZNH(connection, server.Číselníky, new DataSet(), mainForm, (int)row["Id"]);
+            ((Control)Field(edit, "txtNazev")).Text = název + " upr";
+            Call(edit, "Ulozit");
+            edit.Dispose();
 
             Assert.Single(Databáze().NactiSeznamDokladu(connection.Uživatel, null, TypDokladu.DovozZNH).Rows.Cast<DataRow>(), r => r["Nazev"] as string == název + " upr");
         }

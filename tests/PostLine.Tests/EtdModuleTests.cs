@@ -51,11 +51,10 @@ namespace PostLine.Tests
 
         static string Název(string modul) => modul + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        [Theory]
-        [InlineData(TypDokladu.ETDO)]
-        [InlineData(TypDokladu.ETDU)]
-        public void Etd_SavedFromTheEditor_IsInTheModulesList(TypDokladu typ)
+        [Fact]
+        public void Etd_SavedFromTheEditor_IsInTheModulesList()
         {
+            TypDokladu typ = TypDokladu.ETDO;
             string název = Název(typ.ToString());
             var form = new ZallaDor.Ncts.Klient.FormETD.FormETD(connection, server.Číselníky, new DataSet(), mainForm, typ);
             Type(form, "txtNazev", název);

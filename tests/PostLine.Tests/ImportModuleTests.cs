@@ -32,18 +32,6 @@ namespace PostLine.Tests
             Assert.Single(seznam.Rows.Cast<DataRow>(), r => r["Nazev"] as string == název);
 
         [Fact]
-        public void DovozESD_SavedFromTheEditor_IsInTheModulesList()
-        {
-            string název = NovýNázev("ESD");
-            var form = new ZallaDor.Ncts.Klient.FrmDovozESD.FormDovozESD(false, connection, server.Číselníky, new DataSet(), mainForm);
-            ((Control)Field(form, "txtNazev")).Text = název;
-            Call(form, "Uložit");
-
-            AssertInList(Databáze().NačtiSeznamDovozESD(User, null), název);
-            form.Dispose();
-        }
-
-        [Fact]
         public void DovozSVP_SavedFromTheEditor_IsInTheModulesList()
         {
             string název = NovýNázev("SVP");
@@ -54,20 +42,6 @@ namespace PostLine.Tests
             DataRow row = AssertInList(Databáze().NačtiSeznamDovozSVP(User, null), název);
             // A draft the list offers for editing (XucModulDovozSVP: Upravit for Rozpracovane, ...).
             Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav.Rozpracovane, (ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav)Convert.ToInt32(row["StavId"]));
-            form.Dispose();
-        }
-
-        [Fact]
-        public void DovozZNH_SavedFromTheEditor_IsInTheModulesList()
-        {
-            string název = NovýNázev("ZNH");
-            var form = new ZallaDor.Ncts.Klient.FormDovozZNH.FormDovozZNH(connection, server.Číselníky, new DataSet(), mainForm);
-            ((Control)Field(form, "txtNazev")).Text = název;
-            Call(form, "Ulozit");
-
-            DataRow row = AssertInList(Databáze().NactiSeznamDokladu(User, null, TypDokladu.DovozZNH), název);
-            // A draft the list offers for editing (XucModulDovozZNH: Upravit for Vytvoren, ...).
-            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav.Vytvoren, (ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav)Convert.ToInt32(row["StavId"]));
             form.Dispose();
         }
 

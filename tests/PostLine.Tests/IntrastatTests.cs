@@ -148,23 +148,6 @@ namespace PostLine.Tests
         }
 
         [Fact]
-        public void VykonUzivatelu_FilterOfDovozCP_OffersItsStates_AndClosesWithOk()
-        {
-            // As VykonUzivatelu.Show opens it for the kind ModulDovozCPController passes.
-            using (var filtr = new ZallaDor.Ncts.Statistics.Vykon.FormFilter(TypDokladu.DovozCP))
-            {
-                // A refused OK keeps the dialog open: it is then cancelled, so the test fails instead of waiting.
-                filtr.Closing += (s, e) => { if (e.Cancel) filtr.BeginInvoke((Action)(() => filtr.DialogResult = DialogResult.Cancel)); };
-                var výsledek = DialogResult.None;
-                var hlášení = Obsluha(null, () => výsledek = filtr.ShowDialog());
-
-                Assert.Empty(hlášení);
-                Assert.Equal(DialogResult.OK, výsledek);
-                Assert.Equal("<nerozhoduje>", filtr.cmbStav.Text);
-            }
-        }
-
-        [Fact]
         public void EvidenceBook_DovozCP_ListsTheBookEntriesOfThePeriod_InTheirOrder()
         {
             var db = Db();

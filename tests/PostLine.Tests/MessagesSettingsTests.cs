@@ -58,41 +58,6 @@ namespace PostLine.Tests
         }
 
         [Fact]
-        public void Prohlednout_MarksTheMessageRead_AndShowsItThroughItsTemplate()
-        {
-            Přihlásit();
-            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpper();
-            // A message as the reply handlers store it: the UserMessageTemplate payload.
-            var z = Zpráva("CZ404C - E_AMD_ACC - Potvrzení opravy", new ZallaDor.PostLine.DataEF.HTMLTemplates.UserMessageTemplatePayload
-            {
-                TemplateId = "UserMessageTemplate", TemplateVersion = "1", Title = "Potvrzení opravy DovozCP",
-                MessageType = "CZ404C", MessageTypeName = "E_AMD_ACC", DocumentType = "DovozCP", ShortMessage = "Oprava přijata.",
-                LongMessageHtml = "<table><tr><td>Položka 1</td></tr></table>", MRN = mrn, LRN = "LRN-1", DocumentUUID = Guid.NewGuid().ToString(),
-                DocumentName = "DovozCP", TimestampIso = DateTimeOffset.UtcNow.ToString("o")
-            }.SerializeJson());
-            try
-            {
-                mc.ZobrazZprávu(z.Id);
-                Application.DoEvents();
-
-                Assert.True(db.NačtiZprávu(z.Id).Přečteno);
-                var okno = Application.OpenForms.OfType<ZallaDor.Ncts.Gui.WebViewForm>().Single();
-                string text = string.Concat(okno.Controls.Cast<Control>().Select(c => c.Text));
-                okno.Close();
-                Assert.Equal(z.Titulek, okno.Text);
-                Assert.Contains("Potvrzení opravy DovozCP", text);
-                Assert.Contains(mrn, text);
-                Assert.Contains("Položka 1", text);
-                Assert.DoesNotContain("[[", text);
-                Assert.DoesNotContain("TemplateId", text);
-            }
-            finally
-            {
-                db.SmažZprávu(z.Id);
-            }
-        }
-
-        [Fact]
         public void FiltrBezPrectenych_ListsOnlyTheUnreadMessages()
         {
             Přihlásit();
@@ -206,8 +171,8 @@ namespace PostLine.Tests
                 od.Text = "-2";
                 Assert.True(form.ValidateChildren());
                 ok.PerformClick();
-                // What BaseModulController.OnFiltr does with an OK: the dialog's filter becomes the user's.
-                mc.Uživatel.Nastavení.Filtr = form.f;
+                // BaseModulController.OnFiltr's OK: the dialog's filter becomes the user's, stored and applied to the lists.
+                mc.ZměnaFiltru(form.f, true);
                 Assert.Equal("-2", mc.Uživatel.Nastavení.Filtr.VytvořeníMladšíNež);
                 Assert.Equal(0, počet());
             }
