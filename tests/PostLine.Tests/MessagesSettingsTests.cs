@@ -152,6 +152,8 @@ namespace PostLine.Tests
         {
             Přihlásit();
             Filtr filtr = mc.Uživatel.Nastavení.Filtr;
+            string vytvořeníOd = filtr.VytvořeníMladšíNež;
+            bool filtrAktivní = mc.Uživatel.Nastavení.FiltrAktivní;
             Func<int> počet = () => System.Linq.Queryable.Count(System.Linq.Queryable.Cast<object>(Queries.GetQueryableSource(mc.Uživatel, TypDokladu.TETDO)));
             int id = Vložit("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, @p0, now()) RETURNING id", mc.Uživatel.Id);
             using (var form = new FormFilter(filtr, TypModuluEnum.ETDO_v2))
@@ -178,7 +180,9 @@ namespace PostLine.Tests
             }
             finally
             {
-                mc.Uživatel.Nastavení.Filtr = filtr;
+                // The dialog edits the user's filter itself; the filter stored for the user goes back as it was.
+                filtr.VytvořeníMladšíNež = vytvořeníOd;
+                mc.ZměnaFiltru(filtr, filtrAktivní);
                 Smazat("tetdo", id);
             }
         }

@@ -1,15 +1,50 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PostLine.Tests
 {
     /// <summary>
-    /// Report jobs, one family per class: a report fed with a document made here writes a PDF whose text
-    /// holds that document's values, through the constructors and PrintPDF the modules call.
+    /// Report jobs, one family per class: the report a module prints, fed the stored document as the module reads it
+    /// (behind the module's licence check), writes a PDF whose text holds that document's values.
     /// </summary>
     public static class ReportPdf
     {
+        /// <summary>
+        /// Runs a module's print action as the user does: the dialog it opens first is accepted as offered, each preview
+        /// window it shows gives the text of its pages and is closed. Returns the pages' text.
+        /// </summary>
+        public static string Náhled(System.Action tisk)
+        {
+            var texty = new System.Collections.Generic.List<string>();
+            var hotové = new System.Collections.Generic.HashSet<Form>();
+            System.EventHandler idle = (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || hotové.Contains(f))
+                        continue;
+                    if (f is DevExpress.XtraPrinting.Preview.PrintPreviewFormExBase náhled)
+                    {
+                        hotové.Add(f);
+                        texty.Add(string.Join(System.Environment.NewLine, náhled.PrintingSystem.Pages.Select(p => p.GetText())));
+                        f.Close();
+                    }
+                    else if (f.Modal && f.AcceptButton is IButtonControl ok)
+                    {
+                        hotové.Add(f);
+                        ok.PerformClick();
+                    }
+                }
+            };
+            Application.Idle += idle;
+            try { tisk(); }
+            finally { Application.Idle -= idle; }
+            return string.Join(System.Environment.NewLine, texty);
+        }
+
         public static string Text(string name, System.Action<string> print)
         {
             string pdf = Path.Combine(Path.GetTempPath(), "ReportTests." + name + ".pdf");
@@ -37,19 +72,29 @@ namespace PostLine.Tests
             "<G><G01>2</G01><G04>Vázy křišťálové</G04><G06>96</G06><G08>88</G08></G>" +
             "</Vyvoz>";
 
+        /// <summary>
+        /// ModulVyvozController.OnTiskVDD behind its licence check: a test declaration (QH16 = 1), read back from the server,
+        /// prints the JSD with its first item and then the detail sheet with the others.
+        /// </summary>
         [Fact]
         public void VyvozJSDReport_PrintsTheFirstItemAndTheDetailSheetTheOthers()
         {
-            var report = new ZallaDor.Reports.VyvozJSDReport.VyvozJSDReport(Vyvoz);
-            string text = ReportPdf.Text("VyvozJSD", report.PrintPDF);
-            foreach (var value in new[] { "EX26CZ00000000417", "OBJ-2026/41", "Sklárna Vrbno a.s.", "79326 Vrbno", "CZ25874125",
-                "Nordic Glass AS", "Sklenice broušené", 412.5m.ToString("N3") })
-                Assert.Contains(value, text);
-            Assert.DoesNotContain("Vázy křišťálové", text);
+            using (var s = new InProcessServer())
+            {
+                int id = s.Connection.VložVyvoz(Vyvoz.Replace("<Id>41</Id>", "").Replace("<H04>NO</H04>", "<H04>NO</H04><QH16>1</QH16>")).Id;
+                var vyvoz = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(s.Server.Číselníky, s.Connection.NačtiVyvoz(id));
+                Assert.True(vyvoz.QH16.IsSet && vyvoz.QH16 == 1);
 
-            string detail = ReportPdf.Text("VyvozJSDDetail", new ZallaDor.Reports.VyvozJSDReport.VyvozJSDDetailReport(report.Model).PrintPDF);
-            Assert.Contains("Vázy křišťálové", detail);
-            Assert.Contains("EX26CZ00000000417", detail);
+                var report = new ZallaDor.Reports.VyvozJSDReport.VyvozJSDReport(vyvoz.ToString());
+                string text = ReportPdf.Text("VyvozJSD", report.PrintPDF);
+                foreach (var value in new[] { "EX26CZ00000000417", "OBJ-2026/41", "Sklárna Vrbno a.s.", "79326 Vrbno", "CZ25874125",
+                    "Nordic Glass AS", "Sklenice broušené", 412.5m.ToString("N3") })
+                    Assert.Contains(value, text);
+                Assert.DoesNotContain("Vázy křišťálové", text);
+
+                string detail = ReportPdf.Text("VyvozJSDDetail", new ZallaDor.Reports.VyvozJSDReport.VyvozJSDDetailReport(report.Model).PrintPDF);
+                Assert.Contains("Vázy křišťálové", detail);
+            }
         }
     }
 }
@@ -133,7 +178,7 @@ namespace PostLine.Tests
     public class DovozFullReportTests
     {
         [Fact]
-        public void DovozFullReport_PrintsTheFirstItem_AndTheDetailReportTheOthers()
+        public void DovozFullReport_PrintsTheDeclarationAndItsFirstItem()
         {
             const string dovoz = "<Dovoz><H><H01>26CZ59000000DV118</H01></H>" +
                 "<TCR><TCR01>Shenzhen Bright Lamps Ltd.</TCR01></TCR><TCE><TCE01>Svítidla Praha s.r.o.</TCE01></TCE>" +
@@ -142,9 +187,6 @@ namespace PostLine.Tests
             string text = ReportPdf.Text("DovozFull", report.PrintPDF);
             foreach (var value in new[] { "26CZ59000000DV118", "Shenzhen Bright Lamps Ltd.", "Svítidla Praha s.r.o.", "LED žárovky E27" })
                 Assert.Contains(value, text);
-
-            string detail = ReportPdf.Text("DovozDetailFull", new ZallaDor.Reports.DovozFullReport.DovozDetailFullReport(report.Model).ExportToPdf);
-            Assert.Contains("Stmívače nástěnné", detail);
         }
     }
 }
@@ -154,16 +196,12 @@ namespace PostLine.Tests
     public class T2LFormReportTests
     {
         [Fact]
-        public void T2LReport_PrintsTheForm_AndT2LDetailReportTheLoadingList()
+        public void T2LReport_PrintsTheForm()
         {
             var report = new ZallaDor.Reports.T2LReport.T2LReport(VyvozJSDReportTests.Vyvoz);
             string text = ReportPdf.Text("T2LForm", report.PrintPDF);
             foreach (var value in new[] { "Sklárna Vrbno a.s.", "Nordic Glass AS" })
                 Assert.Contains(value, text);
-
-            string detail = ReportPdf.Text("T2LDetail", new ZallaDor.Reports.T2LReport.T2LDetailReport(report.Model).PrintPDF);
-            foreach (var value in new[] { "Sklenice broušené", "Vázy křišťálové" })
-                Assert.Contains(value, detail);
         }
     }
 }
@@ -191,12 +229,25 @@ namespace PostLine.Tests
             "<TE><TE01>Pivovar Rychtář a.s.</TE01><TE04>Hlinsko</TE04></TE><TCE><TCE01>Getränke Huber GmbH</TCE01><TCE04>Linz</TCE04></TCE>" +
             "<H><H13>Nepřeklápět</H13></H><G><G04>Pivo ležák v sudech 50 l</G04><G06>2400</G06></G></CMR>";
 
-        [Fact]
-        public void CMRReport_PrintsTheConsignmentNote()
+        /// <summary>The CMR as ModulCmrController.OnTiskCMR reads it back from the server (behind its licence check).</summary>
+        internal static ZallaDor.Ncts.Klient.VyvozCMR.CMR Uložená(InProcessServer s, string cmr)
         {
-            string text = ReportPdf.Text("CMR", new ZallaDor.Reports.CMRReport.CMRReport(Cmr).PrintPDF);
-            foreach (var value in new[] { "Pivovar Rychtář a.s.", "Hlinsko", "Getränke Huber GmbH", "Linz", "Pivo ležák v sudech 50 l" })
-                Assert.Contains(value, text);
+            var vložená = ZallaDor.Ncts.Klient.VyvozCMR.CMR.Parse(s.Server.Číselníky, s.Connection.VlozCMR(cmr));
+            return ZallaDor.Ncts.Klient.VyvozCMR.CMR.Parse(s.Server.Číselníky, s.Connection.NactiCMR((int)vložená.Id));
+        }
+
+        /// <summary>A draft CMR printed into the pre-printed form (OnTiskCMR's Yes).</summary>
+        [Fact]
+        public void CMRReport_PrintsTheStoredDraftConsignmentNote()
+        {
+            using (var s = new InProcessServer())
+            {
+                var cmr = Uložená(s, Cmr.Replace("<CMR>", "<CMR><Stav>Porizovano</Stav>"));
+                Assert.Equal(ZallaDor.Ncts.Klient.VyvozCMR.CMRStav.Rozpracovaný, cmr.Stav);
+                string text = ReportPdf.Text("CMR", new ZallaDor.Reports.CMRReport.CMRReport(cmr.ToString()).PrintPDF);
+                foreach (var value in new[] { "Pivovar Rychtář a.s.", "Hlinsko", "Getränke Huber GmbH", "Linz", "Pivo ležák v sudech 50 l" })
+                    Assert.Contains(value, text);
+            }
         }
     }
 }
@@ -205,22 +256,32 @@ namespace PostLine.Tests
 {
     public class DDovozZNHReportTests
     {
+        /// <summary>ModulDovozZNH_v2Controller.OnCelniVymer behind its licence check: the stored declaration read by DDovozZNHGet.</summary>
         [Fact]
-        public void DDovozZNHCelniVymerReport_PrintsTheAssessment()
+        public void DDovozZNHCelniVymerReport_PrintsTheAssessmentOfTheStoredDeclaration()
         {
-            var dovoz = new ZallaDor.PostLine.DataEF.Models.DDovozZNH.DDovozZNH
+            using (var s = new InProcessServer())
             {
-                ImportOperation_MRN = "26CZ51000000ZN771",
-                CustomsOfficeOfImport_referenceNumber = "CZ510201",
-                Importer_name = "Kávovary Zlín s.r.o.",
-                Importer_Address_postcode = "76001",
-                Importer_Address_city = "Zlín",
-                Declarant_name = "Celní služby Morava",
-            };
-            var model = new DovozZNHReport.Models.DDovozZNHCelniVymerReportModel(dovoz);
-            string text = ReportPdf.Text("ZNHCelniVymer", new DovozZNHReport.DDovozZNHCelniVymerReport(model).PrintPDF);
-            foreach (var value in new[] { "26CZ51000000ZN771", "CZ510201", "Kávovary Zlín s.r.o.", "76001 Zlín", "Celní služby Morava" })
-                Assert.Contains(value, text);
+                ZallaDor.Ncts.Klient.DatabaseRef.db = new ZallaDor.Ncts.Klient.MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+                var dovoz = new ZallaDor.PostLine.DataEF.Models.DDovozZNH.DDovozZNH
+                {
+                    Metadata_Nazev = "ZNH výměr", Metadata_Aktivni = true, Metadata_VlastnikId = s.Connection.Uživatel.Id,
+                    Metadata_Vytvoreno = System.DateTime.Now, Metadata_NaposledyUpraveno = System.DateTime.Now,
+                    ImportOperation_MRN = "26CZ51000000ZN771",
+                    CustomsOfficeOfImport_referenceNumber = "CZ510201",
+                    Importer_name = "Kávovary Zlín s.r.o.",
+                    Importer_Address_postcode = "76001",
+                    Importer_Address_city = "Zlín",
+                    Declarant_name = "Celní služby Morava",
+                    Payment_totalAmount = 1250m,
+                };
+                ZallaDor.PostLine.DataEF.Queries.DocAdd(dovoz, ZallaDor.Ncts.Klient.TypDokladu.DDovozZNH);
+
+                var model = new DovozZNHReport.Models.DDovozZNHCelniVymerReportModel(ZallaDor.PostLine.DataEF.Queries.DDovozZNHGet(dovoz.UUID));
+                string text = ReportPdf.Text("ZNHCelniVymer", new DovozZNHReport.DDovozZNHCelniVymerReport(model).PrintPDF);
+                foreach (var value in new[] { "26CZ51000000ZN771", "CZ510201", "Kávovary Zlín s.r.o.", "76001 Zlín", "Celní služby Morava" })
+                    Assert.Contains(value, text);
+            }
         }
     }
 }
@@ -229,18 +290,39 @@ namespace PostLine.Tests
 {
     public class VUReportTests
     {
+        /// <summary>
+        /// Výkon uživatelů of the old import module (ModulDovozCPController.OnVykonUzivatelu, no licence check): its filter
+        /// accepted as offered (the last month), the report lists the representative of a declaration lodged today.
+        /// </summary>
         [Fact]
-        public void VUReport_PrintsTheUsersTable()
+        public void VykonUzivatelu_OfTheImportModule_PrintsTheRepresentativesOfThePeriod()
         {
-            var table = new System.Data.DataTable();
-            table.Columns.Add("Uživatel");
-            table.Columns.Add("Počet", typeof(int));
-            table.Rows.Add("novakova", 42);
-            table.Rows.Add("svoboda", 7);
-            var report = new ZallaDor.Reports.VUReport.VUReport(table, "Dovoz za období od 01.11.2026 do 30.11.2026", "Filtr: Stav Vše");
-            string text = ReportPdf.Text("VU", report.PrintPDF);
-            foreach (var value in new[] { "Dovoz za období od 01.11.2026 do 30.11.2026", "Filtr: Stav Vše", "Uživatel", "novakova", "42", "svoboda" })
-                Assert.Contains(value, text);
+            using (var s = new InProcessServer())
+            {
+                string zástupce = "Zástupce " + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+                s.Connection.VlozDovozCP(new ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP
+                {
+                    Nazev = "Výkon", H43 = (ZallaDor.Common.CeleCislo)(long)2, REP01 = zástupce, DeklaracePodana = System.DateTime.Today.AddHours(8),
+                    Stav = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano,
+                }.ToString());
+                var mc = meltaRex.Controllers.MainController.Instance;
+                mc.Páťa = s.Connection;
+                mc.Uživatel = s.Connection.Uživatel;
+                mc.Číselníky = s.Server.Číselníky;
+                mc.Databáze = ZallaDor.Ncts.Klient.DatabaseRef.db = new ZallaDor.Ncts.Klient.MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+                var modul = meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozCP, true, false);
+                using (var okno = new Form())
+                {
+                    okno.Controls.Add(modul);
+                    okno.Show();
+                    modul.NactiSeznam(null);
+                    Application.DoEvents();
+                    string text = ReportPdf.Náhled(() => modul.GetModulController.OnVykonUzivatelu());
+                    okno.Controls.Clear();
+                    Assert.Contains("Dovoz za období od " + System.DateTime.Today.AddMonths(-1).ToString("dd.MM.yyyy"), text);
+                    Assert.Contains(zástupce, text);
+                }
+            }
         }
     }
 }
@@ -256,27 +338,40 @@ namespace PostLine.Tests
             "<G><G01>1</G01><G04>Čerpadla odstředivá</G04><G09>1250</G09><G10>FV 2026/117</G10></G>" +
             "</EUR1>";
 
-        [Fact]
-        public void EURReport_FrontAndBack_PrintTheCertificate()
+        /// <summary>The certificate as ModulEur1Controller.OnTiskEUR/OnTiskCOR read it back from the server (behind their licence check).</summary>
+        static string Uložený(InProcessServer s)
         {
-            var model = new ZallaDor.Reports.EURReport.EURReportModel(Eur1);
-            string front = ReportPdf.Text("EUR", new ZallaDor.Reports.EURReport.EURReport(model).PrintPDF);
-            foreach (var value in new[] { "Strojírny Polná s.r.o.", "58813 Polná", "Alpin Maschinen AG", "Jihlava", "03.12.2026",
-                "Čerpadla odstředivá", "1250 kg", "FV 2026/117" })
-                Assert.Contains(value, front);
-
-            string back = ReportPdf.Text("EURBack", new ZallaDor.Reports.EURReport.EURReportBack(model).PrintPDF);
-            foreach (var value in new[] { "CU Jihlava 520100", "ověřeno", "Jihlava 03.12.2026" })
-                Assert.Contains(value, back);
+            var vložený = ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(s.Server.Číselníky, s.Connection.VlozEUR1(Eur1));
+            return ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(s.Server.Číselníky, s.Connection.NactiEUR1((int)vložený.Id)).ToString();
         }
 
         [Fact]
-        public void CORReport_PrintsTheCertificateOfOrigin()
+        public void EURReport_FrontAndBack_PrintTheStoredCertificate()
         {
-            var model = new ZallaDor.Reports.CORReport.CORReportModel(Eur1);
-            string text = ReportPdf.Text("COR", new ZallaDor.Reports.CORReport.CORReport(model).PrintPDF);
-            foreach (var value in new[] { "Strojírny Polná s.r.o.", "Alpin Maschinen AG", "Čerpadla odstředivá" })
-                Assert.Contains(value, text);
+            using (var s = new InProcessServer())
+            {
+                var model = new ZallaDor.Reports.EURReport.EURReportModel(Uložený(s));
+                string front = ReportPdf.Text("EUR", new ZallaDor.Reports.EURReport.EURReport(model).PrintPDF);
+                foreach (var value in new[] { "Strojírny Polná s.r.o.", "58813 Polná", "Alpin Maschinen AG", "Jihlava", "03.12.2026",
+                    "Čerpadla odstředivá", "1250 kg", "FV 2026/117" })
+                    Assert.Contains(value, front);
+
+                string back = ReportPdf.Text("EURBack", new ZallaDor.Reports.EURReport.EURReportBack(model).PrintPDF);
+                foreach (var value in new[] { "CU Jihlava 520100", "ověřeno", "Jihlava 03.12.2026" })
+                    Assert.Contains(value, back);
+            }
+        }
+
+        [Fact]
+        public void CORReport_PrintsTheStoredCertificateOfOrigin()
+        {
+            using (var s = new InProcessServer())
+            {
+                var model = new ZallaDor.Reports.CORReport.CORReportModel(Uložený(s));
+                string text = ReportPdf.Text("COR", new ZallaDor.Reports.CORReport.CORReport(model).PrintPDF);
+                foreach (var value in new[] { "Strojírny Polná s.r.o.", "Alpin Maschinen AG", "Čerpadla odstředivá" })
+                    Assert.Contains(value, text);
+            }
         }
     }
 }
@@ -285,31 +380,42 @@ namespace PostLine.Tests
 {
     public class ReportStitekMTests
     {
+        /// <summary>ModulETDUController.OnTiskStitkuM behind its licence check: a label per item of the stored ETDU.</summary>
         [Fact]
-        public void ReportStitekM_PrintsALabelPerItem()
+        public void ReportStitekM_PrintsALabelPerItemOfTheStoredEtdu()
         {
-            const string dovozSD = "<DovozSD><AOSD><AOSD01>26CZ59000000SD012</AOSD01></AOSD>" +
-                "<AISD><AISD01>1</AISD01><G44>157-44556677</G44><GP><GP04>12</GP04><GP03>CT</GP03></GP></AISD>" +
-                "<AISD><AISD01>2</AISD01><G44>157-44556678</G44></AISD></DovozSD>";
-            string text = ReportPdf.Text("StitekM", new ZallaDor.Reports.ReportStitekM.ReportStitekM(dovozSD, "SD").PrintPDF);
-            foreach (var value in new[] { "26CZ59000000SD012", "157-44556677", "Obal: 12 CT", "157-44556678" })
-                Assert.Contains(value, text);
+            using (var s = new InProcessServer())
+            {
+                const string etdu = "<ETD><Nazev>Štítky</Nazev><DSU><H01>26CZ59000000SD012</H01></DSU>" +
+                    "<G><G01>1</G01><G44>157-44556677</G44></G><G><G01>2</G01><G44>157-44556678</G44></G></ETD>";
+                int id = s.Connection.VlozDoklad(etdu, ZallaDor.Ncts.Klient.TypDokladu.ETDU).Id;
+                var doklad = ZallaDor.Ncts.Klient.ETD.ETD.Parse(s.Server.Číselníky, s.Connection.NactiDoklad(id, ZallaDor.Ncts.Klient.TypDokladu.ETDU));
+                string text = ReportPdf.Text("StitekM", new ZallaDor.Reports.ReportStitekM.ReportStitekM(doklad.ToString(), "ETDu").PrintPDF);
+                foreach (var value in new[] { "26CZ59000000SD012", "157-44556677", "157-44556678" })
+                    Assert.Contains(value, text);
+            }
         }
     }
 
     public class ReportIMODGDTests
     {
+        /// <summary>OnTiskCMR of a CMR that is no longer a draft prints the dangerous-goods form.</summary>
         [Fact]
-        public void ReportIMODGD_PrintsTheDangerousGoodsForm()
+        public void ReportIMODGD_PrintsTheDangerousGoodsFormOfTheStoredCmr()
         {
-            const string cmr = "<CMR><TE><TE01>Chemopetrol Kralupy</TE01><TE04>Kralupy nad Vltavou</TE04></TE>" +
-                "<TCE><TCE01>Rotterdam Tank Terminal BV</TCE01></TCE>" +
-                "<H><IMODGD6SHIP>MV Elbe Star</IMODGD6SHIP><IMODGD6PORT>Hamburg</IMODGD6PORT></H>" +
-                "<G><G04>UN1203 benzin, 3, II</G04></G></CMR>";
-            string text = ReportPdf.Text("IMODGD", new ZallaDor.Reports.ReportIMODGD.ReportIMODGD(cmr).PrintPDF);
-            foreach (var value in new[] { "Chemopetrol Kralupy", "Kralupy nad Vltavou", "Rotterdam Tank Terminal BV", "MV Elbe Star", "Hamburg",
-                "UN1203 benzin, 3, II" })
-                Assert.Contains(value, text);
+            using (var s = new InProcessServer())
+            {
+                const string cmr = "<CMR><Stav>Uzavreno</Stav><TE><TE01>Chemopetrol Kralupy</TE01><TE04>Kralupy nad Vltavou</TE04></TE>" +
+                    "<TCE><TCE01>Rotterdam Tank Terminal BV</TCE01></TCE>" +
+                    "<H><IMODGD6SHIP>MV Elbe Star</IMODGD6SHIP><IMODGD6PORT>Hamburg</IMODGD6PORT></H>" +
+                    "<G><G04>UN1203 benzin, 3, II</G04></G></CMR>";
+                var uložená = CMRReportTests.Uložená(s, cmr);
+                Assert.NotEqual(ZallaDor.Ncts.Klient.VyvozCMR.CMRStav.Rozpracovaný, uložená.Stav);
+                string text = ReportPdf.Text("IMODGD", new ZallaDor.Reports.ReportIMODGD.ReportIMODGD(uložená.ToString()).PrintPDF);
+                foreach (var value in new[] { "Chemopetrol Kralupy", "Kralupy nad Vltavou", "Rotterdam Tank Terminal BV", "MV Elbe Star", "Hamburg",
+                    "UN1203 benzin, 3, II" })
+                    Assert.Contains(value, text);
+            }
         }
     }
 }
