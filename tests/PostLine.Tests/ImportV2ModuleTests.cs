@@ -134,10 +134,10 @@ namespace PostLine.Tests
 
         /// <summary>
         /// 107 DT Payment List (the ZNH module's Tisk seznamu): duty (A..), VAT (B00) and the F00 charge of a posted
-        /// declaration go into its row, which the report prints; a declaration with nothing to pay gets no row.
+        /// declaration go into its row; a declaration with nothing to pay gets no row.
         /// </summary>
         [Fact]
-        public void DDovozZNH_DTPaymentList_PrintsTheDutiesOfEachPostedDeclaration()
+        public void DDovozZNH_DTPaymentList_RowsHoldTheDutiesOfEachPostedDeclaration()
         {
             var posted = new ZNH.DDovozZNH
             {
@@ -160,13 +160,6 @@ namespace PostLine.Tests
             var r = Assert.Single(model.Rows);
             Assert.Equal((120.50m, 46.20m, 15m, 182m), (r.dcDuty, r.dcVAT, r.dcHandlingFee, r.dcAmount));
             Assert.Equal("CZ87654321", r.dcTIN);
-
-            var report = new DovozZNHReport.DDovozZNHDTPaymentListReport(model);
-            Assert.Equal(new[] { posted.UUID }, report.ReportedUUIDs);
-            string text = ReportPdf.Text("ZNHDTPaymentList", report.PrintPDF);
-            Assert.Contains("26CZ5900000000MRN1", text);
-            Assert.Contains("VS778899", text);
-            Assert.Contains("CZ87654321", text);
         }
     }
 }

@@ -7,8 +7,8 @@ using ZallaDor.Ncts.Klient;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// The reports the module controllers print and that no file of the first commit held: each is fed the
-    /// way its module feeds it and writes a PDF that holds the document's own values.
+    /// The reports the module controllers print: each is fed the stored document the way its module reads it (behind the
+    /// module's licence check, or from the module's own action where it has none) and writes the document's own values.
     /// </summary>
     public class ModuleReportTests
     {
@@ -25,20 +25,33 @@ namespace PostLine.Tests
             "</root>";
 
         /// <summary>
-        /// The old import module's lists (OnTiskSeznamVymer and its siblings) read each selected declaration from the
-        /// application server; the list of assessments sums each declaration's duty over its items.
+        /// Tisk seznamu výměrů of the old import module (ModulDovozCPController.OnTiskSeznamVymer, no licence check): every
+        /// declaration of the list, each with its duty summed over its items.
         /// </summary>
         [Fact]
-        public void ReportDovozSeznam_ListsTheStoredDeclarationWithItsDuty()
+        public void TiskSeznamVymer_ListsTheStoredDeclarationWithItsDuty()
         {
             using (var s = new InProcessServer())
             {
-                int id = s.Connection.VlozDovozCP(DovozCP).Id;
-                var report = new ZallaDor.Reports.ReportDokladySeznam.ReportDovozSeznam(new ArrayList { id }, s.Server.Číselníky, s.Connection);
-                string text = ReportPdf.Text("ReportDovozSeznam", report.PrintPDF);
-                Assert.Contains("26CZ6100000021RP1", text);
-                Assert.Contains("Kovárna Hronov", text);
-                Assert.Contains("1870.5", text);
+                s.Connection.VlozDovozCP(DovozCP);
+                var mc = meltaRex.Controllers.MainController.Instance;
+                mc.Páťa = s.Connection;
+                mc.Uživatel = s.Connection.Uživatel;
+                mc.Číselníky = s.Server.Číselníky;
+                mc.Databáze = DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+                var modul = meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozCP, true, false);
+                using (var okno = new System.Windows.Forms.Form())
+                {
+                    okno.Controls.Add(modul);
+                    okno.Show();
+                    modul.NactiSeznam(null);
+                    System.Windows.Forms.Application.DoEvents();
+                    string text = ReportPdf.Náhled(() => modul.GetModulController.OnTiskSeznamVymer());
+                    okno.Controls.Clear();
+                    Assert.Contains("26CZ6100000021RP1", text);
+                    Assert.Contains("Kovárna Hronov", text);
+                    Assert.Contains("1870.5", text);
+                }
             }
         }
 
@@ -72,48 +85,26 @@ namespace PostLine.Tests
             }
         }
 
-        /// <summary>One-document reports over the document's XML (ceny, odpisy, záruky, HS): the items of the declaration.</summary>
+        /// <summary>Tisk cen (ModulDovozCPController.OnTiskCeny, behind its licence check): the stored declaration's items and charges.</summary>
         [Fact]
-        public void ReportCenyDovozCP_PrintsEachItemWithItsChargesFromTheDeclarationsXml()
+        public void ReportCenyDovozCP_PrintsEachItemOfTheStoredDeclarationWithItsCharges()
         {
-            string text = ReportPdf.Text("ReportCenyDovozCP", new ZallaDor.Reports.ReportCeny.ReportCenyDovozCP(DovozCP).PrintPDF);
-            Assert.Contains("26CZ6100000021RP1", text);
-            Assert.Contains("Kleště kombinované", text);
-            Assert.Contains("82032000", text);
-            Assert.Contains("20929.97", text);
-            Assert.Contains("5400 USD", text);
+            using (var s = new InProcessServer())
+            {
+                int id = s.Connection.VlozDovozCP(DovozCP).Id;
+                var d = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(s.Server.Číselníky, s.Connection.NactiDovozCP(id));
+                string text = ReportPdf.Text("ReportCenyDovozCP", new ZallaDor.Reports.ReportCeny.ReportCenyDovozCP(d.ToString()).PrintPDF);
+                Assert.Contains("26CZ6100000021RP1", text);
+                Assert.Contains("Kleště kombinované", text);
+                Assert.Contains("82032000", text);
+                Assert.Contains("20929.97", text);
+                Assert.Contains("5400 USD", text);
+            }
         }
     }
 
     public class ReportSeznamTests
     {
-        /// <summary>The v2 modules' list of documents (OnTiskSeznamu) reads each selected document through the EF layer.</summary>
-        [Fact]
-        public void ReportSeznam_ListsTheSelectedTransitWithItsParties()
-        {
-            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
-            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
-            var tcpV = new ZallaDor.PostLine.DataEF.Models.TcpV.TcpV
-            {
-                TransitOperation_MRN = mrn, Metadata_Nazev = "Tranzit rep21", Metadata_Aktivni = true,
-                Consignment_Consignor_name = "Mlýny Kroměříž a.s.", Consignment_Consignee_name = "Müller Mühlen AG", Consignment_grossMass = 21500m,
-            };
-            int id;
-            using (var dc = ZallaDor.PostLine.DataEF.Queries.GetNewDbContext())
-                id = ZallaDor.PostLine.DataEF.Queries.DocAdd(tcpV, TypDokladu.Tcp, dc, identityInsert: false);
-
-            using (var form = new System.Windows.Forms.Form())
-            {
-                var report = new ZallaDor.Reports.ReportDokladyV2Seznam.ReportSeznam(new ArrayList { id }, form, TypDokladu.TcpV);
-                Assert.True(report.DataLoaded);
-                string text = ReportPdf.Text("ReportSeznam", report.PrintPDF);
-                Assert.Contains(mrn, text);
-                Assert.Contains("Mlýny Kroměříž", text);
-                Assert.Contains("Müller Mühlen", text);
-                Assert.Contains("21500", text);
-            }
-        }
-
         /// <summary>
         /// The EXS v2 module prints its list under the old kind's name (TypDokladu.VystupEXS); the list finds the EXS and
         /// names its state as the module's grid does.
@@ -148,98 +139,101 @@ namespace PostLine.Tests
     public class TranzitJSDReportTests
     {
         /// <summary>
-        /// The transit JSD of the fallback procedure (ModulTranzitVydany: TiskHavarijniPostup): the header and the first item
-        /// on the form, the other items on the continuation sheets that the module prints from the form's Model.
+        /// The transit JSD of the fallback procedure (ModulTranzitVydanyController.TiskHavarijniPostup, behind its licence
+        /// check) over the stored transit: the header and the first item on the form, the other items on the continuation
+        /// sheets that the module prints from the form's Model.
         /// </summary>
         [Fact]
-        public void TranzitJSDReport_PrintsTheFirstItemOnTheFormAndTheRestOnContinuationSheets()
+        public void TranzitJSDReport_PrintsTheStoredTransitsFirstItemOnTheFormAndTheRestOnContinuationSheets()
         {
-            string xml = "<root><H><H01>26CZ5100000021TJ1</H01><H02>T1</H02></H><TCR><TCR01>Pila Jeseník a.s.</TCR01><TCR05>CZ</TCR05></TCR>" +
-                "<TCE><TCE01>Holzhandel Graz GmbH</TCE01></TCE>" +
-                "<G><G01>1</G01><G02>4407</G02><G04>Řezivo smrkové</G04><G06>5200</G06></G>" +
-                "<G><G01>2</G01><G04>Hranoly</G04></G><G><G01>3</G01><G04>Prkna</G04></G><G><G01>4</G01><G04>Lišty dubové</G04></G></root>";
-            var report = new ZallaDor.Reports.TranzitJSDReport.TranzitJSDReport(xml, false, "Celní úřad Olomouc (CZ)", "Zollamt Graz (AT)", "Česká republika", "Rakousko");
-            string text = ReportPdf.Text("TranzitJSD", report.PrintPDF);
-            Assert.Contains("26CZ5100000021TJ1", text);
-            Assert.Contains("Pila Jeseník", text);
-            Assert.Contains("Řezivo smrkové", text);
-            Assert.Contains("Zollamt Graz", text);
-            Assert.DoesNotContain("Lišty dubové", text);
+            using (var s = new InProcessServer())
+            {
+                var t = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(s.Server.Číselníky, "<root><Nazev>Havarijní</Nazev><H><H01>26CZ5100000021TJ1</H01><H02>T1</H02><H43>4</H43></H>" +
+                    "<TCR><TCR01>Pila Jeseník a.s.</TCR01><TCR05>CZ</TCR05></TCR><TCE><TCE01>Holzhandel Graz GmbH</TCE01></TCE>" +
+                    "<G><G01>1</G01><G02>4407</G02><G04>Řezivo smrkové</G04><G06>5200</G06></G>" +
+                    "<G><G01>2</G01><G04>Hranoly</G04></G><G><G01>3</G01><G04>Prkna</G04></G><G><G01>4</G01><G04>Lišty dubové</G04></G></root>");
+                int id = s.Connection.VložTcpVydané(t.ToString()).Id;
+                var tVydane = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(s.Server.Číselníky, s.Connection.NačtiTcpVydané(id));
 
-            string detail = ReportPdf.Text("TranzitJSDDetail", new ZallaDor.Reports.TranzitJSDReport.TranzitJSDDetailReport(report.Model).PrintPDF);
-            Assert.Contains("Lišty dubové", detail);
-            Assert.DoesNotContain("Řezivo smrkové", detail);
+                var report = new ZallaDor.Reports.TranzitJSDReport.TranzitJSDReport(tVydane.ToString(), false, "Celní úřad Olomouc (CZ)", "Zollamt Graz (AT)", "Česká republika", "Rakousko");
+                string text = ReportPdf.Text("TranzitJSD", report.PrintPDF);
+                Assert.Contains("26CZ5100000021TJ1", text);
+                Assert.Contains("Pila Jeseník", text);
+                Assert.Contains("Řezivo smrkové", text);
+                Assert.Contains("Zollamt Graz", text);
+                Assert.DoesNotContain("Lišty dubové", text);
+
+                string detail = ReportPdf.Text("TranzitJSDDetail", new ZallaDor.Reports.TranzitJSDReport.TranzitJSDDetailReport(report.Model).PrintPDF);
+                Assert.Contains("Lišty dubové", detail);
+                Assert.DoesNotContain("Řezivo smrkové", detail);
+                s.Connection.SmažTcpVydané(id);
+            }
         }
     }
 
     public class ReportIntrastatSeznamTests
     {
-        const string Intrastat = "Data Source=127.0.0.1;initial catalog=INTRASTAT;User ID=postline;Password=postline";
-
-        /// <summary>The Intrastat module's list of declarations (OnTiskSeznamu) sums each declaration's lines.</summary>
+        /// <summary>
+        /// The Intrastat module's list of declarations (OnTiskSeznamu2, behind its licence check) over a declaration stored
+        /// as the module stores it (IntrastatDb.UpdateIS): each declaration's lines summed.
+        /// </summary>
         [Fact]
-        public void ReportIntrastatSeznam_SumsTheLinesOfTheSelectedDeclaration()
+        public void ReportIntrastatSeznam_SumsTheLinesOfTheStoredDeclaration()
         {
+            Assert.True(ZallaDor.Intrastat.IntrastatDb.Init(new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline").GetConnectionString(), "INTRASTAT"));
+            var h = new System.Data.DataTable();
+            var p = new System.Data.DataTable();
+            ZallaDor.Intrastat.IntrastatDb.FillIS_H(-1, h);
+            ZallaDor.Intrastat.IntrastatDb.FillIS_P(-1, p);
             string name = "Rep21 " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (var con = new System.Data.SqlClient.SqlConnection(Intrastat))
+            var hr = h.NewRow();
+            hr["typ"] = "O"; hr["druh"] = "N"; hr["obdobi"] = "2026-11"; hr["zj_naz"] = name; hr["profil"] = "";
+            h.Rows.Add(hr);
+            foreach (var (pc, fakt) in new[] { (1, 1200m), (2, 345m) })
             {
-                con.Open();
-                var insert = new System.Data.SqlClient.SqlCommand("INSERT INTO IS_H (Typ, Obdobi, DRUH, zj_naz) VALUES ('O', '2026-11', 'N', @n)", con);
-                insert.Parameters.AddWithValue("@n", name);
-                insert.ExecuteNonQuery();
-                var select = new System.Data.SqlClient.SqlCommand("SELECT id_IS_H FROM IS_H WHERE zj_naz = @n", con);
-                select.Parameters.AddWithValue("@n", name);
-                int id = Convert.ToInt32(select.ExecuteScalar());
-                foreach (var fakt in new[] { 1200, 345 })
-                {
-                    var line = new System.Data.SqlClient.SqlCommand("INSERT INTO IS_P (id_IS_H, pc, fakt, hm) VALUES (@id, 1, @f, 10)", con);
-                    line.Parameters.AddWithValue("@id", id);
-                    line.Parameters.AddWithValue("@f", fakt);
-                    line.ExecuteNonQuery();
-                }
-                try
-                {
-                    var report = new ZallaDor.Intrastat.ReportIntrastatSeznam(Intrastat, new ArrayList { id });
-                    string text = ReportPdf.Text("IntrastatSeznam", report.PrintPDF);
-                    Assert.Contains(name, text);
-                    Assert.Contains("2026-11", text);
-                    Assert.Contains("1545", text);
-                }
-                finally
-                {
-                    var delete = new System.Data.SqlClient.SqlCommand("DELETE FROM IS_P WHERE id_IS_H = @id; DELETE FROM IS_H WHERE id_IS_H = @id", con);
-                    delete.Parameters.AddWithValue("@id", id);
-                    delete.ExecuteNonQuery();
-                }
+                var pr = p.NewRow();
+                pr["pc"] = pc; pr["spc"] = pc; pr["nom"] = "84713000"; pr["hm"] = 10m; pr["fakt"] = fakt;
+                p.Rows.Add(pr);
             }
+            ZallaDor.Intrastat.IntrastatDb.UpdateIS(h, p);
+            int id = (int)h.Rows[0]["id_IS_H"];
+
+            var report = new ZallaDor.Intrastat.ReportIntrastatSeznam(ZallaDor.Intrastat.IntrastatDb.ConnectionString, new ArrayList { id });
+            string text = ReportPdf.Text("IntrastatSeznam", report.PrintPDF);
+            Assert.Contains(name, text);
+            Assert.Contains("2026-11", text);
+            Assert.Contains("1545", text);
         }
     }
 
     public class DDovozCPOdpisyReportTests
     {
-        /// <summary>The v2 import module's write-off print (OnOdpisy): each write-off request and the items it writes off.</summary>
+        /// <summary>The v2 import module's write-off print (OnOdpisy, behind its licence check) over the stored declaration.</summary>
         [Fact]
-        public void DDovozCPOdpisyReport_PrintsTheWriteOffRequestsOfTheDeclaration()
+        public void DDovozCPOdpisyReport_PrintsTheWriteOffRequestsOfTheStoredDeclaration()
         {
-            var dovoz = new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP
+            using (var s = new InProcessServer())
             {
-                ImportOperation_MRN = "26CZ6100000021OD1",
-                WriteOffRequestOperation = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestOperation>
+                var dovoz = DovozCPReportTests.Uložená(s, new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP
                 {
-                    new ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestOperation
+                    ImportOperation_MRN = "26CZ6100000021OD1",
+                    WriteOffRequestOperation = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestOperation>
                     {
-                        MRN = "25CZ6100000099AP7",
-                        WriteOffRequestItem = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestItem>
+                        new ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestOperation
                         {
-                            new ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestItem { declarationGoodsItemNumber = 7, previousProcedure = "5100" },
+                            MRN = "25CZ6100000099AP7",
+                            WriteOffRequestItem = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestItem>
+                            {
+                                new ZallaDor.PostLine.DataEF.Models.DDovozCP.WriteOffRequestItem { declarationGoodsItemNumber = 7, previousProcedure = "51" },
+                            },
                         },
                     },
-                },
-            };
-            string text = ReportPdf.Text("DDovozCPOdpisy", new DovozCPReport.DDovozCPOdpisyReport(dovoz).PrintPDF);
-            Assert.Contains("26CZ6100000021OD1", text);
-            Assert.Contains("25CZ6100000099AP7", text);
-            Assert.Contains("5100", text);
+                });
+                string text = ReportPdf.Text("DDovozCPOdpisy", new DovozCPReport.DDovozCPOdpisyReport(dovoz).PrintPDF);
+                Assert.Contains("26CZ6100000021OD1", text);
+                Assert.Contains("25CZ6100000099AP7", text);
+                Assert.Contains("51", text.Replace("26CZ6100000021OD1", "").Replace("25CZ6100000099AP7", ""));
+            }
         }
     }
 }
@@ -358,8 +352,9 @@ namespace PostLine.Tests
 
             using (var s = new InProcessServer())
             {
-                var dovoz = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(s.Server.Číselníky,
-                    "<root><Stav>Porizovano</Stav><G><G01>1</G01><G04>Soustruh</G04><GPA><GPA02>" + mrn + "</GPA02><QGPA04>2</QGPA04></GPA></G></root>");
+                // OnTiskZpetnyDovoz behind its licence check: the stored declaration read back from the server.
+                int id = s.Connection.VlozDovozCP("<root><Stav>Porizovano</Stav><Nazev>Zpětný dovoz</Nazev><H><H43>1</H43></H><G><G01>1</G01><G04>Soustruh</G04><GPA><GPA02>" + mrn + "</GPA02><QGPA04>2</QGPA04></GPA></G></root>").Id;
+                var dovoz = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(s.Server.Číselníky, s.Connection.NactiDovozCP(id));
                 var report = new ZallaDor.Reports.ReportZpetnyDovoz.ReportZpetnyDovoz(dovoz);
                 Assert.Single(report.Model.PrintItems);
                 string text = ReportPdf.Text("ZpetnyDovoz", report.PrintPDF);

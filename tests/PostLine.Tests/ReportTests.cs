@@ -13,14 +13,14 @@ namespace PostLine.Tests
     public static class ReportPdf
     {
         /// <summary>
-        /// Runs a module's print action as the user does: the dialog it opens first is accepted as offered, each preview
-        /// window it shows gives the text of its pages and is closed. Returns the pages' text.
+        /// Runs a module's print action as the user does: a dialog or question it opens is accepted (OK, Yes), each preview
+        /// window it shows, modal or not, gives the text of its pages and is closed. Returns the pages' text.
         /// </summary>
         public static string Náhled(System.Action tisk)
         {
             var texty = new System.Collections.Generic.List<string>();
             var hotové = new System.Collections.Generic.HashSet<Form>();
-            System.EventHandler idle = (o, e) =>
+            System.Action obsluž = () =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
@@ -32,18 +32,23 @@ namespace PostLine.Tests
                         texty.Add(string.Join(System.Environment.NewLine, náhled.PrintingSystem.Pages.Select(p => p.GetText())));
                         f.Close();
                     }
-                    else if (f.Modal && f.AcceptButton is IButtonControl ok)
+                    else if (f.Modal && (f.AcceptButton ?? Tlačítka(f).FirstOrDefault(b => b.Text == "OK" || b.Text == "Yes")) is IButtonControl ok)
                     {
                         hotové.Add(f);
                         ok.PerformClick();
                     }
                 }
             };
+            System.EventHandler idle = (o, e) => obsluž();
             Application.Idle += idle;
             try { tisk(); }
             finally { Application.Idle -= idle; }
+            obsluž();
             return string.Join(System.Environment.NewLine, texty);
         }
+
+        static System.Collections.Generic.IEnumerable<Button> Tlačítka(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => (x is Button b ? new[] { b } : new Button[0]).Concat(Tlačítka(x)));
 
         public static string Text(string name, System.Action<string> print)
         {
