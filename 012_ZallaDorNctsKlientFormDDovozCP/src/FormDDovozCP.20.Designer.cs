@@ -263,7 +263,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             System.Resources.ResourceManager rm = null;
             try
             {
-                rm = new System.Resources.ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+                rm = new System.Resources.ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Templates.dll")));
                 šablona = rm.GetString(názevŠablony + ".xsl");
                 if (šablona == null || šablona.Length == 0) 
                     throw new System.ApplicationException("Šablona je prázdná.");

@@ -657,7 +657,7 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 			{
 				// LoadFile needs an absolute path, which is why the path is built from this
 				// assembly's location.
-				System.Reflection.Assembly asm = Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Templates.dll");
+				System.Reflection.Assembly asm = Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll"));
 				manager = new ResourceManager("Templates.templates", asm);
 				template = manager.GetString(názevŠablony + ".xsl");
 

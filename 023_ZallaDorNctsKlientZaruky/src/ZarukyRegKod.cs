@@ -231,7 +231,7 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 			{
 				// Templates.dll must sit in the same directory as the executing assembly. The
 				// template is looked up under the given name plus ".xsl", so "X" looks up "X.xsl".
-				resmgr = new ResourceManager(@"Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+				resmgr = new ResourceManager(@"Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 				šablona = resmgr.GetString(názevŠablony + ".xsl");
 
 				// A missing resource returns null and an empty one returns ""; both are rejected

@@ -366,7 +366,7 @@ public static class DocAddHelper
 		public static void ExportQuery()
 		{
 			// Templates.dll is loaded from the same folder as the running assembly.
-			ResourceManager resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+			ResourceManager resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
 			XmlDocument xsl = new XmlDocument();
 			xsl.LoadXml(resourceManager.GetString("CZ415A_def.xsl"));
@@ -388,7 +388,7 @@ public static class DocAddHelper
 			// Existing rows are removed first so repeated calls do not add duplicates. The table
 			// must already have Field, Nazev and Nadraz columns.
 			dt.Clear();
-			ResourceManager resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+			ResourceManager resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 			XmlDocument xsl = new XmlDocument();
 			xsl.LoadXml(resourceManager.GetString("CZ415A_def.xsl"));
 			var nodes = xsl.SelectNodes("//*[@dataType]");

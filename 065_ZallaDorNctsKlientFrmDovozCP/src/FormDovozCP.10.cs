@@ -289,7 +289,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 string sablona;
                 // The XSL templates are read as string resources from Templates.dll next to the
                 // executing assembly; the resource key is the template name plus ".xsl".
-                rm = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+                rm = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
                 sablona = rm.GetString(názevŠablony + ".xsl");
                 // A missing or empty template is turned into the same ApplicationException that
                 // the catch below wraps.

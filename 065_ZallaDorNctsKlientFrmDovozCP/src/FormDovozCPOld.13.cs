@@ -148,7 +148,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 // Templates.dll is loaded by absolute path from the folder of the executing
                 // assembly, and the stylesheets are read as string resources named
                 // "<template>.xsl".
-                manager = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+                manager = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
                 string šablona = manager.GetString(názevŠablony + ".xsl");
                 // A missing resource (null) and an empty one are treated the same, so the caller
                 // gets one error either way.

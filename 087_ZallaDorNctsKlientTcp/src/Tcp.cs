@@ -751,7 +751,7 @@ namespace ZallaDor.Ncts.Klient.Tcp
                 // Get a reference to the "assembly"
                 rm = new ResourceManager("Templates.templates",
                     System.Reflection.Assembly.LoadFile
-                    (System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+                    (System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
                 // Get the "Templates.templates" resource
                 strXsl = rm.GetString(názevŠablony + ".xsl");

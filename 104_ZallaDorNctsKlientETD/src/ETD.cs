@@ -803,7 +803,7 @@ namespace ZallaDor.Ncts.Klient.ETD
 				// Templates are looked up in Templates.dll beside the executing assembly under the
 				// base name Templates.templates; the template name is given without the .xsl
 				// suffix, which is appended here.
-				rm = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+				rm = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
 				xsttemp = (string)rm.GetString(názevŠablony + ".xsl");
 

@@ -309,8 +309,8 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
                 // Templates.dll is loaded from the folder of the executing assembly, not the
                 // working directory. The resource key is the template name plus ".xsl".
                 templates = new System.Resources.ResourceManager("Templates.templates",
-                  System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(
-                  System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+                  System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(
+                  System.Reflection.Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
                 template = templates.GetString(názevŠablony + ".xsl");
                 // A missing or empty template is turned into an exception, so the catch below

@@ -275,7 +275,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             {
                 // Templates.dll is loaded from the folder of the running assembly, so it must be
                 // deployed next to it.
-                rm = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+                rm = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
                 //load XSL
                 šablonaData = rm.GetString(názevŠablony + ".xsl");

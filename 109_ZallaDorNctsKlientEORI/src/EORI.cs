@@ -190,7 +190,7 @@ namespace ZallaDor.Ncts.Klient.EORI
 			try
 			{
 				oManager = new System.Resources.ResourceManager
-					("Templates.templates", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location ) + @"\Templates.dll"));
+					("Templates.templates", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location ), "Templates.dll")));
 				tempr = oManager.GetString(názevŠablony + ".xsl");
 					
 				if(tempr == null || tempr.Length == 0)

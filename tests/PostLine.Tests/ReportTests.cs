@@ -230,7 +230,7 @@ namespace PostLine.Tests
 {
     public class CMRReportTests
     {
-        internal const string Cmr = "<CMR><EvidencniCislo>CMR-2026-0815</EvidencniCislo>" +
+        internal const string Cmr = "<CMR><Nazev>CMR tisk</Nazev><EvidencniCislo>CMR-2026-0815</EvidencniCislo>" +
             "<TE><TE01>Pivovar Rychtář a.s.</TE01><TE04>Hlinsko</TE04></TE><TCE><TCE01>Getränke Huber GmbH</TCE01><TCE04>Linz</TCE04></TCE>" +
             "<H><H13>Nepřeklápět</H13></H><G><G04>Pivo ležák v sudech 50 l</G04><G06>2400</G06></G></CMR>";
 
@@ -337,7 +337,7 @@ namespace PostLine.Tests
     public class EURReportTests
     {
         const string Eur1 =
-            "<EUR1><TE><TE01>Strojírny Polná s.r.o.</TE01><TE03>58813</TE03><TE04>Polná</TE04><TE05>CZ</TE05></TE>" +
+            "<EUR1><Nazev>EUR tisk</Nazev><TE><TE01>Strojírny Polná s.r.o.</TE01><TE03>58813</TE03><TE04>Polná</TE04><TE05>CZ</TE05></TE>" +
             "<TCE><TCE01>Alpin Maschinen AG</TCE01><TCE04>Chur</TCE04><TCE05>CH</TCE05></TCE>" +
             "<H><H04>CZ</H04><H05>CH</H05><H12M>Jihlava</H12M><H12D>20261203</H12D><HB0001>CU Jihlava 520100</HB0001><HB0101>ověřeno</HB0101></H>" +
             "<G><G01>1</G01><G04>Čerpadla odstředivá</G04><G09>1250</G09><G10>FV 2026/117</G10></G>" +
@@ -410,7 +410,7 @@ namespace PostLine.Tests
         {
             using (var s = new InProcessServer())
             {
-                const string cmr = "<CMR><Stav>Uzavreno</Stav><TE><TE01>Chemopetrol Kralupy</TE01><TE04>Kralupy nad Vltavou</TE04></TE>" +
+                const string cmr = "<CMR><Nazev>IMODGD tisk</Nazev><Stav>Uzavreno</Stav><TE><TE01>Chemopetrol Kralupy</TE01><TE04>Kralupy nad Vltavou</TE04></TE>" +
                     "<TCE><TCE01>Rotterdam Tank Terminal BV</TCE01></TCE>" +
                     "<H><IMODGD6SHIP>MV Elbe Star</IMODGD6SHIP><IMODGD6PORT>Hamburg</IMODGD6PORT></H>" +
                     "<G><G04>UN1203 benzin, 3, II</G04></G></CMR>";

@@ -720,7 +720,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz
 				// location, so the library is found no matter what the current working directory
 				// is.
 				templateResources = new System.Resources.ResourceManager("Templates.templates", 
-                  System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+                  System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 				
 					sablona = templateResources.GetString(názevŠablony + ".xsl");
                     // GetString returns null when the resource key is missing. Both null and an

@@ -596,7 +596,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz
 				// The template library must sit in the same directory as the executing assembly
 				// under the name Templates.dll. Its resources are looked up under the base name
 				// "Templates.templates".
-				resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+				resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 				// The resource key is the template name plus ".xsl". For example, "Tisk" is looked
 				// up as "Tisk.xsl".
 				string transform = resourceManager.GetString(názevŠablony + ".xsl");

@@ -2254,7 +2254,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
             {
                 // The templates are loaded from Templates.dll in the directory of this assembly,
                 // from the resource set "Templates.templates".
-                resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+                resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
                 // The resource key is the template name followed by ".xsl". A missing key returns
                 // null, which is reported as an empty template.
                 sablona = resourceManager.GetString(názevŠablony + ".xsl");

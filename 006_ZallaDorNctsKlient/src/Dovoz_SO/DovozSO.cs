@@ -453,7 +453,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_SO
 				// The templates are a resource set inside Templates.dll, which is loaded from the
 				// same folder as the executing assembly rather than from the working directory. If
 				// that file is missing, the load fails and the catch below wraps the error.
-				rm = new ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+				rm = new ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
 				// The resource key is the template name plus ".xsl". An unknown key returns null
 				// and is treated the same as an empty template.

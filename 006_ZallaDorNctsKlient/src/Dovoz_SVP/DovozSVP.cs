@@ -385,7 +385,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_SVP {
             try {
                 // Assembly.LoadFile uses the full path built from this assembly's own location.
                 // The call fails if Templates.dll is not in that folder.
-                resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+                resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
                 // The resource key is the template name with ".xsl" appended, so callers pass the
                 // name without the extension.
                 transformation = resourceManager.GetString(názevŠablony + ".xsl");

@@ -381,7 +381,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZD
 				// Templates.dll is loaded from the directory of this assembly, not from the
 				// probing path. Each template is a string resource in "Templates.templates" keyed
 				// by name plus ".xsl", e.g. "Tisk" becomes "Tisk.xsl".
-				resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+				resourceManager = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 				string sablona = resourceManager.GetString(názevŠablony + ".xsl");
 				// A missing resource returns null. Both null and empty are treated as errors, so
 				// the catch below reports them with the template name.

@@ -786,7 +786,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZNH
 			{
 				// Assembly.LoadFile needs a full path, so the folder of the running assembly is
 				// used rather than the working directory.
-				resman = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+				resman = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 				šablona = resman.GetString(názevŠablony + ".xsl");
 				// A missing resource returns null and an empty one returns "". Both are turned
 				// into an error here, so nothing is rendered with no template.

@@ -299,7 +299,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZV
 
 			try
 			{
-				resman = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+				resman = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 				string xsltTemplate = resman.GetString(názevŠablony + ".xsl");
 				// A missing or empty template is reported here, so the catch below wraps it
 				// together with the template name.

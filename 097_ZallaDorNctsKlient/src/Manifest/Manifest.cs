@@ -398,7 +398,7 @@ namespace ZallaDor.Ncts.Klient.Manifest
 				// The templates are loaded from Templates.dll in the directory of this assembly,
 				// not from the working directory. The resource set is looked up as
 				// "Templates.templates".
-				rm = new ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName( Assembly.GetExecutingAssembly().Location ) + @"\Templates.dll"));
+				rm = new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName( Assembly.GetExecutingAssembly().Location ), "Templates.dll")));
 				// The resource key is the template name plus ".xsl". For example, "tisk" looks up
 				// "tisk.xsl".
 				s = rm.GetString(názevŠablony + ".xsl");

@@ -485,7 +485,7 @@ namespace ZallaDor.Ncts.Klient.Vystup_EXS
 				// Templates are read from Templates.dll next to the executing assembly, not from
 				// the calling application's folder; a missing file ends in the
 				// ApplicationException below.
-				rm = new System.Resources.ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(directory + @"\Templates.dll"));
+				rm = new System.Resources.ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(directory, "Templates.dll")));
 				string xsl = rm.GetString(názevŠablony + ".xsl");
 				// An unknown template name returns null from the resource manager, so this turns
 				// both a missing and an empty template into one error.

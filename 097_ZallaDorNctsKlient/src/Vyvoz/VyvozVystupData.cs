@@ -157,7 +157,7 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 				// The resource assembly is loaded from a path built on every call, and the
 				// resource base name "Templates.templates" must match how the resources were
 				// embedded there.
-				manager=new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+				manager=new ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 				string template = manager.GetString(názevŠablony + ".xsl");
 				// A missing key (null) and an empty template are both refused here. The catch
 				// below then wraps this message, so callers only ever see the outer "Nepodařilo se

@@ -294,7 +294,7 @@ namespace ZallaDor.Ncts.Klient.VyvozCMR
 					// Templates are resources named "Templates.templates" inside Templates.dll,
 					// looked up in the directory of the executing assembly, not the working
 					// directory.
-					rm = new System.Resources.ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Templates.dll"));
+					rm = new System.Resources.ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
 					strTransform = rm.GetString(názevŠablony + ".xsl");
                 

@@ -275,7 +275,7 @@ namespace ZallaDor.Ncts.Klient.VyvozEUR1
 			try
 			{
 				String DirName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-				Assembly ass = Assembly.LoadFile(DirName+"\\Templates.dll");
+				Assembly ass = Assembly.LoadFile(System.IO.Path.Combine(DirName, "Templates.dll"));
 
 				resourceManager = new ResourceManager( "Templates.templates", ass );
 
