@@ -63,7 +63,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // An amendment response is accepted only while the transit is AmendAccAssigned or
             // Assigned.
-            if ((tcpv.Metadata_Stav != (int)TcpVydaneStav.AmendAccAssigned)
+            if ((tcpv.Metadata_Stav != (int)TcpVydaneStav.Oprava_Odeslano)
                 && (tcpv.Metadata_Stav != (int)TcpVydaneStav.Assigned))
                 throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ004C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", ((TcpVydaneStav)tcpv.Metadata_Stav).ToString()));
         }
@@ -89,7 +89,7 @@ namespace ZallaDor.Ncts.Klient
 			// AmendAccAssigned, the previous state is restored, and the notice reports acceptance
 			// of our amendment. From Assigned, the state stays as it is, and the change is
 			// reported as made by the customs office.
-			if (tcpv.Metadata_Stav == (int)TcpVydaneStav.AmendAccAssigned)
+			if (tcpv.Metadata_Stav == (int)TcpVydaneStav.Oprava_Odeslano)
 			{
 				tcpv.Metadata_Stav = tcpv.Metadata_PredchoziStav;
 				opravenoCU = false;

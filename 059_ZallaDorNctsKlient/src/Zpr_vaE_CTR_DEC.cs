@@ -39,7 +39,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // Only the plain submitted state is accepted; the state is read as an enum for the
             // error text, so a null state makes .Value throw.
-            if (tcpv.Metadata_Stav != (int)TcpVydaneStav.PodanoCeske)
+            if (tcpv.Metadata_Stav != (int)TcpVydaneStav.Prijato)
                                     throw new ApplicationException(string.Format("Zpráva E_CTR_DEC  (CZ060C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracování" +
                                         "zprávy bylo ukončeno.", (TcpVydaneStav)tcpv.Metadata_Stav.Value).ToString());
 
@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient
 
             // The previous state is kept so the change can be traced.
             tcpv.Metadata_PredchoziStav = tcpv.Metadata_Stav;
-            tcpv.Metadata_Stav = (int)TcpVydaneStav.ProvedenaKontrolaCeske;
+            tcpv.Metadata_Stav = (int)TcpVydaneStav.Kontrolovano;
             tcpv.Metadata_NaposledyUpraveno = DateTime.Now;
 
             Queries.SaveChanges(_dc);

@@ -60,7 +60,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // Confirmation of a cancellation request is valid only while the transit is
             // CancelRequested. Any other state stops processing, and the data stays unchanged.
-            if (tcpv.Metadata_Stav != (int)TcpVydaneStav.CancelRequested)
+            if (tcpv.Metadata_Stav != (int)TcpVydaneStav.NavrzenoStorno)
                 throw new ApplicationException(string.Format("Zpráva E_INV_CON  (CZ006C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", ((TcpVydaneStav)tcpv.Metadata_Stav).ToString()));
         }
 

@@ -61,7 +61,7 @@ namespace ZallaDor.Ncts.Klient
             // The decision is accepted while cancellation is pending (CancelRequested or
             // CancelAccAssigned) or the transit is Released or Cleared.
             if ((tcpv.Metadata_Stav != (int)TcpVydaneStav.CancelAccAssigned)
-                    && (tcpv.Metadata_Stav != (int)TcpVydaneStav.CancelRequested)
+                    && (tcpv.Metadata_Stav != (int)TcpVydaneStav.NavrzenoStorno)
                     && (tcpv.Metadata_Stav != (int)TcpVydaneStav.Released)
                     && (tcpv.Metadata_Stav != (int)TcpVydaneStav.Cleared)
                 ) // zkontrolujeme výchozí stav
@@ -88,7 +88,7 @@ namespace ZallaDor.Ncts.Klient
             tcpv.Metadata_PredchoziStav = tcpv.Metadata_Stav;
             // A pending cancellation ends as Cancelled. A Released or Cleared transit ends as
             // Invalidated.
-            tcpv.Metadata_Stav = ((tcpv.Metadata_Stav == (int)TcpVydaneStav.CancelRequested || tcpv.Metadata_Stav == (int)TcpVydaneStav.CancelAccAssigned) ? (int)TcpVydaneStav.Cancelled : (int)TcpVydaneStav.Invalidated);
+            tcpv.Metadata_Stav = ((tcpv.Metadata_Stav == (int)TcpVydaneStav.NavrzenoStorno || tcpv.Metadata_Stav == (int)TcpVydaneStav.CancelAccAssigned) ? (int)TcpVydaneStav.Stornovano : (int)TcpVydaneStav.Invalidated);
             tcpv.Metadata_NaposledyUpraveno = DateTime.Now;
 			// The merged XML and the new state are saved together, before the document list is
 			// told to refresh.

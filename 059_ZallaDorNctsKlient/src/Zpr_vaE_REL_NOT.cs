@@ -38,7 +38,7 @@ namespace ZallaDor.Ncts.Klient
             // controlled state; any other state aborts processing.
             if (tcpv.Metadata_Stav != (int)TcpVydaneStav.PodanoCeskeChybi &&
                 tcpv.Metadata_Stav != (int)TcpVydaneStav.PodanoProvedenaKontrolaCeskeChybi &&
-                tcpv.Metadata_Stav != (int)TcpVydaneStav.ProvedenaKontrolaCeske)
+                tcpv.Metadata_Stav != (int)TcpVydaneStav.Kontrolovano)
                 throw new ApplicationException(string.Format("Zpráva E_REL_NOT  (CZ051C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracování" +
                                         "zprávy bylo ukončeno.", (TcpVydaneStav)tcpv.Metadata_Stav.Value).ToString());
         }

@@ -47,8 +47,8 @@ namespace ZallaDor.Ncts.Klient
         {
             // Release is accepted only from one of the five submitted or controlled states; any
             // other state ends processing before anything is changed.
-            if (tcpv.Metadata_Stav != (int)TcpVydaneStav.PodanoCeske &&
-                tcpv.Metadata_Stav != (int)TcpVydaneStav.ProvedenaKontrolaCeske &&
+            if (tcpv.Metadata_Stav != (int)TcpVydaneStav.Prijato &&
+                tcpv.Metadata_Stav != (int)TcpVydaneStav.Kontrolovano &&
                 tcpv.Metadata_Stav != (int)TcpVydaneStav.PodanoProvedenaKontrolaCeske &&
                 tcpv.Metadata_Stav != (int)TcpVydaneStav.PodanoCeskeChybi &&
                 tcpv.Metadata_Stav != (int)TcpVydaneStav.PodanoProvedenaKontrolaCeskeChybi)

@@ -63,7 +63,7 @@ namespace ZallaDor.Ncts.Klient
             tcpv = TcpV_ToXmlExtension.TcpVFromXml(current.ToString(SaveOptions.DisableFormatting), tcpv);
             // The previous state is captured before it is set to approved.
             tcpv.Metadata_PredchoziStav = tcpv.Metadata_Stav;
-            tcpv.Metadata_Stav = (int)TcpVydaneStav.Schválený;
+            tcpv.Metadata_Stav = (int)TcpVydaneStav.Prijato;
             tcpv.Metadata_NaposledyUpraveno = DateTime.Now;
             _ = _dc.SaveChanges();
             páťa.RaiseDocListInvalid(tcpv.ID, TypOperace.Editace, TypDokladu.Tranzit_V2, -1, "", "", false);

@@ -173,7 +173,7 @@ namespace PostLine.Tests
             var zasilka = new M.HouseConsignment { sequenceNumber = 1 };
             zasilka.ConsignmentItem.Add(polozka);
             var tcpV = new M.TcpV { TransitOperation_LRN = lrn, TransitOperation_MRN = mrn, Metadata_VlastnikId = 1, Metadata_Aktivni = true,
-                Metadata_Stav = (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.PodanoCeske, Metadata_Poznamka = "123456789" };
+                Metadata_Stav = (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato, Metadata_Poznamka = "123456789" };
             tcpV.Consignment_HouseConsignment.Add(zasilka);
             using (var dc = Queries.GetNewDbContext())
                 Queries.DocAdd(tcpV, TypDokladu.Tcp, dc, identityInsert: false);

@@ -157,7 +157,7 @@ namespace PostLine.Tests
             string reply = Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
 
             TcpV back = Reload(tcpV);
-            Assert.Equal((int)TcpVydaneStav.Schválený, back.Metadata_Stav);
+            Assert.Equal((int)TcpVydaneStav.Prijato, back.Metadata_Stav);
             Assert.Equal((int)TcpVydaneStav.Odeslano, back.Metadata_PredchoziStav);
             Assert.Matches("^[0-9]{2}CZ[0-9]{12}J[0-9]$", back.TransitOperation_MRN);
             Assert.StartsWith(back.TransitOperation_MRN + "-", reply);

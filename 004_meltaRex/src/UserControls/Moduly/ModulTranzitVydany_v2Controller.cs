@@ -213,7 +213,7 @@ namespace meltaRex.UserControls.Moduly
              || stav == ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.VychoziStav
              || stav == ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato
              || stav == ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato_predbezne
-             || stav == ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Slibujici_dodat)
+             || stav == ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Opravovano)
             {
                 // Editing is allowed for the owner, for users on the owner's workplace with the
                 // workplace edit right, or for anyone holding the general edit right.
@@ -669,7 +669,7 @@ namespace meltaRex.UserControls.Moduly
                                     var stavDokladu = ZallaDor.PostLine.DataEF.Queries.GetDocState(uuid, TypDokladu.TCPVydane);
                                     // An amendment may only be sent while the database still holds
                                     // Slibujici_dodat.
-                                    if (stavDokladu != (short)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Slibujici_dodat)
+                                    if (stavDokladu != (short)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Opravovano)
                                     {
                                         if (!isSilent)
                                             XtraMessageBox.Show("Tento doklad nelze odeslat, protože byl již odeslán.", "Odeslání dokladu", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -687,7 +687,7 @@ namespace meltaRex.UserControls.Moduly
 
                                     // Unlike the other branches, the previous state is not stored
                                     // here.
-                                    tcpV.Metadata_Stav = (short)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Ceka_na_potvrzeni_amend;
+                                    tcpV.Metadata_Stav = (short)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Oprava_Odeslano;
                                     tcpV.Metadata_NaposledyUpraveno = mc.Páťa.AppServerNow();
                                     tcpV.TransitOperation_LRN = lrnOriginal;
                                     tcpV.Metadata_Aktivni = true;

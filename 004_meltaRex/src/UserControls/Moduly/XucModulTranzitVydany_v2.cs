@@ -187,12 +187,13 @@ namespace meltaRex.UserControls.Moduly
                 case TcpVydaneStav.KontrolaNoOK: // #25330
 	            case TcpVydaneStav.KSInformován: // #25330
                 case TcpVydaneStav.MRNKdoNeexistuje:
+                case TcpVydaneStav.Opravovano: // oprava (CZ013C)
                     _modulController.IsEnabledOdeslat = true;
                     break;
             }
             // In VyčkáníNaMRN, sending is allowed only for additionalDeclarationType "D", and the
             // action is relabelled for that case.
-            if (stav == TcpVydaneStav.VyčkáníNaMRN && ((TcpV)GridTcpV_v2.FocusedDataRow).TransitOperation_additionalDeclarationType == "D")
+            if (stav == TcpVydaneStav.Registrovano && ((TcpV)GridTcpV_v2.FocusedDataRow).TransitOperation_additionalDeclarationType == "D")
             {
                 _modulController.IsEnabledOdeslat = true;
                 mc.AkceVsechny[MoznostiEnum.Odeslat].Text = "Odeslat předložení";
@@ -204,10 +205,10 @@ namespace meltaRex.UserControls.Moduly
                 case TcpVydaneStav.Uloženo:
                 case TcpVydaneStav.KontrolaNoOK: // #25330
                 case TcpVydaneStav.KSInformován: // #25330
-                case TcpVydaneStav.Povolen:
+                case TcpVydaneStav.Prijato:
                 case TcpVydaneStav.MRNKdoNeexistuje:
                 case TcpVydaneStav.OVRZamítnuto:
-                case TcpVydaneStav.VyčkáníNaMRN:
+                case TcpVydaneStav.Registrovano:
 
                     _modulController.IsEnabledUpravit = true;
                     break;
@@ -220,8 +221,8 @@ namespace meltaRex.UserControls.Moduly
             }
             switch (stav)
             {
-                case TcpVydaneStav.Povolen:
-                case TcpVydaneStav.VyčkáníNaMRN:
+                case TcpVydaneStav.Prijato:
+                case TcpVydaneStav.Registrovano:
                 case TcpVydaneStav.MRNZamítnuto:
                     _modulController.IsEnabledStorno = true;
                     break;
@@ -251,7 +252,7 @@ namespace meltaRex.UserControls.Moduly
             _modulController.IsEnabledTiskTDDNew = true;
 
             var stav = (TcpVydaneStav) ((TcpV)GridTcpV_v2.FocusedDataRow).Metadata_Stav;
-            if (stav == TcpVydaneStav.Povolen)
+            if (stav == TcpVydaneStav.Prijato)
             {
                 _modulController.IsEnabledStorno = true;
             }
