@@ -388,7 +388,7 @@ namespace ZallaDor.Ncts.Klient
 			{
 				var masterUser = GetMasterUser();
 				tcp.Id.UnSet();
-				tcp.Stav = Tcp.TcpVydaneStav.Navrh;
+				tcp.Stav = Tcp.TcpVydaneStav.Porizovano;
 				tcp.VlastnikId = masterUser.Id;
 				tcp.VlastnikPracoviste = "";
 

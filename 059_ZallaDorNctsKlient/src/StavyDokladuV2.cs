@@ -21,12 +21,12 @@ namespace ZallaDor.Ncts.Klient
     }
 
     /// <summary>
-    /// Stavy vývozu v2, které import CZ529C (ServerImportExternal) zapisuje do Metadata_Stav; VyvozStav je nezná,
-    /// proto mají čísla za jeho rozsahem.
+    /// Stavy vývozu v2, které import CZ529C (ServerImportExternal) zapisuje do Metadata_Stav: rozpracovaný je stav
+    /// VyvozStav.Porizovano, ostatní VyvozStav nezná (čísla za jeho rozsahem).
     /// </summary>
     public enum VVyvozStav
     {
-        Rozpracovano = 300,
+        Rozpracovano = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano,
         CekaNaVystup = 301,
         Ukončeno = 302
     }
