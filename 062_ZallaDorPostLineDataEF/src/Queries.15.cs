@@ -361,6 +361,7 @@ namespace ZallaDor.PostLine.DataEF
                         dcGridDDovozZNH.SaveChanges();
                         return zNH.ID;
 
+                    case TypDokladu.DovozCP:
                     case TypDokladu.DDovozCP:
                         var originalCP = DDovozCPGet(UUID, dbcontext, true, true, "GetDDovozCPDocument", null);
                         // Copies whose original state is below 50 take the first path everywhere

@@ -199,6 +199,7 @@ namespace ZallaDor.PostLine.DataEF
                     dcGridVManifest.SaveChanges();
                     break;
                 case TypDokladu.ZP_ExSumar:
+                case TypDokladu.VystupEXS:
                     dcGridVExs.SaveChanges();
                     break;
                 case TypDokladu.ZP_Dovoz_PN:

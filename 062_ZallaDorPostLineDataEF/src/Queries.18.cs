@@ -483,6 +483,7 @@ namespace ZallaDor.PostLine.DataEF
                     return Queries.TETDOGet(uuid, dbContext, load, tracking);
 
                 case TypDokladu.TTCPV:
+                case TypDokladu.TcpVydane:
                     return Queries.TcpVGet(uuid, dbContext, load, tracking);
                 case TypDokladu.TTCPP:
                     return Queries.TcpPGet(uuid, dbContext, load, tracking);

@@ -82,6 +82,7 @@ namespace ZallaDor.PostLine.DataEF
                     if (ddovozznh == null)
                         return System.Guid.Empty;
                     return ddovozznh.UUID;
+                case TypDokladu.DovozCP:
                 case TypDokladu.DDovozCP:
                     var ddovozcp = dcGridDDovozCP.DDovozCP.AsNoTracking().FirstOrDefault(p => p.ID == id);
                     if (ddovozcp == null)
