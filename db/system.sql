@@ -185,3 +185,51 @@ DO $d$ DECLARE n text; BEGIN
       '$f$ SELECT * FROM dbo.vykonuzivateludovoz_cp($1, $2, $3, $4, $5) $f$', 'vykonuzivatelu' || n);
   END LOOP;
 END $d$;
+
+-- The same for the transits (old and v2 modules pass TypDokladu.TcpVydane = 0 / TcpPrijate = 1, under each name those
+-- values have): the old table and the v2 table together, the state text of dbo.stavtcpvydane / dbo.stavtcpprijate.
+-- FiltrVykonu is the index of the filter form's state list: sent 1 Propuštěno (11), 2 Propuštěno až Uzavřeno (11-13),
+-- 3 Uzavřeno (13); received 1 Navrženo až Ukončeno (4-12), 2 Ukončeno (12).
+CREATE OR REPLACE FUNCTION dbo.vykonuzivatelutcpvydane(pocatecnidatum timestamp DEFAULT NULL, koncovedatum timestamp DEFAULT NULL,
+  filtrvykonu integer DEFAULT 0, uzivatelid integer DEFAULT NULL, jmenozastupce text DEFAULT NULL)
+RETURNS TABLE (jmenozastupce text, stavdokladu text, mrn text, datumpodani timestamp, pocetpolozek integer, prijemce text, poznamka text)
+LANGUAGE sql STABLE AS $f$
+  SELECT d.zastupce, st.popis, d.mrn, d.deklaracepodana, d.pocetpolozek, d.prijemce, d.poznamka
+  FROM (SELECT zastupce, stavid, mrn, deklaracepodana, pocetpolozek, prijemce, poznamka, vlastnikid::bigint AS vlastnikid FROM dbo.tcpvydane
+        UNION ALL SELECT representative_identificationnumber, metadata_stav, transitoperation_mrn, metadata_deklaracepodana,
+          metadata_pocetpolozek, consignment_consignee_name, metadata_poznamka, metadata_vlastnikid::bigint FROM dbo.tcpv) d
+  LEFT JOIN dbo.stavtcpvydane st ON st.id = d.stavid
+  WHERE d.deklaracepodana >= $1 AND d.deklaracepodana < $2
+    AND (COALESCE($3, 0) = 0 OR ($3 = 1 AND d.stavid = 11) OR ($3 = 2 AND d.stavid BETWEEN 11 AND 13) OR ($3 = 3 AND d.stavid = 13))
+    AND ($4 IS NULL OR $4 = -2147483648 OR d.vlastnikid = $4)
+    AND ($5 IS NULL OR d.zastupce LIKE $5)
+$f$;
+CREATE OR REPLACE FUNCTION dbo.vykonuzivatelutcpprijate(pocatecnidatum timestamp DEFAULT NULL, koncovedatum timestamp DEFAULT NULL,
+  filtrvykonu integer DEFAULT 0, uzivatelid integer DEFAULT NULL, jmenozastupce text DEFAULT NULL)
+RETURNS TABLE (jmenozastupce text, stavdokladu text, mrn text, datumpodani timestamp, pocetpolozek integer, prijemce text, poznamka text)
+LANGUAGE sql STABLE AS $f$
+  SELECT d.zastupce, st.popis, d.mrn, d.deklaracepodana, d.pocetpolozek, d.prijemce, d.poznamka
+  FROM (SELECT zastupce, stavid, mrn, deklaracepodana, pocetpolozek, prijemce, poznamka, vlastnikid::bigint AS vlastnikid FROM dbo.tcpprijate
+        UNION ALL SELECT traderatdestination_name, metadata_stav, transitoperation_mrn, metadata_deklaracepodana,
+          metadata_pocetpolozek, consignment_consignee_name, metadata_poznamka, metadata_vlastnikid::bigint FROM dbo.tcpp) d
+  LEFT JOIN dbo.stavtcpprijate st ON st.id = d.stavid
+  WHERE d.deklaracepodana >= $1 AND d.deklaracepodana < $2
+    AND (COALESCE($3, 0) = 0 OR ($3 = 1 AND d.stavid BETWEEN 4 AND 12) OR ($3 = 2 AND d.stavid = 12))
+    AND ($4 IS NULL OR $4 = -2147483648 OR d.vlastnikid = $4)
+    AND ($5 IS NULL OR d.zastupce LIKE $5)
+$f$;
+DO $d$ DECLARE n text; BEGIN
+  FOREACH n IN ARRAY ARRAY['tcp','tcpvyvoz','tcpvydané','tcpvydany','tcp_vydane','tranzitvydane','tranzitvydany','tranzitvydaný',
+      'vydanitranzitu','tcpvydanýtranzit'] LOOP
+    EXECUTE format('CREATE OR REPLACE FUNCTION dbo.%I(pocatecnidatum timestamp DEFAULT NULL, koncovedatum timestamp DEFAULT NULL, '
+      'filtrvykonu integer DEFAULT 0, uzivatelid integer DEFAULT NULL, jmenozastupce text DEFAULT NULL) RETURNS TABLE (jmenozastupce text, '
+      'stavdokladu text, mrn text, datumpodani timestamp, pocetpolozek integer, prijemce text, poznamka text) LANGUAGE sql STABLE AS '
+      '$f$ SELECT * FROM dbo.vykonuzivatelutcpvydane($1, $2, $3, $4, $5) $f$', 'vykonuzivatelu' || n);
+  END LOOP;
+  FOREACH n IN ARRAY ARRAY['tcppřijaté','tcp_prijate','tcpprijaty','tranzitprijate','tranzitprijaty'] LOOP
+    EXECUTE format('CREATE OR REPLACE FUNCTION dbo.%I(pocatecnidatum timestamp DEFAULT NULL, koncovedatum timestamp DEFAULT NULL, '
+      'filtrvykonu integer DEFAULT 0, uzivatelid integer DEFAULT NULL, jmenozastupce text DEFAULT NULL) RETURNS TABLE (jmenozastupce text, '
+      'stavdokladu text, mrn text, datumpodani timestamp, pocetpolozek integer, prijemce text, poznamka text) LANGUAGE sql STABLE AS '
+      '$f$ SELECT * FROM dbo.vykonuzivatelutcpprijate($1, $2, $3, $4, $5) $f$', 'vykonuzivatelu' || n);
+  END LOOP;
+END $d$;

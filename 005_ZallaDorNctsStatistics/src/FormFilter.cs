@@ -70,7 +70,7 @@ namespace ZallaDor.Ncts.Statistics.Vykon
           cmbStav.Properties.Items.Add("navrženo" + "  'až'  " + "ukončeno");
           cmbStav.Properties.Items.Add("ukončeno");
           break;
-        case TypDokladu.Prohlaseni:
+        case TypDokladu.TcpVydane:
         case TypDokladu.Gvh:
         case TypDokladu.CP:
           cmbStav.Properties.Items.Add("<nerozhoduje>");
@@ -80,7 +80,7 @@ namespace ZallaDor.Ncts.Statistics.Vykon
           panel_Tranzit.Visible = false;
           panel_DovozCP.Visible = true;
           break;
-        case TypDokladu.Navrh:
+        case TypDokladu.TcpPrijate:
         case TypDokladu.Navrh_JednodussiPostup:
           cmbStav.Properties.Items.Add("<nerozhoduje>");
           cmbStav.Properties.Items.Add("navrženo" + "  'až'  " + "ukončeno");

@@ -56,11 +56,11 @@ namespace ZallaDor.Ncts.Statistics
                     bool omezeni = false;
                     switch (typDokladu)
                     {
-                        case TypDokladu.TI:
+                        case TypDokladu.TcpVydane:
                         case TypDokladu.NTZI:
                             omezeni = (appServer.Uživatel.Oprávnění & TypOprávnění.VIDIM_CELOU_FIRMU_DOKLADY_VYDANE_TRANZITNI) == 0;
                             break;
-                        case TypDokladu.TIE:
+                        case TypDokladu.TcpPrijate:
                         case TypDokladu.NTZIE:
                             // For TIE and NTZIE, checking "logged-in user only" lifts the
                             // company-wide permission requirement. The same holds for TPE and
@@ -91,7 +91,7 @@ namespace ZallaDor.Ncts.Statistics
                         // Only TIE and TPE get the message pointing to the logged-in-user
                         // checkbox. NTZIE and NTZIIE share that checkbox rule but get the
                         // representative wording.
-                        if (typDokladu == TypDokladu.TIE || typDokladu == TypDokladu.TPE)
+                        if (typDokladu == TypDokladu.TcpPrijate || typDokladu == TypDokladu.TPE)
                         {
                             XtraMessageBox.Show("Nemáte dostatečná oprávnění pro generování statistiky pro všechny uživatele. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení dokladů daného typu v rámci celé firmy, nicméně zaškrtnutím políčka 'Statistika pouze pro přihl. uživ.' si můžete nechat vygenerovat statistiku pouze pro váš účet.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
@@ -147,11 +147,11 @@ namespace ZallaDor.Ncts.Statistics
                                     case TypDokladu.NCTS_IMPORT:
                                         r.DocumentTypeName = "Dovoz ESD";
                                         break;
-                                    case TypDokladu.TIE:
+                                    case TypDokladu.TcpPrijate:
                                     case TypDokladu.NTZIE:
                                         r.DocumentTypeName = "Tranzit přijatý";
                                         break;
-                                    case TypDokladu.TI:
+                                    case TypDokladu.TcpVydane:
                                     case TypDokladu.NTZI:
                                         r.DocumentTypeName = "Tranzit vydaný";
                                         break;
