@@ -83,7 +83,7 @@ namespace ZallaDor.Ncts.Klient
             UpdateOriginalXml(oldDoc.Document.Root, newDoc.Document.Root);
 
             // Nahrání nového XML do objektu
-            tcpv = TcpV_ToXmlExtension.TcpVFromXml(oldDoc.ToString(SaveOptions.DisableFormatting));
+            tcpv = TcpV_ToXmlExtension.TcpVFromXml(oldDoc.ToString(SaveOptions.DisableFormatting), tcpv);
             // The previous state must be copied before line 846 replaces it.
             tcpv.Metadata_PredchoziStav = tcpv.Metadata_Stav;
             // A pending cancellation ends as Cancelled. A Released or Cleared transit ends as

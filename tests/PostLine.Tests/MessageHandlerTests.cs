@@ -188,6 +188,70 @@ namespace PostLine.Tests
             Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Propusteno, Queries.TcpVGet(tcpV.UUID, Queries.GetNewDbContext(), true).Metadata_Stav);
         }
 
+        // A v2 transit declaration as the client stores it, with the given state (and the one before it).
+        static M.TcpV StoreTcpV(string lrn, string mrn, int stav, int? předchozí = null)
+        {
+            var tcpV = new M.TcpV { TransitOperation_LRN = lrn, TransitOperation_MRN = mrn, Metadata_VlastnikId = 1, Metadata_Aktivni = true,
+                Metadata_Stav = stav, Metadata_PredchoziStav = předchozí };
+            using (var dc = Queries.GetNewDbContext())
+                Queries.DocAdd(tcpV, TypDokladu.Tcp, dc, identityInsert: false);
+            return tcpV;
+        }
+
+        static int? StavTcpV(M.TcpV tcpV) => Queries.TcpVGet(tcpV.UUID, Queries.GetNewDbContext(), true).Metadata_Stav;
+
+        // The acceptance (E_MRN_ALL, CZ028C) of a sent transit leaves it in the state the release (E_REL_TRA, CZ029C) takes.
+        [Fact]
+        public void AcceptedTransit_IsReleasedByTheReleaseMessage()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var tcpV = StoreTcpV(lrn, null, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Odeslano);
+            string reply = "<CC028C><TransitOperation><LRN>" + lrn + "</LRN><MRN>" + mrn + "</MRN></TransitOperation></CC028C>";
+
+            Receive(new ZprávaE_MRN_ALL_CC028C(), server, lrn, mrn, reply);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato, StavTcpV(tcpV));
+
+            var release = new ZprávaE_REL_TRA_CC029C();
+            Receive(release, server, lrn, mrn, reply.Replace("CC028C", "CC029C"));
+            Assert.False(release.chybaPoradi);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Propusteno, StavTcpV(tcpV));
+        }
+
+        // The cancellation decision (E_INV_DEC, CZ009C) cancels the transit the client's Storno left waiting for it.
+        [Fact]
+        public void CancellationDecision_CancelsTheTransitWaitingForIt()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var tcpV = StoreTcpV(lrn, mrn, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.NavrzenoStorno, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato);
+
+            var handler = new ZprávaE_INV_DEC_CC009C();
+            Receive(handler, server, lrn, mrn, "<CC009C><TransitOperation><MRN>" + mrn + "</MRN></TransitOperation></CC009C>");
+
+            Assert.False(handler.chybaPoradi);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Stornovano, StavTcpV(tcpV));
+        }
+
+        // The amendment acceptance (E_AMD_ACC, CZ004C) returns the transit the client's amendment left waiting for it to the
+        // state it was amended in.
+        [Fact]
+        public void AmendmentAcceptance_ReturnsTheTransitToTheStateItWasAmendedIn()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var tcpV = StoreTcpV(lrn, mrn, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Oprava_Odeslano, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato);
+
+            var handler = new ZprávaE_AMD_ACC_CC004C();
+            Receive(handler, server, lrn, mrn, "<CC004C><TransitOperation><MRN>" + mrn + "</MRN></TransitOperation></CC004C>");
+
+            Assert.False(handler.chybaPoradi);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato, StavTcpV(tcpV));
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }

@@ -306,6 +306,58 @@ namespace PostLine.Tests
             public void Reload() { }
         }
 
+        static string Osoba(string element) =>
+            "<" + element + "><Eori>CZ12345678</Eori><Name>Sklo Nový Bor</Name><Address><Address1>Nádražní 1</Address1><PostalCode>47301</PostalCode>" +
+            "<City>Nový Bor</City><Country>CZ</Country></Address></" + element + ">";
+
+        // An EXPORT Declaration of the external import becomes an export declaration in the state the v2 export list edits
+        // and sends (Pořizováno).
+        [Fact]
+        public void ExportDeclaration_BecomesADraftTheListEdits()
+        {
+            Start();
+            string reference = "REF-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            File.WriteAllText(Path.Combine(Dir("external_in"), "export.xml"),
+                "<Declaration><Type>EXPORT</Type><Reference>" + reference + "</Reference>" + Osoba("Agent") + Osoba("Seller") + Osoba("Buyer") +
+                Osoba("Declarant") + "<OriginCountry>CZ</OriginCountry><DestinationCountry>US</DestinationCountry><Incoterm><Code>EXW</Code>" +
+                "<Name>Ex Works</Name></Incoterm><CollectedShipmentGoods><ShipmentGoods><Description>Sklo</Description><NetWeight>1</NetWeight>" +
+                "<GrossWeight>2</GrossWeight><CommodityCode>70131000</CommodityCode><Quantity>1</Quantity><ValueOfGoods>10</ValueOfGoods>" +
+                "<ValueOfGoodsCurrency>EUR</ValueOfGoodsCurrency><CountryOfOrigin>CZ</CountryOfOrigin><NumberOfPackages>1</NumberOfPackages>" +
+                "<TypeOfPackages>CT</TypeOfPackages><Documents><Document><Reference>F-1</Reference><Type>N380</Type><Date>2026-01-02T00:00:00</Date>" +
+                "</Document></Documents></ShipmentGoods></CollectedShipmentGoods><Shipments /></Declaration>");
+
+            WaitFor(() => Scalar("SELECT metadata_stav FROM dbo.vvyvoz WHERE metadata_nazev = @v", reference) != null);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.vsPripraveny, Convert.ToInt32(Scalar("SELECT metadata_stav FROM dbo.vvyvoz WHERE metadata_nazev = @v", reference)));
+        }
+
+        // The release of an old import declaration (C_R_PROD) tells the external export, which writes its Charge XML
+        // (IMP, named by the UCR).
+        [Fact]
+        public void ReleasedImportDeclaration_IsWrittenAsChargeXml()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            string ucr = "UCR-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            var cp = new ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP { VlastnikId = (ZallaDor.Common.CeleCislo)(long)1, H01 = mrn, H06 = ucr, TRAN01 = "INV-1",
+                H43 = (ZallaDor.Common.CeleCislo)(long)1, Stav = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.OpravaZamitnuta };
+            cp.G.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.G { G01 = (ZallaDor.Common.CeleCislo)(long)1, G23 = "40", G24 = "00" });
+            cp.Id = (ZallaDor.Common.CeleCislo)(long)server.db.VlozDovozCP(cp).Id;
+            server.db.UpravDovozCP(cp);
+
+            var handler = new ZprávaC_R_PROD { páťa = server, názevSouboru = mrn + "-C_R_PROD.xml", typZprávy = "C_R_PROD", mrn = mrn.ToLower(),
+                rozšifrovanáZpráva = "<root><H><H01>" + mrn + "</H01></H></root>", Config = server.config };
+            handler.původníRozšifrovanáZpráva = handler.rozšifrovanáZpráva;
+            ((ZprávaZGřc)handler).Config = server.config;
+            handler.InicializeGenius();
+            handler.ZpracujZprávu();
+
+            string file = Directory.GetFiles(Dir("external_out")).Single();
+            Assert.StartsWith(ucr + "_", Path.GetFileName(file));
+            string text = File.ReadAllText(file);
+            Assert.Contains("<ReferenceID agencyID=\"CB\">" + mrn + "</ReferenceID>", text);
+            Assert.Contains("<CustomsRegistrationMethod>IMP</CustomsRegistrationMethod>", text);
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }

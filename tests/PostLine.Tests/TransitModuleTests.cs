@@ -240,5 +240,157 @@ namespace PostLine.Tests
             edit.Dispose();
             connection.SmažTcpVydané((int)tcpv.Id);
         }
+
+        // A job of a module's list as the user does it: the module shown, its list read, the row with the id focused (the
+        // module sets its actions for it), then the job; each message box is answered with its button of the given result,
+        // and its text is returned.
+        System.Collections.Generic.List<string> VModulu(meltaRex.Base.Enums.TypModuluEnum typ, int id,
+            Action<meltaRex.UserControls.Moduly.XucBaseModul> job, System.Windows.Forms.DialogResult odpověď = System.Windows.Forms.DialogResult.OK, bool smazané = false)
+        {
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Uživatel = connection.Uživatel;
+            mc.Číselníky = server.Číselníky;
+            mc.Databáze = DatabaseRef.db;
+            var filtr = mc.Uživatel.Nastavení.Filtr;
+            filtr.ShowDelted = smazané;
+            mc.Uživatel.Nastavení.Filtr = filtr;
+            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(typ, true, false);
+            meltaRex.Controllers.ModulyController.aktualniTypModulu = typ;
+            var hlášení = new System.Collections.Generic.List<string>();
+            using (var form = new System.Windows.Forms.Form())
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add(string.Join(" ", okno.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(okno))));
+                        var tlačítko = okno.Controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.DialogResult == odpověď || b.Text.Replace("&", "") == odpověď.ToString());
+                        if (tlačítko != null) tlačítko.PerformClick(); else okno.Close();
+                    }
+                };
+                časovač.Start();
+                form.Controls.Add(modul);
+                form.Show();
+                modul.NactiSeznam(null);
+                modul.GridM.SetFocusedRowById(id);
+                job(modul);
+                form.Controls.Clear();
+            }
+            filtr.ShowDelted = false;
+            mc.Uživatel.Nastavení.Filtr = filtr;
+            meltaRex.Controllers.ModulyController.aktualniTypModulu = meltaRex.Base.Enums.TypModuluEnum.None;
+            return hlášení;
+        }
+
+        TcpVModel StoreTcpV(int stav)
+        {
+            var tcpv = new TcpVModel { Metadata_Nazev = "TcpV " + Guid.NewGuid().ToString("N").Substring(0, 8), Metadata_Aktivni = true, Metadata_Stav = stav,
+                Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
+            Queries.DocAdd(tcpv, TypDokladu.TCPVydane);
+            return tcpv;
+        }
+
+        // The departure list offers Storno for a declaration customs accepted (the state E_MRN_ALL leaves, one the
+        // controller's cancellation is sent from) and Odeslat for an amended one (the state the controller's amendment is
+        // sent from).
+        [Fact]
+        public void TcpV_Accepted_OffersStorno_AndAmended_OffersSending()
+        {
+            var přijatý = StoreTcpV((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato);
+            var opravený = StoreTcpV((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Opravovano);
+            bool storno = false, odeslat = false;
+            VModulu(meltaRex.Base.Enums.TypModuluEnum.TranzitVydany_v2, přijatý.ID, m => storno = m.GetModulController.IsEnabledStorno);
+            VModulu(meltaRex.Base.Enums.TypModuluEnum.TranzitVydany_v2, opravený.ID, m => odeslat = m.GetModulController.IsEnabledOdeslat);
+            Assert.True(storno);
+            Assert.True(odeslat);
+        }
+
+        // "Výběr - smazat" of the departure list deletes the selected drafts.
+        [Fact]
+        public void TcpV_SelectedDrafts_AreDeletedFromTheList()
+        {
+            var první = StoreTcpV(1);
+            var druhý = StoreTcpV(1);
+            var hlášení = VModulu(meltaRex.Base.Enums.TypModuluEnum.TranzitVydany_v2, první.ID, m =>
+            {
+                foreach (var d in new[] { první, druhý })
+                {
+                    m.GridM.selectedId.Add(d.ID);
+                    m.GridM.selectedUUIDs.Add(d.UUID);
+                }
+                m.GetModulController.OnVyberSmazat();
+            }, System.Windows.Forms.DialogResult.Yes);
+            Assert.Contains(hlášení, h => h.Contains("Smazaných dokladů: 2 / 2"));
+            Assert.False(Queries.TcpVGet(první.UUID, null, false, false).Metadata_Aktivni);
+            Assert.False(Queries.TcpVGet(druhý.UUID, null, false, false).Metadata_Aktivni);
+        }
+
+        // Smazat of the EXS v2 list deletes the focused draft.
+        [Fact]
+        public void VExs_Draft_IsDeletedFromTheList()
+        {
+            var exs = new ZallaDor.PostLine.DataEF.Models.VExs.VExs { Metadata_Nazev = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8), Metadata_Aktivni = true,
+                Metadata_Stav = 1, Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
+            int id = Queries.DocAdd(exs, TypDokladu.VExs);
+            VModulu(meltaRex.Base.Enums.TypModuluEnum.VystupEXS_v2, id, m => m.GetModulController.OnSmazat());
+            Assert.False(Queries.VExsGet(exs.UUID, null, false, false).Metadata_Aktivni);
+        }
+
+        // Kopírovat and Obnovit smazaný doklad of the DovozCP v2 list: a copy of the focused declaration, and a deleted one
+        // active again.
+        [Fact]
+        public void DDovozCP_IsCopied_AndRestoredFromTheList()
+        {
+            string název = "DDovozCP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var cp = new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP { Metadata_Nazev = název, Metadata_Aktivni = false, Metadata_Stav = 1,
+                Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
+            int id = Queries.DocAdd(cp, TypDokladu.DDovozCP);
+            var hlášení = VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, id, m =>
+            {
+                m.GetModulController.OnKopirovat();
+                m.GetModulController.OnObnovitSmazany();
+            }, smazané: true);
+            Assert.Empty(hlášení);
+            Assert.True(Queries.DDovozCPGet(cp.UUID, null, false, false, "GetDDovozCPDocument").Metadata_Aktivni);
+            Assert.Equal(1, Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DDovozCP).Cast<ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP>()
+                .Count(d => d.Metadata_Nazev == "Kopie " + název));
+        }
+
+        // Výkon uživatelů from the departure list: the filter offers the transit states and counts the user's declarations
+        // filed in the range.
+        [Fact]
+        public void VykonUzivatelu_OfTheDepartures_CountsTheFiledDeclarations()
+        {
+            var tcpv = StoreTcpV((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Propusteno);
+            string mrn = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpper();
+            using (var dc = Queries.GetNewDbContext())
+            {
+                var t = Queries.TcpVGet(tcpv.UUID, dc, false);
+                t.TransitOperation_MRN = mrn;
+                t.Metadata_DeklaracePodana = DateTime.Now;
+                Queries.SaveChanges(dc);
+            }
+            ZallaDor.Ncts.Statistics.VUResult výsledek = null;
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var filtr in System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Statistics.Vykon.FormFilter>().Where(f => f.Visible).ToList())
+                    {
+                        filtr.deOd.DateTime = DateTime.Today.AddDays(-1);
+                        filtr.deDo.DateTime = DateTime.Today;
+                        ((System.Windows.Forms.IButtonControl)filtr.AcceptButton).PerformClick();
+                    }
+                };
+                časovač.Start();
+                výsledek = new ZallaDor.Ncts.Statistics.VykonUzivatelu(connection, server.Číselníky, TypDokladu.TCPVydane).Show(mainForm, null);
+            }
+            Assert.NotNull(výsledek);
+            Assert.Equal("Tranzit vydaný", výsledek.DocumentTypeName);
+            Assert.Contains(výsledek.DataSource.Rows.Cast<DataRow>(), r => (string)r["Mrn"] == mrn && (string)r["StavDokladu"] == "Propuštěno");
+        }
     }
 }
