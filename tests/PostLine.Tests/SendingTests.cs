@@ -180,6 +180,39 @@ namespace PostLine.Tests
             Assert.Contains("/CC015C/TransitOperation/declarationType", zpráva.Obsah);
         }
 
+        // Storno of an accepted declaration, from the step after the client's licence check (the controller's cancellation
+        // branch): E_DEC_INV_CZ014C with the reason, keyed by the MRN, state Navrženo storno; customs' decision E_INV_DEC
+        // (CZ009C) cancels it.
+        [Fact]
+        public void StornoOfAnAcceptedDeclaration_IsSentAsCZ014C_AndCustomsCancelIt()
+        {
+            TcpV tcpV = Store("T1");
+            Send(tcpV);
+            Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
+
+            var ctx = Queries.GetNewDbContext();
+            TcpV přijatý = Queries.TcpVGet(tcpV.UUID, ctx, true);
+            Assert.Equal((int)TcpVydaneStav.Prijato, přijatý.Metadata_Stav);
+            string lrn = přijatý.TransitOperation_LRN, mrn = přijatý.TransitOperation_MRN;
+            přijatý.TransitOperation_LRN = null;
+            přijatý.Metadata_DeklarantGuidScenare = Guid.NewGuid().ToString().ToUpper();
+            přijatý.Invalidation_justification = "Zboží neodjede";
+            string xmlZprava = přijatý.ToXml().Transform("E_DEC_INV_CZ014C");
+            string ecr20 = ECR20Helpers.GetECREnvelope20(přijatý.ID, mrn, null, přijatý.Metadata_IdSubjektu, přijatý.Metadata_DeklarantGuidScenare, "CZ014C", "NCTS", false);
+            Assert.True(ECR20Helpers.SignMessageInECREnvelope20(přijatý.ID, "E_DEC_INV_CZ014C", ref xmlZprava, ecr20, "PostLine Odesilatel |" + s.Podpis.SerialNumber, true));
+            s.Connection.OdešliTcpV(xmlZprava, přijatý.ID, mrn, "CZ014C");
+            přijatý.Metadata_PredchoziStav = přijatý.Metadata_Stav;
+            přijatý.Metadata_Stav = (int)TcpVydaneStav.NavrzenoStorno;
+            přijatý.Invalidation_justification = null;
+            přijatý.TransitOperation_LRN = lrn;
+            Queries.SaveChanges(ctx);
+
+            Assert.Single(new Customs.Celnice(s.Dir("to_van"), s.Dir("from_van"), s.Celnice, s.Dir("customs")).ZpracujVše(), f => f.EndsWith("-CZ009C.xml"));
+            for (int i = 0; i < 300 && Reload(tcpV).Metadata_Stav != (int)TcpVydaneStav.Stornovano; i++)
+                Thread.Sleep(200);
+            Assert.Equal((int)TcpVydaneStav.Stornovano, Reload(tcpV).Metadata_Stav);
+        }
+
         internal static void Run(string program, string arguments)
         {
             using (var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
