@@ -209,6 +209,7 @@ namespace meltaRex.UserControls.Moduly
                 case TcpVydaneStav.MRNKdoNeexistuje:
                 case TcpVydaneStav.OVRZamítnuto:
                 case TcpVydaneStav.Registrovano:
+                case TcpVydaneStav.Opravovano:
 
                     _modulController.IsEnabledUpravit = true;
                     break;
