@@ -61,7 +61,7 @@ namespace ZallaDor.Ncts.Klient
             // The decision is accepted while cancellation is pending (CancelRequested or
             // CancelAccAssigned) or the transit is Released or Cleared.
             if ((tcpv.Metadata_Stav != (int)TcpVydaneStav.CancelAccAssigned)
-                    && (tcpv.Metadata_Stav != (int)TcpVydaneStav.CancelRequested)
+                    && (tcpv.Metadata_Stav != (int)TcpVydaneStav.NavrzenoStorno)
                     && (tcpv.Metadata_Stav != (int)TcpVydaneStav.Released)
                     && (tcpv.Metadata_Stav != (int)TcpVydaneStav.Cleared)
                 ) // zkontrolujeme výchozí stav
@@ -83,12 +83,12 @@ namespace ZallaDor.Ncts.Klient
             UpdateOriginalXml(oldDoc.Document.Root, newDoc.Document.Root);
 
             // Nahrání nového XML do objektu
-            tcpv = TcpV_ToXmlExtension.TcpVFromXml(oldDoc.ToString(SaveOptions.DisableFormatting));
+            tcpv = TcpV_ToXmlExtension.TcpVFromXml(oldDoc.ToString(SaveOptions.DisableFormatting), tcpv);
             // The previous state must be copied before line 846 replaces it.
             tcpv.Metadata_PredchoziStav = tcpv.Metadata_Stav;
             // A pending cancellation ends as Cancelled. A Released or Cleared transit ends as
             // Invalidated.
-            tcpv.Metadata_Stav = ((tcpv.Metadata_Stav == (int)TcpVydaneStav.CancelRequested || tcpv.Metadata_Stav == (int)TcpVydaneStav.CancelAccAssigned) ? (int)TcpVydaneStav.Cancelled : (int)TcpVydaneStav.Invalidated);
+            tcpv.Metadata_Stav = ((tcpv.Metadata_Stav == (int)TcpVydaneStav.NavrzenoStorno || tcpv.Metadata_Stav == (int)TcpVydaneStav.CancelAccAssigned) ? (int)TcpVydaneStav.Stornovano : (int)TcpVydaneStav.Invalidated);
             tcpv.Metadata_NaposledyUpraveno = DateTime.Now;
 			// The merged XML and the new state are saved together, before the document list is
 			// told to refresh.
