@@ -295,6 +295,72 @@ namespace ZallaDor.Ncts.Klient
         }
     }
 
+    /// <summary>
+    /// Client sink provider of the server's http channel (AppServer.exe.config, clientProviders after the formatter).
+    /// Mono's http transport sink writes a one-way call such as EventWrapper.OnForwardEvent into a buffered request
+    /// and never asks for the response, so the request is never sent; the sink sends one-way calls through the
+    /// transport's ProcessMessage, which sends the request and reads the (empty) response.
+    /// </summary>
+    public class OneWayClientSinkProvider : System.Runtime.Remoting.Channels.IClientChannelSinkProvider
+    {
+        public OneWayClientSinkProvider(System.Collections.IDictionary properties, System.Collections.ICollection providerData)
+        {
+        }
+
+        public System.Runtime.Remoting.Channels.IClientChannelSinkProvider Next { get; set; }
+
+        public System.Runtime.Remoting.Channels.IClientChannelSink CreateSink(System.Runtime.Remoting.Channels.IChannelSender channel, string url, object remoteChannelData)
+        {
+            return new OneWayClientSink(Next.CreateSink(channel, url, remoteChannelData));
+        }
+
+        private class OneWayClientSink : System.Runtime.Remoting.Channels.IClientChannelSink
+        {
+            private readonly System.Runtime.Remoting.Channels.IClientChannelSink next;
+
+            public OneWayClientSink(System.Runtime.Remoting.Channels.IClientChannelSink next)
+            {
+                this.next = next;
+            }
+
+            public System.Runtime.Remoting.Channels.IClientChannelSink NextChannelSink { get { return next; } }
+
+            public System.Collections.IDictionary Properties { get { return null; } }
+
+            public void ProcessMessage(System.Runtime.Remoting.Messaging.IMessage msg, System.Runtime.Remoting.Channels.ITransportHeaders requestHeaders, System.IO.Stream requestStream,
+                out System.Runtime.Remoting.Channels.ITransportHeaders responseHeaders, out System.IO.Stream responseStream)
+            {
+                next.ProcessMessage(msg, requestHeaders, requestStream, out responseHeaders, out responseStream);
+            }
+
+            public void AsyncProcessRequest(System.Runtime.Remoting.Channels.IClientChannelSinkStack sinkStack, System.Runtime.Remoting.Messaging.IMessage msg,
+                System.Runtime.Remoting.Channels.ITransportHeaders headers, System.IO.Stream stream)
+            {
+                if (System.Runtime.Remoting.RemotingServices.IsOneWay(((System.Runtime.Remoting.Messaging.IMethodMessage)msg).MethodBase))
+                {
+                    System.Runtime.Remoting.Channels.ITransportHeaders responseHeaders;
+                    System.IO.Stream responseStream;
+                    next.ProcessMessage(msg, headers, stream, out responseHeaders, out responseStream);
+                    if (responseStream != null)
+                        responseStream.Close();
+                }
+                else
+                    next.AsyncProcessRequest(sinkStack, msg, headers, stream);
+            }
+
+            public void AsyncProcessResponse(System.Runtime.Remoting.Channels.IClientResponseChannelSinkStack sinkStack, object state,
+                System.Runtime.Remoting.Channels.ITransportHeaders headers, System.IO.Stream stream)
+            {
+                sinkStack.AsyncProcessResponse(headers, stream);
+            }
+
+            public System.IO.Stream GetRequestStream(System.Runtime.Remoting.Messaging.IMessage msg, System.Runtime.Remoting.Channels.ITransportHeaders headers)
+            {
+                return next.GetRequestStream(msg, headers);
+            }
+        }
+    }
+
     [Serializable]
     public class UČíselníkyEventArgs : EventArgs
     {

@@ -1309,34 +1309,58 @@ namespace ZallaDor.Ncts.Klient
         internal event ZprávaEventHandler SmazáníZprávy;
         internal event UČíselníkyEventHandler ZměnaUČíselníků;
 
-        internal void OnNovéVyvoz(VyvozSeznamEventArgs ea) { NovéVyvoz?.Invoke(this, ea); }
-        internal void OnZměnaVyvoz(VyvozSeznamEventArgs ea) { ZměnaVyvoz?.Invoke(this, ea); }
-        internal void OnSmazáníVyvoz(VyvozSeznamEventArgs ea) { SmazáníVyvoz?.Invoke(this, ea); }
-        internal void OnRefreshIntrastat(IntrastatSeznamEventArgs ea) { RefreshIntrastat?.Invoke(this, ea); }
-        internal void OnNovéDovoz(DovozSeznamEventArgs ea) { NovéDovoz?.Invoke(this, ea); }
-        internal void OnZměnaDovoz(DovozSeznamEventArgs ea) { ZměnaDovoz?.Invoke(this, ea); }
-        internal void OnSmazaniDovoz(DovozSeznamEventArgs ea) { SmazáníDovoz?.Invoke(this, ea); }
-        internal void OnNovyDoklad(DokladSeznamEventArgs ea) { NovyDoklad?.Invoke(this, ea); }
-        internal void OnZmenaDoklad(DokladSeznamEventArgs ea) { ZmenaDoklad?.Invoke(this, ea); }
-        internal void OnSmazaniDoklad(DokladSeznamEventArgs ea) { SmazaniDoklad?.Invoke(this, ea); }
-        internal void OnNovéCMR(CMRSeznamEventArgs ea) { NovéCMR?.Invoke(this, ea); }
-        internal void OnZměnaCMR(CMRSeznamEventArgs ea) { ZměnaCMR?.Invoke(this, ea); }
-        internal void OnSmazaniCMR(CMRSeznamEventArgs ea) { SmazáníCMR?.Invoke(this, ea); }
-        internal void OnNovéZaruky(ZarukySeznamEventArgs ea) { NovéZaruky?.Invoke(this, ea); }
-        internal void OnZměnaZaruky(ZarukySeznamEventArgs ea) { ZměnaZaruky?.Invoke(this, ea); }
-        internal void OnSmazaniZaruky(ZarukySeznamEventArgs ea) { SmazáníZaruky?.Invoke(this, ea); }
-        internal void OnDocumentToAutoSend(DocumentToAutoSendEventArgs ea) { DocumentToAutoSend?.Invoke(this, ea); }
-        internal void OnNovéEUR1(EUR1SeznamEventArgs ea) { NovéEUR1?.Invoke(this, ea); }
-        internal void OnZměnaEUR1(EUR1SeznamEventArgs ea) { ZměnaEUR1?.Invoke(this, ea); }
-        internal void OnSmazaniEUR1(EUR1SeznamEventArgs ea) { SmazáníEUR1?.Invoke(this, ea); }
-        internal void OnNovéTcp(TcpSeznamEventArgs ea) { NovéTcp?.Invoke(this, ea); }
-        internal void OnZměnaTcp(TcpSeznamEventArgs ea) { ZměnaTcp?.Invoke(this, ea); }
-        internal void OnSmazáníTcp(TcpSeznamEventArgs ea) { SmazáníTcp?.Invoke(this, ea); }
-        internal void OnUpdateDoc(DocListEventArgs ea) { UpdateDoc?.Invoke(this, ea); }
-        internal void OnNováZpráva(ZprávaEventArgs ea) { NováZpráva?.Invoke(this, ea); }
-        internal void OnZměnaZprávy(ZprávaEventArgs ea) { ZměnaZprávy?.Invoke(this, ea); }
-        internal void OnSmazáníZprávy(ZprávaEventArgs ea) { SmazáníZprávy?.Invoke(this, ea); }
-        internal void OnZměnaUČíselníků(UČíselníkyEventArgs ea) { ZměnaUČíselníků?.Invoke(this, ea); }
+        internal void OnNovéVyvoz(VyvozSeznamEventArgs ea) { SafeInvokeEvent(ref NovéVyvoz, ea); }
+        internal void OnZměnaVyvoz(VyvozSeznamEventArgs ea) { SafeInvokeEvent(ref ZměnaVyvoz, ea); }
+        internal void OnSmazáníVyvoz(VyvozSeznamEventArgs ea) { SafeInvokeEvent(ref SmazáníVyvoz, ea); }
+        internal void OnRefreshIntrastat(IntrastatSeznamEventArgs ea) { SafeInvokeEvent(ref RefreshIntrastat, ea); }
+        internal void OnNovéDovoz(DovozSeznamEventArgs ea) { SafeInvokeEvent(ref NovéDovoz, ea); }
+        internal void OnZměnaDovoz(DovozSeznamEventArgs ea) { SafeInvokeEvent(ref ZměnaDovoz, ea); }
+        internal void OnSmazaniDovoz(DovozSeznamEventArgs ea) { SafeInvokeEvent(ref SmazáníDovoz, ea); }
+        internal void OnNovyDoklad(DokladSeznamEventArgs ea) { SafeInvokeEvent(ref NovyDoklad, ea); }
+        internal void OnZmenaDoklad(DokladSeznamEventArgs ea) { SafeInvokeEvent(ref ZmenaDoklad, ea); }
+        internal void OnSmazaniDoklad(DokladSeznamEventArgs ea) { SafeInvokeEvent(ref SmazaniDoklad, ea); }
+        internal void OnNovéCMR(CMRSeznamEventArgs ea) { SafeInvokeEvent(ref NovéCMR, ea); }
+        internal void OnZměnaCMR(CMRSeznamEventArgs ea) { SafeInvokeEvent(ref ZměnaCMR, ea); }
+        internal void OnSmazaniCMR(CMRSeznamEventArgs ea) { SafeInvokeEvent(ref SmazáníCMR, ea); }
+        internal void OnNovéZaruky(ZarukySeznamEventArgs ea) { SafeInvokeEvent(ref NovéZaruky, ea); }
+        internal void OnZměnaZaruky(ZarukySeznamEventArgs ea) { SafeInvokeEvent(ref ZměnaZaruky, ea); }
+        internal void OnSmazaniZaruky(ZarukySeznamEventArgs ea) { SafeInvokeEvent(ref SmazáníZaruky, ea); }
+        internal void OnDocumentToAutoSend(DocumentToAutoSendEventArgs ea) { SafeInvokeEvent(ref DocumentToAutoSend, ea); }
+        internal void OnNovéEUR1(EUR1SeznamEventArgs ea) { SafeInvokeEvent(ref NovéEUR1, ea); }
+        internal void OnZměnaEUR1(EUR1SeznamEventArgs ea) { SafeInvokeEvent(ref ZměnaEUR1, ea); }
+        internal void OnSmazaniEUR1(EUR1SeznamEventArgs ea) { SafeInvokeEvent(ref SmazáníEUR1, ea); }
+        internal void OnNovéTcp(TcpSeznamEventArgs ea) { SafeInvokeEvent(ref NovéTcp, ea); }
+        internal void OnZměnaTcp(TcpSeznamEventArgs ea) { SafeInvokeEvent(ref ZměnaTcp, ea); }
+        internal void OnSmazáníTcp(TcpSeznamEventArgs ea) { SafeInvokeEvent(ref SmazáníTcp, ea); }
+        internal void OnUpdateDoc(DocListEventArgs ea) { SafeInvokeEvent(ref UpdateDoc, ea); }
+        internal void OnNováZpráva(ZprávaEventArgs ea) { SafeInvokeEvent(ref NováZpráva, ea); }
+        internal void OnZměnaZprávy(ZprávaEventArgs ea) { SafeInvokeEvent(ref ZměnaZprávy, ea); }
+        internal void OnSmazáníZprávy(ZprávaEventArgs ea) { SafeInvokeEvent(ref SmazáníZprávy, ea); }
+        internal void OnZměnaUČíselníků(UČíselníkyEventArgs ea) { SafeInvokeEvent(ref ZměnaUČíselníků, ea); }
+
+        /// <summary>
+        /// Calls each subscriber (a client's connection) on its own, as AppServerConnection.SafeInvokeEvent does: one
+        /// whose call fails (its client ended without logging out) is unsubscribed and logged, and the subscribers
+        /// after it still get the event.
+        /// </summary>
+        private void SafeInvokeEvent<T>(ref T eventHandler, EventArgs ea) where T : Delegate
+        {
+            if (eventHandler != null)
+            {
+                foreach (Delegate ev in eventHandler.GetInvocationList())
+                {
+                    try
+                    {
+                        ev.DynamicInvoke(this, ea);
+                    }
+                    catch (Exception exception)
+                    {
+                        eventHandler = (T)Delegate.Remove(eventHandler, ev);
+                        ZapišDoLogu(ev.Target is AppServerConnection asc ? asc.getUživatel().Id : -1, "Odregistrování události neexistujícího připojení. Popis: " + (exception.InnerException ?? exception).ToString(), LogTypAkce.Chyba);
+                    }
+                }
+            }
+        }
 
         #endregion
 

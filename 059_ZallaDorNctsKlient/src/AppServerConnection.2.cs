@@ -12,7 +12,8 @@ namespace ZallaDor.Ncts.Klient
 
         public void AppServer_RiceUpdate(object sender, DocListEventArgs ea)
         {
-            if (ea.TypDokladu == TypDokladu.TCPVydané)
+            if (ea.TypDokladu == TypDokladu.TCPVydané || ea.TypDokladu == TypDokladu.TcpVydané || ea.TypDokladu == TypDokladu.Tranzit_V2 || ea.TypDokladu == TypDokladu.TranzitVydanýV2
+                || ea.TypDokladu == TypDokladu.TranzitV2_Export || ea.TypDokladu == TypDokladu.TrDV_V_U || ea.TypDokladu == TypDokladu.TCPVyvoz)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -21,7 +22,8 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnTcpVListInvalid(new SeznamIdEventArgs(TypDokladu.TCPVydané, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.TCPPřijaté)
+            else if (ea.TypDokladu == TypDokladu.TCPPřijaté || ea.TypDokladu == TypDokladu.TcpPřijaté || ea.TypDokladu == TypDokladu.TranzitPřijatýV2 || ea.TypDokladu == TypDokladu.TranzitV2_Import
+                || ea.TypDokladu == TypDokladu.TrDV_V_D)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -30,7 +32,8 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnTcpPListInvalid(new SeznamIdEventArgs(TypDokladu.TCPPřijaté, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.VývozVystup)
+            else if (ea.TypDokladu == TypDokladu.VývozVystup || ea.TypDokladu == TypDokladu.Vývoz || ea.TypDokladu == TypDokladu.VCP || ea.TypDokladu == TypDokladu.Export
+                || ea.TypDokladu == TypDokladu.VvyvozDavka || ea.TypDokladu == TypDokladu.PD_Vyvoz)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -39,7 +42,8 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnVVyvozListInvalid(new SeznamIdEventArgs(TypDokladu.VývozVystup, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.VývozEXP)
+            else if (ea.TypDokladu == TypDokladu.VývozEXP || ea.TypDokladu == TypDokladu.Výstup || ea.TypDokladu == TypDokladu.V || ea.TypDokladu == TypDokladu.TD28
+                || ea.TypDokladu == TypDokladu.ZpetnyVystup || ea.TypDokladu == TypDokladu.VV2_Vyvoz)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -48,7 +52,7 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnVVystupListInvalid(new SeznamIdEventArgs(TypDokladu.VývozEXP, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.TETDO)
+            else if (ea.TypDokladu == TypDokladu.TETDO || ea.TypDokladu == TypDokladu.ETDOdeslání)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -57,7 +61,7 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnTETDOListInvalid(new SeznamIdEventArgs(TypDokladu.TETDO, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.TETDU)
+            else if (ea.TypDokladu == TypDokladu.TETDU || ea.TypDokladu == TypDokladu.ETDPříjem || ea.TypDokladu == TypDokladu.ETD_Unijni)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -66,7 +70,7 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnTETDUListInvalid(new SeznamIdEventArgs(TypDokladu.TETDU, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.VývozEXS)
+            else if (ea.TypDokladu == TypDokladu.VývozEXS || ea.TypDokladu == TypDokladu.VýstupEXS || ea.TypDokladu == TypDokladu.SledovaniMrnExportu)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -75,7 +79,7 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnVExsListInvalid(new SeznamIdEventArgs(TypDokladu.VývozEXS, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.VývozManifest)
+            else if (ea.TypDokladu == TypDokladu.VývozManifest || ea.TypDokladu == TypDokladu.MANIFEST)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -102,7 +106,8 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnDovozDUListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozUvolnění, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.DDovozZNH)
+            else if (ea.TypDokladu == TypDokladu.DDovozZNH || ea.TypDokladu == TypDokladu.NCTS_Dovoz_ZNH || ea.TypDokladu == TypDokladu.DovozovéZjednodušenéCelníProhlášení
+                || ea.TypDokladu == TypDokladu.DZNH_Dovoz)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -111,7 +116,8 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnDDovozZNHListInvalid(new SeznamIdEventArgs(TypDokladu.DDovozZNH, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.DDovozCP)
+            else if (ea.TypDokladu == TypDokladu.DDovozCP || ea.TypDokladu == TypDokladu.NCTS_Dovoz_CP || ea.TypDokladu == TypDokladu.DovozovýCelníProhlášení
+                || ea.TypDokladu == TypDokladu.DA_Dovoz_CP)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id

@@ -390,9 +390,10 @@ namespace meltaRex.UserControls.Moduly
                     {
                         switch (sa.typOperace)
                         {
+                            case TypOperace.New:
                             case TypOperace.Read:
-                                // The row is imported only when the reload returned exactly one
-                                // row and its Id matches the notified Id. Any other result leaves
+                                // A new document's row (or one read again) is imported only when
+                                // the reload returned exactly one row and its Id matches the notified Id. Any other result leaves
                                 // the bound table unchanged.
                                 if (dataTable.Rows.Count == 1 && Convert.ToInt32(dataTable.Rows[0]["Id"]) == sa.Id)
                                 {
