@@ -338,11 +338,23 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (System.Runtime.Remoting.RemotingServices.IsOneWay(((System.Runtime.Remoting.Messaging.IMethodMessage)msg).MethodBase))
                 {
-                    System.Runtime.Remoting.Channels.ITransportHeaders responseHeaders;
-                    System.IO.Stream responseStream;
-                    next.ProcessMessage(msg, headers, stream, out responseHeaders, out responseStream);
-                    if (responseStream != null)
-                        responseStream.Close();
+                    // Mono's receiving channel runs a one-way method before it answers, so the call is sent from a
+                    // pool thread: the caller does not wait for the client's handler (which may wait for the
+                    // client's own call to the server) and, as with any one-way call, gets no exception back.
+                    System.Threading.ThreadPool.QueueUserWorkItem(_ =>
+                    {
+                        try
+                        {
+                            System.Runtime.Remoting.Channels.ITransportHeaders responseHeaders;
+                            System.IO.Stream responseStream;
+                            next.ProcessMessage(msg, headers, stream, out responseHeaders, out responseStream);
+                            if (responseStream != null)
+                                responseStream.Close();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    });
                 }
                 else
                     next.AsyncProcessRequest(sinkStack, msg, headers, stream);

@@ -159,7 +159,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (writing || IsUpdateLocked) return;
+            if (writing) return;
+            // a change made between BeginDataUpdate and EndDataUpdate (a merged or deleted row) is shown at the end
+            if (IsUpdateLocked) { dataPending = true; return; }
             if (e.ListChangedType == ListChangedType.ItemChanged) { GridControl?.OnViewDataChanged(this); return; }
             RefreshData();
         }
