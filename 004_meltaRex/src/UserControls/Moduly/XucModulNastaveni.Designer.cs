@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
@@ -9,7 +10,8 @@ namespace meltaRex.UserControls.Moduly
 {
     /// <summary>
     /// The settings module's page: the controls its handlers name (list resets, print settings, INFO column names of the
-    /// workplace, CV/MRN exports), its controller, and the writer of the client's configuration file.
+    /// workplace, CV/MRN exports, the signing certificate and the password), its controller, and the writer of the client's
+    /// configuration file.
     /// </summary>
     public partial class XucModulNastaveni
     {
@@ -62,6 +64,11 @@ namespace meltaRex.UserControls.Moduly
         private DateEdit deExportDo;
         private SimpleButton btExportCV;
         private SimpleButton btExportMRN;
+
+        private GroupControl grpPodpis;
+        private LabelControl lcCertifikat;
+        private SimpleButton btCertifikat;
+        private SimpleButton btZmenaHesla;
 
         public XucModulNastaveni()
         {
@@ -117,6 +124,7 @@ namespace meltaRex.UserControls.Moduly
             ceManualAdditionsAndDeductions.CheckedChanged -= ceManualAdditionsAndDeductions_CheckedChanged;
             ceManualAdditionsAndDeductions.Checked = Uživatel.Nastavení.ManualAdditionsAndDeductions;
             ceManualAdditionsAndDeductions.CheckedChanged += ceManualAdditionsAndDeductions_CheckedChanged;
+            lcCertifikat.Text = mc.certifikát;
         }
 
         /// <summary>
@@ -155,6 +163,35 @@ namespace meltaRex.UserControls.Moduly
         private void btExportMRN_Click(object sender, EventArgs e)
         {
             ExportMRN(deExportOd.DateTime, deExportDo.DateTime);
+        }
+
+        /// <summary>
+        /// The signing certificate chosen from the user's My store, kept as "name |serial" (the signers find it by the
+        /// serial after the last '|'); "Uložit nastavení" stores it (MainController.UložNastavení).
+        /// </summary>
+        private void btCertifikat_Click(object sender, EventArgs e)
+        {
+            var certifikát = ZallaDor.Common.Cryptography.SelectCertificate(StoreName.My, StoreLocation.CurrentUser, "Podpisový certifikát", "Zvolte certifikát, kterým budou zprávy podepsány.", true);
+            if (certifikát == null) return;
+            mc.certifikát = ZallaDor.Common.Cryptography.GetCertificateName(certifikát);
+            lcCertifikat.Text = mc.certifikát;
+        }
+
+        /// <summary>The new password after the old one was checked (the form itself checks that the two new ones agree).</summary>
+        private void btZmenaHesla_Click(object sender, EventArgs e)
+        {
+            using (var form = new ZallaDor.Ncts.Klient.ZměnaHeslaForm())
+            {
+                if (form.ShowDialog(mc.mainForm) != DialogResult.OK) return;
+                if (mc.Páťa.GetPwdHash(form.txtStaréHeslo.Text, Uživatel.Guid) != Uživatel.Heslo)
+                {
+                    XtraMessageBox.Show("Staré heslo není správné.", "Změna hesla", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                string heslo = mc.Páťa.GetPwdHash(form.txtNovéHesloPoprvé.Text, Uživatel.Guid);
+                mc.Páťa.ZměňHeslo(heslo);
+                Uživatel.Heslo = heslo;
+            }
         }
 
         private static SimpleButton Tlačítko(Control parent, string text, int x, int y, EventHandler click)
@@ -239,9 +276,16 @@ namespace meltaRex.UserControls.Moduly
             Controls.Add(grpTisk);
             Controls.Add(grpInfo);
             Controls.Add(grpExport);
+
+            grpPodpis = new GroupControl { Text = "Podpis a heslo", Left = 770, Top = 10, Width = 300, Height = 130 };
+            lcCertifikat = new LabelControl { Left = 10, Top = 30, Width = 280 };
+            grpPodpis.Controls.Add(lcCertifikat);
+            btCertifikat = Tlačítko(grpPodpis, "Zvolit podpisový certifikát", 10, 60, btCertifikat_Click);
+            btZmenaHesla = Tlačítko(grpPodpis, "Změnit heslo", 10, 90, btZmenaHesla_Click);
+            Controls.Add(grpPodpis);
             AutoScroll = true;
             Name = "XucModulNastaveni";
-            Size = new System.Drawing.Size(780, 520);
+            Size = new System.Drawing.Size(1080, 520);
             ResumeLayout(false);
         }
     }

@@ -35,6 +35,19 @@ namespace ZallaDor.Ncts.Klient
 			txtPomocný.SelectionStart = 0;
 			txtPomocný.SelectionLength = txtPomocný.Text.Length;
 		}
+
+		/// <summary>
+		/// OK zavře dialog, jen když se obě nová hesla shodují.
+		/// </summary>
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if (DialogResult == DialogResult.OK && txtNovéHesloPoprvé.Text != txtNovéHesloPodruhé.Text)
+			{
+				DevExpress.XtraEditors.XtraMessageBox.Show("Nové heslo a jeho zopakování se neshodují.", "Změna hesla", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				e.Cancel = true;
+			}
+			base.OnFormClosing(e);
+		}
 		#endregion
     }
 }
