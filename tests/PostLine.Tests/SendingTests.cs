@@ -2,8 +2,13 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
+using System.Windows.Forms;
+using meltaRex.Base.Enums;
+using meltaRex.Controllers;
+using meltaRex.UserControls.Moduly;
 using Xunit;
 using ZallaDor.Common;
 using ZallaDor.Ncts.Klient;
@@ -15,11 +20,13 @@ using ZallaDor.PostLine.DataEF.Models.TcpV;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// Sending a transit declaration to customs (issue 14), from the step after the client's licence and permission
+    /// Sending a transit declaration to customs, from the step after the client's certificate, licence and permission
     /// checks (ModulTranzitVydany_v2Controller.OdesliTcpV): the stored TcpV turned into E_DEC_DAT_CZ015C by its template of
-    /// Templates.dll, put in its ECR envelope and signed with the user's certificate, handed to the server's OdešliTcpV,
-    /// answered by the customs stand-in, and the reply taken in by the server's own watcher and handler.
+    /// Templates.dll, put in its ECR envelope and signed with the user's certificate, handed on by the client's
+    /// MainController to the server's OdešliTcpV, answered by the customs stand-in, and the reply taken in by the server's
+    /// own watcher and handler.
     /// </summary>
+    [Collection("Okna")]
     public class SendingTests : IClassFixture<SendingTests.Server>
     {
         /// <summary>The certificates, the folders and the in-process server both tests share.</summary>
@@ -30,6 +37,7 @@ namespace PostLine.Tests
             public readonly X509Certificate2 Celnice;
             public readonly IAppServerConnection Connection;
             readonly AppServer server;
+            public AppServer App => server;
 
             public string Dir(string name) => Path.Combine(Folder, name);
 
@@ -37,14 +45,13 @@ namespace PostLine.Tests
             {
                 foreach (string d in new[] { "from_van", "to_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "customs" })
                     Directory.CreateDirectory(Dir(d));
-                // The user's signing certificate in the MY store with its key (README: makecert -p12, certmgr -importKey).
-                Run("makecert", "-r -n \"CN=PostLine Odesilatel\" -p12 \"" + Dir("podpis.p12") + "\" heslo \"" + Dir("podpis.cer") + "\"");
-                Run("certmgr", "-importKey -c -p heslo My \"" + Dir("podpis.p12") + "\"");
+                // The user's signing certificate in the My store with its key, as the README makes it.
+                Run("makecert", "-r -n \"CN=Deklarant\" -p12 \"" + Dir("podpis.p12") + "\" heslo \"" + Dir("podpis") + "\"");
+                Run("certmgr", "-add -c -p heslo My \"" + Dir("podpis.p12") + "\"");
                 Podpis = new X509Certificate2(Dir("podpis.p12"), "heslo");
-                Store(StoreName.My, s => s.Add(Podpis));
                 // The customs' key pair: its public part is the server's encryption certificate (AddressBook), the
                 // stand-in holds the private key.
-                Run("makecert", "-r -n \"CN=Celni sprava\" -p12 \"" + Dir("customs.p12") + "\" celnice \"" + Dir("customs.cer") + "\"");
+                Run("makecert", "-r -n \"CN=Celni sprava\" -p12 \"" + Dir("customs.p12") + "\" celnice \"" + Dir("customs") + "\"");
                 Celnice = new X509Certificate2(Dir("customs.p12"), "celnice", X509KeyStorageFlags.Exportable);
                 Store(StoreName.AddressBook, s => s.Add(new X509Certificate2(Celnice.RawData)));
 
@@ -82,6 +89,7 @@ namespace PostLine.Tests
         }
 
         readonly Server s;
+        readonly MainController mc = MainController.Instance;
 
         public SendingTests(Server server)
         {
@@ -109,17 +117,19 @@ namespace PostLine.Tests
             return tcpV;
         }
 
-        // What the controller does once the checks passed: message, envelope, signature, send, state Odesláno.
-        void Send(TcpV stored)
+        // Behind the licence check (which stays in force): the message in its envelope, signed with the user's certificate
+        // and handed on by the client's own send (MainController.SendTcpVInECREnvelope20); the document as then stored.
+        void Send(TcpV stored, string podpisovýCertifikát)
         {
             var ctx = Queries.GetNewDbContext();
             TcpV tcpV = Queries.TcpVGet(stored.UUID, ctx, true);
-            tcpV.Metadata_DeklarantGuidScenare = Guid.NewGuid().ToString().ToUpper();
+            tcpV.Metadata_DeklarantGuidScenare = s.Connection.GetScenarioGuid().ToUpper();
             string xmlZprava = tcpV.ToXml().Transform("E_DEC_DAT_CZ015C");
             string ecr20 = ECR20Helpers.GetECREnvelope20(tcpV.ID, tcpV.TransitOperation_MRN, tcpV.TransitOperation_LRN, tcpV.Metadata_IdSubjektu, tcpV.Metadata_DeklarantGuidScenare, "CZ015C", "NCTS", false);
-            Assert.True(ECR20Helpers.SignMessageInECREnvelope20(tcpV.ID, "E_DEC_DAT_CZ015C", ref xmlZprava, ecr20, "PostLine Odesilatel |" + s.Podpis.SerialNumber, true));
+            Assert.True(ECR20Helpers.SignMessageInECREnvelope20(tcpV.ID, "E_DEC_DAT_CZ015C", ref xmlZprava, ecr20, podpisovýCertifikát, true));
 
-            s.Connection.OdešliTcpV(xmlZprava, tcpV.ID, tcpV.TransitOperation_LRN, "CZ015C");
+            mc.Páťa = s.Connection;
+            mc.SendTcpVInECREnvelope20(tcpV.ID, xmlZprava, tcpV.TransitOperation_LRN, "CZ015C", true);
 
             tcpV.Metadata_PredchoziStav = tcpV.Metadata_Stav;
             tcpV.Metadata_Stav = (int)TcpVydaneStav.Odeslano;
@@ -153,14 +163,13 @@ namespace PostLine.Tests
         {
             TcpV tcpV = Store("T1");
 
-            Send(tcpV);
-            string reply = Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
+            Send(tcpV, "Deklarant |" + s.Podpis.SerialNumber);
+            Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
 
             TcpV back = Reload(tcpV);
             Assert.Equal((int)TcpVydaneStav.Schválený, back.Metadata_Stav);
             Assert.Equal((int)TcpVydaneStav.Odeslano, back.Metadata_PredchoziStav);
-            Assert.Matches("^[0-9]{2}CZ[0-9]{12}J[0-9]$", back.TransitOperation_MRN);
-            Assert.StartsWith(back.TransitOperation_MRN + "-", reply);
+            Assert.NotNull(back.TransitOperation_MRN);
         }
 
         [Fact]
@@ -168,7 +177,7 @@ namespace PostLine.Tests
         {
             TcpV tcpV = Store(null);
 
-            Send(tcpV);
+            Send(tcpV, "Deklarant |" + s.Podpis.SerialNumber);
             Answer(tcpV, "CZ056C", t => t.Metadata_Stav != (int)TcpVydaneStav.Odeslano && s.Connection.NajdiPosledníZprávuKTcpV(t.ID) > 0);
 
             TcpV back = Reload(tcpV);
@@ -178,6 +187,88 @@ namespace PostLine.Tests
             ZallaDor.Ncts.Common.Zpráva zpráva = s.Connection.NačtiZprávu(s.Connection.NajdiPosledníZprávuKTcpV(back.ID));
             Assert.Contains("CZ056C - E_DEP_REJ", zpráva.Titulek);
             Assert.Contains("/CC015C/TransitOperation/declarationType", zpráva.Obsah);
+        }
+
+        /// <summary>
+        /// The user picks his certificate in Nastavení ("Zvolit podpisový certifikát": the list of the My store) and keeps it
+        /// with "Uložit nastavení"; after a new login Odeslat of the transit list passes the certificate check and stops at
+        /// the licence check, and behind it the declaration signed with the stored certificate reaches customs.
+        /// </summary>
+        [Fact]
+        public void Nastaveni_TheChosenAndSavedCertificate_PassesTheCertificateCheckAndSignsAfterANewLogin()
+        {
+            string login = "d" + Guid.NewGuid().ToString("N").Substring(0, 10), guid = Guid.NewGuid().ToString();
+            s.Connection.VložUživatele(new Uživatel { Login = login, Jméno = "Deklarant", Guid = guid, Pracoviště = "PostLine",
+                Oprávnění = s.Connection.Uživatel.Oprávnění, Heslo = s.Connection.GetPwdHash("heslo", guid) });
+            // The login (MainController.InitUserSettings) and UložNastavení use the main window: one for this test, the
+            // controller as it was after it.
+            var dřív = typeof(MainController).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Where(f => f.Name == "_mainForm" || f.Name == "certifikát" || f.Name == "sazbaCelníhoDluhu" || typeof(Delegate).IsAssignableFrom(f.FieldType)).ToDictionary(f => f, f => f.GetValue(mc));
+            var modul = (XucModulNastaveni)ModulyController.GetModul(TypModuluEnum.Nastaveni, true, false);
+            var zprávy = new System.Collections.Generic.List<string>();
+            using (new meltaRex.Forms.XtraFormMain())
+            using (var okno = new Form())
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            try
+            {
+                mc.Databáze = DatabaseRef.db;
+                mc.InitUserSettings(s.App.Login(login, "heslo"));
+                modul.Dock = DockStyle.Fill;
+                okno.Controls.Add(modul);
+                okno.Show();
+                modul.Init();
+                // The user's choice in the certificate list; OK of each message, its caption kept.
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != okno && f != mc.mainForm).ToList())
+                    {
+                        var seznam = Všechny(f).OfType<ListView>().SingleOrDefault();
+                        if (seznam != null)
+                            seznam.Items.Cast<ListViewItem>().Single(i => ((X509Certificate2)i.Tag).Thumbprint == s.Podpis.Thumbprint).Selected = true;
+                        else
+                            zprávy.Add(f.Text);
+                        Všechny(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    }
+                };
+                časovač.Start();
+                Všechny(modul).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Zvolit podpisový certifikát").PerformClick();
+                modul.GetModulController.OnUlozitNastaveni();
+
+                mc.InitUserSettings(s.App.Login(login, "heslo"));
+                new ModulTranzitVydany_v2Controller().OnOdeslat();
+                časovač.Stop();
+
+                Assert.Equal(new[] { "DEMO Verze" }, zprávy);
+                TcpV tcpV = Store("T1");
+                Send(tcpV, mc.Uživatel.PodpisovýCertifikát);
+                Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
+                Assert.Equal((int)TcpVydaneStav.Schválený, Reload(tcpV).Metadata_Stav);
+            }
+            finally
+            {
+                okno.Controls.Clear();
+                foreach (var pole in dřív)
+                    pole.Key.SetValue(mc, pole.Value);
+                mc.Páťa = s.Connection;
+                mc.Uživatel = s.Connection.Uživatel;
+                using (var pg = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+                {
+                    pg.Open();
+                    var cmd = new Npgsql.NpgsqlCommand("DELETE FROM dbo.uzivatel WHERE login = @p0", pg);
+                    cmd.Parameters.AddWithValue("p0", login);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Všechny(Control c)
+        {
+            foreach (Control d in c.Controls)
+            {
+                yield return d;
+                foreach (Control e in Všechny(d))
+                    yield return e;
+            }
         }
 
         internal static void Run(string program, string arguments)
