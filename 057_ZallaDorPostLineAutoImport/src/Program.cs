@@ -277,6 +277,7 @@ namespace ZallaDor.PostLine.AutoImport
                                 if (cpStr.Length > 0)
                                 {
                                     DovozCP cp = DovozCP.Parse(cis, cpStr);
+                                    cp.VlastnikId = userId;
                                     db.VlozDovozCP(cp);
                                 }
                             }
@@ -290,6 +291,8 @@ namespace ZallaDor.PostLine.AutoImport
                                 if (znhStr.Length > 0)
                                 {
                                     object znh = DovozZNH.Parse(znhStr);
+                                    ((DovozZNH)znh).Stav = DovozZNHStav.Rozpracován;
+                                    ((DovozZNH)znh).VlastnikId = userId;
                                     db.VlozDoklad(ref znh, TypDokladu.DovozZNavodkaHazard);
                                 }
                             }
@@ -325,27 +328,6 @@ namespace ZallaDor.PostLine.AutoImport
 
                                     //Ulož data PosilaSe a Predpc
                                     db.PZS_PP_Insert(vyvozStr, dokladId);
-                                }
-                            }
-                        }
-                        if (specId.StartsWith("TcpV"))
-                        {
-                            List<string> tcpVStrings = new List<string>();
-                            tcpVStrings.Add(importer.importTcpVydane(f, specDoc, specId));
-                            foreach (string tcpVStr in tcpVStrings)
-                            {
-                                if (tcpVStr.Length > 0)
-                                {
-                                    string docTcpStr = tcpVStr;
-                                    TcpVydane td = TcpVydane.Parse(cis, docTcpStr);
-                                    TcpV tcpV = ConvertTcpVydane.ToEFC(td, db, false);
-
-                                    tcpV.Metadata_Aktivni = true;
-                                    tcpV.Metadata_VlastnikId = userId;
-                                    tcpV.Metadata_Vytvoreno = DateTime.Now;
-                                    tcpV.Metadata_NaposledyUpraveno = tcpV.Metadata_Vytvoreno;
-
-                                    Queries.DocAdd(tcpV, TypDokladu.TcpVyvoz, false);
                                 }
                             }
                         }
