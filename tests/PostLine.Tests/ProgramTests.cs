@@ -35,12 +35,15 @@ namespace PostLine.Tests
             return zip;
         }
 
-        static long Count(string sql)
+        static long Count(string sql, params object[] values)
         {
             using (var c = new NpgsqlConnection(TestDbNpgsql))
             {
                 c.Open();
-                return (long)new NpgsqlCommand(sql, c).ExecuteScalar();
+                var cmd = new NpgsqlCommand(sql, c);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("p" + i, values[i]);
+                return Convert.ToInt64(cmd.ExecuteScalar());
             }
         }
 
@@ -179,11 +182,11 @@ namespace PostLine.Tests
         // 057 PostLineAutoImport: every file of the input folder goes through the importer that the specification's
         // code names, the documents land in the database and the file in the archive (PostLineAutoImport.exe run as the
         // program runs; the specification is read next to the exe).
-        static string RunAutoImport(string dir, string specFile, string inputDir)
+        static string RunAutoImport(string dir, string specFile, string inputDir, string login = "admin")
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PostLineAutoImport.exe");
             Directory.CreateDirectory(Path.Combine(dir, "archiv"));
-            var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" admin " + specFile + " \"" + inputDir + "\" \"" + Path.Combine(dir, "archiv") + "\"") { WorkingDirectory = dir, UseShellExecute = false };
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + login + " " + specFile + " \"" + inputDir + "\" \"" + Path.Combine(dir, "archiv") + "\"") { WorkingDirectory = dir, UseShellExecute = false };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var run = System.Diagnostics.Process.Start(start)) Assert.True(run.WaitForExit(120000));
             return File.ReadAllText(Path.Combine(dir, "Log.txt"), System.Text.Encoding.GetEncoding(1250));
@@ -225,7 +228,7 @@ namespace PostLine.Tests
                 string log = RunAutoImport(dir, specFile, input);
 
                 Assert.Contains("OK: ", log);
-                Assert.Equal(2, Count("SELECT count(*) FROM dbo.tetdo_consignmentitem WHERE referencenumberucr LIKE '" + ucr + "-%'"));
+                Assert.Equal(2, Count("SELECT count(*) FROM dbo.tetdo_consignmentitem WHERE referencenumberucr LIKE @p0", ucr + "-%"));
                 Assert.True(File.Exists(Path.Combine(dir, "archiv", "etd.xlsx")));
                 Assert.Empty(Directory.GetFiles(input));
             }
@@ -247,6 +250,98 @@ namespace PostLine.Tests
 
             Assert.Contains("Error: Chybí default!", log);
             Assert.True(File.Exists(Path.Combine(input, "soubor.xlsx")));
+        }
+
+        // A row of a workbook: the given cells (column index, text) in a row of that many columns.
+        static string[] Row(int columns, params (int column, string text)[] cells)
+        {
+            var row = new string[columns];
+            foreach (var (column, text) in cells)
+                row[column] = text;
+            return row;
+        }
+
+        /// <summary>
+        /// Each specification shipped beside PostLineAutoImport.exe, with a workbook of two goods rows: one document of two
+        /// items (VystupEXS001 makes a document of one item per row), owned by the login, in the state a new document of its
+        /// kind has; the file goes to the archive.
+        /// </summary>
+        [Fact]
+        public void AutoImport_EachShippedSpecification_GivesOneDocumentOfTwoItems_OwnedByTheLogin_InTheStateOfANewOne()
+        {
+            string[] header = Enumerable.Range(0, 36).Select(c => "S" + c).ToArray();
+            Func<string, string, string> du = (d, m) => string.Join("|", Row(33, (0, "CZ"), (1, "CN"), (5, "AWB-1"), (6, "Shop"), (10, "Jan"), (16, "12345678901"), (20, m), (29, d), (31, "EUR"), (32, "10")));
+            Func<string, string, string> tetdu = (hs, d) => string.Join("|", Row(32, (1, "AWB-TETDU"), (7, "1"), (8, "2.5"), (13, hs), (14, d), (16, "CZ"), (17, "Shop"), (24, "Jan")));
+            Func<string, string> exs = awb => string.Join("|", awb, "INV-1", "CZ12345678", "Odesilatel", "Ulice 1", "Praha", "11000", "CZ", "Prijemce", "Street 1", "Berlin", "10115", "DE", "2", "3.5", "Knihy", "CZ590201");
+            Func<string, string, string> znh = (hs, amount) => string.Join("|", Row(36, (0, "CZ12345678"), (1, "CN"), (5, "12345678901"), (6, "Shop"), (10, "Jan"), (16, "12345678901"), (20, "1.5"), (24, "1.2"), (25, "1"), (28, "2"), (29, "INV-1"), (30, hs), (31, "EUR"), (32, amount)));
+            // Specification, its two goods rows under a header row, the documents of the owner (state, items).
+            var cases = new (string spec, string[] rows, string documents, int state)[]
+            {
+                ("ImportDefDovozDU004.xml", new[] { du("Rakety", "1.5"), du("Brusle", "2") },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.dovozdu_goodsitem i JOIN dbo.dovozdu_consignmenthouselevel h ON h.uuid = i.consignmenthouseleveluuid WHERE h.dovozduuuid = d.uuid) FROM dbo.dovozdu d WHERE d.metadata_vlastnikid = @p0",
+                    (int)ZallaDor.Ncts.Klient.Dovoz_DU.DovozDUStav.Porizovano),
+                ("ImportDefTETDO001.xml", new[] { "UCR-1||DE|3|12.5|Knihy|24CZ590000000001A1|1|100", "UCR-2||AT|1|4|Hracky|24CZ590000000001A1|2|50" },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tetdo_consignmentitem i JOIN dbo.tetdo_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tetdouuid = d.uuid) FROM dbo.tetdo d WHERE d.metadata_vlastnikid = @p0", 1),
+                ("ImportDefTETDU004.xml", new[] { tetdu("950691", "Rakety"), tetdu("950670", "Brusle") },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tetdu_consignmentitem i JOIN dbo.tetdu_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tetduuuid = d.uuid) FROM dbo.tetdu d WHERE d.metadata_vlastnikid = @p0", 51),
+                ("ImportDefVVyvoz007.xml", new[] { "Rakety|CN|95069190|3|12.5|11||100|CZK|UCR-VV", "Brusle|CN|95067000|1|4|3.5||50|CZK|UCR-VV" },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vvyvoz_goodsitem i WHERE i.vvyvozuuid = d.uuid) FROM dbo.vvyvoz d WHERE d.metadata_vlastnikid = @p0", 1),
+                ("ImportDefVystupEXS001.xml", new[] { exs("AWB-EXS-1"), exs("AWB-EXS-2") },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vexs_consignmentitem i WHERE i.vexsuuid = d.uuid) FROM dbo.vexs d WHERE d.metadata_vlastnikid = @p0",
+                    (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.N),
+                ("ImportDefDovozCP004.xml", new[] { "|FA-1|||||3||100|CZK|||95069190|Rakety|||12345678901", "|FA-1|||||1||50|CZK|||95067000|Brusle|||12345678901" },
+                    "SELECT d.stavid, (length(d.xml::text) - length(replace(d.xml::text, '<G>', ''))) / 3 FROM dbo.dovozcp d WHERE d.vlastnikid = @p0",
+                    (int)ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Pořizováno),
+                ("ImportDefDovozZNH003.xml", new[] { znh("950691", "10"), znh("950670", "5") },
+                    "SELECT d.stavid, (length(d.xml::text) - length(replace(d.xml::text, '<G>', ''))) / 3 FROM dbo.dovozznh d WHERE d.vlastnikid = @p0",
+                    (int)ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav.Rozpracován),
+                ("ImportDefVyvoz004.xml", new[] { "Z-1|95069190|1|FA-1||Rakety||12.5|11|||100|CZK", "Z-1|95067000|1|FA-1||Brusle||4|3.5|||50|CZK" },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vvyvoz_goodsitem i WHERE i.vvyvozuuid = d.uuid) FROM dbo.vvyvoz d WHERE d.metadata_vlastnikid = @p0", 1),
+                ("ImportDefTcpV001.xml", new[] { "12345678901|FA-1|95069190||3|12.5|11|x|100|2", "12345678901|FA-1|95067000||1|4|3.5|x|50|1" },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tcpv_consignmentitem i JOIN dbo.tcpv_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tcpvuuid = d.uuid) FROM dbo.tcpv d WHERE d.metadata_vlastnikid = @p0",
+                    (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Porizovano),
+            };
+            foreach (var (spec, rows, documents, state) in cases)
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "ai-" + Guid.NewGuid().ToString("N"));
+                string input = Path.Combine(dir, "in");
+                Directory.CreateDirectory(input);
+                string login = "ai" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                int owner = (int)Count("INSERT INTO dbo.uzivatel (login, jmeno, pracoviste, opravneni, aktivni) VALUES (@p0, 'Import', 'PostLine', 0, true) RETURNING id", login);
+                using (var wb = new ClosedXML.Excel.XLWorkbook())
+                {
+                    var ws = wb.AddWorksheet("List1");
+                    var all = new[] { header }.Concat(rows.Select(r => r.Split('|'))).ToArray();
+                    for (int r = 0; r < all.Length; r++)
+                        for (int c = 0; c < all[r].Length; c++)
+                            if (!string.IsNullOrEmpty(all[r][c]))
+                                ws.Cell(r + 1, c + 1).SetValue(all[r][c]);
+                    wb.SaveAs(Path.Combine(input, "data.xlsx"));
+                }
+                try
+                {
+                    string log = RunAutoImport(dir, spec, input, login);
+
+                    Assert.True(log.Contains("OK: "), spec + ": " + log);
+                    Assert.True(File.Exists(Path.Combine(dir, "archiv", "data.xlsx")), spec);
+                    var stored = new System.Collections.Generic.List<(int state, long items)>();
+                    using (var c = new NpgsqlConnection(TestDbNpgsql))
+                    {
+                        c.Open();
+                        var cmd = new NpgsqlCommand(documents, c);
+                        cmd.Parameters.AddWithValue("p0", owner);
+                        using (var r = cmd.ExecuteReader())
+                            while (r.Read())
+                                stored.Add((Convert.ToInt32(r.GetValue(0)), Convert.ToInt64(r.GetValue(1))));
+                    }
+                    var expected = spec == "ImportDefVystupEXS001.xml" ? new[] { (state, 1L), (state, 1L) } : new[] { (state, 2L) };
+                    Assert.True(expected.SequenceEqual(stored), spec + ": " + string.Join(", ", stored));
+                }
+                finally
+                {
+                    Count("DELETE FROM dbo.uzivatel WHERE id = @p0 RETURNING 0", owner);
+                }
+            }
         }
     }
 }
