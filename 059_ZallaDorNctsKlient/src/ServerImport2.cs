@@ -32,6 +32,7 @@ namespace ZallaDor.Ncts.Klient
         public string code = "";
         private string fnDef = "";
         private string fnDefv2 = "";
+        private string serverImportUserName = string.Empty;
 
         public ServerImport2(Ciselniky cis, Databáze db, AppServer appServer)
         {
@@ -77,6 +78,8 @@ namespace ZallaDor.Ncts.Klient
                 if (n != null) TCR07 = n.InnerText;
                 n = def.SelectSingleNode("//ImportSpecification/Code");
                 code = n.InnerText;
+                n = def.SelectSingleNode("//ImportSpecification/serverImportUserName");
+                if (n != null) serverImportUserName = n.InnerText;
             }
             catch
             {
@@ -210,6 +213,7 @@ namespace ZallaDor.Ncts.Klient
             }
             doc.Metadata_Aktivni = true;
             doc.Metadata_Info2 = info2;
+            doc.Metadata_VlastnikId = appServer.GetMasterUser(serverImportUserName).Id;
             var DocAddedId = Queries.DocAdd(doc, TypDokladu.Tcp);
             appServer.RaiseDocListInvalid(DocAddedId, TypOperace.Zmena, TypDokladu.TcpV);
         }

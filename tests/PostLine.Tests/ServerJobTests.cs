@@ -254,7 +254,8 @@ namespace PostLine.Tests
         }
 
         // ServerImport2 (ServerImDef002.xml beside the program, code ServerTcpV001): the rows of a pipe-separated shipment
-        // file become one transit declaration named by its invoices, a goods item per article, and the file is archived;
+        // file become one transit declaration named by its invoices, a goods item per article, owned by the definition's
+        // serverImportUserName, and the file is archived;
         // a file without the article columns is only deleted.
         [Fact]
         public void ShipmentRowsOfServerImport2_BecomeATransitDeclaration_AndABadFileIsDropped()
@@ -276,7 +277,7 @@ namespace PostLine.Tests
             File.WriteAllText(vadny, "jen|tri|sloupce");
             string definice = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "ServerImDef002.xml");
             File.WriteAllText(definice, "<TcpVydane><ImportSpecification><dirIn>" + Dir("im2_in") + "</dirIn><dirOut>" + Dir("im2_out") +
-                "</dirOut><dirArchive>" + Dir("im2_archiv") + "</dirArchive><Code>ServerTcpV001</Code></ImportSpecification>" +
+                "</dirOut><dirArchive>" + Dir("im2_archiv") + "</dirArchive><Code>ServerTcpV001</Code><serverImportUserName>admin</serverImportUserName></ImportSpecification>" +
                 "<SazbaCelnihoDluhu>10</SazbaCelnihoDluhu><G><G01>1</G01><GPA><GPA01>337</GPA01></GPA></G></TcpVydane>");
             try
             {
@@ -290,6 +291,9 @@ namespace PostLine.Tests
 
             Assert.Equal(2, Scalar("SELECT metadata_pocetpolozek FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr));
             Assert.Equal("INV-1, INV-2, INV-3", Scalar("SELECT metadata_nazev FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr));
+            // The declaration belongs to the definition's user.
+            Assert.Equal(Convert.ToInt64(Scalar("SELECT id FROM dbo.uzivatel WHERE login = @v", "admin")),
+                Convert.ToInt64(Scalar("SELECT metadata_vlastnikid FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr)));
             Assert.Equal(new[] { "zasilka.csv" }, Directory.GetFiles(Dir("im2_archiv")).Select(Path.GetFileName));
             Assert.Empty(Directory.GetFiles(Dir("im2_in")));
         }
