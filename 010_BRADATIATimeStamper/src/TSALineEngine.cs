@@ -172,7 +172,7 @@ namespace BRADATIA.TimeStamper
             {
                 StandardOutputEncoding = Encoding.GetEncoding("windows-1250"),
                 WorkingDirectory = Config.ApplicationFolderPath,
-                FileName = Path.Combine(Config.ApplicationFolderPath, @"ICATSPClient\ICATspClient.exe"),
+                FileName = Path.Combine(Config.ApplicationFolderPath, "ICATSPClient", "ICATspClient.exe"),
                 Arguments = arguments,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

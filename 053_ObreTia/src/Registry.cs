@@ -87,7 +87,7 @@ namespace ObreTia
             {
                 if (string.IsNullOrEmpty(exportFullFileName))
                 {
-                    exportFullFileName = string.Format("{0}\\CZ_GCR_CZECH_POSTLINE_{1:yyyyMMddHHmmss}.csv", ExportFolder, System.DateTime.Now);
+                    exportFullFileName = Path.Combine(ExportFolder, string.Format("CZ_GCR_CZECH_POSTLINE_{0:yyyyMMddHHmmss}.csv", System.DateTime.Now));
                 }
 
                 return exportFullFileName;

@@ -35,7 +35,7 @@ namespace ZallaDor.Ncts.Klient
 				return;
 			}
 			path = path.Trim();
-			if(path.Length > 0)if(path[path.Length-1] != '\\')path += "\\";
+			if(path.Length > 0)if(path[path.Length-1] != Path.DirectorySeparatorChar)path += Path.DirectorySeparatorChar;
 			try	{
 		        if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 			}

@@ -432,10 +432,9 @@ namespace ZallaDor.Ncts.Klient
             //odeslat do ECR
             StreamWriter sw = new StreamWriter(File.Open(
 
-                String.Format("{0}\\{1}-{2}.xml",
-                    isZNH ? dirImportZNH : dirImport,
+                Path.Combine(isZNH ? dirImportZNH : dirImport, String.Format("{0}-{1}.xml",
                     identifikátor,
-                    zpravaNazev), FileMode.Create, FileAccess.Write));
+                    zpravaNazev)), FileMode.Create, FileAccess.Write));
             // The outbound name is "identifier-messageName.xml" and FileMode.Create overwrites a
             // file already waiting there.
             sw.Write(zprpod);
@@ -851,7 +850,7 @@ namespace ZallaDor.Ncts.Klient
             var dirImport = config["DirToVAN"];
             //odeslat do ECR
             StreamWriter sw = new StreamWriter(File.Open(
-                String.Format("{0}\\{1}.csv", dirImport, fileName), FileMode.Create, FileAccess.Write));
+                Path.Combine(dirImport, fileName + ".csv"), FileMode.Create, FileAccess.Write));
             sw.Write(zprava);
             sw.Close();
         }

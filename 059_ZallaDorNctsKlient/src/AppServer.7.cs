@@ -108,7 +108,7 @@ namespace ZallaDor.Ncts.Klient
         /// <param name="fileBASE64">data souboru v BASE64</param>
         internal void UlozPrilohu(string dirName, string fileName, string fileBASE64, TypDokladu typDokladu)
         {
-            string SUFF_VOLNE_PRILOHY = "\\volne_prilohy";
+            string SUFF_VOLNE_PRILOHY = Path.DirectorySeparatorChar + "volne_prilohy";
             bool is_volne_prilohy = dirName.EndsWith(SUFF_VOLNE_PRILOHY);
             var glb_dir = GetPrilohyBasePath(typDokladu);
             if (glb_dir == null) return;
@@ -116,7 +116,7 @@ namespace ZallaDor.Ncts.Klient
             glb_dir = Path.Combine(glb_dir, is_volne_prilohy ? dirName.Substring(0, dirName.Length - SUFF_VOLNE_PRILOHY.Length) : dirName);
             try
             {
-                if (!JeCestaVAdresari(zakladniAdresar, (is_volne_prilohy ? glb_dir + SUFF_VOLNE_PRILOHY : glb_dir) + "\\" + fileName))
+                if (!JeCestaVAdresari(zakladniAdresar, Path.Combine(is_volne_prilohy ? glb_dir + SUFF_VOLNE_PRILOHY : glb_dir, fileName)))
                 {
                     throw new ArgumentException("Neplatná cesta přílohy.");
                 }
@@ -142,7 +142,7 @@ namespace ZallaDor.Ncts.Klient
                     }
                 }
                 byte[] data = Convert.FromBase64String(fileBASE64);
-                File.WriteAllBytes(glb_dir + "\\" + fileName, data);
+                File.WriteAllBytes(Path.Combine(glb_dir, fileName), data);
             }
             catch (Exception e)
             {
@@ -160,7 +160,7 @@ namespace ZallaDor.Ncts.Klient
             var glb_dir = GetPrilohyBasePath(typDokladu);
             if (glb_dir == null) return dt;
             string fileName = string.Format("{0:D12}", Id);
-            glb_dir = glb_dir + "\\" + fileName;
+            glb_dir = Path.Combine(glb_dir, fileName);
             string volneDir = Path.Combine(glb_dir, "volne_prilohy");
 
             //pokud jde o CP, do seznamu přidám vždy faktury
@@ -224,8 +224,8 @@ namespace ZallaDor.Ncts.Klient
             var glb_dir = GetPrilohyBasePath(typDokladu);
             if (glb_dir == null) return;
             string fileName = string.Format("{0:D12}", Id);
-            glb_dir = glb_dir + "\\" + fileName;
-            string volneDir = glb_dir + "\\volne_prilohy\\";
+            glb_dir = Path.Combine(glb_dir, fileName);
+            string volneDir = Path.Combine(glb_dir, "volne_prilohy");
 
             int pocet = Directory.Exists(glb_dir) ? Directory.GetFiles(glb_dir, "CS_*.*").Count() : 0;
             pocet += Directory.Exists(volneDir) ? Directory.GetFiles(volneDir).Length : 0;
@@ -281,8 +281,8 @@ namespace ZallaDor.Ncts.Klient
                 return null;
 
             string fileName = string.Format("{0:D12}", Id);
-            glb_dir = glb_dir + "\\" + fileName;
-            string volneDir = glb_dir + "\\volne_prilohy\\";
+            glb_dir = Path.Combine(glb_dir, fileName);
+            string volneDir = Path.Combine(glb_dir, "volne_prilohy");
 
             int pocet = Directory.Exists(glb_dir) ? Directory.GetFiles(glb_dir, "000*.*").Length : 0;
             pocet += Directory.Exists(volneDir) ? Directory.GetFiles(volneDir).Length : 0;
@@ -300,14 +300,14 @@ namespace ZallaDor.Ncts.Klient
             var glb_dir = GetPrilohyBasePath(typDokladu);
             if (glb_dir == null) return null;
             var zakladniAdresar = glb_dir;
-            glb_dir = glb_dir + "\\" + dirName;
-            if (!File.Exists(glb_dir + "\\" + fileName)) return null;
-            if (!JeCestaVAdresari(zakladniAdresar, glb_dir + "\\" + fileName)) return null;
+            glb_dir = Path.Combine(glb_dir, dirName);
+            if (!File.Exists(Path.Combine(glb_dir, fileName))) return null;
+            if (!JeCestaVAdresari(zakladniAdresar, Path.Combine(glb_dir, fileName))) return null;
             string s = null;
 
             try
             {
-                byte[] bytes = File.ReadAllBytes(glb_dir + "\\" + fileName);
+                byte[] bytes = File.ReadAllBytes(Path.Combine(glb_dir, fileName));
                 s = Convert.ToBase64String(bytes);
             }
             catch (Exception e)

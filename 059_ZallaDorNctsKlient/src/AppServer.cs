@@ -508,7 +508,7 @@ namespace ZallaDor.Ncts.Klient
         }
 
         /// <summary>
-        /// Loads every *.dll in modules\messages, located next to the executing assembly. One
+        /// Loads every *.dll in modules/messages, located next to the executing assembly. One
         /// instance is created for each type that implements IProcessIncomingMessageModule. A
         /// missing directory leaves an empty module array.
         /// </summary>
@@ -516,7 +516,7 @@ namespace ZallaDor.Ncts.Klient
         {
             System.Reflection.Assembly assembly;
             ArrayList modules = new ArrayList();
-            string závislostiAdresář = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "modules\\messages");
+            string závislostiAdresář = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "modules", "messages");
 
             Log.Write(string.Format("Bude prohledán adresář {0}, zda neobsahuje moduly příchozích zpráv.", závislostiAdresář));
             if (Directory.Exists(závislostiAdresář))

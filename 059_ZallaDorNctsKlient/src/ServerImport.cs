@@ -323,7 +323,7 @@ namespace ZallaDor.Ncts.Klient
 
             // Templates.dll is loaded from the folder of this assembly, not from the working
             // directory.
-            System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + "Templates.dll"));
+            System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
             documentElements = new XmlDocument();
 

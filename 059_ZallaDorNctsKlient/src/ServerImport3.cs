@@ -163,7 +163,7 @@ namespace ZallaDor.Ncts.Klient
 
             string executingAssemblyPath = Assembly.GetExecutingAssembly().Location;
 
-            ResourceManager rm = new ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+            ResourceManager rm = new ResourceManager("Templates.templates", System.Reflection.Assembly.LoadFile(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
             // Field definitions (data type and range) come from an embedded template. GetDocValue
             // looks names up in it, so it must be loaded before any value is read.

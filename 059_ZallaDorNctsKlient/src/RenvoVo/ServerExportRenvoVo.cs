@@ -100,7 +100,7 @@ namespace ZallaDor.Ncts.Klient.RenvoVo
             // The timestamp has minute precision, so a second export of the same parcel within one
             // minute overwrites the earlier file.
             string fileName = $"{Ucr}_{DateTime.Now:yyyyMMddHHmm}.xlsx";
-            var dir = dirTo.Replace("/", "\\");
+            var dir = dirTo.Replace('/', Path.DirectorySeparatorChar);
             var baseDir = Path.GetFullPath(string.IsNullOrEmpty(dir) ? "." : dir);
             var filePath = Path.GetFullPath(Path.Combine(baseDir, fileName));
             var basePrefix = baseDir.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)
