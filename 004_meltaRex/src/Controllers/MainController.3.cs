@@ -232,7 +232,7 @@ namespace meltaRex.Controllers
         {
             string path = Path.Combine(
                 Application.StartupPath,
-                "modules\\general");
+                "modules", "general");
             // A missing modules folder is not an error; no general modules are loaded.
             if (Directory.Exists(path))
                 foreach (string fn in Directory.GetFiles(path, "*.dll"))

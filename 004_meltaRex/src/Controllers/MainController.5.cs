@@ -273,7 +273,7 @@ namespace meltaRex.Controllers {
       try {
         // The assembly is loaded by full path on every call, so Templates.dll must be in the same
         // folder as the running assembly.
-        resourceManagerV2 = new ResourceManager(("Templates.templates"), Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Templates.dll"));
+        resourceManagerV2 = new ResourceManager(("Templates.templates"), Assembly.LoadFile(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
         string obsahVýměnnéhoKontejneru = resourceManagerV2.GetString(názevŠablony + ".xsl");
 
         // A template that is missing or empty is reported as an error rather than producing empty

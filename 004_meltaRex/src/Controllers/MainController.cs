@@ -238,7 +238,7 @@ namespace meltaRex.Controllers
 
             // Graphicx.dll is loaded from the folder of the executing assembly, so it must be
             // shipped next to it.
-            ResourceManager manager = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            ResourceManager manager = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 
             // 1. ikona aplikace
             meltaRexIcon = ApplicationIcon.CreateIcon();

@@ -128,7 +128,7 @@ namespace ZallaDor.Ncts.Klient.Frm
 			string strCesta = Path.Combine(String.Format("{0:D12}", id), fileName.StartsWith("CS_") ? "" : "volne_prilohy");
 			string bas64File = Páťa.NactiPrilohu(strCesta, fileName, typDokladu);
 			// An empty server reply means nothing is written or opened.
-			string path = Environment.GetFolderPath(Environment.SpecialFolder.InternetCache) + @"\meltaRex";
+			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache), "meltaRex");
 
 			if (!string.IsNullOrEmpty(bas64File))
 			{
