@@ -314,5 +314,38 @@ namespace PostLine.Tests
         {
             try { Directory.Delete(folder, true); } catch { }
         }
+
+        // Plug-ins for incoming messages: each *.dll in modules/messages beside the server's assembly is loaded when the
+        // server starts, and every type in it that implements IProcessIncomingMessageModule gets the messages the server
+        // hands on (here a copy of this assembly, whose ZkusebniModul notes what it got).
+        [Fact]
+        public void PluginInModulesMessages_IsLoadedAndGetsTheMessages()
+        {
+            string moduly = Path.Combine(Path.GetDirectoryName(typeof(AppServer).Assembly.Location), "modules");
+            Directory.CreateDirectory(Path.Combine(moduly, "messages"));
+            File.Copy(typeof(ServerJobTests).Assembly.Location, Path.Combine(moduly, "messages", "ZkusebniModul.dll"), true);
+            AppServer server;
+            try
+            {
+                server = Start();
+            }
+            finally
+            {
+                Directory.Delete(moduly, true);
+            }
+            var zprava = new ZprávaE_DEP_REJ_CC056C();
+            server.PředejZprávuModulům(zprava);
+            Assert.Same(zprava, AppDomain.CurrentDomain.GetData("ZkusebniModul"));
+        }
+
+        public class ZkusebniModul : ZallaDor.Ncts.Klient.Module.IProcessIncomingMessageModule
+        {
+            public string Jméno { get { return "Zkušební modul"; } }
+
+            public void ZpracujZprávu(object zprava)
+            {
+                AppDomain.CurrentDomain.SetData("ZkusebniModul", zprava);
+            }
+        }
     }
 }
