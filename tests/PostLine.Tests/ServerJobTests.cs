@@ -254,7 +254,8 @@ namespace PostLine.Tests
         }
 
         // ServerImport2 (ServerImDef002.xml beside the program, code ServerTcpV001): the rows of a pipe-separated shipment
-        // file become one transit declaration named by its invoices, a goods item per article, and the file is archived;
+        // file become one transit declaration named by its invoices, a goods item per article, owned by the definition's
+        // serverImportUserName, and the file is archived;
         // a file without the article columns is only deleted.
         [Fact]
         public void ShipmentRowsOfServerImport2_BecomeATransitDeclaration_AndABadFileIsDropped()
@@ -276,7 +277,7 @@ namespace PostLine.Tests
             File.WriteAllText(vadny, "jen|tri|sloupce");
             string definice = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "ServerImDef002.xml");
             File.WriteAllText(definice, "<TcpVydane><ImportSpecification><dirIn>" + Dir("im2_in") + "</dirIn><dirOut>" + Dir("im2_out") +
-                "</dirOut><dirArchive>" + Dir("im2_archiv") + "</dirArchive><Code>ServerTcpV001</Code></ImportSpecification>" +
+                "</dirOut><dirArchive>" + Dir("im2_archiv") + "</dirArchive><Code>ServerTcpV001</Code><serverImportUserName>admin</serverImportUserName></ImportSpecification>" +
                 "<SazbaCelnihoDluhu>10</SazbaCelnihoDluhu><G><G01>1</G01><GPA><GPA01>337</GPA01></GPA></G></TcpVydane>");
             try
             {
@@ -290,6 +291,9 @@ namespace PostLine.Tests
 
             Assert.Equal(2, Scalar("SELECT metadata_pocetpolozek FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr));
             Assert.Equal("INV-1, INV-2, INV-3", Scalar("SELECT metadata_nazev FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr));
+            // The declaration belongs to the definition's user.
+            Assert.Equal(Convert.ToInt64(Scalar("SELECT id FROM dbo.uzivatel WHERE login = @v", "admin")),
+                Convert.ToInt64(Scalar("SELECT metadata_vlastnikid FROM dbo.tcpv WHERE consignment_referencenumberucr = @v", ucr)));
             Assert.Equal(new[] { "zasilka.csv" }, Directory.GetFiles(Dir("im2_archiv")).Select(Path.GetFileName));
             Assert.Empty(Directory.GetFiles(Dir("im2_in")));
         }
@@ -361,6 +365,39 @@ namespace PostLine.Tests
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }
+        }
+
+        // Plug-ins for incoming messages: each *.dll in modules/messages beside the server's assembly is loaded when the
+        // server starts, and every type in it that implements IProcessIncomingMessageModule gets the messages the server
+        // hands on (here a copy of this assembly, whose ZkusebniModul notes what it got).
+        [Fact]
+        public void PluginInModulesMessages_IsLoadedAndGetsTheMessages()
+        {
+            string moduly = Path.Combine(Path.GetDirectoryName(typeof(AppServer).Assembly.Location), "modules");
+            Directory.CreateDirectory(Path.Combine(moduly, "messages"));
+            File.Copy(typeof(ServerJobTests).Assembly.Location, Path.Combine(moduly, "messages", "ZkusebniModul.dll"), true);
+            AppServer server;
+            try
+            {
+                server = Start();
+            }
+            finally
+            {
+                Directory.Delete(moduly, true);
+            }
+            var zprava = new ZprávaE_DEP_REJ_CC056C();
+            server.PředejZprávuModulům(zprava);
+            Assert.Same(zprava, AppDomain.CurrentDomain.GetData("ZkusebniModul"));
+        }
+
+        public class ZkusebniModul : ZallaDor.Ncts.Klient.Module.IProcessIncomingMessageModule
+        {
+            public string Jméno { get { return "Zkušební modul"; } }
+
+            public void ZpracujZprávu(object zprava)
+            {
+                AppDomain.CurrentDomain.SetData("ZkusebniModul", zprava);
+            }
         }
     }
 }
