@@ -59,7 +59,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			fm.Closing += FormMain_Closing;
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormTcpVydane_FormClosed);
 			string executingAssemblyDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-			Assembly graphicsAssembly = Assembly.LoadFile(executingAssemblyDir + @"\Graphicx.dll");
+			Assembly graphicsAssembly = Assembly.LoadFile(System.IO.Path.Combine(executingAssemblyDir, "Graphicx.dll"));
 			this.rm = new ResourceManager("Graphicx.graphicx",graphicsAssembly);
 
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
@@ -167,7 +167,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			this.tcpv = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(this.cis, Páťa.NačtiTcpVydané(Id));
 			this._národníTranzit = this.tcpv.NarodniTranzit;
 			string executingAssemblyDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-			Assembly graphicsAssembly = Assembly.LoadFile(executingAssemblyDir + @"\Graphicx.dll");
+			Assembly graphicsAssembly = Assembly.LoadFile(System.IO.Path.Combine(executingAssemblyDir, "Graphicx.dll"));
 			this.rm = new ResourceManager("Graphicx.graphicx", graphicsAssembly);
 
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
@@ -212,7 +212,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			this.PřeindexujPoložkyZboží();
 			this._národníTranzit = this.tcpv.NarodniTranzit;
 			string executingAssemblyDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-			Assembly graphicsAssembly = Assembly.LoadFile(executingAssemblyDir + @"\Graphicx.dll");
+			Assembly graphicsAssembly = Assembly.LoadFile(System.IO.Path.Combine(executingAssemblyDir, "Graphicx.dll"));
 			this.rm = new ResourceManager("Graphicx.graphicx", graphicsAssembly);
 
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");

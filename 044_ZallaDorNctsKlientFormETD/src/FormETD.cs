@@ -372,7 +372,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
             this.FormClosed += new FormClosedEventHandler(FormETD_FormClosed);
             // Graphicx.dll is loaded from the folder of the running assembly; if the file is
             // missing, the constructor throws before the form is built.
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
             // InitializeComponent must run before BindEvents, BindCombos and the update methods,
             // because they all use controls it creates.
@@ -409,7 +409,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
             // The saved document is loaded by id and type and parsed before any controls exist; if
             // loading fails, the form is never built.
             etd = ETD.Parse(cis, Páťa.NactiDoklad(Id, typDokladu));
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
             InitializeComponent();
             // Here combos are bound before events, the reverse of the new-document constructor.

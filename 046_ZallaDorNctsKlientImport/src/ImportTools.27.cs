@@ -65,7 +65,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     // The description table is read from NomPD.xls in the same folder as the
                     // imported file. If that workbook has a second sheet with columns, its first
                     // column becomes the list of descriptions passed to the row handler.
-                    DataSet ds2 = XlsToDs(Path.GetDirectoryName(filePath) + "\\NomPD.xls", true);
+                    DataSet ds2 = XlsToDs(System.IO.Path.Combine(Path.GetDirectoryName(filePath), "NomPD.xls"), true);
                     tableDesc = ds2.Tables[0];
                     if (ds2.Tables.Count > 1 && ds2.Tables[1].Columns.Count > 0)
                     {

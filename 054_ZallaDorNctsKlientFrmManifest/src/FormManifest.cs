@@ -2462,7 +2462,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 			fm.Closing += new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
 			// Loads the Internet Explorer glyph before InitializeComponent runs.
 			// SetNonStandardControls later puts it on the second button of txtMITD10.
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = ((Bitmap)(rm.GetObject("InternetExplorer.gif")));
 			//
 			// Required for Windows Form Designer support
@@ -2492,7 +2492,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 			this.FormMain = fm;
 			fm.Closing += new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
 			manifest = ZallaDor.Ncts.Klient.Manifest.Manifest.Parse(cis, Páťa.NactiDoklad(Id, TypDokladu.Manifest));
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = ((Bitmap)(rm.GetObject("InternetExplorer.gif")));
 			//
 			// Required for Windows Form Designer support

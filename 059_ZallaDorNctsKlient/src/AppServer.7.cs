@@ -420,8 +420,8 @@ namespace ZallaDor.Ncts.Klient
             string adresar = Path.GetDirectoryName(Application.ExecutablePath);
 
             DataTable seznamId = db.NactiSeznamId("Select Id From TcpVydane Where Aktivni=1");
-            File.Delete(adresar + "\\ExStatCenaTcpV.csv");
-            StreamWriter writer = File.CreateText(adresar + "\\ExStatCenaTcpV.csv");
+            File.Delete(System.IO.Path.Combine(adresar, "ExStatCenaTcpV.csv"));
+            StreamWriter writer = File.CreateText(System.IO.Path.Combine(adresar, "ExStatCenaTcpV.csv"));
             writer.WriteLine("MRN;STAV;DATUM PRIJETI;CELNI HODNOTA");
             foreach (DataRow row in seznamId.Rows)
             {
@@ -439,8 +439,8 @@ namespace ZallaDor.Ncts.Klient
             writer.Close();
 
             seznamId = db.NactiSeznamId("Select Id From Vyvoz Where Aktivni=1");
-            File.Delete(adresar + "\\ExStatCenaVyvoz.csv");
-            writer = File.CreateText(adresar + "\\ExStatCenaVyvoz.csv");
+            File.Delete(System.IO.Path.Combine(adresar, "ExStatCenaVyvoz.csv"));
+            writer = File.CreateText(System.IO.Path.Combine(adresar, "ExStatCenaVyvoz.csv"));
             writer.WriteLine("MRN;STAV;DATUM PRIJETI;CELKOVA FAKTUROVANA CASTKA");
             foreach (DataRow row in seznamId.Rows)
             {
@@ -455,8 +455,8 @@ namespace ZallaDor.Ncts.Klient
             writer.Close();
 
             seznamId = db.NactiSeznamId("Select Id From DovozCP Where Aktivni=1");
-            File.Delete(adresar + "\\ExStatCenaDovoz.csv");
-            writer = File.CreateText(adresar + "\\ExStatCenaDovoz.csv");
+            File.Delete(System.IO.Path.Combine(adresar, "ExStatCenaDovoz.csv"));
+            writer = File.CreateText(System.IO.Path.Combine(adresar, "ExStatCenaDovoz.csv"));
             writer.WriteLine("MRN;STAV;DATUM PODANI;CELNI HODNOTA;KOD ZASTTUPOVANI");
             foreach (DataRow row in seznamId.Rows)
             {

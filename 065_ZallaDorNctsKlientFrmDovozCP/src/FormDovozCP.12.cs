@@ -493,7 +493,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             // Graphicx.dll is loaded from the folder of the running assembly and not through
             // normal probing, so it has to ship next to this assembly. If it is missing, LoadFile
             // throws and the form is never built.
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             // InitializeComponent creates the controls, so the binding, combo and grid steps that
@@ -579,7 +579,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             if (dovoz.Stav == Dovoz_CP.DovozCPStav.UrčeníCelníhoOrgánuKVypracováníDokladu)
                 dovoz.PrijatyDoklad = dovoz.Transform("D_N_DJZCP");
 			
-			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
 			InitializeComponent();

@@ -367,7 +367,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 			// Graphicx.dll is loaded from the executable's folder. If the file is missing,
 			// Assembly.LoadFile throws and the form cannot be built.
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
 			// Up to this point the code touches only data. Controls exist only after
@@ -438,7 +438,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			if (dovoz.Stav == DovozCPStav.OdezvaKSND)
 				dovoz.PrijatyDoklad = dovoz.Transform("D_N_DJZCP");
 
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
 			InitializeComponent();
@@ -502,7 +502,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 			PřeindexujPoložkyZboží();
 
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
 			InitializeComponent();

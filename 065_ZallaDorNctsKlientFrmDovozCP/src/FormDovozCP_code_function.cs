@@ -38,7 +38,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             PřeindexujPoložkyZboží();
 
             // Load Graphics from the dll.
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             // Required for Windows Form Designer support

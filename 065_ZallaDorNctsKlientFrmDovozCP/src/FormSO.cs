@@ -2029,7 +2029,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			fm.Closing+=new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
 			this.FormClosed+=new FormClosedEventHandler(this.FormSO_FormClosed);
 			
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location)+@"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 			
 			InitializeComponent();
@@ -2087,7 +2087,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			this.FormClosed+=new FormClosedEventHandler(this.FormSO_FormClosed);
             dovozSO =  ZallaDor.Ncts.Klient.Dovoz_SO.DovozSO.Parse(cis, Páťa.NactiDovozSO(Id));
 			
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location)+@"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 			
 			InitializeComponent();
@@ -2118,7 +2118,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			if (dovozSO.HCO.Count==0) dovozSO.HCO.Add(new ZallaDor.Ncts.Klient.Dovoz_SO.HCO());
 			PřeindexujDoklady();
 			
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location)+@"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 			
 			InitializeComponent();

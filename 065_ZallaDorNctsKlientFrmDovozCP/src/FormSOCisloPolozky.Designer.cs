@@ -329,7 +329,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 		public FormSOCisloPolozky(Ciselniky cis)
 		{
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
 			InitializeComponent();
@@ -340,7 +340,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 		public FormSOCisloPolozky(Ciselniky cis, Dovoz_SO.GCO gco)
 		{
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
 			InitializeComponent();

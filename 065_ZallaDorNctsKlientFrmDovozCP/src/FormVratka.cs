@@ -1840,7 +1840,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			// this document's unsaved changes.
 			fm.Closing += new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormVratka_FormClosed);
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			this.imgInternetExplorer = (System.Drawing.Bitmap) rm.GetObject("InternetExplorer.gif");
 			InitializeComponent();
 			this.PostInitializeComponents ();
@@ -1872,7 +1872,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			// unsaved-changes check.
 			this.dovozZV = Dovoz_ZV.DovozZV.Parse (cis, this.Páťa.NactiDovozZV (Id));
 			
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			this.imgInternetExplorer = (System.Drawing.Bitmap) rm.GetObject("InternetExplorer.gif");
 			InitializeComponent();
 			this.PostInitializeComponents ();
@@ -1902,7 +1902,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 				dovozZV.HCO.Add(new Dovoz_ZV.HCO());
 			}
 			this.PřeindexujDoklady();
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			this.imgInternetExplorer = (System.Drawing.Bitmap) rm.GetObject("InternetExplorer.gif");
 			InitializeComponent();
 			this.PostInitializeComponents ();

@@ -1536,7 +1536,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 			fm.Closing += new CancelEventHandler(FormMain_Closing);
             // Graphicx.dll is loaded from the folder of the running assembly. The image must exist
             // before SetNonStandardControls puts it on txtG02's second button.
-            this.rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            this.rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             this.imgInternetExplorer = ((Bitmap)(rm.GetObject("InternetExplorer.gif")));
 
 			// The order matters: controls, then runtime editors, then events and combo sources,
@@ -1565,7 +1565,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 			// Unlike the other constructors, this one neither adds an item nor renumbers.
 			// UpdateControls adds an empty item only when the loaded list is empty.
 			this.dovozSVP = ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVP.Parse(cis, Páťa.NactiDovozSVP(Id));
-            this.rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            this.rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             this.imgInternetExplorer = ((Bitmap)(rm.GetObject("InternetExplorer.gif")));
 
 			this.InitializeComponent();
@@ -1600,7 +1600,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
                 this.dovozSVP.G.Add(new ZallaDor.Ncts.Klient.Dovoz_SVP.G());
             }
             this.PřeindexujPoložkyZboží();
-            this.rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            this.rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             this.imgInternetExplorer = ((Bitmap)(rm.GetObject("InternetExplorer.gif")));
 
             this.InitializeComponent();

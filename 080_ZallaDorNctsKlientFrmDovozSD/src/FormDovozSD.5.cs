@@ -53,7 +53,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD {
             fm.Closing += new System.ComponentModel.CancelEventHandler(FormMain_Closing);
             // The image resources come from Graphicx.dll beside the executing assembly. If that
             // file is missing, LoadFile throws and the form cannot be built.
-            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
             // Everything above works on the data model only. Controls exist only after
             // InitializeComponent, so the binding, grid sources and control updates must follow
@@ -93,7 +93,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD {
                 // only for realised, in-progress or cancelled declarations.
                 dovozSD.PrijatyDoklad = dovozSD.ToString();
             }
-            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
             InitializeComponent();
@@ -135,7 +135,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD {
             if (dovozSD.AISD.Count == 0)
                 dovozSD.AISD.Add(new ZallaDor.Ncts.Klient.Dovoz.AISD());
             PřeindexujPoložkyZboží();
-            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
             InitializeComponent();

@@ -99,7 +99,7 @@ namespace ZallaDor.Ncts.Klient.FrmZarukyDotaz
 
 			// The resource assembly is loaded from the folder of the executing assembly. A missing
 			// Graphicx.dll throws here, during construction.
-			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 
 			UpdateControls();
 		}

@@ -45,7 +45,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
             // closes.
             fm.Closing += new CancelEventHandler(FormMain_Closing);
 
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             // The controls must exist before events and combos are bound and before the grids
@@ -89,7 +89,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 
             this.dovozESD = DovozESD.Parse(cis, Páťa.NactiDovozESD(Id));
 
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             InitializeComponent();
@@ -133,7 +133,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
             }
             this.PřeindexujPoložkyZboží();
 
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             InitializeComponent();

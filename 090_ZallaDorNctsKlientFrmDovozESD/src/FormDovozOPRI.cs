@@ -1537,7 +1537,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 			fm.Closing += new CancelEventHandler(FormMain_Closing);
 			// Loads Graphicx.dll from the folder of the running assembly, not from the current
 			// directory.
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location)+"\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)(rm.GetObject("InternetExplorer.gif"));
 
 			InitializeComponent();
@@ -1564,7 +1564,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 			fm.Closing += new CancelEventHandler(FormMain_Closing);
 			
 			dovozOPRI = ZallaDor.Ncts.Klient.Dovoz.DovozESD.Parse(cis, Páťa.NactiDovozESD(Id));
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location)+"\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)(rm.GetObject("InternetExplorer.gif"));
 
 			InitializeComponent();
@@ -1601,7 +1601,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 			fm.Closing += new CancelEventHandler(FormMain_Closing);
 
 			dovozOPRI = ZallaDor.Ncts.Klient.Dovoz.DovozESD.Parse( cis, strTcp );
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location)+"\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = (Bitmap)(rm.GetObject("InternetExplorer.gif"));
 
 			InitializeComponent();

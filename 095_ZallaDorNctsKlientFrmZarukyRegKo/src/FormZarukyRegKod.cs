@@ -114,7 +114,7 @@ namespace ZallaDor.Ncts.Klient.FrmZarukyRegKod
 
             // Graphicx.dll is loaded from the executable's folder. If the file is not there,
             // Assembly.LoadFile throws and the form cannot be created.
-            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+            rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             // The lookups are bound before UpdateControls, so the EditValue set there can match a
             // row in the data source.
             BindCombos();

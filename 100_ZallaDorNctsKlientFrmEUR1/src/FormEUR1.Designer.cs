@@ -1252,7 +1252,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 			fm.Closing += new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormEUR1_FormClosed);
 
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = ((System.Drawing.Bitmap)(rm.GetObject("InternetExplorer.gif")));
 			InitializeComponent();
 			PostInitializeComponents();
@@ -1289,7 +1289,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormEUR1_FormClosed);
 
 			eur1 = ZallaDor.Ncts.Klient.VyvozEUR1.EUR1.Parse(cis, Páťa.NactiEUR1(Id));
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = ((System.Drawing.Bitmap)(rm.GetObject("InternetExplorer.gif")));
 			InitializeComponent();
 			PostInitializeComponents();
@@ -1320,7 +1320,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 			}		
 	
 			PřeindexujPoložkyZboží();
-			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Graphicx.dll"));
+			rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			imgInternetExplorer = ((System.Drawing.Bitmap)(rm.GetObject("InternetExplorer.gif")));
 			InitializeComponent();
 			PostInitializeComponents();

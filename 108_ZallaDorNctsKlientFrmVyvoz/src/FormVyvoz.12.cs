@@ -390,7 +390,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             fm.Closing += new CancelEventHandler(FormMain_Closing);
             FormClosed += new FormClosedEventHandler(FormVyvoz_FormClosed);
 
-            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             // Controls exist only after InitializeComponent, so everything from here on that
@@ -454,7 +454,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             // or topped up here.
             vyvoz = VyvozData.Parse(cis, Páťa.NačtiVyvoz(Id));
 
-            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             InitializeComponent();
@@ -504,7 +504,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             }
             PřeindexujPoložkyZboží();
 
-            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+            rm = new System.Resources.ResourceManager("Graphicx.graphicx", System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
             imgInternetExplorer = (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
 
             InitializeComponent();

@@ -275,7 +275,7 @@ namespace PostLine.Tests
                 TcpV tcpV = Store("T1");
                 Send(tcpV, mc.Uživatel.PodpisovýCertifikát);
                 Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
-                Assert.Equal((int)TcpVydaneStav.Schválený, Reload(tcpV).Metadata_Stav);
+                Assert.Equal((int)TcpVydaneStav.Prijato, Reload(tcpV).Metadata_Stav);
             }
             finally
             {

@@ -131,6 +131,9 @@ namespace DevExpress.XtraGrid
             table.MouseMove += (s, e) => { mainView?.RaiseMouseMove(Translate(e)); OnMouseMove(Translate(e)); };
             table.MouseLeave += (s, e) => { mainView?.RaiseMouseLeave(e); OnMouseLeave(e); };
             table.KeyDown += Table_KeyDown;
+            // DevExpress focuses the first data row; only the user's click or key moves the focus into the auto-filter row.
+            table.CellMouseDown += (s, e) => userFocus = true;
+            table.KeyDown += (s, e) => userFocus = true;
             table.KeyUp += (s, e) => { mainView?.RaiseKeyUp(e); OnKeyUp(e); };
             table.KeyPress += (s, e) => { mainView?.RaiseKeyPress(e); if (!e.Handled) OnKeyPress(e); };
             table.GotFocus += (s, e) => mainView?.RaiseGotFocus(e);
@@ -510,6 +513,7 @@ namespace DevExpress.XtraGrid
                 Later(() => View?.ShowEditor());
         }
 
+        bool userFocus;
         void Table_CurrentCellChanged(object sender, EventArgs e)
         {
             var v = View;
@@ -519,6 +523,8 @@ namespace DevExpress.XtraGrid
             {
                 int handle = ToHandle(table.CurrentCell.RowIndex);
                 int ci = table.CurrentCell.ColumnIndex;
+                if (handle == AutoFilterRowHandle && !userFocus) { Later(() => OnViewFocusChanged(v)); return; }
+                userFocus = false;
                 if (handle == NewItemRowHandle) { Later(() => v.AddNewRow()); return; }
                 if (ci >= 0 && ci < shownColumns.Count) v.FocusedColumn = shownColumns[ci];
                 v.FocusedRowHandle = handle;

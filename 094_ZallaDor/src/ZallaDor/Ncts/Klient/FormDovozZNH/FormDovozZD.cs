@@ -176,7 +176,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 
 			// Graphicx.dll is loaded from the folder of the executing assembly. If the file is not
 			// there, the form cannot be constructed.
-			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 
 			// Images
 			this.imgInternetExplorer =  (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");
@@ -215,7 +215,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			// Naètení existujícího dokladu
 			zd = DovozZD.Parse(Páťa.NactiDoklad(Id, ZallaDor.Ncts.Klient.TypDokladu.DovozZD));
 
-			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 
 			// Images
 			this.imgInternetExplorer =  (System.Drawing.Bitmap)rm.GetObject("InternetExplorer.gif");

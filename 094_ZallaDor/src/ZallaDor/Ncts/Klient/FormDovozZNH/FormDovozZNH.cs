@@ -282,7 +282,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			// Loads the image resources from Graphicx.dll, which must sit in the same folder as
 			// the executing assembly. If that file is missing, Assembly.LoadFile throws and the
 			// form is never built.
-			this.rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			this.rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			this.imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 			// Controls exist only after InitializeComponent, so every step below that touches a
 			// control must come after it.
@@ -334,7 +334,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			if (znh.Stav == DovozZNHStav.Odeslaný)
 				znh.Stav = DovozZNHStav.Změněný;
 
-			this.rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Graphicx.dll"));
+			this.rm = new ResourceManager("Graphicx.graphicx", Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Graphicx.dll")));
 			this.imgInternetExplorer = (Bitmap)rm.GetObject("InternetExplorer.gif");
 
 			InitializeComponent();
