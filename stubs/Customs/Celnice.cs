@@ -4,7 +4,8 @@
 // the fields the message must carry, and writes the reply the server's handler expects into DirFromVAN: an ECR 3.0
 // envelope whose data is the reply message signed with the customs certificate. A declaration gets an acceptance with a
 // new MRN (kept in mrn.log) or a rejection listing the missing fields; an amendment, a cancellation and an arrival
-// notice get their own answer. Written from the server's own reading of the files (PřijetíZprávy, the ZprávaE_* handlers).
+// notice get their own answer (each answer for an MRN kept in odpovedi.log, which StavMrnSluzba reads). Written from
+// the server's own reading of the files (PřijetíZprávy, the ZprávaE_* handlers).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +21,8 @@ namespace Customs
     public class Celnice
     {
         public const string EcrNamespace = "http://www.cs.mfcr.cz/schemas/EcrEnvelope/V_3.0";
+        // every answer given for an MRN (MRN, LRN, reply type, time), which the MRN status service reads
+        public const string OdpovědiLog = "odpovedi.log";
 
         /// <summary>What customs answers to one kind of message.</summary>
         class Odpověď
@@ -166,6 +169,8 @@ namespace Customs
             if (File.Exists(cesta2))
                 File.Delete(cesta2);
             File.Move(dočasný, cesta2);
+            if (!string.IsNullOrEmpty(mrn))
+                File.AppendAllText(Path.Combine(složkaStavu, OdpovědiLog), mrn + " " + (string.IsNullOrEmpty(lrn) ? "-" : lrn) + " " + typOdpovědi + " " + DateTime.Now.ToString("s") + Environment.NewLine);
             Console.WriteLine("{0} ({1}) -> {2}", Path.GetFileName(soubor), typ, Path.GetFileName(cesta2));
             return cesta2;
         }

@@ -1,6 +1,7 @@
 // Stand-in for the customs authority behind the VAN/ECR gateway: the program that runs Celnice over the server's folders.
 // Start: mono Customs.exe [DirToVAN DirFromVAN] (folders, certificate and password from Customs.exe.config); it answers
-// every message that appears in DirToVAN until it is stopped.
+// every message that appears in DirToVAN until it is stopped. With StavMrnCertificate at hand it also serves the MRN
+// status web service (StavMrnSluzba) on 127.0.0.1:StavMrnPort.
 using System;
 using System.Configuration;
 using System.IO;
@@ -23,7 +24,17 @@ namespace Customs
                 return 1;
             }
             var certifikát = new X509Certificate2(soubor, heslo, X509KeyStorageFlags.Exportable);
-            var celnice = new Celnice(dirToVan, dirFromVan, certifikát, ConfigurationManager.AppSettings["StateFolder"] ?? ".");
+            string složkaStavu = ConfigurationManager.AppSettings["StateFolder"] ?? ".";
+            var celnice = new Celnice(dirToVan, dirFromVan, certifikát, složkaStavu);
+            string souborStavMrn = ConfigurationManager.AppSettings["StavMrnCertificate"];
+            if (File.Exists(souborStavMrn))
+            {
+                int port = int.Parse(ConfigurationManager.AppSettings["StavMrnPort"] ?? "8443");
+                new StavMrnSluzba(new X509Certificate2(souborStavMrn, ConfigurationManager.AppSettings["StavMrnCertificatePassword"]), složkaStavu).Spusť(port);
+                Console.WriteLine("Stav MRN (náhrada): https://127.0.0.1:{0}/stavmrn_ws/StavMRNWebService.asmx", port);
+            }
+            else
+                Console.WriteLine("Stav MRN neběží: chybí certifikát {0} (viz README: makecert -n \"CN=127.0.0.1\").", souborStavMrn);
             Console.WriteLine("Celní správa (náhrada): čtu {0}, odpovídám do {1}.", Path.GetFullPath(dirToVan), Path.GetFullPath(dirFromVan));
             while (true)
             {

@@ -17,7 +17,9 @@ namespace AktualizaceCiselniku.cz.mfcr.cs.www {
         
         /// <remarks/>
         public Servicedata() {
-            this.Url = "http://www.cs.mfcr.cz/Servicedata.asmx";
+            // The address from AktualizaceCiselniku.exe.config when one is given (a proxy with a dynamic URL).
+            string urlSetting = System.Configuration.ConfigurationManager.AppSettings["AktualizaceCiselniku_cz_mfcr_cs_www_Servicedata"];
+            this.Url = string.IsNullOrEmpty(urlSetting) ? "http://www.cs.mfcr.cz/Servicedata.asmx" : urlSetting;
         }
         
         /// <remarks/>
