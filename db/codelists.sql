@@ -825,3 +825,18 @@ ALTER TABLE dbo.cs_tarpkodcz ADD COLUMN IF NOT EXISTS tarpkodcz text;
 ALTER TABLE dbo.cs_tarpkodcz ADD COLUMN IF NOT EXISTS popis text;
 -- Read by 053 ObreTia (SELECT DRUDO, POPIS, POPIS2, OD, DO, V_D FROM cs_drudo).
 ALTER TABLE dbo.cs_drudo ADD COLUMN IF NOT EXISTS v_d text;
+-- The column list the code-list updater reads for each table it fills from the customs files (019 DbTableInfo.Load:
+-- SELECT * FROM FldNameView WHERE TableName=@TableName): SQL Server's type names for the types it writes; the uuid key
+-- (SQL Server: uniqueidentifier DEFAULT newid()) is left to the database, as below.
+CREATE OR REPLACE VIEW dbo.fldnameview AS
+SELECT c.table_name::public.citext AS tablename, c.column_name::text AS colname,
+       CASE c.data_type WHEN 'timestamp without time zone' THEN 'datetime' WHEN 'numeric' THEN 'float' WHEN 'integer' THEN 'int'
+                        WHEN 'boolean' THEN 'bit' WHEN 'double precision' THEN 'float' ELSE 'nvarchar' END AS typename
+FROM information_schema.columns c
+WHERE c.table_schema = 'dbo' AND c.data_type IN ('text', 'character varying', 'timestamp without time zone', 'numeric', 'integer', 'boolean', 'double precision');
+DO $d$ DECLARE r record; BEGIN
+  FOR r IN SELECT c.table_name FROM information_schema.columns c JOIN information_schema.tables t USING (table_schema, table_name)
+           WHERE c.table_schema = 'dbo' AND t.table_type = 'BASE TABLE' AND c.column_name = 'uuid' AND c.data_type = 'uuid' AND c.column_default IS NULL LOOP
+    EXECUTE format('ALTER TABLE dbo.%I ALTER COLUMN uuid SET DEFAULT gen_random_uuid()', r.table_name);
+  END LOOP;
+END $d$;

@@ -19,10 +19,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
+using System.Threading;
 
 namespace CodeListServer
 {
-    internal static class Program
+    public static class Program
     {
         private static string rowsFile;
 
@@ -33,6 +34,22 @@ namespace CodeListServer
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("Code-list server on 127.0.0.1:{0}, rows from {1}", port, rowsFile);
+            Listen(listener);
+            return 0;
+        }
+
+        /// <summary>Starts the server on a background thread; returns the port it listens on (0 picks a free one).</summary>
+        public static int Start(int port, string rows)
+        {
+            rowsFile = rows;
+            var listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            new Thread(() => Listen(listener)) { IsBackground = true }.Start();
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        private static void Listen(TcpListener listener)
+        {
             while (true)
             {
                 using (TcpClient client = listener.AcceptTcpClient())
@@ -64,8 +81,9 @@ namespace CodeListServer
             string[] parts = requestLine.Split(' ');
             string target = parts.Length > 1 ? parts[1] : "/";
             // a proxy-form request carries the whole URL
-            string path = Uri.TryCreate(target, UriKind.Absolute, out Uri uri) ? uri.AbsolutePath : target;
-            if (uri != null && uri.IsAbsoluteUri) host = uri.Authority;
+            bool proxyForm = Uri.TryCreate(target, UriKind.Absolute, out Uri uri) && uri.Scheme == Uri.UriSchemeHttp;
+            string path = proxyForm ? uri.AbsolutePath : target;
+            if (proxyForm) host = uri.Authority;
             Console.WriteLine(requestLine);
 
             if (parts[0] == "GET" && path.Equals("/api/Codelists/Postline", StringComparison.OrdinalIgnoreCase))
@@ -98,7 +116,7 @@ namespace CodeListServer
         // The customs file names whose table is not cs_<name> (Updater's file list).
         private static readonly Dictionary<string, string> fileTables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            ["celutvar"] = "cs_celu", ["element"] = "cs_elementy", ["pravidlo"] = "cs_podminky", ["ob_op"] = "cs_obchodnioperace", ["StavEXS"] = "StavVystupEXS",
+            ["element"] = "cs_elementy", ["pravidlo"] = "cs_podminky", ["ob_op"] = "cs_obchodnioperace", ["StavEXS"] = "StavVystupEXS",
         };
 
         private static DataSet ReadRows()
@@ -141,9 +159,13 @@ namespace CodeListServer
             {
                 XmlElement radek = doc.CreateElement("radek");
                 data.AppendChild(radek);
+                // the customs' rates file marks the rates of customs valuation (the ones the stand-in keeps)
+                if (table.TableName.Equals("cs_kurz", StringComparison.OrdinalIgnoreCase))
+                    radek.AppendChild(doc.CreateElement("I_EUR")).InnerText = "1";
                 foreach (DataColumn column in table.Columns)
                 {
-                    if (row.IsNull(column)) continue;
+                    // the database's own key is no field of the customs files
+                    if (row.IsNull(column) || column.ColumnName == "UUID") continue;
                     object value = row[column];
                     radek.AppendChild(doc.CreateElement(column.ColumnName.ToLowerInvariant())).InnerText = value is DateTime date
                         ? date.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture)
@@ -152,7 +174,9 @@ namespace CodeListServer
             }
             using (var bytes = new MemoryStream())
             {
-                doc.Save(bytes);
+                // no byte-order mark: the updater decodes the body as UTF-8 text and loads it as XML
+                using (var writer = XmlWriter.Create(bytes, new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true }))
+                    doc.Save(writer);
                 return bytes.ToArray();
             }
         }

@@ -74,29 +74,38 @@ namespace Customs
                 ssl.AuthenticateAsServer(certifikát, false, SslProtocols.Tls12, false);
                 string řádek = ČtiŘádek(ssl);
                 int délka = 0;
-                bool pokračuj = false;
+                bool pokračuj = false, poKusech = false;
                 string hlavička;
                 while (!string.IsNullOrEmpty(hlavička = ČtiŘádek(ssl)))
                 {
                     if (hlavička.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase))
                         délka = int.Parse(hlavička.Substring(15).Trim());
+                    if (hlavička.StartsWith("Transfer-Encoding:", StringComparison.OrdinalIgnoreCase) && hlavička.Contains("chunked"))
+                        poKusech = true;
                     if (hlavička.StartsWith("Expect:", StringComparison.OrdinalIgnoreCase) && hlavička.Contains("100-continue"))
                         pokračuj = true;
                 }
                 if (pokračuj)
                     Zapiš(ssl, Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
-                byte[] tělo = new byte[délka];
-                for (int přečteno = 0; přečteno < délka; )
+                var tělo = new MemoryStream();
+                if (poKusech)
                 {
-                    int n = ssl.Read(tělo, přečteno, délka - přečteno);
-                    if (n <= 0) break;
-                    přečteno += n;
+                    // chunked: each chunk's hexadecimal size on its own line, the last one 0
+                    int kus;
+                    while ((kus = Convert.ToInt32(ČtiŘádek(ssl).Split(';')[0].Trim(), 16)) > 0)
+                    {
+                        Čti(ssl, tělo, kus);
+                        ČtiŘádek(ssl);
+                    }
+                    ČtiŘádek(ssl);
                 }
+                else
+                    Čti(ssl, tělo, délka);
                 string stav = "200 OK";
                 string odpověď;
                 try
                 {
-                    odpověď = Odpověz(Encoding.UTF8.GetString(tělo));
+                    odpověď = Odpověz(Encoding.UTF8.GetString(tělo.ToArray()).TrimStart('\uFEFF'));
                 }
                 catch (Exception e)
                 {
@@ -171,6 +180,13 @@ namespace Customs
         static string SecurityElementEscape(string text)
         {
             return System.Security.SecurityElement.Escape(text ?? "");
+        }
+
+        static void Čti(Stream stream, MemoryStream cíl, int délka)
+        {
+            byte[] data = new byte[délka];
+            for (int přečteno = 0, n; přečteno < délka && (n = stream.Read(data, přečteno, délka - přečteno)) > 0; přečteno += n)
+                cíl.Write(data, přečteno, n);
         }
 
         static void Zapiš(Stream stream, byte[] data)

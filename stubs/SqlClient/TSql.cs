@@ -119,13 +119,16 @@ namespace PostLine.SqlClientStandIn
             s = Regex.Replace(s, @"\b\w+\s*\.\s*dbo\s*\.", "dbo.", ro);                            // [PostLine].[dbo].[X]
             s = Regex.Replace(s, @"\bWITH\s*\(\s*NOLOCK\s*\)", "", ro);
             s = Regex.Replace(s, @"\bCOLLATE\s+\w+", "", ro);
-            s = Regex.Replace(s, @"(?<!"")\bDO\b(?!"")", "\"do\"", ro);                                          // column DO (validity), reserved in PostgreSQL
+            s = Regex.Replace(s, @"(?<![@""])\bDO\b(?!"")", "\"do\"", ro);                                          // column DO (validity), reserved in PostgreSQL
             s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "localtimestamp", ro);
             s = Regex.Replace(s, @"\bISNULL\s*\(", "COALESCE(", ro);
             s = Regex.Replace(s, @"\bLEN\s*\(", "length(", ro);
             s = Regex.Replace(s, @"\bN(VAR)?CHAR\b", m => m.Groups[1].Success ? "varchar" : "char", ro);     // DDL types
             s = Regex.Replace(s, @"^(\s*)DELETE\s+(?!FROM\b)", "$1DELETE FROM ", ro | RegexOptions.Multiline); // DELETE X WHERE ..
             s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "lastval()", ro);
+            s = Regex.Replace(s, @"^\s*DBCC\s+CHECKIDENT\s*\(\s*(" + Mark + @"\d+" + Mark + @")\s*,\s*RESEED\s*,\s*(\d+)\s*\)", m =>    // the identity's next value; none, nothing
+                "SELECT setval(pg_get_serial_sequence(a.attrelid::regclass::text, a.attname), " + (long.Parse(m.Groups[2].Value) + 1) + ", false) FROM pg_attribute a "
+                + "WHERE a.attrelid = to_regclass(trim(both '[]' from " + m.Groups[1].Value + ")) AND a.attidentity <> ''", ro);
             s = Regex.Replace(s, @"\b(DATEADD|DATEDIFF)\s*\(\s*(\w+)\s*,", m => m.Groups[1].Value.ToLowerInvariant() + "('" + m.Groups[2].Value.ToLowerInvariant() + "',", ro);
             s = Regex.Replace(s, @"\b(NOT\s+)?LIKE\b", m => (m.Groups[1].Success ? "NOT " : "") + "ILIKE", ro);
             s = Regex.Replace(s, @"\s*\+\s*(?=" + Mark + ")", " || ");

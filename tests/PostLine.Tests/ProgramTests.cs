@@ -248,5 +248,101 @@ namespace PostLine.Tests
             Assert.Contains("Error: Chybí default!", log);
             Assert.True(File.Exists(Path.Combine(input, "soubor.xlsx")));
         }
+
+        // 019 AktualizaceCiselniku, "Stáhnout číselníky (xml) z CS ČR do adresáře": Servicedata (at the address the updater's
+        // config gives) names each code list's file (SadaZmenyDat), which lands in the folder; "Aktualizovat z adresáře" then
+        // loads the folder's files into their tables.
+        [Fact]
+        public void CodeListUpdaterDownloadsTheCustomsFilesAndUpdatesFromTheFolder()
+        {
+            int port = CodeListServer.Program.Start(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CodeListRows.xml"));
+            Type updaterType = typeof(CodeListUpdater).Assembly.GetType("AktualizaceCiselniku.Updater");
+            string folder = Path.Combine(Path.GetTempPath(), "cis-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            object version = Scalar("SELECT hodnota FROM dbo.nastaveni WHERE klic = 'CiselnikyVerze'");
+            try
+            {
+                object download = Activator.CreateInstance(updaterType, true);
+                updaterType.GetProperty("UseWebService").SetValue(download, true);
+                ((System.Web.Services.Protocols.SoapHttpClientProtocol)updaterType.GetProperty("ServiceData").GetValue(download)).Url = "http://127.0.0.1:" + port + "/Servicedata.asmx";
+                updaterType.GetMethod("Download").Invoke(download, new object[] { folder, folder });
+                Assert.True(File.Exists(Path.Combine(folder, "tarzbozi.xml")));
+                Assert.True(File.Exists(Path.Combine(folder, "kn.xml")));
+                Assert.Contains("<baleni>CT</baleni>", File.ReadAllText(Path.Combine(folder, "baleni.xml")));
+                // a code list the service names no file for is not written
+                Assert.False(File.Exists(Path.Combine(folder, "odpady.xml")));
+
+                using (var c = new NpgsqlConnection(TestDbNpgsql)) { c.Open(); new NpgsqlCommand("DELETE FROM dbo.cs_baleni; DELETE FROM dbo.cs_kn", c).ExecuteNonQuery(); }
+                object update = Activator.CreateInstance(updaterType, true);
+                updaterType.GetMethod("Run").Invoke(update, new object[] { folder, folder, false, false, (Func<bool>)(() => false), (Func<bool>)(() => true) });
+                Assert.Equal(1L, Count("SELECT count(*) FROM dbo.cs_baleni WHERE baleni = 'CT'"));
+                Assert.Equal(1L, Count("SELECT count(*) FROM dbo.cs_kn WHERE kn = '84713000'"));
+            }
+            finally
+            {
+                using (var c = new NpgsqlConnection(TestDbNpgsql))
+                {
+                    c.Open();
+                    var reset = new NpgsqlCommand("UPDATE dbo.nastaveni SET hodnota = @v WHERE klic = 'CiselnikyVerze'", c);
+                    reset.Parameters.AddWithValue("v", version ?? DBNull.Value);
+                    reset.ExecuteNonQuery();
+                }
+                Directory.Delete(folder, true);
+            }
+        }
+
+        // 073 StavMrn.Get (the client's "Stav MRN"): the customs MRN status service at the client config's StavMRNWebServiceURL
+        // answers with the state of an MRN customs allocated, and with its "not found" row for one it did not.
+        [Fact]
+        public void StavMrnAsksTheCustomsServiceForTheStateOfAnMrn()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "stavmrn-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string p12 = Path.Combine(dir, "stavmrn.p12");
+            // the service's certificate for 127.0.0.1 (README: makecert)
+            RunTool("makecert", "-r -n \"CN=127.0.0.1\" -p12 \"" + p12 + "\" stavmrn");
+            var certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(p12, "stavmrn");
+            // what the customs stand-in kept when it allocated the MRN (Celnice.PřidělMrn)
+            File.WriteAllText(Path.Combine(dir, "mrn.log"), "26CZ000000010001J2 LRN-STAV-1 2026-12-15T10:00:00" + Environment.NewLine);
+            var service = new Customs.StavMrnSluzba(certificate, dir).Spusť(0);
+            // the client's config with the setting pointed at the service, read as the client reads it (a domain of its own)
+            string config = Path.Combine(dir, "PostLine.exe.config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"StavMRNWebServiceURL\" value=\"https://127.0.0.1:"
+                + ((System.Net.IPEndPoint)service.LocalEndpoint).Port + "/stavmrn_ws/StavMRNWebService.asmx\" /></appSettings></configuration>");
+            AppDomain client = AppDomain.CreateDomain("StavMrn", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            // the client trusts that certificate (on a machine: cert-sync --user, README)
+            client.SetData("trusted", certificate.GetCertHashString());
+            try
+            {
+                client.DoCallBack(AskStavMrn);
+                Assert.Equal("1|LRN-STAV-1|NCTS|A", client.GetData("known"));
+                Assert.Equal("1|Nenalezeno", client.GetData("unknown"));
+            }
+            finally
+            {
+                AppDomain.Unload(client);
+                service.Stop();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static void AskStavMrn()
+        {
+            string trusted = (string)AppDomain.CurrentDomain.GetData("trusted");
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate.GetCertHashString() == trusted;
+            var known = StavMRNWebService.StavMRNService.StavMrn.Get("26CZ000000010001J2");
+            AppDomain.CurrentDomain.SetData("known", known.Length + "|" + string.Join("|", known.Select(i => i.LRN + "|" + i.Centrum + "|" + i.State)));
+            var unknown = StavMRNWebService.StavMRNService.StavMrn.Get("26CZ999999990001J9");
+            AppDomain.CurrentDomain.SetData("unknown", unknown.Length + "|" + string.Join("|", unknown.Select(i => i.Desc)));
+        }
+
+        static void RunTool(string file, string arguments)
+        {
+            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+            }
+        }
     }
 }
