@@ -571,7 +571,7 @@ namespace AktualizaceCiselniku
 		/// </summary>
 		private string GetSQLServer()
 		{
-			string configfilename = Backslash.EnsureRight(Path.GetDirectoryName(Application.ExecutablePath)) + "POSTLINE.exe.config";
+			string configfilename = Backslash.EnsureRight(Path.GetDirectoryName(Application.ExecutablePath)) + "postline.exe.config";
 			if (!File.Exists(configfilename))
 				return null;
 			string server = null;

@@ -6,13 +6,14 @@ namespace Common
     public static class Backslash
     {
         /// <summary>
-        /// Returns the path with one backslash at its end ("C:\data" gives "C:\data\"); an empty path stays empty.
+        /// Returns the path with one directory separator at its end ("C:\data" gives "C:\data\" on Windows, "/data"
+        /// gives "/data/" elsewhere); an empty path stays empty.
         /// </summary>
         public static string EnsureRight(string path)
         {
-            if (string.IsNullOrEmpty(path) || path.EndsWith("\\"))
+            if (string.IsNullOrEmpty(path) || path.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 return path;
-            return path + "\\";
+            return path + System.IO.Path.DirectorySeparatorChar;
         }
     }
 }
