@@ -38,9 +38,17 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public FormIconOptions IconOptions { get; }
-        // Closing validates through ValidateChildren(); Mono's Selectable constraint also takes hidden and disabled controls,
-        // which .NET never validates.
-        public override bool ValidateChildren() => ValidateChildren(ValidationConstraints.Selectable | ValidationConstraints.Enabled | ValidationConstraints.Visible);
+        // Mono's closing validates through ValidateChildren(), every control of the form; .NET validates on closing only the
+        // control that has the focus. Each editor's validation writes its text into its binding's source (null becomes ""),
+        // so an untouched document counted as changed: only the focused editor is validated here.
+        public override bool ValidateChildren()
+        {
+            Control c = ActiveControl;
+            while (c is ContainerControl cc && cc.ActiveControl != null) c = cc.ActiveControl;
+            for (; c != null && c != this; c = c.Parent)
+                if (c is BaseEdit edit) return edit.ValidateOnClosing();
+            return true;
+        }
     }
 
     public class XtraUserControl : UserControl
