@@ -77,6 +77,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystupEXS
 				g.G06 = row["G06"] == DBNull.Value ? new DesetinneCislo() : new DesetinneCislo(Convert.ToDecimal(row["G06"]));
 				vystupEXS.G.Add(g);
 			}
+			vystupEXS.H43 = vystupEXS.G.Count;
 			vystupEXS.SetH44H45();
 		}
 
