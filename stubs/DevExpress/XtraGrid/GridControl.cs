@@ -135,6 +135,8 @@ namespace DevExpress.XtraGrid
             table.KeyPress += (s, e) => { mainView?.RaiseKeyPress(e); if (!e.Handled) OnKeyPress(e); };
             table.GotFocus += (s, e) => mainView?.RaiseGotFocus(e);
             table.LostFocus += (s, e) => mainView?.RaiseLostFocus(e);
+            // A row begun on the new item row and left unedited is not kept when the focus leaves the grid.
+            Leave += (s, e) => View?.DropNewItemRow();
             findBox.TextChanged += (s, e) => { if (!syncing && mainView is ColumnView v) v.FindFilterText = findBox.Text; };
             Controls.Add(table);
             Controls.Add(findBox);
@@ -519,7 +521,7 @@ namespace DevExpress.XtraGrid
             {
                 int handle = ToHandle(table.CurrentCell.RowIndex);
                 int ci = table.CurrentCell.ColumnIndex;
-                if (handle == NewItemRowHandle) { Later(() => v.AddNewRow()); return; }
+                if (handle == NewItemRowHandle) { Later(() => v.AddNewItemRow()); return; }
                 if (ci >= 0 && ci < shownColumns.Count) v.FocusedColumn = shownColumns[ci];
                 v.FocusedRowHandle = handle;
             }

@@ -348,6 +348,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column == null) return;
             if (rowHandle == GridControl.AutoFilterRowHandle) { SetAutoFilterValue(column, value); return; }
             if (!IsValidRowHandle(rowHandle)) return;
+            if (newItemRow != null && Equals(Key(GetRow(rowHandle)), newItemRow)) newItemRow = null;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             SetListValue(rows[rowHandle], column, value);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
@@ -427,6 +428,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return focusedRowHandle; }
             set
             {
+                if (newItemRow != null && value != focusedRowHandle && Equals(Key(GetRow(focusedRowHandle)), newItemRow)) DropNewItemRow();
                 if (value != GridControl.AutoFilterRowHandle && value != GridControl.InvalidRowHandle)
                     value = rows.Count == 0 || value < 0 ? GridControl.InvalidRowHandle : Math.Min(value, rows.Count - 1);
                 if (value != focusedRowHandle) SetFocusedRow(value, true);
@@ -525,6 +527,41 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowHandle = handle;
             InitNewRow?.Invoke(this, new Views.Grid.InitNewRowEventArgs(handle));
             GridControl?.OnViewDataChanged(this);
+        }
+
+        /// <summary>A row begun on the new item row and not edited since. DevExpress adds the new row only with its
+        /// first edit, so this one goes again when the focus leaves it or the grid.</summary>
+        object newItemRow;
+
+        /// <summary>The new item row got the focus: a new row is begun there (once; the unedited one is kept focused).</summary>
+        internal void AddNewItemRow()
+        {
+            if (!NewItemRowInList)
+            {
+                AddNewRow();
+                newItemRow = Key(GetFocusedRow());
+            }
+            else GridControl?.OnViewFocusChanged(this);
+        }
+
+        bool NewItemRowInList => newItemRow != null && list != null && list.Cast<object>().Any(r => Equals(Key(r), newItemRow));
+
+        /// <summary>Removes the row begun on the new item row when nothing was written to it.</summary>
+        internal void DropNewItemRow()
+        {
+            if (newItemRow == null) return;
+            CloseEditor();
+            if (!NewItemRowInList) { newItemRow = null; return; }
+            var row = newItemRow;
+            newItemRow = null;
+            writing = true;
+            try
+            {
+                if (row is DataRow dr) dr.Delete();
+                else list.Remove(row);
+            }
+            finally { writing = false; }
+            RefreshData();
         }
 
         int IndexInList(object row)
