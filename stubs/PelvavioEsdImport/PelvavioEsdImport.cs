@@ -2,11 +2,12 @@
 // from its one caller (ModulDovozESDController.OnImport2): Import(file, code lists) gives the DovozESD read from the
 // file, and on a failure acLine/acElement tell where in the file it stopped. This stand-in reads the file in the
 // document's own XML form (what DovozESD.ToString() writes); the plug-in's own input format is not known here.
-// Compiled as source into PostLine.exe; the client offers Import2 only when a PelvavioEsdImport.dll sits beside the
-// exe, which is not shipped.
+// Built as PelvavioEsdImport.dll beside PostLine.exe (stubs/PelvavioEsdImport/PelvavioEsdImport.csproj), where the
+// client looks for it before it offers Import2. The document classes live in PostLine.exe, which references this
+// assembly, so the DovozESD is made from the assembly of the code lists passed in and handed back as dynamic.
+using System;
+using System.Reflection;
 using System.Xml;
-using ZallaDor.Ncts.Klient;
-using ZallaDor.Ncts.Klient.Dovoz;
 
 namespace ZallaDor.PelvavioEsdImport
 {
@@ -18,7 +19,7 @@ namespace ZallaDor.PelvavioEsdImport
         /// <summary>Element of the file being read when the import stopped.</summary>
         public static string acElement = "";
 
-        public static DovozESD Import(string fileName, Ciselniky ciselniky)
+        public static dynamic Import(string fileName, object ciselniky)
         {
             acLine = 0;
             acElement = "";
@@ -36,7 +37,15 @@ namespace ZallaDor.PelvavioEsdImport
                     throw;
                 }
             }
-            return new DovozESD(ciselniky, doc);
+            Type dovozESD = ciselniky.GetType().Assembly.GetType("ZallaDor.Ncts.Klient.Dovoz.DovozESD", true);
+            try
+            {
+                return Activator.CreateInstance(dovozESD, ciselniky, doc);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
         }
     }
 }
