@@ -214,6 +214,13 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
             teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_phoneNumber.DataBindings.Add("Text", bsV, "GoodsShipment_Consignment_LocationOfGoods_ContactPerson_phoneNumber");
             teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.DataBindings.Add("Text", bsV, "GoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress");
 
+            //GI
+            teGI_Commodity_CommodityCode_harmonizedSystemSubHeadingCode.DataBindings.Add("Text", goodsItemBindings, "Commodity_CommodityCode_harmonizedSystemSubHeadingCode");
+            teGI_Commodity_CommodityCode_combinedNomenclatureCode.DataBindings.Add("Text", goodsItemBindings, "Commodity_CommodityCode_combinedNomenclatureCode");
+            meGI_Commodity_descriptionOfGoods.DataBindings.Add("Text", goodsItemBindings, "Commodity_descriptionOfGoods");
+            beGI_Consignor_name.DataBindings.Add("Text", goodsItemBindings, "Consignor_name");
+            beGI_Consignee_name.DataBindings.Add("Text", goodsItemBindings, "Consignee_name");
+
             // The goods grid is bound last so that the handler call below sees the bound grid.
             gridGoodsItem.DataSource = vvystupz.GoodsShipment_GoodsItem;
             // The focused-row handler is called by hand with null sender and null args, so it must

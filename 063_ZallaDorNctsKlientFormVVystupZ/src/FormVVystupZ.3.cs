@@ -77,6 +77,12 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
 			btGI_PackagingAdd.Click += btGI_PackagingAdd_Click;
 			btGI_PackagingDel.Click += btGI_PackagingDel_Click;
 			btGI_PackagingEdit.Click += btGI_PackagingEdit_Click;
+			teGI_Commodity_CommodityCode_harmonizedSystemSubHeadingCode.Validated += teGI_Commodity_CommodityCode_harmonizedSystemSubHeadingCode_Validated;
+			teGI_Commodity_CommodityCode_combinedNomenclatureCode.Validated += teGI_Commodity_CommodityCode_combinedNomenclatureCode_Validated;
+			meGI_Commodity_descriptionOfGoods.Validated += meGI_Commodity_descriptionOfGoods_Validated;
+			btHSCode.Click += btHSCode_Click;
+			beGI_Consignor_name.ButtonClick += beGI_Consignor_name_ButtonClick;
+			beGI_Consignee_name.ButtonClick += beGI_Consignee_name_ButtonClick;
 			btAdditionalSupplyChainActorAdd.Click += btAdditionalSupplyChainActorAdd_Click;
 			btAdditionalSupplyChainActorDel.Click += btAdditionalSupplyChainActorDel_Click;
 			btAdditionalSupplyChainActorEdit.Click += btAdditionalSupplyChainActorEdit_Click;
@@ -150,6 +156,12 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
 			btGI_PackagingAdd.Click -= btGI_PackagingAdd_Click;
 			btGI_PackagingDel.Click -= btGI_PackagingDel_Click;
 			btGI_PackagingEdit.Click -= btGI_PackagingEdit_Click;
+			teGI_Commodity_CommodityCode_harmonizedSystemSubHeadingCode.Validated -= teGI_Commodity_CommodityCode_harmonizedSystemSubHeadingCode_Validated;
+			teGI_Commodity_CommodityCode_combinedNomenclatureCode.Validated -= teGI_Commodity_CommodityCode_combinedNomenclatureCode_Validated;
+			meGI_Commodity_descriptionOfGoods.Validated -= meGI_Commodity_descriptionOfGoods_Validated;
+			btHSCode.Click -= btHSCode_Click;
+			beGI_Consignor_name.ButtonClick -= beGI_Consignor_name_ButtonClick;
+			beGI_Consignee_name.ButtonClick -= beGI_Consignee_name_ButtonClick;
 			btAdditionalSupplyChainActorAdd.Click -= btAdditionalSupplyChainActorAdd_Click;
 			btAdditionalSupplyChainActorDel.Click -= btAdditionalSupplyChainActorDel_Click;
 			btAdditionalSupplyChainActorEdit.Click -= btAdditionalSupplyChainActorEdit_Click;

@@ -657,6 +657,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
             labelControl94.TabIndex = 323;
             InitializeComponentPart2();
             InitializeComponentPart3();
+            InitializeComponentPart5();
             InitializeComponentPart4();
         }
 
