@@ -401,5 +401,88 @@ namespace PostLine.Tests
                 Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.OdeslánDotazEORI, stored.PredchoziStav);
             }
         }
+
+        // Old VystupEXS: the list's Počet položek is the number of goods items the editor stores, also after an edit.
+        [Fact]
+        public void VystupEXS_Old_ListCountsTheItems_AlsoAfterAnEdit()
+        {
+            string název = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var databáze = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            var form = new ZallaDor.Ncts.Klient.FrmVystupEXS.FormVystupEXS(connection, server.Číselníky, new DataSet(), null, "D");
+            ((System.Windows.Forms.Control)Field(form, "txtNazev")).Text = název;
+            var položky = (DataTable)Field(form, "dtPolozky");
+            položky.Rows.Add(DBNull.Value, "84713000", "Notebooky", 12m);
+            položky.Rows.Add(DBNull.Value, "85171300", "Telefony", 5m);
+            Click(form, "btnUlozit_Click");
+            form.Dispose();
+            DataRow row = Assert.Single(databáze.NactiSeznamVystupEXS(connection.Uživatel, null).Rows.Cast<DataRow>(), r => (r["Nazev"] as string) == název);
+            Assert.Equal(2, Convert.ToInt32(row["PocetPolozek"]));
+
+            var úprava = new ZallaDor.Ncts.Klient.FrmVystupEXS.FormVystupEXS(connection, server.Číselníky, new DataSet(), null, Convert.ToInt32(row["Id"]), "D");
+            Click(úprava, "btnUlozit_Click");
+            úprava.Dispose();
+            row = Assert.Single(databáze.NactiSeznamVystupEXS(connection.Uživatel, null).Rows.Cast<DataRow>(), r => (r["Nazev"] as string) == název);
+            Assert.Equal(2, Convert.ToInt32(row["PocetPolozek"]));
+        }
+
+        // A saved v2 export editor closes without asking to save: closing validates only the focused editor, so the
+        // others do not write their text back into the document.
+        [Fact]
+        public void Vyvoz_v2_SavedEditor_ClosesWithoutAskingToSave()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormVVyvoz.FormVVyvoz(Guid.Empty, FormParams());
+            ((ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz)Field(form, "vvyvoz")).Metadata_Nazev = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var hlášení = new System.Collections.Generic.List<string>();
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add(okno.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("?")) ?? okno.Text);
+                        okno.Close();
+                    }
+                };
+                časovač.Start();
+                // As the module opens it (FormUtils.ShowCenteredOnScreen: the main window owns it).
+                form.Show(mainForm);
+                System.Windows.Forms.Application.DoEvents();
+                Click(form, "btUlozit_Click");
+                form.Close();
+            }
+            Assert.Empty(hlášení);
+            Assert.True(form.IsDisposed);
+        }
+
+        // Zpětný výstup: what is typed into the goods item's own editors (code, description, consignor, consignee) is
+        // stored on the item.
+        [Fact]
+        public void VystupZ_ItemFieldsTypedInItsEditors_AreStored()
+        {
+            string název = "VYZ " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormVVystupZ.FormVVystupZ(Guid.Empty, FormParams());
+            ((ZallaDor.PostLine.DataEF.Models.VVystup.VVystup)Field(form, "vvystupz")).Metadata_Nazev = název;
+            form.Show();
+            Click(form, "btGoodsItemAdd_Click");
+            var opustit = typeof(System.Windows.Forms.Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var (editor, text) in new[] { ("teGI_Commodity_CommodityCode_harmonizedSystemSubHeadingCode", "847130"),
+                ("meGI_Commodity_descriptionOfGoods", "Notebooky"), ("beGI_Consignor_name", "Odesílatel s.r.o."), ("beGI_Consignee_name", "Příjemce a.s.") })
+            {
+                var c = (System.Windows.Forms.Control)Field(form, editor);
+                c.Text = text;
+                // Leaving the editor validates it; its binding writes the text into the item.
+                opustit.Invoke(c, new object[] { new System.ComponentModel.CancelEventArgs() });
+            }
+            Click(form, "btUlozit_Click");
+            form.Dispose();
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVýstup)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VVystup.VVystup>().Where(d => d.Metadata_Nazev == název).ToList());
+            var položka = Assert.Single(Queries.VVystupGet(row.UUID).GoodsShipment_GoodsItem);
+            Assert.Equal("847130", položka.Commodity_CommodityCode_harmonizedSystemSubHeadingCode);
+            Assert.Equal("Notebooky", položka.Commodity_descriptionOfGoods);
+            Assert.Equal("Odesílatel s.r.o.", položka.Consignor_name);
+            Assert.Equal("Příjemce a.s.", položka.Consignee_name);
+        }
     }
 }
