@@ -84,5 +84,14 @@ namespace PostLine.Tests
 
             Assert.Contains("GZB01", chyby);
         }
+
+        // DovozESD offers "Import 2" only when PelvavioEsdImport.dll stands beside the program (XucModulDovozESD looks for
+        // the file): the ESD import the module calls is that file, beside PostLine.exe.
+        [Fact]
+        public void DovozESD_Import2_CallsThePlugInBesideTheProgram()
+        {
+            string program = Path.GetDirectoryName(typeof(meltaRex.UserControls.Moduly.XucModulDovozESD).Assembly.Location);
+            Assert.Equal(Path.Combine(program, "PelvavioEsdImport.dll"), typeof(ZallaDor.PelvavioEsdImport.PelvavioEsdImport).Assembly.Location);
+        }
     }
 }
