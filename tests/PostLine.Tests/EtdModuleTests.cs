@@ -187,5 +187,35 @@ namespace PostLine.Tests
             tetdu.TransitOperation_additionalDeclarationType = "A";
             Assert.DoesNotContain(ZallaDor.PostLine.DataEF.Validations.CZ087C_Validation.CZ087C_Validate(tetdu).Errors, e => e.ElementName == "additionalDeclarationType" && e.AttemptedValue == null);
         }
+
+        // Dotaz na záruku: the empty row under the grid's rows, where a new row begins, is no guarantee; the query
+        // stores as many GUF as rows were filled in.
+        [Fact]
+        public void ZarukyDotaz_GridsEmptyNewRow_IsNotStored()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmZarukyDotaz.FormZarukyDotaz(connection, server.Číselníky, new DataSet(), mainForm);
+            Type(form, "txtNazev", Název("Dotaz"));
+            var grid = (DevExpress.XtraGrid.GridControl)Field(form, "gridControl1");
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gridView1");
+            var tabulka = (DataGridView)Field(grid, "table");
+            form.Show();
+            form.Activate();
+            tabulka.Focus();
+            Application.DoEvents();
+            // The user steps onto the empty row and fills in a guarantee number, then steps onto the empty row under it.
+            tabulka.CurrentCell = tabulka.Rows[tabulka.RowCount - 1].Cells[0];
+            Application.DoEvents();
+            view.SetRowCellValue(view.FocusedRowHandle, "CisZar", "20CZ0000000000000000001A");
+            tabulka.CurrentCell = tabulka.Rows[tabulka.RowCount - 1].Cells[0];
+            Application.DoEvents();
+            // and clicks OK.
+            ((Control)Field(form, "btOK")).Focus();
+            Application.DoEvents();
+            Call(form, "Ulozit");
+
+            var dotaz = (ZallaDor.Ncts.Klient.Zaruky.ZarukyDotaz)Field(form, "zarukyDotaz");
+            Assert.Equal(1, dotaz.GUF.Count);
+            form.Dispose();
+        }
     }
 }
