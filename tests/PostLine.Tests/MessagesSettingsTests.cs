@@ -167,11 +167,11 @@ namespace PostLine.Tests
 
                 // "Vytvořeno od" takes a date or a whole number: a word is refused.
                 od.Text = "abc";
-                Assert.False(form.ValidateChildren());
+                Assert.False(form.ValidateChildren(ValidationConstraints.Visible));
 
                 // A whole number counts days back from today: -2 is the day after tomorrow.
                 od.Text = "-2";
-                Assert.True(form.ValidateChildren());
+                Assert.True(form.ValidateChildren(ValidationConstraints.Visible));
                 ok.PerformClick();
                 // BaseModulController.OnFiltr's OK: the dialog's filter becomes the user's, stored and applied to the lists.
                 mc.ZměnaFiltru(form.f, true);
@@ -612,9 +612,9 @@ namespace PostLine.Tests
                 var fz = (ZallaDor.Ncts.Klient.Frm.FormZajisteni)okno;
                 Všechny(fz).OfType<DevExpress.XtraEditors.TextEdit>().Single(t => t.Name == "txtReferenčníČíslo").Text = referenční;
                 fz.txtMaximálníVýše.Text = "-5";
-                zápornáOdmítnuta = !fz.ValidateChildren();
+                zápornáOdmítnuta = !fz.ValidateChildren(ValidationConstraints.Visible);
                 fz.txtMaximálníVýše.Text = "1000";
-                kladnáPřijata = fz.ValidateChildren();
+                kladnáPřijata = fz.ValidateChildren(ValidationConstraints.Visible);
                 Klikni(fz, "OK");
             }))
             try

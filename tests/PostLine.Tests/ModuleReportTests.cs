@@ -10,6 +10,7 @@ namespace PostLine.Tests
     /// The reports the module controllers print: each is fed the stored document the way its module reads it (behind the
     /// module's licence check, or from the module's own action where it has none) and writes the document's own values.
     /// </summary>
+    [Collection("Okna")]
     public class ModuleReportTests
     {
         internal const string DovozCP =

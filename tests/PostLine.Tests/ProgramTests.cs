@@ -162,7 +162,8 @@ namespace PostLine.Tests
             try
             {
                 var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = dir, UseShellExecute = false };
-                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                // As the README runs it: under the Czech culture it reads its dates back in.
+                start.EnvironmentVariables["LANG"] = "cs_CZ.UTF-8";
                 using (var run = System.Diagnostics.Process.Start(start)) Assert.True(run.WaitForExit(120000));
 
                 string csv = File.ReadAllText(Directory.GetFiles(Path.Combine(dir, "Export"), "CZ_GCR_CZECH_POSTLINE_*.csv").Single());
@@ -187,7 +188,6 @@ namespace PostLine.Tests
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PostLineAutoImport.exe");
             Directory.CreateDirectory(Path.Combine(dir, "archiv"));
             var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + login + " " + specFile + " \"" + inputDir + "\" \"" + Path.Combine(dir, "archiv") + "\"") { WorkingDirectory = dir, UseShellExecute = false };
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var run = System.Diagnostics.Process.Start(start)) Assert.True(run.WaitForExit(120000));
             return File.ReadAllText(Path.Combine(dir, "Log.txt"), System.Text.Encoding.GetEncoding(1250));
         }

@@ -293,6 +293,7 @@ namespace PostLine.Tests
 
 namespace PostLine.Tests
 {
+    [Collection("Okna")]
     public class VUReportTests
     {
         /// <summary>
