@@ -1625,7 +1625,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
                 return;
             }
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            vystup.Stav = ZallaDor.Ncts.Klient.Vyvoz.VystupStav.Pořizováno;
+            vystup.Stav = ZallaDor.Ncts.Klient.Vyvoz.VystupStav.Porizovano;
             UpdateVystup();
 
             this.obsahDokladu = vystup.ToString();

@@ -93,7 +93,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystupEXS
 				return;
 			}
 			UpdateVystupEXS();
-			vystupEXS.Stav = VystupEXSStav.Rozpracovany;
+			vystupEXS.Stav = VystupEXSStav.Porizovano;
 			if (!vystupEXS.Id.IsSet)
 				vystupEXS.Status = status;
 			if (vystupEXS.Id.IsSet)

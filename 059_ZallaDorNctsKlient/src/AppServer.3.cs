@@ -237,7 +237,7 @@ namespace ZallaDor.Ncts.Klient
             // The state from the file is read before it is overwritten, because a new record keeps
             // a stopped state.
             VystupStav puvodniStav = novyVystup.Stav;
-            novyVystup.Stav = VystupStav.Pořizováno;
+            novyVystup.Stav = VystupStav.Porizovano;
             novyVystup.VlastnikId = 0;
             novyVystup.VlastnikPracoviste = "";
             novyVystup.H02 = null;
@@ -250,7 +250,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 Uživatel uživatel = this.GetMasterUser();
                 novyVystup.Id.UnSet();
-                novyVystup.Stav = VystupStav.Pořizováno;
+                novyVystup.Stav = VystupStav.Porizovano;
 
                 // Zastaveno is the only imported state that survives on insert. On update, the
                 // record is always saved as Pořizováno.
@@ -355,7 +355,7 @@ namespace ZallaDor.Ncts.Klient
                 this.SendMessageToExpeditors("error", null, filename, id, "Error: Požadovaný doklad nebyl nalezen");
                 return;
             }
-            if (vystup.Stav != VystupStav.Pořizováno)
+            if (vystup.Stav != VystupStav.Porizovano)
             {
                 this.SendMessageToExpeditors("error", null, filename, id, "Error: Požadovaný doklad není ve stavu pořizováno");
                 return;

@@ -216,7 +216,7 @@ namespace ZallaDor.Ncts.Klient {
         public string UpravVystup(string strVystup, bool ZměnitVlastnictví, bool ignorovatStavDokladu) {
             VystupData vystup = VystupData.Parse(Číselníky, strVystup);
             VystupData vystupVDatabazi = Páťa.NačtiVystup((int) vystup.Id);
-            if (!ignorovatStavDokladu && vystupVDatabazi.Stav != VystupStav.Pořizování && vystupVDatabazi.Stav != VystupStav.Ukončeno && vystupVDatabazi.Stav != VystupStav.PřipravenNaProdloužení && vystupVDatabazi.Stav != VystupStav.PřipravenNaSpojení) {
+            if (!ignorovatStavDokladu && vystupVDatabazi.Stav != VystupStav.Porizovano && vystupVDatabazi.Stav != VystupStav.Ukončeno && vystupVDatabazi.Stav != VystupStav.PřipravenNaProdloužení && vystupVDatabazi.Stav != VystupStav.PřipravenNaSpojení) {
                 throw new ApplicationException("Výstup nebo manifest není ve stavu povolujícím úpravu .");
             }
             //vlastněný dokument - libovolná editace povolena

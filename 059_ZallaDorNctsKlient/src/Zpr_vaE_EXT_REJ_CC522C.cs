@@ -35,10 +35,10 @@ namespace ZallaDor.Ncts.Klient
         }
         protected override void OtestujStav()
         {
-            // Accepted only in ExportReleased, ExportControl or ExitMustStop. Any other state
+            // Accepted only in ExportReleased, Kontrola or ExitMustStop. Any other state
             // throws and nothing is changed.
             if(vvystup.Metadata_Stav != (int)VystupStav_V2.ExportReleased &&
-               vvystup.Metadata_Stav != (int)VystupStav_V2.ExportControl &&
+               vvystup.Metadata_Stav != (int)VystupStav_V2.Kontrola &&
                vvystup.Metadata_Stav != (int)VystupStav_V2.ExitMustStop)
                 throw new ApplicationException(string.Format("Zpráva E_EXT_REJ  (CZ522C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (VystupStav)vvystup.Metadata_Stav).ToString());
         }

@@ -225,7 +225,7 @@ namespace ZallaDor.Ncts.Klient
                 vystup.CRES02 = null;
                 vystup.CRES03.UnSet();
                 vystup.H36.UnSet();
-                vystup.Stav = VystupStav.Rozpracován;
+                vystup.Stav = VystupStav.Porizovano;
                 vystup.PredchoziStav = VystupStav.Zapsán;
                 vystup.VlastnikId = vyvoz.VlastnikId;
                 vystup.VlastnikPracoviste = vyvoz.VlastnikPracoviste;

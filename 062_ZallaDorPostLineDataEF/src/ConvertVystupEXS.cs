@@ -28,7 +28,7 @@ namespace ZallaDor.PostLine.DataEF
 				model.ID = (int)v.Id;
 			model.Metadata_Nazev = v.Nazev;
 			model.Metadata_Aktivni = true;
-			model.Metadata_Stav = (int)StavyVVyvoz.Vygenerovano;
+			model.Metadata_Stav = (int)StavyVVyvoz.Porizovano;
 			model.Metadata_VlastnikId = (long)v.VlastnikId;
 			model.Metadata_VlastnikPracoviste = v.VlastnikPracoviste;
 			// An unset creation time falls back to now, so every record has a creation time.
@@ -215,7 +215,7 @@ namespace ZallaDor.PostLine.DataEF
 			vv.Metadata_IdSubjektu = exs.Metadata_IdSubjektu;
 			vv.Metadata_Nazev = exs.Metadata_Nazev;
 			vv.Metadata_Poznamka = exs.Metadata_Poznamka;
-			vv.Metadata_Stav = (int)StavyVVyvoz.Vygenerovano;
+			vv.Metadata_Stav = (int)StavyVVyvoz.Porizovano;
 			vv.Metadata_Vytvoreno = DateTime.Now;
 			vv.Metadata_NaposledyUpraveno = DateTime.Now;
 

@@ -45,11 +45,11 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
                 Cursor = Cursors.WaitCursor;
 
-                // A declaration in the registry request state drops back to being captured, and
-                // the state it came from is recorded as PredchoziStav.
-                if ((dovoz.Stav == DovozCPStav.Pořizováno) || (dovoz.Stav == DovozCPStav.ŽádostOZápisDoEvidence))
+                // A new declaration is captured as Pořizováno, which is also recorded as its
+                // PredchoziStav.
+                if ((dovoz.Stav == DovozCPStav.Pořizováno) || (dovoz.Stav == DovozCPStav.Nespecifikovano))
                 {
-                    if (dovoz.Stav == DovozCPStav.ŽádostOZápisDoEvidence)
+                    if (dovoz.Stav == DovozCPStav.Nespecifikovano)
                     {
                         dovoz.PredchoziStav = DovozCPStav.Pořizováno;
                     }

@@ -1493,10 +1493,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			{
 				this.Cursor = Cursors.WaitCursor;
 
-				// A document that failed validation returns to the entry state when saved, so it
-				// can be checked again.
-				if (this.dovozZV.Stav == Dovoz_ZV.DovozZVStav.Pořizování || this.dovozZV.Stav == Dovoz_ZV.DovozZVStav.NeprovedenaValidace)
-					this.dovozZV.Stav = Dovoz_ZV.DovozZVStav.Pořizování;
+				// A new document and one in the entry state are saved in the entry state.
+				if (this.dovozZV.Stav == Dovoz_ZV.DovozZVStav.VratkaPorizovana || this.dovozZV.Stav == Dovoz_ZV.DovozZVStav.Nespecifikovano)
+					this.dovozZV.Stav = Dovoz_ZV.DovozZVStav.VratkaPorizovana;
 
 				this.UpdateDovozZV();
 			

@@ -113,10 +113,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
             try
             {
                 Cursor = Cursors.WaitCursor;
-                // Drafts and declarations marked Chybný go back to Pořizovaný on save. Every other
-                // state becomes Kontrolovaný.
-                if (dovozESD.Stav == DovozESDStav.Pořizovaný || dovozESD.Stav == DovozESDStav.Chybný)
-                    dovozESD.Stav = DovozESDStav.Pořizovaný;
+                // New declarations and drafts are saved as Porizovano. Every other state becomes
+                // Kontrolovaný.
+                if (dovozESD.Stav == DovozESDStav.Porizovano || dovozESD.Stav == DovozESDStav.Nespecifikovano)
+                    dovozESD.Stav = DovozESDStav.Porizovano;
                 else
                     dovozESD.Stav = DovozESDStav.Kontrolovaný;
 

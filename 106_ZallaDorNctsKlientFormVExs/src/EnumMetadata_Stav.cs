@@ -6,7 +6,7 @@ namespace ZallaDor.PostLine.DataEF.Models.VExs
     /// </summary>
     public enum EnumMetadata_Stav
     {
-        NoveVytvoreny = (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.N,
+        NoveVytvoreny = (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano,
         Chyby = (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.E
     }
 }

@@ -191,7 +191,7 @@ namespace PostLine.Tests
             Assert.Equal(2, stored.G.Count);
             Assert.Equal(17m, (decimal)stored.H45);
             // The state in which ModulVystupEXSController edits and sends it.
-            Assert.Equal(ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Rozpracovany, stored.Stav);
+            Assert.Equal(ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano, stored.Stav);
             form.Dispose();
 
             // Edit, as ModulVystupEXSController.OnUpravit opens it: the server takes the change of a draft.

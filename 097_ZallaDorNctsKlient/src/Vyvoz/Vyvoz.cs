@@ -80,7 +80,6 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		// Names the callers use; a name that means an existing value repeats it.
 		ByloMuPřiděleno = 35,
 		CeskyPostovniUradZahajilOdesilaniZasilkyZbo = 36,
-		Decision = Porizovano,
 		Deleted = 38,
 		DispatchedDone = 39,
 		FailedDormant = 40,
@@ -107,12 +106,10 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		Podán = 61,
 		PotvrzeniZahajeniExportu = 62,
 		Povolen = 63,
-		Pořizování = Porizovano,
 		Predijat = 65,
 		PrijatCislo = 66,
 		PrijatOznameniOOpraveOriginalZpravy = 67,
 		PrijatoRozhodnutiOOdvolani = 68,
-		Pripraven = Porizovano,
 		ProbihaKontrolaNaCÚvyvozu = 70,
 		ProbihaVykladka = 71,
 		ProdloužitZahájen = 72,
@@ -133,7 +130,6 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		Uvolnen = 87,
 		Uzavren = 88,
 		UzavrenSNZ = 89,
-		VRežiiPodatelny = Porizovano,
 		VRežiiPostovníhoÚřadu = 91,
 		VYSTUP_JeZahajenoStorno = 92,
 		Virtualni = 93,
@@ -150,9 +146,7 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 		Zastaveno = 104,
 		Zrušen = 105,
 		ČekáNaGenerovánímeZpráv = 106,
-		Pořizováno = Porizovano,
 		Ukončeno = Ukonceno,
-		ExportControl = Kontrola,
 		ExportReleased = 107,
 		ExitMustStop = 108
 	}

@@ -276,7 +276,7 @@ namespace meltaRex.UserControls.Moduly
 							 System.Convert.ToString(r["Stav"]),
 							 mc.mainForm);
 			}
-			else if ((int)r["StavId"] >= (int)DovozZVStav.NavrhVraceni)
+			else if ((int)r["StavId"] >= (int)DovozZVStav.VratkaPorizovana)
 			{
 				f.ShowDialog((int)r["Id"],
 							 (DovozZVStav)r["StavId"],
@@ -351,8 +351,8 @@ namespace meltaRex.UserControls.Moduly
 					|| d.Stav == DovozCPStav.DoplneniUdaju
 					|| d.Stav == DovozCPStav.ContentRejected
 					|| d.Stav == DovozCPStav.Unknown
-					|| d.Stav == DovozCPStav.VratkaVystavena
-					|| d.Stav == DovozCPStav.OdpisVystaven)
+					|| d.Stav == DovozCPStav.VratkaPorizovana
+					|| d.Stav == DovozCPStav.OdpisPorizovan)
 			{
 				// Edit rights: the owner; or a user from the same workplace with bit 67108864; or
 				// anyone with bit 268435456, which works as an override across the whole company.
@@ -382,9 +382,9 @@ namespace meltaRex.UserControls.Moduly
 				return;
 			}
 
-			// This relies on the state ordering: states from VratkaVystavena up to, but not
-			// including, OdpisVystaven are returns. States from OdpisVystaven up are write-offs.
-			if (d.Stav >= DovozCPStav.VratkaVystavena && d.Stav < DovozCPStav.OdpisVystaven)
+			// This relies on the state ordering: states from VratkaPorizovana up to, but not
+			// including, OdpisPorizovan are returns. States from OdpisPorizovan up are write-offs.
+			if (d.Stav >= DovozCPStav.VratkaPorizovana && d.Stav < DovozCPStav.OdpisPorizovan)
 			{
 				FormVratka v = new FormVratka(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridDovozCP.FocusedDataRow["Id"]);
 				Cursor.Current = Cursors.Default;
@@ -393,7 +393,7 @@ namespace meltaRex.UserControls.Moduly
 				v.DocumentSavedOrClosed += DocumentSavedOrClosed;
 				v.Show(mc.mainForm);
 			}
-			else if (d.Stav >= DovozCPStav.OdpisVystaven)
+			else if (d.Stav >= DovozCPStav.OdpisPorizovan)
 			{
 				// The write-off form may veto its own opening. The cursor must still be reset
 				// before returning.
@@ -498,8 +498,8 @@ namespace meltaRex.UserControls.Moduly
 
 			else
 			if (historieOdpovidajicichStavu == DovozCPStav.Rozpracovana
-				   || historieOdpovidajicichStavu == DovozCPStav.VratkaVystavena
-				   || historieOdpovidajicichStavu == DovozCPStav.OdpisVystaven)
+				   || historieOdpovidajicichStavu == DovozCPStav.VratkaPorizovana
+				   || historieOdpovidajicichStavu == DovozCPStav.OdpisPorizovan)
 			{
 				// mažeme
 			}
@@ -523,8 +523,8 @@ namespace meltaRex.UserControls.Moduly
 				switch (historieOdpovidajicichStavu)
 				{
 					case DovozCPStav.Rozpracovana:
-					case DovozCPStav.VratkaVystavena:
-					case DovozCPStav.OdpisVystaven:
+					case DovozCPStav.VratkaPorizovana:
+					case DovozCPStav.OdpisPorizovan:
 						break;
 					default:
 						if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad?" + Environment.NewLine + Environment.NewLine +
@@ -815,9 +815,9 @@ namespace meltaRex.UserControls.Moduly
 
 				try
 				{
-					// States below VratkaVystavena are saved as DovozCP. All higher states, which
+					// States below VratkaPorizovana are saved as DovozCP. All higher states, which
 					// includes write-offs, are parsed as DovozZV.
-					if (stav < (int)DovozCPStav.VratkaVystavena)
+					if (stav < (int)DovozCPStav.VratkaPorizovana)
 					{
 						DovozCP d = DovozCP.Parse(mc.Číselníky, mc.Páťa.NactiDovozCP((int)mc.GridDovozCP.FocusedDataRow["Id"]));
 						if (d.Status == "D")
@@ -871,7 +871,7 @@ namespace meltaRex.UserControls.Moduly
 		{
 			// StavId is cast to ZV and SO enums by value. The order of checks decides which type a
 			// shared number maps to, and anything unmatched is sent as a CP proposal (CZ415A).
-			if ((DovozZVStav)mc.GridDovozCP.FocusedDataRow["StavId"] == DovozZVStav.NavrhVraceni)
+			if ((DovozZVStav)mc.GridDovozCP.FocusedDataRow["StavId"] == DovozZVStav.VratkaPorizovana)
 			{
 				OdesliDovozZV("CZ490A");
 			}
@@ -1658,7 +1658,7 @@ namespace meltaRex.UserControls.Moduly
 
 					z.Id.UnSet();
 					z.Nazev = "Kopie " + z.Nazev;
-					z.Stav = DovozZVStav.NavrhVraceni;
+					z.Stav = DovozZVStav.VratkaPorizovana;
 					z.VlastnikId = (long)mc.Uživatel.Id;
 					z.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
@@ -2504,9 +2504,9 @@ namespace meltaRex.UserControls.Moduly
 						return;
 					}
 
-					// CZ490A is allowed from NavrhVraceni or VraceniUlozeno; CZ493A only from
+					// CZ490A is allowed from VratkaPorizovana or VraceniUlozeno; CZ493A only from
 					// VraceniUlozeno.
-					if (zpravaKod == "CZ490A" && dzv.Stav != DovozZVStav.NavrhVraceni && dzv.Stav != DovozZVStav.VraceniUlozeno ||
+					if (zpravaKod == "CZ490A" && dzv.Stav != DovozZVStav.VratkaPorizovana && dzv.Stav != DovozZVStav.VraceniUlozeno ||
 						(zpravaKod == "CZ493A" && dzv.Stav != DovozZVStav.VraceniUlozeno))
 					{
 						XtraMessageBox.Show("Dovoz ZV v tomto stavu nelze odeslat.",

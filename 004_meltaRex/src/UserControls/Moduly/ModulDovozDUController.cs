@@ -213,7 +213,7 @@ namespace meltaRex.UserControls.Moduly
 			case DovozDUStav.VyzadanSRU:
 				break;
 			default:
-				if (stav != DovozDUStav.Odstaveno)
+				if (stav != DovozDUStav.Porizovano)
 				{
 					this.OnProhlednout();
 					return;

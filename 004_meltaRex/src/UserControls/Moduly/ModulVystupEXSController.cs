@@ -86,7 +86,7 @@ namespace meltaRex.UserControls.Moduly
             Cursor.Current = Cursors.WaitCursor;
             VystupEXS vyvozu = VystupEXS.Parse(mc.Číselníky, mc.Páťa.NactiVystupEXS((int)mc.GridVystupEXS.FocusedDataRow["Id"]));
 
-            if (vyvozu.Stav == VystupEXSStav.Rozpracovany
+            if (vyvozu.Stav == VystupEXSStav.Porizovano
                 || vyvozu.Stav == VystupEXSStav.Zamitnuty
                 || vyvozu.Stav == VystupEXSStav.Odbaven)
             {
@@ -131,11 +131,11 @@ namespace meltaRex.UserControls.Moduly
 
             VystupEXSStav stav = (VystupEXSStav)mc.GridVystupEXS.FocusedDataRow["StavId"];
 
-            if ((mc.Uživatel.Oprávnění & OprávněníUživatele.SpravceAplikace) > 0 || stav == VystupEXSStav.Rozpracovany)
+            if ((mc.Uživatel.Oprávnění & OprávněníUživatele.SpravceAplikace) > 0 || stav == VystupEXSStav.Porizovano)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    if (stav != VystupEXSStav.Rozpracovany)
+                    if (stav != VystupEXSStav.Porizovano)
                         if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad?" + Environment.NewLine + Environment.NewLine +
                             "Doklad se nachází ve stavu, kdy by smazán být neměl," + Environment.NewLine + "čeká pravděpodobně na zprávu od celního úřadu.", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
                             return;
@@ -162,7 +162,7 @@ namespace meltaRex.UserControls.Moduly
         public override void OnOdeslat()
         {
             VystupEXSStav stav = (VystupEXSStav)mc.GridVystupEXS.FocusedDataRow["StavId"];
-            if (stav == VystupEXSStav.Rozpracovany) OdesliVystupEXS("D_N_EXS");
+            if (stav == VystupEXSStav.Porizovano) OdesliVystupEXS("D_N_EXS");
             if (stav == VystupEXSStav.Zamitnuty) OdesliVystupEXS("D_N_OPRX");
         }
 
@@ -212,7 +212,7 @@ namespace meltaRex.UserControls.Moduly
                 foreach (int idVystupEXS in mc.GridVystupEXS.selectedId)
                 {
                     VystupEXS vv = VystupEXS.Parse(mc.Číselníky, mc.Páťa.NactiVystupEXS(idVystupEXS));
-                    if (vv.Stav == VystupEXSStav.Rozpracovany)
+                    if (vv.Stav == VystupEXSStav.Porizovano)
                     {
                         try
                         {
@@ -243,7 +243,7 @@ namespace meltaRex.UserControls.Moduly
             foreach (int idVystupEXS in mc.GridVystupEXS.selectedId)
             {
                 VystupEXS xTrans = VystupEXS.Parse(mc.Číselníky, mc.Páťa.NactiVystupEXS(idVystupEXS));
-                if (xTrans.Stav == VystupEXSStav.Rozpracovany)
+                if (xTrans.Stav == VystupEXSStav.Porizovano)
                     OdesliVystupEXS("D_N_EXS", idVystupEXS);
             }
         }
@@ -320,7 +320,7 @@ namespace meltaRex.UserControls.Moduly
                     {
                         case "D_N_EXS":
                             {
-                                if (vyvozu.Stav != VystupEXSStav.Rozpracovany)
+                                if (vyvozu.Stav != VystupEXSStav.Porizovano)
                                 {
                                     XtraMessageBox.Show("Tento doklad nelze odeslat, protože byl již odeslán.", "Odeslání dokladu", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
@@ -445,7 +445,7 @@ namespace meltaRex.UserControls.Moduly
                 copy.Nazev = ((status() == "D" ? "Demoverze - " : "") + "Kopie " + copy.Nazev);
                 if (status() == "D")
                     copy.Status = status();
-                copy.Stav = VystupEXSStav.Rozpracovany;
+                copy.Stav = VystupEXSStav.Porizovano;
                 copy.VlastnikId = (CeleCislo)mc.Uživatel.Id;// UserID;
                 copy.VlastnikPracoviste = mc.Uživatel.Pracoviště;// Workplace;
                 if (ConfigurationSettings.AppSettings["Priravik"] != null && ConfigurationSettings.AppSettings["Priravik"].ToLower().Trim() == "true")

@@ -123,7 +123,7 @@ namespace meltaRex.UserControls.Moduly
             if (!vexs.Metadata_Aktivni.Value)
                 return;
             VystupEXSStav stav = (VystupEXSStav) vexs.Metadata_Stav.Value;
-            bool lzeUpravit = stav == VystupEXSStav.NEODESLANA || stav == VystupEXSStav.ZAMITNUTA_TOCL || stav == VystupEXSStav.OBSAHUJICI_CHYBY_TOCL;
+            bool lzeUpravit = stav == VystupEXSStav.Porizovano || stav == VystupEXSStav.ZAMITNUTA_TOCL || stav == VystupEXSStav.OBSAHUJICI_CHYBY_TOCL;
             if (lzeUpravit && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || this.mc.Uživatel.Pracoviště == vexs.Metadata_VlastnikPracoviste && ((long) (long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long) (long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
             {
                 if (!FormHelper.CanShowForm(uuid, (Type) null))

@@ -2211,7 +2211,7 @@ namespace meltaRex.UserControls.Moduly
                 vystupNew.CRES02 = null;
                 vystupNew.CRES03.UnSet();
                 vystupNew.H36.UnSet();
-                vystupNew.Stav = VystupStav.Rozpracován;
+                vystupNew.Stav = VystupStav.Porizovano;
                 vystupNew.PredchoziStav = VystupStav.Unset;
                 vystupNew.VlastnikId = (int)mc.Uživatel.Id;
                 vystupNew.VlastnikPracoviste = mc.Uživatel.Pracoviště;

@@ -159,7 +159,7 @@ namespace meltaRex.UserControls.Moduly
             if (mc.GridVystup.DataRowCount == 0) return;
             Cursor.Current = Cursors.WaitCursor;
             VystupData vystup = VystupData.Parse(mc.Číselníky, mc.Páťa.NačtiVystup((int)mc.GridVystup.FocusedDataRow["Id"]));
-            if (vystup.Stav == VystupStav.Pripraven)
+            if (vystup.Stav == VystupStav.Porizovano)
             {
                 if (mc.Uživatel.Id == vystup.VlastnikId || (mc.Uživatel.Pracoviště == vystup.VlastnikPracoviste && (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíVňutřPracoviště) != 0) || (mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.ProhlíženíCeléFirmy) != 0)
                 {
@@ -219,11 +219,11 @@ namespace meltaRex.UserControls.Moduly
                 return;
             //Pokud je uživatel admin a nebo je výstup ve stavu vystaven, pak se může mazat
             VystupStav stav = (VystupStav)mc.GridVystup.FocusedDataRow["StavId"];
-            if (((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Administrátor) > 0) || stav == VystupStav.Pripraven)
+            if (((mc.Uživatel.Oprávnění & ZallaDor.Ncts.Klient.Oprávnění.Administrátor) > 0) || stav == VystupStav.Porizovano)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    if (stav != VystupStav.Pripraven)
+                    if (stav != VystupStav.Porizovano)
                     {
                         if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad?" + System.Environment.NewLine + System.Environment.NewLine + "Doklad se nachází ve stavu, kdy by smazán být neměl," + System.Environment.NewLine + "čeká pravděpodobně na zprávu od celního úřadu.", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
                             return;
@@ -308,7 +308,7 @@ namespace meltaRex.UserControls.Moduly
                     VystupData vystup = VystupData.Parse(mc.Číselníky, mc.Páťa.NačtiVystup(id));
                     try
                     {
-                        if (vystup.Stav == VystupStav.Pripraven)
+                        if (vystup.Stav == VystupStav.Porizovano)
                         {
                             if (vystup.Poznamka != null)
                             {
@@ -358,7 +358,7 @@ namespace meltaRex.UserControls.Moduly
             foreach (int id in mc.GridVystup.selectedId)
             {
                 VystupData vystup = VystupData.Parse(mc.Číselníky, mc.Páťa.NačtiVystup(id));
-                if (vystup.Stav == VystupStav.Pripraven)
+                if (vystup.Stav == VystupStav.Porizovano)
                 {
                     OdesliVystup("D_N_UKOV", id);
                 }
@@ -434,13 +434,13 @@ namespace meltaRex.UserControls.Moduly
 
                 if (zpravaKod == "D_N_UKOV")
                 {
-                    if (vystup.Stav != VystupStav.Pripraven && vystup.Stav != VystupStav.Predijat)
+                    if (vystup.Stav != VystupStav.Porizovano && vystup.Stav != VystupStav.Predijat)
                     {
                         XtraMessageBox.Show("Tento doklad nelze odeslat, protože byl již odeslán.", "Odeslání dokladu",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    if (vystup.Stav == VystupStav.Pripraven)
+                    if (vystup.Stav == VystupStav.Porizovano)
                     {
                         if (vystup.H01 == null || vystup.H01.Length == 0)
                         {
@@ -467,7 +467,7 @@ namespace meltaRex.UserControls.Moduly
 
                     vystup.MH02 = new Datum(DateTime.Now);
 
-                    if (vystup.Stav == VystupStav.Pripraven)
+                    if (vystup.Stav == VystupStav.Porizovano)
                     {
                         xmlZprava = vystup.Transform("D_N_UKOV");
                         DokladyHelper.WriteStringToFile(xmlZprava, @"c:\temp\D_N_UKOV.xml");
@@ -574,7 +574,7 @@ namespace meltaRex.UserControls.Moduly
                     if (status() == "D")
                         vystup.Status = status();
 
-                    vystup.Stav = vystupPuvodni.Stav < VystupStav.Predijat ? VystupStav.Pripraven : VystupStav.Predijat;
+                    vystup.Stav = vystupPuvodni.Stav < VystupStav.Predijat ? VystupStav.Porizovano : VystupStav.Predijat;
                     vystup.VlastnikId = mc.Uživatel.Id;
                     vystup.VlastnikPracoviste = mc.Uživatel.Pracoviště;
                     
@@ -798,7 +798,7 @@ namespace meltaRex.UserControls.Moduly
                         {
                             VystupData vystup = new VystupData(mc.Číselníky, xmlDokument);
 
-                            vystup.Stav = VystupStav.Pripraven;
+                            vystup.Stav = VystupStav.Porizovano;
                             vystup.VlastnikId = mc.Uživatel.Id;
                             vystup.VlastnikPracoviste = mc.Uživatel.Pracoviště;
                             vystup.H02 = null;

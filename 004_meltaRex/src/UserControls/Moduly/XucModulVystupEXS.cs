@@ -142,7 +142,7 @@ namespace meltaRex.UserControls.Moduly
 
 				// Editing is allowed in all three draft states.
 				switch(stav) {
-					case VystupEXSStav.RozpracovanyPotComunikacniProstredi:
+					case VystupEXSStav.Porizovano:
 					case VystupEXSStav.RozpracovanyVcComunikacniProstredi:
 					case VystupEXSStav.RozpracovanyVeSpravnemFormatu:
 						_modulController.IsEnabledUpravit = true;
@@ -153,7 +153,7 @@ namespace meltaRex.UserControls.Moduly
 				}
 
 				// Sending is allowed in only two of those states.
-				if( stav == VystupEXSStav.RozpracovanyPotComunikacniProstredi ||
+				if( stav == VystupEXSStav.Porizovano ||
 					stav == VystupEXSStav.RozpracovanyVcComunikacniProstredi) {
 
 					_modulController.IsEnabledOdeslat = true;
@@ -163,7 +163,7 @@ namespace meltaRex.UserControls.Moduly
 
 				// Deleting is allowed in two draft states, or in any state for SUPERADMIN.
 				switch(stav) {
-					case VystupEXSStav.RozpracovanyPotComunikacniProstredi:
+					case VystupEXSStav.Porizovano:
 					case VystupEXSStav.RozpracovanyVeSpravnemFormatu:
 						_modulController.IsEnabledSmazat = true;
 						break;
@@ -191,7 +191,7 @@ namespace meltaRex.UserControls.Moduly
 
 			_modulController.IsEnabledProhlednout = true;
 
-			if((VystupEXSStav)this.GridVystupEXS.FocusedDataRow["StavId"] == VystupEXSStav.RozpracovanyPotComunikacniProstredi) {
+			if((VystupEXSStav)this.GridVystupEXS.FocusedDataRow["StavId"] == VystupEXSStav.Porizovano) {
 				_modulController.IsEnabledOdeslat = true;
 			}
 
@@ -292,7 +292,7 @@ namespace meltaRex.UserControls.Moduly
 			// Only a draft in state RozpracovanyPotComunikacniProstredi opens in the editable
 			// form, and only for its owner, a SPRAVCE at the owner's workplace, or an ADMIN. Every
 			// other case, including the other draft states, opens the read-only browser view.
-			if (vystupEXS.Stav == VystupEXSStav.RozpracovanyPotComunikacniProstredi &&
+			if (vystupEXS.Stav == VystupEXSStav.Porizovano &&
 		  		(((ZallaDor.Common.CeleCislo)(long)Uživatel.Id == vystupEXS.VlastnikId) ||	// jsem autorem
 		  		(Uživatel.Pracoviště == vystupEXS.VlastnikPracoviste && ((Uživatel.Oprávnění & Oprávnění.SPRAVCE) != 0)) ||
 				((Uživatel.Oprávnění & Oprávnění.ADMIN) != 0))) {

@@ -178,7 +178,7 @@ namespace meltaRex.UserControls.Moduly
                 // *** Editovací ***
                 switch (stavDoc)
                 {
-                    case VystupEXSStav.N:
+                    case VystupEXSStav.Porizovano:
                     case VystupEXSStav.E:
                     case VystupEXSStav.R:
                         _modulController.IsEnabledUpravit = true;
@@ -186,12 +186,12 @@ namespace meltaRex.UserControls.Moduly
                 }
 
                 // Sending is allowed only from N or E, whereas editing also allows R.
-                _modulController.IsEnabledOdeslat = stavDoc == VystupEXSStav.N || stavDoc == VystupEXSStav.E;
+                _modulController.IsEnabledOdeslat = stavDoc == VystupEXSStav.Porizovano || stavDoc == VystupEXSStav.E;
 
                 // Rows in N or R can always be deleted; any other state needs the 2 << 30 right.
                 switch (stavDoc)
                 {
-                    case VystupEXSStav.N:
+                    case VystupEXSStav.Porizovano:
                     case VystupEXSStav.R:
                         _modulController.IsEnabledSmazat = true;
                         break;                                 

@@ -201,7 +201,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Editing is allowed in Decision, FailedLocalOrDispatched and FailedUncertainty, but
             // sending only in the first two.
-            if (stav == VystupStav.Decision || stav == VystupStav.FailedLocalOrDispatched ||
+            if (stav == VystupStav.Porizovano || stav == VystupStav.FailedLocalOrDispatched ||
                 stav == VystupStav.FailedUncertainty)
             {
                 _modulController.IsEnabledUpravit = true;
@@ -211,7 +211,7 @@ namespace meltaRex.UserControls.Moduly
                 _modulController.IsEnabledUpravit = false;
             }
 
-            if (stav == VystupStav.Decision || stav == VystupStav.FailedLocalOrDispatched)
+            if (stav == VystupStav.Porizovano || stav == VystupStav.FailedLocalOrDispatched)
             {
                 _modulController.IsEnabledOdeslat = true;
             }
@@ -222,7 +222,7 @@ namespace meltaRex.UserControls.Moduly
 
             // A Spravce may delete in any state; other users only in Decision, Deleted or
             // FailedDormant.
-            if (stav == VystupStav.Decision || stav == VystupStav.Deleted || stav == VystupStav.FailedDormant || (Uživatel.Oprávnění & OprávněníUživatele.Spravce) != 0)
+            if (stav == VystupStav.Porizovano || stav == VystupStav.Deleted || stav == VystupStav.FailedDormant || (Uživatel.Oprávnění & OprávněníUživatele.Spravce) != 0)
             {
                 _modulController.IsEnabledSmazat = true;
             }
@@ -274,7 +274,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Flags here are only ever switched on, never off, so anything enabled for a previous
             // row stays enabled.
-            if (stav == VystupStav.Decision)
+            if (stav == VystupStav.Porizovano)
             {
                 _modulController.IsEnabledOdeslat = true;
             }
@@ -423,7 +423,7 @@ namespace meltaRex.UserControls.Moduly
             // The document is loaded fresh from the server so the state and owner checks use
             // current data, not the grid's possibly stale row.
             VystupData vod = VystupData.Parse(mc.Číselníky, mc.Páťa.NačtiVystup((int)GridVystup.FocusedDataRow["Id"]));
-            if (vod.Stav == VystupStav.Decision)
+            if (vod.Stav == VystupStav.Porizovano)
             {
                 // Editing needs the owner, or a qualified user on the owner's workplace, or an
                 // admin; && binds tighter than ||, so the workplace and qualification checks pair

@@ -193,7 +193,7 @@ namespace meltaRex.UserControls.Moduly
 
                 switch (state)
                 {
-                    case VystupStav.VRežiiPodatelny:
+                    case VystupStav.Porizovano:
                     case VystupStav.Rozpracovaný:
                     case VystupStav.VRežiiPostovníhoÚřadu:
                         // Provádět úpravy v připraveném manifestu
@@ -204,11 +204,11 @@ namespace meltaRex.UserControls.Moduly
                         break;
                 }
                 // Odeslat pouze připravený výstup
-                this._modulController.IsEnabledOdeslat = (state == VystupStav.VRežiiPodatelny || state == VystupStav.VRežiiPostovníhoÚřadu);
+                this._modulController.IsEnabledOdeslat = (state == VystupStav.Porizovano || state == VystupStav.VRežiiPostovníhoÚřadu);
 
                 // A document in VRežiiPodatelny can be deleted by anyone on this path; in any
                 // other state the SmazáníDat permission is required.
-                if (state == VystupStav.VRežiiPodatelny || (Uživatel.Oprávnění & Oprávnění.SmazáníDat) != 0)
+                if (state == VystupStav.Porizovano || (Uživatel.Oprávnění & Oprávnění.SmazáníDat) != 0)
                 {
                     this._modulController.IsEnabledSmazat = true;
                 }
