@@ -84,5 +84,50 @@ namespace PostLine.Tests
 
             Assert.Contains("GZB01", chyby);
         }
+        [Fact]
+        public void DovozESD_SavedAgainFromTheEditor_StaysPorizovano()
+        {
+            string název = NovýNázev("ESD");
+            var form = new ZallaDor.Ncts.Klient.FrmDovozESD.FormDovozESD(false, connection, server.Číselníky, new DataSet(), mainForm);
+            ((Control)Field(form, "txtNazev")).Text = název;
+            Call(form, "Uložit");
+            int id = Convert.ToInt32(AssertInList(Databáze().NačtiSeznamDovozESD(User, null), název)["Id"]);
+            form.Dispose();
+
+            // Upravit of the module opens the stored declaration by its Id; Uložit keeps the draft state.
+            form = new ZallaDor.Ncts.Klient.FrmDovozESD.FormDovozESD(connection, server.Číselníky, new DataSet(), mainForm, id);
+            Call(form, "Uložit");
+
+            DataRow row = AssertInList(Databáze().NačtiSeznamDovozESD(User, null), název);
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz.DovozESDStav.Porizovano, (ZallaDor.Ncts.Klient.Dovoz.DovozESDStav)Convert.ToInt32(row["StavId"]));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DovozZV_NewRefundSavedFromFormVratka_IsVratkaPorizovana()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormVratka(connection, server.Číselníky, new DataSet(), mainForm);
+            ((Control)Field(form, "txtNazev")).Text = NovýNázev("ZV");
+            Call(form, "Uložit");
+
+            // ModulDovozCPController.Upravit opens FormVratka for the states from VratkaPorizovana up to OdpisPorizovan.
+            var zv = (ZallaDor.Ncts.Klient.Dovoz_ZV.DovozZV)Field(form, "dovozZV");
+            var uložený = ZallaDor.Ncts.Klient.Dovoz_ZV.DovozZV.Parse(server.Číselníky, connection.NactiDovozZV((int)zv.Id));
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_ZV.DovozZVStav.VratkaPorizovana, uložený.Stav);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DovozCP_NewDeclarationSavedFromFormDovozCP_IsPorizovano()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP(false, connection, server.Číselníky, new DataSet(), mainForm, User);
+            ((Control)Field(form, "txtNazev")).Text = NovýNázev("CP");
+            Call(form, "Uložit");
+
+            var cp = (ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP)Field(form, "dovoz");
+            var uložený = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(server.Číselníky, connection.NactiDovozCP((int)cp.Id));
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano, uložený.Stav);
+            form.Dispose();
+        }
     }
 }
