@@ -401,5 +401,22 @@ namespace PostLine.Tests
                 Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.OdeslánDotazEORI, stored.PredchoziStav);
             }
         }
+        [Fact]
+        public void Vystup_And_VystupEXS_Old_Seznam2_PrintsPorizovanoUnderItsOwnName()
+        {
+            // The lists' "Tisk - Seznam 2" (ModulVyvozVystupController, ModulVystupEXSController) print each document's stored state.
+            var vystup = new ZallaDor.Ncts.Klient.Vyvoz.VystupData(server.Číselníky) { Nazev = "VYSTUP " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            vystup.Stav = ZallaDor.Ncts.Klient.Vyvoz.VystupStav.Porizovano;
+            int idVystupu = (int)ZallaDor.Ncts.Klient.Vyvoz.VystupData.Parse(server.Číselníky, connection.VložVystup(vystup.ToString())).Id;
+            var exs = new ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS(server.Číselníky) { Nazev = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            exs.Stav = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano;
+            int idExs = (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS.Parse(server.Číselníky, connection.VlozVystupEXS(exs.ToString())).Id;
+
+            var seznam = new ZallaDor.Reports.ReportDokladySeznam.ReportVystupSeznam2(new System.Collections.ArrayList { idVystupu }, server.Číselníky, connection);
+            var seznamExs = new ZallaDor.Reports.ReportDokladySeznam.ReportVystupEXSSeznam2(new System.Collections.ArrayList { idExs }, server.Číselníky, connection);
+
+            Assert.Equal("Porizovano", seznam.Model.Rows[0]["Stav"]);
+            Assert.Equal("Porizovano", seznamExs.Model.Rows[0]["Stav"]);
+        }
     }
 }
