@@ -72,7 +72,7 @@ namespace ZallaDor.Ncts.Statistics.Vykon
           break;
         case TypDokladu.Prohlaseni:
         case TypDokladu.Gvh:
-        case TypDokladu.CP:
+        case TypDokladu.DovozCP:
           cmbStav.Properties.Items.Add("<nerozhoduje>");
           cmbStav.Properties.Items.Add("propuštěno");
           cmbStav.Properties.Items.Add("propuštěno" + "  'až'  " + "uzavřeno");

@@ -78,7 +78,7 @@ namespace ZallaDor.Ncts.Statistics
                         case TypDokladu.NCTS_IMPORT:
                         case TypDokladu.EIMPORT:
                         case TypDokladu.IMPORT_LOKALNI:
-                        case TypDokladu.CP:
+                        case TypDokladu.DovozCP:
                             omezeni = (appServer.Uživatel.Oprávnění & TypOprávnění.VIDIM_CELOU_FIRMU_DOKLADY_DOVOZNI_V2) == 0;
                             break;
                         default:
@@ -164,7 +164,7 @@ namespace ZallaDor.Ncts.Statistics
                                         r.DocumentTypeName = "Vývoz-Výstup";
                                         break;
                                     case TypDokladu.IMPORT_LOKALNI:
-                                    case TypDokladu.CP:
+                                    case TypDokladu.DovozCP:
                                         r.DocumentTypeName = "Dovoz CP";
                                         break;
                                 }

@@ -661,7 +661,7 @@ namespace ZallaDor.Ncts.Klient.Import
                             DOkladId = (int)dtz.Rows[0][0];
                         }
                         catch { }
-                        DovozZNH stary = (DovozZNH)db.NactiDoklad(DOkladId, TypDokladu.DovozZnh, codeLists);
+                        DovozZNH stary = (DovozZNH)db.NactiDoklad(DOkladId, TypDokladu.DovozZNH, codeLists);
                         // Only a document still in the Pořizováno state may be replaced. Any other
                         // state is logged as not overwritten and skipped.
                         if (stary.Stav == DovozZNHStav.Pořizováno)

@@ -507,7 +507,7 @@ namespace ZallaDor.Ncts.Klient.Import
 			list.Add(this.ConvertDataTableToXML(dataTable));
 			// This records the part-number prefix against the declaration id so the prefix is
 			// known with the saved records.
-			this.Database.SetPZS_Prefix((int)d.Id, partNumberPrefix, TypDokladu.DOVOZ_CP);
+			this.Database.SetPZS_Prefix((int)d.Id, partNumberPrefix, TypDokladu.DovozCP);
 			return list.ToArray();
 		}
 

@@ -290,7 +290,7 @@ namespace ZallaDor.PostLine.AutoImport
                                 if (znhStr.Length > 0)
                                 {
                                     object znh = DovozZNH.Parse(znhStr);
-                                    db.VlozDoklad(ref znh, TypDokladu.DovozZNavodkaHazard);
+                                    db.VlozDoklad(ref znh, TypDokladu.DovozZNH);
                                 }
                             }
                         }

@@ -91,7 +91,7 @@ namespace ZallaDor.Ncts.Klient
                 OnNovyDoklad(new DokladSeznamEventArgs(-1, -1, (int)manif.Id, -1, (int)manif.VlastnikId, manif.VlastnikPracoviste));
             }
 
-            if (typDokladu == TypDokladu.ZNH)
+            if (typDokladu == TypDokladu.DovozZNH)
             {
                 Dovoz_ZNH.DovozZNH znh = (Dovoz_ZNH.DovozZNH)doklad;
                 // ZNH and ZD use the same fourth slot, so clients cannot tell them apart by
@@ -361,7 +361,7 @@ namespace ZallaDor.Ncts.Klient
                 OnZmenaDoklad(new DokladSeznamEventArgs(-1, -1, (int)manif.Id, -1, (int)manif.VlastnikId, manif.VlastnikPracoviste));
             }
 
-            if (typDokladu == TypDokladu.ZNH)
+            if (typDokladu == TypDokladu.DovozZNH)
             {
                 Dovoz_ZNH.DovozZNH znh = (Dovoz_ZNH.DovozZNH)doklad;
                 OnZmenaDoklad(new DokladSeznamEventArgs(-1, -1, -1, (int)znh.Id, (int)znh.VlastnikId, znh.VlastnikPracoviste));
@@ -488,7 +488,7 @@ namespace ZallaDor.Ncts.Klient
                 case TypDokladu.TCPPrijate:
                      OnZměnaTcp(new TcpSeznamEventArgs(-1, Id, -1, "", TypOperace.Undefined));
                     break;
-                case TypDokladu.ZNH:
+                case TypDokladu.DovozZNH:
                     OnZmenaDoklad(new DokladSeznamEventArgs(-1, -1, -1, Id, -1, ""));
                     break;
             }
@@ -522,7 +522,7 @@ namespace ZallaDor.Ncts.Klient
                 case TypDokladu.TCPPrijate:
                     OnZměnaTcp(new TcpSeznamEventArgs(-1, id, -1, "", TypOperace.Undefined));
                     break;
-                case TypDokladu.ZNH:
+                case TypDokladu.DovozZNH:
                     OnZmenaDoklad(new DokladSeznamEventArgs(-1, -1, -1, id, -1, ""));
                     break;
             }
@@ -543,7 +543,7 @@ namespace ZallaDor.Ncts.Klient
 
             switch (typDokladu)
             {
-                case TypDokladu.ZNH:
+                case TypDokladu.DovozZNH:
                     OnZmenaDoklad(new DokladSeznamEventArgs(-1, -1, -1, Id, -1, ""));
                     break;
             }

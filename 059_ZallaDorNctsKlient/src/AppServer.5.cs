@@ -113,7 +113,7 @@ namespace ZallaDor.Ncts.Klient
                 ZallaDor.Ncts.Klient.Manifest.Manifest d = doklad as ZallaDor.Ncts.Klient.Manifest.Manifest;
                 OdesliXmlZprávu(zpráva, d.POZ01, zpravaNazev, true);
             }
-            if (typDokladu == TypDokladu.Dovoz_ZNH)
+            if (typDokladu == TypDokladu.DovozZNH)
             {
                 ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH d = doklad as ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH;
                 // Only ZNH passes isZNH, so its files always get a GUID-suffixed archive name and

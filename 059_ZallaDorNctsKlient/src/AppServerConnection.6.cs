@@ -189,11 +189,11 @@ namespace ZallaDor.Ncts.Klient
                     }
                 }
             }
-            else if (typDokladu == TypDokladu.DZNH)
+            else if (typDokladu == TypDokladu.DovozZNH)
             {
                 DovozZNH uložený, doklad = DovozZNH.Parse(strDoklad);
-                uložený = (DovozZNH)Páťa.NactiDoklad(doklad.Id, TypDokladu.DZNH);
-                var naposledyUpravenoUlozeneho = (DatumCas)Páťa.NactiNaposledyUpraveno(TypDokladu.DZNH, doklad.Id);
+                uložený = (DovozZNH)Páťa.NactiDoklad(doklad.Id, TypDokladu.DovozZNH);
+                var naposledyUpravenoUlozeneho = (DatumCas)Páťa.NactiNaposledyUpraveno(TypDokladu.DovozZNH, doklad.Id);
 
                 if (ignorovatNaposledyUpraveno == false && uložený.NaposledyUpraveno != doklad.NaposledyUpraveno)
                 {

@@ -249,7 +249,7 @@ namespace ZallaDor.Ncts.Klient
         else if (ea.VystupId != -1)
           this.OnVystupSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Výstup, TypOperace.Nově, ea.VystupId));
         else if (ea.VystupEXSId != -1)
-          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VýstupEXS, TypOperace.Nově, ea.VystupEXSId));
+          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VystupEXS, TypOperace.Nově, ea.VystupEXSId));
       }
     }
     // jednoduché vracení informace o dostupnosti adresáře
@@ -325,7 +325,7 @@ namespace ZallaDor.Ncts.Klient
         else if (ea.VystupId != -1)
           this.OnVystupSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Výstup, TypOperace.Změna, ea.VystupId));
         else if (ea.VystupEXSId != -1)
-          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VýstupEXS, TypOperace.Změna, ea.VystupEXSId));
+          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VystupEXS, TypOperace.Změna, ea.VystupEXSId));
       }
     }
 
@@ -404,7 +404,7 @@ namespace ZallaDor.Ncts.Klient
         else if (ea.VystupId != -1)
           this.OnVystupSeznamInvalid(new SeznamIdEventArgs(TypDokladu.Výstup, TypOperace.Smazán, ea.VystupId));
         else if (ea.VystupEXSId != -1)
-          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VýstupEXS, TypOperace.Smazán, ea.VystupEXSId));
+          this.OnVystupEXSSeznamInvalid(new SeznamIdEventArgs(TypDokladu.VystupEXS, TypOperace.Smazán, ea.VystupEXSId));
       }
     }
 

@@ -37,13 +37,13 @@ namespace ZallaDor.Ncts.Klient
                 doc.Stav = DovozZNHStav.NepotvrzenoPrihlasovatelem;
                 doc.PredchoziStav = DovozZNHStav.Zadano;
 
-                int docId = db.NajdiDokladSInfo(CRN, TypDokladu.ZNH); //existuje doklad se stejným RMRN?
+                int docId = db.NajdiDokladSInfo(CRN, TypDokladu.DovozZNH); //existuje doklad se stejným RMRN?
                 // An existing document may be overwritten only while it is still unconfirmed or
                 // merely entered. Any later state stops the import.
                 if (docId >= 0)
                 {
                     doc.Id = docId;
-                    DovozZNH oldDoc = (DovozZNH)db.NactiDoklad(docId, TypDokladu.ZNH, cis);
+                    DovozZNH oldDoc = (DovozZNH)db.NactiDoklad(docId, TypDokladu.DovozZNH, cis);
                     if ((oldDoc.Stav != DovozZNHStav.NepotvrzenoPrihlasovatelem) && (oldDoc.Stav != DovozZNHStav.Zadano))
                     {
                         ErrAdd("Doklad v tomto stavu nelze měnit.");
@@ -477,8 +477,8 @@ namespace ZallaDor.Ncts.Klient
                 if (docId < 0)
                 {
                     //importovan MRN neexistuje - založim nový doklad
-                    docId = db.VlozDoklad(ref ddoc, TypDokladu.ZNH).Id;
-                    db.UpravInfo(docId, CRN, TypDokladu.ZNH, "", "", "", "", "", "", "", "");
+                    docId = db.VlozDoklad(ref ddoc, TypDokladu.DovozZNH).Id;
+                    db.UpravInfo(docId, CRN, TypDokladu.DovozZNH, "", "", "", "", "", "", "", "");
                     if (ConversionConfig.IsDovozZNHConvertEnabled())
                     {
                         DocAddHelper.DocAdd(ConvertZNH.ToEFC(doc, db, false), TypDokladu.ZNH_EFC, false);
@@ -486,7 +486,7 @@ namespace ZallaDor.Ncts.Klient
                 } 
                 else
                 {
-                    db.UpravDoklad(ref ddoc, TypDokladu.ZNH);
+                    db.UpravDoklad(ref ddoc, TypDokladu.DovozZNH);
                     if (ConversionConfig.IsDovozZNHConvertEnabled())
                     {
                         DocAddHelper.DocAdd(ConvertZNH.ToEFC(doc, db, false), TypDokladu.ZNH_EFC, false);
@@ -585,7 +585,7 @@ namespace ZallaDor.Ncts.Klient
                 // meaning it came from outside.
                 if ((dovoz.Stav == DovozZNHStav.Konano) && (dovoz.Stav != dovoz.PredchoziStav))
                 {
-                    string infoX = db.GetInfo((int)dovoz.Id, TypDokladu.ZNH);
+                    string infoX = db.GetInfo((int)dovoz.Id, TypDokladu.DovozZNH);
                     if ((infoX != null) && (infoX.Trim().Length > 0))
                     {//is response from outside
                         GenerateResponse(dirToExternal, infoX.Trim(), dovoz.H01, "Declaration", "HOLD", "", true, "", "");
@@ -593,7 +593,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 if ((dovoz.Stav == DovozZNHStav.SeVstupenymPozadavkem) && (dovoz.Stav != dovoz.PredchoziStav))
                 {
-                    string infoX = db.GetInfo((int)dovoz.Id, TypDokladu.ZNH);
+                    string infoX = db.GetInfo((int)dovoz.Id, TypDokladu.DovozZNH);
                     if ((infoX != null) && (infoX.Trim().Length > 0))
                     {//is response from outside
                         GenerateResponse(dirToExternal, infoX.Trim(), dovoz.H01, "Declaration", "INSPECTION", "", true, "", "");
@@ -608,7 +608,7 @@ namespace ZallaDor.Ncts.Klient
         static string GetDocumentCZ489A(CeleCislo id,string innerXml = "")
         {
             var result = "";
-            DovozZNH dvdoc = (DovozZNH)db.NactiDoklad((int)id, TypDokladu.ZNH, cis);
+            DovozZNH dvdoc = (DovozZNH)db.NactiDoklad((int)id, TypDokladu.DovozZNH, cis);
 
             //nastavi jmeno souboru
             string cds = "CZ489A";
@@ -630,7 +630,7 @@ namespace ZallaDor.Ncts.Klient
         static string GetDocumentZNH(CeleCislo id)
         {
             var result = "";
-            DovozZNH dvdoc = (DovozZNH)db.NactiDoklad((int)id, TypDokladu.ZNH, cis);
+            DovozZNH dvdoc = (DovozZNH)db.NactiDoklad((int)id, TypDokladu.DovozZNH, cis);
 
             //nastavi jmeno souboru
             string cds = "ZNH";
@@ -660,7 +660,7 @@ namespace ZallaDor.Ncts.Klient
         static string GetDocumentZNHVymer(CeleCislo id)
         {
             var result = "";
-            DovozZNH dvdoc = (DovozZNH)db.NactiDoklad((int)id, TypDokladu.ZNH, cis);
+            DovozZNH dvdoc = (DovozZNH)db.NactiDoklad((int)id, TypDokladu.DovozZNH, cis);
 
             //nastavi jmeno souboru
             string cds = "ZNHVymer";
@@ -690,7 +690,7 @@ namespace ZallaDor.Ncts.Klient
             string result = "";
             try
             {
-                DovozZNH dvdoc = (DovozZNH)db.NactiDoklad(id, TypDokladu.ZNH, cis);
+                DovozZNH dvdoc = (DovozZNH)db.NactiDoklad(id, TypDokladu.DovozZNH, cis);
 
 
                 foreach (G gitem in dvdoc.G)

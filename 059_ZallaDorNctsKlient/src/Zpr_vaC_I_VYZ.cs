@@ -95,7 +95,7 @@ namespace ZallaDor.Ncts.Klient
                 // UpravDoklad takes the document by ref as object, so it is boxed into a local
                 // first.
                 object dvz = DovozZNH;
-                páťa.UpravDoklad(ref dvz, TypDokladu.ZNH);
+                páťa.UpravDoklad(ref dvz, TypDokladu.DovozZNH);
             }
         }
 

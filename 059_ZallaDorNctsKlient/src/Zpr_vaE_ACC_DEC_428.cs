@@ -92,7 +92,7 @@ namespace ZallaDor.Ncts.Klient
       
       _dc.SaveChanges();
 
-      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.NCTS_Dovoz_CP, -1, "", "", false);
+      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.DovozCP, -1, "", "", false);
 
       //status zprávy
       this.SaveGeniusClearanceStatusMessage(ddovozcp);

@@ -96,7 +96,7 @@ namespace ZallaDor.Ncts.Klient
       // Changes are saved before the document lists are refreshed, so the refresh reads the new
       // state.
       _dc.SaveChanges();
-      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.NCTS_Dovoz_CP, -1, "", "", false);
+      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.DovozCP, -1, "", "", false);
 
       //status zprávy
       this.SaveGeniusClearanceStatusMessage(ddovozcp);

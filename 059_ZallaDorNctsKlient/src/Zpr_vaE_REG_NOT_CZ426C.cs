@@ -110,7 +110,7 @@ namespace ZallaDor.Ncts.Klient
 
       _dc.SaveChanges();
 
-      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.NCTS_Dovoz_CP, -1, "", "", false);
+      páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Aktualizace, TypDokladu.DovozCP, -1, "", "", false);
 
       //status zprávy
       this.SaveGeniusClearanceStatusMessage(ddovozcp);
@@ -128,7 +128,7 @@ namespace ZallaDor.Ncts.Klient
 
       // The ZNH list is refreshed under its own document type. Using the CP type would leave the
       // ZNH list out of date.
-      páťa.RaiseDocListInvalid(ddovozznh.ID, TypOperace.Aktualizace, TypDokladu.NCTS_Dovoz_ZNH, -1, "", "", false);
+      páťa.RaiseDocListInvalid(ddovozznh.ID, TypOperace.Aktualizace, TypDokladu.DovozZNH, -1, "", "", false);
 
       //status zprávy
       this.SaveGeniusClearanceStatusMessage(ddovozznh);

@@ -112,14 +112,14 @@ namespace ZallaDor.Ncts.Klient
                 ddovozcp.Metadata_Stav = ddovozcp.Metadata_PredchoziStav;
                 ddovozcp.Metadata_NaposledyUpraveno = DateTime.Now;
                 Queries.SaveChanges(_dc);
-                páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Uprav, TypDokladu.CP, -1, "", "", false);
+                páťa.RaiseDocListInvalid(ddovozcp.ID, TypOperace.Uprav, TypDokladu.DovozCP, -1, "", "", false);
             }
             else if (ddovozznh != null)
             {
                 ddovozznh.Metadata_Stav = ddovozznh.Metadata_PredchoziStav;
                 ddovozznh.Metadata_NaposledyUpraveno = DateTime.Now;
                 Queries.SaveChanges(_dc);
-                páťa.RaiseDocListInvalid(ddovozznh.ID, TypOperace.Uprav, TypDokladu.ZNH, -1, "", "", false);
+                páťa.RaiseDocListInvalid(ddovozznh.ID, TypOperace.Uprav, TypDokladu.DovozZNH, -1, "", "", false);
             }
         }
 

@@ -120,12 +120,12 @@ namespace ZallaDor.Ncts.Klient
           // The original is saved before the copy is attempted. If the copy fails below, the
           // original stays in state 12 and the failure is only logged.
           Queries.SaveChanges(this._dc, new int?());
-          this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
+          this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DovozCP);
           try
           {
             // The copy is then re-read in a separate context. Changes to it are therefore saved by
             // newDbContext, not by _dc.
-            Guid? documentUuId = Queries.DDovozCPGetUUIdById(Queries.CopyDoc(this.ddovozcp.UUID, TypDokladu.DOVOZ_CP, this.ddovozcp.Metadata_VlastnikId.Value), this._dc);
+            Guid? documentUuId = Queries.DDovozCPGetUUIdById(Queries.CopyDoc(this.ddovozcp.UUID, TypDokladu.DovozCP, this.ddovozcp.Metadata_VlastnikId.Value), this._dc);
             PostLineContext newDbContext = Queries.GetNewDbContext();
             try
             {
@@ -146,7 +146,7 @@ namespace ZallaDor.Ncts.Klient
               Queries.SaveChanges(newDbContext, new int?());
               // The list refresh is raised as INSERT, because from the list's point of view the
               // copy is a new document.
-              this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.INSERT, TypDokladu.DOVOZ_CP);
+              this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.INSERT, TypDokladu.DovozCP);
               this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
             }
             finally
@@ -186,7 +186,7 @@ namespace ZallaDor.Ncts.Klient
               // example 2024-01-31T14:05:09.
               this.ddovozcp.Metadata_CUInfo = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
               Queries.SaveChanges(newDbContext, new int?());
-              this.páťa.RaiseDocListInvalid(id, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
+              this.páťa.RaiseDocListInvalid(id, TypOperace.UPDATE, TypDokladu.DovozCP);
               this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
             }
             finally
@@ -212,7 +212,7 @@ namespace ZallaDor.Ncts.Klient
               this.ddovozcp.ImportOperation_amendmentDateAndTime = ddovozCp.ImportOperation_amendmentDateAndTime;
               this.ddovozcp.ImportOperation_amendmentAcceptanceDateAndTime = ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime;
               Queries.SaveChanges(newDbContext, new int?());
-              this.páťa.RaiseDocListInvalid(id, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
+              this.páťa.RaiseDocListInvalid(id, TypOperace.UPDATE, TypDokladu.DovozCP);
               this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
             }
             finally
@@ -232,7 +232,7 @@ namespace ZallaDor.Ncts.Klient
             this.ddovozcp.ImportOperation_amendmentDateAndTime = ddovozCp.ImportOperation_amendmentDateAndTime;
             this.ddovozcp.ImportOperation_amendmentAcceptanceDateAndTime = ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime;
             Queries.SaveChanges(this._dc, new int?());
-            this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
+            this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DovozCP);
           }
         }
       }
@@ -251,7 +251,7 @@ namespace ZallaDor.Ncts.Klient
         this.ddovozznh.Metadata_CUInfo = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
         this.ddovozznh.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
         Queries.SaveChanges(this._dc, new int?());
-        this.páťa.RaiseDocListInvalid(this.ddovozznh.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_ZNH);
+        this.páťa.RaiseDocListInvalid(this.ddovozznh.ID, TypOperace.UPDATE, TypDokladu.DovozZNH);
       }
     }
 

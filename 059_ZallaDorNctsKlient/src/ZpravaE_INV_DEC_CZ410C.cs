@@ -73,7 +73,7 @@ namespace ZallaDor.Ncts.Klient
       this.ddovozcp.ImportOperation_invalidationInitiatedByCustoms = ddovozCp.ImportOperation_invalidationInitiatedByCustoms;
       this.ddovozcp.ImportOperation_invalidationJustification = ddovozCp.ImportOperation_invalidationJustification;
       Queries.SaveChanges(this._dc, new int?());
-      this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DOVOZ_CP);
+      this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DovozCP);
       this.SaveGeniusClearanceStatusMessage(this.ddovozcp);
     }
 

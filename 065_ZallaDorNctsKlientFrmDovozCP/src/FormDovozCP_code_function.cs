@@ -665,7 +665,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 return;
             if (dialog.FileName.Length == 0)
                 return;
-            Import.ImportExcel importExcel = new Import.ImportExcel(ZallaDor.Ncts.Klient.TypDokladu.Dovoz_CP, dialog.FileName, cis, null, null, "_GPA", null, null, null);
+            Import.ImportExcel importExcel = new Import.ImportExcel(ZallaDor.Ncts.Klient.TypDokladu.DovozCP, dialog.FileName, cis, null, null, "_GPA", null, null, null);
             // An empty import result cancels without touching the document.
             if (string.IsNullOrEmpty(importExcel.document)) return;
             Dovoz_CP.DovozCP dov = Dovoz_CP.DovozCP.Parse(cis, importExcel.document);

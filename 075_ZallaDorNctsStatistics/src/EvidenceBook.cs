@@ -130,7 +130,7 @@ namespace ZallaDor.Ncts.Statistics
                         f.ShowDialog(owner);
                         break;
                     }
-                case ZallaDor.Ncts.Klient.TypDokladu.CP:
+                case ZallaDor.Ncts.Klient.TypDokladu.DovozCP:
                     // A null or any other variant falls back to the standard CP form. Only the
                     // exact value "CY" picks the CY form.
                     if (varianta != null && varianta == "CY")
@@ -211,7 +211,7 @@ namespace ZallaDor.Ncts.Statistics
                         f.ShowDialog(owner);
                         break;
                     }
-                case ZallaDor.Ncts.Klient.TypDokladu.CP:
+                case ZallaDor.Ncts.Klient.TypDokladu.DovozCP:
                     if (varianta != null && varianta == "CY")
                     {
                         FormDovozCP_CY f = new FormDovozCP_CY(appServer, ciselniky, uzivatel);

@@ -1458,7 +1458,7 @@ namespace ZallaDor.Ncts.Statistics
                     loadVystup = new LoadVystupDelegate(LoadVyvoz);
                     arLoadVystup = loadVystup.BeginInvoke(totalItems, null, null);
                 }
-                else if (typDokladu == TypDokladu.Dovoz_CP)
+                else if (typDokladu == TypDokladu.DovozCP)
                 {
                     loadDovozCP = new LoadDovozCPDelegate(LoadDovozCP);
                     arLoadDovozCP = loadDovozCP.BeginInvoke(totalItems, null, null);

@@ -199,7 +199,7 @@ namespace ZallaDor.Ncts.Klient
 
         return vysledek;
       }
-      else if (typDokladu == TypDokladu.DovozNH)
+      else if (typDokladu == TypDokladu.DovozZNH)
       {
         DovozZNH dovozZNH = (DovozZNH)doklad;
 

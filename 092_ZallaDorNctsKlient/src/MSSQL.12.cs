@@ -329,7 +329,7 @@ namespace ZallaDor.Ncts.Klient
                 {
                     ins = new SqlCommand("UPDATE Manifest SET Aktivni = 0 WHERE Id = " + Id.ToString(), cs);
                 }
-                if (typDokladu == TypDokladu.Dovoz_ZNH)
+                if (typDokladu == TypDokladu.DovozZNH)
                 {
                     ins = new SqlCommand("UPDATE DovozZNH SET Aktivni = 0 WHERE Id = " + Id.ToString(), cs);
                 }

@@ -450,7 +450,7 @@ namespace ZallaDor.Ncts.Klient
                     cn.Close();
                 }
             }
-            else if (typDokladu == TypDokladu.ReferenceTables_ZNH)
+            else if (typDokladu == TypDokladu.DovozZNH)
             {
                 cn = new SqlConnection(ConnectionString);
                 SqlCommand command = new SqlCommand("SELECT Xml, Vytvoreno, NaposledyUpraveno FROM DovozZNH WHERE Id = @Id", cn);

@@ -284,7 +284,7 @@ namespace ZallaDor.Ncts.Klient
 					// DBNull for this type.
 					sqlDataAdapter.SelectCommand = new SqlCommand("SELECT Id, Nazev, Vlastnik, VlastnikId, MRN, LRN, PocetPolozek, Stav, StavId, Vytvoreno, NaposledyUpraveno, DeklaracePodana, Poznamka, Refc, Info   FROM ManifestView WHERE " + podmínky.ToString(" AND "), sqlConnection1);
 				}
-				else if (typDokladu == TypDokladu.ŽádostovZNH)
+				else if (typDokladu == TypDokladu.DovozZNH)
 				{
 					// This view returns ten columns the common table lacks. They are added here,
 					// before Fill, so that Error mode does not reject them. KopieZakazana and the

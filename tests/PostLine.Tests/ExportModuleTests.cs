@@ -71,8 +71,8 @@ namespace PostLine.Tests
             Click(form, "btConsignmentItemAdd_Click");
             Click(form, "btUlozit_Click");
 
-            // XucModulVystupEXS_v2 reads its list with TypDokladu.EXS.
-            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+            // XucModulVystupEXS_v2 reads its list with TypDokladu.VystupEXS.
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VystupEXS)
                 .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == název).ToList());
             var stored = Queries.VExsGet(row.UUID);
             Assert.Equal("CZ590201", stored.CustomsOfficeOfExitDeclared_referenceNumber);
@@ -325,7 +325,7 @@ namespace PostLine.Tests
                 .Cast<ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz>().Where(d => d.Metadata_Nazev == název).ToList());
             Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVýstup)
                 .Cast<ZallaDor.PostLine.DataEF.Models.VVystup.VVystup>().Where(d => d.Metadata_Nazev == název).ToList());
-            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VystupEXS)
                 .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == "Kopie " + název).ToList());
         }
 

@@ -190,9 +190,9 @@ namespace meltaRex.Controllers
                     // sending as CZ415A, 5 for confirmation sending as CZ471A. The DovozCP controller is
                     // called late-bound, so the shell builds without it; a build that lacks the module gives
                     // null from GetModul, and the catch below ends the loop.
-                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.Dovoz_CP, 1).Rows)
+                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.DovozCP, 1).Rows)
                     {
-                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
+                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.DovozCP)
                         {
                             ((dynamic)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ415A", Convert.ToInt32(dr["Id"]), false);
                         }
@@ -210,9 +210,9 @@ namespace meltaRex.Controllers
                 try
                 {
                     #region NCTS_REVIZE
-                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.Dovoz_CP, 5).Rows)
+                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.DovozCP, 5).Rows)
                     {
-                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
+                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.DovozCP)
                         {
                             ((dynamic)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ471A", Convert.ToInt32(dr["Id"]), false);
                         }

@@ -227,7 +227,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZNH
 
         #endregion QZPO
 
-        public override TypDokladu TypDokladu { get { return TypDokladu.Dovoz_ZNH; } }
+        public override TypDokladu TypDokladu { get { return TypDokladu.DovozZNH; } }
 
 		public DovozZNH()
 		{

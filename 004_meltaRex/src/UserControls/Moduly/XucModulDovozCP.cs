@@ -456,7 +456,7 @@ namespace meltaRex.UserControls.Moduly
                 // this part is ignored, and the document opening below then runs.
                 if (GridDovozCP.gridView.FocusedColumn.Name.StartsWith("colInfo"))
                 {
-                    FormInfo frmInfo = new FormInfo(mc.Páťa, (int)GridDovozCP.FocusedDataRow["Id"], GridDovozCP.FocusedDataRow["Info"].ToString(), TypDokladu.Dovoz_CP,
+                    FormInfo frmInfo = new FormInfo(mc.Páťa, (int)GridDovozCP.FocusedDataRow["Id"], GridDovozCP.FocusedDataRow["Info"].ToString(), TypDokladu.DovozCP,
                                                     GridDovozCP.FocusedDataRow["Info2"].ToString(), GridDovozCP.FocusedDataRow["Info3"].ToString(), GridDovozCP.FocusedDataRow["Info4"].ToString(),
                                                     GridDovozCP.FocusedDataRow["Info5"].ToString(), GridDovozCP.FocusedDataRow["Info6"].ToString(), GridDovozCP.FocusedDataRow["Info7"].ToString(),
                                                     GridDovozCP.FocusedDataRow["Info8"].ToString(), GridDovozCP.FocusedDataRow["Info9"].ToString(), GridDovozCP.gridView.FocusedColumn.Name,
@@ -473,7 +473,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 if (GridDovozCP.gridView.FocusedColumn.Name == "colMrn")
                 {
-                    FormStavMrn frmMrn = new FormStavMrn(GridDovozCP.FocusedDataRow["MRN"].ToString(), TypDokladu.Dovoz_CP);
+                    FormStavMrn frmMrn = new FormStavMrn(GridDovozCP.FocusedDataRow["MRN"].ToString(), TypDokladu.DovozCP);
                     frmMrn.ShowDialog();
                     return;
                 }

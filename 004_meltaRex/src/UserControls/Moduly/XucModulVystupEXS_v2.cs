@@ -27,7 +27,7 @@ namespace meltaRex.UserControls.Moduly
             InitializeComponent();
             
             TypModulu = TypModuluEnum.VystupEXS_v2;
-            GridVystupEXS_v2.ModulTypDokadu = TypDokladu.EXS;
+            GridVystupEXS_v2.ModulTypDokadu = TypDokladu.VystupEXS;
             GridVystupEXS_v2.FocusedDocumentChanged += GridVystupEXS_v2_FocusedRowChanged;
             var defaultVisibleFields = new[] {                                 
                 "Comp_Stav",
@@ -260,7 +260,7 @@ namespace meltaRex.UserControls.Moduly
             }
                 // When showSelected is on, the source is limited to the selected ids; otherwise
                 // null is passed for the id list.
-                GridVystupEXS_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.EXS, mc.GridVystupEXS_v2.showSelected ? mc.GridVystupEXS_v2.selectedId : null);
+                GridVystupEXS_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.VystupEXS, mc.GridVystupEXS_v2.showSelected ? mc.GridVystupEXS_v2.selectedId : null);
         }
 
         #region GridVVystup_events

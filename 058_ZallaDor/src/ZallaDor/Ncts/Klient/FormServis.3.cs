@@ -98,7 +98,7 @@ namespace ZallaDor.Ncts.Klient
                             ts.TabPages.Add(tpVVystup);
                             Width = 420;
                         }
-                        if (typDokladu == TypDokladu.VýstupEXS)
+                        if (typDokladu == TypDokladu.VystupEXS)
                         {
                             ts.TabPages.Add(tpVystupEXS);
                         }
@@ -467,7 +467,7 @@ namespace ZallaDor.Ncts.Klient
 					SelectedValue = (int)rgVVystupStav.Properties.Items[rgVVystupStav.SelectedIndex].Value;
 					Close();
 				}
-				else if (typDokladu == TypDokladu.VýstupEXS)
+				else if (typDokladu == TypDokladu.VystupEXS)
 				{
 					if (rgVystupEXSStav.SelectedIndex == -1)
 					{

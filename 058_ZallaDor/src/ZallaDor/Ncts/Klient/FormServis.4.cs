@@ -277,7 +277,7 @@ namespace ZallaDor.Ncts.Klient
         public DialogResult ShowDialog(int idDokladu, VystupEXSStav vystupEXSStav, string vystupEXSStavPopis, IWin32Window owner, bool v2 = false)
         {
             ResetujFormServis();
-            this.typDokladu = v2 ? TypDokladu.Vystup_EXS_V2 : TypDokladu.Vystup_EXS;
+            this.typDokladu = v2 ? TypDokladu.Vystup_EXS_V2 : TypDokladu.VystupEXS;
             this.idDokladu = idDokladu;
 
             if (this.typDokladu == TypDokladu.Vystup_EXS_V2)
