@@ -129,5 +129,56 @@ namespace PostLine.Tests
             Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano, uložený.Stav);
             form.Dispose();
         }
+        [Fact]
+        public void DovozZNH_v2_ExcelImport_WithTheShippedDefinition_GivesADocumentPerRow()
+        {
+            string soubor = Path.Combine(Path.GetTempPath(), "znh-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string[] ucr = { NovýNázev("UCR"), NovýNázev("UCR") };
+            using (var sešit = new ClosedXML.Excel.XLWorkbook())
+            {
+                var list = sešit.AddWorksheet("List1");
+                // The sheet the definition reads: row 1 header (columns A..AC), B UCR, D gross mass, E HS code, F description.
+                for (int sloupec = 1; sloupec <= 29; sloupec++)
+                    list.Cell(1, sloupec).Value = "Sloupec " + sloupec;
+                for (int i = 0; i < 2; i++)
+                {
+                    list.Cell(i + 2, 2).Value = ucr[i]; list.Cell(i + 2, 4).Value = 1.5; list.Cell(i + 2, 5).Value = "85171300"; list.Cell(i + 2, 6).Value = "Telefon";
+                }
+                sešit.SaveAs(soubor);
+            }
+
+            // The user double-clicks the definition FormImportSelect lists for the kind the module passes.
+            EventHandler výběr = null;
+            výběr = (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Import.FormImportSelect>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible)
+                    return;
+                Application.Idle -= výběr;
+                var definice = (DataTable)Field(dialog, "dtImports");
+                var seznam = (DevExpress.XtraGrid.Views.Grid.GridView)Field(dialog, "viewCodeList");
+                seznam.FocusedRowHandle = definice.Rows.IndexOf(definice.Rows.Cast<DataRow>().Single(r => (string)r["dcCode"] == "DDovozZNH001"));
+                dialog.GetType().GetMethod("ViewCodeList_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { seznam, EventArgs.Empty });
+            };
+            // FormImportSelect reads the definitions beside the program: the shipped one is put there for the run.
+            string definice = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ImportDefDDovozZNH001.xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImportDefDDovozZNH001.xml"), definice, true);
+            Application.Idle += výběr;
+            ZallaDor.Ncts.Klient.Import.ImportExcel import;
+            try
+            {
+                // As ModulDovozZNH_v2Controller.OnImport calls it.
+                import = new ZallaDor.Ncts.Klient.Import.ImportExcel(TypDokladu.DovozZNH, soubor, server.Číselníky, null, null, "", User.Id, User.Pracoviště);
+            }
+            finally
+            {
+                Application.Idle -= výběr;
+                File.Delete(soubor);
+                File.Delete(definice);
+            }
+
+            Assert.Equal("DDovozZNH001", import.code);
+            Assert.Equal(2, import.documents.Length);
+        }
     }
 }
