@@ -246,12 +246,12 @@ namespace meltaRex.UserControls.Moduly
             DovozCPStav stav = (DovozCPStav)GridDovozCP.FocusedDataRow["StavId"];
 
             _modulController.IsEnabledTisk = false;
-            // The declaration print forms are offered only for states ordered before JeVratka, so
+            // The declaration print forms are offered only for states ordered before VratkaPorizovana, so
             // they are off for return and summary documents.
-            _modulController.IsEnabledTiskDV1 = stav < DovozCPStav.JeVratka;
-            _modulController.IsEnabledTiskDD = stav < DovozCPStav.JeVratka;
-            _modulController.IsEnabledTiskJSD = stav < DovozCPStav.JeVratka;
-            _modulController.IsEnabledTiskJSDPlusAWB = stav < DovozCPStav.JeVratka && ConfigurationSettings.AppSettings["Priravik"] != null && ConfigurationSettings.AppSettings["Priravik"].ToLower().Trim() == "true";
+            _modulController.IsEnabledTiskDV1 = stav < DovozCPStav.VratkaPorizovana;
+            _modulController.IsEnabledTiskDD = stav < DovozCPStav.VratkaPorizovana;
+            _modulController.IsEnabledTiskJSD = stav < DovozCPStav.VratkaPorizovana;
+            _modulController.IsEnabledTiskJSDPlusAWB = stav < DovozCPStav.VratkaPorizovana && ConfigurationSettings.AppSettings["Priravik"] != null && ConfigurationSettings.AppSettings["Priravik"].ToLower().Trim() == "true";
             _modulController.IsEnabledExport = true;
 
             _modulController.IsEnabledDoplneniPE = stav == DovozCPStav.Akceptován;
@@ -262,7 +262,7 @@ namespace meltaRex.UserControls.Moduly
 
             // This list of editable states must stay in step with the open-for-edit check in
             // GridDovozCP_DoubleClickRow.
-            if (stav == DovozCPStav.VNavrhu || stav == DovozCPStav.DokonceniVyreseni || stav == DovozCPStav.Akceptován || stav == DovozCPStav.VNavrhuOdmitnut || stav == DovozCPStav.AWBProVyrizeni || stav == DovozCPStav.VymerReset || stav == DovozCPStav.PodminecneDokonceny || stav == DovozCPStav.CeleUvolneno || stav == DovozCPStav.PrijatDovozEDDNevyreseny || stav == DovozCPStav.ProdlouzeniProJinouOsobu || stav == DovozCPStav.JeVratka || stav == DovozCPStav.JeSouhrnne || stav == DovozCPStav.Neurcen || stav == DovozCPStav.NesrovnalostVyreseni)
+            if (stav == DovozCPStav.VNavrhu || stav == DovozCPStav.DokonceniVyreseni || stav == DovozCPStav.Akceptován || stav == DovozCPStav.VNavrhuOdmitnut || stav == DovozCPStav.AWBProVyrizeni || stav == DovozCPStav.VymerReset || stav == DovozCPStav.PodminecneDokonceny || stav == DovozCPStav.CeleUvolneno || stav == DovozCPStav.PrijatDovozEDDNevyreseny || stav == DovozCPStav.ProdlouzeniProJinouOsobu || stav == DovozCPStav.VratkaPorizovana || stav == DovozCPStav.OdpisPorizovan || stav == DovozCPStav.Neurcen || stav == DovozCPStav.NesrovnalostVyreseni)
             {
                 _modulController.IsEnabledUpravit = true;
             }
@@ -270,7 +270,7 @@ namespace meltaRex.UserControls.Moduly
             // Sending is allowed only for drafts, rejected drafts and the other states that await
             // submission.
             _modulController.IsEnabledOdeslat = (stav == DovozCPStav.VNavrhu || stav == DovozCPStav.VNavrhuOdmitnut || stav == DovozCPStav.PrijatDovozEDDNevyreseny
-                                              || stav == DovozCPStav.JeVratka || stav == DovozCPStav.JeSouhrnne
+                                              || stav == DovozCPStav.VratkaPorizovana || stav == DovozCPStav.OdpisPorizovan
                                               || stav == DovozCPStav.ProdlouzeniProJinouOsobu || stav == DovozCPStav.NesrovnalostVyreseni);
             _modulController.IsEnabledPotvrditVratku = stav == DovozCPStav.VraceniUpresneni;
 
@@ -293,8 +293,8 @@ namespace meltaRex.UserControls.Moduly
             }
 
             // A customs assessment exists from PodminecneDokonceny up to, but not including,
-            // JeVratka.
-            if (stav >= DovozCPStav.PodminecneDokonceny && stav < DovozCPStav.JeVratka)
+            // VratkaPorizovana.
+            if (stav >= DovozCPStav.PodminecneDokonceny && stav < DovozCPStav.VratkaPorizovana)
             {
                 _modulController.IsEnabledCelniVymer = true;
             }
@@ -504,7 +504,7 @@ namespace meltaRex.UserControls.Moduly
                 || dovozCP.Stav == DovozCPStav.VNavrhuOdmitnut || dovozCP.Stav == DovozCPStav.AWBProVyrizeni || dovozCP.Stav == DovozCPStav.VymerReset
                 || dovozCP.Stav == DovozCPStav.PodminecneDokonceny
                 || (dovozCP.Stav == DovozCPStav.CeleUvolneno && dovozCP.H03B == "B")
-                || dovozCP.Stav == DovozCPStav.PrijatDovozEDDNevyreseny || dovozCP.Stav == DovozCPStav.JeVratka || dovozCP.Stav == DovozCPStav.JeSouhrnne))
+                || dovozCP.Stav == DovozCPStav.PrijatDovozEDDNevyreseny || dovozCP.Stav == DovozCPStav.VratkaPorizovana || dovozCP.Stav == DovozCPStav.OdpisPorizovan))
             {
                 // Editing requires that the user owns the document, or works at the owner's
                 // workplace and has RozhraníM1, or is an administrator. Anyone else gets the
@@ -513,10 +513,10 @@ namespace meltaRex.UserControls.Moduly
                      (((Uživatel.Pracoviště == dovozCP.VlastnikPracoviste) && ((Uživatel.Oprávnění & Oprávnění.RozhraníM1) == Oprávnění.RozhraníM1))
                       || (((Uživatel.Oprávnění & Oprávnění.Administrátor) == Oprávnění.Administrátor)))))
                 {
-                    // States from JeVratka up to, but not including, JeSouhrnne open the return
-                    // form. JeSouhrnne and later states open the summary form. Earlier states open
+                    // States from VratkaPorizovana up to, but not including, OdpisPorizovan open the return
+                    // form. OdpisPorizovan and later states open the summary form. Earlier states open
                     // the standard declaration form.
-                    if (dovozCP.Stav >= DovozCPStav.JeVratka && dovozCP.Stav < DovozCPStav.JeSouhrnne)
+                    if (dovozCP.Stav >= DovozCPStav.VratkaPorizovana && dovozCP.Stav < DovozCPStav.OdpisPorizovan)
                     {
                         FrmDovozCP.FormVratka frmDovozCPV = new FrmDovozCP.FormVratka(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                                                                                         (int)GridDovozCP.FocusedDataRow["Id"]);
@@ -524,7 +524,7 @@ namespace meltaRex.UserControls.Moduly
                         Cursor.Current = Cursors.Default;
                         frmDovozCPV.Show();
                     }
-                    else if (dovozCP.Stav >= DovozCPStav.JeSouhrnne)
+                    else if (dovozCP.Stav >= DovozCPStav.OdpisPorizovan)
                     {
                         FrmDovozCP.FormSO frmDovozCPSO = new FrmDovozCP.FormSO(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm,
                                                                                   (int)mc.GridDovozCP.FocusedDataRow["Id"]);
