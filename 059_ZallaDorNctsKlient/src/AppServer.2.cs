@@ -565,7 +565,7 @@ namespace ZallaDor.Ncts.Klient
 			{
 				var masterUser = GetMasterUser();
 				vyvoz.Id.UnSet();
-				vyvoz.Stav = Vyvoz.VyvozStav.Novy;
+				vyvoz.Stav = Vyvoz.VyvozStav.Porizovano;
 				vyvoz.VlastnikId = masterUser.Id;
 				vyvoz.VlastnikPracoviste = "";
 				VložVyvoz(vyvoz);
@@ -594,7 +594,7 @@ namespace ZallaDor.Ncts.Klient
 			{
 				var masterUser = GetMasterUser();
 				dovozSD.Id.UnSet();
-				dovozSD.Stav = DovozSDStav.Novy;
+				dovozSD.Stav = DovozSDStav.Porizovano;
 				dovozSD.VlastnikId = masterUser.Id;
 				dovozSD.VlastnikPracoviste = "";
 				VlozDovozSD(ref dovozSD);

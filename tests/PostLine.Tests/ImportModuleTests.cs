@@ -180,5 +180,42 @@ namespace PostLine.Tests
             Assert.Equal("DDovozZNH001", import.code);
             Assert.Equal(2, import.documents.Length);
         }
+        [Fact]
+        public void DovozDU_Porizovano_UpravitOfTheModule_OpensTheEditor()
+        {
+            string název = NovýNázev("DU");
+            var nový = new ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU(Guid.Empty, FormParams(), "D", null);
+            ((ZallaDor.PostLine.DataEF.Models.DovozDU.DovozDU)Field(nový, "dovozDU")).Metadata_Nazev = název;
+            nový.GetType().GetMethod("btUlozit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nový, new object[] { nový, EventArgs.Empty });
+            nový.Dispose();
+
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Číselníky = server.Číselníky;
+            mc.Uživatel = User;
+            mc.Databáze = DatabaseRef.db;
+            // The main window the editor is centred on (App.Start creates it after the login).
+            if (mc.mainForm == null)
+                mc.mainForm = new meltaRex.Forms.XtraFormMain();
+            var modul = (meltaRex.UserControls.Moduly.XucModulDovozDU)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozDU, true, false);
+            using (var okno = new Form())
+            {
+                modul.Dock = DockStyle.Fill;
+                okno.Controls.Add(modul);
+                okno.Show();
+                modul.NactiDovozDUSeznam();
+                Application.DoEvents();
+                var grid = modul.GridM;
+                grid.gridView.FocusedRowHandle = Enumerable.Range(0, grid.DataRowCount).Single(i => (string)grid.gridView.GetRowCellValue(i, "Metadata_Nazev") == název);
+
+                // The list's Upravit of a Pořizováno document: the editor, not the preview.
+                modul.GetModulController.OnUpravit();
+                Application.DoEvents();
+
+                var editor = Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU>().Single(f => f.Visible);
+                editor.Close();
+                okno.Controls.Clear();
+            }
+        }
     }
 }

@@ -7,8 +7,8 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 	{
 		#region Vlastnosti
 
-		public VyvozStav Stav = VyvozStav.NezadanoDatum;
-		public VyvozStav PredchoziStav = VyvozStav.NezadanoDatum;
+		public VyvozStav Stav = VyvozStav.Nenastaven;
+		public VyvozStav PredchoziStav = VyvozStav.Nenastaven;
 		public ZallaDor.Common.DatumCas QOPR01;
 		public string QOPR04;
 		public ZallaDor.Common.DatumCas QOPR02;
@@ -349,8 +349,8 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 			// A missing Stav element falls back to NezadanoDatum. An element whose text is not a
 			// VyvozStav name makes Enum.Parse throw, so a renamed enum member cannot be read from
 			// older saved files.
-			Stav = (node = doc.SelectSingleNode("/*/Stav")) != null ? (VyvozStav)System.Enum.Parse(typeof(VyvozStav), node.InnerText) : VyvozStav.NezadanoDatum;
-			PredchoziStav = (node = doc.SelectSingleNode("/*/PredchoziStav")) != null ? (VyvozStav)System.Enum.Parse(typeof(VyvozStav), node.InnerText) : VyvozStav.NezadanoDatum;
+			Stav = (node = doc.SelectSingleNode("/*/Stav")) != null ? (VyvozStav)System.Enum.Parse(typeof(VyvozStav), node.InnerText) : VyvozStav.Nenastaven;
+			PredchoziStav = (node = doc.SelectSingleNode("/*/PredchoziStav")) != null ? (VyvozStav)System.Enum.Parse(typeof(VyvozStav), node.InnerText) : VyvozStav.Nenastaven;
 
 			this.QH16 = doc.GetNodeAsCeleCislo("/*/H/QH16");
 			this.QH61 = doc.GetNodeAsCeleCislo("/*/H/QH61");
