@@ -293,7 +293,7 @@ namespace ZallaDor.PostLine.AutoImport
                                     object znh = DovozZNH.Parse(znhStr);
                                     ((DovozZNH)znh).Stav = DovozZNHStav.Rozpracován;
                                     ((DovozZNH)znh).VlastnikId = userId;
-                                    db.VlozDoklad(ref znh, TypDokladu.DovozZNavodkaHazard);
+                                    db.VlozDoklad(ref znh, TypDokladu.DovozZNH);
                                 }
                             }
                         }

@@ -71,8 +71,8 @@ namespace PostLine.Tests
             Click(form, "btConsignmentItemAdd_Click");
             Click(form, "btUlozit_Click");
 
-            // XucModulVystupEXS_v2 reads its list with TypDokladu.EXS.
-            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+            // XucModulVystupEXS_v2 reads its list with TypDokladu.VystupEXS.
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VystupEXS)
                 .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == název).ToList());
             var stored = Queries.VExsGet(row.UUID);
             Assert.Equal("CZ590201", stored.CustomsOfficeOfExitDeclared_referenceNumber);
@@ -191,7 +191,7 @@ namespace PostLine.Tests
             Assert.Equal(2, stored.G.Count);
             Assert.Equal(17m, (decimal)stored.H45);
             // The state in which ModulVystupEXSController edits and sends it.
-            Assert.Equal(ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Rozpracovany, stored.Stav);
+            Assert.Equal(ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano, stored.Stav);
             form.Dispose();
 
             // Edit, as ModulVystupEXSController.OnUpravit opens it: the server takes the change of a draft.
@@ -324,7 +324,7 @@ namespace PostLine.Tests
                 .Cast<ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz>().Where(d => d.Metadata_Nazev == název).ToList());
             Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VVýstup)
                 .Cast<ZallaDor.PostLine.DataEF.Models.VVystup.VVystup>().Where(d => d.Metadata_Nazev == název).ToList());
-            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+            Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VystupEXS)
                 .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == "Kopie " + název).ToList());
         }
 
@@ -482,6 +482,24 @@ namespace PostLine.Tests
             Assert.Equal("Notebooky", položka.Commodity_descriptionOfGoods);
             Assert.Equal("Odesílatel s.r.o.", položka.Consignor_name);
             Assert.Equal("Příjemce a.s.", položka.Consignee_name);
+        }
+
+        [Fact]
+        public void Vystup_And_VystupEXS_Old_Seznam2_PrintsPorizovanoUnderItsOwnName()
+        {
+            // The lists' "Tisk - Seznam 2" (ModulVyvozVystupController, ModulVystupEXSController) print each document's stored state.
+            var vystup = new ZallaDor.Ncts.Klient.Vyvoz.VystupData(server.Číselníky) { Nazev = "VYSTUP " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            vystup.Stav = ZallaDor.Ncts.Klient.Vyvoz.VystupStav.Porizovano;
+            int idVystupu = (int)ZallaDor.Ncts.Klient.Vyvoz.VystupData.Parse(server.Číselníky, connection.VložVystup(vystup.ToString())).Id;
+            var exs = new ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS(server.Číselníky) { Nazev = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            exs.Stav = ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano;
+            int idExs = (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS.Parse(server.Číselníky, connection.VlozVystupEXS(exs.ToString())).Id;
+
+            var seznam = new ZallaDor.Reports.ReportDokladySeznam.ReportVystupSeznam2(new System.Collections.ArrayList { idVystupu }, server.Číselníky, connection);
+            var seznamExs = new ZallaDor.Reports.ReportDokladySeznam.ReportVystupEXSSeznam2(new System.Collections.ArrayList { idExs }, server.Číselníky, connection);
+
+            Assert.Equal("Porizovano", seznam.Model.Rows[0]["Stav"]);
+            Assert.Equal("Porizovano", seznamExs.Model.Rows[0]["Stav"]);
         }
     }
 }

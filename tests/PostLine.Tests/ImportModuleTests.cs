@@ -67,5 +67,139 @@ namespace PostLine.Tests
             string program = Path.GetDirectoryName(typeof(meltaRex.UserControls.Moduly.XucModulDovozESD).Assembly.Location);
             Assert.Equal(Path.Combine(program, "PelvavioEsdImport.dll"), typeof(ZallaDor.PelvavioEsdImport.PelvavioEsdImport).Assembly.Location);
         }
+
+        [Fact]
+        public void DovozESD_SavedAgainFromTheEditor_StaysPorizovano()
+        {
+            string název = NovýNázev("ESD");
+            var form = new ZallaDor.Ncts.Klient.FrmDovozESD.FormDovozESD(false, connection, server.Číselníky, new DataSet(), mainForm);
+            ((Control)Field(form, "txtNazev")).Text = název;
+            Call(form, "Uložit");
+            int id = Convert.ToInt32(AssertInList(Databáze().NačtiSeznamDovozESD(User, null), název)["Id"]);
+            form.Dispose();
+
+            // Upravit of the module opens the stored declaration by its Id; Uložit keeps the draft state.
+            form = new ZallaDor.Ncts.Klient.FrmDovozESD.FormDovozESD(connection, server.Číselníky, new DataSet(), mainForm, id);
+            Call(form, "Uložit");
+
+            DataRow row = AssertInList(Databáze().NačtiSeznamDovozESD(User, null), název);
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz.DovozESDStav.Porizovano, (ZallaDor.Ncts.Klient.Dovoz.DovozESDStav)Convert.ToInt32(row["StavId"]));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DovozZV_NewRefundSavedFromFormVratka_IsVratkaPorizovana()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormVratka(connection, server.Číselníky, new DataSet(), mainForm);
+            ((Control)Field(form, "txtNazev")).Text = NovýNázev("ZV");
+            Call(form, "Uložit");
+
+            // ModulDovozCPController.Upravit opens FormVratka for the states from VratkaPorizovana up to OdpisPorizovan.
+            var zv = (ZallaDor.Ncts.Klient.Dovoz_ZV.DovozZV)Field(form, "dovozZV");
+            var uložený = ZallaDor.Ncts.Klient.Dovoz_ZV.DovozZV.Parse(server.Číselníky, connection.NactiDovozZV((int)zv.Id));
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_ZV.DovozZVStav.VratkaPorizovana, uložený.Stav);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DovozCP_NewDeclarationSavedFromFormDovozCP_IsPorizovano()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP(false, connection, server.Číselníky, new DataSet(), mainForm, User);
+            ((Control)Field(form, "txtNazev")).Text = NovýNázev("CP");
+            Call(form, "Uložit");
+
+            var cp = (ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP)Field(form, "dovoz");
+            var uložený = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(server.Číselníky, connection.NactiDovozCP((int)cp.Id));
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano, uložený.Stav);
+            form.Dispose();
+        }
+        [Fact]
+        public void DovozZNH_v2_ExcelImport_WithTheShippedDefinition_GivesADocumentPerRow()
+        {
+            string soubor = Path.Combine(Path.GetTempPath(), "znh-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string[] ucr = { NovýNázev("UCR"), NovýNázev("UCR") };
+            using (var sešit = new ClosedXML.Excel.XLWorkbook())
+            {
+                var list = sešit.AddWorksheet("List1");
+                // The sheet the definition reads: row 1 header (columns A..AC), B UCR, D gross mass, E HS code, F description.
+                for (int sloupec = 1; sloupec <= 29; sloupec++)
+                    list.Cell(1, sloupec).Value = "Sloupec " + sloupec;
+                for (int i = 0; i < 2; i++)
+                {
+                    list.Cell(i + 2, 2).Value = ucr[i]; list.Cell(i + 2, 4).Value = 1.5; list.Cell(i + 2, 5).Value = "85171300"; list.Cell(i + 2, 6).Value = "Telefon";
+                }
+                sešit.SaveAs(soubor);
+            }
+
+            // The user double-clicks the definition FormImportSelect lists for the kind the module passes.
+            EventHandler výběr = null;
+            výběr = (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Import.FormImportSelect>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible)
+                    return;
+                Application.Idle -= výběr;
+                var definice = (DataTable)Field(dialog, "dtImports");
+                var seznam = (DevExpress.XtraGrid.Views.Grid.GridView)Field(dialog, "viewCodeList");
+                seznam.FocusedRowHandle = definice.Rows.IndexOf(definice.Rows.Cast<DataRow>().Single(r => (string)r["dcCode"] == "DDovozZNH001"));
+                dialog.GetType().GetMethod("ViewCodeList_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { seznam, EventArgs.Empty });
+            };
+            // FormImportSelect reads the definitions beside the program: the shipped one is put there for the run.
+            string definice = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ImportDefDDovozZNH001.xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImportDefDDovozZNH001.xml"), definice, true);
+            Application.Idle += výběr;
+            ZallaDor.Ncts.Klient.Import.ImportExcel import;
+            try
+            {
+                // As ModulDovozZNH_v2Controller.OnImport calls it.
+                import = new ZallaDor.Ncts.Klient.Import.ImportExcel(TypDokladu.DovozZNH, soubor, server.Číselníky, null, null, "", User.Id, User.Pracoviště);
+            }
+            finally
+            {
+                Application.Idle -= výběr;
+                File.Delete(soubor);
+                File.Delete(definice);
+            }
+
+            Assert.Equal("DDovozZNH001", import.code);
+            Assert.Equal(2, import.documents.Length);
+        }
+        [Fact]
+        public void DovozDU_Porizovano_UpravitOfTheModule_OpensTheEditor()
+        {
+            string název = NovýNázev("DU");
+            var nový = new ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU(Guid.Empty, FormParams(), "D", null);
+            ((ZallaDor.PostLine.DataEF.Models.DovozDU.DovozDU)Field(nový, "dovozDU")).Metadata_Nazev = název;
+            nový.GetType().GetMethod("btUlozit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nový, new object[] { nový, EventArgs.Empty });
+            nový.Dispose();
+
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Číselníky = server.Číselníky;
+            mc.Uživatel = User;
+            mc.Databáze = DatabaseRef.db;
+            // The main window the editor is centred on (App.Start creates it after the login).
+            if (mc.mainForm == null)
+                mc.mainForm = new meltaRex.Forms.XtraFormMain();
+            var modul = (meltaRex.UserControls.Moduly.XucModulDovozDU)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozDU, true, false);
+            using (var okno = new Form())
+            {
+                modul.Dock = DockStyle.Fill;
+                okno.Controls.Add(modul);
+                okno.Show();
+                modul.NactiDovozDUSeznam();
+                Application.DoEvents();
+                var grid = modul.GridM;
+                grid.gridView.FocusedRowHandle = Enumerable.Range(0, grid.DataRowCount).Single(i => (string)grid.gridView.GetRowCellValue(i, "Metadata_Nazev") == název);
+
+                // The list's Upravit of a Pořizováno document: the editor, not the preview.
+                modul.GetModulController.OnUpravit();
+                Application.DoEvents();
+
+                var editor = Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU>().Single(f => f.Visible);
+                editor.Close();
+                okno.Controls.Clear();
+            }
+        }
     }
 }

@@ -188,9 +188,9 @@ namespace meltaRex.Controllers
                     #region NCTS
                     // The last argument selects which pending documents are returned: 1 for first
                     // sending as CZ415A, 5 for confirmation sending as CZ471A.
-                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.Dovoz_CP, 1).Rows)
+                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.DovozCP, 1).Rows)
                     {
-                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
+                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.DovozCP)
                         {
                             ((ModulDovozCPController)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ415A", Convert.ToInt32(dr["Id"]), false);
                         }
@@ -208,9 +208,9 @@ namespace meltaRex.Controllers
                 try
                 {
                     #region NCTS_REVIZE
-                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.Dovoz_CP, 5).Rows)
+                    foreach (DataRow dr in Databáze.GetDocumentsToAutoSend(userId, TypDokladu.DovozCP, 5).Rows)
                     {
-                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.Dovoz_CP)
+                        if ((TypDokladu)dr["TypDokladu"] == TypDokladu.DovozCP)
                         {
                             ((ModulDovozCPController)ModulyController.GetModul(TypModuluEnum.DovozCP, true, true).GetModulController).OdesliDovozCP("CZ471A", Convert.ToInt32(dr["Id"]), false);
                         }

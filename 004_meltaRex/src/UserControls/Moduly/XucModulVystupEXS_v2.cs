@@ -27,7 +27,7 @@ namespace meltaRex.UserControls.Moduly
             InitializeComponent();
             
             TypModulu = TypModuluEnum.VystupEXS_v2;
-            GridVystupEXS_v2.ModulTypDokadu = TypDokladu.EXS;
+            GridVystupEXS_v2.ModulTypDokadu = TypDokladu.VystupEXS;
             GridVystupEXS_v2.FocusedDocumentChanged += GridVystupEXS_v2_FocusedRowChanged;
             var defaultVisibleFields = new[] {                                 
                 "Comp_Stav",
@@ -178,7 +178,7 @@ namespace meltaRex.UserControls.Moduly
                 // *** Editovací ***
                 switch (stavDoc)
                 {
-                    case VystupEXSStav.N:
+                    case VystupEXSStav.Porizovano:
                     case VystupEXSStav.E:
                     case VystupEXSStav.R:
                         _modulController.IsEnabledUpravit = true;
@@ -186,12 +186,12 @@ namespace meltaRex.UserControls.Moduly
                 }
 
                 // Sending is allowed only from N or E, whereas editing also allows R.
-                _modulController.IsEnabledOdeslat = stavDoc == VystupEXSStav.N || stavDoc == VystupEXSStav.E;
+                _modulController.IsEnabledOdeslat = stavDoc == VystupEXSStav.Porizovano || stavDoc == VystupEXSStav.E;
 
                 // Rows in N or R can always be deleted; any other state needs the 2 << 30 right.
                 switch (stavDoc)
                 {
-                    case VystupEXSStav.N:
+                    case VystupEXSStav.Porizovano:
                     case VystupEXSStav.R:
                         _modulController.IsEnabledSmazat = true;
                         break;                                 
@@ -260,7 +260,7 @@ namespace meltaRex.UserControls.Moduly
             }
                 // When showSelected is on, the source is limited to the selected ids; otherwise
                 // null is passed for the id list.
-                GridVystupEXS_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.EXS, mc.GridVystupEXS_v2.showSelected ? mc.GridVystupEXS_v2.selectedId : null);
+                GridVystupEXS_v2.DataSource = ZallaDor.PostLine.DataEF.Queries.DocumentSource(Uživatel, TypDokladu.VystupEXS, mc.GridVystupEXS_v2.showSelected ? mc.GridVystupEXS_v2.selectedId : null);
         }
 
         #region GridVVystup_events
