@@ -70,7 +70,7 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnTETDUListInvalid(new SeznamIdEventArgs(TypDokladu.TETDU, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.VývozEXS || ea.TypDokladu == TypDokladu.VýstupEXS || ea.TypDokladu == TypDokladu.SledovaniMrnExportu)
+            else if (ea.TypDokladu == TypDokladu.VývozEXS || ea.TypDokladu == TypDokladu.VystupEXS || ea.TypDokladu == TypDokladu.SledovaniMrnExportu)
             {
                 if (ea.VlastníkId == -1
                     || ea.VlastníkId == this.oprávněníUživatele.Id
@@ -106,7 +106,7 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnDovozDUListInvalid(new SeznamIdEventArgs(TypDokladu.NCTSDovozUvolnění, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.DDovozZNH || ea.TypDokladu == TypDokladu.NCTS_Dovoz_ZNH || ea.TypDokladu == TypDokladu.DovozovéZjednodušenéCelníProhlášení
+            else if (ea.TypDokladu == TypDokladu.DDovozZNH || ea.TypDokladu == TypDokladu.DovozZNH || ea.TypDokladu == TypDokladu.DovozovéZjednodušenéCelníProhlášení
                 || ea.TypDokladu == TypDokladu.DZNH_Dovoz)
             {
                 if (ea.VlastníkId == -1
@@ -116,7 +116,7 @@ namespace ZallaDor.Ncts.Klient
                     )
                     OnDDovozZNHListInvalid(new SeznamIdEventArgs(TypDokladu.DDovozZNH, ea.TypOperace, ea.Id, ea.VlastníkId));
             }
-            else if (ea.TypDokladu == TypDokladu.DDovozCP || ea.TypDokladu == TypDokladu.NCTS_Dovoz_CP || ea.TypDokladu == TypDokladu.DovozovýCelníProhlášení
+            else if (ea.TypDokladu == TypDokladu.DDovozCP || ea.TypDokladu == TypDokladu.DovozCP || ea.TypDokladu == TypDokladu.DovozovýCelníProhlášení
                 || ea.TypDokladu == TypDokladu.DA_Dovoz_CP)
             {
                 if (ea.VlastníkId == -1

@@ -288,7 +288,7 @@ namespace PostLine.Tests
                     "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vvyvoz_goodsitem i WHERE i.vvyvozuuid = d.uuid) FROM dbo.vvyvoz d WHERE d.metadata_vlastnikid = @p0", 1),
                 ("ImportDefVystupEXS001.xml", new[] { exs("AWB-EXS-1"), exs("AWB-EXS-2") },
                     "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vexs_consignmentitem i WHERE i.vexsuuid = d.uuid) FROM dbo.vexs d WHERE d.metadata_vlastnikid = @p0",
-                    (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.N),
+                    (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano),
                 ("ImportDefDovozCP004.xml", new[] { "|FA-1|||||3||100|CZK|||95069190|Rakety|||12345678901", "|FA-1|||||1||50|CZK|||95067000|Brusle|||12345678901" },
                     "SELECT d.stavid, (length(d.xml::text) - length(replace(d.xml::text, '<G>', ''))) / 3 FROM dbo.dovozcp d WHERE d.vlastnikid = @p0",
                     (int)ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Pořizováno),
