@@ -21,14 +21,14 @@ namespace ZallaDor.Ncts.Klient
     }
 
     /// <summary>
-    /// Stavy vývozu v2, které import CZ529C (ServerImportExternal) zapisuje do Metadata_Stav: rozpracovaný je stav
-    /// VyvozStav.Porizovano, ostatní VyvozStav nezná (čísla za jeho rozsahem).
+    /// Stavy vývozu v2, které import CZ529C (ServerImportExternal) zapisuje do Metadata_Stav, pod čísly VyvozStav:
+    /// rozpracovaný je Porizovano, čekající na výstup Propusteno, ukončený Uzavreno.
     /// </summary>
     public enum VVyvozStav
     {
         Rozpracovano = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano,
-        CekaNaVystup = 301,
-        Ukončeno = 302
+        CekaNaVystup = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Propusteno,
+        Ukončeno = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Uzavreno
     }
 
     /// <summary>
