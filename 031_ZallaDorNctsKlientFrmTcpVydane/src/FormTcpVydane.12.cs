@@ -504,7 +504,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             form.Dispose();
 
             UpdateGridNakladoveKusy();
-            gridNakladoveKusy.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GP.Count - 1;
+            if (((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GP.Count > 0)
+                gridNakladoveKusy.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GP.Count - 1;
         }
 
         private void btnNakladoveKusyOdebrat_Click(object sender, System.EventArgs e)

@@ -448,7 +448,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
             }
             formNakladoveKusy.Dispose();
             UpdateGridNakladoveKusy();
-            gridNakladoveKusy.CurrentRowIndex = ((Dovoz.AISD)dovozSD.AISD[IndexPoložkyZboží]).GP.Count - 1;
+            if (((Dovoz.AISD)dovozSD.AISD[IndexPoložkyZboží]).GP.Count > 0)
+                gridNakladoveKusy.CurrentRowIndex = ((Dovoz.AISD)dovozSD.AISD[IndexPoložkyZboží]).GP.Count - 1;
         }
 
         private void btnNakladoveKusyOdebrat_Click(object sender, EventArgs e)

@@ -104,8 +104,11 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             }
             frm.Dispose();
             UpdateGridNakladoveKusy();
-            // As with special notes, this lands on the last package, or -1 when there are none.
-            gridNakladoveKusy.CurrentRowIndex = ((G)vyvoz.G[IndexPoložkyZboží]).GP.Count - 1;
+            // This lands on the last package; with none the grid stays as it was.
+            if (((G)vyvoz.G[IndexPoložkyZboží]).GP.Count > 0)
+            {
+                gridNakladoveKusy.CurrentRowIndex = ((G)vyvoz.G[IndexPoložkyZboží]).GP.Count - 1;
+            }
         }
 
         private void btnNakladoveKusyOdebrat_Click(object sender, System.EventArgs e)
