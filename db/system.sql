@@ -9,6 +9,12 @@ ALTER TABLE dbo.uzivatel ADD COLUMN IF NOT EXISTS login text, ADD COLUMN IF NOT 
   ADD COLUMN IF NOT EXISTS klic2fa text, ADD COLUMN IF NOT EXISTS datum2fa timestamp,
   ADD COLUMN IF NOT EXISTS sablonavystup text, ADD COLUMN IF NOT EXISTS sablonavyvoz text,
   ADD COLUMN IF NOT EXISTS sablonatcpvydane text, ADD COLUMN IF NOT EXISTS sablonatcpprijate text;
+-- A user's templates are read as text (MSSQL.NačtiŠablonu*): an empty one means none saved yet.
+ALTER TABLE dbo.uzivatel ALTER COLUMN sablonavystup SET DEFAULT '', ALTER COLUMN sablonavyvoz SET DEFAULT '',
+  ALTER COLUMN sablonatcpvydane SET DEFAULT '', ALTER COLUMN sablonatcpprijate SET DEFAULT '';
+UPDATE dbo.uzivatel SET sablonavystup = coalesce(sablonavystup, ''), sablonavyvoz = coalesce(sablonavyvoz, ''),
+  sablonatcpvydane = coalesce(sablonatcpvydane, ''), sablonatcpprijate = coalesce(sablonatcpprijate, '')
+WHERE sablonavystup IS NULL OR sablonavyvoz IS NULL OR sablonatcpvydane IS NULL OR sablonatcpprijate IS NULL;
 
 CREATE TABLE IF NOT EXISTS dbo.nastaveni (klic text PRIMARY KEY, hodnota text);
 
