@@ -65,7 +65,9 @@ namespace ZallaDor.Ncts.Klient.Frm
 		{
 			_páťa = páťa;
 			_číselníky = číselníky;
-			_uživatelskéČíselníky = uživatelskéČíselníky;
+			// A caller without the user's code lists at hand (FormGuaranteeReference) passes null: they are read whole here,
+			// as the editors read them at start.
+			_uživatelskéČíselníky = uživatelskéČíselníky ?? páťa.NačtiUživatelskéČíselníky();
 
 			_páťa.NačtiUživatelskéČíselníky("ucsZajisteni", ref _uživatelskéČíselníky);
 			PřidejSloupec("ReferencniCislo", "Referenční číslo", 0, 0);
