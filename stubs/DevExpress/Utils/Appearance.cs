@@ -35,7 +35,12 @@ namespace DevExpress.Utils
             if (formatType == FormatType.Numeric && !(value is IFormattable) && value is string s
                 && decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) value = d;
             if (formatType == FormatType.DateTime && value is string sd && DateTime.TryParse(sd, out var dt)) value = dt;
-            if (formatString.Contains("{")) return string.Format(provider, formatString, value);
+            // A composite string that is no valid composite format (e.g. "{######0.00###}") shows the plain value.
+            if (formatString.Contains("{"))
+            {
+                try { return string.Format(provider, formatString, value); }
+                catch (FormatException) { return Convert.ToString(value, provider); }
+            }
             if (value is IFormattable f) return f.ToString(formatString, provider);
             return value.ToString();
         }
