@@ -347,6 +347,8 @@ namespace ZallaDor.Ncts.Klient.FormVExs
 
             ConsignmentItem c = (ConsignmentItem)gvConsignmentItem.GetFocusedRow();
             bsGridItem.DataSource = c;
+            // The gross mass box is no data binding: it shows and writes the item just swapped in.
+            Bind.Decimal(teCommodity_GoodsMeasure_grossMass, bsGridItem, "Commodity_GoodsMeasure_grossMass", false, null);
 
             ucItemDangerousGoods.Ciselniky = this.cis;
             // Missing lists are created and stored on the item before being handed over. Each user

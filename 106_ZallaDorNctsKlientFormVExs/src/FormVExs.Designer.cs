@@ -224,7 +224,7 @@ namespace ZallaDor.Ncts.Klient.FormVExs {
 
             meCommodity_descriptionOfGoods.DataBindings.Add("Text", bsGridItem, "Commodity_descriptionOfGoods");
 
-            Bind.Decimal(teCommodity_GoodsMeasure_grossMass, bsGridItem.DataSource, "Commodity_GoodsMeasure_grossMass", formDataContext, false, null);
+            Bind.Decimal(teCommodity_GoodsMeasure_grossMass, bsGridItem, "Commodity_GoodsMeasure_grossMass", false, null);
 
             gcTransportCharges_methodOfPayment.DataBindings.Add("SelectedValue", bsGridItem, "TransportCharges_methodOfPayment", true, DataSourceUpdateMode.OnPropertyChanged);
 

@@ -159,6 +159,7 @@ namespace ZallaDor.Ncts.Klient.FormVManifest
             if (gv.FocusedRowHandle < 0) return;
 
             bsManifestItem.DataSource = (ZallaDor.PostLine.DataEF.Models.VManifest.ManifestItem)gv.GetFocusedRow();
+            Frm.Bind.Decimal(teTransportDocumentData_grossMass, bsManifestItem, "TransportDocumentData_grossMass");
             gridCustomsData.DataSource = ((ZallaDor.PostLine.DataEF.Models.VManifest.ManifestItem)gv.GetFocusedRow()).TransportDocumentData_CustomsData;
             gvCustomsData_FocusedRowChanged(null, null);
         }

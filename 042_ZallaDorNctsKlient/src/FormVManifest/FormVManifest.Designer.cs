@@ -159,7 +159,7 @@ namespace ZallaDor.Ncts.Klient.FormVManifest
             this.meTransportDocumentData_shippingMarks.DataBindings.Add("Text", this.bsManifestItem, "TransportDocumentData_shippingMarks");
             this.gcTransportDocumentData_typeOfPackages.DataBindings.Add("SelectedValue", this.bsManifestItem, "TransportDocumentData_typeOfPackages", true, DataSourceUpdateMode.OnPropertyChanged, null);
             this.teTransportDocumentData_numberOfPackages.DataBindings.Add("EditValue", this.bsManifestItem, "TransportDocumentData_numberOfPackages", true, DataSourceUpdateMode.OnPropertyChanged, "");
-            Bind.Decimal(this.teTransportDocumentData_grossMass, this.bsManifestItem.DataSource, "TransportDocumentData_grossMass", this.dc);
+            Bind.Decimal(this.teTransportDocumentData_grossMass, this.bsManifestItem, "TransportDocumentData_grossMass");
             this.gcTransportDocumentData_harmonizedSystemSubHeadingCode.DataBindings.Add("SelectedValue", this.bsManifestItem, "TransportDocumentData_harmonizedSystemSubHeadingCode", true, DataSourceUpdateMode.OnPropertyChanged, null);
             this.gcTransportDocumentData_departureAirportCode.DataBindings.Add("SelectedValue", this.bsManifestItem, "TransportDocumentData_departureAirportCode", true, DataSourceUpdateMode.OnPropertyChanged, null);
             this.gcTransportDocumentData_destinationAirportCode.DataBindings.Add("SelectedValue", this.bsManifestItem, "TransportDocumentData_destinationAirportCode", true, DataSourceUpdateMode.OnPropertyChanged, null);
