@@ -473,7 +473,10 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
         private void UpdateGridNakladoveKusy()
         {
             // Each detail table is cleared and rebuilt from the current goods item, so switching
-            // items never leaves rows from the previous item.
+            // items never leaves rows from the previous item. The grid is unbound meanwhile: Mono's
+            // DataGrid, told of a row added to the table it shows, moves to it before it has a row
+            // for it and from then on shows no row.
+            gridNakladoveKusy.DataSource = null;
             TempTables.NakladoveKusy.Rows.Clear();
 
             foreach (Tcp.GP o in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GP)
@@ -487,6 +490,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["ZnackaACislo"] = o.GP01;
                 TempTables.NakladoveKusy.Rows.Add(r);
             }
+            gridNakladoveKusy.DataSource = TempTables.NakladoveKusy;
         }
 
         private void UpdateGridKontejnery()
