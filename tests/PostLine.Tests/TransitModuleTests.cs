@@ -240,5 +240,126 @@ namespace PostLine.Tests
             edit.Dispose();
             connection.SmažTcpVydané((int)tcpv.Id);
         }
+
+        // The old departure opened on its goods tab, as a user reaches its Nákladové kusy; the package dialog is answered as
+        // a user does: Storno, or a kind, marks and a count with Uložit.
+        ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane OldDepartureOnItsGoods()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(false, connection, server.Číselníky, new DataSet(), mainForm);
+            form.Show();
+            ((System.Windows.Forms.TabControl)Field(form, "tabControl")).SelectedTab = (System.Windows.Forms.TabPage)Field(form, "tabZbozi");
+            System.Windows.Forms.Application.DoEvents();
+            return form;
+        }
+
+        static void AddPackage(object form, bool uložit)
+        {
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FrmTcpVydane.NakladoveKusyForm>().FirstOrDefault();
+                    if (dialog == null) return;
+                    časovač.Stop();
+                    if (uložit)
+                    {
+                        dialog.cmbDruh.EditValue = "CT";
+                        dialog.txtZnackyACisla.Text = "ZN 38";
+                        dialog.txtPocetNakladovychKusu.Text = "3";
+                    }
+                    dialog.DialogResult = uložit ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Cancel;
+                };
+                časovač.Start();
+                Click(form, "btnNakladoveKusyPridat_Click");
+            }
+        }
+
+        [Fact]
+        public void TcpVydane_PackageDialogCancelled_OnAnItemWithoutAPackage_LeavesTheItemAsItWas()
+        {
+            var form = OldDepartureOnItsGoods();
+            AddPackage(form, false);
+            var tcpv = (ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv");
+            Assert.Empty(((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[0]).GP);
+            Assert.Equal(0, ((System.Windows.Forms.DataGrid)Field(form, "gridNakladoveKusy")).VisibleRowCount);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void TcpVydane_PackageAdded_ShowsInTheGrid_AndIsStoredWithTheItem()
+        {
+            var form = OldDepartureOnItsGoods();
+            Text(form, "txtNazev", "TcpVydane nákladové kusy");
+            AddPackage(form, true);
+            Assert.Equal(1, ((System.Windows.Forms.DataGrid)Field(form, "gridNakladoveKusy")).VisibleRowCount);
+            form.GetType().GetMethod("Uložit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            var tcpv = (ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv");
+            form.Dispose();
+
+            var uložená = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, connection.NačtiTcpVydané((int)tcpv.Id));
+            var gp = (ZallaDor.Ncts.Klient.Tcp.GP)((ZallaDor.Ncts.Klient.Tcp.G)uložená.G[0]).GP[0];
+            Assert.Equal(new[] { "ZN 38", "CT", "3" }, new[] { gp.GP01, gp.GP03, gp.GP04.ToString() });
+            connection.SmažTcpVydané((int)tcpv.Id);
+        }
+
+        [Fact]
+        public void TcpSablony_OfAUserWhoSavedNone_AreTheDefaultDocuments()
+        {
+            // As an administrator adds a user: his templates are not written, and "Nový (šablona)" and "Upravit šablonu" read them.
+            string guid = Guid.NewGuid().ToString();
+            var nový = new Uživatel { Login = "s" + Guid.NewGuid().ToString("N").Substring(0, 10), Jméno = "Bez šablon", Guid = guid,
+                Pracoviště = "PostLine", Oprávnění = connection.Uživatel.Oprávnění, Heslo = connection.GetPwdHash("heslo", guid) };
+            connection.VložUživatele(nový);
+            try
+            {
+                IAppServerConnection jeho = server.Login(nový.Login, "heslo");
+                new System.Xml.XmlDocument().LoadXml(jeho.NačtiŠablonuTcpVydané());
+                new System.Xml.XmlDocument().LoadXml(jeho.NačtiŠablonuTcpPřijaté());
+            }
+            finally
+            {
+                using (var pg = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+                {
+                    pg.Open();
+                    var cmd = new Npgsql.NpgsqlCommand("DELETE FROM dbo.uzivatel WHERE login = @p0", pg);
+                    cmd.Parameters.AddWithValue("p0", nový.Login);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public void TcpV_GuaranteeReference_GrnPickedFromTheGuaranteesRegister()
+        {
+            var zajištění = new ZallaDor.Ncts.Klient.Tcp.Zajištění { Typ = "1", ReferenčníČíslo = "24CZ" + Guid.NewGuid().ToString("N").Substring(0, 13).ToUpper(), PřístupovýKód = "3838" };
+            int id = connection.PřidejZajištění(zajištění);
+            try
+            {
+                var gr = new ZallaDor.PostLine.DataEF.Models.TcpV.GuaranteeReference();
+                using (var dc = new ZallaDor.PostLine.DataEF.Models.PostLineContext())
+                using (var form = new ZallaDor.Ncts.Klient.FormTcpV.FormGuaranteeReference(gr, server.Číselníky, connection, dc))
+                using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // The register, as the user picks the guarantee's row and presses Použít.
+                    časovač.Tick += (o, e) =>
+                    {
+                        var seznam = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Frm.FormZajisteniSeznam>().FirstOrDefault();
+                        if (seznam == null) return;
+                        časovač.Stop();
+                        var řádky = (DevExpress.XtraGrid.Views.Grid.GridView)Field(seznam, "Seznam");
+                        řádky.FocusedRowHandle = Enumerable.Range(0, řádky.DataRowCount).First(h => (int)řádky.GetDataRow(h)["Id"] == id);
+                        seznam.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    };
+                    časovač.Start();
+                    form.GetType().GetMethod("beGRN_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                }
+                Assert.Equal(zajištění.ReferenčníČíslo, gr.GRN);
+                Assert.Equal("3838", gr.accessCode);
+            }
+            finally
+            {
+                connection.SmažZajištění(id);
+            }
+        }
     }
 }
