@@ -401,5 +401,32 @@ namespace PostLine.Tests
                 Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.OdeslánDotazEORI, stored.PredchoziStav);
             }
         }
+
+        [Fact]
+        public void Vyvoz_PackageDialogCancelled_OnAnItemWithoutAPackage_LeavesTheItemAsItWas()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmVyvoz.FormVyvoz(false, connection, server.Číselníky, new DataSet(), mainForm);
+            // Shown on the tab of its Nákladové kusy, as the user reaches the "+".
+            System.Windows.Forms.Control stránka = (System.Windows.Forms.Control)Field(form, "gridNakladoveKusy");
+            while (!(stránka is System.Windows.Forms.TabPage)) stránka = stránka.Parent;
+            form.Show();
+            ((System.Windows.Forms.TabControl)stránka.Parent).SelectedTab = (System.Windows.Forms.TabPage)stránka;
+            System.Windows.Forms.Application.DoEvents();
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FrmVyvoz.NakladoveKusyForm>().FirstOrDefault();
+                    if (dialog == null) return;
+                    časovač.Stop();
+                    dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                časovač.Start();
+                Click(form, "btnNakladoveKusyPridat_Click");
+            }
+            var vyvoz = (ZallaDor.Ncts.Klient.Vyvoz.VyvozData)Field(form, "vyvoz");
+            Assert.Empty(((ZallaDor.Ncts.Klient.Vyvoz.G)vyvoz.G[0]).GP);
+            form.Dispose();
+        }
     }
 }

@@ -84,5 +84,32 @@ namespace PostLine.Tests
 
             Assert.Contains("GZB01", chyby);
         }
+
+        [Fact]
+        public void DovozSD_PackageDialogCancelled_OnAnItemWithoutAPackage_LeavesTheItemAsItWas()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmDovozSD.FormDovozSD(false, connection, server.Číselníky, new DataSet(), mainForm, new UživatelskéNastavení());
+            // Shown on the tab of its Nákladové kusy, as the user reaches the "+".
+            Control stránka = (Control)Field(form, "gridNakladoveKusy");
+            while (!(stránka is TabPage)) stránka = stránka.Parent;
+            form.Show();
+            ((TabControl)stránka.Parent).SelectedTab = (TabPage)stránka;
+            Application.DoEvents();
+            using (var časovač = new Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FrmDovozESD.NakladoveKusyForm>().FirstOrDefault();
+                    if (dialog == null) return;
+                    časovač.Stop();
+                    dialog.DialogResult = DialogResult.Cancel;
+                };
+                časovač.Start();
+                form.GetType().GetMethod("btnNakladoveKusyPridat_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            var dovozSD = (ZallaDor.Ncts.Klient.Dovoz.DovozSD)Field(form, "dovozSD");
+            Assert.Empty(((ZallaDor.Ncts.Klient.Dovoz.AISD)dovozSD.AISD[0]).GP);
+            form.Dispose();
+        }
     }
 }
