@@ -168,5 +168,32 @@ namespace PostLine.Tests
             Assert.Contains("VS778899", text);
             Assert.Contains("CZ87654321", text);
         }
+
+        [Fact]
+        public void DDovozZNH_FilledAndClosedWithoutSaving_Closes()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDDovozZNH.FormDDovozZNH(Guid.Empty, FormParams());
+            form.Show();
+            // The exchange rate shows through its display format ("{######0.00###}") once typed and left.
+            var kurz = (DevExpress.XtraEditors.TextEdit)Field(form, "teMetadata_IntrinsicValueExchangeRate");
+            kurz.Focus();
+            kurz.Text = "25,3";
+            ((Control)Field(form, "teMetadata_CostToTheDestinationRate")).Focus();
+            Application.DoEvents();
+            using (var časovač = new Timer { Interval = 100 })
+            {
+                // "Přejete si uložit provedené změny?" answered No.
+                časovač.Tick += (o, e) =>
+                {
+                    var okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (okno == null) return;
+                    časovač.Stop();
+                    okno.DialogResult = DialogResult.No;
+                };
+                časovač.Start();
+                form.Close();
+            }
+            Assert.True(form.IsDisposed);
+        }
     }
 }
