@@ -428,5 +428,69 @@ namespace PostLine.Tests
             Assert.Empty(((ZallaDor.Ncts.Klient.Vyvoz.G)vyvoz.G[0]).GP);
             form.Dispose();
         }
+
+        // A value typed into an item's box and left for the next field, as the user enters it.
+        static void Type(object form, string box, string text, string next)
+        {
+            var pole = (System.Windows.Forms.Control)Field(form, box);
+            pole.Focus();
+            pole.Text = text;
+            ((System.Windows.Forms.Control)Field(form, next)).Focus();
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        [Fact]
+        public void VystupEXS_v2_EachItemsGrossMass_IsStoredOnThatItem()
+        {
+            string název = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormVExs.FormVExs(Guid.Empty, FormParams(), null);
+            form.Show();
+            var vexs = (ZallaDor.PostLine.DataEF.Models.VExs.VExs)Field(form, "vexs");
+            vexs.Metadata_Nazev = název;
+            var položky = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvConsignmentItem");
+            Click(form, "btConsignmentItemAdd_Click");
+            Click(form, "btConsignmentItemAdd_Click");
+            foreach (var (řádek, hmotnost) in new[] { (0, "12"), (1, "34") })
+            {
+                položky.FocusedRowHandle = řádek;
+                Type(form, "teCommodity_GoodsMeasure_grossMass", hmotnost, "meCommodity_descriptionOfGoods");
+            }
+            položky.FocusedRowHandle = 0;
+            Assert.Equal("12", ((System.Windows.Forms.Control)Field(form, "teCommodity_GoodsMeasure_grossMass")).Text);
+            Click(form, "btUlozit_Click");
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == název).ToList());
+            Assert.Equal(new decimal?[] { 12, 34 }, Queries.VExsGet(row.UUID).Consignment_ConsignmentItem
+                .OrderBy(i => i.declarationGoodsItemNumber).Select(i => i.Commodity_GoodsMeasure_grossMass));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Manifest_v2_EachItemsGrossMassAndPackages_AreStoredOnThatItem()
+        {
+            string název = "MAN " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormVManifest.FormVManifest(Guid.Empty, FormParams());
+            form.Show();
+            var manifest = (ZallaDor.PostLine.DataEF.Models.VManifest.VManifest)Field(form, "vmanifest");
+            manifest.Metadata_Nazev = název;
+            var položky = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvManifestItem");
+            Click(form, "btManifestItemAdd_Click");
+            Click(form, "btManifestItemAdd_Click");
+            foreach (var (řádek, hmotnost, kusy) in new[] { (0, "12", "3"), (1, "34", "5") })
+            {
+                položky.FocusedRowHandle = řádek;
+                Type(form, "teTransportDocumentData_grossMass", hmotnost, "meTransportDocumentData_descriptionOfGoods");
+                Type(form, "teTransportDocumentData_numberOfPackages", kusy, "meTransportDocumentData_descriptionOfGoods");
+            }
+            Click(form, "btUlozit_Click");
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.Manifest)
+                .Cast<ZallaDor.PostLine.DataEF.Models.VManifest.VManifest>().Where(m => m.Metadata_Nazev == název).ToList());
+            var uložené = Queries.VManifestGet(row.UUID).ManifestItem.OrderBy(i => i.manifestItemNumber).ToList();
+            Assert.Equal(new decimal?[] { 12, 34 }, uložené.Select(i => i.TransportDocumentData_grossMass));
+            Assert.Equal(new int?[] { 3, 5 }, uložené.Select(i => i.TransportDocumentData_numberOfPackages));
+            form.Dispose();
+        }
     }
 }
