@@ -30,6 +30,18 @@ namespace DevExpress.XtraEditors
             properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ParseToUnderlyingType; };
+        }
+
+        /// <summary>
+        /// Mono's Binding converts the editor's value with Convert.ChangeType, which knows no Nullable: a typed number (a
+        /// decimal) bound to an int? field is converted to the field's underlying type first, as .NET's binding does.
+        /// </summary>
+        static void ParseToUnderlyingType(object sender, ConvertEventArgs e)
+        {
+            Type underlying = e.DesiredType == null ? null : Nullable.GetUnderlyingType(e.DesiredType);
+            if (underlying != null && e.Value is IConvertible && !(e.Value is string) && e.Value.GetType() != underlying)
+                e.Value = Convert.ChangeType(e.Value, underlying, CultureInfo.CurrentCulture);
         }
 
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
