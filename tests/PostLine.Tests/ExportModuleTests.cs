@@ -432,9 +432,10 @@ namespace PostLine.Tests
         // A value typed into an item's box and left for the next field, as the user enters it.
         static void Type(object form, string box, string text, string next)
         {
-            var pole = (System.Windows.Forms.Control)Field(form, box);
+            var pole = (DevExpress.XtraEditors.TextEdit)Field(form, box);
             pole.Focus();
-            pole.Text = text;
+            // Into the editor's own text box, as the keyboard types.
+            ((System.Windows.Forms.Control)typeof(DevExpress.XtraEditors.TextEdit).GetField("maskBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pole)).Text = text;
             ((System.Windows.Forms.Control)Field(form, next)).Focus();
             System.Windows.Forms.Application.DoEvents();
         }
