@@ -779,6 +779,9 @@ namespace DevExpress.XtraGrid
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            // As DevExpress, the grid reads its data when it is first shown: rows added to its list after the DataSource
+            // was set and before the form showed (a new document's first shipment) show too.
+            RefreshDataSource();
             BuildNavigator();
             SyncColumns();
         }
