@@ -247,9 +247,10 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private void TeConsignment_grossMass_Leave(object sender, EventArgs e)
         {
             Control control = sender as Control;
-            // Validate pushes the editor value into the bound object before it is formatted.
-            // Without it, the old value would be formatted.
-            control?.FindForm()?.Validate();
+            // Validating the leaving editor pushes its value into the bound object before it is
+            // formatted. Without it, the old value would be formatted (Mono's Form.Validate does
+            // nothing, so the editor is validated itself).
+            (control as BaseEdit)?.DoValidate();
 
             if (GoodsShipmentSelectedItem == null)
             {
@@ -273,7 +274,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private void TeGSI_Commodity_GoodsMeasure_grossMass_Leave(object sender, EventArgs e)
         {
             Control control = sender as Control;
-            control?.FindForm()?.Validate();
+            (control as BaseEdit)?.DoValidate();
 
             if (GoodsShipmentItemSelectedItem == null)
             {
@@ -307,7 +308,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private void TeGSI_Commodity_GoodsMeasure_netMass_Leave(object sender, EventArgs e)
         {
             Control control = sender as Control;
-            control?.FindForm()?.Validate();
+            (control as BaseEdit)?.DoValidate();
 
             if (GoodsShipmentItemSelectedItem == null)
             {
@@ -409,7 +410,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         private void MeGSI_Commodity_descriptionOfGoods_Leave(object sender, EventArgs e)
         {
-            // EndEdit commits the editor value to the item before the comparison.
+            // The editor value goes to the item before the comparison (Mono's EndEdit, unlike .NET's,
+            // does not pull it from the bound editors, and ResetBindings below would put the old one back).
+            meGSI_Commodity_descriptionOfGoods.DataBindings["Text"]?.WriteValue();
             bsGoodsShipmentItem.EndEdit();
 
             // History and grid refresh run only when the text differs from the text captured on

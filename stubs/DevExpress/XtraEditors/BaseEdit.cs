@@ -33,6 +33,15 @@ namespace DevExpress.XtraEditors
             DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ParseToUnderlyingType; };
         }
 
+        /// <summary>Validates the editor: Validating, then Validated unless a handler cancelled it.</summary>
+        public virtual bool DoValidate()
+        {
+            var e = new CancelEventArgs();
+            OnValidating(e);
+            if (!e.Cancel) OnValidated(EventArgs.Empty);
+            return !e.Cancel;
+        }
+
         /// <summary>
         /// Mono's Binding converts the editor's value with Convert.ChangeType, which knows no Nullable: a typed number (a
         /// decimal) bound to an int? field is converted to the field's underlying type first, as .NET's binding does.
