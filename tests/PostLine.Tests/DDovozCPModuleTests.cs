@@ -124,5 +124,47 @@ namespace PostLine.Tests
             cp.Declarant_identificationNumber = "CZ12345678";
             Assert.DoesNotContain(CZ415C_Validation.CZ415C_Validate(cp).Errors, e => e.ElementName == "Declarant");
         }
+
+        [Fact]
+        public void DDovozCP_NewDocumentShowsItsFirstShipment_AndItsItemTakesTheTypedDescription()
+        {
+            string název = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDDovozCP.FormDDovozCP(Guid.Empty, FormParams(), "D");
+            form.Show();
+            // The shipment grid raises its focus change after 200 ms.
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+            var zásilky = (ZallaDor.Ncts.Klient.FormDDovozCP.GoodsShipmentGridControl)Field(form, "ucGoodsShipment");
+            Assert.Equal(1, zásilky.GridView.RowCount);
+
+            ((CP.DDovozCP)Field(form, "ddovozCP")).Metadata_Nazev = název;
+            // The item's page of the shipment tab, as the user opens it.
+            ((DevExpress.XtraTab.XtraTabControl)Field(form, "tabControlMain")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(form, "tabGoodsShipment");
+            ((DevExpress.XtraTab.XtraTabControl)Field(form, "tcGoodsShipment")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(form, "tabGoodsShipment_GoodsShipmentItem");
+            System.Windows.Forms.Application.DoEvents();
+            var popis = (System.Windows.Forms.Control)Field(form, "meGSI_Commodity_descriptionOfGoods");
+            popis.Focus();
+            popis.Text = "Popis zboží 38";
+            // The gross mass typed into the editor's own text box, as the keyboard types, and left (in the client's
+            // culture, meltaRex.App's cs-CZ: the mass is read back from its displayed text).
+            var kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("cs-cz");
+            var hmotnost = (DevExpress.XtraEditors.TextEdit)Field(form, "teGSI_Commodity_GoodsMeasure_grossMass");
+            hmotnost.Focus();
+            ((System.Windows.Forms.Control)typeof(DevExpress.XtraEditors.TextEdit).GetField("maskBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hmotnost)).Text = "12";
+            ((System.Windows.Forms.Control)Field(form, "teGSI_statisticalValue")).Focus();
+            System.Windows.Forms.Application.DoEvents();
+            System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+            // A second shipment as its grid's "+" adds it.
+            zásilky.GetType().GetMethod("BtAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(zásilky, new object[] { zásilky, EventArgs.Empty });
+            Click(form, "btUlozit_Click");
+            var uuid = ((CP.DDovozCP)Field(form, "ddovozCP")).UUID;
+            form.Dispose();
+
+            var uložené = Queries.DDovozCPGet(uuid).GoodsShipment.OrderBy(z => z.sequenceNumber).ToList();
+            Assert.Equal(new[] { 1, 1 }, uložené.Select(z => z.GoodsShipmentItem.Count));
+            var položka = uložené[0].GoodsShipmentItem.Single();
+            Assert.Equal("Popis zboží 38", položka.Commodity_descriptionOfGoods);
+            Assert.Equal(12m, položka.Commodity_GoodsMeasure_grossMass);
+        }
     }
 }
