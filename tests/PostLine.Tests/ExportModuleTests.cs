@@ -560,7 +560,7 @@ namespace PostLine.Tests
             Assert.Equal("12", ((System.Windows.Forms.Control)Field(form, "teCommodity_GoodsMeasure_grossMass")).Text);
             Click(form, "btUlozit_Click");
 
-            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.EXS)
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.VystupEXS)
                 .Cast<ZallaDor.PostLine.DataEF.Models.VExs.VExs>().Where(d => d.Metadata_Nazev == název).ToList());
             Assert.Equal(new decimal?[] { 12, 34 }, Queries.VExsGet(row.UUID).Consignment_ConsignmentItem
                 .OrderBy(i => i.declarationGoodsItemNumber).Select(i => i.Commodity_GoodsMeasure_grossMass));
