@@ -167,15 +167,6 @@ namespace DevExpress.XtraEditors
             if (!e.Cancel) properties.RaiseValidating(e);
         }
 
-        /// <summary>Validates the editor as its form closes (Validating, then Validated unless cancelled).</summary>
-        internal bool ValidateOnClosing()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
-
         /// <summary>Puts the native children's sizes on their new windows again (Mono gives a plain control's child window a default height).</summary>
         protected override void OnHandleCreated(EventArgs e)
         {

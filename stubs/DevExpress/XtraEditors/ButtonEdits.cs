@@ -161,16 +161,10 @@ namespace DevExpress.XtraEditors
         {
             var d = dropDown;
             dropDown = null;
-            // A closed drop-down is disposed with the editor: Mono's modal loop keeps the top-level windows it found and asks
-            // each for its handle when the dialog ends.
-            if (d != null) { d.Close(); closedDropDowns.Add(d); }
+            // A closed drop-down is not disposed: Mono's modal loops keep the top-level windows they found and ask each for its
+            // handle when their dialog ends, and the loop of an outer dialog outlives the editor of an inner one.
+            if (d != null) d.Close();
             if (CanFocus) Focus();
-        }
-        readonly System.Collections.Generic.List<ToolStripDropDown> closedDropDowns = new System.Collections.Generic.List<ToolStripDropDown>();
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) { foreach (var d in closedDropDowns) d.Dispose(); closedDropDowns.Clear(); }
-            base.Dispose(disposing);
         }
         protected virtual void OnPopupClosed() { }
         /// <summary>The value chosen in the popup becomes EditValue.</summary>

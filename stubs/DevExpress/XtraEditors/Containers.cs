@@ -46,7 +46,7 @@ namespace DevExpress.XtraEditors
             Control c = ActiveControl;
             while (c is ContainerControl cc && cc.ActiveControl != null) c = cc.ActiveControl;
             for (; c != null && c != this; c = c.Parent)
-                if (c is BaseEdit edit) return edit.ValidateOnClosing();
+                if (c is BaseEdit edit) return edit.DoValidate();
             return true;
         }
     }
