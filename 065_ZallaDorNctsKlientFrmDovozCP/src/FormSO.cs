@@ -1608,10 +1608,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                // A template becomes an ordinary record in progress once it is saved. Records in
-                // any other state keep their state.
-                if (dovozSO.Stav == DovozSOStav.Pořizováno || dovozSO.Stav == DovozSOStav.Template)
-                    dovozSO.Stav = DovozSOStav.Pořizováno;
+                // A new write-off becomes a write-off in progress once it is saved. Records in any other state keep
+                // their state.
+                if (dovozSO.Stav == DovozSOStav.OdpisPorizovan || dovozSO.Stav == DovozSOStav.Nespecifikovano)
+                    dovozSO.Stav = DovozSOStav.OdpisPorizovan;
                 // The controls are copied into dovozSO before serialising, so the saved XML and
                 // the snapshot both match what is on screen.
                 UpdateDovozSO();

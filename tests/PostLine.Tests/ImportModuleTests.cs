@@ -102,6 +102,20 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void DovozSO_NewWriteOffSavedFromFormSO_IsOdpisPorizovan()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormSO(connection, server.Číselníky, new DataSet(), mainForm);
+            ((Control)Field(form, "txtNazev")).Text = NovýNázev("SO");
+            Call(form, "Uložit");
+
+            // The write-off range of ModulDovozCPController (Upravit opens FormSO, Odeslat sends CZ434A) starts at OdpisPorizovan.
+            var so = (ZallaDor.Ncts.Klient.Dovoz_SO.DovozSO)Field(form, "dovozSO");
+            var uložený = ZallaDor.Ncts.Klient.Dovoz_SO.DovozSO.Parse(server.Číselníky, connection.NactiDovozSO((int)so.Id));
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_SO.DovozSOStav.OdpisPorizovan, uložený.Stav);
+            form.Dispose();
+        }
+
+        [Fact]
         public void DovozCP_NewDeclarationSavedFromFormDovozCP_IsPorizovano()
         {
             var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP(false, connection, server.Číselníky, new DataSet(), mainForm, User);

@@ -19,9 +19,6 @@ namespace ZallaDor.Ncts.Klient.Dovoz_SO
         PODNA = 57,
         PODNN = 58,
         PODNP = 59,
-        Pořizováno = 60,
-        Rozpracovana = 61,
-        Template = 62,
         UvolněníPřijato = 63,
         ZPRACOVANO_SP = 64
     }

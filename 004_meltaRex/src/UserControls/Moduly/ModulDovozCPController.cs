@@ -269,7 +269,7 @@ namespace meltaRex.UserControls.Moduly
 
 			// StavId ranges are checked from the highest type down: SO states first, then ZV, then
 			// CP. This order matters because each test is a lower bound only.
-			if ((int)r["StavId"] >= (int)DovozSOStav.Rozpracovana)
+			if ((int)r["StavId"] >= (int)DovozSOStav.OdpisPorizovan)
 			{
 				f.ShowDialog((int)r["Id"],
 							 (DovozSOStav)r["StavId"],
@@ -879,7 +879,7 @@ namespace meltaRex.UserControls.Moduly
 			{
 				OdesliDovozZV("CZ493A");
 			}
-			else if ((DovozSOStav)mc.GridDovozCP.FocusedDataRow["StavId"] == DovozSOStav.Rozpracovana)
+			else if ((DovozSOStav)mc.GridDovozCP.FocusedDataRow["StavId"] == DovozSOStav.OdpisPorizovan)
 			{
 				OdesliDovozSO("CZ434A");
 			}
@@ -1673,7 +1673,7 @@ namespace meltaRex.UserControls.Moduly
 
 					o.Id.UnSet();
 					o.Nazev = "Kopie " + o.Nazev;
-					o.Stav = DovozSOStav.Rozpracovana;
+					o.Stav = DovozSOStav.OdpisPorizovan;
 					o.VlastnikId = (long)mc.Uživatel.Id;
 					o.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 					o.H01 = null;
@@ -2632,7 +2632,7 @@ namespace meltaRex.UserControls.Moduly
 						return;
 					}
 
-					if (zpravaKod == "CZ434A" && dso.Stav != DovozSOStav.Rozpracovana)
+					if (zpravaKod == "CZ434A" && dso.Stav != DovozSOStav.OdpisPorizovan)
 					{
 						XtraMessageBox.Show("Dovoz SO v tomto stavu nelze odeslat.",
 											"Nelze odeslat",
