@@ -386,8 +386,9 @@ namespace PostLine.Tests
             }
         }
 
-        // 073 StavMrn.Get (the client's "Stav MRN"): the customs MRN status service at the client config's StavMRNWebServiceURL
-        // answers with the state of an MRN customs allocated, and with its "not found" row for one it did not.
+        // The client's "Stav MRN" window (FormStavMrn, opened from a module list's MRN column) asks the customs MRN status
+        // service at the client config's StavMRNWebServiceURL (073 StavMrn.Get) and lists the state of an MRN customs
+        // allocated: its LRN, centre and state; for an MRN customs did not allocate it lists the service's "not found" row.
         [Fact]
         public void StavMrnAsksTheCustomsServiceForTheStateOfAnMrn()
         {
@@ -410,8 +411,8 @@ namespace PostLine.Tests
             try
             {
                 client.DoCallBack(AskStavMrn);
-                Assert.Equal("1|LRN-STAV-1|NCTS|A", client.GetData("known"));
-                Assert.Equal("1|Nenalezeno", client.GetData("unknown"));
+                Assert.Equal(new[] { "LRN-STAV-1|NCTS|A" }, (string[])client.GetData("known"));
+                Assert.Equal(new[] { "Nenalezeno" }, (string[])client.GetData("unknown"));
             }
             finally
             {
@@ -425,10 +426,19 @@ namespace PostLine.Tests
         {
             string trusted = (string)AppDomain.CurrentDomain.GetData("trusted");
             System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate.GetCertHashString() == trusted;
-            var known = StavMRNWebService.StavMRNService.StavMrn.Get("26CZ000000010001J2");
-            AppDomain.CurrentDomain.SetData("known", known.Length + "|" + string.Join("|", known.Select(i => i.LRN + "|" + i.Centrum + "|" + i.State)));
-            var unknown = StavMRNWebService.StavMRNService.StavMrn.Get("26CZ999999990001J9");
-            AppDomain.CurrentDomain.SetData("unknown", unknown.Length + "|" + string.Join("|", unknown.Select(i => i.Desc)));
+            AppDomain.CurrentDomain.SetData("known", StavMrnRows("26CZ000000010001J2", "LRN", "Centrum", "State"));
+            AppDomain.CurrentDomain.SetData("unknown", StavMrnRows("26CZ999999990001J9", "Desc"));
+        }
+
+        // The rows the window lists for the MRN, the named columns of each.
+        static string[] StavMrnRows(string mrn, params string[] columns)
+        {
+            using (var form = new ZallaDor.Ncts.Klient.FormStavMrn(mrn))
+            {
+                form.Show();
+                var grid = (System.Windows.Forms.DataGridView)typeof(ZallaDor.Ncts.Klient.FormStavMrn).GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                return grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => r.Cells[c].Value))).ToArray();
+            }
         }
 
         static void RunTool(string file, string arguments)
