@@ -59,13 +59,48 @@ namespace PostLine.Tests
             Assert.Contains("GZB01", chyby);
         }
 
-        // DovozESD offers "Import 2" only when PelvavioEsdImport.dll stands beside the program (XucModulDovozESD looks for
-        // the file): the ESD import the module calls is that file, beside PostLine.exe.
+        // Import 2 of the DovozESD module (ModulDovozESDController.OnImport2): the file picked in its open dialog is read by
+        // the ESD import plug-in beside the program (stubs/PelvavioEsdImport) and stored through the application server as
+        // a DovozESD of the module's list.
         [Fact]
-        public void DovozESD_Import2_CallsThePlugInBesideTheProgram()
+        public void DovozESD_Import2_StoresTheDeclarationOfThePickedFile()
         {
-            string program = Path.GetDirectoryName(typeof(meltaRex.UserControls.Moduly.XucModulDovozESD).Assembly.Location);
-            Assert.Equal(Path.Combine(program, "PelvavioEsdImport.dll"), typeof(ZallaDor.PelvavioEsdImport.PelvavioEsdImport).Assembly.Location);
+            string název = NovýNázev("ESD import");
+            string soubor = Path.Combine(folder, "esd.xml");
+            File.WriteAllText(soubor, new ZallaDor.Ncts.Klient.Dovoz.DovozESD(server.Číselníky) { Nazev = název, H02 = "LRN-ESD-IMPORT",
+                VlastnikId = (ZallaDor.Common.CeleCislo)(long)User.Id, VlastnikPracoviste = User.Pracoviště }.ToString());
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Číselníky = server.Číselníky;
+            mc.Uživatel = User;
+            var controller = ((meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozESD, true, false)).GetModulController;
+            var hlášení = new System.Collections.Generic.List<string>();
+            using (var časovač = new Timer { Interval = 200 })
+            {
+                // The file typed into the open dialog and opened; a message box (the import's failure) read and closed.
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (okno.GetType().Name == "MessageBoxForm")
+                        {
+                            hlášení.Add(okno.Text);
+                            okno.Close();
+                            continue;
+                        }
+                        var dialog = (FileDialog)okno.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = soubor;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                    }
+                };
+                časovač.Start();
+                controller.OnImport2();
+            }
+
+            Assert.Empty(hlášení);
+            DataRow row = AssertInList(Databáze().NačtiSeznamDovozESD(User, null), název);
+            var uložený = ZallaDor.Ncts.Klient.Dovoz.DovozESD.Parse(server.Číselníky, connection.NactiDovozESD(Convert.ToInt32(row["Id"])));
+            Assert.Equal("LRN-ESD-IMPORT", uložený.H02);
         }
 
         [Fact]
