@@ -481,7 +481,8 @@ namespace PostLine.Tests
         [Fact]
         public void TcpSablony_OfAUserWhoSavedNone_AreTheDefaultDocuments()
         {
-            // As an administrator adds a user: his templates are not written, and "Nový (šablona)" and "Upravit šablonu" read them.
+            // As an administrator adds a user: his templates are not written, and "Nový (šablona)" and "Upravit šablonu" read
+            // them as the empty documents.
             string guid = Guid.NewGuid().ToString();
             var nový = new Uživatel { Login = "s" + Guid.NewGuid().ToString("N").Substring(0, 10), Jméno = "Bez šablon", Guid = guid,
                 Pracoviště = "PostLine", Oprávnění = connection.Uživatel.Oprávnění, Heslo = connection.GetPwdHash("heslo", guid) };
@@ -489,8 +490,8 @@ namespace PostLine.Tests
             try
             {
                 IAppServerConnection jeho = server.Login(nový.Login, "heslo");
-                new System.Xml.XmlDocument().LoadXml(jeho.NačtiŠablonuTcpVydané());
-                new System.Xml.XmlDocument().LoadXml(jeho.NačtiŠablonuTcpPřijaté());
+                Assert.Equal(new ZallaDor.Ncts.Klient.Tcp.TcpVydane(server.Číselníky).ToString(), jeho.NačtiŠablonuTcpVydané());
+                Assert.Equal(new ZallaDor.Ncts.Klient.Tcp.TcpPrijate(server.Číselníky).ToString(), jeho.NačtiŠablonuTcpPřijaté());
             }
             finally
             {
