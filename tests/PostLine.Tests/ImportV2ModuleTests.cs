@@ -162,10 +162,13 @@ namespace PostLine.Tests
             Assert.Equal("CZ87654321", r.dcTIN);
         }
 
+        // A filled new DDovozZNH closed asks whether to save; answered No, it closes and stores nothing.
         [Fact]
-        public void DDovozZNH_FilledAndClosedWithoutSaving_Closes()
+        public void DDovozZNH_FilledAndClosedWithoutSaving_AsksToSave_AndCloses()
         {
+            string název = "ZNH " + Guid.NewGuid().ToString("N").Substring(0, 8);
             var form = new ZallaDor.Ncts.Klient.FormDDovozZNH.FormDDovozZNH(Guid.Empty, FormParams());
+            ((ZNH.DDovozZNH)Field(form, "ddovozZNH")).Metadata_Nazev = název;
             form.Show();
             // The exchange rate shows through its display format ("{######0.00###}") once typed and left.
             var kurz = (DevExpress.XtraEditors.TextEdit)Field(form, "teMetadata_IntrinsicValueExchangeRate");
@@ -173,20 +176,23 @@ namespace PostLine.Tests
             kurz.Text = "25,3";
             ((Control)Field(form, "teMetadata_CostToTheDestinationRate")).Focus();
             Application.DoEvents();
+            var otázky = new System.Collections.Generic.List<object>();
             using (var časovač = new Timer { Interval = 100 })
             {
-                // "Přejete si uložit provedené změny?" answered No.
+                // The form's question, answered No.
                 časovač.Tick += (o, e) =>
                 {
                     var okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (okno == null) return;
-                    časovač.Stop();
+                    if (okno == null || okno.DialogResult == DialogResult.No) return;
+                    otázky.Add(okno.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno));
                     okno.DialogResult = DialogResult.No;
                 };
                 časovač.Start();
                 form.Close();
             }
+            Assert.Equal(new object[] { "Přejete si uložit provedené změny?" }, otázky);
             Assert.True(form.IsDisposed);
+            Assert.Empty(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DDovozZNH).Cast<ZNH.DDovozZNH>().Where(d => d.Metadata_Nazev == název).ToList());
         }
     }
 }
