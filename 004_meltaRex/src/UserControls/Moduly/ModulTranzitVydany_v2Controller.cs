@@ -412,10 +412,6 @@ namespace meltaRex.UserControls.Moduly
             // second click cannot start a parallel send of the same document.
             this.isEnabledOdeslat = false;
 
-            // True only for a plain click on Send; only this path runs the interactive validation
-            // dialog and re-reads the state from the database before sending.
-            bool isVolanoPriRozkliknutiAOdeslani = uuid == Guid.Empty && duvodStorna == null;
-
             TcpV tcpV = null;
 
             AplikujRychlouZmenuDoMenu();
@@ -431,6 +427,34 @@ namespace meltaRex.UserControls.Moduly
                 }
                 // Kontrola licence
                 if (!this.TestLicence(ZallaDor.Common.MeltaRexLicenseManager.LicenseType.NCTS)) return false;
+
+                return OdesliTcpVZaKontrolami(uuid, duvodStorna, isSilent, ref tcpV);
+            }
+            finally
+            {
+                // Runs on every exit, including early returns: the cursor, list refresh and menu
+                // state are reset unless DisableCursorReset is set, which lets selection sending
+                // keep the wait cursor across documents.
+                this.isEnabledOdeslat = true;
+                if (!this.DisableCursorReset)
+                {
+                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                    if (tcpV != null)
+                        mc.RaiseListInvalid(tcpV.ID, TypOperace.UpdateItem, TypDokladu.TCPVydane);
+                    AplikujRychlouZmenuDoMenu();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The send of OdesliTcpV behind its signature and licence checks; tcpV is set to the
+        /// document read, which OdesliTcpV's finally block refreshes in the list.
+        /// </summary>
+        private bool OdesliTcpVZaKontrolami(Guid uuid, string duvodStorna, bool isSilent, ref TcpV tcpV)
+        {
+            // True only for a plain click on Send; only this path runs the interactive validation
+            // dialog and re-reads the state from the database before sending.
+            bool isVolanoPriRozkliknutiAOdeslani = uuid == Guid.Empty && duvodStorna == null;
 
                 // Kontrola, zda existuje Tcp
                 if (mc.GridTcpV_v2.DataRowCount == 0) return false;
@@ -731,22 +755,6 @@ namespace meltaRex.UserControls.Moduly
                     Log.Write(ex.ToString());
                     return false;
                 }
-
-            }
-            finally
-            {
-                // Runs on every exit, including early returns: the cursor, list refresh and menu
-                // state are reset unless DisableCursorReset is set, which lets selection sending
-                // keep the wait cursor across documents.
-                this.isEnabledOdeslat = true;
-                if (!this.DisableCursorReset)
-                {
-                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-                    if (tcpV != null)
-                        mc.RaiseListInvalid(tcpV.ID, TypOperace.UpdateItem, TypDokladu.TCPVydane);
-                    AplikujRychlouZmenuDoMenu();
-                }
-            }
 
             // Only reached when signing failed in one of the branches.
             return false;
