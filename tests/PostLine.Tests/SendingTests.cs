@@ -20,8 +20,8 @@ using ZallaDor.PostLine.DataEF.Models.TcpV;
 namespace PostLine.Tests
 {
     /// <summary>
-    /// Sending a transit declaration to customs, from the step after the client's certificate, licence and permission
-    /// checks (ModulTranzitVydany_v2Controller.OdesliTcpV): the stored TcpV turned into E_DEC_DAT_CZ015C by its template of
+    /// Sending a transit declaration to customs, from the step after the client's certificate and licence checks
+    /// (ModulTranzitVydany_v2Controller.OdesliTcpV): the stored TcpV turned into E_DEC_DAT_CZ015C by its template of
     /// Templates.dll, put in its ECR envelope and signed with the user's certificate, handed on by the client's
     /// MainController to the server's OdešliTcpV, answered by the customs stand-in, and the reply taken in by the server's
     /// own watcher and handler.
@@ -117,23 +117,49 @@ namespace PostLine.Tests
             return tcpV;
         }
 
-        // Behind the licence check (which stays in force): the message in its envelope, signed with the user's certificate
-        // and handed on by the client's own send (MainController.SendTcpVInECREnvelope20); the document as then stored.
+        // Odeslat behind the certificate and licence checks (which stay in force), as the selection sending hands each
+        // document on (OdesliTcpV(uuid), silent): the admin sends, signing with the given certificate.
         void Send(TcpV stored, string podpisovýCertifikát)
         {
-            var ctx = Queries.GetNewDbContext();
-            TcpV tcpV = Queries.TcpVGet(stored.UUID, ctx, true);
-            tcpV.Metadata_DeklarantGuidScenare = s.Connection.GetScenarioGuid().ToUpper();
-            string xmlZprava = tcpV.ToXml().Transform("E_DEC_DAT_CZ015C");
-            string ecr20 = ECR20Helpers.GetECREnvelope20(tcpV.ID, tcpV.TransitOperation_MRN, tcpV.TransitOperation_LRN, tcpV.Metadata_IdSubjektu, tcpV.Metadata_DeklarantGuidScenare, "CZ015C", "NCTS", false);
-            Assert.True(ECR20Helpers.SignMessageInECREnvelope20(tcpV.ID, "E_DEC_DAT_CZ015C", ref xmlZprava, ecr20, podpisovýCertifikát, true));
+            Assert.True(ZaKontrolami(stored, podpisovýCertifikát, stored.UUID, null, true));
+        }
 
+        // The rest of ModulTranzitVydany_v2Controller.OdesliTcpV behind its checks, on the transit list with the stored
+        // document focused, as the main window shows it.
+        bool ZaKontrolami(TcpV stored, string podpisovýCertifikát, Guid uuid, string duvodStorna, bool isSilent)
+        {
             mc.Páťa = s.Connection;
-            mc.SendTcpVInECREnvelope20(tcpV.ID, xmlZprava, tcpV.TransitOperation_LRN, "CZ015C", true);
-
-            tcpV.Metadata_PredchoziStav = tcpV.Metadata_Stav;
-            tcpV.Metadata_Stav = (int)TcpVydaneStav.Odeslano;
-            Queries.SaveChanges(ctx);
+            mc.Uživatel = s.Connection.Uživatel;
+            mc.Uživatel.PodpisovýCertifikát = podpisovýCertifikát;
+            mc.Číselníky = s.App.Číselníky;
+            mc.Databáze = DatabaseRef.db;
+            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.TranzitVydany_v2, true, false);
+            var controller = (ModulTranzitVydany_v2Controller)modul.GetModulController;
+            var hlášení = new System.Collections.Generic.List<string>();
+            bool odesláno;
+            using (var okno = new Form())
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // A message box the send shows (its failure) is read and closed, so the test fails instead of waiting.
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.Close();
+                    }
+                };
+                časovač.Start();
+                okno.Controls.Add(modul);
+                okno.Show();
+                modul.NactiSeznam(null);
+                modul.GridM.SetFocusedRowById(stored.ID);
+                odesláno = (bool)controller.GetType().GetMethod("OdesliTcpVZaKontrolami", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(controller, new object[] { uuid, duvodStorna, isSilent, null });
+                okno.Controls.Clear();
+            }
+            Assert.Empty(hlášení);
+            return odesláno;
         }
 
         // The stand-in answers what waits in DirToVAN; the server's watcher takes the reply in, archives it to ArchivOdCU
@@ -189,33 +215,21 @@ namespace PostLine.Tests
             Assert.Contains("/CC015C/TransitOperation/declarationType", zpráva.Obsah);
         }
 
-        // Storno of an accepted declaration, from the step after the client's licence check (the controller's cancellation
-        // branch): E_DEC_INV_CZ014C with the reason, keyed by the MRN, state Navrženo storno; customs' decision E_INV_DEC
-        // (CZ009C) cancels it.
+        // Storno of an accepted declaration, behind OdesliTcpV's licence check with what OnStorno hands it (the focused row,
+        // the reason typed into FormStorno): E_DEC_INV_CZ014C keyed by the MRN goes to customs, the declaration waits in
+        // Navrženo storno, and customs' decision E_INV_DEC (CZ009C) cancels it.
         [Fact]
         public void StornoOfAnAcceptedDeclaration_IsSentAsCZ014C_AndCustomsCancelIt()
         {
             TcpV tcpV = Store("T1");
             Send(tcpV, "Deklarant |" + s.Podpis.SerialNumber);
             Answer(tcpV, "CZ028C", t => t.TransitOperation_MRN != null);
+            string mrn = Reload(tcpV).TransitOperation_MRN;
 
-            var ctx = Queries.GetNewDbContext();
-            TcpV přijatý = Queries.TcpVGet(tcpV.UUID, ctx, true);
-            Assert.Equal((int)TcpVydaneStav.Prijato, přijatý.Metadata_Stav);
-            string lrn = přijatý.TransitOperation_LRN, mrn = přijatý.TransitOperation_MRN;
-            přijatý.TransitOperation_LRN = null;
-            přijatý.Metadata_DeklarantGuidScenare = Guid.NewGuid().ToString().ToUpper();
-            přijatý.Invalidation_justification = "Zboží neodjede";
-            string xmlZprava = přijatý.ToXml().Transform("E_DEC_INV_CZ014C");
-            string ecr20 = ECR20Helpers.GetECREnvelope20(přijatý.ID, mrn, null, přijatý.Metadata_IdSubjektu, přijatý.Metadata_DeklarantGuidScenare, "CZ014C", "NCTS", false);
-            Assert.True(ECR20Helpers.SignMessageInECREnvelope20(přijatý.ID, "E_DEC_INV_CZ014C", ref xmlZprava, ecr20, "Deklarant |" + s.Podpis.SerialNumber, true));
-            s.Connection.OdešliTcpV(xmlZprava, přijatý.ID, mrn, "CZ014C");
-            přijatý.Metadata_PredchoziStav = přijatý.Metadata_Stav;
-            přijatý.Metadata_Stav = (int)TcpVydaneStav.NavrzenoStorno;
-            přijatý.Invalidation_justification = null;
-            přijatý.TransitOperation_LRN = lrn;
-            Queries.SaveChanges(ctx);
+            Assert.True(ZaKontrolami(tcpV, "Deklarant |" + s.Podpis.SerialNumber, Guid.Empty, "Zboží neodjede", false));
 
+            Assert.Equal((int)TcpVydaneStav.NavrzenoStorno, Reload(tcpV).Metadata_Stav);
+            Assert.True(File.Exists(Path.Combine(s.Dir("to_van"), mrn + "-CZ014C.xml")));
             Assert.Single(new Customs.Celnice(s.Dir("to_van"), s.Dir("from_van"), s.Celnice, s.Dir("customs")).ZpracujVše(), f => f.EndsWith("-CZ009C.xml"));
             for (int i = 0; i < 300 && Reload(tcpV).Metadata_Stav != (int)TcpVydaneStav.Stornovano; i++)
                 Thread.Sleep(200);
