@@ -414,7 +414,7 @@ namespace PostLine.Tests
             }
             Assert.NotNull(výsledek);
             Assert.Equal("Tranzit vydaný", výsledek.DocumentTypeName);
-            Assert.Contains(výsledek.DataSource.Rows.Cast<DataRow>(), r => (string)r["Mrn"] == mrn && (string)r["StavDokladu"] == "Propuštěno");
+            Assert.Contains(výsledek.DataSource.Rows.Cast<DataRow>(), r => r["Mrn"] as string == mrn && r["StavDokladu"] as string == "Propuštěno");
         }
 
         // The old departure opened on its goods tab, as a user reaches its Nákladové kusy; the package dialog is answered as
