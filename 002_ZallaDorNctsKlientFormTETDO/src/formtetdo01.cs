@@ -49,6 +49,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDO
             UUID = uuid;
             serverConnection = formParams.Páťa;
             cis = formParams.Ciselniky;
+            ZallaDor.PostLine.DataEF.Validations.CZ085C_Validation.Codelists = cis;
             uzivatel = formParams.Uzivatel;
             uCis = formParams.UživatelskéČíselníky;
             this.status = status;

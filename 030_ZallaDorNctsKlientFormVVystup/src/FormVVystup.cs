@@ -213,6 +213,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystup
       UUID = uuid;
       serverConnection = formParams.Páťa;
       cis = formParams.Ciselniky;
+      ZallaDor.PostLine.DataEF.Validations.CZ507C_Validation.Codelists = cis;
       uzivatel = formParams.Uzivatel;
       uCis = formParams.UživatelskéČíselníky;
       this.status = status;

@@ -63,6 +63,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.UUID = uuid;
             serverConnection = formParams.Páťa;
             cis = formParams.Ciselniky;
+            ZallaDor.PostLine.DataEF.Validations.CZ087C_Validation.Codelists = cis;
             uzivatel = formParams.Uzivatel;
             uCis = formParams.UživatelskéČíselníky;
             this.status = status;

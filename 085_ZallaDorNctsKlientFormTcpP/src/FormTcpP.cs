@@ -80,6 +80,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             UUID = uuid;
             serverConnection = formParams.Páťa;
             cis = formParams.Ciselniky;
+            ZallaDor.PostLine.DataEF.Validations.CZ007C_Validation.Codelists = cis;
             uzivatel = formParams.Uzivatel;
             uCis = formParams.UživatelskéČíselníky;
             this.status = status;

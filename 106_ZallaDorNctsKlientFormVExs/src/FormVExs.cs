@@ -301,6 +301,7 @@ namespace ZallaDor.Ncts.Klient.FormVExs
 
 			serverConnection = formParams.Páťa;
 			cis = formParams.Ciselniky;
+			ZallaDor.PostLine.DataEF.Validations.CZ615C_Validation.Codelists = cis;
 			uzivatel = formParams.Uzivatel;
 			uCis = formParams.UživatelskéČíselníky;
             this.status = status;

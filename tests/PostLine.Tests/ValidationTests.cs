@@ -1,5 +1,9 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
+using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF.Models.VVystup;
 using ZallaDor.PostLine.DataEF.Validations;
 
@@ -19,6 +23,40 @@ namespace PostLine.Tests
             Assert.Equal("VVystup/ExportOperation", mrn.ParentPath);
             Assert.Equal("12345", mrn.AttemptedValue);
             Assert.Contains("formát", mrn.ErrorMessage);
+        }
+
+        /// <summary>
+        /// An editor's own Kontrola checks codes against the code lists the editor was handed (FormParams.Ciselniky).
+        /// </summary>
+        [Collection("Okna")]
+        public class Editor : InProcessServer
+        {
+            public Editor() : base("validation")
+            {
+                DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            }
+
+            [Fact]
+            public void Vystup_v2_Kontrola_AcceptsAPackageKindOfTheCodeListAndNamesOneNotInIt()
+            {
+                // As a client that has opened no editor of this kind yet.
+                CZ507C_Validation.Codelists = null;
+                var form = new ZallaDor.Ncts.Klient.FormVVystup.FormVVystup(Guid.Empty, FormParams());
+                var vvystup = (VVystup)Field(form, "vvystup");
+                void Click(string handler) => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                Click("btGoodsItemAdd_Click");
+                Click("btGoodsItemAdd_Click");
+                vvystup.GoodsShipment_GoodsItem[0].Packaging.Add(new Packaging { sequenceNumber = 1, typeOfPackages = "CT", numberOfPackages = 2 });
+                vvystup.GoodsShipment_GoodsItem[1].Packaging.Add(new Packaging { sequenceNumber = 1, typeOfPackages = "Q7", numberOfPackages = 1 });
+
+                Click("btKontrola_Click");
+
+                var okno = (BrowserForm)form.GetType().GetField("_validationBrowserForm", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                string[] baleni = okno.Controls.OfType<TextBox>().Single().Text.Split('\n').Where(ř => ř.Contains("není v číselníku BALENI")).ToArray();
+                Assert.Contains("Q7", Assert.Single(baleni));
+                okno.Dispose();
+                form.Dispose();
+            }
         }
     }
 }

@@ -221,6 +221,7 @@ namespace ZallaDor.Ncts.Klient.FormVManifest
             UUID = uuid;
             serverConnection = formParams.Páťa;
             cis = formParams.Ciselniky;
+            ZallaDor.PostLine.DataEF.Validations.CZ547C_Validation.Codelists = cis;
             uzivatel = formParams.Uzivatel;
             uCis = formParams.UživatelskéČíselníky;
             this.status = status;
