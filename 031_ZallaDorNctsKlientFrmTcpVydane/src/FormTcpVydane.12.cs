@@ -405,7 +405,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             UpdateGridKontejnery();
             // After the grid is rebuilt, the newly added container, which is the last row, becomes
             // selected.
-            gridKontejnery.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GC.Count - 1;
+            if (((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GC.Count > 0)
+                gridKontejnery.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GC.Count - 1;
         }
 
         private void btnKontejneryOdebrat_Click(object sender, System.EventArgs e)
@@ -457,7 +458,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             form.Dispose();
 
             UpdateGridZvlastniZaznamy();
-            gridZvlastniZaznamy.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GSM.Count - 1;
+            if (((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GSM.Count > 0)
+                gridZvlastniZaznamy.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GSM.Count - 1;
         }
 
         private void btnZvlastniZaznamyOdebrat_Click(object sender, System.EventArgs e)

@@ -60,9 +60,10 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 
 			UpdateGridPredchoziDoklady();
 			// After an add the last row is selected, which is the entry just appended; if the
-			// dialog was cancelled this simply selects the last existing row, or -1 when the list
-			// is empty.
-			gridPredchoziDoklady.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA.Count-1;
+			// dialog was cancelled this simply selects the last existing row, and none when the
+			// list is empty.
+			if (((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA.Count > 0)
+				gridPredchoziDoklady.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA.Count-1;
 		}
 
 		private void btnPredchoziDokladyOdebrat_Click(object sender, System.EventArgs e)
@@ -145,7 +146,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			form.Dispose();
 
 			UpdateGridPredlozeneDoklady();
-			gridPredlozeneDoklady.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD.Count-1;
+			if (((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD.Count > 0)
+				gridPredlozeneDoklady.CurrentRowIndex = ((ZallaDor.Ncts.Klient.Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD.Count-1;
 		}
 
 		private void btnPredlozeneDokladyOdebrat_Click(object sender, System.EventArgs e)

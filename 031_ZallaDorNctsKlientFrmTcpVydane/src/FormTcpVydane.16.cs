@@ -211,6 +211,23 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			UpdateGridPolozkyZbozi();
 			if (tcpv.G.Count > 0)
 				UpdateTabPolozkyZbozi();
+			// Each reference of a stored guarantee becomes one row of the form's guarantee list.
+			Zajištění.Clear();
+			foreach (Tcp.GU gu in tcpv.GU)
+				foreach (Tcp.GUF guf in gu.GUF)
+				{
+					Tcp.Zajištění zajisteni = new Tcp.Zajištění();
+					zajisteni.Typ = gu.GU01 != null ? gu.GU01 : string.Empty;
+					zajisteni.ReferenčníČíslo = guf.GUF01 != null ? guf.GUF01 : string.Empty;
+					zajisteni.JinéOznačení = guf.GUF02 != null ? guf.GUF02 : string.Empty;
+					zajisteni.PřístupovýKód = guf.GUF03 != null ? guf.GUF03 : string.Empty;
+					zajisteni.NeplatíProES = guf.GUFVE01 == (CeleCislo)1;
+					zajisteni.NeplatíProStáty = new string[guf.GUFVN.Count];
+					for (int i = 0; i < guf.GUFVN.Count; i++)
+						zajisteni.NeplatíProStáty[i] = ((Tcp.GUFVN)guf.GUFVN[i]).GUFVN01;
+					zajisteni.MaximálníVýše = guf.VyseZaruky;
+					Zajištění.Add(zajisteni);
+				}
 			UpdateGridZajisteni();
 		}
 
@@ -313,6 +330,20 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			tcpv.SazbaCelnihoDluhu = seSazbaCelníhoDluhu.Text.Trim().Length > 0 ? (DesetinneCislo)SazbaCelníhoDluhu.Format(seSazbaCelníhoDluhu.Text, false) : new DesetinneCislo();
 			tcpv.NarodniTranzit = _národníTranzit;
 			tcpv.H43 = tcpv.G.Count;
+
+			// Each guarantee of the form's list is stored as its own GU with one reference (GUF).
+			tcpv.GU.Clear();
+			foreach (Tcp.Zajištění zajisteni in Zajištění)
+			{
+				System.Collections.ArrayList gufvn = new System.Collections.ArrayList();
+				foreach (string stát in zajisteni.NeplatíProStáty)
+					gufvn.Add(new Tcp.GUFVN(stát));
+				Tcp.GU gu = new Tcp.GU();
+				gu.GU01 = Hodnota(zajisteni.Typ);
+				gu.GUF.Add(new Tcp.GUF(Hodnota(zajisteni.ReferenčníČíslo), Hodnota(zajisteni.JinéOznačení), Hodnota(zajisteni.PřístupovýKód),
+					zajisteni.NeplatíProES ? (CeleCislo)1 : new CeleCislo(), gufvn, zajisteni.MaximálníVýše));
+				tcpv.GU.Add(gu);
+			}
 
 			if (tcpv.G.Count > 0 && IndexPoložkyZboží < tcpv.G.Count)
 				UpdateTcpPolozkyZbozi(IndexPoložkyZboží);

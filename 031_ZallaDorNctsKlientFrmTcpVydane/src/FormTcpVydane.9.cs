@@ -495,6 +495,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 
         private void UpdateGridKontejnery()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridKontejnery.DataSource = null;
             TempTables.Kontejnery.Rows.Clear();
 
             foreach (Tcp.GC o in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GC)
@@ -504,6 +506,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Cislo"] = o.GC01;
                 TempTables.Kontejnery.Rows.Add(r);
             }
+            gridKontejnery.DataSource = TempTables.Kontejnery;
         }
 
         private void UpdateGridPredchoziDoklady()
@@ -536,6 +539,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 
         private void UpdateGridZvlastniZaznamy()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridZvlastniZaznamy.DataSource = null;
             TempTables.ZvlastniZaznamy.Rows.Clear();
 
             foreach (Tcp.GSM a in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GSM)
@@ -546,6 +551,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Text"] = a.GSM01;
                 TempTables.ZvlastniZaznamy.Rows.Add(r);
             }
+            gridZvlastniZaznamy.DataSource = TempTables.ZvlastniZaznamy;
         }
 
         #endregion

@@ -537,5 +537,79 @@ namespace PostLine.Tests
                 connection.SmažZajištění(id);
             }
         }
+
+        // Each row dialog of a goods item (containers, previous and produced documents, special mentions) answered with
+        // Storno on an item without such rows, as the user does: the item keeps no row and the form goes on.
+        [Fact]
+        public void TcpVydane_RowDialogsCancelled_OnAnItemWithoutRows_LeaveTheFormRunning()
+        {
+            var form = OldDepartureOnItsGoods();
+            foreach (var (handler, dialog) in new[] { ("btnKontejneryPridat_Click", typeof(ZallaDor.Ncts.Klient.FrmTcpVydane.KontejnerForm)),
+                ("btnPredchoziDokladyPridat_Click", typeof(ZallaDor.Ncts.Klient.FrmTcpVydane.FormPředchozíDoklad)),
+                ("btnPredlozeneDokladyPridat_Click", typeof(ZallaDor.Ncts.Klient.FrmTcpVydane.FormPředloženýDoklad)),
+                ("btnZvlastniZaznamyPridat_Click", typeof(ZallaDor.Ncts.Klient.FrmTcpVydane.ZvlastniZaznamyForm)) })
+                using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    časovač.Tick += (o, e) =>
+                    {
+                        var okno = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType() == dialog);
+                        if (okno == null) return;
+                        časovač.Stop();
+                        okno.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    };
+                    časovač.Start();
+                    Click(form, handler);
+                }
+            var g = (ZallaDor.Ncts.Klient.Tcp.G)((ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv")).G[0];
+            Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { g.GC.Count, g.GPA.Count, g.GPD.Count, g.GSM.Count });
+            form.Dispose();
+        }
+
+        // A guarantee of the register taken into the old departure (Zajištění "…", its row picked, Použít) is stored with
+        // the declaration and is in the form's guarantees again when the declaration is reopened.
+        [Fact]
+        public void TcpVydane_GuaranteePickedFromTheRegister_IsStored_AndShownAfterReopening()
+        {
+            var zajištění = new ZallaDor.Ncts.Klient.Tcp.Zajištění { Typ = "1", ReferenčníČíslo = "24CZ" + Guid.NewGuid().ToString("N").Substring(0, 13).ToUpper(), PřístupovýKód = "4444" };
+            int id = connection.PřidejZajištění(zajištění);
+            // As MainController reads the user's code lists at login.
+            var form = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(false, connection, server.Číselníky, connection.NačtiUživatelskéČíselníky(), mainForm);
+            try
+            {
+                Text(form, "txtNazev", "TcpVydane zajištění");
+                using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    časovač.Tick += (o, e) =>
+                    {
+                        var seznam = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Frm.FormZajisteniSeznam>().FirstOrDefault();
+                        if (seznam == null) return;
+                        časovač.Stop();
+                        var řádky = (DevExpress.XtraGrid.Views.Grid.GridView)Field(seznam, "Seznam");
+                        řádky.FocusedRowHandle = Enumerable.Range(0, řádky.DataRowCount).First(h => (int)řádky.GetDataRow(h)["Id"] == id);
+                        seznam.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    };
+                    časovač.Start();
+                    Click(form, "btnZajisteniPridatZCiselniku_Click");
+                }
+                form.GetType().GetMethod("Uložit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                var tcpv = (ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv");
+                form.Dispose();
+
+                var xml = new System.Xml.XmlDocument();
+                xml.LoadXml(connection.NačtiTcpVydané((int)tcpv.Id));
+                Assert.Equal(new[] { "1", zajištění.ReferenčníČíslo, "4444" },
+                    new[] { "/*/GU/GU01", "/*/GU/GUF/GUF01", "/*/GU/GUF/GUF03" }.Select(x => xml.SelectSingleNode(x)?.InnerText));
+
+                var edit = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(connection, server.Číselníky, new DataSet(), mainForm, (int)tcpv.Id);
+                var znovu = Assert.Single(((System.Collections.ArrayList)Field(edit, "Zajištění")).Cast<ZallaDor.Ncts.Klient.Tcp.Zajištění>());
+                Assert.Equal(new[] { "1", zajištění.ReferenčníČíslo, "4444" }, new[] { znovu.Typ, znovu.ReferenčníČíslo, znovu.PřístupovýKód });
+                edit.Dispose();
+                connection.SmažTcpVydané((int)tcpv.Id);
+            }
+            finally
+            {
+                connection.SmažZajištění(id);
+            }
+        }
     }
 }
