@@ -511,6 +511,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 
         private void UpdateGridPredchoziDoklady()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridPredchoziDoklady.DataSource = null;
             TempTables.PredchoziDoklady.Rows.Clear();
 
             foreach (Tcp.GPA a in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA)
@@ -521,10 +523,13 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Oznaceni"] = a.GPA02;
                 TempTables.PredchoziDoklady.Rows.Add(r);
             }
+            gridPredchoziDoklady.DataSource = TempTables.PredchoziDoklady;
         }
 
         private void UpdateGridPredlozeneDoklady()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridPredlozeneDoklady.DataSource = null;
             TempTables.PredlozeneDoklady.Rows.Clear();
 
             foreach (Tcp.GPD a in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD)
@@ -535,6 +540,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Oznaceni"] = a.GPD02;
                 TempTables.PredlozeneDoklady.Rows.Add(r);
             }
+            gridPredlozeneDoklady.DataSource = TempTables.PredlozeneDoklady;
         }
 
         private void UpdateGridZvlastniZaznamy()
