@@ -495,6 +495,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 
         private void UpdateGridKontejnery()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridKontejnery.DataSource = null;
             TempTables.Kontejnery.Rows.Clear();
 
             foreach (Tcp.GC o in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GC)
@@ -504,10 +506,13 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Cislo"] = o.GC01;
                 TempTables.Kontejnery.Rows.Add(r);
             }
+            gridKontejnery.DataSource = TempTables.Kontejnery;
         }
 
         private void UpdateGridPredchoziDoklady()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridPredchoziDoklady.DataSource = null;
             TempTables.PredchoziDoklady.Rows.Clear();
 
             foreach (Tcp.GPA a in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GPA)
@@ -518,10 +523,13 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Oznaceni"] = a.GPA02;
                 TempTables.PredchoziDoklady.Rows.Add(r);
             }
+            gridPredchoziDoklady.DataSource = TempTables.PredchoziDoklady;
         }
 
         private void UpdateGridPredlozeneDoklady()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridPredlozeneDoklady.DataSource = null;
             TempTables.PredlozeneDoklady.Rows.Clear();
 
             foreach (Tcp.GPD a in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GPD)
@@ -532,10 +540,13 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Oznaceni"] = a.GPD02;
                 TempTables.PredlozeneDoklady.Rows.Add(r);
             }
+            gridPredlozeneDoklady.DataSource = TempTables.PredlozeneDoklady;
         }
 
         private void UpdateGridZvlastniZaznamy()
         {
+            // The grid is unbound meanwhile, as in UpdateGridNakladoveKusy.
+            gridZvlastniZaznamy.DataSource = null;
             TempTables.ZvlastniZaznamy.Rows.Clear();
 
             foreach (Tcp.GSM a in ((Tcp.G)tcpv.G[IndexPoložkyZboží]).GSM)
@@ -546,6 +557,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                 r["Text"] = a.GSM01;
                 TempTables.ZvlastniZaznamy.Rows.Add(r);
             }
+            gridZvlastniZaznamy.DataSource = TempTables.ZvlastniZaznamy;
         }
 
         #endregion
