@@ -291,6 +291,22 @@ namespace PostLine.Tests
             }
         }
 
+        // Kopie do CMR / Kopie do EUR.1 of a Vývoz v2: the CMR and EUR.1 lists show the state the copies are stored in.
+        [Fact]
+        public void Vyvoz_v2_CopiesToCmrAndEur1_ListTheirState()
+        {
+            string název = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var vvyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz { Metadata_Nazev = název, Metadata_Aktivni = true, Metadata_Stav = 1,
+                Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, CustomsOfficeOfExport_referenceNumber = "CZ590201" };
+            int id = Queries.DocAdd(vvyvoz, TypDokladu.VVyvoz, false);
+
+            NaŘádku(meltaRex.Base.Enums.TypModuluEnum.Vyvoz_v2, id, c => { c.OnKopieDoCMR(); c.OnKopieDoEUR1(); });
+
+            var databáze = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            foreach (DataTable seznam in new[] { databáze.NačtiSeznamCMR(connection.Uživatel, null), databáze.NactiSeznamEUR1(connection.Uživatel, null) })
+                Assert.Equal("Uvolněno", Assert.Single(seznam.Rows.Cast<DataRow>(), r => (r["Nazev"] as string) == "Kopie " + název)["Stav"]);
+        }
+
         // Kopie do Výstupu / Kopie do TcpV of a Vývoz v2 store the converted document under the kind DocAdd stores and the
         // target module lists.
         [Fact]

@@ -363,6 +363,35 @@ namespace PostLine.Tests
             Assert.False(Queries.VExsGet(exs.UUID, null, false, false).Metadata_Aktivni);
         }
 
+        // Obnovit smazaný doklad of the EXS v2 list (ModulVystupEXS_v2Controller.OnObnovitSmazany) makes the focused deleted
+        // document active again; a message box it shows (its failure) fails the test.
+        [Fact]
+        public void VExs_Deleted_IsRestoredFromTheList()
+        {
+            var exs = new ZallaDor.PostLine.DataEF.Models.VExs.VExs { Metadata_Nazev = "EXS " + Guid.NewGuid().ToString("N").Substring(0, 8), Metadata_Aktivni = false,
+                Metadata_Stav = 1, Metadata_VlastnikId = connection.Uživatel.Id, Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
+            int id = Queries.DocAdd(exs, TypDokladu.VExs);
+            var hlášení = VModulu(meltaRex.Base.Enums.TypModuluEnum.VystupEXS_v2, id, m => m.GetModulController.OnObnovitSmazany(), smazané: true);
+            Assert.Empty(hlášení);
+            Assert.True(Queries.VExsGet(exs.UUID, null, false, false).Metadata_Aktivni);
+        }
+
+        // A new DovozCP v2 saved from its editor is listed with the text of the state the editor gives a new draft.
+        [Fact]
+        public void DDovozCP_NewDraft_ListShowsItsStateText()
+        {
+            string název = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDDovozCP.FormDDovozCP(Guid.Empty, FormParams(), "D");
+            ((ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP)Field(form, "ddovozCP")).Metadata_Nazev = název;
+            Click(form, "btUlozit_Click");
+            form.Dispose();
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DovozCP).Cast<ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP>()
+                .Where(d => d.Metadata_Nazev == název).ToList());
+            string stav = null;
+            VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, row.ID, m => stav = m.GridM.gridView.GetRowCellDisplayText(m.GridM.gridView.FocusedRowHandle, "Metadata_Stav"));
+            Assert.Equal("Pořizováno SP", stav);
+        }
+
         // Kopírovat and Obnovit smazaný doklad of the DovozCP v2 list: a copy of the focused declaration, and a deleted one
         // active again.
         [Fact]

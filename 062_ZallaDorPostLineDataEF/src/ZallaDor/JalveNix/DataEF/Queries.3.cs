@@ -62,6 +62,7 @@ namespace ZallaDor.PostLine.DataEF
                     if (vmanifest == null)
                         return System.Guid.Empty;
                     return vmanifest.UUID;
+                case TypDokladu.VystupEXS:
                 case TypDokladu.VExs:
                     var vexs = dcGridVExs.VExs.AsNoTracking().FirstOrDefault(p => p.ID == id);
                     if (vexs == null)
