@@ -389,7 +389,7 @@ namespace PostLine.Tests
                 .Where(d => d.Metadata_Nazev == název).ToList());
             string stav = null;
             VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, row.ID, m => stav = m.GridM.gridView.GetRowCellDisplayText(m.GridM.gridView.FocusedRowHandle, "Metadata_Stav"));
-            Assert.Equal("Pořizováno SP", stav);
+            Assert.Equal("Zpracováno SP", stav);
         }
 
         // Kopírovat and Obnovit smazaný doklad of the DovozCP v2 list: a copy of the focused declaration, and a deleted one

@@ -155,7 +155,7 @@ namespace ZallaDor.Ncts.Klient.DDovoz_CP
         VeFronte = 104,
         Vystaven_RZ = 105,
         ZMENA_ODESLANA = 106,
-        [Description("Pořizováno SP")]
+        [Description("Zpracováno SP")]
         ZPRACOVANO_SP = 107,
         ZadostOPredlozeniCELNAktivni = 108,
         ZadostOPredlozeniCELNOdeslano = 109,
