@@ -340,7 +340,8 @@ namespace ZallaDor.Ncts.Klient.Import
                     r.TCE04 = r.TDKL04 = dr[ColCuVystup].ToString();
                     r.TCE05 = r.TDKL05 = dr[0].ToString();
                     r.TCE12 = r.TDKL14 = dr[ColConsigneeStreet].ToString();
-                    r.H45 = dr[ColConsigneePostcode].ToString();
+                    if (!r.H45.IsSet) r.H45 = 0m;
+                    r.H45 = (decimal)r.H45 + (decimal)(DesetinneCislo)dr[ColConsigneePostcode].ToString();
                     r.H44 = dr[ColCenaCizi].ToString();
                     r.H88 = dr[35].ToString().Trim();
                     f.GZB01 = dr[ColHsCode].ToString().Replace(".", "");

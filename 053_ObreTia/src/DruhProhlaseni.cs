@@ -6,9 +6,6 @@ namespace ObreTia
     internal enum DruhProhlaseni
     {
         DovozCP,
-        Vyvoz,
-
-        // Names the callers use; a name that means an existing value repeats it.
-        Dovoz
+        Vyvoz
     }
 }

@@ -163,8 +163,7 @@ namespace ObreTia
             row["NetWeight"] = Tools.FormatAsNumberDecimalPoint(document.GetValue("G08").ToString());
             row["NetWeightUOM"] = Tools.FormatAsExportString("KG");
 
-            // For DovozCP neither branch runs, so these three cells keep their empty default.
-            if (druhProhlaseni == DruhProhlaseni.Dovoz)
+            if (druhProhlaseni == DruhProhlaseni.DovozCP)
             {
                 row["LineValueHS"] = Tools.FormatAsExportNumber(document.GetValue("G13"));
                 row["ValueFreightCharges"] = Tools.FormatAsExportNumber(document.GetValue("G13"));

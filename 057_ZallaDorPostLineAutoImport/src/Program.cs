@@ -278,6 +278,9 @@ namespace ZallaDor.PostLine.AutoImport
                                 {
                                     DovozCP cp = DovozCP.Parse(cis, cpStr);
                                     cp.VlastnikId = userId;
+                                    // The item count and the name (the AWB), as the editor's save and the server's import give them.
+                                    cp.H43 = cp.G.Count;
+                                    cp.Nazev = cp.H06;
                                     db.VlozDovozCP(cp);
                                 }
                             }

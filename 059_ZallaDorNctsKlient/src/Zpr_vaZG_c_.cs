@@ -149,6 +149,7 @@ namespace ZallaDor.Ncts.Klient
 					páťa.VložZprávu(z);
 					
                     Log.Write("Časová razítka - Ok: " + z.Obsah);
+					return;
 				}
 			}
 			catch (Exception ex)
@@ -158,8 +159,7 @@ namespace ZallaDor.Ncts.Klient
 				infoOTsRazitku = ex.ToString();
 			}
 
-			// After a successful stamp the info string is not empty either, so this block also
-			// runs and the owner gets both a success and an error notice.
+			// Reached only when the stamp failed: the owner gets the error notice.
 			if (!string.IsNullOrEmpty(infoOTsRazitku))
 			{
 				Zpráva z = new Zpráva();
