@@ -439,5 +439,90 @@ namespace PostLine.Tests
                 process.WaitForExit();
             }
         }
+
+        // 053 ObreTia: an import declaration's row carries its item's invoice value (G13) as the line value and the freight.
+        [Fact]
+        public void ObreTiaImportRowCarriesTheLineValueAndFreightOfItsItem()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ObreTia.exe");
+            string dir = Path.Combine(Path.GetTempPath(), "gcr-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string entry = "PT-G13-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Count("INSERT INTO dbo.dovozcp (vlastnikid, nazev, stavid, aktivni, vytvoreno, naposledyupraveno, pocetpolozek, kopiezakazana, propusteno, xml) VALUES (1, 'programtests-g13', 5, true, localtimestamp, localtimestamp, 1, false, date_trunc('day', localtimestamp) - interval '1 day' + interval '10 hours', @p0) RETURNING 0",
+                "<root><H><H01>" + entry + "</H01></H><G><G01>1</G01><G06>12.5</G06><G13>1234.5</G13></G></root>");
+            try
+            {
+                var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = dir, UseShellExecute = false };
+                start.EnvironmentVariables["LANG"] = "cs_CZ.UTF-8";
+                using (var run = System.Diagnostics.Process.Start(start)) Assert.True(run.WaitForExit(120000));
+
+                string[] lines = File.ReadAllLines(Directory.GetFiles(Path.Combine(dir, "Export"), "CZ_GCR_CZECH_POSTLINE_*.csv").Single());
+                var columns = lines[0].Split('~').ToList();
+                string[] row = lines.Single(l => l.StartsWith("\"" + entry + "\"~")).Split('~');
+                foreach (string column in new[] { "LineValueHS", "ValueFreightCharges", "ValueFreightChargesLocal" })
+                    Assert.Equal("1234.5", row[columns.IndexOf(column)]);
+            }
+            finally
+            {
+                Count("DELETE FROM dbo.dovozcp WHERE nazev = 'programtests-g13' RETURNING 0");
+            }
+        }
+
+        // 057 PostLineAutoImport stores what the rows hold: TcpV001 and Vyvoz004 each row's gross and net mass from the
+        // columns their specifications name, a DovozCP004 DovozCP its item count and its AWB (Q) as its name, a DovozZNH003
+        // DovozZNH the sum of its rows' gross masses (U) as H45.
+        [Fact]
+        public void AutoImport_StoresTheMassesItemCountNameAndTotalOfTheRows()
+        {
+            string[] header = Enumerable.Range(0, 36).Select(c => "S" + c).ToArray();
+            Func<string, string, string> znh = (hs, gross) => string.Join("|", Row(36, (0, "CZ12345678"), (1, "CN"), (5, "AWB-ZNH-1"), (10, "Jan"), (20, gross), (24, "CT"), (25, "1"), (28, "2"), (29, "INV-1"), (30, hs), (31, "EUR"), (32, "10")));
+            string masses = "SELECT string_agg(i.commodity_goodsmeasure_grossmass::float8 || '/' || i.commodity_goodsmeasure_netmass::float8, ' ' ORDER BY i.commodity_goodsmeasure_grossmass) ";
+            var cases = new (string spec, string[] rows, string stored, string expected)[]
+            {
+                ("ImportDefTcpV001.xml", new[] { "AWB-1|FA-1|95069190||3|2|2.5|x|100|2", "AWB-1|FA-1|95067000||1|3|4|x|50|1" },
+                    masses + "FROM dbo.tcpv d JOIN dbo.tcpv_houseconsignment h ON h.tcpvuuid = d.uuid JOIN dbo.tcpv_consignmentitem i ON i.houseconsignmentuuid = h.uuid WHERE d.metadata_vlastnikid = @p0", "2.5/2 4/3"),
+                ("ImportDefVyvoz004.xml", new[] { "Z-1|95069190|1|FA-1||Rakety||2|2.5|||100|CZK", "Z-1|95067000|1|FA-1||Brusle||3|4|||50|CZK" },
+                    masses + "FROM dbo.vvyvoz d JOIN dbo.vvyvoz_goodsitem i ON i.vvyvozuuid = d.uuid WHERE d.metadata_vlastnikid = @p0", "2.5/2 4/3"),
+                ("ImportDefDovozCP004.xml", new[] { "|FA-1|||||3||100|CZK|||95069190|Rakety|||AWB-CP-1", "|FA-1|||||1||50|CZK|||95067000|Brusle|||AWB-CP-1" },
+                    "SELECT pocetpolozek || ' ' || nazev FROM dbo.dovozcp WHERE vlastnikid = @p0", "2 AWB-CP-1"),
+                ("ImportDefDovozZNH003.xml", new[] { znh("950691", "0.8"), znh("950670", "0.4") },
+                    "SELECT (xpath('/root/H/H45/text()', xml::xml))[1]::text FROM dbo.dovozznh WHERE vlastnikid = @p0", "1.2"),
+            };
+            foreach (var (spec, rows, stored, expected) in cases)
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "ai-" + Guid.NewGuid().ToString("N"));
+                string input = Path.Combine(dir, "in");
+                Directory.CreateDirectory(input);
+                string login = "ai" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                int owner = (int)Count("INSERT INTO dbo.uzivatel (login, jmeno, pracoviste, opravneni, aktivni) VALUES (@p0, 'Import', 'PostLine', 0, true) RETURNING id", login);
+                using (var wb = new ClosedXML.Excel.XLWorkbook())
+                {
+                    var ws = wb.AddWorksheet("List1");
+                    var all = new[] { header }.Concat(rows.Select(r => r.Split('|'))).ToArray();
+                    for (int r = 0; r < all.Length; r++)
+                        for (int c = 0; c < all[r].Length; c++)
+                            if (!string.IsNullOrEmpty(all[r][c]))
+                                ws.Cell(r + 1, c + 1).SetValue(all[r][c]);
+                    wb.SaveAs(Path.Combine(input, "data.xlsx"));
+                }
+                try
+                {
+                    string log = RunAutoImport(dir, spec, input, login);
+
+                    Assert.True(log.Contains("OK: "), spec + ": " + log);
+                    using (var c = new NpgsqlConnection(TestDbNpgsql))
+                    {
+                        c.Open();
+                        var cmd = new NpgsqlCommand(stored, c);
+                        cmd.Parameters.AddWithValue("p0", owner);
+                        Assert.Equal(spec + ": " + expected, spec + ": " + cmd.ExecuteScalar());
+                    }
+                }
+                finally
+                {
+                    Count("DELETE FROM dbo.uzivatel WHERE id = @p0 RETURNING 0", owner);
+                }
+            }
+        }
     }
 }

@@ -399,5 +399,40 @@ namespace PostLine.Tests
                 AppDomain.CurrentDomain.SetData("ZkusebniModul", zprava);
             }
         }
+
+        // Time stamping of received messages (TSDoTimeStamping): the release of an old import declaration (C_R_PROD) whose
+        // representative's EORI the filter lets stamp CZ429A is stamped, and its owner gets one notice, the stamp's.
+        [Fact]
+        public void StampedRelease_SendsTheOwnerTheStampsNoticeOnly()
+        {
+            string eori = "CZ" + (DateTime.Now.Ticks % 100000000L).ToString("D8");
+            Scalar("INSERT INTO dbo.casovarazitkafiltr (eori, messages) VALUES (@v, 'CZ429A') RETURNING id", eori);
+            try
+            {
+                AppServer server = Start();
+                string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+                var cp = new ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP { VlastnikId = (ZallaDor.Common.CeleCislo)(long)1, H01 = mrn, REP07N = eori,
+                    H43 = (ZallaDor.Common.CeleCislo)(long)1, Stav = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.OpravaZamitnuta };
+                cp.G.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.G { G01 = (ZallaDor.Common.CeleCislo)(long)1, G23 = "40", G24 = "00" });
+                cp.Id = (ZallaDor.Common.CeleCislo)(long)server.db.VlozDovozCP(cp).Id;
+                server.db.UpravDovozCP(cp);
+                Directory.CreateDirectory(Dir("ts_in"));
+                string zpráva = "<root><H><H01>" + mrn + "</H01></H></root>";
+
+                var handler = new ZprávaC_R_PROD { páťa = server, názevSouboru = mrn + "-C_R_PROD.xml", typZprávy = "C_R_PROD", mrn = mrn.ToLower(),
+                    rozšifrovanáZpráva = zpráva, původníRozšifrovanáZpráva = zpráva, podepsanáZpráva = zpráva, Config = server.config,
+                    DoTimeStamping = true, TSDirInput = Dir("ts_in"), TSDirOutput = Dir("ts_out") };
+                ((ZprávaZGřc)handler).Config = server.config;
+                handler.InicializeGenius();
+                handler.ZpracujZprávu();
+
+                Assert.Single(Directory.GetFiles(Path.Combine(Dir("ts_out"), "CZ429A"), "*.zip"));
+                Assert.Equal("Opatření zprávy časovým razítkem", Scalar("SELECT string_agg(titulek, '|') FROM dbo.zprava WHERE dovozcpid = @v::int AND titulek LIKE '%časovým razítkem'", cp.Id.ToString()));
+            }
+            finally
+            {
+                Scalar("DELETE FROM dbo.casovarazitkafiltr WHERE eori = @v", eori);
+            }
+        }
     }
 }
