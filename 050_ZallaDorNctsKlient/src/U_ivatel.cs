@@ -245,7 +245,6 @@ namespace ZallaDor.Ncts.Klient
         Save = TvorbaDovoz,
         Send = OdesláníDovoz,
         SmazáníDat = Admin,
-        SmazáníTranzituVeStavuNávrh = TvorbaTcpV,
         SprávaCizíchDokladů = PřevzetíVlastnictvíTcpVRámciCeléFirmy,
         SprávaCizíchDovozů = PřevzetíVlastnictvíDovozVRámciCeléFirmy,
         SprávaCizíchManifestů = PřevzetíVlastnictvíVyvozVRámciCeléFirmy,

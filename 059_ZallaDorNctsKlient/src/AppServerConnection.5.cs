@@ -383,8 +383,7 @@ namespace ZallaDor.Ncts.Klient
             Vystup_EXS.VystupEXS novyVystupEXS = Vystup_EXS.VystupEXS.Parse(Číselníky, strVystupEXS);
 
             Vystup_EXS.VystupEXS puvodniVystupEXS = Páťa.NactiVystupEXS(novyVystupEXS.Id);
-            if (!ignorovatStavDokladu && puvodniVystupEXS.Stav != Klient.Vystup_EXS.VystupEXSStav.Porizovano &&
-                puvodniVystupEXS.Stav != Klient.Vystup_EXS.VystupEXSStav.Porizovano && puvodniVystupEXS.Stav != Klient.Vystup_EXS.VystupEXSStav.Porizovano)
+            if (!ignorovatStavDokladu && puvodniVystupEXS.Stav != Klient.Vystup_EXS.VystupEXSStav.Porizovano)
             {
                 throw new ApplicationException("VystupEXS, který se pokoušíte upravit již není ve stavu \'pořizováno\'. Nelze ho proto upravit.");
             }

@@ -44,7 +44,6 @@ namespace ZallaDor.Ncts.Klient.Dovoz
         // Names the callers use; a name that means an existing value repeats it.
         Arrival = OPRI_Porizovano,
         Chyba = 36,
-        Chybný = 37,
         DUOPodáno = 38,
         DraftNew = Porizovano,
         EXPORTOVANO_NCa_UKONČENO = 40,
@@ -57,7 +56,6 @@ namespace ZallaDor.Ncts.Klient.Dovoz
         OdmítnutoPřijato_OdeslanoOpravenéPřijetí = 47,
         OprávněnaAdresaNeAdresát = 48,
         OznámenýPříjezd = 49,
-        Pořizovaný = 50,
         Prijaty = 51,
         ResponseOnManagementOfControl = 52,
         STP_VyzvaNeodesana = 53,

@@ -66,7 +66,6 @@ namespace ZallaDor.Ncts.Klient.Dovoz_DU
         NovýError = 31,
         ODUOdbavena = 32,
         Odbaveno = 33,
-        Odstaveno = 34,
         Otevřeno = 35,
         Potvrzen = 36,
         PotvrzeneUvolneni = 37,

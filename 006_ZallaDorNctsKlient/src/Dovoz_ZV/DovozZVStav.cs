@@ -16,11 +16,8 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZV
         // Names the callers use; a name that means an existing value repeats it.
         AktualizaceOdeslaZnH = 36,
         NaplnovaniVratky = 37,
-        NavrhVraceni = 38,
-        NeprovedenaValidace = 39,
         NutnáAktualizace = 40,
         Odeslán = 41,
-        Pořizování = 42,
         PrijataVratka = 43,
         UvolněníPřijato = 44,
         VraceniUlozeno = 45,
