@@ -245,6 +245,7 @@ namespace ZallaDor.Ncts.Klient
         Save = TvorbaDovoz,
         Send = OdesláníDovoz,
         SmazáníDat = Admin,
+        SmazáníTranzituVeStavuNávrh = TvorbaTcpV,
         SprávaCizíchDokladů = PřevzetíVlastnictvíTcpVRámciCeléFirmy,
         SprávaCizíchDovozů = PřevzetíVlastnictvíDovozVRámciCeléFirmy,
         SprávaCizíchManifestů = PřevzetíVlastnictvíVyvozVRámciCeléFirmy,

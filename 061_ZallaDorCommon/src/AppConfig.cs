@@ -841,7 +841,7 @@ namespace ZallaDor.Common
             // Jména, pod kterými typy připojení čtou formuláře a služby
             None = DirectConnection,
             AutoDetect = ProxyWithIESettings, win = ProxyWithIESettings, System = ProxyWithIESettings,
-            Custom = ProxyWithCustomSettings, Explicit = ProxyWithCustomSettings, proxy = ProxyWithCustomSettings
+            Custom = ProxyWithCustomSettings, Explicit = ProxyWithCustomSettings, Proxy = ProxyWithCustomSettings, proxy = ProxyWithCustomSettings
         }
 
         #endregion

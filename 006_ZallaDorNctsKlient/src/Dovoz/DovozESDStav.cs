@@ -56,6 +56,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz
         OdmítnutoPřijato_OdeslanoOpravenéPřijetí = 47,
         OprávněnaAdresaNeAdresát = 48,
         OznámenýPříjezd = 49,
+        Pořizovaný = 50,
         Prijaty = 51,
         ResponseOnManagementOfControl = 52,
         STP_VyzvaNeodesana = 53,

@@ -34,6 +34,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz
         NEW = 23,
         NeopravenoOpravenéOdeláno = 24,
         NepotvrzenoPřiuvolňování = 25,
+        Novy = 26,
         Nový = 27,
         ObdrženýPosun = 28,
         Odepsáno = 29,

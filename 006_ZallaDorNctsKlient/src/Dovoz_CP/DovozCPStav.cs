@@ -205,6 +205,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
         UvolněníPotvrzeno = 157,
         UvolněníPřijato = 158,
         VNavrhu = Porizovano,
+        Nova = Porizovano,
         VNavrhuOdmitnut = 160,
         VRežimu = 161,
         VeVyrizovani = 162,
