@@ -144,8 +144,9 @@ namespace DevExpress.XtraEditors
             // the Popup handlers may still resize the popup window before it is shown
             Properties.RaisePopup(EventArgs.Empty);
             var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
+            dropDown = new PopupDropDown { Padding = Padding.Empty, AutoClose = true };
             dropDown.Items.Add(host);
+            DisposeWithForm(dropDown);
             dropDown.Closed += (s, e) => { popupContent = null; Properties.RaiseCloseUp(EventArgs.Empty); OnPopupClosed(); };
             content.Show();
             dropDown.Show(this, new Point(0, Height));
@@ -161,10 +162,35 @@ namespace DevExpress.XtraEditors
         {
             var d = dropDown;
             dropDown = null;
-            // A closed drop-down is not disposed: Mono's modal loops keep the top-level windows they found and ask each for its
-            // handle when their dialog ends, and the loop of an outer dialog outlives the editor of an inner one.
             if (d != null) d.Close();
             if (CanFocus) Focus();
+        }
+        /// <summary>A popup window that gives the keyboard back when it closes.</summary>
+        sealed class PopupDropDown : ToolStripDropDown
+        {
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+            {
+                // an item click ends the drop-down's hold on the keyboard, which closing alone keeps
+                OnItemClicked(new ToolStripItemClickedEventArgs(null));
+                base.OnClosed(e);
+            }
+        }
+        readonly System.Collections.Generic.List<ToolStripDropDown> dropDowns = new System.Collections.Generic.List<ToolStripDropDown>();
+        Form dropDownsForm;
+        /// <summary>The drop-downs are disposed when the form that holds the editor is closed.</summary>
+        void DisposeWithForm(ToolStripDropDown d)
+        {
+            dropDowns.Add(d);
+            var form = FindForm();
+            if (form == null || form == dropDownsForm) return;
+            if (dropDownsForm != null) dropDownsForm.FormClosed -= DisposeDropDowns;
+            dropDownsForm = form;
+            form.FormClosed += DisposeDropDowns;
+        }
+        void DisposeDropDowns(object sender, FormClosedEventArgs e)
+        {
+            foreach (var d in dropDowns) d.Dispose();
+            dropDowns.Clear();
         }
         protected virtual void OnPopupClosed() { }
         /// <summary>The value chosen in the popup becomes EditValue.</summary>
