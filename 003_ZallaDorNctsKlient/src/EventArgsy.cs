@@ -296,10 +296,9 @@ namespace ZallaDor.Ncts.Klient
     }
 
     /// <summary>
-    /// Client sink provider of the server's http channel (AppServer.exe.config, clientProviders after the formatter).
-    /// Mono's http transport sink writes a one-way call such as EventWrapper.OnForwardEvent into a buffered request
-    /// and never asks for the response, so the request is never sent; the sink sends one-way calls through the
-    /// transport's ProcessMessage, which sends the request and reads the (empty) response.
+    /// Client sink provider of the server's http channel (AppServer.exe.config, clientProviders after the formatter):
+    /// the sink sends one-way calls such as EventWrapper.OnForwardEvent through the transport's ProcessMessage, which
+    /// sends the request and reads the (empty) response.
     /// </summary>
     public class OneWayClientSinkProvider : System.Runtime.Remoting.Channels.IClientChannelSinkProvider
     {
@@ -338,9 +337,9 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (System.Runtime.Remoting.RemotingServices.IsOneWay(((System.Runtime.Remoting.Messaging.IMethodMessage)msg).MethodBase))
                 {
-                    // Mono's receiving channel runs a one-way method before it answers, so the call is sent from a
-                    // pool thread: the caller does not wait for the client's handler (which may wait for the
-                    // client's own call to the server) and, as with any one-way call, gets no exception back.
+                    // The call is sent from a pool thread: the caller does not wait for the client's handler
+                    // (which may wait for the client's own call to the server) and, as with any one-way call,
+                    // gets no exception back.
                     System.Threading.ThreadPool.QueueUserWorkItem(_ =>
                     {
                         try

@@ -248,8 +248,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         {
             Control control = sender as Control;
             // Validating the leaving editor pushes its value into the bound object before it is
-            // formatted. Without it, the old value would be formatted (Mono's Form.Validate does
-            // nothing, so the editor is validated itself).
+            // formatted; without it, the old value would be formatted.
             (control as BaseEdit)?.DoValidate();
 
             if (GoodsShipmentSelectedItem == null)
@@ -410,8 +409,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         private void MeGSI_Commodity_descriptionOfGoods_Leave(object sender, EventArgs e)
         {
-            // The editor value goes to the item before the comparison (Mono's EndEdit, unlike .NET's,
-            // does not pull it from the bound editors, and ResetBindings below would put the old one back).
+            // The editor's value is written to the item before the comparison, and before ResetBindings
+            // below, which would otherwise put the old one back.
             meGSI_Commodity_descriptionOfGoods.DataBindings["Text"]?.WriteValue();
             bsGoodsShipmentItem.EndEdit();
 

@@ -473,9 +473,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
         private void UpdateGridNakladoveKusy()
         {
             // Each detail table is cleared and rebuilt from the current goods item, so switching
-            // items never leaves rows from the previous item. The grid is unbound meanwhile: Mono's
-            // DataGrid, told of a row added to the table it shows, moves to it before it has a row
-            // for it and from then on shows no row.
+            // items never leaves rows from the previous item. The grid is unbound while the table is
+            // rebuilt and bound to it again afterwards.
             gridNakladoveKusy.DataSource = null;
             TempTables.NakladoveKusy.Rows.Clear();
 
