@@ -189,10 +189,8 @@ namespace ZallaDor.Ncts.Klient.Tcp
 
 		// Names the callers use; a name that means an existing value repeats it.
 		Akceptováno = 45,
-		AmendAccAssigned = 46,
 		Assigned = 47,
 		CancelAccAssigned = 48,
-		CancelRequested = 49,
 		Cancelled = 50,
 		Ceka_na_namitku = 51,
 		Ceka_na_potvrzeni_amend = 52,
@@ -241,7 +239,6 @@ namespace ZallaDor.Ncts.Klient.Tcp
 		Opraven = 95,
 		PROBIHA_OVERENI_SP = 96,
 		Podan_k_NS = 97,
-		PodanoCeske = 98,
 		PodanoCeskeChybi = 99,
 		PodanoProvedenaKontrolaCeske = 100,
 		PodanoProvedenaKontrolaCeskeChybi = 101,

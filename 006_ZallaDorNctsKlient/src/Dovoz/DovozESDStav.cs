@@ -44,7 +44,6 @@ namespace ZallaDor.Ncts.Klient.Dovoz
         // Names the callers use; a name that means an existing value repeats it.
         Arrival = OPRI_Porizovano,
         Chyba = 36,
-        Chybný = 37,
         DUOPodáno = 38,
         DraftNew = Porizovano,
         EXPORTOVANO_NCa_UKONČENO = 40,
