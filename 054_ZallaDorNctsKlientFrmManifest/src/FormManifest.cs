@@ -2132,8 +2132,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 				this.UpdateManifest();
 				manifest.VlastnikId = (CeleCislo)this.Uživatel.Id;
 				manifest.VlastnikPracoviste = this.Uživatel.Pracoviště;
-				// The serialized text becomes the new baseline for detecting changes when the form
-				// closes.
+				// The serialized text is what the server stores.
 				this.obsahDokladu = manifest.ToString();
 				DokladyHelper.WriteStringToFile(this.obsahDokladu, "c:\\temp\\manifest.xml");
 				// A set Id means the manifest exists on the server and is updated. Otherwise it is
@@ -2159,6 +2158,8 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 					this.manifest.Vytvoreno = vysledek.NaposledyUpraveno;
 					this.manifest.NaposledyUpraveno = vysledek.NaposledyUpraveno;
 				}
+				// The saved manifest with the server's Id and times is the baseline.
+				this.obsahDokladu = manifest.ToString();
 			}
 			finally
 			{

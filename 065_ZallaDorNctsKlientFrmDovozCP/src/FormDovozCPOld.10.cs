@@ -169,6 +169,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
         private void UpdateGridZvlastniZaznamy()
         {
+            // The grid is unbound while its table is refilled, and bound again after it (as FormTcpVydane does).
+            gridZvlastniZaznamy.DataSource = null;
             TempTables.ZvlastniZaznamy.Rows.Clear();
 
             foreach (GSM gsm in ((G) dovoz.G[IndexPoložkyZboží]).GSM)
@@ -179,6 +181,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 if (gsm.GSM01 != null) dtRow["Text"] = gsm.GSM01;
                 TempTables.ZvlastniZaznamy.Rows.Add(dtRow);
             }
+            gridZvlastniZaznamy.DataSource = TempTables.ZvlastniZaznamy;
         }
 
         private void UpdateGridChemickeLatky()

@@ -72,6 +72,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
 
                     OnDocumentSavedOrClosed((int)dovozSD.Id, false);
                 }
+                // The saved declaration with the server's Id and times is the baseline.
+                obsahDokladu = dovozSD.ToString();
 
 
 

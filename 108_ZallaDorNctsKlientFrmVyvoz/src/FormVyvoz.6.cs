@@ -447,6 +447,8 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         /// </summary>
         private void UpdateGridNakladoveKusy()
         {
+            // The grid is unbound while its table is refilled, and bound again after it (as FormTcpVydane does).
+            gridNakladoveKusy.DataSource = null;
             TempTables.NakladoveKusy.Rows.Clear();
 
             foreach (GP g in ((G)vyvoz.G[IndexPoložkyZboží]).GP)
@@ -458,6 +460,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 r["ZnackaACislo"] = g.GP01;
                 TempTables.NakladoveKusy.Rows.Add(r);
             }
+            gridNakladoveKusy.DataSource = TempTables.NakladoveKusy;
         }
 
         private void UpdateGridKontejnery()

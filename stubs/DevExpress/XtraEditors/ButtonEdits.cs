@@ -146,7 +146,8 @@ namespace DevExpress.XtraEditors
             var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
             dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
             dropDown.Items.Add(host);
-            dropDown.Closed += (s, e) => { popupContent = null; Properties.RaiseCloseUp(EventArgs.Empty); OnPopupClosed(); };
+            // the closed drop-down gives back the keyboard it took when shown (Mono's ToolStrip.KeyboardActive)
+            dropDown.Closed += (s, e) => { popupContent = null; typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(s, false); Properties.RaiseCloseUp(EventArgs.Empty); OnPopupClosed(); };
             content.Show();
             dropDown.Show(this, new Point(0, Height));
             content.Focus();
