@@ -593,5 +593,72 @@ namespace PostLine.Tests
             Assert.Equal(new int?[] { 3, 5 }, uložené.Select(i => i.TransportDocumentData_numberOfPackages));
             form.Dispose();
         }
+
+        // Text typed into an editor, as the keyboard sends it: its characters posted to the editor's text box, for the
+        // message loop of the open dialog to take from the queue.
+        static void Napiš(DevExpress.XtraEditors.TextEdit pole, string text)
+        {
+            var okno = (System.Windows.Forms.Control)typeof(DevExpress.XtraEditors.TextEdit).GetField("maskBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pole);
+            var winforms = typeof(System.Windows.Forms.Form).Assembly;
+            var msg = winforms.GetType("System.Windows.Forms.Msg");
+            var post = winforms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            foreach (char znak in text)
+                post.Invoke(null, new object[] { okno.Handle, Enum.ToObject(msg, 0x0102 /* WM_CHAR */), (IntPtr)znak, IntPtr.Zero });
+        }
+
+        // The old export's package dialog as the user fills it: the kind picked from its list, then the marks and the count
+        // typed; the package shows in the item's grid and is stored with the item.
+        [Fact]
+        public void Vyvoz_PackageKindPickedFromTheList_KeepsTheMarksAndCountTypedAfterIt()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmVyvoz.FormVyvoz(false, connection, server.Číselníky, new DataSet(), mainForm);
+            ((System.Windows.Forms.Control)Field(form, "txtNazev")).Text = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var kusy = (System.Windows.Forms.DataGrid)Field(form, "gridNakladoveKusy");
+            System.Windows.Forms.Control stránka = kusy;
+            while (!(stránka is System.Windows.Forms.TabPage)) stránka = stránka.Parent;
+            form.Show();
+            ((System.Windows.Forms.TabControl)stránka.Parent).SelectedTab = (System.Windows.Forms.TabPage)stránka;
+            System.Windows.Forms.Application.DoEvents();
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                bool napsáno = false;
+                časovač.Tick += (o, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FrmVyvoz.NakladoveKusyForm>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    var uložit = (DevExpress.XtraEditors.SimpleButton)Field(dialog, "btnUlozit");
+                    if (!napsáno)
+                    {
+                        // The kind's list opened from its button and the row of CT clicked, then the marks and the count typed.
+                        var druh = (DevExpress.XtraEditors.LookUpEdit)Field(dialog, "cmbDruh");
+                        druh.Focus();
+                        druh.ShowPopup();
+                        typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(druh.PopupForm.Controls[0], new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, druh.FindItem("CT", false, 0)) });
+                        dialog.txtZnackyACisla.Focus();
+                        Napiš(dialog.txtZnackyACisla, "ZN 44");
+                        dialog.txtPocetNakladovychKusu.Focus();
+                        Napiš(dialog.txtPocetNakladovychKusu, "7");
+                        napsáno = true;
+                        return;
+                    }
+                    časovač.Stop();
+                    uložit.PerformClick();
+                    // a disabled Uložit closes nothing: Storno then, and the asserts below tell
+                    if (dialog.DialogResult == System.Windows.Forms.DialogResult.None) dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                časovač.Start();
+                Click(form, "btnNakladoveKusyPridat_Click");
+            }
+            Assert.Equal(1, kusy.VisibleRowCount);
+            Click(form, "btnUlozit_Click");
+            int id = (int)((ZallaDor.Ncts.Klient.Vyvoz.VyvozData)Field(form, "vyvoz")).Id;
+            form.Dispose();
+
+            var stored = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(server.Číselníky, connection.NačtiVyvoz(id));
+            var gp = (ZallaDor.Ncts.Klient.Vyvoz.GP)Assert.Single(((ZallaDor.Ncts.Klient.Vyvoz.G)stored.G[0]).GP);
+            Assert.Equal(new[] { "CT", "ZN 44", "7" }, new[] { gp.GP03, gp.GP01, gp.GP04.ToString() });
+        }
     }
 }
