@@ -242,5 +242,97 @@ namespace PostLine.Tests
             Assert.Empty(((ZallaDor.Ncts.Klient.Dovoz.AISD)dovozSD.AISD[0]).GP);
             form.Dispose();
         }
+
+        // An editor shown on the tab (and sub-tab) that holds the control, as the user reaches it.
+        static void NaZáložce(Form form, Control control)
+        {
+            form.Show();
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage stránka) ((TabControl)stránka.Parent).SelectedTab = stránka;
+            Application.DoEvents();
+        }
+
+        // Zvláštní záznamy of the old DovozCP: a remark added through its dialog shows in the item's grid, and again when
+        // the saved declaration is reopened.
+        [Fact]
+        public void DovozCP_Old_SpecialRemarkAdded_ShowsInItsGrid_AlsoAfterReopening()
+        {
+            string název = NovýNázev("CP");
+            var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCPOld(false, connection, server.Číselníky, new DataSet(), mainForm, "D");
+            ((Control)Field(form, "txtNazev")).Text = název;
+            var záznamy = (DataGrid)Field(form, "gridZvlastniZaznamy");
+            NaZáložce(form, záznamy);
+            using (var časovač = new Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FrmDovozCP.FormZvlastniZaznamy>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    časovač.Stop();
+                    ((Control)Field(dialog, "txtGSM01")).Text = "Zboží k dalšímu zpracování";
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                časovač.Start();
+                form.GetType().GetMethod("btnZvlastniZaznamyPridat_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            Assert.Equal(1, záznamy.VisibleRowCount);
+            Assert.Equal("Zboží k dalšímu zpracování", záznamy[0, 1]);
+            Assert.True((bool)Call(form, "Uložit"));
+            form.Dispose();
+
+            int id = Convert.ToInt32(AssertInList(Databáze().NačtiSeznamDovozCP(User, null), název)["Id"]);
+            var dovoz = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(server.Číselníky, connection.NactiDovozCP(id));
+            var znovu = new ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCPOld(connection, server.Číselníky, new DataSet(), mainForm, dovoz, "D");
+            záznamy = (DataGrid)Field(znovu, "gridZvlastniZaznamy");
+            NaZáložce(znovu, záznamy);
+            Assert.Equal(1, záznamy.VisibleRowCount);
+            Assert.Equal("Zboží k dalšímu zpracování", záznamy[0, 1]);
+            znovu.Dispose();
+            connection.SmazDovozCP(id);
+        }
+
+        // Zavřít of an editor: the question "Přejete si uložit provedené změny?" it asks is answered Storno and counted.
+        static int OtázkyPřiZavření(Form form)
+        {
+            int otázky = 0;
+            using (var časovač = new Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        otázky++;
+                        okno.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                časovač.Start();
+                ((IButtonControl)Field(form, "btnZavrit")).PerformClick();
+                Application.DoEvents();
+            }
+            return otázky;
+        }
+
+        // DovozSD opened from the list (Upravit), saved with Uložit and then closed with Zavřít asks nothing: nothing
+        // changed since the save.
+        [Fact]
+        public void DovozSD_ClosedAfterUlozit_AsksNoSaveQuestion()
+        {
+            string název = NovýNázev("SD");
+            var nový = new ZallaDor.Ncts.Klient.FrmDovozSD.FormDovozSD(false, connection, server.Číselníky, new DataSet(), mainForm, new UživatelskéNastavení());
+            ((Control)Field(nový, "txtNazev")).Text = název;
+            Call(nový, "Uložit");
+            nový.Dispose();
+            int id = Convert.ToInt32(AssertInList(Databáze().NačtiSeznamDovozSD(User, null), název)["Id"]);
+
+            var dovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD.Parse(server.Číselníky, connection.NactiDovozSD(id));
+            var form = new ZallaDor.Ncts.Klient.FrmDovozSD.FormDovozSD(connection, server.Číselníky, new DataSet(), mainForm, new UživatelskéNastavení(), dovozSD);
+            form.Show();
+            ((Control)Field(form, "txtNazev")).Text = název + " upr";
+            Call(form, "Uložit");
+
+            Assert.Equal(0, OtázkyPřiZavření(form));
+            Assert.True(form.IsDisposed);
+            connection.SmazDovozSD(id);
+        }
     }
 }
