@@ -660,5 +660,37 @@ namespace PostLine.Tests
             var gp = (ZallaDor.Ncts.Klient.Vyvoz.GP)Assert.Single(((ZallaDor.Ncts.Klient.Vyvoz.G)stored.G[0]).GP);
             Assert.Equal(new[] { "CT", "ZN 44", "7" }, new[] { gp.GP03, gp.GP01, gp.GP04.ToString() });
         }
+
+        // The old Manifest saved with Uložit and then closed with Zavřít asks nothing ("Přejete si uložit provedené
+        // změny?"): nothing changed since the save.
+        [Fact]
+        public void Manifest_Old_ClosedAfterUlozit_AsksNoSaveQuestion()
+        {
+            // As ModulManifestController.OnNovy opens it.
+            var form = new ZallaDor.Ncts.Klient.FrmManifest.FormManifest(connection, server.Číselníky, new DataSet(), mainForm);
+            form.Show();
+            ((System.Windows.Forms.Control)Field(form, "txtNazev")).Text = "MAN " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Click(form, "btnUlozit_Click");
+            int id = (int)((ZallaDor.Ncts.Klient.Manifest.Manifest)Field(form, "manifest")).Id;
+
+            int otázky = 0;
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        otázky++;
+                        okno.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    }
+                };
+                časovač.Start();
+                ((System.Windows.Forms.IButtonControl)Field(form, "btnZavrit")).PerformClick();
+                System.Windows.Forms.Application.DoEvents();
+            }
+            Assert.Equal(0, otázky);
+            Assert.True(form.IsDisposed);
+            connection.SmazDoklad(id, TypDokladu.Manifest);
+        }
     }
 }
