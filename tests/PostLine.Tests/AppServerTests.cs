@@ -43,6 +43,7 @@ namespace PostLine.Tests
                 "<add key=\"DirServerImportMsg\" value=\"" + Dir("import_msg") + "\" /><add key=\"DirServerImportOut\" value=\"" + Dir("import_out") + "\" />" +
                 "<add key=\"UserNameForExternal\" value=\"" + Login + "\" />" +
                 "<add key=\"DirVyvozPrilohy\" value=\"" + Dir("vyvoz_prilohy") + "\" />" +
+                "<add key=\"DirTranzitVydanyPrilohy\" value=\"" + Dir("tranzit_vydany_prilohy") + "\" />" +
                 "</appSettings></configuration>");
             return new AppServer(true, cfg);
         }
@@ -149,6 +150,33 @@ namespace PostLine.Tests
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }
+        }
+
+        // Přílohy of a v2 transit (ModulTranzitVydany_v2Controller.OnPrilohy): with two attachments stored, closing the form
+        // stores the count that the transit list shows (Metadata_PocetPriloh).
+        [Fact]
+        public void Attachments_OfAV2Transit_AreCountedForTheTransitList()
+        {
+            IAppServerConnection connection = Start().Login(Login, Heslo);
+            // As MainController.Init: the EF context of the lists reads its connection from here.
+            DatabaseRef.db = new MSSQL("127.0.0.1", "POSTLINE", "postline", "postline");
+            var tcpv = new ZallaDor.PostLine.DataEF.Models.TcpV.TcpV { Metadata_Nazev = "TcpV " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                Metadata_Aktivni = true, Metadata_Stav = 1, Metadata_VlastnikId = connection.Uživatel.Id,
+                Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
+            int id = ZallaDor.PostLine.DataEF.Queries.DocAdd(tcpv, TypDokladu.TCPVydane);
+            string složka = Path.Combine(string.Format("{0:D12}", id), "volne_prilohy");
+            foreach (string soubor in new[] { "faktura.txt", "cmr.txt" })
+                connection.UlozPrilohy(složka, soubor, Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(soubor)), TypDokladu.TcpV);
+
+            using (var form = new ZallaDor.Ncts.Klient.Frm.FormPrilohy(connection, id, null, TypDokladu.TcpV))
+            {
+                form.Show();
+                form.Close();
+            }
+
+            var seznam = ZallaDor.PostLine.DataEF.Queries.GetQueryableSource(connection.Uživatel, TypDokladu.TcpV)
+                .Cast<ZallaDor.PostLine.DataEF.Models.TcpV.TcpV>().Where(t => t.ID == id).ToList();
+            Assert.Equal(2, Assert.Single(seznam).Metadata_PocetPriloh);
         }
     }
 }
