@@ -603,12 +603,15 @@ namespace ZallaDor.Ncts.Klient
                 case TypDokladu.DDovozZNH:
                     ParamSQL = "UPDATE DDovozZNH SET Metadata_PocetPriloh = @PocetPriloh  WHERE Id = @Id";
                     break;
+                case TypDokladu.VVyvoz:
                 case TypDokladu.DVyvozCP:
                     ParamSQL = "UPDATE VVyvoz SET Metadata_PocetPriloh = @PocetPriloh  WHERE Id = @Id";
                     break;
+                case TypDokladu.TcpP:
                 case TypDokladu.DPrujezdTranzit:
                     ParamSQL = "UPDATE TcpP SET Metadata_PocetPriloh = @PocetPriloh  WHERE Id = @Id";
                     break;
+                case TypDokladu.TcpV:
                 case TypDokladu.DovozTranzit:
                     ParamSQL = "UPDATE TcpV SET Metadata_PocetPriloh = @PocetPriloh  WHERE Id = @Id";
                     break;
