@@ -264,7 +264,9 @@ namespace PostLine.Tests
         /// <summary>
         /// Each specification shipped beside PostLineAutoImport.exe, with a workbook of two goods rows: one document of two
         /// items (VystupEXS001 makes a document of one item per row), owned by the login, in the state a new document of its
-        /// kind has; the file goes to the archive.
+        /// kind has; the file goes to the archive. TcpV001 and Vyvoz004 store each row's gross and net mass from the columns
+        /// their specifications name, DovozCP004 its item count and its AWB (Q) as its name, DovozZNH003 the sum of its rows'
+        /// gross masses (U) as H45.
         /// </summary>
         [Fact]
         public void AutoImport_EachShippedSpecification_GivesOneDocumentOfTwoItems_OwnedByTheLogin_InTheStateOfANewOne()
@@ -273,35 +275,41 @@ namespace PostLine.Tests
             Func<string, string, string> du = (d, m) => string.Join("|", Row(33, (0, "CZ"), (1, "CN"), (5, "AWB-1"), (6, "Shop"), (10, "Jan"), (16, "12345678901"), (20, m), (29, d), (31, "EUR"), (32, "10")));
             Func<string, string, string> tetdu = (hs, d) => string.Join("|", Row(32, (1, "AWB-TETDU"), (7, "1"), (8, "2.5"), (13, hs), (14, d), (16, "CZ"), (17, "Shop"), (24, "Jan")));
             Func<string, string> exs = awb => string.Join("|", awb, "INV-1", "CZ12345678", "Odesilatel", "Ulice 1", "Praha", "11000", "CZ", "Prijemce", "Street 1", "Berlin", "10115", "DE", "2", "3.5", "Knihy", "CZ590201");
-            Func<string, string, string> znh = (hs, amount) => string.Join("|", Row(36, (0, "CZ12345678"), (1, "CN"), (5, "12345678901"), (6, "Shop"), (10, "Jan"), (16, "12345678901"), (20, "1.5"), (24, "1.2"), (25, "1"), (28, "2"), (29, "INV-1"), (30, hs), (31, "EUR"), (32, amount)));
-            // Specification, its two goods rows under a header row, the documents of the owner (state, items).
-            var cases = new (string spec, string[] rows, string documents, int state)[]
+            Func<string, string, string> znh = (hs, gross) => string.Join("|", Row(36, (0, "CZ12345678"), (1, "CN"), (5, "12345678901"), (6, "Shop"), (10, "Jan"), (16, "12345678901"), (20, gross), (24, "CT"), (25, "1"), (28, "2"), (29, "INV-1"), (30, hs), (31, "EUR"), (32, "10")));
+            string masses = "SELECT string_agg(i.commodity_goodsmeasure_grossmass::float8 || '/' || i.commodity_goodsmeasure_netmass::float8, ' ' ORDER BY i.commodity_goodsmeasure_grossmass) ";
+            // Specification, its two goods rows under a header row, the documents of the owner (state, items), and for some
+            // a value stored from the rows with what it must be.
+            var cases = new (string spec, string[] rows, string documents, int state, string values, string expected)[]
             {
                 ("ImportDefDovozDU004.xml", new[] { du("Rakety", "1.5"), du("Brusle", "2") },
                     "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.dovozdu_goodsitem i JOIN dbo.dovozdu_consignmenthouselevel h ON h.uuid = i.consignmenthouseleveluuid WHERE h.dovozduuuid = d.uuid) FROM dbo.dovozdu d WHERE d.metadata_vlastnikid = @p0",
-                    (int)ZallaDor.Ncts.Klient.Dovoz_DU.DovozDUStav.Porizovano),
+                    (int)ZallaDor.Ncts.Klient.Dovoz_DU.DovozDUStav.Porizovano, null, null),
                 ("ImportDefTETDO001.xml", new[] { "UCR-1||DE|3|12.5|Knihy|24CZ590000000001A1|1|100", "UCR-2||AT|1|4|Hracky|24CZ590000000001A1|2|50" },
-                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tetdo_consignmentitem i JOIN dbo.tetdo_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tetdouuid = d.uuid) FROM dbo.tetdo d WHERE d.metadata_vlastnikid = @p0", 1),
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tetdo_consignmentitem i JOIN dbo.tetdo_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tetdouuid = d.uuid) FROM dbo.tetdo d WHERE d.metadata_vlastnikid = @p0", 1, null, null),
                 ("ImportDefTETDU004.xml", new[] { tetdu("950691", "Rakety"), tetdu("950670", "Brusle") },
-                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tetdu_consignmentitem i JOIN dbo.tetdu_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tetduuuid = d.uuid) FROM dbo.tetdu d WHERE d.metadata_vlastnikid = @p0", 51),
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tetdu_consignmentitem i JOIN dbo.tetdu_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tetduuuid = d.uuid) FROM dbo.tetdu d WHERE d.metadata_vlastnikid = @p0", 51, null, null),
                 ("ImportDefVVyvoz007.xml", new[] { "Rakety|CN|95069190|3|12.5|11||100|CZK|UCR-VV", "Brusle|CN|95067000|1|4|3.5||50|CZK|UCR-VV" },
-                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vvyvoz_goodsitem i WHERE i.vvyvozuuid = d.uuid) FROM dbo.vvyvoz d WHERE d.metadata_vlastnikid = @p0", 1),
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vvyvoz_goodsitem i WHERE i.vvyvozuuid = d.uuid) FROM dbo.vvyvoz d WHERE d.metadata_vlastnikid = @p0", 1, null, null),
                 ("ImportDefVystupEXS001.xml", new[] { exs("AWB-EXS-1"), exs("AWB-EXS-2") },
                     "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vexs_consignmentitem i WHERE i.vexsuuid = d.uuid) FROM dbo.vexs d WHERE d.metadata_vlastnikid = @p0",
-                    (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano),
-                ("ImportDefDovozCP004.xml", new[] { "|FA-1|||||3||100|CZK|||95069190|Rakety|||12345678901", "|FA-1|||||1||50|CZK|||95067000|Brusle|||12345678901" },
+                    (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.Porizovano, null, null),
+                ("ImportDefDovozCP004.xml", new[] { "|FA-1|||||3||100|CZK|||95069190|Rakety|||AWB-CP-1", "|FA-1|||||1||50|CZK|||95067000|Brusle|||AWB-CP-1" },
                     "SELECT d.stavid, (length(d.xml::text) - length(replace(d.xml::text, '<G>', ''))) / 3 FROM dbo.dovozcp d WHERE d.vlastnikid = @p0",
-                    (int)ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Pořizováno),
-                ("ImportDefDovozZNH003.xml", new[] { znh("950691", "10"), znh("950670", "5") },
+                    (int)ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Pořizováno,
+                    "SELECT pocetpolozek || ' ' || nazev FROM dbo.dovozcp WHERE vlastnikid = @p0", "2 AWB-CP-1"),
+                ("ImportDefDovozZNH003.xml", new[] { znh("950691", "0.8"), znh("950670", "0.4") },
                     "SELECT d.stavid, (length(d.xml::text) - length(replace(d.xml::text, '<G>', ''))) / 3 FROM dbo.dovozznh d WHERE d.vlastnikid = @p0",
-                    (int)ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav.Rozpracován),
-                ("ImportDefVyvoz004.xml", new[] { "Z-1|95069190|1|FA-1||Rakety||12.5|11|||100|CZK", "Z-1|95067000|1|FA-1||Brusle||4|3.5|||50|CZK" },
-                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vvyvoz_goodsitem i WHERE i.vvyvozuuid = d.uuid) FROM dbo.vvyvoz d WHERE d.metadata_vlastnikid = @p0", 1),
-                ("ImportDefTcpV001.xml", new[] { "12345678901|FA-1|95069190||3|12.5|11|x|100|2", "12345678901|FA-1|95067000||1|4|3.5|x|50|1" },
+                    (int)ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNHStav.Rozpracován,
+                    "SELECT (xpath('/root/H/H45/text()', xml::xml))[1]::text FROM dbo.dovozznh WHERE vlastnikid = @p0", "1.2"),
+                ("ImportDefVyvoz004.xml", new[] { "Z-1|95069190|1|FA-1||Rakety||2|2.5|||100|CZK", "Z-1|95067000|1|FA-1||Brusle||3|4|||50|CZK" },
+                    "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.vvyvoz_goodsitem i WHERE i.vvyvozuuid = d.uuid) FROM dbo.vvyvoz d WHERE d.metadata_vlastnikid = @p0", 1,
+                    masses + "FROM dbo.vvyvoz d JOIN dbo.vvyvoz_goodsitem i ON i.vvyvozuuid = d.uuid WHERE d.metadata_vlastnikid = @p0", "2.5/2 4/3"),
+                ("ImportDefTcpV001.xml", new[] { "12345678901|FA-1|95069190||3|2|2.5|x|100|2", "12345678901|FA-1|95067000||1|3|4|x|50|1" },
                     "SELECT d.metadata_stav, (SELECT count(*) FROM dbo.tcpv_consignmentitem i JOIN dbo.tcpv_houseconsignment h ON h.uuid = i.houseconsignmentuuid WHERE h.tcpvuuid = d.uuid) FROM dbo.tcpv d WHERE d.metadata_vlastnikid = @p0",
-                    (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Porizovano),
+                    (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Porizovano,
+                    masses + "FROM dbo.tcpv d JOIN dbo.tcpv_houseconsignment h ON h.tcpvuuid = d.uuid JOIN dbo.tcpv_consignmentitem i ON i.houseconsignmentuuid = h.uuid WHERE d.metadata_vlastnikid = @p0", "2.5/2 4/3"),
             };
-            foreach (var (spec, rows, documents, state) in cases)
+            foreach (var (spec, rows, documents, state, values, expectedValues) in cases)
             {
                 string dir = Path.Combine(Path.GetTempPath(), "ai-" + Guid.NewGuid().ToString("N"));
                 string input = Path.Combine(dir, "in");
@@ -336,6 +344,14 @@ namespace PostLine.Tests
                     }
                     var expected = spec == "ImportDefVystupEXS001.xml" ? new[] { (state, 1L), (state, 1L) } : new[] { (state, 2L) };
                     Assert.True(expected.SequenceEqual(stored), spec + ": " + string.Join(", ", stored));
+                    if (values != null)
+                        using (var c = new NpgsqlConnection(TestDbNpgsql))
+                        {
+                            c.Open();
+                            var cmd = new NpgsqlCommand(values, c);
+                            cmd.Parameters.AddWithValue("p0", owner);
+                            Assert.Equal(spec + ": " + expectedValues, spec + ": " + cmd.ExecuteScalar());
+                        }
                 }
                 finally
                 {
@@ -475,63 +491,6 @@ namespace PostLine.Tests
             finally
             {
                 Count("DELETE FROM dbo.dovozcp WHERE nazev = 'programtests-g13' RETURNING 0");
-            }
-        }
-
-        // 057 PostLineAutoImport stores what the rows hold: TcpV001 and Vyvoz004 each row's gross and net mass from the
-        // columns their specifications name, a DovozCP004 DovozCP its item count and its AWB (Q) as its name, a DovozZNH003
-        // DovozZNH the sum of its rows' gross masses (U) as H45.
-        [Fact]
-        public void AutoImport_StoresTheMassesItemCountNameAndTotalOfTheRows()
-        {
-            string[] header = Enumerable.Range(0, 36).Select(c => "S" + c).ToArray();
-            Func<string, string, string> znh = (hs, gross) => string.Join("|", Row(36, (0, "CZ12345678"), (1, "CN"), (5, "AWB-ZNH-1"), (10, "Jan"), (20, gross), (24, "CT"), (25, "1"), (28, "2"), (29, "INV-1"), (30, hs), (31, "EUR"), (32, "10")));
-            string masses = "SELECT string_agg(i.commodity_goodsmeasure_grossmass::float8 || '/' || i.commodity_goodsmeasure_netmass::float8, ' ' ORDER BY i.commodity_goodsmeasure_grossmass) ";
-            var cases = new (string spec, string[] rows, string stored, string expected)[]
-            {
-                ("ImportDefTcpV001.xml", new[] { "AWB-1|FA-1|95069190||3|2|2.5|x|100|2", "AWB-1|FA-1|95067000||1|3|4|x|50|1" },
-                    masses + "FROM dbo.tcpv d JOIN dbo.tcpv_houseconsignment h ON h.tcpvuuid = d.uuid JOIN dbo.tcpv_consignmentitem i ON i.houseconsignmentuuid = h.uuid WHERE d.metadata_vlastnikid = @p0", "2.5/2 4/3"),
-                ("ImportDefVyvoz004.xml", new[] { "Z-1|95069190|1|FA-1||Rakety||2|2.5|||100|CZK", "Z-1|95067000|1|FA-1||Brusle||3|4|||50|CZK" },
-                    masses + "FROM dbo.vvyvoz d JOIN dbo.vvyvoz_goodsitem i ON i.vvyvozuuid = d.uuid WHERE d.metadata_vlastnikid = @p0", "2.5/2 4/3"),
-                ("ImportDefDovozCP004.xml", new[] { "|FA-1|||||3||100|CZK|||95069190|Rakety|||AWB-CP-1", "|FA-1|||||1||50|CZK|||95067000|Brusle|||AWB-CP-1" },
-                    "SELECT pocetpolozek || ' ' || nazev FROM dbo.dovozcp WHERE vlastnikid = @p0", "2 AWB-CP-1"),
-                ("ImportDefDovozZNH003.xml", new[] { znh("950691", "0.8"), znh("950670", "0.4") },
-                    "SELECT (xpath('/root/H/H45/text()', xml::xml))[1]::text FROM dbo.dovozznh WHERE vlastnikid = @p0", "1.2"),
-            };
-            foreach (var (spec, rows, stored, expected) in cases)
-            {
-                string dir = Path.Combine(Path.GetTempPath(), "ai-" + Guid.NewGuid().ToString("N"));
-                string input = Path.Combine(dir, "in");
-                Directory.CreateDirectory(input);
-                string login = "ai" + Guid.NewGuid().ToString("N").Substring(0, 10);
-                int owner = (int)Count("INSERT INTO dbo.uzivatel (login, jmeno, pracoviste, opravneni, aktivni) VALUES (@p0, 'Import', 'PostLine', 0, true) RETURNING id", login);
-                using (var wb = new ClosedXML.Excel.XLWorkbook())
-                {
-                    var ws = wb.AddWorksheet("List1");
-                    var all = new[] { header }.Concat(rows.Select(r => r.Split('|'))).ToArray();
-                    for (int r = 0; r < all.Length; r++)
-                        for (int c = 0; c < all[r].Length; c++)
-                            if (!string.IsNullOrEmpty(all[r][c]))
-                                ws.Cell(r + 1, c + 1).SetValue(all[r][c]);
-                    wb.SaveAs(Path.Combine(input, "data.xlsx"));
-                }
-                try
-                {
-                    string log = RunAutoImport(dir, spec, input, login);
-
-                    Assert.True(log.Contains("OK: "), spec + ": " + log);
-                    using (var c = new NpgsqlConnection(TestDbNpgsql))
-                    {
-                        c.Open();
-                        var cmd = new NpgsqlCommand(stored, c);
-                        cmd.Parameters.AddWithValue("p0", owner);
-                        Assert.Equal(spec + ": " + expected, spec + ": " + cmd.ExecuteScalar());
-                    }
-                }
-                finally
-                {
-                    Count("DELETE FROM dbo.uzivatel WHERE id = @p0 RETURNING 0", owner);
-                }
             }
         }
     }
