@@ -544,27 +544,32 @@ namespace PostLine.Tests
                 var gr = new ZallaDor.PostLine.DataEF.Models.TcpV.GuaranteeReference();
                 using (var dc = new ZallaDor.PostLine.DataEF.Models.PostLineContext())
                 using (var form = new ZallaDor.Ncts.Klient.FormTcpV.FormGuaranteeReference(gr, server.Číselníky, connection, dc))
-                using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    // The register, as the user picks the guarantee's row and presses Použít.
-                    časovač.Tick += (o, e) =>
-                    {
-                        var seznam = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Frm.FormZajisteniSeznam>().FirstOrDefault();
-                        if (seznam == null) return;
-                        časovač.Stop();
-                        var řádky = (DevExpress.XtraGrid.Views.Grid.GridView)Field(seznam, "Seznam");
-                        řádky.FocusedRowHandle = Enumerable.Range(0, řádky.DataRowCount).First(h => (int)řádky.GetDataRow(h)["Id"] == id);
-                        seznam.DialogResult = System.Windows.Forms.DialogResult.OK;
-                    };
-                    časovač.Start();
-                    form.GetType().GetMethod("beGRN_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-                }
+                    VyberZRegistru(id, () => form.GetType().GetMethod("beGRN_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty }));
                 Assert.Equal(zajištění.ReferenčníČíslo, gr.GRN);
                 Assert.Equal("3838", gr.accessCode);
             }
             finally
             {
                 connection.SmažZajištění(id);
+            }
+        }
+
+        // The guarantee register that otevři opens, as the user picks the row of guarantee id and presses Použít.
+        static void VyberZRegistru(int id, Action otevři)
+        {
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    var seznam = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Frm.FormZajisteniSeznam>().FirstOrDefault();
+                    if (seznam == null) return;
+                    časovač.Stop();
+                    var řádky = (DevExpress.XtraGrid.Views.Grid.GridView)Field(seznam, "Seznam");
+                    řádky.FocusedRowHandle = Enumerable.Range(0, řádky.DataRowCount).First(h => (int)řádky.GetDataRow(h)["Id"] == id);
+                    seznam.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                časovač.Start();
+                otevři();
             }
         }
 
@@ -607,20 +612,7 @@ namespace PostLine.Tests
             try
             {
                 Text(form, "txtNazev", "TcpVydane zajištění");
-                using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    časovač.Tick += (o, e) =>
-                    {
-                        var seznam = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Frm.FormZajisteniSeznam>().FirstOrDefault();
-                        if (seznam == null) return;
-                        časovač.Stop();
-                        var řádky = (DevExpress.XtraGrid.Views.Grid.GridView)Field(seznam, "Seznam");
-                        řádky.FocusedRowHandle = Enumerable.Range(0, řádky.DataRowCount).First(h => (int)řádky.GetDataRow(h)["Id"] == id);
-                        seznam.DialogResult = System.Windows.Forms.DialogResult.OK;
-                    };
-                    časovač.Start();
-                    Click(form, "btnZajisteniPridatZCiselniku_Click");
-                }
+                VyberZRegistru(id, () => Click(form, "btnZajisteniPridatZCiselniku_Click"));
                 form.GetType().GetMethod("Uložit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 var tcpv = (ZallaDor.Ncts.Klient.Tcp.TcpVydane)Field(form, "tcpv");
                 form.Dispose();
