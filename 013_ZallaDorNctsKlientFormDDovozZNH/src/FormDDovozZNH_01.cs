@@ -370,13 +370,13 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
         }
 
         /// <summary>
-        /// Validate commits the typed text to the model first; without it the formatter would work
-        /// on the previous value.
+        /// Validating the leaving editor commits the typed text to the model first; without it the
+        /// formatter would work on the previous value.
         /// </summary>
         private void TeGoodsShipment_Consignment_grossMass_Leave(object sender, EventArgs e)
         {
-            // Wait for validation to finish
-            (sender as Control)?.FindForm()?.Validate();
+            // Validate the leaving editor so that its value is in the bound object
+            (sender as BaseEdit)?.DoValidate();
 
             ddovozZNH.GoodsShipment_Consignment_grossMass = GoodsMeasureFormatter.FormatMass(ddovozZNH.GoodsShipment_Consignment_grossMass);
             teGoodsShipment_Consignment_grossMass.EditValue = ddovozZNH.GoodsShipment_Consignment_grossMass;
@@ -386,8 +386,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
 
         private void TeCommodity_GoodsMeasure_grossMass_Leave(object sender, EventArgs e)
         {
-            // Wait for validation to finish
-            (sender as Control)?.FindForm()?.Validate();
+            // Validate the leaving editor so that its value is in the bound object
+            (sender as BaseEdit)?.DoValidate();
 
             // With no current item there is nothing to format.
             if (!(bsGoodsShipmentItem.DataSource is ZallaDor.PostLine.DataEF.Models.DDovozZNH.GoodsShipmentItem item))
@@ -403,8 +403,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
         private void TeCommodity_GoodsMeasure_netMass_Leave(object sender, EventArgs e)
         {
             Control c = sender as Control;
-            // Wait for validation to finish
-            c?.FindForm()?.Validate();
+            // Validate the leaving editor so that its value is in the bound object
+            (c as BaseEdit)?.DoValidate();
 
             if (!(bsGoodsShipmentItem.DataSource is ZallaDor.PostLine.DataEF.Models.DDovozZNH.GoodsShipmentItem item))
                 return;

@@ -82,6 +82,34 @@ namespace PostLine.Tests
             form.Dispose();
         }
 
+        // The masses typed into the shipment and the item and left stay in their editors and are stored.
+        [Fact]
+        public void DDovozZNH_MassesTypedAndLeft_AreKeptAndStored()
+        {
+            string název = "ZNH " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDDovozZNH.FormDDovozZNH(Guid.Empty, FormParams());
+            var znh = (ZNH.DDovozZNH)Field(form, "ddovozZNH");
+            znh.Metadata_Nazev = název;
+            form.Show();
+            foreach (var (editor, text) in new[] { ("teGoodsShipment_Consignment_grossMass", "4,5"), ("teCommodity_GoodsMeasure_grossMass", "1,2"), ("teCommodity_GoodsMeasure_netMass", "0,8") })
+            {
+                var hmotnost = (DevExpress.XtraEditors.TextEdit)Field(form, editor);
+                hmotnost.Focus();
+                hmotnost.Text = text;
+                ((Control)Field(form, "teMetadata_CostToTheDestinationRate")).Focus();
+                Application.DoEvents();
+                Assert.Equal(decimal.Parse(text), (decimal?)hmotnost.EditValue);
+            }
+            Call(form, "btUlozit_Click", form, EventArgs.Empty);
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DDovozZNH).Cast<ZNH.DDovozZNH>()
+                .Where(d => d.Metadata_Nazev == název).ToList());
+            var stored = Queries.DDovozZNHGet(row.UUID);
+            var položka = Assert.Single(stored.GoodsShipment_GoodsShipmentItem);
+            Assert.Equal((4.5m, 1.2m, 0.8m), (stored.GoodsShipment_Consignment_grossMass, položka.Commodity_GoodsMeasure_grossMass, položka.Commodity_GoodsMeasure_netMass));
+            form.Dispose();
+        }
+
         [Fact]
         public void DDovozZNH_Validation_AsksForTheEmptyDeclarant()
         {
