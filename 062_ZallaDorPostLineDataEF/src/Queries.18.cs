@@ -490,6 +490,7 @@ namespace ZallaDor.PostLine.DataEF
 
                 case TypDokladu.DDovozZNH:
                     return Queries.DDovozZNHGet(uuid, dbContext, load, tracking, "GetDDovozZNHDocument", null);
+                case TypDokladu.DovozCP:
                 case TypDokladu.DDovozCP:
                     return Queries.DDovozCPGet(uuid, dbContext, load, tracking, "GetDDovozCPDocument", null);
             }
