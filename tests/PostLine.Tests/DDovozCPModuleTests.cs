@@ -115,51 +115,6 @@ namespace PostLine.Tests
             Assert.DoesNotContain(history, h => h.Description == notKept);
         }
 
-        // "Výběr - smazat" of the module's list deletes the two selected documents in the state a new one has (Zpracováno SP);
-        // its question and its report are answered Yes and OK as the user does.
-        [Fact]
-        public void DDovozCP_SelectedDocuments_AreDeletedFromTheList()
-        {
-            var doklady = new[] { 1, 2 }.Select(i => new CP.DDovozCP { Metadata_Nazev = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8), Metadata_Aktivni = true,
-                Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ZPRACOVANO_SP, Metadata_VlastnikId = connection.Uživatel.Id,
-                Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now }).ToList();
-            doklady.ForEach(d => Queries.DocAdd(d, TypDokladu.DDovozCP));
-            var mc = meltaRex.Controllers.MainController.Instance;
-            mc.Páťa = connection;
-            mc.Uživatel = connection.Uživatel;
-            mc.Číselníky = server.Číselníky;
-            mc.Databáze = DatabaseRef.db;
-            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, true, false);
-            meltaRex.Controllers.ModulyController.aktualniTypModulu = meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2;
-            var hlášení = new System.Collections.Generic.List<string>();
-            using (var form = new System.Windows.Forms.Form())
-            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                časovač.Tick += (o, e) =>
-                {
-                    foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        hlášení.Add(string.Join(" ", okno.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(okno))));
-                        okno.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text.Replace("&", "") == "Yes" || b.Text.Replace("&", "") == "OK").PerformClick();
-                    }
-                };
-                časovač.Start();
-                form.Controls.Add(modul);
-                form.Show();
-                modul.NactiSeznam(null);
-                foreach (var d in doklady)
-                {
-                    modul.GridM.selectedId.Add(d.ID);
-                    modul.GridM.selectedUUIDs.Add(d.UUID);
-                }
-                modul.GetModulController.OnVyberSmazat();
-                form.Controls.Clear();
-            }
-            meltaRex.Controllers.ModulyController.aktualniTypModulu = meltaRex.Base.Enums.TypModuluEnum.None;
-            Assert.Contains(hlášení, h => h.Contains("Smazaných dokladů: 2 / 2"));
-            Assert.All(doklady, d => Assert.False(Queries.DDovozCPGet(d.UUID, null, false, false, "GetDDovozCPDocument").Metadata_Aktivni));
-        }
-
         [Fact]
         public void DDovozCP_Validation_AsksForTheEmptyDeclarant()
         {

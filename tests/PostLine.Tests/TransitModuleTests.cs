@@ -392,6 +392,23 @@ namespace PostLine.Tests
             Assert.Equal("Zpracováno SP", stav);
         }
 
+        // "Výběr - smazat" of the DovozCP v2 list deletes the two selected documents in the state a new one has (Zpracováno SP).
+        [Fact]
+        public void DDovozCP_SelectedDocuments_AreDeletedFromTheList()
+        {
+            var doklady = new[] { 1, 2 }.Select(i => new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP { Metadata_Nazev = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                Metadata_Aktivni = true, Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ZPRACOVANO_SP, Metadata_VlastnikId = connection.Uživatel.Id,
+                Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now }).ToList();
+            doklady.ForEach(d => Queries.DocAdd(d, TypDokladu.DDovozCP));
+            var hlášení = VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, doklady[0].ID, m =>
+            {
+                doklady.ForEach(d => { m.GridM.selectedId.Add(d.ID); m.GridM.selectedUUIDs.Add(d.UUID); });
+                m.GetModulController.OnVyberSmazat();
+            }, System.Windows.Forms.DialogResult.Yes);
+            Assert.Contains(hlášení, h => h.Contains("Smazaných dokladů: 2 / 2"));
+            Assert.All(doklady, d => Assert.False(Queries.DDovozCPGet(d.UUID, null, false, false, "GetDDovozCPDocument").Metadata_Aktivni));
+        }
+
         // Kopírovat and Obnovit smazaný doklad of the DovozCP v2 list: a copy of the focused declaration, and a deleted one
         // active again.
         [Fact]
