@@ -57,6 +57,27 @@ namespace PostLine.Tests
                 okno.Dispose();
                 form.Dispose();
             }
+
+            [Fact]
+            public void TcpV_Kontrola_AcceptsAPackageKindOfTheCodeListAndNamesOneNotInIt()
+            {
+                var form = new ZallaDor.Ncts.Klient.FormTcpV.FormTcpV(Guid.Empty, FormParams());
+                var tcpv = (ZallaDor.PostLine.DataEF.Models.TcpV.TcpV)Field(form, "tcpv");
+                void Click(string handler) => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                // A new declaration starts with one goods item; the item tab's Add gives the second.
+                Click("btConsignmentItemAdd_Click");
+                var položky = tcpv.Consignment_HouseConsignment.SelectMany(h => h.ConsignmentItem).ToList();
+                položky[0].Packaging.Add(new ZallaDor.PostLine.DataEF.Models.TcpV.Packaging { sequenceNumber = 1, typeOfPackages = "CT", numberOfPackages = 2 });
+                položky[1].Packaging.Add(new ZallaDor.PostLine.DataEF.Models.TcpV.Packaging { sequenceNumber = 1, typeOfPackages = "Q7", numberOfPackages = 1 });
+
+                Click("btKontrola_Click");
+
+                var okno = (ZallaDor.Ncts.Gui.WebViewForm)form.GetType().GetField("_validationWebViewForm", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                string[] baleni = okno.Controls.OfType<TextBox>().Single().Text.Split('\n').Where(ř => ř.Contains("není v číselníku BALENI")).ToArray();
+                Assert.Contains("Q7", Assert.Single(baleni));
+                okno.Dispose();
+                form.Dispose();
+            }
         }
     }
 }
