@@ -8,8 +8,9 @@ namespace ZallaDor.PostLine.DataEF.Validations
         /// Pravidla polí zprávy CZ015C podle cesty k elementu, jak je čtou kontroly skupin. Popis
         /// elementu (rozsah, datový typ, formát, regulární výraz, číselník) je převzat ze záznamu
         /// téže cesty v sesterské tabulce (CZ085C, jinak CZ087C, CZ007C, CZ615C, CZ415C) a z jeho
-        /// pravidel jen ta, která implementuje CZ015C_Validation. Kde sesterská zpráva jiného
-        /// režimu uvádí svůj číselník, je uveden číselník, který pro pole nabízí FormTcpV. Povinnost
+        /// pravidel jen ta, která implementuje CZ015C_Validation. Kde sesterská tabulka uvádí
+        /// číselník své zprávy (druh povolení a CÚ umístění zboží v CZ007C, země trasy v CZ615C,
+        /// druh jistoty v CZ415C), je uveden číselník, který pro pole nabízí FormTcpV. Povinnost
         /// (Required) je nastavena jen tam, kde ji ukazuje kód CZ015C (jediné pole povinných skupin
         /// CÚ odeslání a CÚ určení). Cesta, kterou žádná sesterská tabulka nepopisuje, nese jen
         /// název elementu.
