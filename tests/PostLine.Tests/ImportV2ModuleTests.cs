@@ -91,6 +91,9 @@ namespace PostLine.Tests
             var znh = (ZNH.DDovozZNH)Field(form, "ddovozZNH");
             znh.Metadata_Nazev = název;
             form.Show();
+            // Typed in the client's culture, meltaRex.App's cs-CZ.
+            var kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("cs-cz");
             foreach (var (editor, text) in new[] { ("teGoodsShipment_Consignment_grossMass", "4,5"), ("teCommodity_GoodsMeasure_grossMass", "1,2"), ("teCommodity_GoodsMeasure_netMass", "0,8") })
             {
                 var hmotnost = (DevExpress.XtraEditors.TextEdit)Field(form, editor);
@@ -100,6 +103,7 @@ namespace PostLine.Tests
                 Application.DoEvents();
                 Assert.Equal(decimal.Parse(text), (decimal?)hmotnost.EditValue);
             }
+            System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
             Call(form, "btUlozit_Click", form, EventArgs.Empty);
 
             var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DDovozZNH).Cast<ZNH.DDovozZNH>()
