@@ -59,7 +59,7 @@ namespace PostLine.Tests
             }
 
             [Fact]
-            public void TcpV_Kontrola_AcceptsAPackageKindOfTheCodeListAndNamesOneNotInIt()
+            public void TcpV_Kontrola_AcceptsAPackageKindOfTheCodeListAndNamesOneNotInItAndAnEmptyOne()
             {
                 var form = new ZallaDor.Ncts.Klient.FormTcpV.FormTcpV(Guid.Empty, FormParams());
                 var tcpv = (ZallaDor.PostLine.DataEF.Models.TcpV.TcpV)Field(form, "tcpv");
@@ -69,12 +69,16 @@ namespace PostLine.Tests
                 var položky = tcpv.Consignment_HouseConsignment.SelectMany(h => h.ConsignmentItem).ToList();
                 položky[0].Packaging.Add(new ZallaDor.PostLine.DataEF.Models.TcpV.Packaging { sequenceNumber = 1, typeOfPackages = "CT", numberOfPackages = 2 });
                 položky[1].Packaging.Add(new ZallaDor.PostLine.DataEF.Models.TcpV.Packaging { sequenceNumber = 1, typeOfPackages = "Q7", numberOfPackages = 1 });
+                // A package stored with no kind.
+                položky[1].Packaging.Add(new ZallaDor.PostLine.DataEF.Models.TcpV.Packaging { sequenceNumber = 2, numberOfPackages = 2, shippingMarks = "ZN-2" });
 
                 Click("btKontrola_Click");
 
                 var okno = (ZallaDor.Ncts.Gui.WebViewForm)form.GetType().GetField("_validationWebViewForm", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                string[] baleni = okno.Controls.OfType<TextBox>().Single().Text.Split('\n').Where(ř => ř.Contains("není v číselníku BALENI")).ToArray();
+                string[] řádky = okno.Controls.OfType<TextBox>().Single().Text.Split('\n');
+                string[] baleni = řádky.Where(ř => ř.Contains("není v číselníku BALENI")).ToArray();
                 Assert.Contains("Q7", Assert.Single(baleni));
+                Assert.Single(řádky, ř => ř.Contains("Hodnota Druh nákladových kusů musí být vyplněna"));
                 okno.Dispose();
                 form.Dispose();
             }
