@@ -65,6 +65,7 @@ namespace ZallaDor.PostLine.DataEF
                     case TypDokladu.DDovozZNH:
                         return postLineContext.DDovozZNH.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     case TypDokladu.DovozCP:
+                    case TypDokladu.DDovozCP:
                         return postLineContext.DDovozCP.AsNoTracking().Where(x => x.UUID == uuid).Select(x => x.Metadata_Stav).FirstOrDefault();
                     default: return default;
                 }

@@ -463,7 +463,7 @@ namespace ZallaDor.PostLine.DataEF
                 return Guid.Empty;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozZNH.FirstOrDefaultAsync(e => e.Metadata_Info.Contains(crn));
+                var r = await dc.DDovozZNH.FirstOrDefaultAsync(e => e.Metadata_Info.Contains(crn) && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value);
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;
@@ -480,7 +480,7 @@ namespace ZallaDor.PostLine.DataEF
                 return Guid.Empty;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozCP.FirstOrDefaultAsync(e => e.Metadata_Info.Contains(crn));
+                var r = await dc.DDovozCP.FirstOrDefaultAsync(e => e.Metadata_Info.Contains(crn) && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value);
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;

@@ -134,6 +134,48 @@ namespace PostLine.Tests
             }
         }
 
+        // ServerImport of a full import declaration (CRN with 'I' at index 12 and the CT/HV status: DDovozCP): the same CRN
+        // dropped again while its declaration is in Pořizováno replaces it (the old one deleted) and is answered HOLD.
+        [Fact]
+        public void ShipmentDroppedAgain_ReplacesItsDeclarationInPorizovano()
+        {
+            Start();
+            string crn = "CZ" + (DateTime.Now.Ticks % 10000000000L).ToString("D10") + "I2";
+            Func<string, string> drop = popis =>
+            {
+                int answers = Directory.GetFiles(Dir("import_out")).Length;
+                File.WriteAllText(Path.Combine(Dir("import_msg"), popis + ".xml"),
+                    "<Shipment><ShipmentNumber>1Z" + crn + "</ShipmentNumber><Declarations><Declaration>" +
+                    "<DeclarationReferenceNumbers><DeclarationReferenceNumber><Type>CRN</Type><Number>" + crn + "</Number></DeclarationReferenceNumber></DeclarationReferenceNumbers>" +
+                    "<BrokerageStatuses><BrokerageStatus><StatusType>CT</StatusType><StatusValue>HV</StatusValue></BrokerageStatus></BrokerageStatuses>" +
+                    "<DeliveryTerm>P</DeliveryTerm><CommodityHeaders>" +
+                    string.Concat(new[] { 1, 2 }.Select(n => "<CommodityHeader><LineNumber>" + n + "</LineNumber><CommodityEntries><CommodityEntry><TariffNumber>8471300000</TariffNumber><TariffProcedure>4000000</TariffProcedure>" +
+                        "<Comments><Comment><ParentType>CLCUS</ParentType><Sequence>1</Sequence><CommentText>[{\"dc\":\"N380\",\"dn\":\"F-" + n + "\"}]</CommentText></Comment><Comment><CommentType>CLD</CommentType><CommentText>" + popis + " " + n + "</CommentText></Comment></Comments>" +
+                        "</CommodityEntry></CommodityEntries></CommodityHeader>")) +
+                    "</CommodityHeaders></Declaration></Declarations></Shipment>");
+                for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == answers; i++)
+                    Thread.Sleep(200);
+                return File.ReadAllText(Directory.GetFiles(Dir("import_out")).OrderBy(f => f).Last());
+            };
+
+            Assert.Contains("<ResponseStatus>HOLD</ResponseStatus>", drop("Kavovar"));
+            string response = drop("Mlynek");
+            Assert.Contains("<ResponseStatus>HOLD</ResponseStatus>", response);
+            Assert.DoesNotContain("nelze měnit", response);
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT i.commodity_descriptionofgoods FROM dbo.ddovozcp d JOIN dbo.ddovozcp_goodsshipment s ON s.ddovozcpuuid = d.uuid " +
+                    "JOIN dbo.ddovozcp_goodsshipmentitem i ON i.goodsshipmentuuid = s.uuid WHERE d.metadata_info = @crn AND d.metadata_aktivni ORDER BY 1", c);
+                cmd.Parameters.AddWithValue("crn", crn);
+                var popisy = new System.Collections.Generic.List<string>();
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read())
+                        popisy.Add(r.GetString(0));
+                Assert.Equal(new[] { "Mlynek 1", "Mlynek 2" }, popisy);
+            }
+        }
+
         // ServerImport's error path: a shipment file that is no XML is deleted (the watcher deletes every file it hands on)
         // and nothing is answered.
         [Fact]

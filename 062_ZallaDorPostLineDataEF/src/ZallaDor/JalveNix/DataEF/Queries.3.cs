@@ -78,6 +78,7 @@ namespace ZallaDor.PostLine.DataEF
                     if (dovozdu == null)
                         return System.Guid.Empty;
                     return dovozdu.UUID;
+                case TypDokladu.DovozZNH:
                 case TypDokladu.DDovozZNH:
                     var ddovozznh = dcGridDDovozZNH.DDovozZNH.AsNoTracking().FirstOrDefault(p => p.ID == id);
                     if (ddovozznh == null)
