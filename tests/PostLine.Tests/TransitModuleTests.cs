@@ -72,6 +72,33 @@ namespace PostLine.Tests
                 .Select(i => i.declarationGoodsItemNumber).OrderBy(n => n));
         }
 
+        // Kvalifikátor identifikace of the location of goods picked from its list: the form's handler, which reads the
+        // editor's Text, gives the picked qualifier's fields at once (V the customs office, then Z the address).
+        [Fact]
+        public void TcpV_LocationQualifierPickedFromTheList_GivesItsFields()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormTcpV.FormTcpV(Guid.Empty, FormParams());
+            form.Show();
+            var kvalifikátor = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_LocationOfGoods_qualifierOfIdentification");
+            var úřad = (System.Windows.Forms.Control)Field(form, "gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber");
+            var adresa = (System.Windows.Forms.Control)Field(form, "panelConsignment_LocationOfGoods_Address");
+            void Vyber(string kód)
+            {
+                // The list opened and the row of the code clicked.
+                kvalifikátor.ShowPopup();
+                var seznam = (System.Windows.Forms.DataGridView)kvalifikátor.PopupWindow.Controls[0];
+                int řádek = seznam.Rows.Cast<System.Windows.Forms.DataGridViewRow>().First(r => Equals(r.Cells[0].Value, kód)).Index;
+                typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(seznam, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, řádek) });
+            }
+            Vyber("V");
+            Assert.True(úřad.Enabled);
+            Vyber("Z");
+            Assert.True(adresa.Enabled);
+            Assert.False(úřad.Enabled);
+            form.Dispose();
+        }
+
         // Obnovit smazaný doklad of the v2 departure list (ModulTranzitVydany_v2Controller.OnObnovitSmazany) looks the
         // focused TcpV up by its id and makes it active again; a message box it shows (its failure) fails the test.
         [Fact]

@@ -1,8 +1,10 @@
 // Stand-in for the DevExpress WinForms suite (DevExpress.Utils.Layout): TablePanel, a TableLayoutPanel whose
-// Columns/Rows lists become the native column and row styles.
+// Columns/Rows lists become the native column and row styles (an AutoSize row's height the panel works out itself).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
@@ -91,9 +93,52 @@ namespace DevExpress.Utils.Layout
         }
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            if (initCount == 0) ClampSpans();
-            base.OnLayout(levent);
+            if (initCount == 0) { ClampSpans(); SizeAutoSizeRows(); }
+            laying = true;
+            try { base.OnLayout(levent); }
+            finally { laying = false; }
         }
+        bool laying;
+        readonly Dictionary<Control, int> designedHeights = new Dictionary<Control, int>();
+        /// <summary>
+        /// An AutoSize row is as high as its tallest control, as the designer (or later the code) sized it, with its
+        /// margins; a label as high as its one line; a control spanning rows adds what it lacks to the span's last AutoSize
+        /// row. (A native AutoSize row takes a docked control at the height the last layout gave it, so that it only grows,
+        /// and wraps a label to its column.) While the panel is hidden every control counts.
+        /// </summary>
+        void SizeAutoSizeRows()
+        {
+            int[] heights = new int[Math.Min(Rows.Count, RowStyles.Count)];
+            for (int span = 1; span <= heights.Length; span++)
+                foreach (Control c in Controls)
+                {
+                    int row = GetRow(c), last = -1;
+                    if ((Visible && !c.Visible) || GetRowSpan(c) != span || row < 0 || row + span > heights.Length) continue;
+                    int need = DesignedHeight(c) + c.Margin.Vertical;
+                    for (int r = row; r < row + span; r++)
+                        if (IsAutoSizeRow(r)) { need -= heights[r]; last = r; }
+                        else if (RowStyles[r].SizeType == SizeType.Absolute) need -= (int)RowStyles[r].Height;
+                        else { last = -1; break; }
+                    if (last >= 0 && need > 0) heights[last] += need;
+                }
+            SuspendLayout();
+            for (int r = 0; r < heights.Length; r++)
+                if (IsAutoSizeRow(r)) { RowStyles[r].SizeType = SizeType.Absolute; RowStyles[r].Height = heights[r]; }
+            ResumeLayout(false);
+        }
+        bool IsAutoSizeRow(int r) => Rows[r].Style == TablePanelEntityStyle.AutoSize && Rows[r].Visible;
+        int DesignedHeight(Control c)
+        {
+            if (c.AutoSize) return c.GetPreferredSize(Size.Empty).Height;
+            if (!designedHeights.TryGetValue(c, out int h))
+            {
+                designedHeights[c] = h = c.Height;
+                c.SizeChanged += (s, e) => { if (!laying) designedHeights[c] = c.Height; };
+            }
+            return h;
+        }
+        protected override void OnControlRemoved(ControlEventArgs e) { designedHeights.Remove(e.Control); base.OnControlRemoved(e); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) PerformLayout(); }
         public void BeginInit() { initCount++; }
         public void EndInit() { if (initCount > 0 && --initCount == 0) ApplyStyles(); }
     }

@@ -77,8 +77,11 @@ namespace DevExpress.XtraEditors
         /// <summary>Enter moves the focus to the next control of the form.</summary>
         public bool EnterMoveNextControl { get; set; }
 
-        /// <summary>Changes the value: EditValueChanging may cancel it; the display follows; EditValueChanged is raised.</summary>
-        protected bool SetEditValue(object value, bool byUser)
+        /// <summary>
+        /// Changes the value: EditValueChanging may cancel it; the display follows a value set in code or, with showValue,
+        /// picked from a list (typed text stays as typed); EditValueChanged is raised.
+        /// </summary>
+        protected bool SetEditValue(object value, bool byUser, bool showValue = false)
         {
             if (value is DBNull) value = null;
             if (Equals(editValue, value) && (value == null || editValue == null || editValue.GetType() == value.GetType()))
@@ -92,7 +95,7 @@ namespace DevExpress.XtraEditors
             OldEditValue = editValue;
             editValue = changing.NewValue is DBNull ? null : changing.NewValue;
             if (byUser) IsModified = true;
-            if (!byUser) UpdateDisplay();
+            if (!byUser || showValue) UpdateDisplay();
             OnEditValueChanged();
             return true;
         }

@@ -193,10 +193,10 @@ namespace DevExpress.XtraEditors
             dropDowns.Clear();
         }
         protected virtual void OnPopupClosed() { }
-        /// <summary>The value chosen in the popup becomes EditValue.</summary>
+        /// <summary>The value chosen in the popup becomes EditValue, shown before EditValueChanged, whose handlers may read Text.</summary>
         protected void AcceptPopupValue(object value)
         {
-            SetEditValue(value, true);
+            SetEditValue(value, true, true);
             UpdateDisplay();
             ClosePopup();
         }
