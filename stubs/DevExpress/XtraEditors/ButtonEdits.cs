@@ -177,7 +177,7 @@ namespace DevExpress.XtraEditors
         }
         readonly System.Collections.Generic.List<ToolStripDropDown> dropDowns = new System.Collections.Generic.List<ToolStripDropDown>();
         Form dropDownsForm;
-        /// <summary>The drop-downs are disposed when the form that holds the editor is closed.</summary>
+        /// <summary>The drop-downs are disposed when the form that holds the editor is closed, or the editor disposed.</summary>
         void DisposeWithForm(ToolStripDropDown d)
         {
             dropDowns.Add(d);
@@ -191,6 +191,11 @@ namespace DevExpress.XtraEditors
         {
             foreach (var d in dropDowns) d.Dispose();
             dropDowns.Clear();
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) DisposeDropDowns(this, null);
+            base.Dispose(disposing);
         }
         protected virtual void OnPopupClosed() { }
         /// <summary>The value chosen in the popup becomes EditValue, shown before EditValueChanged, whose handlers may read Text.</summary>
