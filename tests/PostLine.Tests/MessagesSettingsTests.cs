@@ -188,6 +188,34 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void Filtr_StornoOfTheListsFiltr_ClosesTheWindowAndLeavesTheFilter()
+        {
+            Přihlásit();
+            string vytvořeníOd = mc.Uživatel.Nastavení.Filtr.VytvořeníMladšíNež;
+            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            using (var form = Okno(modul))
+            try
+            {
+                // The list's Filtr opens the window modeless (BaseModulController.OnFilter).
+                modul.GetModulController.OnFiltr();
+                var filtr = Application.OpenForms.OfType<FormFilter>().Single();
+                Všechny(filtr).OfType<DevExpress.XtraEditors.TextEdit>().Single(t => t.Name == "teVytvorenoOd").Text = "-2";
+
+                Klikni(filtr, "Storno");
+                Application.DoEvents();
+
+                Assert.Empty(Application.OpenForms.OfType<FormFilter>());
+                Assert.Equal(vytvořeníOd, mc.Uživatel.Nastavení.Filtr.VytvořeníMladšíNež);
+            }
+            finally
+            {
+                foreach (var filtr in Application.OpenForms.OfType<FormFilter>().ToList())
+                    filtr.Dispose();
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void InfoSloupec_DoubleClickOnTheInfoCell_StoresTheTextOfTheInfoForm()
         {
             Přihlásit();

@@ -253,6 +253,7 @@ namespace ZallaDor.Ncts.Klient {
         /// </summary>
         private void BindEvents() {
             this.btnOK.Click += new EventHandler(btnOK_Click);
+            this.btnStorno.Click += new EventHandler(BtnStorno_Click);
 
             // All four date boxes share one handler and one ErrorProvider. Each error is set per
             // control, so a message on one box does not affect the others.
