@@ -458,7 +458,8 @@ namespace DevExpress.XtraEditors
         }
         protected override Control CreatePopupControl()
         {
-            var cal = new MonthCalendar { MaxSelectionCount = 1, ShowToday = Properties.ShowToday, ShowWeekNumbers = Properties.ShowWeekNumbers };
+            // in the drop-down's font (the menu font): given none, the calendar took it only once shown and drew past the popup sized before
+            var cal = new MonthCalendar { Font = SystemFonts.MenuFont, MaxSelectionCount = 1, ShowToday = Properties.ShowToday, ShowWeekNumbers = Properties.ShowWeekNumbers };
             if (Properties.MinValue > DateTime.MinValue) cal.MinDate = Properties.MinValue;
             if (Properties.MaxValue > DateTime.MinValue) cal.MaxDate = Properties.MaxValue;
             if (EditValue is DateTime d && d >= cal.MinDate && d <= cal.MaxDate) cal.SetDate(d);

@@ -83,6 +83,7 @@ namespace DevExpress.XtraEditors
         {
             Controls.Add(panel);
             Properties.Items.Changed += (s, e) => RebuildButtons();
+            panel.SizeChanged += (s, e) => { if (Properties.Columns == 0) RebuildButtons(); };
             Size = new Size(100, 96);
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
@@ -111,7 +112,9 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.IsLoading) return;
             var items = Properties.Items;
-            int cols = Properties.Columns > 0 ? Math.Min(Properties.Columns, Math.Max(1, items.Count)) : 1;
+            // Columns 0: as many columns as the items need in the rows of one line that the editor's height holds
+            int fit = Math.Max(1, panel.DisplayRectangle.Height / Font.Height);
+            int cols = Math.Max(1, Properties.Columns > 0 ? Math.Min(Properties.Columns, items.Count) : (items.Count + fit - 1) / fit);
             if (builtCount == items.Count && builtColumns == cols && panel.Controls.Count == items.Count) { UpdateTexts(); UpdateDisplay(); return; }
             panel.SuspendLayout();
             foreach (Control c in panel.Controls) c.Dispose();
