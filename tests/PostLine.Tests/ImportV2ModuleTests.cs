@@ -52,6 +52,25 @@ namespace PostLine.Tests
             form.Dispose();
         }
 
+        // The type of location A picked once on a new item (the list opened and its row clicked) gives the qualifier its list.
+        [Fact]
+        public void DovozPN_NewItem_FirstTypeOfLocationPicked_GivesTheQualifierItsList()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDovozPN.FormDovozPN(Guid.Empty, FormParams());
+            form.Show();
+            Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
+            var typ = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_typeOfLocation");
+            var kvalifikátor = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_qualifierOfIdentification");
+            typ.ShowPopup();
+            var seznam = (DataGridView)typ.PopupWindow.Controls[0];
+            int řádek = seznam.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].Value, "A")).Index;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(seznam, new object[] { new DataGridViewCellEventArgs(0, řádek) });
+            Assert.True(kvalifikátor.Enabled);
+            Assert.Equal(new[] { "", "V", "X", "Z" }, ((DataTable)kvalifikátor.Properties.DataSource).Rows.Cast<DataRow>().Select(r => r["KVIDEN"] as string ?? ""));
+            form.Dispose();
+        }
+
         [Fact]
         public void DovozPN_Validation_AsksForTheEmptyCustomsOfficeOfPresentation()
         {

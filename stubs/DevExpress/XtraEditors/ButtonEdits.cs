@@ -307,7 +307,7 @@ namespace DevExpress.XtraEditors
         protected override bool IsMaskTextValid(string text) => true;
         string DisplayField => string.IsNullOrEmpty(Properties.DisplayMember) ? Properties.ValueMember : Properties.DisplayMember;
 
-        /// <summary>Setting Text picks the row with that display text (or key); other text stays only when new values are accepted.</summary>
+        /// <summary>Setting Text picks the row with that display text (or key); other text, an empty one too, stays only when new values are accepted.</summary>
         public override string Text
         {
             get { return base.Text; }
@@ -315,7 +315,7 @@ namespace DevExpress.XtraEditors
             {
                 object key = value == null || value.Length == 0 ? null : Properties.GetKeyValueByDisplayText(value);
                 if (key == null && value != null && Properties.GetRowByKeyValue(value) != null) key = value;
-                if (key == null && Properties.AcceptEditorTextAsNewValue == DevExpress.Utils.DefaultBoolean.True && !string.IsNullOrEmpty(value)) key = value;
+                if (key == null && Properties.AcceptEditorTextAsNewValue == DevExpress.Utils.DefaultBoolean.True && value != null) key = value;
                 EditValue = key;
             }
         }
