@@ -44,11 +44,11 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private void BindCombos()
             {
             gcrole.DropDownWidth = 450;
-            gcrole.AddColumn("ROLEDIC", 50, "Kód");
+            gcrole.AddColumn("ROLUCDOR_A", 50, "Kód");
             gcrole.AddColumn("POPIS", 400, "Popis");
-            gcrole.DataSource = _cis?.Tables["cs_roledic"];
-            gcrole.DisplayMember = "ROLEDIC";
-            gcrole.ValueMember = "ROLEDIC";
+            gcrole.DataSource = _cis?.Tables["cs_rolucdor_a"];
+            gcrole.DisplayMember = "ROLUCDOR_A";
+            gcrole.ValueMember = "ROLUCDOR_A";
             }
 
         private void BindData()

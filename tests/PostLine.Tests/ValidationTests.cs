@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,6 +24,35 @@ namespace PostLine.Tests
             Assert.Equal("VVystup/ExportOperation", mrn.ParentPath);
             Assert.Equal("12345", mrn.AttemptedValue);
             Assert.Contains("formát", mrn.ErrorMessage);
+        }
+
+        /// <summary>
+        /// The low-value import's Kontrola looks a VAT rate additional code up in cs_tarpkod, which the client reads as
+        /// POPIS, PKOD: the code is PKOD, not the first column.
+        /// </summary>
+        [Fact]
+        public void Znh_v2_Kontrola_FindsAVatRateCodeInTheTarpkodListAndNamesOneNotInIt()
+        {
+            var cis = new Ciselniky();
+            DataTable tarpkod = cis.Tables.Add("cs_tarpkod");
+            foreach (string sloupec in cis.TabulkySloupce["cs_tarpkod"].Split(','))
+                tarpkod.Columns.Add(sloupec.Trim());
+            tarpkod.Rows.Add("Knihy, druhá snížená sazba DPH", "R203");
+            var znh = new ZallaDor.PostLine.DataEF.Models.DDovozZNH.DDovozZNH();
+            znh.GoodsShipment_GoodsShipmentItem.Add(new ZallaDor.PostLine.DataEF.Models.DDovozZNH.GoodsShipmentItem { Commodity_CommodityCode_VATRateAdditionalCode = "R203" });
+            znh.GoodsShipment_GoodsShipmentItem.Add(new ZallaDor.PostLine.DataEF.Models.DDovozZNH.GoodsShipmentItem { Commodity_CommodityCode_VATRateAdditionalCode = "R999" });
+            Ciselniky předtím = CZ485C_Validation.Codelists;
+            CZ485C_Validation.Codelists = cis;
+            try
+            {
+                ValidationResult result = znh.CZ485C_Validate();
+
+                Assert.Equal("R999", Assert.Single(result.Errors, f => f.BrokenRuleName == "TARPKOD").AttemptedValue);
+            }
+            finally
+            {
+                CZ485C_Validation.Codelists = předtím;
+            }
         }
 
         /// <summary>

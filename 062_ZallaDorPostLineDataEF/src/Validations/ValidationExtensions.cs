@@ -110,8 +110,8 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
         /// <summary>
         /// Je kód v číselníku? Číselník se hledá v tabulce "cs_" + název (jinak pod samotným
-        /// názvem), kód ve sloupci s názvem číselníku. Prázdná hodnota ani chybějící tabulka
-        /// v číselníku nejsou.
+        /// názvem), kód ve sloupci s názvem číselníku, jinak v prvním sloupci mimo POPIS (cs_tarpkod:
+        /// POPIS, PKOD). Prázdná hodnota ani chybějící tabulka v číselníku nejsou.
         /// </summary>
         public static bool CheckIsInCodelist(this string value, string codelist, Ciselniky codelists)
         {
@@ -121,7 +121,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             DataTable table = codelists.Tables["cs_" + codelist.ToLower()] ?? codelists.Tables[codelist.ToLower()];
             if (table == null || table.Columns.Count == 0)
                 return false;
-            DataColumn column = table.Columns.Contains(codelist) ? table.Columns[codelist] : table.Columns[0];
+            DataColumn column = table.Columns.Contains(codelist) ? table.Columns[codelist] : table.Columns.Cast<DataColumn>().First(c => c.ColumnName != "POPIS");
 
             string code = value.Trim();
             foreach (DataRow row in table.Rows)
