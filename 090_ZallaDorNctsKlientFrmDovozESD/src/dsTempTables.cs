@@ -74,6 +74,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 	{
 		public tblPredchoziDoklady()
 		{
+			// The row number the import and export editors (FormDovozCP, FormVyvoz) write and show.
+			Columns.Add(new System.Data.DataColumn("Radek", Type.GetType("System.String") ));
 			Columns.Add(new System.Data.DataColumn("Druh", Type.GetType("System.String") ));
 			Columns.Add(new System.Data.DataColumn("Oznaceni", Type.GetType("System.String") ));
 		}

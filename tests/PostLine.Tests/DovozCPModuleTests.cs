@@ -16,7 +16,7 @@ namespace PostLine.Tests
     /// The import module DovozCP, older generation: the editor the module opens for New (FormDovozCPOld) stores
     /// the declaration through the application server in the state the module's Upravit/Smazat accept, Upravit reopens it
     /// with the saved values, the server's delete takes it off the list; the declaration's rules name a goods item's
-    /// missing commodity code and check a previous document's MRN.
+    /// missing commodity code and check a previous document's MRN; an item's previous documents open numbered in the editor.
     /// </summary>
     public class DovozCPModuleTests : InProcessServer
     {
@@ -80,6 +80,24 @@ namespace PostLine.Tests
             Assert.Equal("QP002_GPA", DovozCPValidate.QP002_GPA(dovoz, g, new GPA { GPA03 = "N", GPA02 = "24CZ59000001ABCDE3" }));
             // Type "Z" carries no MRN.
             Assert.Equal("", DovozCPValidate.QP002_GPA(dovoz, g, new GPA { GPA03 = "Z", GPA02 = "faktura 12" }));
+        }
+
+        [Fact]
+        public void DovozCP_WithAPreviousDocument_OpensInTheEditorWithItsNumberedRow()
+        {
+            var dovoz = new DovozCP(server.Číselníky);
+            var g = new G();
+            g.GPA.Add(new GPA { GPA01 = "N337", GPA02 = "TS-4711", GPA03 = "Z" });
+            dovoz.G.Add(g);
+
+            // As OnUpravit opens a stored declaration: the item's previous documents fill their grid.
+            var edit = new FormDovozCPOld(connection, server.Číselníky, new DataSet(), mainForm, dovoz, "D");
+            var doklady = ((ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables)Field(edit, "TempTables")).PredchoziDoklady;
+            edit.Dispose();
+
+            DataRow doklad = Assert.Single(doklady.Rows.Cast<DataRow>());
+            Assert.Equal("1", doklad["Radek"]);
+            Assert.Equal("N337", doklad["Druh"]);
         }
     }
 }
