@@ -71,6 +71,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             this.UUID       = uuid;
             this.serverConnection = formParams.Páťa;
             this.cis        = formParams.Ciselniky;
+            ZallaDor.PostLine.DataEF.Validations.CZ385C_Validation.Codelists = cis;
             this.uzivatel   = formParams.Uzivatel;
             this.uCis       = formParams.UživatelskéČíselníky;
             this.status     = status;

@@ -183,6 +183,17 @@ namespace PostLine.Tests
             Assert.DoesNotContain(CZ385C_Validation.CZ385C_Validate(du).Errors, e => e.ElementName == "declarant");
         }
 
+        [Fact]
+        public void DovozDU_KontrolaOfTheEditor_FindsAGuaranteeTypeOfTheCodeList()
+        {
+            CZ385C_Validation.Codelists = null;
+            // The editor hands its code lists to its Kontrola, as the other v2 editors do.
+            new ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU(Guid.Empty, FormParams(), "D", null).Dispose();
+            var du = new DU.DovozDU { guarantee_guaranteeType = "9110" };
+
+            Assert.DoesNotContain(CZ385C_Validation.CZ385C_Validate(du).Errors, e => e.BrokenRuleName == "JISTOTA");
+        }
+
         /// <summary>
         /// 107 DT Payment List (the ZNH module's Tisk seznamu): duty (A..), VAT (B00) and the F00 charge of a posted
         /// declaration go into its row; a declaration with nothing to pay gets no row.
