@@ -269,7 +269,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
                 // "00" gives "84713000". An empty or null KN adds nothing, so the key is then just
                 // the 6-character HS. The user's AddToTaricHistory setting is passed through
                 // unchanged.
-                ZallaDor.PostLine.DataEF.Queries.UpdateTaricDescriptionHistory(HS + KN, Description, uzivatel.Id, TypDokladu.TCP_Vystupni, uzivatel.Nastavení.AddToTaricHistory);
+                ZallaDor.PostLine.DataEF.Queries.UpdateTaricDescriptionHistory(HS + KN, Description, uzivatel.Id, TypDokladu.TCPV, uzivatel.Nastavení.AddToTaricHistory);
             }
             catch (Exception ex)
             {

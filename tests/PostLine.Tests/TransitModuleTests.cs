@@ -72,6 +72,25 @@ namespace PostLine.Tests
                 .Select(i => i.declarationGoodsItemNumber).OrderBy(n => n));
         }
 
+        // A goods description kept for the Taric history is listed by the history dialog FormTcpV opens (FormTaricDescription of TCPV).
+        [Fact]
+        public void TcpV_GoodsDescription_IsListedInTheTaricHistoryTheFormOpens()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormTcpV.FormTcpV(Guid.Empty, FormParams());
+            string popis = "Notebooky " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var nastavení = ((Uživatel)Field(form, "uzivatel")).Nastavení;
+            bool předtím = nastavení.AddToTaricHistory;
+            ((DevExpress.XtraEditors.TextEdit)Field(form, "teCommodity_CommodityCode_harmonizedSystemSubHeadingCode")).Text = "847130";
+            ((DevExpress.XtraEditors.MemoEdit)Field(form, "meCommodity_descriptionOfGoods")).Text = popis;
+            nastavení.AddToTaricHistory = true;
+            Call(form, "UpdateTaricDescriptionHistory");
+            nastavení.AddToTaricHistory = předtím;
+            form.Dispose();
+
+            Assert.Contains(Queries.ucsTaricDescriptionHistory(connection.Uživatel.Id, TypDokladu.TCPV)
+                .Cast<ZallaDor.PostLine.DataEF.Models.ucsTaricDescriptionHistory>().Where(h => h.TaricCode == "847130").ToList(), h => h.Description == popis);
+        }
+
         // Kvalifikátor identifikace of the location of goods picked from its list: the form's handler, which reads the
         // editor's Text, gives the picked qualifier's fields at once (V the customs office, then Z the address).
         [Fact]
