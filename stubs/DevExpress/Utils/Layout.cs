@@ -1,10 +1,12 @@
 // Stand-in for the DevExpress WinForms suite (DevExpress.Utils.Layout): TablePanel, a TableLayoutPanel whose
-// Columns/Rows lists become the native column and row styles (an AutoSize row's height the panel works out itself).
+// Columns/Rows lists become the native column and row styles (an AutoSize row's height and an Absolute column's width the
+// panel works out itself).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
@@ -76,7 +78,9 @@ namespace DevExpress.Utils.Layout
             RowStyles.Clear();
             ColumnCount = Math.Max(1, Columns.Count);
             RowCount = Math.Max(1, Rows.Count);
-            foreach (TablePanelColumn c in Columns) ColumnStyles.Add(new ColumnStyle(c.SizeType, c.NativeSize));
+            // where no Relative column shares the width, the AutoSize ones share it in the ratio of their widths
+            bool shared = Columns.Cast<TablePanelColumn>().Any(c => c.SizeType == SizeType.Percent);
+            foreach (TablePanelColumn c in Columns) ColumnStyles.Add(new ColumnStyle(!shared && c.SizeType == SizeType.AutoSize ? SizeType.Percent : c.SizeType, c.NativeSize));
             foreach (TablePanelRow r in Rows) RowStyles.Add(new RowStyle(r.SizeType, r.NativeSize));
             ClampSpans();
             ResumeLayout(true);
@@ -93,13 +97,13 @@ namespace DevExpress.Utils.Layout
         }
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            if (initCount == 0) { ClampSpans(); SizeAutoSizeRows(); }
+            if (initCount == 0) { ClampSpans(); SizeAbsolute(); SizeAutoSizeRows(); }
             laying = true;
             try { base.OnLayout(levent); }
             finally { laying = false; }
         }
         bool laying;
-        readonly Dictionary<Control, int> designedHeights = new Dictionary<Control, int>();
+        readonly Dictionary<Control, Size> designedSizes = new Dictionary<Control, Size>();
         /// <summary>
         /// An AutoSize row is as high as its tallest control, as the designer (or later the code) sized it, with its
         /// margins; a label as high as its one line; a control spanning rows adds what it lacks to the span's last AutoSize
@@ -114,7 +118,7 @@ namespace DevExpress.Utils.Layout
                 {
                     int row = GetRow(c), last = -1;
                     if ((Visible && !c.Visible) || GetRowSpan(c) != span || row < 0 || row + span > heights.Length) continue;
-                    int need = DesignedHeight(c) + c.Margin.Vertical;
+                    int need = DesignedSize(c).Height + c.Margin.Vertical;
                     for (int r = row; r < row + span; r++)
                         if (IsAutoSizeRow(r)) { need -= heights[r]; last = r; }
                         else if (RowStyles[r].SizeType == SizeType.Absolute) need -= (int)RowStyles[r].Height;
@@ -126,18 +130,33 @@ namespace DevExpress.Utils.Layout
                 if (IsAutoSizeRow(r)) { RowStyles[r].SizeType = SizeType.Absolute; RowStyles[r].Height = heights[r]; }
             ResumeLayout(false);
         }
-        bool IsAutoSizeRow(int r) => Rows[r].Style == TablePanelEntityStyle.AutoSize && Rows[r].Visible;
-        int DesignedHeight(Control c)
+        /// <summary>
+        /// An Absolute column is at least as wide as its widest control as designed, with its margins; an Absolute row or
+        /// column is no longer than the panel.
+        /// </summary>
+        void SizeAbsolute()
         {
-            if (c.AutoSize) return c.GetPreferredSize(Size.Empty).Height;
-            if (!designedHeights.TryGetValue(c, out int h))
-            {
-                designedHeights[c] = h = c.Height;
-                c.SizeChanged += (s, e) => { if (!laying) designedHeights[c] = c.Height; };
-            }
-            return h;
+            SuspendLayout();
+            for (int i = 0; i < Math.Min(Columns.Count, ColumnStyles.Count); i++)
+                if (Columns[i].Style == TablePanelEntityStyle.Absolute && Columns[i].Visible)
+                    ColumnStyles[i].Width = Math.Min(Controls.Cast<Control>().Where(c => GetColumn(c) == i && GetColumnSpan(c) == 1 && (!Visible || c.Visible))
+                        .Select(c => (float)DesignedSize(c).Width + c.Margin.Horizontal).Concat(new[] { Columns[i].Width }).Max(), DisplayRectangle.Width);
+            for (int r = 0; r < Math.Min(Rows.Count, RowStyles.Count); r++)
+                if (Rows[r].Style == TablePanelEntityStyle.Absolute && Rows[r].Visible) RowStyles[r].Height = Math.Min(Rows[r].Height, DisplayRectangle.Height);
+            ResumeLayout(false);
         }
-        protected override void OnControlRemoved(ControlEventArgs e) { designedHeights.Remove(e.Control); base.OnControlRemoved(e); }
+        bool IsAutoSizeRow(int r) => Rows[r].Style == TablePanelEntityStyle.AutoSize && Rows[r].Visible;
+        Size DesignedSize(Control c)
+        {
+            if (c.AutoSize) return c.GetPreferredSize(Size.Empty);
+            if (!designedSizes.TryGetValue(c, out Size size))
+            {
+                designedSizes[c] = size = c.Size;
+                c.SizeChanged += (s, e) => { if (!laying) designedSizes[c] = c.Size; };
+            }
+            return size;
+        }
+        protected override void OnControlRemoved(ControlEventArgs e) { designedSizes.Remove(e.Control); base.OnControlRemoved(e); }
         protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) PerformLayout(); }
         public void BeginInit() { initCount++; }
         public void EndInit() { if (initCount > 0 && --initCount == 0) ApplyStyles(); }

@@ -38,6 +38,19 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public FormIconOptions IconOptions { get; }
+        // A form without a control box has a caption only with a text: the text keeps the client size given, as .NET does,
+        // where Mono kept the outer size (reckoned without the caption) and such a dialog opened a caption shorter than designed.
+        Size? clientSize;
+        protected override void SetClientSizeCore(int x, int y) { base.SetClientSizeCore(x, y); clientSize = new Size(x, y); }
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                if (!ControlBox && !IsHandleCreated && clientSize is Size client) { Size = SizeFromClientSize(client); clientSize = null; }
+            }
+        }
         // Mono's closing validates through ValidateChildren(), every control of the form; .NET validates on closing only the
         // control that has the focus. Each editor's validation writes its text into its binding's source (null becomes ""),
         // so an untouched document counted as changed: only the focused editor is validated here.
