@@ -164,6 +164,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             }
 
 
+            gridHP.DataSource = null;
             dtHP.Rows.Clear();
             foreach (HP hp in dovoz.HP)
             {
@@ -171,6 +172,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dr[0] = hp.HP01;
                 dsGridsData.Tables["dtHP"].Rows.Add(dr);
             }
+            gridHP.DataSource = dtHP;
 
 
             dtGH.Rows.Clear();

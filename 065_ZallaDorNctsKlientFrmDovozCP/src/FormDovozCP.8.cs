@@ -17,6 +17,8 @@ void UpdateGridKontejnery()
 {
 // Each refresh clears the table and rebuilds it from the item at IndexPoložkyZboží. The grid
 // always mirrors the model, and an item with no containers leaves the grid empty.
+// The grid is unbound while its table is refilled, and bound again after it (as FormTcpVydane does).
+gridKontejnery.DataSource = null;
 TempTables.Kontejnery.Rows.Clear();
 foreach (GC g in ((G)dovoz.G[IndexPoložkyZboží]).GC)
 {
@@ -24,10 +26,12 @@ DataRow drKontejner = TempTables.Kontejnery.NewRow();
 drKontejner["Cislo"] = g.GC01;
 TempTables.Kontejnery.Rows.Add(drKontejner);
 }
+gridKontejnery.DataSource = TempTables.Kontejnery;
 }
 
 void UpdateGridPredchoziDoklady()
 {
+gridPredchoziDoklady.DataSource = null;
 TempTables.PredchoziDoklady.Rows.Clear();
 int i = 1;
 foreach (GPA g in ((G)dovoz.G[IndexPoložkyZboží]).GPA)
@@ -41,10 +45,12 @@ drPredchoziDoklady["Druh"] = g.GPA01;
 drPredchoziDoklady["Oznaceni"] = g.GPA02;
 TempTables.PredchoziDoklady.Rows.Add(drPredchoziDoklady);
 }
+gridPredchoziDoklady.DataSource = TempTables.PredchoziDoklady;
 }
 
 void UpdateGridPredlozeneDoklady()
 {
+gridPredlozeneDoklady.DataSource = null;
 TempTables.PredlozeneDoklady.Rows.Clear();
 int i = 1;
 foreach (GPD g in ((G)dovoz.G[IndexPoložkyZboží]).GPD)
@@ -56,10 +62,12 @@ drPredlozeneDoklady["Druh"] = g.GPD01;
 drPredlozeneDoklady["Oznaceni"] = g.GPD02;
 TempTables.PredlozeneDoklady.Rows.Add(drPredlozeneDoklady);
 }
+gridPredlozeneDoklady.DataSource = TempTables.PredlozeneDoklady;
 }
 
 void UpdateGridZvlastniZaznamy()
 {
+gridZvlastniZaznamy.DataSource = null;
 TempTables.ZvlastniZaznamy.Rows.Clear();
 foreach (GSM g in ((G)dovoz.G[IndexPoložkyZboží]).GSM)
 {
@@ -70,10 +78,12 @@ if (g.GSM01 != null)
  drZvlastniZaznamy["Text"] = g.GSM01;
 TempTables.ZvlastniZaznamy.Rows.Add(drZvlastniZaznamy);
 }
+gridZvlastniZaznamy.DataSource = TempTables.ZvlastniZaznamy;
 }
 
 void UpdateGridChemickeLatky()
 {
+gridChemickeLatky.DataSource = null;
 TempTables.ChemickeLatky.Rows.Clear();
 foreach (GCHM g in ((G)dovoz.G[IndexPoložkyZboží]).GCHM)
 {
@@ -85,10 +95,12 @@ if (g.GCHM02 != null)
  drChemickeLatky["ES"] = g.GCHM02;
 TempTables.ChemickeLatky.Rows.Add(drChemickeLatky);
 }
+gridChemickeLatky.DataSource = TempTables.ChemickeLatky;
 }
 
 void UpdateGridGVOZ()
 {
+gridGVOZ.DataSource = null;
 dtGVOZ.Rows.Clear();
 foreach (GVOZ g in ((G)dovoz.G[IndexPoložkyZboží]).GVOZ)
 {
@@ -99,10 +111,12 @@ drGVOZ[1] = g.GVOZ02;
 drGVOZ[2] = g.GVOZ03;
 dtGVOZ.Rows.Add(drGVOZ);
 }
+gridGVOZ.DataSource = dtGVOZ;
 }
 
 void UpdateGridGMJD()
 {
+gridGMJD.DataSource = null;
 dtGMJD.Rows.Clear();
 foreach (GMJD g in ((G)dovoz.G[IndexPoložkyZboží]).GMJD)
 {
@@ -114,6 +128,7 @@ dr[2] = g.GMJD03;
 dr[3] = g.GMJD04;
 dtGMJD.Rows.Add(dr);
 }
+gridGMJD.DataSource = dtGMJD;
 }
 
 

@@ -70,6 +70,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
         private void UpdateGridNakladoveKusy()
         {
+            gridNakladoveKusy.DataSource = null;
             TempTables.NakladoveKusy.Rows.Clear();
 
             foreach (GP gp in ((G) dovoz.G[IndexPoložkyZboží]).GP)
@@ -80,6 +81,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dtRow["ZnackaACislo"] = gp.GP01;
                 TempTables.NakladoveKusy.Rows.Add(dtRow);
             }
+            gridNakladoveKusy.DataSource = TempTables.NakladoveKusy;
             // This total covers the packages of every goods item, not only the selected one. For
             // example, items with 3 and 5 packages show 8.
             int celkemNzKvuli66 = 0;
@@ -100,6 +102,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
         private void UpdateGridKontejnery()
         {
+            gridKontejnery.DataSource = null;
             TempTables.Kontejnery.Rows.Clear();
 
             foreach (GC gc in ((G) dovoz.G[IndexPoložkyZboží]).GC)
@@ -108,10 +111,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dtRow["Cislo"] = gc.GC01;
                 TempTables.Kontejnery.Rows.Add(dtRow);
             }
+            gridKontejnery.DataSource = TempTables.Kontejnery;
         }
 
         private void UpdateGridPredchoziDoklady()
         {
+            gridPredchoziDoklady.DataSource = null;
             TempTables.PredchoziDoklady.Rows.Clear();
 
             // Rows are renumbered from 1 each time the grid is rebuilt, so GPA00 always matches
@@ -128,6 +133,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dtRow["Oznaceni"] = gpa.GPA02;
                 TempTables.PredchoziDoklady.Rows.Add(dtRow);
             }
+            gridPredchoziDoklady.DataSource = TempTables.PredchoziDoklady;
 
             // This sums QGPAP02 across all previous documents of all goods items. Null collections
             // and unset quantities are skipped, so with no data the total is 0.
@@ -149,6 +155,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
         private void UpdateGridPredlozeneDoklady()
         {
+            gridPredlozeneDoklady.DataSource = null;
             TempTables.PredlozeneDoklady.Rows.Clear();
 
             // GPD00 is renumbered from 1 in list order on every refresh, like GPA00, but it is not
@@ -164,6 +171,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dtRow["Oznaceni"] = gpd.GPD02;
                 TempTables.PredlozeneDoklady.Rows.Add(dtRow);
             }
+            gridPredlozeneDoklady.DataSource = TempTables.PredlozeneDoklady;
         }
 
 
@@ -186,6 +194,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
         private void UpdateGridChemickeLatky()
         {
+            gridChemickeLatky.DataSource = null;
             TempTables.ChemickeLatky.Rows.Clear();
 
             foreach (GCHM gchm in ((G) dovoz.G[IndexPoložkyZboží]).GCHM)
@@ -197,10 +206,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 if (gchm.GCHM02 != null) dtRow["ES"] = gchm.GCHM02;
                 TempTables.ChemickeLatky.Rows.Add(dtRow);
             }
+            gridChemickeLatky.DataSource = TempTables.ChemickeLatky;
         }
 
         private void UpdateGridGVOZ()
         {
+            gridGVOZ.DataSource = null;
             dtGVOZ.Rows.Clear();
 
             foreach (GVOZ gvoz in ((G) dovoz.G[IndexPoložkyZboží]).GVOZ)
@@ -211,10 +222,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dtRow[2] = gvoz.GVOZ03;
                 dtGVOZ.Rows.Add(dtRow);
             }
+            gridGVOZ.DataSource = dtGVOZ;
         }
 
         private void UpdateGridGMJD()
         {
+            gridGMJD.DataSource = null;
             dtGMJD.Rows.Clear();
 
             foreach (GMJD gmjd in ((G) dovoz.G[IndexPoložkyZboží]).GMJD)
@@ -226,6 +239,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dtRow[3] = gmjd.GMJD04;
                 dtGMJD.Rows.Add(dtRow);
             }
+            gridGMJD.DataSource = dtGMJD;
         }
     }
 }

@@ -631,7 +631,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			{
 				DataRow newHP = dtHP.NewRow();
 				newHP[0] = formHP.cmbHP01.SelectedValue.ToString();
+				gridHP.DataSource = null;
 				dtHP.Rows.Add(newHP);
+				gridHP.DataSource = dtHP;
 			}
 			formHP.Dispose();
 		}

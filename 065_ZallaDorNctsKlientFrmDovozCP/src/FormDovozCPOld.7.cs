@@ -182,6 +182,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
       }
 
       //HP
+      gridHP.DataSource = null;
       dtHP.Rows.Clear();
       foreach (ZallaDor.Ncts.Klient.Dovoz_CP.HP hp in dovoz.HP)
       {
@@ -189,6 +190,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
         dr[0] = hp.HP01;
         dsGridsData.Tables["dtHP"].Rows.Add(dr);
       }
+      gridHP.DataSource = dtHP;
 
       //GH
       dtGH.Rows.Clear();

@@ -575,6 +575,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 		/// </summary>
 		private void UpdateGridNakladoveKusy()
 		{
+			gridNakladoveKusy.DataSource = null;
 			TempTables.NakladoveKusy.Rows.Clear();
 
 			foreach (Dovoz_CP.GP dokladyEAD in ((Dovoz_CP.G)dovoz.G[this.IndexPoložkyZboží]).GP)
@@ -587,6 +588,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 				TempTables.NakladoveKusy.Rows.Add(r);
 			}
+			gridNakladoveKusy.DataSource = TempTables.NakladoveKusy;
 		}
 		#endregion
 	}

@@ -152,7 +152,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             {
                 DataRow newRow = dtHP.NewRow();
                 newRow[0] = f.cmbHP01.SelectedValue.ToString();
+                gridHP.DataSource = null;
                 dtHP.Rows.Add(newRow);
+                gridHP.DataSource = dtHP;
             }
             f.Dispose();
         }

@@ -478,6 +478,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 
         private void UpdateGridPredchoziDoklady()
         {
+            gridPredchoziDoklady.DataSource = null;
             TempTables.PredchoziDoklady.Rows.Clear();
             int i = 1;
 
@@ -495,6 +496,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 TempTables.PredchoziDoklady.Rows.Add(r);
             }
             //end of foreach
+            gridPredchoziDoklady.DataSource = TempTables.PredchoziDoklady;
         }
 
         private void UpdateGridPredlozeneDoklady()

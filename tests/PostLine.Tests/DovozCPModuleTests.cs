@@ -16,7 +16,8 @@ namespace PostLine.Tests
     /// The import module DovozCP, older generation: the editor the module opens for New (FormDovozCPOld) stores
     /// the declaration through the application server in the state the module's Upravit/Smazat accept, Upravit reopens it
     /// with the saved values, the server's delete takes it off the list; the declaration's rules name a goods item's
-    /// missing commodity code and check a previous document's MRN; an item's previous documents open numbered in the editor.
+    /// missing commodity code and check a previous document's MRN; an item's previous documents open numbered in the editor
+    /// and show in its grid, as the economic conditions show in theirs.
     /// </summary>
     public class DovozCPModuleTests : InProcessServer
     {
@@ -98,6 +99,31 @@ namespace PostLine.Tests
             DataRow doklad = Assert.Single(doklady.Rows.Cast<DataRow>());
             Assert.Equal("1", doklad["Radek"]);
             Assert.Equal("N337", doklad["Druh"]);
+        }
+
+        [Fact]
+        public void DovozCP_WithAPreviousDocumentAndAnEconomicCondition_ShowsEachInItsGrid()
+        {
+            var dovoz = new DovozCP(server.Číselníky) { RHU04 = 1 };
+            dovoz.HP.Add(new HP("01"));
+            var g = new G();
+            g.GPA.Add(new GPA { GPA01 = "N337", GPA02 = "TS-4711", GPA03 = "Z" });
+            dovoz.G.Add(g);
+
+            // As OnUpravit opens a stored declaration; each grid counted on its tab, where the user sees it.
+            var edit = new FormDovozCPOld(connection, server.Číselníky, new DataSet(), mainForm, dovoz, "D");
+            edit.Show();
+            int Řádky(string název)
+            {
+                var grid = (DataGrid)Field(edit, název);
+                for (Control c = grid; c != null; c = c.Parent)
+                    if (c is TabPage stránka) ((TabControl)stránka.Parent).SelectedTab = stránka;
+                Application.DoEvents();
+                return grid.VisibleRowCount;
+            }
+            Assert.Equal(1, Řádky("gridPredchoziDoklady"));
+            Assert.Equal(1, Řádky("gridHP"));
+            edit.Dispose();
         }
     }
 }
