@@ -84,24 +84,6 @@ namespace PostLine.Tests
         }
 
         [Fact]
-        public void DovozCP_WithAPreviousDocument_OpensInTheEditorWithItsNumberedRow()
-        {
-            var dovoz = new DovozCP(server.Číselníky);
-            var g = new G();
-            g.GPA.Add(new GPA { GPA01 = "N337", GPA02 = "TS-4711", GPA03 = "Z" });
-            dovoz.G.Add(g);
-
-            // As OnUpravit opens a stored declaration: the item's previous documents fill their grid.
-            var edit = new FormDovozCPOld(connection, server.Číselníky, new DataSet(), mainForm, dovoz, "D");
-            var doklady = ((ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables)Field(edit, "TempTables")).PredchoziDoklady;
-            edit.Dispose();
-
-            DataRow doklad = Assert.Single(doklady.Rows.Cast<DataRow>());
-            Assert.Equal("1", doklad["Radek"]);
-            Assert.Equal("N337", doklad["Druh"]);
-        }
-
-        [Fact]
         public void DovozCP_WithAPreviousDocumentAndAnEconomicCondition_ShowsEachInItsGrid()
         {
             var dovoz = new DovozCP(server.Číselníky) { RHU04 = 1 };
@@ -123,7 +105,13 @@ namespace PostLine.Tests
             }
             Assert.Equal(1, Řádky("gridPredchoziDoklady"));
             Assert.Equal(1, Řádky("gridHP"));
+            var doklady = ((ZallaDor.Ncts.Klient.FrmDovozESD.dsTempTables)Field(edit, "TempTables")).PredchoziDoklady;
             edit.Dispose();
+
+            // The item's previous document is numbered in its row.
+            DataRow doklad = Assert.Single(doklady.Rows.Cast<DataRow>());
+            Assert.Equal("1", doklad["Radek"]);
+            Assert.Equal("N337", doklad["Druh"]);
         }
     }
 }

@@ -61,11 +61,7 @@ namespace PostLine.Tests
             Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
             var typ = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_typeOfLocation");
             var kvalifikátor = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_qualifierOfIdentification");
-            typ.ShowPopup();
-            var seznam = (DataGridView)typ.PopupWindow.Controls[0];
-            int řádek = seznam.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].Value, "A")).Index;
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(seznam, new object[] { new DataGridViewCellEventArgs(0, řádek) });
+            VyberZeSeznamu(typ, "A");
             Assert.True(kvalifikátor.Enabled);
             Assert.Equal(new[] { "", "V", "X", "Z" }, ((DataTable)kvalifikátor.Properties.DataSource).Rows.Cast<DataRow>().Select(r => r["KVIDEN"] as string ?? ""));
             form.Dispose();

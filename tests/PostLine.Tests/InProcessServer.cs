@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ZallaDor.Ncts.Klient;
@@ -60,6 +61,16 @@ namespace PostLine.Tests
         // What MainController.GetFormParams hands every editor: the list callback goes to the server.
         protected CommonForms.FormParams FormParams() =>
             new CommonForms.FormParams((id, op, typ) => connection.RaiseListInvalid(id, op, typ), connection, server.Číselníky, new DataSet(), connection.Uživatel, connection.Uživatel.Nastavení);
+
+        /// <summary>The user opens the lookup's list and clicks the row of the code.</summary>
+        protected static void VyberZeSeznamu(DevExpress.XtraEditors.GridLookUpEdit editor, string kód)
+        {
+            editor.ShowPopup();
+            var seznam = (DataGridView)editor.PopupWindow.Controls[0];
+            int řádek = seznam.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].Value, kód)).Index;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(seznam, new object[] { new DataGridViewCellEventArgs(0, řádek) });
+        }
 
         protected static object Call(object o, string name) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(o, null);

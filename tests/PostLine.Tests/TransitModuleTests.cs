@@ -101,18 +101,9 @@ namespace PostLine.Tests
             var kvalifikátor = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_LocationOfGoods_qualifierOfIdentification");
             var úřad = (System.Windows.Forms.Control)Field(form, "gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber");
             var adresa = (System.Windows.Forms.Control)Field(form, "panelConsignment_LocationOfGoods_Address");
-            void Vyber(string kód)
-            {
-                // The list opened and the row of the code clicked.
-                kvalifikátor.ShowPopup();
-                var seznam = (System.Windows.Forms.DataGridView)kvalifikátor.PopupWindow.Controls[0];
-                int řádek = seznam.Rows.Cast<System.Windows.Forms.DataGridViewRow>().First(r => Equals(r.Cells[0].Value, kód)).Index;
-                typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(seznam, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, řádek) });
-            }
-            Vyber("V");
+            VyberZeSeznamu(kvalifikátor, "V");
             Assert.True(úřad.Enabled);
-            Vyber("Z");
+            VyberZeSeznamu(kvalifikátor, "Z");
             Assert.True(adresa.Enabled);
             Assert.False(úřad.Enabled);
             form.Dispose();
