@@ -216,6 +216,45 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void Filtr_VseAfterVlastni_ListsTheOtherUsersDocumentAgain()
+        {
+            Přihlásit();
+            Filtr filtr = mc.Uživatel.Nastavení.Filtr;
+            int cizí = Vložit("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, @p0, now()) RETURNING id", mc.Uživatel.Id + 1000);
+            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            Func<bool> listuje = () => modul.GridM.gridView.LocateByValue("ID", cizí) >= 0;
+            var aktivní = ModulyController.aktualniTypModulu;
+            using (var form = Okno(modul))
+            try
+            {
+                // The module the main window shows (MainController.AktivujModul) is the one the Filtr's OK reloads.
+                ModulyController.aktualniTypModulu = TypModuluEnum.ETDO_v2;
+                modul.NactiSeznam(null);
+                Application.DoEvents();
+                // The list's Filtr, as BaseModulController.OnFiltr opens it, with the owner picked and OK.
+                foreach (var vlastník in new[] { "Vlastní", "Vše" })
+                {
+                    modul.GetModulController.OnFiltr();
+                    var okno = Application.OpenForms.OfType<FormFilter>().Single();
+                    var skupina = Všechny(okno).OfType<DevExpress.XtraEditors.RadioGroup>().Single(r => r.Name == "rgUser");
+                    skupina.SelectedIndex = skupina.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().ToList().FindIndex(i => i.Description == vlastník);
+                    Klikni(okno, "OK");
+                    Application.DoEvents();
+                    Assert.Equal(vlastník == "Vše", listuje());
+                }
+            }
+            finally
+            {
+                foreach (var okno in Application.OpenForms.OfType<FormFilter>().ToList())
+                    okno.Dispose();
+                form.Controls.Clear();
+                ModulyController.aktualniTypModulu = aktivní;
+                mc.ZměnaFiltru(filtr, mc.Uživatel.Nastavení.FiltrAktivní);
+                Smazat("tetdo", cizí);
+            }
+        }
+
+        [Fact]
         public void InfoSloupec_DoubleClickOnTheInfoCell_StoresTheTextOfTheInfoForm()
         {
             Přihlásit();

@@ -1317,6 +1317,7 @@ namespace meltaRex.UserControls
                     gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, gridView.Columns["Metadata_VlastnikPracoviste"], u.Pracoviště);
                     gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, gridView.Columns["Metadata_VlastnikId"], null);
                     break;
+                case FiltrVlastník.Vše:
                 case FiltrVlastník.Žádný:
                     gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, gridView.Columns["Metadata_VlastnikId"], null);
                     gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, gridView.Columns["Metadata_VlastnikPracoviste"], null);
