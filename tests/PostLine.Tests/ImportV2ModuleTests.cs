@@ -190,6 +190,21 @@ namespace PostLine.Tests
             Assert.DoesNotContain(CZ385C_Validation.CZ385C_Validate(du).Errors, e => e.BrokenRuleName == "JISTOTA");
         }
 
+        [Fact]
+        public void DovozDU_KontrolaOfTheEditor_FindsAnHSCodeOfTheCodeList()
+        {
+            new ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU(Guid.Empty, FormParams(), "D", null).Dispose();
+            var du = new DU.DovozDU { consignment_goodsItem = new System.Collections.Generic.List<DU.goodsItem>
+            {
+                new DU.goodsItem { goodsItemNumber = 1, commodity_commodityCode_harmonizedSystemSubHeadingCode = "847130" },
+                new DU.goodsItem { goodsItemNumber = 2, commodity_commodityCode_harmonizedSystemSubHeadingCode = "999999" }
+            } };
+
+            // 847130 stands in cs_HS6; 999999 does not.
+            var chyby = CZ385C_Validation.CZ385C_Validate(du).Errors.Where(e => e.BrokenRuleName == "ZBOZKOD");
+            Assert.Equal("999999", Assert.Single(chyby).AttemptedValue);
+        }
+
         /// <summary>
         /// 107 DT Payment List (the ZNH module's Tisk seznamu): duty (A..), VAT (B00) and the F00 charge of a posted
         /// declaration go into its row; a declaration with nothing to pay gets no row.

@@ -118,6 +118,8 @@ namespace ZallaDor.PostLine.DataEF.Validations
             if (string.IsNullOrWhiteSpace(value) || string.IsNullOrEmpty(codelist) || codelists == null)
                 return false;
 
+            if (codelist == "ZBOZKOD")
+                codelist = "HS6"; // kódy položek HS (6 číslic) drží klient v cs_HS6
             DataTable table = codelists.Tables["cs_" + codelist.ToLower()] ?? codelists.Tables[codelist.ToLower()];
             if (table == null || table.Columns.Count == 0)
                 return false;
