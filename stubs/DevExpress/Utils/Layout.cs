@@ -98,10 +98,19 @@ namespace DevExpress.Utils.Layout
         protected override void OnLayout(LayoutEventArgs levent)
         {
             if (initCount == 0) { ClampSpans(); SizeAbsolute(); SizeAutoSizeRows(); }
+            // in a row too low for a control and both its margins the control keeps its designed height below its top margin
+            // (the bottom margin gives way), where Mono's table layout took both margins out of the row
+            var heights = Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None && designedHeights.ContainsKey(c)).ToDictionary(c => c, c => Math.Min(designedHeights[c], DesignedSize(c).Height));
             laying = true;
-            try { base.OnLayout(levent); }
+            try
+            {
+                base.OnLayout(levent);
+                foreach (var h in heights) if (h.Key.Height < h.Value) h.Key.Height = h.Value;
+            }
             finally { laying = false; }
         }
+        /// <summary>The controls' heights as the designer gave them, before the form's autoscaling (which leaves the rows).</summary>
+        readonly Dictionary<Control, int> designedHeights = new Dictionary<Control, int>();
         bool laying;
         readonly Dictionary<Control, Size> designedSizes = new Dictionary<Control, Size>();
         /// <summary>
@@ -156,9 +165,9 @@ namespace DevExpress.Utils.Layout
             }
             return size;
         }
-        protected override void OnControlRemoved(ControlEventArgs e) { designedSizes.Remove(e.Control); base.OnControlRemoved(e); }
+        protected override void OnControlRemoved(ControlEventArgs e) { designedSizes.Remove(e.Control); designedHeights.Remove(e.Control); base.OnControlRemoved(e); }
         protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) PerformLayout(); }
         public void BeginInit() { initCount++; }
-        public void EndInit() { if (initCount > 0 && --initCount == 0) ApplyStyles(); }
+        public void EndInit() { if (initCount > 0 && --initCount == 0) { foreach (Control c in Controls) designedHeights[c] = c.Height; ApplyStyles(); } }
     }
 }

@@ -100,6 +100,14 @@ namespace DevExpress.XtraEditors
             Appearance.ApplyTo(this);
             if (Appearance.Options.UseTextOptions) TextAlign = Appearance.TextOptions.ToContentAlignment();
         }
+        // Mono's Button lays its caption out 4 px inside each edge and draws only a whole line there: a button lower
+        // than a line and those 8 px showed a blank face; its caption is drawn here in the middle of the whole face.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (TextRenderer.MeasureText(Text, Font).Height > ClientSize.Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
         protected override void Dispose(bool disposing) { if (disposing) tip?.Dispose(); base.Dispose(disposing); }
     }
 
