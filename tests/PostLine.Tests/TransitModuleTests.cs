@@ -426,10 +426,10 @@ namespace PostLine.Tests
                 .Where(d => d.Metadata_Nazev == název).ToList());
             string stav = null;
             VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, row.ID, m => stav = m.GridM.gridView.GetRowCellDisplayText(m.GridM.gridView.FocusedRowHandle, "Metadata_Stav"));
-            Assert.Equal("Zpracováno SP", stav);
+            Assert.Equal("Pořizováno", stav);
         }
 
-        // "Výběr - smazat" of the DovozCP v2 list deletes the two selected documents in the state a new one has (Zpracováno SP).
+        // "Výběr - smazat" of the DovozCP v2 list deletes the two selected documents in the state a new one has (Pořizováno).
         [Fact]
         public void DDovozCP_SelectedDocuments_AreDeletedFromTheList()
         {
