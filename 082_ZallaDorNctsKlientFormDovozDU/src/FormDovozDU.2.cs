@@ -87,6 +87,9 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 dovozDU.Metadata_Vytvoreno = DateTime.Now;
                 dovozDU.Metadata_Aktivni = true;
                 if (this.status == "D") dovozDU.Metadata_Nazev = "DEMO";
+                // A new document holds all its parts in the editor, so nothing is left to read once a Save
+                // has given it a UUID.
+                _isFullyLoaded = true;
             }
             else
             {

@@ -252,5 +252,52 @@ namespace PostLine.Tests
             Assert.True(form.IsDisposed);
             Assert.Empty(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DDovozZNH).Cast<ZNH.DDovozZNH>().Where(d => d.Metadata_Nazev == název).ToList());
         }
+
+        // A new DovozDU saved once holds all its parts in the editor: its Kontrola shows the report and no error box.
+        [Fact]
+        public void DovozDU_KontrolaAfterTheFirstUlozit_ShowsItsReportWithoutAnErrorBox()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDovozDU.FormDovozDU(Guid.Empty, FormParams(), "D", null);
+            var du = (DU.DovozDU)Field(form, "dovozDU");
+            du.guarantee_guaranteeType = "9110";
+            du.consignment_consignmentHouseLevel.Add(new DU.consignmentHouseLevel
+            {
+                sequenceNumber = 1,
+                goodsItem = new System.Collections.Generic.List<DU.goodsItem>
+                {
+                    new DU.goodsItem { goodsItemNumber = 1, commodity_descriptionOfGoods = "Boty" },
+                    new DU.goodsItem { goodsItemNumber = 2, commodity_descriptionOfGoods = "Kabelky" }
+                }
+            });
+            form.Show();
+            Call(form, "btUlozit_Click", form, EventArgs.Empty);
+            var hlášení = new System.Collections.Generic.List<object>();
+            Form zpráva = null;
+            using (var časovač = new Timer { Interval = 100 })
+            {
+                // A message box of the Kontrola is read and closed, so the test fails instead of waiting.
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add(okno.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno));
+                        okno.Close();
+                    }
+                };
+                časovač.Start();
+                Call(form, "btKontrola_Click", form, EventArgs.Empty);
+                for (int i = 0; i < 200 && zpráva == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                    zpráva = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is BrowserForm && f.Tag is Guid g && g == du.UUID);
+                }
+            }
+            Assert.Empty(hlášení);
+            Assert.NotNull(zpráva);
+            Assert.True(zpráva.Visible);
+            zpráva.Close();
+            form.Dispose();
+        }
     }
 }

@@ -30,6 +30,10 @@ namespace ZallaDor.Ncts.Klient.Frm
                 {
                     if (f.Tag is Guid && (Guid)f.Tag == uuid)
                     {
+                        // A report whose editor has closed (Mono keeps it, out of sight for good, where .NET closes
+                        // it with its owner) is closed, not taken over.
+                        if (f.Owner == null) { f.Close(); return null; }
+
                         // Bring our form to front if necessary
                         if (f.WindowState == FormWindowState.Minimized)
                             f.WindowState = FormWindowState.Normal;
@@ -82,6 +86,10 @@ namespace ZallaDor.Ncts.Klient.Frm
                         // FindValidationForm.
                         if (f.Tag is Guid && (Guid)f.Tag == uuid)
                         {
+                            // A report whose editor has closed is closed, as in FindValidationForm, and a new one
+                            // may be shown.
+                            if (f.Owner == null) { f.Close(); return true; }
+
                             // Bring our form to front if necessary
                             if (f.WindowState == FormWindowState.Minimized)
                                 f.WindowState = FormWindowState.Normal;
