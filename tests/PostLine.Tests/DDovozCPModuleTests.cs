@@ -166,59 +166,5 @@ namespace PostLine.Tests
             Assert.Equal("Popis zboží 38", položka.Commodity_descriptionOfGoods);
             Assert.Equal(12m, položka.Commodity_GoodsMeasure_grossMass);
         }
-
-        // The list's actions as XucModulDovozCP_v2 sets them for the focused row: a new draft offers Upravit and Odeslat; a
-        // declaration in the state CZ470C's reply gives it (VYZADANA_INFORMACE) offers Odpověď na výzvu, which opens its form.
-        [Fact]
-        public void DDovozCP_DraftAndAskedForInformation_ListOffersTheirActions()
-        {
-            var form = new ZallaDor.Ncts.Klient.FormDDovozCP.FormDDovozCP(Guid.Empty, FormParams(), "D");
-            Click(form, "btUlozit_Click");
-            var koncept = (CP.DDovozCP)Field(form, "ddovozCP");
-            form.Dispose();
-            var výzva = new CP.DDovozCP { Metadata_Nazev = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8), Metadata_Aktivni = true,
-                Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.VYZADANA_INFORMACE, Metadata_VlastnikId = connection.Uživatel.Id,
-                Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
-            Queries.DocAdd(výzva, TypDokladu.DDovozCP);
-
-            var mc = meltaRex.Controllers.MainController.Instance;
-            mc.Páťa = connection;
-            mc.Uživatel = connection.Uživatel;
-            mc.Číselníky = server.Číselníky;
-            mc.Databáze = DatabaseRef.db;
-            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, true, false);
-            meltaRex.Controllers.ModulyController.aktualniTypModulu = meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2;
-            bool upravit, odeslat, odpověď;
-            string tlačítka = null;
-            using (var okno = new System.Windows.Forms.Form())
-            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                // The answer form, once shown, is read and closed.
-                časovač.Tick += (o, e) =>
-                {
-                    foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<meltaRex.FormOdpovedNaVyzvu>().ToList())
-                    {
-                        tlačítka = ((System.Windows.Forms.Control)Field(f, "btSend")).Text.Trim() + "|" + ((System.Windows.Forms.Control)Field(f, "btZavrit")).Text.Trim();
-                        f.Close();
-                    }
-                };
-                časovač.Start();
-                okno.Controls.Add(modul);
-                okno.Show();
-                modul.NactiSeznam(null);
-                modul.GridM.SetFocusedRowById(koncept.ID);
-                upravit = modul.GetModulController.IsEnabledUpravit;
-                odeslat = modul.GetModulController.IsEnabledOdeslat;
-                modul.GridM.SetFocusedRowById(výzva.ID);
-                odpověď = modul.GetModulController.IsEnabledOdpovedNaVyzvu;
-                modul.GetModulController.OnOdpovedNaVyzvu();
-                okno.Controls.Clear();
-            }
-            meltaRex.Controllers.ModulyController.aktualniTypModulu = meltaRex.Base.Enums.TypModuluEnum.None;
-            Assert.True(upravit);
-            Assert.True(odeslat);
-            Assert.True(odpověď);
-            Assert.Equal("Odeslat|Zavřít", tlačítka);
-        }
     }
 }

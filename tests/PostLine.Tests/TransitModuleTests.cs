@@ -413,7 +413,8 @@ namespace PostLine.Tests
             Assert.True(Queries.VExsGet(exs.UUID, null, false, false).Metadata_Aktivni);
         }
 
-        // A new DovozCP v2 saved from its editor is listed with the text of the state the editor gives a new draft.
+        // A new DovozCP v2 saved from its editor is listed with the text of the state the editor gives a new draft, and the
+        // list offers a draft's actions (Upravit, Odeslat).
         [Fact]
         public void DDovozCP_NewDraft_ListShowsItsStateText()
         {
@@ -425,8 +426,48 @@ namespace PostLine.Tests
             var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DovozCP).Cast<ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP>()
                 .Where(d => d.Metadata_Nazev == název).ToList());
             string stav = null;
-            VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, row.ID, m => stav = m.GridM.gridView.GetRowCellDisplayText(m.GridM.gridView.FocusedRowHandle, "Metadata_Stav"));
+            bool upravit = false, odeslat = false;
+            VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, row.ID, m =>
+            {
+                stav = m.GridM.gridView.GetRowCellDisplayText(m.GridM.gridView.FocusedRowHandle, "Metadata_Stav");
+                upravit = m.GetModulController.IsEnabledUpravit;
+                odeslat = m.GetModulController.IsEnabledOdeslat;
+            });
             Assert.Equal("Pořizováno", stav);
+            Assert.True(upravit);
+            Assert.True(odeslat);
+        }
+
+        // A DovozCP v2 in the state CZ470C's reply gives it (VYZADANA_INFORMACE) offers Odpověď na výzvu, which opens its form.
+        [Fact]
+        public void DDovozCP_AskedForInformation_ListOffersOdpovedNaVyzvuAndOpensItsForm()
+        {
+            var výzva = new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP { Metadata_Nazev = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8), Metadata_Aktivni = true,
+                Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.VYZADANA_INFORMACE, Metadata_VlastnikId = connection.Uživatel.Id,
+                Metadata_Vytvoreno = DateTime.Now, Metadata_NaposledyUpraveno = DateTime.Now };
+            Queries.DocAdd(výzva, TypDokladu.DDovozCP);
+            bool odpověď = false;
+            string tlačítka = null;
+            VModulu(meltaRex.Base.Enums.TypModuluEnum.DovozCP_v2, výzva.ID, m =>
+            {
+                odpověď = m.GetModulController.IsEnabledOdpovedNaVyzvu;
+                using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    // The answer form, once shown, is read and closed.
+                    časovač.Tick += (o, e) =>
+                    {
+                        foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<meltaRex.FormOdpovedNaVyzvu>().ToList())
+                        {
+                            tlačítka = ((System.Windows.Forms.Control)Field(f, "btSend")).Text.Trim() + "|" + ((System.Windows.Forms.Control)Field(f, "btZavrit")).Text.Trim();
+                            f.Close();
+                        }
+                    };
+                    časovač.Start();
+                    m.GetModulController.OnOdpovedNaVyzvu();
+                }
+            });
+            Assert.True(odpověď);
+            Assert.Equal("Odeslat|Zavřít", tlačítka);
         }
 
         // "Výběr - smazat" of the DovozCP v2 list deletes the two selected documents in the state a new one has (Pořizováno).
