@@ -44,7 +44,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 				}
 				else
 				{
-					if (tcpv.H07 == null) chybějící.Add("Kód celního úřadu odeslání");
+					if (tcpv.CODP01 == null) chybějící.Add("Kód celního úřadu odeslání");
 					if (tcpv.G.Count == 0) chybějící.Add("Položky zboží");
 				}
 				if (tcpv.TP01 == null) chybějící.Add("Název/jméno hlavního povinného");

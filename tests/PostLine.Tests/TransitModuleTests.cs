@@ -302,6 +302,27 @@ namespace PostLine.Tests
             connection.SmažTcpVydané((int)tcpv.Id);
         }
 
+        // Kontrola of the old departure names the office of departure (CÚ odeslání, picked on "CÚ, závěry, zajištění")
+        // while it is empty, and no more once it is picked; the approved location of goods (H07) stays empty.
+        [Fact]
+        public void TcpVydane_Kontrola_NamesTheOfficeOfDepartureUntilItIsPicked()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(false, connection, server.Číselníky, new DataSet(), mainForm);
+            form.Show();
+            ((System.Windows.Forms.TabControl)Field(form, "tabControl")).SelectedTab = (System.Windows.Forms.TabPage)Field(form, "tabCUZaveryZajisteni");
+            Func<string> kontrola = () =>
+            {
+                Click(form, "btnKontrola_Click");
+                return ((BrowserForm)Field(form, "bf")).Controls.OfType<System.Windows.Forms.TextBox>().Single().Text;
+            };
+            VyberZeSeznamu((DevExpress.XtraEditors.GridLookUpEdit)Field(form, "cmbCODP01"), "CZ590301");
+            Assert.DoesNotContain("Kód celního úřadu odeslání", kontrola());
+            Text(form, "cmbCODP01", "");
+            Assert.Contains("Kód celního úřadu odeslání", kontrola());
+            ((BrowserForm)Field(form, "bf")).Close();
+            form.Dispose();
+        }
+
         // A job of a module's list as the user does it: the module shown, its list read, the row with the id focused (the
         // module sets its actions for it), then the job; each message box is answered with its button of the given result,
         // and its text is returned.
