@@ -190,6 +190,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
             this.UUID = uuid;
             this.serverConnection = formParams.Páťa;
             this.cis = formParams.Ciselniky;
+            ZallaDor.PostLine.DataEF.Validations.CZ375C_Validation.Codelists = cis;
             this.uzivatel = formParams.Uzivatel;
             this.uCis = formParams.UživatelskéČíselníky;
             this.status = status;

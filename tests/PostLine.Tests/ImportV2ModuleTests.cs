@@ -67,6 +67,28 @@ namespace PostLine.Tests
             form.Dispose();
         }
 
+        // The editor hands its code lists to its Kontrola: A and Z picked from its lists pass, a made-up type of location typed
+        // into its field is named.
+        [Fact]
+        public void DovozPN_KontrolaOfTheEditor_FindsTheTypeOfLocationAndQualifierOfItsLists()
+        {
+            CZ375C_Validation.Codelists = null;
+            var form = new ZallaDor.Ncts.Klient.FormDovozPN.FormDovozPN(Guid.Empty, FormParams());
+            var pn = (PN.DovozPN)Field(form, "dovozPN");
+            form.Show();
+            var typ = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_typeOfLocation");
+            var kvalifikátor = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_qualifierOfIdentification");
+            Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
+            VyberZeSeznamu(typ, "A");
+            VyberZeSeznamu(kvalifikátor, "Z");
+            Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
+            typ.Text = "Q";
+
+            var chyby = CZ375C_Validation.CZ375C_Validate(pn).Errors.Where(e => e.BrokenRuleName == "TYPUMIST" || e.BrokenRuleName == "KVIDEN");
+            Assert.Equal("Q", Assert.Single(chyby).AttemptedValue);
+            form.Dispose();
+        }
+
         [Fact]
         public void DovozPN_Validation_AsksForTheEmptyCustomsOfficeOfPresentation()
         {
