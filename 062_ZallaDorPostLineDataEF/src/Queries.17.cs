@@ -275,7 +275,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DovozPN.FirstOrDefaultAsync(e => e.operation_MRN == mrn);
+                var r = await dc.DovozPN.AsNoTracking().FirstOrDefaultAsync(e => e.operation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 else
@@ -308,7 +308,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DovozPN.FirstOrDefaultAsync(e => e.presentationNotificationOperation_LRN == lrn);
+                var r = await dc.DovozPN.AsNoTracking().FirstOrDefaultAsync(e => e.presentationNotificationOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
                 else
@@ -344,7 +344,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.DovozDU.FirstOrDefault(e => e.temporaryStorageOperation_MRN == mrn)?.UUID;
+                var r = dc.DovozDU.AsNoTracking().FirstOrDefault(e => e.temporaryStorageOperation_MRN == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -359,7 +359,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DovozDU.FirstOrDefaultAsync(e => e.temporaryStorageOperation_MRN == mrn);
+                var r = await dc.DovozDU.AsNoTracking().FirstOrDefaultAsync(e => e.temporaryStorageOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 else
@@ -392,7 +392,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DovozDU.FirstOrDefaultAsync(e => e.temporaryStorageOperation_LRN == lrn);
+                var r = await dc.DovozDU.AsNoTracking().FirstOrDefaultAsync(e => e.temporaryStorageOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
                 else
@@ -445,7 +445,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozZNH.FirstOrDefaultAsync(e => e.ImportOperation_MRN == mrn);
+                var r = await dc.DDovozZNH.AsNoTracking().FirstOrDefaultAsync(e => e.ImportOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 else
@@ -512,7 +512,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozZNH.FirstOrDefaultAsync(e => e.ImportOperation_LRN == lrn);
+                var r = await dc.DDovozZNH.AsNoTracking().FirstOrDefaultAsync(e => e.ImportOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
                 else
@@ -564,7 +564,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozCP.FirstOrDefaultAsync(e => e.ImportOperation_MRN == mrn);
+                var r = await dc.DDovozCP.AsNoTracking().FirstOrDefaultAsync(e => e.ImportOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;
@@ -597,7 +597,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.DDovozCP.FirstOrDefaultAsync(e => e.ImportOperation_LRN == lrn);
+                var r = await dc.DDovozCP.AsNoTracking().FirstOrDefaultAsync(e => e.ImportOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;

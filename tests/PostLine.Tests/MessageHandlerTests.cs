@@ -252,6 +252,26 @@ namespace PostLine.Tests
             Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato, StavTcpV(tcpV));
         }
 
+        // The acceptance (E_ACC_DEC, CZ428C) of a sent import declaration v2, found by its LRN (its MRN not stored yet), moves it
+        // to Přijato with the reply's MRN.
+        [Fact]
+        public void AcceptanceOfASentDDovozCP_FoundByItsLrn_StoresTheReplysMrn()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var cp = new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP { ImportOperation_LRN = lrn, Metadata_VlastnikId = 1, Metadata_Aktivni = true,
+                Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.Odeslano };
+            Queries.DocAdd(cp, TypDokladu.DDovozCP);
+
+            var handler = new ZprávaE_ACC_DEC_CZ428C();
+            Receive(handler, server, lrn, mrn, "<CC428C><ImportOperation><LRN>" + lrn + "</LRN><MRN>" + mrn + "</MRN></ImportOperation></CC428C>");
+
+            var stored = Queries.DDovozCPGet(cp.UUID, null, false, false);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.Prijato, stored.Metadata_Stav);
+            Assert.Equal(mrn, stored.ImportOperation_MRN);
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }
