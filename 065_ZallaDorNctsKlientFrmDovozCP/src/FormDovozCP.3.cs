@@ -68,7 +68,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 
 			cmbH03B = new ZallaDor.Ncts.Klient.Frm.GridCombo();
-			cmbH03B.Name = "cmbH03";
+			cmbH03B.Name = "cmbH03B";
 			cmbH03B.AddColumn("DRUHJSD", 50, "Kód");
 			cmbH03B.AddColumn("POPIS", 150, "Popis");
 			cmbH03B.DropDownWidth = 445;

@@ -69,6 +69,18 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 		}
 
 
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			// Tab in a grid without rows moves on to the next control, as in .NET (Mono's DataGrid
+			// would move to a row that is not there and throw).
+			if ((keyData & Keys.KeyCode) == Keys.Tab && (this.ListManager == null || this.ListManager.Count == 0))
+			{
+				return this.FindForm().SelectNextControl(this, (keyData & Keys.Shift) == 0, true, true, true);
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
+
 		protected override void OnEnter(EventArgs e)
 		{
 			base.OnGotFocus(e);

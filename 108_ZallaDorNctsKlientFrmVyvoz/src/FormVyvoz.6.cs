@@ -465,6 +465,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 
         private void UpdateGridKontejnery()
         {
+            gridKontejnery.DataSource = null;
             TempTables.Kontejnery.Rows.Clear();
 
             foreach (ZallaDor.Ncts.Klient.Vyvoz.GC g in ((G)vyvoz.G[IndexPoložkyZboží]).GC)
@@ -474,6 +475,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 TempTables.Kontejnery.Rows.Add(r);
             }
             //end of foreach
+            gridKontejnery.DataSource = TempTables.Kontejnery;
         }
 
         private void UpdateGridPredchoziDoklady()
@@ -501,6 +503,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 
         private void UpdateGridPredlozeneDoklady()
         {
+            gridPredlozeneDoklady.DataSource = null;
             TempTables.PredlozeneDoklady.Rows.Clear();
 
             foreach (GPD g in ((G)vyvoz.G[IndexPoložkyZboží]).GPD)
@@ -511,10 +514,12 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 TempTables.PredlozeneDoklady.Rows.Add(r);
             }
             //end of foreach
+            gridPredlozeneDoklady.DataSource = TempTables.PredlozeneDoklady;
         }
 
         private void UpdateGridZvlastniZaznamy()
         {
+            gridZvlastniZaznamy.DataSource = null;
             TempTables.ZvlastniZaznamy.Rows.Clear();
 
             foreach (GSM g in ((G)vyvoz.G[IndexPoložkyZboží]).GSM)
@@ -532,10 +537,12 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 TempTables.ZvlastniZaznamy.Rows.Add(r);
             }
             //end of foreach
+            gridZvlastniZaznamy.DataSource = TempTables.ZvlastniZaznamy;
         }
 
         private void UpdateGridZemedelskaPolitika()
         {
+            gridZemedelskaPolitika.DataSource = null;
             TempTables.ZemedelskaPolitika.Rows.Clear();
 
             foreach (GZEM g in ((G)vyvoz.G[IndexPoložkyZboží]).GZEM)
@@ -547,6 +554,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 
                 TempTables.ZemedelskaPolitika.Rows.Add(r);
             }
+            gridZemedelskaPolitika.DataSource = TempTables.ZemedelskaPolitika;
         }
     }
     //end of class
