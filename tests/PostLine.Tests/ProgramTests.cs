@@ -122,6 +122,8 @@ namespace PostLine.Tests
             File.SetLastWriteTime(file, new DateTime(2026, 12, 1));
             object version = Scalar("SELECT hodnota FROM dbo.nastaveni WHERE klic = 'CiselnikyVerze'");
             long rowsBefore = Count("SELECT count(*) FROM dbo.cs_uplacs");
+            // The filled list is put back afterwards: the editors' lists and the later tests read it.
+            Scalar("DROP TABLE IF EXISTS dbo.programtests_uplacs; CREATE TABLE dbo.programtests_uplacs AS SELECT * FROM dbo.cs_uplacs");
             try
             {
                 var args = new object[] { TestDb, file, (Action<string, bool>)((message, add) => { }), 0 };
@@ -136,7 +138,7 @@ namespace PostLine.Tests
                 using (var c = new NpgsqlConnection(TestDbNpgsql))
                 {
                     c.Open();
-                    var reset = new NpgsqlCommand("UPDATE dbo.nastaveni SET hodnota = @v WHERE klic = 'CiselnikyVerze'; DELETE FROM dbo.nastaveni WHERE klic = 'CiselnikyServerUpdate'; DELETE FROM dbo.cs_uplacs", c);
+                    var reset = new NpgsqlCommand("UPDATE dbo.nastaveni SET hodnota = @v WHERE klic = 'CiselnikyVerze'; DELETE FROM dbo.nastaveni WHERE klic = 'CiselnikyServerUpdate'; DELETE FROM dbo.cs_uplacs; INSERT INTO dbo.cs_uplacs SELECT * FROM dbo.programtests_uplacs; DROP TABLE dbo.programtests_uplacs", c);
                     reset.Parameters.AddWithValue("v", version ?? DBNull.Value);
                     reset.ExecuteNonQuery();
                 }
