@@ -73,6 +73,11 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			}
 		}
 
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.TabVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
+		}
+
 		protected override void OnGotFocus(EventArgs e)
 		{
 			base.OnGotFocus (e);

@@ -79,6 +79,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 			}
 		}
 
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.TabVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
+		}
+
 		/// <summary>
 		/// The caption colour shows whether the grid has focus. OnLostFocus restores the inactive
 		/// colour.

@@ -71,13 +71,21 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			// Tab in a grid without rows moves on to the next control, as in .NET (Mono's DataGrid
-			// would move to a row that is not there and throw).
-			if ((keyData & Keys.KeyCode) == Keys.Tab && (this.ListManager == null || this.ListManager.Count == 0))
-			{
-				return this.FindForm().SelectNextControl(this, (keyData & Keys.Shift) == 0, true, true, true);
-			}
-			return base.ProcessDialogKey(keyData);
+			return TabVGriduBezŘádků(this, keyData, this.ListManager) || base.ProcessDialogKey(keyData);
+		}
+
+
+		/// <summary>
+		/// Tab in a grid without rows moves on to the next control (Shift+Tab to the previous one), as in
+		/// .NET: Mono's DataGrid would move to a row that is not there and throw. The read-only grids of
+		/// the other parts call it too.
+		/// </summary>
+		internal static bool TabVGriduBezŘádků(DataGrid grid, Keys keyData, CurrencyManager seznam)
+		{
+			if ((keyData & Keys.KeyCode) != Keys.Tab || (seznam != null && seznam.Count > 0))
+				return false;
+			grid.FindForm().SelectNextControl(grid, (keyData & Keys.Shift) == 0, true, true, true);
+			return true;
 		}
 
 

@@ -59,6 +59,10 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1
 				this.CurrentRow = currentRowIndex;
 			}
 		}
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.TabVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
+		}
 		protected override void OnEnter(EventArgs e)
 		{
 			base.OnGotFocus(e);

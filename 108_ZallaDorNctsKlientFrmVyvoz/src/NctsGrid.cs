@@ -86,6 +86,11 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 			}
 		}
 
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.TabVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
+		}
+
 		protected override void OnEnter(EventArgs e)
 		{
 			base.OnGotFocus(e);
