@@ -1117,8 +1117,9 @@ namespace ZallaDor.Ncts.Statistics
 					}
 					else
 					{
-						// Loading fills dsTcpv in place. The data source is reassigned afterwards
-						// so that the grid picks up the new rows.
+						// Loading fills dsTcpv in place on the loader's threads, so the grid is detached
+						// meanwhile and bound again afterwards to pick up the new rows.
+						grdTcpv.DataSource = null;
 						FormLoadData frmLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.Vydaný, dsTcpv, frmWaitSql.listTcp, kodCU, flOdesilatel, flPrijemce, flDeklarant, flZastupce, flHlavniPovinny, frmFilter.deOd.DateTime, flCisloPovoleni, false, flPracoviste, "");
 						frmLoadData.Text = this.Text;
 						frmLoadData.Icon = this.Icon;

@@ -1163,6 +1163,7 @@ namespace ZallaDor.Ncts.Statistics
 					}
 
 					// naplnění dataSetu daty
+					grdTcpv.DataSource = null;
 					Statistics.FormLoadData isFormLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.TCP, dsTcpv, isFormWaitSql.listTcp, kodCU, flOdesilatel, flPrijemce, flDeklarant, flZastupce, flHlavniPovinny, isForm.deOd.DateTime, flCisloPovoleni, false, flPracoviste, "CY");
 					isFormLoadData.Text = this.Text;
 					isFormLoadData.Icon = Icon;

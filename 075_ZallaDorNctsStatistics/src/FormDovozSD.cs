@@ -1114,6 +1114,7 @@ namespace ZallaDor.Ncts.Statistics
                 return;
             }
 
+            grdTcpv.DataSource = null;
             FormLoadData People = new FormLoadData(appServer, ciselniky, 
                 ZallaDor.Ncts.Klient.TypDokladu.DovozSD, dsTcpv, 
                 formWaitSql.listTcp, kodCU, 

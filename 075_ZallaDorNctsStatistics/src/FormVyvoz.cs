@@ -1079,6 +1079,7 @@ namespace ZallaDor.Ncts.Statistics
 					}
 				
 					// Nahrání dat.
+					grdTcpv.DataSource = null;
 					FormLoadData frmLoadData = new FormLoadData(appServer, ciselniky, ZallaDor.Ncts.Klient.TypDokladu.Vývoz,
 						dsTcpv, frmWaitSql.listTcp, kodCU, flOdesilatel, flPrijemce, flDeklarant, flZastupce, flHlavniPovinny,
 						frmFilter.deOd.DateTime, flCisloPovoleni, false, flPracoviste, "");
