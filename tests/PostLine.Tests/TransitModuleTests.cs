@@ -528,6 +528,27 @@ namespace PostLine.Tests
                 .Count(d => d.Metadata_Nazev == "Kopie " + název));
         }
 
+        // Kopírovat of a released DovozCP v2 (Queries.CopyDoc as OnKopirovat calls it): the draft keeps the declarant's goods items,
+        // not the MRN and release date customs set.
+        [Fact]
+        public void DDovozCP_CopyOfAReleasedDeclaration_HasNoMrnNorReleaseDate_AndKeepsItsItems()
+        {
+            var cp = new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP { Metadata_Aktivni = true, Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.Propusteno,
+                Metadata_VlastnikId = connection.Uživatel.Id, ImportOperation_MRN = "26CZ" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpper(), ImportOperation_releaseDate = DateTime.Now };
+            cp.GoodsShipment.Add(new ZallaDor.PostLine.DataEF.Models.DDovozCP.GoodsShipment { sequenceNumber = 1 });
+            cp.GoodsShipment[0].GoodsShipmentItem.AddRange(new[] { 1, 2 }.Select(i => new ZallaDor.PostLine.DataEF.Models.DDovozCP.GoodsShipmentItem { declarationGoodsItemNumber = i }));
+            Queries.DocAdd(cp, TypDokladu.DDovozCP);
+
+            int id = Queries.CopyDoc(cp.UUID, TypDokladu.DovozCP, connection.Uživatel.Id, false);
+            using (var dc = Queries.GetNewDbContext())
+            {
+                var kopie = Queries.DDovozCPGet(Queries.DDovozCPGetUUIdById(id, dc).Value, dc);
+                Assert.Null(kopie.ImportOperation_MRN);
+                Assert.Null(kopie.ImportOperation_releaseDate);
+                Assert.Equal(2, kopie.GoodsShipment.Single().GoodsShipmentItem.Count);
+            }
+        }
+
         // Výkon uživatelů from the departure list: the filter offers the transit states and counts the user's declarations
         // filed in the range.
         [Fact]
