@@ -1,11 +1,12 @@
 using System.Drawing;
+using System.Windows.Forms;
 using SourceGrid;
 
 namespace ZallaDor.Ncts.Klient
 {
     /// <summary>
-    /// Mřížka formulářů dokladů: řádek 0 nese názvy sloupců (VytvořNázvySloupců), datové řádky od
-    /// řádku 1 se po vyplnění prokládají barvou (VytvořProklad).
+    /// Mřížka formulářů dokladů: řádek 0 nese názvy sloupců (VytvořNázvySloupců) a nebere fokus,
+    /// datové řádky od řádku 1 se po vyplnění prokládají barvou (VytvořProklad).
     /// </summary>
     public class NctsSourceGrid : Grid
     {
@@ -24,6 +25,42 @@ namespace ZallaDor.Ncts.Klient
                 this[0, sloupec] = new Cell(názvy[sloupec]);
                 this[0, sloupec].VisualProperties = záhlaví;
             }
+        }
+
+        /// <summary>
+        /// Buňka, jejíž fokus se formuláři naposledy ohlásil.
+        /// </summary>
+        private Cell poslední;
+
+        /// <summary>
+        /// Fokus v řádku názvů se formuláři nehlásí (obsluhy berou řádek - 1 jako index položky): klik,
+        /// šipka či Tab z buňky, kterou mřížka sama vybere při zobrazení, vrátí fokus na poslední
+        /// ohlášenou buňku, po Redim (fokus zahozen) na první datový řádek.
+        /// </summary>
+        protected override void OnCellFocusChange(CellEventArgs e)
+        {
+            if (e.Cell != null && e.Cell.Row == 0)
+            {
+                if (poslední == null && Rows > 1)
+                    poslední = this[1, 0];
+                SetFocusCell(poslední);
+                return;
+            }
+            poslední = e.Cell;
+            base.OnCellFocusChange(e);
+        }
+
+        /// <summary>
+        /// Tab a Shift+Tab řádek názvů nenavštíví: Shift+Tab z první buňky řádku 1 a Tab či Shift+Tab
+        /// v mřížce bez datových řádků jdou na další (předchozí) prvek formuláře.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            Cell buňka = FocusCell;
+            bool zpět = keyData == (Keys.Shift | Keys.Tab);
+            if (buňka != null && (keyData == Keys.Tab || zpět) && (buňka.Row == 0 && Rows == 1 || zpět && buňka.Row == 1 && buňka.Col == 0))
+                return FindForm().SelectNextControl(this, !zpět, true, true, true);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>
