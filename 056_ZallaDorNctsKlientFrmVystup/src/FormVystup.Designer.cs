@@ -1927,7 +1927,9 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
             dForm.ShowDialog(this);
             if (dForm.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
+                this.gridQDORS.DataSource = null;
                 this.vystup.QDORS.Add(dForm.txtTotoznost.Text.Length > 0 ? dForm.txtTotoznost.Text.Trim() : null, this.LNG, dForm.cmbStatniPrislusnost.EditValue != null ? dForm.cmbStatniPrislusnost.EditValue.ToString().Trim() : null);
+                this.gridQDORS.DataSource = this.vystup.QDORS;
             }
             dForm.Dispose();
 

@@ -78,14 +78,15 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.TabVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
 		}
 
-		protected override void OnGotFocus(EventArgs e)
+		protected override void OnEnter(EventArgs e)
 		{
 			base.OnGotFocus (e);
-			// An active caption colour shows which grid has focus. OnLostFocus switches it back.
+			// An active caption colour shows which grid has focus. OnLeave switches it back; DataGrid's own
+			// OnEnter/OnLeave do not run (Mono's edits row 0, which an empty list lacks).
 			CaptionBackColor = SystemColors.ActiveCaption;
 		}
 
-		protected override void OnLostFocus(EventArgs e)
+		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLostFocus (e);
 			CaptionBackColor = SystemColors.InactiveCaption;

@@ -85,10 +85,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 		}
 
 		/// <summary>
-		/// The caption colour shows whether the grid has focus. OnLostFocus restores the inactive
-		/// colour.
+		/// The caption colour shows whether the grid has focus. OnLeave restores the inactive
+		/// colour; DataGrid's own OnEnter/OnLeave do not run (Mono's edits row 0, which an empty
+		/// list lacks).
 		/// </summary>
-		protected override void OnGotFocus(EventArgs e)
+		protected override void OnEnter(EventArgs e)
 		{
 			base.OnGotFocus (e);
 
@@ -96,7 +97,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 				SystemColors.ActiveCaption;
 		}
 
-		protected override void OnLostFocus(EventArgs e)
+		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLostFocus (e);
 			

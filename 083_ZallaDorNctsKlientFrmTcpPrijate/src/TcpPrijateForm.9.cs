@@ -236,9 +236,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
       formDopravniProstredek.ShowDialog(this);
       if (formDopravniProstredek.DialogResult == DialogResult.OK)
       {
+        gridQDORS.DataSource = null;
         tcpp.QDORS.Add(formDopravniProstredek.txtTotoznost.Text.Length > 0 ? formDopravniProstredek.txtTotoznost.Text.Trim() : null,
           this.LNG,
           formDopravniProstredek.cmbStatniPrislusnost.EditValue != null ? formDopravniProstredek.cmbStatniPrislusnost.EditValue.ToString().Trim() : null);
+        gridQDORS.DataSource = tcpp.QDORS;
       }
       formDopravniProstredek.Dispose();
       this.Cursor = Cursors.Default;
@@ -299,7 +301,9 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
       DataRow dr = TempTables.EV.NewRow();
       // Grid rows only carry 1-based sequence numbers. With 2 rows present, the new row gets 3.
       dr["EV"] = TempTables.EV.Rows.Count + 1;
+      gridEV.DataSource = null;
       TempTables.EV.Rows.Add(dr);
+      gridEV.DataSource = TempTables.EV;
       gridEV.CurrentRowIndex = TempTables.EV.Rows.Count - 1;
 
       this.Cursor = Cursors.Default;
@@ -448,7 +452,9 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
         dr[1] = formZajisteni.txtGUF02VS.Text.Length > 0 ? formZajisteni.txtGUF02VS.Text.Trim() : "";
         dr[2] = formZajisteni.txtGUF03.Text.Length > 0 ? formZajisteni.txtGUF03.Text.Trim() : "";
         dr[3] = formZajisteni.txtGUF05.Text.Length > 0 ? formZajisteni.txtGUF05.Text.Trim() : "";
+        gridGUF.DataSource = null;
         dtGUF.Rows.Add(dr);
+        gridGUF.DataSource = dtGUF;
       }
       formZajisteni.Dispose();
     }
