@@ -102,6 +102,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
             #region Data
             // Events are listed only by their number. The table is cleared first, so the numbers
             // run 1 to n in the same order as tcpp.EV.
+            gridEV.DataSource = null;
             TempTables.EV.Rows.Clear();
             //vymaže a znovu načte tabulkou jako před každou změnou
             for (int i = 0; i < tcpp.EV.Count; i++)
@@ -110,6 +111,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
                 newRow["EV"] = TempTables.EV.Rows.Count + 1;
                 TempTables.EV.Rows.Add(newRow);
             }
+            gridEV.DataSource = TempTables.EV;
             #endregion
         }
 
@@ -207,6 +209,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
         private void UpdateGridEVTC()
         {
             #region Data
+            gridEVTC.DataSource = null;
             TempTables.EVTC.Rows.Clear();
             // The container grid always shows the containers of the event selected in gridEV, so
             // gridEV must have a valid current row when this runs.
@@ -217,6 +220,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
                 newRow["EVTC01"] = rTrans.EVTC01;
                 TempTables.EVTC.Rows.Add(newRow);
             }
+            gridEVTC.DataSource = TempTables.EVTC;
             #endregion
         }
 
@@ -319,6 +323,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
         private void UpdateGridQEVT()
         {
             #region Data
+            gridQEVT.DataSource = null;
             TempTables.QEVT.Rows.Clear();
             foreach (QEVT rTrans in ((EV)tcpp.EV[gridEV.CurrentRowIndex]).QEVT)
             {
@@ -328,6 +333,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
                 newRow["txQEVT03"] = rTrans.QEVT03;
                 TempTables.QEVT.Rows.Add(newRow);
             }
+            gridQEVT.DataSource = TempTables.QEVT;
             #endregion
         }
 
@@ -426,6 +432,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
         private void UpdateGridEVSIID()
         {
             #region Data
+            gridEVSIID.DataSource = null;
             TempTables.EVSIID.Rows.Clear();
             foreach (EVSIID rTrans in ((EV)tcpp.EV[gridEV.CurrentRowIndex]).EVSIID)
             {
@@ -435,6 +442,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
                 newRow["txEVSIID01LNG"] = rTrans.EVSIID01LNG;
                 TempTables.EVSIID.Rows.Add(newRow);
             }
+            gridEVSIID.DataSource = TempTables.EVSIID;
             #endregion
         }
         #endregion  Metody - handlery eventů

@@ -555,6 +555,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate {
 			txtSKLA05.Text = tcpp.SKLA05;
 
 			// Zajištění: sloupce 0 GUF01, 1 GUF02VS, 2 GUF03, 3 GUF05, 4 GUF01Z
+			gridGUF.DataSource = null;
 			dtGUF.Rows.Clear();
 			cmbGU01D.EditValue = null;
 			foreach (GU gu in tcpp.GU)
@@ -572,6 +573,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate {
 					dtGUF.Rows.Add(dr);
 				}
 			}
+			gridGUF.DataSource = dtGUF;
 
 			UpdateGridEV();
 			if (tcpp.EV.Count > 0 && gridEV.CurrentRowIndex >= 0 && gridEV.CurrentRowIndex < tcpp.EV.Count)
