@@ -81,7 +81,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.TabVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
+			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.KlávesaVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
 		}
 
 		/// <summary>

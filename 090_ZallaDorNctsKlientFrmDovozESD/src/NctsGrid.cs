@@ -71,20 +71,23 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			return TabVGriduBezŘádků(this, keyData, this.ListManager) || base.ProcessDialogKey(keyData);
+			return KlávesaVGriduBezŘádků(this, keyData, this.ListManager) || base.ProcessDialogKey(keyData);
 		}
 
 
 		/// <summary>
 		/// Tab in a grid without rows moves on to the next control (Shift+Tab to the previous one), as in
-		/// .NET: Mono's DataGrid would move to a row that is not there and throw. The read-only grids of
-		/// the other parts call it too.
+		/// .NET, and Escape and the paging, Home/End and arrow keys do nothing there: Mono's DataGrid
+		/// would move to or edit a row that is not there and throw. The read-only grids of the other
+		/// parts call it too.
 		/// </summary>
-		internal static bool TabVGriduBezŘádků(DataGrid grid, Keys keyData, CurrencyManager seznam)
+		internal static bool KlávesaVGriduBezŘádků(DataGrid grid, Keys keyData, CurrencyManager seznam)
 		{
-			if ((keyData & Keys.KeyCode) != Keys.Tab || (seznam != null && seznam.Count > 0))
+			Keys klávesa = keyData & Keys.KeyCode;
+			if (klávesa != Keys.Tab && klávesa != Keys.Escape && (klávesa < Keys.PageUp || klávesa > Keys.Down) || (seznam != null && seznam.Count > 0))
 				return false;
-			grid.FindForm().SelectNextControl(grid, (keyData & Keys.Shift) == 0, true, true, true);
+			if (klávesa == Keys.Tab)
+				grid.FindForm().SelectNextControl(grid, (keyData & Keys.Shift) == 0, true, true, true);
 			return true;
 		}
 

@@ -61,7 +61,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1
 		}
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.TabVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
+			return ZallaDor.Ncts.Klient.FrmDovozESD.NctsGrid.KlávesaVGriduBezŘádků(this, keyData, ListManager) || base.ProcessDialogKey(keyData);
 		}
 		protected override void OnEnter(EventArgs e)
 		{
