@@ -67,8 +67,7 @@ namespace ZallaDor.Ncts.Klient
 			zpráva.Titulek = "Informace o provedené opravě SVP.";
 			zpráva.Obsah = String.Format("Celní úřad dovozu oznamuje přijetí navrhovaných změn v e-SVP s MRN {0}.", dovozSVP.H01); 
 			zpráva.AdresátId = (int)dovozSVP.VlastnikId;
-			zpráva.DovozCPId = (int)dovozSVP.Id;
-			zpráva.DovozZVId = (int)dovozSVP.Id;
+			zpráva.DovozSVPId = (int)dovozSVP.Id;
 			zpráva.Mrn = dovozSVP.H01; 
 			zpráva.TypZpravy = "CZC19A";
 			páťa.VložZprávu(zpráva);

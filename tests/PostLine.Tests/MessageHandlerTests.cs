@@ -272,6 +272,40 @@ namespace PostLine.Tests
             Assert.Equal(mrn, stored.ImportOperation_MRN);
         }
 
+        // The confirmation of a correction (C_R_POPRSVP) of a DovozSVP in UMIST, found by its MRN, moves it to POPR and
+        // leaves its owner a message linked to that DovozSVP.
+        [Fact]
+        public void CorrectionConfirmationOfADovozSVP_MovesItToPopr_AndLinksTheMessageToIt()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var svp = new ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVP(server.Číselníky);
+            svp.H01 = mrn;
+            svp.Stav = ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav.UMIST;
+            svp.VlastnikId = (ZallaDor.Common.CeleCislo)(long)1;
+            svp.H43 = (ZallaDor.Common.CeleCislo)(long)1;
+            server.db.VlozDovozSVP(ref svp);
+            server.db.UpravDovozSVP(ref svp);
+            int id = (int)svp.Id;
+
+            Receive(new ZprávaC_R_POPRSVP(), server, "", mrn, "<root><H><H01>" + mrn + "</H01></H></root>");
+
+            var stored = server.db.NactiDovozSVP(id, server.Číselníky);
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav.POPR, stored.Stav);
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT dovozsvpid, dovozcpid FROM dbo.zprava WHERE mrn = @mrn", c);
+                cmd.Parameters.AddWithValue("mrn", mrn);
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(id, r.GetInt32(0));
+                    Assert.Equal(-1, r.GetInt32(1));
+                }
+            }
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch { }
