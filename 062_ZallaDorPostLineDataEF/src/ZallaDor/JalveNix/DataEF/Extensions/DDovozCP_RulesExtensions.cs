@@ -158,22 +158,23 @@ namespace ZallaDor.PostLine.DataEF.Extensions
             // HashSet.Contains accepts a null key and returns false, so a missing declaration type
             // never prohibits anything.
             bool _prohibitUnderList = C0938ProhibitedAdditionalDeclarationTypes.Contains(_document.ImportOperation_additionalDeclarationType);
-            // GoodsShipment, each AdditionsAndDeductions and each GoodsShipmentItem list are used
-            // without a null check here. A null list throws NullReferenceException before the
-            // later "?." can help.
+            // A null GoodsShipment, AdditionsAndDeductions or GoodsShipmentItem list is skipped,
+            // like the other rules that pass over null collections.
+            if (_document.GoodsShipment == null) return _document;
             foreach (var _shipment in _document.GoodsShipment)
             {
                 // A shipment's list is also cleared when any of its items requests procedure 51,
                 // 53 or 71. An item's own list is cleared only for that item's procedure.
-                if (_shipment.AdditionsAndDeductions.Count > 0 && 
+                if (_shipment.AdditionsAndDeductions?.Count > 0 && 
                     (_prohibitUnderList 
                     || (_shipment.GoodsShipmentItem?.Any(item => C0938ProhibitedRequestedProcedures.Contains(item.Procedure_requestedProcedure)) == true)))
                 {
                     _shipment.AdditionsAndDeductions?.Clear();
                 }
+                if (_shipment.GoodsShipmentItem == null) continue;
                 foreach (var gsItem in _shipment.GoodsShipmentItem)
                 {
-                    if (gsItem.CustomsValuation_AdditionsAndDeductions.Count > 0 && 
+                    if (gsItem.CustomsValuation_AdditionsAndDeductions?.Count > 0 && 
                         (_prohibitUnderList 
                         || C0938ProhibitedRequestedProcedures.Contains(gsItem.Procedure_requestedProcedure))) 
                     {
