@@ -69,8 +69,7 @@ namespace ZallaDor.Ncts.Klient
 			zpráva.Titulek = "Informace o registraci dokladu do svobodného pásma.";
 			zpráva.Obsah = String.Format("Celní úřad dovozu oznamuje držiteli povolení (ukladateli) zaregistrování podaného e-SVP a přidělení registračního čísla MRN {0}.", dovozSVP.H01); 
 			zpráva.AdresátId = (int)dovozSVP.VlastnikId;
-			zpráva.DovozCPId = (int)dovozSVP.Id;
-			zpráva.DovozZVId = (int)dovozSVP.Id;
+			zpráva.DovozSVPId = (int)dovozSVP.Id;
 			zpráva.Mrn = dovozSVP.H01; 
 			zpráva.TypZpravy = "CZC16A";
 			páťa.VložZprávu(zpráva);

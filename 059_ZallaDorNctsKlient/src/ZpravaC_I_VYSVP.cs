@@ -67,8 +67,7 @@ namespace ZallaDor.Ncts.Klient
 			zpráva.Titulek = "Informace o vyřízení zboží ve svobodném pásmu.";
 			zpráva.Obsah = String.Format("Celní úřad oznamuje vyřízení e-SVP s MRN {0}.", dovozSVP.H01); 
 			zpráva.AdresátId = (int)dovozSVP.VlastnikId;
-			zpráva.DovozCPId = (int)dovozSVP.Id;
-			zpráva.DovozZVId = (int)dovozSVP.Id;
+			zpráva.DovozSVPId = (int)dovozSVP.Id;
 			zpráva.Mrn = dovozSVP.H01; 
 			zpráva.TypZpravy = "CZC25A";
 			páťa.VložZprávu(zpráva);

@@ -70,8 +70,7 @@ namespace ZallaDor.Ncts.Klient
 			zpráva.Titulek = "Informace o přijetí Rozhodnutí o zrušení dokladu o zboží do SVP.";
 			zpráva.Obsah = String.Format("Celní úřad oznamuje rozhodnutí o zrušení e-SVP s MRN {0}.", dovozSVP.H01); 
 			zpráva.AdresátId = (int)dovozSVP.VlastnikId;
-			zpráva.DovozCPId = (int)dovozSVP.Id;
-			zpráva.DovozZVId = (int)dovozSVP.Id;
+			zpráva.DovozSVPId = (int)dovozSVP.Id;
 			zpráva.Mrn = dovozSVP.H01; 
 			zpráva.TypZpravy = "CZC13A";
 			páťa.VložZprávu(zpráva);

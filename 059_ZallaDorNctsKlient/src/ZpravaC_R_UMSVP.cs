@@ -67,8 +67,7 @@ namespace ZallaDor.Ncts.Klient
 			zpráva.Titulek = "Rozhodnutí o umístění zboží svobodného pásma.";
 			zpráva.Obsah = String.Format("Celní úřad oznamuje rozhodnutí o umístění zboží do svobodného pásma pro doklad s MRN {0}.", dovozSVP.H01); 
 			zpráva.AdresátId = (int)dovozSVP.VlastnikId;
-			zpráva.DovozCPId = (int)dovozSVP.Id;
-			zpráva.DovozZVId = (int)dovozSVP.Id;
+			zpráva.DovozSVPId = (int)dovozSVP.Id;
 			zpráva.Mrn = dovozSVP.H01; 
 			zpráva.TypZpravy = "CZC29A";
 			páťa.VložZprávu(zpráva);
