@@ -7,8 +7,6 @@ namespace NzIO.Formats { }
 namespace NzDataTypes { }
 namespace NzProtokol { }
 namespace NzResources.Strings { }
-namespace Nz.Gui { }
-namespace Nz.RefTab { }
 namespace NZ.NTCS { }
 namespace NZ.NTCS.AddressBookModels { }
 namespace TelvoFen.NzEventFw { }
