@@ -1,7 +1,7 @@
 namespace ZallaDor.Reports.DV1Report
 {
     // The field declarations of DV1Report's designer part, which the first commit lacks: every control that its
-    // InitializeComponent parts create (DV1Report.Designer.cs, .2.Designer.cs, .2-.5.cs) and the other files bind.
+    // InitializeComponent parts create (DV1Report.Designer.cs and the DV1Report.*Layout files) and the other files bind.
     public partial class DV1Report
     {
         private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
