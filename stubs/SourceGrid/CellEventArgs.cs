@@ -22,7 +22,7 @@ namespace SourceGrid
         None = 0
     }
 
-    /// <summary>Named by an alias in FormVyvoz.12.cs; nothing of it is used.</summary>
+    /// <summary>Named by an alias in FormVyvoz.Konstruktory.cs; nothing of it is used.</summary>
     public struct CellContext
     {
     }
