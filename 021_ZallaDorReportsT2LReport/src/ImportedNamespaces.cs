@@ -1,6 +1,0 @@
-// Namespaces that files of this part import but that hold no type: every name those files use stands in
-// another namespace. Declared empty so that the imports resolve.
-namespace PrisaNia { }
-namespace PrisaNia.CovidReport { }
-namespace ZallaDor.Reports.T2LReport.Model { }
-namespace Utils { }

@@ -1,4 +1,0 @@
-// Namespaces that files of this part import but that hold no type they use (no Oracle type is used). Declared empty so that
-// the imports resolve.
-namespace Data { }
-namespace System.Data.OracleClient { }

@@ -1,6 +1,0 @@
-// Namespaces that files of this part import but that hold no type: every name those files use stands in
-// another namespace. Declared empty so that the imports resolve.
-namespace ZallaDor.Ncts.Dll.DokladyCommon { }
-namespace ZallaDor.Ncts.Dll.Dovoz { }
-namespace ZallaDor.Ncts.Dll.Vyvoz { }
-namespace ZallaDor.IAppServer.DataEF { }

@@ -1,3 +1,0 @@
-// Namespaces that files of this part import but that hold no type: every name those files use stands in
-// another namespace. Declared empty so that the imports resolve.
-namespace ZallaDor.PostLine.DataEF.Models.CommonModels { }

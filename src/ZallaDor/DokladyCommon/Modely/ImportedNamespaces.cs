@@ -1,0 +1,3 @@
+// Namespaces that files of the program import but that hold no type: every name those files use stands in
+// another namespace. Declared empty so that the imports resolve.
+namespace ZallaDor.DokladyCommon.Modely { }
