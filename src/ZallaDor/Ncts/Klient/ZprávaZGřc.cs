@@ -465,7 +465,7 @@ namespace ZallaDor.Ncts.Klient
                 {
                     if (!ignoreStamp)
                     {
-                        //ticket: 12526 - doplneni textu za UC
+                        //doplneni textu za UC
                         var cul = cis.Tables["celu"].Select($"CELU = '{ t.COEXP01.Substring(0, 4) }0000'");
                         // An empty result means no heading for the parent office; the Split on an
                         // empty string still returns one empty item.
@@ -961,7 +961,7 @@ namespace ZallaDor.Ncts.Klient
                 case 60:
                     return "Chybí atribut.";
 
-                //Následující chyby byly doplněny v rámci úprav pro PLDD 4.4.1 (ticket #9178)
+                //Následující chyby byly doplněny v rámci úprav pro PLDD 4.4.1
                 case 70:
                     return "Hlavní identifikátor v obálce se liší od identifikátoru interní zprávy.";
 
