@@ -176,8 +176,8 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
                 Log.Write(string.Format("Import položy z DovozDU s jedinečním čílsem zásilky \"{0}\" se nezdařil. Podrobnosti: {1}",
                     tcpv.Metadata_Poznamka, ex.ToString()));
                 // In this format string, {0} is the line break and {1} is the shipment number.
-                DevExpress.XtraEditors.XtraMessageBox.Show(string.Format("Import položy z DovozDU s jedinečním čílsem zásilky \"{1}\" se nezdařil.{0}{0}" + ex.ToString(),
-                    Environment.NewLine, tcpv.Metadata_Poznamka),
+                DevExpress.XtraEditors.XtraMessageBox.Show(string.Format("Import položy z DovozDU s jedinečním čílsem zásilky \"{1}\" se nezdařil.{0}{0}{2}",
+                    Environment.NewLine, tcpv.Metadata_Poznamka, ex.ToString()),
                     "Import dat položky z dokladu DovozDU", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -257,9 +257,10 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
             {
                 Int32 iD = (Int32)dr.ItemArray[0];
                 DovozDU dovozDU = ZallaDor.PostLine.DataEF.Queries.DovozDUGet(ZallaDor.PostLine.DataEF.Queries.DocUUIDById(iD, TypDokladu.DovozDU), null, true, true, "GetDovozDUDocument", null);
-                // After this loop the variable holds the last loaded document's authorisation
-                // number. That number selects the default headers applied below.
-                sSSKUMinOne = dovozDU.consignment_locationOfGoods_authorisationNumber;
+                // After this loop the variable holds the authorisation number of the first
+                // document with an importable goods item, or of the last loaded document when
+                // there is none. That number selects the default headers applied below.
+                if (iSSKUMinOne == 0) { sSSKUMinOne = dovozDU.consignment_locationOfGoods_authorisationNumber; }
 
                 foreach (var item1 in dovozDU.consignment_consignmentHouseLevel)
                 {
@@ -269,6 +270,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
                         {
                             if (item2.Metadata_Poznamka == null || item2.Metadata_Poznamka.Length < 8 || item2.Metadata_Poznamka.ToLower().Substring(0, 8) != "kontrola")
                             {
+                                iSSKUMinOne++;
                                 // These per-goods-item totals restart for every goods item. The
                                 // running totals declared above accumulate across all documents.
                                 int iNumberOfPackages = 0;
