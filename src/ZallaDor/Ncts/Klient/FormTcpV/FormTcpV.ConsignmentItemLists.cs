@@ -453,6 +453,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
             frm.btStorno.Enabled = false;
             frm.ShowDialog(this);
             cv.RefreshData();
+            gridCI_Packaging_Changed();
         }
         #endregion PKG - PackagingType
 
