@@ -313,7 +313,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDO
 
 
             teConsignment_grossMass.Properties.Mask.EditMask = "###################.######";
-            teConsignment_grossMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            teConsignment_grossMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             teConsignment_grossMass.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             teConsignment_referenceNumberUCR.Properties.MaxLength = 35;
 
@@ -338,7 +338,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDO
             teConsignment_PlaceOfLoading_location.Properties.MaxLength = 35;
 
             teGrossMass.Properties.Mask.EditMask = "###################.######";
-            teGrossMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            teGrossMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             teGrossMass.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             teReferenceNumberUCR.Properties.MaxLength = 35;
 
@@ -366,10 +366,10 @@ namespace ZallaDor.Ncts.Klient.FormTETDO
             teCommodity_CommodityCode_combinedNomenclatureCode.Properties.MaxLength = 2;
 
             teCommodity_GoodsMeasure_grossMass.Properties.Mask.EditMask = "###################.######";
-            teCommodity_GoodsMeasure_grossMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            teCommodity_GoodsMeasure_grossMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             teCommodity_GoodsMeasure_grossMass.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             teCommodity_GoodsMeasure_netMass.Properties.Mask.EditMask = "######################.######";
-            teCommodity_GoodsMeasure_netMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            teCommodity_GoodsMeasure_netMass.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             teCommodity_GoodsMeasure_netMass.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
         }
 
