@@ -98,14 +98,18 @@ namespace meltaRex.Auth
         private void LoginProcess()
         {
             // phase 1 - FormLogin
-            FormLoginProcess();
+            if (!FormLoginProcess())
+                return;
             // Set by the Storno handler, which has already raised the failure event.
             if (IsLoginCanceled)
                 return;
 
             // Není připojení
             if (IsConnectionMissing())
+            {
+                OnAuthenticationFailed("Přihlášení zrušeno uživatelem.", null, failureType: AuthFailureType.CancelledByUser);
                 return;
+            }
 
             // Není 2FA
             if (!IsTwoFactorEnabled())
@@ -179,6 +183,8 @@ namespace meltaRex.Auth
                 }
                 catch (Exception ex)
                 {
+                    IsLoginCanceled = true;
+                    _formLogin.Close();
                     OnAuthenticationFailed(
                         "Chyba při přihlášení: " + ex.Message, ex
                         , failureType: AuthFailureType.GeneralError);
@@ -366,11 +372,17 @@ namespace meltaRex.Auth
 
         private void FormLogin2FAQRCodeProcess()
         {
-            // OK continues to the code check; Cancel and Abort were already reported by the
-            // handlers.
-            if (CreateLoginForm2FAQRCode() == DialogResult.Ignore)
+            // OK continues to the code check; Storno and Abort were already reported by the
+            // handlers, a Cancel from the window close button is reported here.
+            DialogResult result = CreateLoginForm2FAQRCode();
+            if (result == DialogResult.Ignore)
             {
                 OnAuthenticationSucceeded(_pendingConnection);
+            }
+            else if (result == DialogResult.Cancel && !IsLoginCanceled)
+            {
+                IsLoginCanceled = true;
+                OnAuthenticationFailed("Přihlášení zrušeno uživatelem.", null, failureType: AuthFailureType.CancelledByUser);
             }
         }
 
