@@ -121,8 +121,8 @@ namespace meltaRex.Base
                 if (_queue.Count == 0)
                     throw new InvalidOperationException("Buffer je prázdný.");
 
-                // Dequeue does not reset the event, so a later WaitAndDequeue may wake at once on
-                // a stale signal and find the queue empty.
+                // Dequeue does not reset the event; WaitAndDequeue clears any leftover signal
+                // before it waits.
                 return _queue.Dequeue();
             }
         }
@@ -179,6 +179,7 @@ namespace meltaRex.Base
                     item = _queue.Dequeue();
                     return true;
                 }
+                _dataAvailable.Reset();
             }
 
             // Buffer is empty, wait for data to become available
@@ -231,6 +232,7 @@ namespace meltaRex.Base
                 {
                     return _queue.Dequeue();
                 }
+                _dataAvailable.Reset();
             }
 
             // Buffer is empty, wait for data to become available
@@ -263,7 +265,8 @@ namespace meltaRex.Base
 
             lock (_lock)
             {
-                // The event is not reset, so a waiter may wake and find nothing.
+                // The event is not reset here; WaitAndDequeue clears any leftover signal before it
+                // waits.
                 _queue.Clear();
             }
         }
