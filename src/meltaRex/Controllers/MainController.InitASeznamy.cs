@@ -245,7 +245,17 @@ namespace meltaRex.Controllers
                         Log.Write(string.Format("Knihovnu {1} nelze načíst jako obecný modul.{0}{2}", Environment.NewLine, fn, BIe));
                         continue;
                     }
-                    foreach (Type t in a.GetTypes())
+                    Type[] typy;
+                    try
+                    {
+                        typy = a.GetTypes();
+                    }
+                    catch (ReflectionTypeLoadException RTLe)
+                    {
+                        Log.Write(string.Format("Knihovnu {1} nelze načíst jako obecný modul.{0}{2}", Environment.NewLine, fn, RTLe));
+                        continue;
+                    }
+                    foreach (Type t in typy)
                         foreach (Type it in t.GetInterfaces())
                             if (it == typeof(IGeneralModule))
                             {
@@ -539,9 +549,16 @@ namespace meltaRex.Controllers
             NastavDataInvalid(TypModuluEnum.Zpravy);
             NastavDataInvalid(TypModuluEnum.VystupEXS);
             // Only the module being shown reloads now; the others reload when their valid flag is
-            // next checked. This runs on the timer thread, not the UI thread.
-            NactiSeznamModulu(ModulyController.aktualniTypModulu, false);
-            ((System.Timers.Timer)sender).Start();
+            // next checked. The reload is passed to the UI thread and the timer restarts even if
+            // it fails.
+            try
+            {
+                mainForm.Invoke(new Action(() => NactiSeznamModulu(ModulyController.aktualniTypModulu, false)));
+            }
+            finally
+            {
+                ((System.Timers.Timer)sender).Start();
+            }
         }
 
         private void NastavDataInvalid(TypModuluEnum typModulu)
