@@ -213,10 +213,11 @@ namespace meltaRex.UserControls
                 .GroupBy(state => state.Value)
                 .ToDictionary(group => group.Key, group => group.First().Key.ToString());
 
-            // This also maps display name -> ID. It has no grouping, so two users with the same
-            // name make ToDictionary throw.
+            // This also maps display name -> ID. Grouping by name keeps the first ID when two
+            // users share a name.
             this.users = ModulGrid.users
-                .ToDictionary(u => u.Value, u => u.Key.ToString());
+                .GroupBy(u => u.Value)
+                .ToDictionary(group => group.Key, group => group.First().Key.ToString());
 
             this.boolean = new Dictionary<string, bool>() 
             { 
@@ -281,7 +282,7 @@ namespace meltaRex.UserControls
         public string GetGridViewCellValue(GridColumn column)
         {
             if (IsBoolType(column))
-                return boolean.FirstOrDefault((x => x.Value == (bool)gridView.GetRowCellValue(focusedRowNumber, column))).Key;
+                return boolean.FirstOrDefault((x => x.Value == (gridView.GetRowCellValue(focusedRowNumber, column) as bool?))).Key;
             return gridView.GetRowCellDisplayText(focusedRowNumber, column) ?? string.Empty;
         }
 
@@ -317,9 +318,11 @@ namespace meltaRex.UserControls
             if (IsBoolType(column))
                 return boolean[item].ToString();
 
-            // A column counts as enumerated only when the focused row's display text differs from
-            // its raw value. Otherwise the item is already the stored value and is returned as is.
-            if (!IsColumnEnumerated(column))
+            // A column counts as enumerated when the focused row's display text differs from
+            // its raw value; on an empty cell a name from the value list is mapped too. Otherwise
+            // the item is already the stored value and is returned as is.
+            if (!IsColumnEnumerated(column)
+                && !(string.IsNullOrEmpty(gridView.GetRowCellDisplayText(focusedRowNumber, column)) && GetEnumerationItems(column).Contains(item)))
                 return item;
 
             switch (column.ToString())
