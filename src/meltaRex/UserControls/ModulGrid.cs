@@ -1103,10 +1103,9 @@ namespace meltaRex.UserControls
                             break;
                         case ExportFormat.Xml:
                             ds = new DataSet();
-                            // This cast succeeds only when DataSource is a DataTable; with a
-                            // LinqServerModeSource bound, the Xml branch throws
-                            // InvalidCastException, which the catch below rethrows.
-                            ds.Tables.Add(((DataTable)this.DataSource).Copy());
+                            // A DataTable source is copied as it is; any other source, such as
+                            // a LinqServerModeSource, is exported from the grid's data rows.
+                            ds.Tables.Add(this.DataSource is DataTable dataTable ? dataTable.Copy() : GridRowsToDataTable());
                             ds.WriteXml(saveFileDialog.FileName, XmlWriteMode.WriteSchema);
                             ds.Dispose();
                             break;
@@ -1135,6 +1134,24 @@ namespace meltaRex.UserControls
                     throw ex;
                 }
             }
+        }
+
+        private DataTable GridRowsToDataTable()
+        {
+            var dt = new DataTable("Export");
+            var columns = gridView.Columns.Cast<GridColumn>()
+                .Where(c => c.Name != "colSelected" && !string.IsNullOrEmpty(c.FieldName) && c.ColumnType != null)
+                .ToList();
+            foreach (var col in columns)
+                dt.Columns.Add(col.FieldName, Nullable.GetUnderlyingType(col.ColumnType) ?? col.ColumnType);
+            for (int i = 0; i < gridView.DataRowCount; i++)
+            {
+                var row = dt.NewRow();
+                foreach (var col in columns)
+                    row[col.FieldName] = gridView.GetRowCellValue(i, col) ?? DBNull.Value;
+                dt.Rows.Add(row);
+            }
+            return dt;
         }
 
         #endregion
