@@ -1737,7 +1737,7 @@ namespace meltaRex.UserControls.Moduly
 
             if (modulNew != null && modulNew.Grid != null)
             {
-                if (modulNew.Grid.gridView.FocusedValue != null && modulNew.Grid.gridView.FocusedValue != DBNull.Value)
+                if (modulNew.Grid.gridView.FocusedValue != null && modulNew.Grid.gridView.FocusedValue != DBNull.Value && !string.IsNullOrEmpty(modulNew.Grid.gridView.FocusedValue.ToString()))
                 {
                     Clipboard.SetText(modulNew.Grid.gridView.FocusedValue.ToString());
                 }
