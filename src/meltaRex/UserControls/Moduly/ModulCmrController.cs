@@ -100,7 +100,7 @@ namespace meltaRex.UserControls.Moduly
 		public override void OnSmazat()
 		{
 			// With an empty grid there is no focused row to read StavId or Id from.
-			if (mc.GridCMR.DataRowCount == 0) { return; }
+			if (mc.GridCMR.DataRowCount == 0 || mc.GridCMR.FocusedRowHandle < 0) { return; }
 
 			CMRStav stavId = (CMRStav)mc.GridCMR.FocusedDataRow["StavId"];
 
