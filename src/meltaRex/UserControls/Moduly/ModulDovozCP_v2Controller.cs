@@ -228,7 +228,7 @@ namespace meltaRex.UserControls.Moduly
 
                 // priprav obalku
                 Log.Write(string.Format("Příprava ECR 2.0 obálky pro zprávu dovozSO s ID {0}", dovoz_SO.Id));
-                string strEnvelope = ECR20Helpers.GetECREnvelope20((int)dovoz_SO.Id, dovoz_SO.H01, dovoz_SO.H02, dovoz_SO.IdSubjektu, dovoz_SO.GuidScenare, zpravaKod, "ICS", false);
+                string strEnvelope = ECR20Helpers.GetECREnvelope20((int)dovoz_SO.Id, dovoz_SO.H01, dovoz_SO.H02, dovoz_SO.IdSubjektu, dovoz_SO.DeklarantGuidScenare, zpravaKod, "ICS", false);
 
                 // The envelope wraps the signed XML, which is passed by ref and replaced with the
                 // signed form. It is sent only when signing reports success.
