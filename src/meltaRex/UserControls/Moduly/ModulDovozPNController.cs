@@ -344,9 +344,9 @@ namespace meltaRex.UserControls.Moduly
                     doc = "<html><head><META http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body>\n"
                     + "<p>Došlo k chybě, DovozPN nelze zobrazit.</p><p><pre>" + ex.ToString() + "</pre></p></body></html>";
                 }
-                // If DovozPNGet itself threw, document is null here and this line throws outside
-                // the inner catch.
-                mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel si zobrazil DovozPN s id {0}", document.ID),
+                // If DovozPNGet itself threw, document is null here and the view is not logged.
+                if (document != null)
+                    mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel si zobrazil DovozPN s id {0}", document.ID),
                         114);
                 var form = new ZallaDor.Ncts.Gui.WebViewForm(doc, false);
                 form.Text = "Prohlížení Dovoz PN";
