@@ -528,10 +528,9 @@ namespace meltaRex.UserControls.Moduly
                     #region import modul
 
                     // Filter index 1 is the plain XML entry and indexes 2 and 3 are the Excel
-                    // ones, which are handled above. So index - 2 maps a module's filter entry
-                    // into ImportníModulyDovozSD only if that list starts right after the XML
-                    // entry.
-                    if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyDovozSD[ofd.FilterIndex - 2]).HromadnéZpracování)
+                    // ones, which are handled above. So index - 4 maps a module's filter entry
+                    // into ImportníModulyDovozSD, whose entries follow the Excel ones.
+                    if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyDovozSD[ofd.FilterIndex - 4]).HromadnéZpracování)
                     {
                         #region import hromadny para
 
@@ -539,7 +538,7 @@ namespace meltaRex.UserControls.Moduly
                         // the whole import. A per-file module skips only the failing file.
                         try
                         {
-                            foreach (XmlDocument oRadka in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyDovozSD[ofd.FilterIndex - 2]).Importuj(ofd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+                            foreach (XmlDocument oRadka in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyDovozSD[ofd.FilterIndex - 4]).Importuj(ofd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                             {
                                 xmls.Add(oRadka);
                             }
@@ -562,7 +561,7 @@ namespace meltaRex.UserControls.Moduly
                             try
                             {
                                 xml = new XmlDocument();
-                                xml = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyDovozSD[ofd.FilterIndex - 2]).Importuj(soubor, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+                                xml = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyDovozSD[ofd.FilterIndex - 4]).Importuj(soubor, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                             }
                             catch (ImportException err)
                             {
@@ -1409,9 +1408,9 @@ namespace meltaRex.UserControls.Moduly
                         // A document is converted only when no document of this type exists under
                         // the same Id. Errors for a single Id are swallowed, so the loop moves on
                         // to the next selection.
-                        if (Queries.DocUUIDById(Id, TypDokladu.CestovniVeterinárniPrůvodka) == Guid.Empty)
+                        if (Queries.DocUUIDById(Id, TypDokladu.DovozDU) == Guid.Empty)
                         {
-                            Queries.DocAdd(ConvertDovozSD.ToEFC(DovozSD.Parse(mc.Číselníky, mc.Páťa.NactiDovozSD(Id)), mc.Databáze, true), TypDokladu.CestovniVeterinárniPrůvodka, true);
+                            Queries.DocAdd(ConvertDovozSD.ToEFC(DovozSD.Parse(mc.Číselníky, mc.Páťa.NactiDovozSD(Id)), mc.Databáze, true), TypDokladu.DovozDU, true);
                         }
                     }
                     catch(Exception err)
