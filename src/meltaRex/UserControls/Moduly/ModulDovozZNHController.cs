@@ -1009,8 +1009,10 @@ namespace meltaRex.UserControls.Moduly
                     if (extension == ".xls" || extension == ".xlsx")
                     {
                         this.mc.DeactivateGridsRefresh();
-                        ImportExcel importExcel = new ImportExcel(TypDokladu.@DovozZNH, openFileDialog.FileNames[0], this.mc.Číselníky);
                         int importedCount = 0;
+                        try
+                        {
+                        ImportExcel importExcel = new ImportExcel(TypDokladu.@DovozZNH, openFileDialog.FileNames[0], this.mc.Číselníky);
                         // A document that already has an id updates the existing record; one
                         // without an id is inserted. Empty strings are skipped. The count shown is
                         // goods items, not documents.
@@ -1050,6 +1052,12 @@ namespace meltaRex.UserControls.Moduly
                         Array.Clear((Array)importExcel.documents, 0, importExcel.documents.Length);
                         GC.Collect();
                         Application.DoEvents();
+                        }
+                        catch
+                        {
+                            this.mc.ActivateGridsRefresh();
+                            throw;
+                        }
                         this.mc.ActivateGridsRefresh();
                         XtraMessageBox.Show("Importorováno " + importedCount.ToString() + " položek.", "Import dokončen.", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
