@@ -520,7 +520,7 @@ namespace meltaRex.UserControls.Moduly
                 filtr.Append("Exportovaný výstup (*.xml)|*.xml");
                 filtr.Append("|Excel (*.xlsx)|*.xlsx");
                 filtr.Append("|Text (*.txt)|*.txt");
-                foreach (ZallaDor.Ncts.Klient.Module.IImportModule importní_modul in mc.ImportníModulyTcpP)
+                foreach (ZallaDor.Ncts.Klient.Module.IImportModule importní_modul in mc.ImportníModulyVystup)
                 {
                     filtr.AppendFormat("|{0} (*.{1})|*.{1}",
                         importní_modul.PopisImportovanéhoFormátu,
@@ -547,20 +547,19 @@ namespace meltaRex.UserControls.Moduly
                     return;
                 }
                 // FilterIndex is 1-based and 1 is the XML filter. The modules are indexed from
-                // FilterIndex − 2, which assumes ImportníModulyVystup lines up with the filter
-                // entries after the first. Those entries are built from ImportníModulyTcpP and
-                // placed after the Excel and Text filters.
+                // FilterIndex − 4, so ImportníModulyVystup lines up with the filter entries that
+                // are built from it and placed after the Excel and Text filters.
                 if (openFileDialog.FilterIndex != 1)
                 {
                     // Batch modules get all files in one call, and one ImportException stops the
                     // whole import. Other modules import file by file and skip any file that
                     // fails.
-                    if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[openFileDialog.FilterIndex - 2]).HromadnéZpracování)
+                    if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[openFileDialog.FilterIndex - 4]).HromadnéZpracování)
                     {
                         try
                         {
                             foreach (System.Xml.XmlDocument xd in
-                                ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[openFileDialog.FilterIndex - 2])
+                                ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[openFileDialog.FilterIndex - 4])
                                 .Importuj(openFileDialog.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                             {
                                 xmlDokumenty.Add(xd);
@@ -584,7 +583,7 @@ namespace meltaRex.UserControls.Moduly
                             try
                             {
                                 xmlDokument = new XmlDocument();
-                                xmlDokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[openFileDialog.FilterIndex - 2])
+                                xmlDokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[openFileDialog.FilterIndex - 4])
                                     .Importuj(importované_soubory, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                             }
                             catch (ZallaDor.Ncts.Klient.Module.ImportException exc)
@@ -761,7 +760,10 @@ namespace meltaRex.UserControls.Moduly
 
                     }
                     catch (Exception ex)
-                    { ex.ToString(); }
+                    {
+                        Log.Write(string.Format("Kopie manifestu {0} se nezdařila.{1}{2}", do1, Environment.NewLine, ex.ToString()));
+                        DevExpress.XtraEditors.XtraMessageBox.Show(string.Format("Kopie manifestu {0} se nezdařila.{1}{2}", do1, Environment.NewLine, ex.Message));
+                    }
                 }
             }
             finally
