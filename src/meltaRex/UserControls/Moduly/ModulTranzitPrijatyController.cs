@@ -77,7 +77,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnEvidencniKniha()
         {
-            if ((mc.Uživatel.Oprávnění & UzivatelOpravneniEnum.FirmaNova) == 0)
+            if ((mc.Uživatel.Oprávnění & UzivatelOpravneniEnum.ProhlíženíTranzitůFirmy) == 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(
                     "Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci jsou požadována oprávnění pro Prohlížení tranzitů v rámci celé firmy.",
@@ -114,7 +114,9 @@ namespace meltaRex.UserControls.Moduly
             {
                 EvidenceBook evBook = new EvidenceBook(mc.Páťa, mc.Číselníky, mc.Uživatel, TypDokladu.TranzitPrijaty, "");
 
-                evBook.Show(mc.mainForm, mc.meltaRexIcon, new[] { (int)mc.GridTcpP.FocusedDataRow["Id"] });
+                evBook.Show(mc.mainForm, mc.meltaRexIcon, mc.GridTcpP.selectedId.Count() > 0
+                    ? mc.GridTcpP.selectedId.Select(x => Convert.ToInt32(x)).ToArray()
+                    : new[] { (int)mc.GridTcpP.FocusedDataRow["Id"] });
             }
             catch (System.ApplicationException ex)
             {
