@@ -136,7 +136,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnEvidencniKniha()
         {
-            if ((mc.Uživatel.Oprávnění & Oprávnění.VytvářeníTranzitu) == 0)
+            if ((mc.Uživatel.Oprávnění & Oprávnění.ProhlíženíDokladůVRámciCelé_Firmy) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení tranzitů v rámci celé firmy.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -996,8 +996,8 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnProhlednout()
         {
-            // If the first load fails, tcpV stays null and the log call below throws; the error
-            // page is then never shown.
+            // If the first load fails, tcpV stays null, the log call below is skipped and the
+            // error page is shown.
             var docUuid = ((TcpV)base.mc.GridTcpV_v2.gridView.GetFocusedRow()).UUID;
             string xmlObsah;
             TcpV tcpV = null;
@@ -1015,7 +1015,8 @@ namespace meltaRex.UserControls.Moduly
                     ZallaDor.Common.Log.Write("Došlo k chybě při transformaci TcpV do html pro zobrazení.\n" + ex.ToString());
                     xmlObsah = "<html><head><META http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body>\n<p>Došlo k chybě, Tranzit Vydaný nelze zobrazit.</p><p><pre>" + ex.ToString() + "</pre></p></body></html>";
                 }
-                base.mc.Databáze.ZapišDoLogu(base.mc.Uživatel.Id, string.Format("Uživatel si zobrazil TcpV s id {0}", tcpV.ID), ZallaDor.Ncts.Klient.TypLog.ZobrazenDokladTCP_V);
+                if (tcpV != null)
+                    base.mc.Databáze.ZapišDoLogu(base.mc.Uživatel.Id, string.Format("Uživatel si zobrazil TcpV s id {0}", tcpV.ID), ZallaDor.Ncts.Klient.TypLog.ZobrazenDokladTCP_V);
                 new ZallaDor.Ncts.Gui.WebViewForm(xmlObsah, false)
                 {
                     Text = "Prohlížení Tranzit vydaný",
