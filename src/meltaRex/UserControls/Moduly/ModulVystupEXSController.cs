@@ -516,13 +516,13 @@ namespace meltaRex.UserControls.Moduly
 
                 else
                 {
-                    if (importujVyvoz.FilterIndex != 1)
+                    if (importujVyvoz.FilterIndex > 2)
                     {
-                        if (((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 2]).HromadnéZpracování)
+                        if (((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 3]).HromadnéZpracování)
                         {
                             try
                             {
-                                foreach (XmlDocument xmlDocument in ((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 2]).Importuj(importujVyvoz.FileNames,
+                                foreach (XmlDocument xmlDocument in ((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 3]).Importuj(importujVyvoz.FileNames,
                                     mc.uživatelskéČíselníky,
                                     mc.Uživatel.Jméno,
                                     mc.Uživatel.Login,
@@ -546,7 +546,7 @@ namespace meltaRex.UserControls.Moduly
                                 try
                                 {
                                     doc = new XmlDocument();
-                                    doc = (XmlDocument)((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 2]).
+                                    doc = (XmlDocument)((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 3]).
                                         Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                                 }
                                 catch (ImportException ex)
