@@ -422,7 +422,10 @@ namespace meltaRex.UserControls.Moduly
         public override void OnProhlednout()
         {
             string html;
-            VExs vexs = DataEF.Queries.VExsGet(((VExs) this.mc.GridVystupEXS_v2.gridView.GetFocusedRow()).UUID, (PostLineContext) null, true, true);
+            VExs focusedVexs = this.mc.GridVystupEXS_v2.gridView.GetFocusedRow() as VExs;
+            if (focusedVexs == null)
+                return;
+            VExs vexs = DataEF.Queries.VExsGet(focusedVexs.UUID, (PostLineContext) null, true, true);
             try
             {
                 html = vexs.ToXml().Transform("ViewVExs");
