@@ -1229,16 +1229,16 @@ namespace meltaRex.UserControls.Moduly
 
                     return;
                 }
-                else if (ofd.FilterIndex != 1)
+                else if (ofd.FilterIndex > 4)
                 {
-                    // Filter index 1 is native XML, and indices 2–5 are the fixed Excel/CSV
-                    // entries. Plug-in modules are reached with FilterIndex - 2, so this indexing
+                    // Filter index 1 is native XML, and indices 2–4 are the fixed Excel/CSV
+                    // entries. Plug-in modules are reached with FilterIndex - 5, so this indexing
                     // depends on the order in which the filter string was built.
-                    if (((IImportModule)mc.ImportníModulyVyvoz[ofd.FilterIndex - 2]).HromadnéZpracování)
+                    if (((IImportModule)mc.ImportníModulyVyvoz[ofd.FilterIndex - 5]).HromadnéZpracování)
                     {
                         try
                         {
-                            foreach (var d in ((IImportModule)mc.ImportníModulyVyvoz[ofd.FilterIndex - 2]).Importuj(ofd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+                            foreach (var d in ((IImportModule)mc.ImportníModulyVyvoz[ofd.FilterIndex - 5]).Importuj(ofd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                                 dokumenty.Add(d);
                         }
                         catch (ImportException ex)
@@ -1255,7 +1255,7 @@ namespace meltaRex.UserControls.Moduly
                             try
                             {
                                 doc = new XmlDocument();
-                                doc = ((IImportModule)mc.ImportníModulyVyvoz[ofd.FilterIndex - 2]).Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+                                doc = ((IImportModule)mc.ImportníModulyVyvoz[ofd.FilterIndex - 5]).Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                             }
                             catch (ImportException ex)
                             {
