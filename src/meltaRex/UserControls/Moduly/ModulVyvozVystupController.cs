@@ -707,7 +707,7 @@ namespace meltaRex.UserControls.Moduly
                     StringBuilder sb = new StringBuilder();
                     sb.Append(@"Exportovaný výstup (*.xml)|*.xml");
                 
-                    foreach (IImportModule iModule in mc.ImportníModulyTcpP)
+                    foreach (IImportModule iModule in mc.ImportníModulyVystup)
                     {
                         sb.AppendFormat("|{0} (*.{1})|*.{1}", iModule.PopisImportovanéhoFormátu, iModule.KoncovkaImportovanéhoFormátu);
                     }
