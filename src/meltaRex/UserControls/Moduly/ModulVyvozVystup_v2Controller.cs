@@ -342,7 +342,7 @@ namespace meltaRex.UserControls.Moduly
             return false;
           }
           // This cancellation branch has no Metadata_Stav check, unlike the two send branches
-          // below. If signing fails it does not return, and control falls through to the send
+          // below. If signing fails it returns false without reaching the send
           // branches.
           if (duvodStorna != null)
           {
@@ -357,7 +357,7 @@ namespace meltaRex.UserControls.Moduly
             string eCREnvelope = ECR20Helpers.GetECREnvelope20(vVystup.ID, vVystup.ExportOperation_MRN, null, vVystup.Metadata_IdSubjektu, vVystup.Metadata_DeklarantGuidScenare, messageCode, "NCTS", false);
             if (ECR20Helpers.SignMessageInECREnvelope20(vVystup.ID, text, ref text2, eCREnvelope, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
             {
-              this.mc.SendVVystupInECREnvelope20(vVystup.ID, text2, vVystup.ExportOperation_MRN, text, isSilent);
+              this.mc.SendVVystupInECREnvelope20(vVystup.ID, text2, vVystup.ExportOperation_MRN, messageCode, isSilent);
               // Each successful send keeps the old state in Metadata_PredchoziStav before setting
               // the new one: 14 after cancellation, 21 after CZ570C, 4 after CZ507C, and 16 in
               // SendOznameni.
@@ -384,6 +384,7 @@ namespace meltaRex.UserControls.Moduly
               Queries.SaveChanges(context, null);
               return true;
             }
+            return false;
           }
           // Both send branches accept only a record in state 1 (never sent). A null state counts
           // as 0 and is refused too.
@@ -578,9 +579,9 @@ namespace meltaRex.UserControls.Moduly
           // text.
           html = "<html><head><META http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body>\n<p>Došlo k chybě, Výstup nelze zobrazit.</p><p><pre>" + ex.ToString() + "</pre></p></body></html>";
         }
-        // If VVystupGet threw, item is still null, so this line throws after the error page is
-        // built.
-        this.mc.Databáze.ZapišDoLogu(this.mc.Uživatel.Id, string.Format("Uživatel si zobrazil Výstup s id {0}", item.ID), 144);
+        // If VVystupGet threw, item is still null, so the id is taken from the focused grid
+        // row.
+        this.mc.Databáze.ZapišDoLogu(this.mc.Uživatel.Id, string.Format("Uživatel si zobrazil Výstup s id {0}", (item ?? vVystup).ID), 144);
         WebViewForm webViewForm = new WebViewForm(html, false);
         webViewForm.Text = "Prohlížení Výstup";
         webViewForm.Icon = this.mc.meltaRexIcon;
