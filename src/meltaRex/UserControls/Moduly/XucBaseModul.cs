@@ -372,6 +372,8 @@ namespace meltaRex.UserControls.Moduly
                 {
                     Grid.IsDataChanging = true;
                     Grid.gridView.BeginDataUpdate();
+                    try
+                    {
 
                     // A missing argument, an unexplained operation or an explicit Refresh replaces
                     // the whole table. Every other operation patches only the single row named by
@@ -386,7 +388,7 @@ namespace meltaRex.UserControls.Moduly
                             oldDataSource.Dispose();
                         }
                     }
-                    else
+                    else if (oldDataSource != null)
                     {
                         switch (sa.typOperace)
                         {
@@ -425,7 +427,11 @@ namespace meltaRex.UserControls.Moduly
                     }
                     // This closes the BeginDataUpdate opened above, so the view lays out its rows
                     // once for the whole merge instead of once per change.
-                    Grid.gridView.EndDataUpdate();
+                    }
+                    finally
+                    {
+                        Grid.gridView.EndDataUpdate();
+                    }
                     Grid.MakeVisibleFocusedRow();
                     // The toolbar is refreshed for whichever module is active now. That may not be
                     // this one, because a background list notification can merge data into a
