@@ -270,8 +270,8 @@ namespace meltaRex.UserControls.Moduly
                 _modulController.IsEnabledNovySpolecnyTranzit = true;
                 _modulController.IsEnabledImport = true;
 
-                // In this branch the row count, not the focused row, decides whether copying and
-                // the state-based actions are offered.
+                // In this branch the row count, not the focused row, decides whether copying is
+                // offered.
                 if (GridDovozSD.DataRowCount > 0)
                 {
                     _modulController.IsEnabledKopirovat = true;
@@ -313,7 +313,7 @@ namespace meltaRex.UserControls.Moduly
             }
 
             // prazdny seznam
-            if (GridDovozSD.DataRowCount == 0)
+            if (GridDovozSD.DataRowCount == 0 || GridDovozSD.FocusedDataRow == null)
             {
                 _modulController.IsEnabledUpravit = false;
                 _modulController.IsEnabledSmazat = false;
