@@ -171,22 +171,22 @@ namespace meltaRex.UserControls.Moduly
         {
             Grid.ContextMenu = null;
             _modulController.IsEnabledFiltr = true;
-            if (GridETDU.DataRowCount == 0) return;
+            if (GridETDU.DataRowCount == 0 || GridETDU.FocusedDataRow == null) return;
 
             _modulController.IsEnabledProhlednout = true;
             _modulController.IsEnabledKopieDoSD = true;
 
-            // Unlike NastavOvladaciListu, StavId is read here as TcpPrijateStav. The method only
-            // guards on the row count, not on FocusedDataRow being null. Flags are only ever set
+            // As in NastavOvladaciListu, StavId is read here as ETDStav. The method guards on the
+            // row count and on FocusedDataRow being null. Flags are only ever set
             // to true here, never reset.
-            var stav = (TcpPrijateStav)GridETDU.FocusedDataRow["StavId"];
+            var stav = (ETDStav)GridETDU.FocusedDataRow["StavId"];
 
-            if (stav == TcpPrijateStav.PotvrzenDohled)
+            if (stav == ETDStav.Rozepsán)
             {
                 _modulController.IsEnabledOdeslat = true;
             }
 
-            if (stav == TcpPrijateStav.Vyřízen)
+            if (stav == ETDStav.UvolněnoKVývozu || stav == ETDStav.KontrolaPracovníkemCelnice)
             {
                 _modulController.IsEnabledInfoOVykladce = true;
             }
