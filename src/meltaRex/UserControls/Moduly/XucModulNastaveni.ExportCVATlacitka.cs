@@ -259,7 +259,9 @@ namespace meltaRex.UserControls.Moduly
 
             try
             {
-                return Convert.ToDecimal(number, System.Globalization.CultureInfo.InvariantCulture);
+                return decimal.Parse(number,
+                    System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,
+                    System.Globalization.CultureInfo.InvariantCulture);
             }
             catch { }
 
