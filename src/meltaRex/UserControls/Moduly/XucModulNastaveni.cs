@@ -224,6 +224,8 @@ namespace meltaRex.UserControls.Moduly
             // The connection is created here but only opened after the user has chosen a file.
             SqlConnection spojeniDbVystup = new SqlConnection(mc.Databáze.GetConnectionString());
             System.Data.DataTable dbTabulka = new System.Data.DataTable();
+            StreamWriter StreamVystup = null;
+            string exportSoubor = null;
             // Sloupce ve výstupní tabulce
             dbTabulka.Columns.Add(new DataColumn("MRN", System.Type.GetType("System.String")));
             dbTabulka.Columns.Add(new DataColumn("Nazev", System.Type.GetType("System.String")));
@@ -253,7 +255,8 @@ namespace meltaRex.UserControls.Moduly
                     }
                 }
                 // Nastavení spojení s databazí, nastavení proměnných pro dotaz a streamwriter pro na zápisá dat
-                StreamWriter StreamVystup = new StreamWriter(File.Open(dlg.FileName, FileMode.Create, FileAccess.Write), Encoding.GetEncoding(1250));
+                exportSoubor = dlg.FileName;
+                StreamVystup = new StreamWriter(File.Open(dlg.FileName, FileMode.Create, FileAccess.Write), Encoding.GetEncoding(1250));
                 spojeniDbVystup.Open();
                 SqlDataAdapter adapterDbVystup = new SqlDataAdapter();
                 //export z VYVOZU
@@ -526,6 +529,18 @@ namespace meltaRex.UserControls.Moduly
             catch (Exception e)
             {
                 String h = e.ToString();
+                if (StreamVystup != null)
+                {
+                    try
+                    {
+                        StreamVystup.Close();
+                        File.Delete(exportSoubor);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                XtraMessageBox.Show("Export se nezdařil: " + e.Message, "Export MRN", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }
