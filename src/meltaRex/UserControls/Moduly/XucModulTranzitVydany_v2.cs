@@ -240,9 +240,9 @@ namespace meltaRex.UserControls.Moduly
             GridTcpV_v2.ContextMenu = null;
             _modulController.IsEnabledInfoOVykladce = false;
             _modulController.IsEnabledFiltr = true;
-            // This path tests the row count rather than the focused row. The cast further down
-            // relies on a focused row existing whenever the grid has rows.
-            if (GridTcpV_v2.DataRowCount == 0)
+            // This path tests both the row count and the focused row, because the cast further
+            // down needs a focused data row.
+            if (GridTcpV_v2.DataRowCount == 0 || GridTcpV_v2.FocusedDataRow == null)
                 return;
             _modulController.IsEnabledProhlednout = true;
             mc.AkceVsechny[MoznostiEnum.TiskTDD].Text = "Tisk - TDD";
