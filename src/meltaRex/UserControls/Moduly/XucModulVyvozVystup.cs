@@ -263,7 +263,7 @@ namespace meltaRex.UserControls.Moduly
 
             // With an empty list FocusedDataRow would be null and the StavId cast below would
             // throw, so the method stops early.
-            if (GridVystup.DataRowCount == 0)
+            if (GridVystup.DataRowCount == 0 || GridVystup.FocusedDataRow == null)
             {
                 return;
             }
