@@ -187,9 +187,11 @@ namespace meltaRex.UserControls.Moduly
                 this._modulController.IsEnabledTiskSeznamu = true;
                 this._modulController.IsEnabledPosledniZprava = true;
 
-                // Metadata_Stav is nullable and read with .Value, so a focused row with no state
-                // throws here.
-                VystupStav state = (VystupStav)((VVystup)GridVystup_v2.FocusedDataRow).Metadata_Stav.Value;
+                // Metadata_Stav is nullable; a focused row with no state gets no state-dependent
+                // actions.
+                var stav = ((VVystup)GridVystup_v2.FocusedDataRow).Metadata_Stav;
+                if (!stav.HasValue) return;
+                VystupStav state = (VystupStav)stav.Value;
 
                 switch (state)
                 {
