@@ -350,7 +350,7 @@ namespace meltaRex.UserControls.OldCustomControls
             {
                 // Negative handles are group rows or the auto-filter row and do not raise
                 // DoubleClickRow.
-                if (hitInfo.RowHandle >= 0)
+                if (hitInfo.RowHandle >= 0 && DoubleClickRow != null)
                     DoubleClickRow(sender, e);
             }
         }
