@@ -44,7 +44,7 @@ namespace meltaRex.UserControls.OldCustomControls
         /// </summary>
         protected override void OnMaskBox_ValueChanging(object sender, ChangingEventArgs e)
         {
-            if (this.FindItem(this.MaskBox.MaskBoxText, true, 0) == -1 && paste)
+            if (this.FindItem(Convert.ToString(e.NewValue), true, 0) == -1 && paste)
                 e.Cancel = true;
 
             paste = false;
@@ -65,7 +65,7 @@ namespace meltaRex.UserControls.OldCustomControls
             if (table.Rows.Count == 0)
                 return null;
 
-            return this.Properties.GetDisplayValueByKeyValue(table.DefaultView[index][this.Properties.ValueMember]);
+            return table.DefaultView[index][this.Properties.ValueMember];
         }
 
         protected int GetPopupColumnCount()
@@ -99,9 +99,8 @@ namespace meltaRex.UserControls.OldCustomControls
             System.Data.DataView view = (this.Properties.DataSource as System.Data.DataTable).DefaultView;
             for (int i = 0; i < view.Count; i++)
             {
-                // This compares object references, not values, so it matches only when EditValue
-                // is the very same boxed object as the cell value.
-                if (view[i][this.Properties.DisplayMember] == this.EditValue)
+                // This compares values, so it matches when EditValue equals the row's key value.
+                if (object.Equals(view[i][this.Properties.ValueMember], this.EditValue))
                 {
                     rowHandle = i;
                     break;
