@@ -182,9 +182,9 @@ namespace meltaRex.UserControls.OldCustomControls
                 // From here on, rectangle sizes are in millimetres. The header cells (22 + 40 + 15
                 // + 31.5 + 22) add up to 130.5 mm across the A4 width.
                 eGraph.PageUnit = GraphicsUnit.Millimeter;
-                // Bricks drawn under ReportFooter form the page footer: the print date on the left
+                // Bricks drawn under InnerPageFooter form the page footer: the print date on the left
                 // and "page n of m" on the right.
-                eGraph.Modifier = BrickModifier.ReportFooter;
+                eGraph.Modifier = BrickModifier.InnerPageFooter;
 
                 // The zero width together with AutoWidth lets the brick size itself to its text.
                 PageInfoBrick brick1 = eGraph.DrawPageInfo(PageInfo.DateTime, "d. MMMM yyyy", Color.Black, new RectangleF(0, 0, 0, 10), BorderSide.None);
