@@ -588,7 +588,7 @@ namespace meltaRex.UserControls
             else
             {
                 // Reset existing items then rebuild from node tree
-                menu.ItemLinks.Clear();
+                ReleasePopupItems(menu);
                 BuildPopupMenu(menu, node);
             }
 
@@ -616,6 +616,33 @@ namespace meltaRex.UserControls
 
             int screenYPreklopeneMenu = System.Windows.Forms.Control.MousePosition.Y;
             menu.ShowPopup(new Point(screenXPreklopeneMenu, screenYPreklopeneMenu));
+        }
+
+        /// <summary>
+        /// Clears the menu links, detaches this control's handlers from the items and disposes them,
+        /// so they do not remain in the bar manager.
+        /// </summary>
+        private void ReleasePopupItems(DevExpress.XtraBars.PopupMenu menu)
+        {
+            var items = new List<DevExpress.XtraBars.BarItem>();
+            foreach (DevExpress.XtraBars.BarItemLink link in menu.ItemLinks)
+            {
+                if (link.Item is DevExpress.XtraBars.BarSubItem sub)
+                {
+                    foreach (DevExpress.XtraBars.BarItemLink subLink in sub.ItemLinks)
+                        items.Add(subLink.Item);
+                }
+                items.Add(link.Item);
+            }
+
+            menu.ItemLinks.Clear();
+
+            foreach (DevExpress.XtraBars.BarItem item in items)
+            {
+                if (item is DevExpress.XtraBars.BarButtonItem b)
+                    b.ItemClick -= SubmenuItem_ItemClick;
+                item.Dispose();
+            }
         }
 
         private void PopupMenu_Popup(object sender, System.EventArgs e)
