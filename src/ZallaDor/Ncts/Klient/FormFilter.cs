@@ -1110,7 +1110,6 @@ namespace ZallaDor.Ncts.Klient {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "FILTR";
             this.Shown += new System.EventHandler(this.FormFilter_Shown);
-            this.Click += new System.EventHandler(this.btnOK_Click);
             ((System.ComponentModel.ISupportInitialize)(this.rgUser.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ceShowDeleted.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.teOdesilatel.Properties)).EndInit();
