@@ -467,7 +467,7 @@ namespace ZallaDor.Ncts.Klient
             // 
             // dateEdit_DatumDoručení
             // 
-            this.dateEdit_DatumDoručení.EditValue = new System.DateTime(2005, 8, 14, 0, 0, 0, 0);
+            this.dateEdit_DatumDoručení.EditValue = System.DateTime.Today;
             this.dateEdit_DatumDoručení.Location = new System.Drawing.Point(424, 26);
             this.dateEdit_DatumDoručení.Name = "dateEdit_DatumDoručení";
             this.dateEdit_DatumDoručení.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
