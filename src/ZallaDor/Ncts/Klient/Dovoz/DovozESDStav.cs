@@ -9,17 +9,17 @@ namespace ZallaDor.Ncts.Klient.Dovoz
     public enum DovozESDStav
     {
         [Description("Nespecifikováno")]
-        Nespecifikovano = DovozSDStav.Nespecifikovano,
+        Nespecifikovano = (int)DovozSDStav.Nespecifikovano,
         [Description("Pořizováno")]
-        Porizovano = DovozSDStav.Porizovano,
+        Porizovano = (int)DovozSDStav.Porizovano,
         [Description("Odesláno")]
-        Odeslano = DovozSDStav.Odeslano,
+        Odeslano = (int)DovozSDStav.Odeslano,
         [Description("Opraveno")]
-        Opraveno = DovozSDStav.Opraveno,
+        Opraveno = (int)DovozSDStav.Opraveno,
         [Description("Odesláno-oprava")]
-        OdeslanoOprava = DovozSDStav.OdeslanoOprava,
+        OdeslanoOprava = (int)DovozSDStav.OdeslanoOprava,
         [Description("Přijato")]
-        Prijato = DovozSDStav.Prijato,
+        Prijato = (int)DovozSDStav.Prijato,
         [Description("Riziko")]
         Riziko = 6,
         [Description("Oznámení")]
