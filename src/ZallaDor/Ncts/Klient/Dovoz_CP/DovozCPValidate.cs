@@ -676,8 +676,8 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
             if (!string.IsNullOrEmpty(dcp.H62)) { sum++; }
             if (!string.IsNullOrEmpty(dcp.H63)) { sum++; }
             if (!string.IsNullOrEmpty(dcp.H78)) { sum++; }
-            if (sum == 1 && dcp.H86 != 1) { return ""; }
-            if (sum == 0 && dcp.H86 != 0) { return ""; }
+            if (sum == 1 && dcp.H86 == 1) { return ""; }
+            if (sum == 0 && dcp.H86 == 0) { return ""; }
             return "QP92";
         }
 
@@ -2238,9 +2238,9 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 			        && g.G25 != "03B" && g.G25 != "08B" && g.G25 != "F01" && g.G25 != "01F" 
 			        && g.G25 != "888" && g.G25 != "999" && g.G25 != "8A8" && g.G25 != "9A9" && g.G25 != "000") { rtrn = false; }
 	        } else {
-		        if (g.G25 == "B01" && g.G25 == "B02" && g.G25 == "B03" && g.G25 == "B04" 
-			        && g.G25 == "B05" && g.G25 == "06B" && g.G25 == "01B" && g.G25 == "02B" 
-			        && g.G25 == "03B" && g.G25 == "08B") { rtrn = false; }
+		        if (g.G25 == "B01" || g.G25 == "B02" || g.G25 == "B03" || g.G25 == "B04" 
+			        || g.G25 == "B05" || g.G25 == "06B" || g.G25 == "01B" || g.G25 == "02B" 
+			        || g.G25 == "03B" || g.G25 == "08B") { rtrn = false; }
 	        }
 	        if (!rtrn) { return "PR313"; }
 	        return "";
