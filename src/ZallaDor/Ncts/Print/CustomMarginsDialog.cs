@@ -487,13 +487,19 @@ namespace ZallaDor.Ncts.Print
 			HandleMarginLeave(this.txtBottom);
 		}
 
+		private static int ParseMargin(string text)
+		{
+			int value;
+			return int.TryParse(text, out value) ? value : 0;
+		}
+
 		private void btnOk_Click(object sender, System.EventArgs e) 
 		{
 			// Margins is a class, so these writes land in the same object the caller assigned.
-			this.margins.Left	= Convert.ToInt32(txtLeft.Text);
-			this.margins.Right	= Convert.ToInt32(txtRight.Text);
-			this.margins.Top	= Convert.ToInt32(txtTop.Text);
-			this.margins.Bottom	= Convert.ToInt32(this.txtBottom.Text);
+			this.margins.Left	= ParseMargin(txtLeft.Text);
+			this.margins.Right	= ParseMargin(txtRight.Text);
+			this.margins.Top	= ParseMargin(txtTop.Text);
+			this.margins.Bottom	= ParseMargin(this.txtBottom.Text);
 		}
 
 		private void txtLeft_Enter(object sender, System.EventArgs e)
