@@ -530,17 +530,18 @@ namespace ZallaDor.Ncts.Print
 			document.PrinterSettings.PrinterName = printerName;
 			// Returns the first paper size of the printer whose name matches exactly. The search
 			// stops at the first match.
+			PageSettings pageSettings = document.PrinterSettings.DefaultPageSettings;
 			foreach(PaperSize size in document.PrinterSettings.PaperSizes)
 			{
 				if(size.PaperName == paperName)
 				{
-					document.PrinterSettings.DefaultPageSettings.PaperSize = size;
+					pageSettings.PaperSize = size;
 					break;
 				}
 
-				document.PrinterSettings.DefaultPageSettings.PaperSize = null;
+				pageSettings.PaperSize = null;
 			}
-			return document.PrinterSettings.DefaultPageSettings.PaperSize;
+			return pageSettings.PaperSize;
 		}
 		public PaperSource GetDefaultPaperSource(string printerName)
 		{
@@ -559,17 +560,18 @@ namespace ZallaDor.Ncts.Print
 			PrintDocument document = new PrintDocument();
 			document.PrinterSettings.PrinterName = printerName;
 			// Same lookup as for paper sizes, matching the paper source by its exact name.
+			PageSettings pageSettings = document.PrinterSettings.DefaultPageSettings;
 			foreach(PaperSource size in document.PrinterSettings.PaperSources)
 			{
 				if(size.SourceName == sourceName)
 				{
-					document.PrinterSettings.DefaultPageSettings.PaperSource = size;
+					pageSettings.PaperSource = size;
 					break;
 				}
 
-				document.PrinterSettings.DefaultPageSettings.PaperSource = null;
+				pageSettings.PaperSource = null;
 			}
-			return document.PrinterSettings.DefaultPageSettings.PaperSource;
+			return pageSettings.PaperSource;
 		}
         public bool IsPrinterValid(string printerName)
         {
