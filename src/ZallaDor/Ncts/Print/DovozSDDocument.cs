@@ -254,10 +254,13 @@ namespace ZallaDor.Ncts.Print
         prn.DocumentName = "DovozSD";
         prn.PrintController = new StandardPrintController();
 
-        // The callback is added to the same engine on every call.
+        // Any earlier subscription is removed before the callback is added to the engine.
+        prn.OnAddObjs -= new DlgtAddPrnObjs(this.GenObjs);
         prn.OnAddObjs += new DlgtAddPrnObjs(this.GenObjs);
 
         LoadPrintSettings();
+        prn.DefaultPageSettings.PrinterSettings.Copies = 1;
+        prn.DefaultPageSettings.PrinterSettings.PrintRange = PrintRange.AllPages;
 
         FPU cpu = new FPU();
         cpu.runFPU();
