@@ -856,7 +856,7 @@ namespace ZallaDor.Ncts.Print
                     }
                     // Codes up to five characters get the larger size 17. Longer codes, or a null
                     // authorisation number, use 15 and sit half a unit higher.
-                    if ((tcp.CisloJednacihoPovoleni != null) && (tcp.KodoveCislo.Length <= 5))
+                    if ((tcp.CisloJednacihoPovoleni != null) && (tcp.KodoveCislo != null) && (tcp.KodoveCislo.Length <= 5))
                     {
                         prnItem = prn.APiText(-1, tcp.KodoveCislo, 17, new RectangleF(147f + stampOffsetX, 262f + stampOffsetY, 21f, 0f), false, false, false, 0, 1, 0);
                         if (printList != null)
@@ -1222,7 +1222,7 @@ namespace ZallaDor.Ncts.Print
                         // from GUFVN are then appended with spaces.
                         if (guf.GUFVE01 == (CeleCislo)1L)
                         {
-                            notValidFor = "EU";
+                            notValidFor += "EU";
                         }
                         foreach (GUFVN gufvn in guf.GUFVN)
                         {
@@ -2774,7 +2774,7 @@ namespace ZallaDor.Ncts.Print
                         GUF guf = (GUF)gu.GUF[0];
                         if (guf.GUFVE01 == (CeleCislo)1L)
                         {
-                            notValidFor = "EU";
+                            notValidFor += "EU";
                         }
                         foreach (GUFVN gufvn in guf.GUFVN)
                         {
