@@ -296,10 +296,13 @@ namespace ZallaDor.Ncts.Print
 				prn.DocumentName = "Tranzitní doklad";
 				prn.PrintController = new StandardPrintController();
 				// GenObjs is attached as the handler that supplies the page objects.
+				prn.OnAddObjs -= new DlgtAddPrnObjs(GenObjs);
 				prn.OnAddObjs += new DlgtAddPrnObjs(GenObjs);
 
         // Settings must be loaded before the dialog so that it opens with the saved values.
         this.LoadPrintSettings();
+        this.prn.DefaultPageSettings.PrinterSettings.Copies = 1;
+        this.prn.DefaultPageSettings.PrinterSettings.PrintRange = PrintRange.AllPages;
 
 				FPU fpu = new FPU(); 
 				fpu.runFPU();
