@@ -323,7 +323,10 @@ namespace ZallaDor.Ncts.Print
 				// Keeps only the requested pages and renumbers them from zero. With FromPage 2 and
 				// ToPage 3 this is GetRange(1, 2).
 				if( m_Pages.Count > 0 )
+				{
 					m_Pages = m_Pages.GetRange( e.PageSettings.PrinterSettings.FromPage-1, e.PageSettings.PrinterSettings.ToPage-e.PageSettings.PrinterSettings.FromPage+1 );
+					m_LogPageSizes = m_LogPageSizes.GetRange( e.PageSettings.PrinterSettings.FromPage-1, e.PageSettings.PrinterSettings.ToPage-e.PageSettings.PrinterSettings.FromPage+1 );
+				}
 			}
 		}
 
