@@ -246,11 +246,14 @@ namespace ZallaDor.Ncts.Print
                 prn.DocumentName = "TcpPrijateStitky";
                 // StandardPrintController prints without the per-page progress window.
                 prn.PrintController = new StandardPrintController();
+                prn.OnAddObjs -= new DlgtAddPrnObjs(this.GenObjs);
                 prn.OnAddObjs += new DlgtAddPrnObjs(this.GenObjs);
 
                 // Settings are reloaded on every call, so any dialog changes come only from the
                 // file saved below.
                 LoadPrintSettings();
+                prn.DefaultPageSettings.PrinterSettings.Copies = 1;
+                prn.DefaultPageSettings.PrinterSettings.PrintRange = PrintRange.AllPages;
 
                 FPU fpu = new FPU();
                 fpu.runFPU();
