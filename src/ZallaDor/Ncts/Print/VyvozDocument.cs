@@ -327,12 +327,15 @@ namespace ZallaDor.Ncts.Print
         prn.DocumentName = "Tranzitní doklad";
         prn.PrintController = new StandardPrintController();
 
-        // The handler is added on every call to the same engine.
+        // The handler is removed first so it stays attached only once to the same engine.
+        prn.OnAddObjs -= new DlgtAddPrnObjs(this.GenObjs);
         prn.OnAddObjs += new DlgtAddPrnObjs(this.GenObjs);
 
         // Settings are loaded after the engine fields are set and before the dialog, so the dialog
         // opens with the saved values.
         LoadPrintSettings();
+        prn.DefaultPageSettings.PrinterSettings.Copies = 1;
+        prn.DefaultPageSettings.PrinterSettings.PrintRange = PrintRange.AllPages;
 
         FPU cpu = new FPU();
         cpu.runFPU();
