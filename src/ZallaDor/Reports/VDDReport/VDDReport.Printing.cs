@@ -159,6 +159,7 @@ namespace ZallaDor.Reports.VDDReport
         }
         private void PrepareReport()
         {
+            this.BeforePrint += (s, e) => printFooter = true;
         }
         /// <summary>
         /// The remembered printer and copy count are applied only if that printer is still
@@ -217,8 +218,8 @@ namespace ZallaDor.Reports.VDDReport
 
         private void PageFooter_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            // Only the first footer ever printed by this instance appears, because the flag is
-            // never set back.
+            // Only the first footer printed in each document build appears; the flag is set back
+            // when the report starts building.
             e.Cancel = !printFooter;
             printFooter = false;
         }
