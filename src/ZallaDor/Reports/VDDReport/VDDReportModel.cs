@@ -184,11 +184,11 @@ namespace ZallaDor.Reports.VDDReport
                 {
                     header.RRow2B = element.Value;
                 }
-                if ((element = e.Element("H36")) != null)
+                if ((element = e.Element("H36")) != null && element.Value.Length >= 8)
                 {
                     // H36 is read as yyyyMMdd, so "20240131" renders as "31. 01. 2024". A value
-                    // shorter than eight characters throws here, unlike CRES03 below, which checks
-                    // its length first.
+                    // shorter than eight characters is skipped, and CRES03 below also checks its
+                    // length first.
                     header.Par0Date = string.Format("{0}. {1}. {2}", element.Value.Substring(6, 2), element.Value.Substring(4, 2), element.Value.Substring(0, 4));
                 }
                 if (IsEXS)
@@ -607,10 +607,9 @@ namespace ZallaDor.Reports.VDDReport
             {
                 if ((element = element2.Element("GC01")) != null)
                 {
-                    // This requires Par31B to be set from G04 first; without G04, .Length on null
-                    // throws NullReferenceException. GC01 is appended in brackets, for example
+                    // GC01 is appended in brackets after the G04 text, if any, for example
                     // "ABC (X1)".
-                    detailItem.Par31B = string.Format("{0}{1}{2}", detailItem.Par31B, detailItem.Par31B.Length > 0 ? " " : "",
+                    detailItem.Par31B = string.Format("{0}{1}{2}", detailItem.Par31B, !string.IsNullOrEmpty(detailItem.Par31B) ? " " : "",
                         string.Format("({0})", element.Value));
                 }
             }
