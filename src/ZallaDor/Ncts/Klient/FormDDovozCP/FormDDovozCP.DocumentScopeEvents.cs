@@ -189,9 +189,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
             foreach (var goodsItem in goodsShipmentItem.GoodsShipmentItem)
             {
-                // Items without DV1_P11a are skipped entirely, so their statistical value and DV1
-                // totals keep their old values even when the rate changes.
-                if (goodsItem.DV1_P11a == null)
+                // Items with neither DV1_P11a nor an invoiced amount are skipped entirely. Items
+                // without DV1_P11a keep their DV1 totals.
+                if (goodsItem.DV1_P11a == null && goodsItem.Commodity_InvoiceLine_itemAmountInvoiced == null)
                 {
                     continue;
                 }
@@ -210,7 +210,10 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                             (goodsValuationStatic + (goodsItem.Prices_TransportCostsForStatistical == null ? 0 : goodsItem.Prices_TransportCostsForStatistical.Value)) * 100
                             ) / 100;
 
-                        DV1Recalculate(goodsItem, goodsShipmentItem.exchangeRate);
+                        if (goodsItem.DV1_P11a != null)
+                        {
+                            DV1Recalculate(goodsItem, goodsShipmentItem.exchangeRate);
+                        }
                     }
                 }
             }
@@ -324,9 +327,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 form?.Validate();
             }
 
-            // The rate always comes from the first goods shipment, so at least one shipment must
-            // exist. The recalculation targets the selected item.
-            DV1Recalculate(GoodsShipmentItemSelectedItem, ddovozCP.GoodsShipment[0].exchangeRate);
+            // The rate comes from the selected goods shipment. The recalculation targets the
+            // selected item.
+            DV1Recalculate(GoodsShipmentItemSelectedItem, GoodsShipmentSelectedItem.exchangeRate);
 
             teDV1_P12.EditValue = GoodsShipmentItemSelectedItem.DV1_P12;
             teDV1_P18.EditValue = GoodsShipmentItemSelectedItem.DV1_P18;
