@@ -258,7 +258,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 using (var cmd = new System.Data.SqlClient.SqlDataAdapter(
                     @"SELECT *
                                FROM [EsusImportBridge].[dbo].[MDBCondata]
-                               WHERE ([CON-BUL-ID-CON-ORIG]>=@CON_BUL_ID) AND ([CON-ID]=@CON_ID)
+                               WHERE ([CON-BUL-ID-CON-ORIG]=@CON_BUL_ID) AND ([CON-ID]=@CON_ID)
                                ORDER BY [CNA-CON-SEQ-ID]",
                     conn))
                 {
