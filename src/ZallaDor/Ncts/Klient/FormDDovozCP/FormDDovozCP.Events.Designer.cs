@@ -123,7 +123,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 {
                     HEAD = new TARICObjects_ImportT3.IMPORTT3HEAD()
                     {
-                        SADTYPE = TARICObjects_ImportT3.IMPORTT3HEADSADTYPE.Export,
+                        SADTYPE = TARICObjects_ImportT3.IMPORTT3HEADSADTYPE.Item1,
                         AB = DateTime.Now,
                         P14VAT = true
                     }
