@@ -232,7 +232,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
                 foreach (var gs in _doc.GoodsShipment)
                 {
-                    gs.Metadata_IsSingleArrivalTransportMeansForGoodsShipment = HasProcedureDifferentDataInItems(gs) == false;
+                    gs.Metadata_IsSingleProcedureForGoodsShipment = HasProcedureDifferentDataInItems(gs) == false;
                 }
             }
 
