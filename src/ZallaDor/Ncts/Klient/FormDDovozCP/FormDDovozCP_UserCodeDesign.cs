@@ -532,7 +532,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 			// above.
 			gcGoodsShipment_Consignment_ActiveBorderTransportMeans_nationality.DataBindings.Add("SelectedValue", this.bsGoodsShipment, "Consignment_ActiveBorderTransportMeans_nationality", true, DataSourceUpdateMode.OnPropertyChanged, null);
 
-			ceIsSingleProcedureForGoodsShipment.DataBindings.Add("CheckState", this.bsGoodsShipment, "Metadata_IsSingleArrivalTransportMeansForGoodsShipment", true, DataSourceUpdateMode.OnPropertyChanged, CheckState.Unchecked);
+			ceIsSingleProcedureForGoodsShipment.DataBindings.Add("CheckState", this.bsGoodsShipment, "Metadata_IsSingleProcedureForGoodsShipment", true, DataSourceUpdateMode.OnPropertyChanged, CheckState.Unchecked);
 
 			// From here on, the editors follow bsGoodsShipmentItem, the current goods item, not
 			// the shipment. The item has its own buyer, seller, exporter, dispatch and destination
