@@ -382,6 +382,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
                 var importTools = new ImportTools(this.cis);
                 var pd = importTools.importDDovozCP_GPA(openFileDialog.FileName, xmlDoc);
+                this.GoodsShipmentItemSelectedItem.PreviousDocument = this.GoodsShipmentItemSelectedItem.PreviousDocument ?? [];
                 foreach (var item in pd)
                 {
                     // Count is read again after each Add, so imported rows continue the existing
