@@ -56,13 +56,12 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
             if (!_isNew)
             {
-                // The backup copies the GuaranteeReference list reference, not its items, so
-                // reference edits made in the dialog already show in the backup and Storno does
-                // not undo them.
+                // The backup holds its own copy of the GuaranteeReference list, so references
+                // added or removed in the dialog do not change the backup and Storno restores them.
                 _backupData = new Guarantee()
                 {
                     guaranteeType = data.guaranteeType,
-                    GuaranteeReference = data.GuaranteeReference,
+                    GuaranteeReference = data.GuaranteeReference == null ? null : new List<GuaranteeReference>(data.GuaranteeReference),
                 };
             }
 
