@@ -71,11 +71,10 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             int selectedItemNumber = selectedItem.declarationGoodsItemNumber.Value;
 
             // The first item has nothing above it to copy from.
-            if (selectedItemNumber > 1)
+            if (Items.IndexOf(selectedItem) > 0)
             {
-                // First throws if no item has the number one below, such as after a gap left by a
-                // deletion.
-                WriteOffRequestItem sourceItem = Items.First(item => item.declarationGoodsItemNumber == (selectedItemNumber - 1));
+                // Takes the item just above in this operation's list.
+                WriteOffRequestItem sourceItem = Items[Items.IndexOf(selectedItem) - 1];
                 WriteOffRequestItem destinationItem = Items.First(item => item.declarationGoodsItemNumber == (selectedItemNumber));
                 CopyItem(sourceItem, destinationItem);
 
@@ -94,8 +93,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // Replaces the row with a fresh copy so the two items share no nested objects.
             WriteOffRequestItem item = sourceItem.DeepCopyJson(true, false);
             item.declarationGoodsItemNumber = destinationItem.declarationGoodsItemNumber;
-            // Assumes numbers match list positions starting at 1; number 3 is written to index 2.
-            var itemIndex = destinationItem.declarationGoodsItemNumber.Value - 1;
+            // Writes to the destination item's position in this operation's list.
+            var itemIndex = Items.IndexOf(destinationItem);
             Items[itemIndex] = item;
         }
     }
