@@ -366,7 +366,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
                             {
                                 //vypočtení nové položky
                                 {
-                                    // The list is used as it stands, with no null replacement.
+                                    // A null list is replaced on the item itself before use.
+                                    goodsShipmentItem.PreviousDocument = goodsShipmentItem.PreviousDocument ?? new List<PreviousDocument>();
                                     var parsedPreviousDocumentsList = goodsShipmentItem.PreviousDocument;
                                     var newCreatedPreviousDocument = new PreviousDocument
                                     {
