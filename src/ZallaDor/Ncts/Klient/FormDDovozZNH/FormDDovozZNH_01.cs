@@ -132,7 +132,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
             // The model gets the sum rounded up to two decimals; DoRecount then reads the editors
             // again and rebuilds the totals.
             gsi.TransportAndInsuranceCostToTheDestination_amount = CeilTo2(transAmount.Value);
-            teTransportAndInsuranceCostToTheDestination_amount.EditValue = transAmount;
+            teTransportAndInsuranceCostToTheDestination_amount.EditValue = gsi.TransportAndInsuranceCostToTheDestination_amount;
             DoRecount();
         }
 
