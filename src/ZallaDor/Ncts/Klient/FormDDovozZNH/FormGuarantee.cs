@@ -40,12 +40,14 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
             Data = data;
             _isNew = isNew;
             _showReferenceEditor = showReferenceEditor;
-            // The backup holds the same list object as data, not a copy of its entries.
+            // The backup holds a separate list with the same entries as data.
             if (!_isNew)
                 _backupData = new Guarantee
                 {
                     guaranteeType = data.guaranteeType,
-                    GuaranteeReference = data.GuaranteeReference
+                    GuaranteeReference = data.GuaranteeReference == null
+                        ? null
+                        : new List<GuaranteeReference>(data.GuaranteeReference)
                 };
             // Bound before InitializeComponent, while Data.GuaranteeReference may still be null;
             // BindData replaces a null list afterwards.
