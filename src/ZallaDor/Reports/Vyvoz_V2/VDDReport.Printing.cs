@@ -250,8 +250,8 @@ namespace ZallaDor.Reports.Vyvoz_V2
         }
 
         /// <summary>
-        /// This flag is never set back to true, so the footer prints on the first BeforePrint only
-        /// and is cancelled on every later one for this instance.
+        /// This flag is set back to true at the start of each build, so the footer prints on the first
+        /// BeforePrint only and is cancelled on every later one in that build.
         /// </summary>
         private bool printFooter = true;
         private void PageFooter_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -331,6 +331,8 @@ namespace ZallaDor.Reports.Vyvoz_V2
 
         private void VDDReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
+            printFooter = true;
+
             // Both first-item rows are set on every build, so a changed model flag takes effect
             // the next time the document is created.
             if (this.Model.ShowFirstItemOnFirstPage)
