@@ -44,7 +44,7 @@ namespace ZallaDor.Reports.Vyvoz_V2
             // but go to three separate cells.
             this.SetControlValueFromCode(this.xrTableCell155, 1, leftReportStringFormat);  // <Создатель/>
             this.SetControlValueFromCode(this.xrTableCell156, 2, leftReportStringFormat);  // <Создатель/>
-            this.SetControlValueFromCode(this.xrTableCell197, 3, leftReportStringFormat);  // <Создатель/>
+            this.SetControlValueFromCode(this.xrTableCell157, 3, leftReportStringFormat);  // <Создатель/>
 
             this.SetControlValueFromCode(this.xrTableCell158, 4, leftReportStringFormat);  // <Собственник_и_зарегистрированный_товарный_знак/>
 
