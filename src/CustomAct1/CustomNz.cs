@@ -8,6 +8,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Security.Principal;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -1020,8 +1021,8 @@ namespace CustomAct1
                 System.IO.Directory.CreateDirectory(tempFolderPath);
 
                 // Grant modified permitions 
-                NTFS.GrantModifyAccessToFolder("Everyone", zipFilePath);
-                NTFS.GrantModifyAccessToFolder("Everyone", tempFolderPath);
+                NTFS.GrantModifyAccessToFolder(WindowsIdentity.GetCurrent().Name, zipFilePath);
+                NTFS.GrantModifyAccessToFolder(WindowsIdentity.GetCurrent().Name, tempFolderPath);
 
 
                 System.IO.Compression.ZipFile.ExtractToDirectory(zipFilePath, tempFolderPath);
