@@ -101,10 +101,9 @@ namespace CustomAct1
             {
                 string hesloKUlozeni = heslo;
                 if (hesloKUlozeni.Trim() == "<neuvedeno>") { hesloKUlozeni = string.Empty; }
-                ZapisHodnotuDoKonfiguracnihoSouboru(cestaKeKonfigu, "DbUserId", hesloKUlozeni);
                 if (heslo != null)
                 {
-                    ZapisHodnotuDoKonfiguracnihoSouboru(cestaKeKonfigu, "DbPassword", ZakryptujHeslo(heslo));
+                    ZapisHodnotuDoKonfiguracnihoSouboru(cestaKeKonfigu, "DbPassword", ZakryptujHeslo(hesloKUlozeni));
                     ZapisHodnotuDoKonfiguracnihoSouboru(cestaKeKonfigu, "DbPasswordEncrypted", "true");
                     heslo = null;
                 }
@@ -170,7 +169,7 @@ namespace CustomAct1
             else
                 nastaveni.DbPasswordEncrypted = false;
 
-            if (configFilePath.ToLower().Contains("admincon.config") || configFilePath.ToLower().Contains("postline.config"))
+            if (configFilePath.ToLower().Contains("admincon.config") || configFilePath.ToLower().Contains("postline.config") || configFilePath.ToLower().Contains("admincon.exe.config") || configFilePath.ToLower().Contains("postline.exe.config"))
             {
                 nastaveni.AppServerURL = PrectiHodnotuVKonfiguracnimSouboru(configFilePath, "AppServerURL");
             }
