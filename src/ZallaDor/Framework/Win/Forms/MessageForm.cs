@@ -73,6 +73,7 @@ namespace ZallaDor.Framework.Win.Forms
             // ControlBox is off, so the only way out is ctrlClose. Enter and Esc both trigger it,
             // because it is both AcceptButton and CancelButton.
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void FormMessage_Click(object sender, EventArgs e)
