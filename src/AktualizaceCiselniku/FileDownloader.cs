@@ -18,13 +18,13 @@ namespace AktualizaceCiselniku
             var localUncompressPath = Path.Combine(tmpDir, "JalvenixExtractedContent"); //extract the file to temp dir; location will be returned as output
 
             // Old files must be removed because ExtractToDirectory throws when an entry's file
-            // already exists. Only top-level files are deleted, so subfolders left by an earlier
-            // run remain.
+            // already exists. Files in subfolders are deleted as well; the empty subfolders left
+            // by an earlier run remain.
             if (Directory.Exists(localUncompressPath))
             {
                 try
                 {
-                    foreach (var file in Directory.GetFiles(localUncompressPath))
+                    foreach (var file in Directory.GetFiles(localUncompressPath, "*", SearchOption.AllDirectories))
                     {
                         File.Delete(file);
                     }
