@@ -497,6 +497,7 @@ namespace AktualizaceCiselniku
 				try
 				{
 					SqlTransaction trans = null;
+					bool allTablesUpdated = true;
 
 					foreach (DataTable table in ds.Tables)
 					{
@@ -534,10 +535,12 @@ namespace AktualizaceCiselniku
 							logMessage(ds.Tables.IndexOf(table).ToString("000") + $": Aktualizace {table.TableName}..." + " Error", false);
 							logMessage("Aktualizace číselníků - Chyba při aktualizaci číselníku " + table.TableName + ": /n " + ex.ToString(), false);
 							exitCode = 4;
+							allTablesUpdated = false;
 						}
 					}
 
 					// Uložení verze číselníků
+					if (allTablesUpdated)
 					using (SqlCommand comm = new SqlCommand(@"DELETE FROM Nastaveni WHERE Klic = 'CiselnikyVerze';
 								INSERT INTO Nastaveni (Klic, Hodnota) VALUES ('CiselnikyVerze', @verze)", conn))
 					{
@@ -1384,6 +1387,7 @@ namespace AktualizaceCiselniku
 				{
 					SqlTransaction trans = null;
 					int processedCount = 0;
+					bool allTablesUpdated = true;
 					
 					foreach (DataTable table in ds.Tables)
 					{
@@ -1451,10 +1455,12 @@ namespace AktualizaceCiselniku
 							PrintMessage(ds.Tables.IndexOf(table).ToString("000") + $": Aktualizace {table.TableName}..." + " X", false);
 							Log.Write("Aktualizace číselníků - Chyba při aktualizaci číselníku " + table.TableName + ": " + ex.ToString());
 							exitCode = 4;
+							allTablesUpdated = false;
 						}
 					}
 
 					// Uložení verze číselníků
+					if (allTablesUpdated)
 					using (SqlCommand comm = new SqlCommand(@"DELETE FROM Nastaveni WHERE Klic = 'CiselnikyVerze';
                 INSERT INTO Nastaveni (Klic, Hodnota) VALUES ('CiselnikyVerze', @verze)", conn))
 					{
