@@ -1609,6 +1609,7 @@ namespace AktualizaceCiselniku
                 if (useWebService)
                 {
                     // A failure while updating rates is only reported; it does not stop the run.
+                    tr = conn.BeginTransaction();
                     try
                     {
                         SendMessage("Zpracovávám kurz.xml...");
@@ -1617,10 +1618,12 @@ namespace AktualizaceCiselniku
                         DeleteTable("cs_kurz", conn, tr);
                         xml = GetXmlFromWebService("kurz.xml");
                         ProcessKurz2(xml, conn, tr);
+                        tr.Commit();
                     }
                     catch
                     {
                         SendMessage("Nepodařilo se aktualizovat kurzy.");
+                        tr.Rollback();
                     }
                 }
                 else
