@@ -258,7 +258,7 @@ namespace ZallaDor.Reports.T2LReport
                 }
                 header.Par14Row3 = par14Row3;
                 // 14A - EORI zakazniku
-                if ((element = element_REP.Element("rep07N")) != null)
+                if ((element = element_REP.Element("REP07N")) != null)
                 {
                     header.Par14EORI = element.Value;
                 }
