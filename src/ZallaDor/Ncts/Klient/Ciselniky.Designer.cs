@@ -441,7 +441,9 @@ namespace ZallaDor.Ncts.Klient {
 			try
 			{
 				if (price.Length < 4) throw new Exception();
-				decimal val = GetPriceValue(price) * GetExchangeRate(GetPriceCurrency(price));
+				decimal kurz = GetExchangeRate(GetPriceCurrency(price));
+				if (kurz == 0) throw new Exception();
+				decimal val = GetPriceValue(price) * kurz;
 				return ceiling ? Math.Ceiling(val).ToString() : val.ToString();
 			}
 			catch (Exception)
