@@ -500,6 +500,7 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 					GUU.GUU06 = reader.GetNodeAsDatum("/*/GU/GUF[" + i.ToString() + "]/GUU[" + j.ToString() + "]/GUU06");
 					GUU.GUU08 = reader.GetNodeAsDesetinneCislo("/*/GU/GUF[" + i.ToString() + "]/GUU[" + j.ToString() + "]/GUU08");
 					GUU.GUU09 = reader.GetNodeAsString("/*/GU/GUF[" + i.ToString() + "]/GUU[" + j.ToString() + "]/GUU09");
+					GUU.GUU12 = reader.GetNodeAsDesetinneCislo("/*/GU/GUF[" + i.ToString() + "]/GUU[" + j.ToString() + "]/GUU12");
 				}
 
 				GUF.GUC01 = reader.GetNodeAsDesetinneCislo("/*/GU/GUF[" + i.ToString() + "]/GUC/GUC01");
