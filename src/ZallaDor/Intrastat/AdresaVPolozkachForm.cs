@@ -241,7 +241,6 @@ namespace ZallaDor.Intrastat
 			this.txtNázevJméno.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
 			this.txtNázevJméno.Properties.MaxLength = 40;
-			this.txtNázevJméno.Properties.Click += new System.EventHandler(this.txtNázevJméno_Properties_Click);
 			this.txtNázevJméno.Size = new System.Drawing.Size(231, 28);
 			this.txtNázevJméno.TabIndex = 0;
 			// 
