@@ -42,19 +42,19 @@ namespace ZallaDor.Intrastat
                 // item list. A line without ": " is shown as a single paragraph.
                 string[] line = ln.Split(new string[] { ": " }, 100, StringSplitOptions.RemoveEmptyEntries);
                 if (line.Count() == 1)
-                    formated += string.Format("<p>{0}!</p>", line[0]);
+                    formated += string.Format("<p>{0}!</p>", System.Net.WebUtility.HtmlEncode(line[0]));
                 else
                 {
                     // Items are separated by "! ", and the "!" is added back when each item is
                     // printed.
                     string[] items = line[1].Split(new string[] { "! " }, 100, StringSplitOptions.RemoveEmptyEntries);
-                    formated += string.Format("<p style=\"margin-bottom: 0;color: darkblue;\"><strong>{0}</strong></p>", line[0]);
+                    formated += string.Format("<p style=\"margin-bottom: 0;color: darkblue;\"><strong>{0}</strong></p>", System.Net.WebUtility.HtmlEncode(line[0]));
                     if (items.Count() > 0)
                     {
                         formated += "<ul style=\"margin-top: 0;\">";
                         foreach (string item in items)
                         {
-                            formated += string.Format("<li>{0}!</li>", item);
+                            formated += string.Format("<li>{0}!</li>", System.Net.WebUtility.HtmlEncode(item));
                         }
                         formated += "</ul>";
                     }
