@@ -812,7 +812,7 @@ namespace ZallaDor.Intrastat
 		private void viewIS_P_InitNewRow(object sender, InitNewRowEventArgs e)
 		{
 			int num = 0;
-			if (dtIS_P.Rows.Count > 0)
+			if (dtIS_P.Select(null, null, DataViewRowState.CurrentRows).Length > 0)
 			{
 				// Compute is not run on an empty table. With no rows, numbering starts at 1.
 				num = Convert.ToInt32(dtIS_P.Compute("max(pc)", string.Empty));
@@ -823,7 +823,7 @@ namespace ZallaDor.Intrastat
 			{
 				return;
 			}
-			int dataSourceRowIndex = viewIS_P.GetDataSourceRowIndex(num2);
+			int dataSourceRowIndex = dtIS_P.Rows.IndexOf(viewIS_P.GetDataRow(num2));
 			if (viewIS_P.FocusedColumn.FieldName != "partner_DIC")
 			{
 				viewIS_P.SetRowCellValue(e.RowHandle, colpartner_DIC, dtIS_P.Rows[dataSourceRowIndex]["partner_DIC"]);
@@ -1325,7 +1325,7 @@ namespace ZallaDor.Intrastat
 		private void viewIS_P_ClipboardRowPasting(object sender, ClipboardRowPastingEventArgs e)
 		{
 			int num = 0;
-			if (dtIS_P.Rows.Count > 0)
+			if (dtIS_P.Select(null, null, DataViewRowState.CurrentRows).Length > 0)
 			{
 				num = Convert.ToInt32(dtIS_P.Compute("max(pc)", string.Empty));
 			}
@@ -1376,7 +1376,7 @@ namespace ZallaDor.Intrastat
 				case CustomSummaryProcess.Calculate:
 				{
 					object fieldValue = e.FieldValue;
-					if (fieldValue != null)
+					if (fieldValue != null && fieldValue != DBNull.Value)
 					{
 						// The value is cast straight to string, which assumes the "_ci" columns
 						// hold strings.
