@@ -96,6 +96,7 @@ namespace ZallaDor.Intrastat
             // holds the unsaved edits.
             this.SaveData();
             IntrastatDb.ReFillKlist();
+            this.gcCustom.DataSource = IntrastatDb.icis.Tables["Klist"];
             // The profile lookup gets a fresh DataView after the refill, so it lists the profile
             // names as now stored.
             this.riGCprofil.DataSource = new DataView(IntrastatDb.icis.Tables["profil_kurzu"], "", "profil_kurzu", DataViewRowState.CurrentRows);
@@ -147,6 +148,7 @@ namespace ZallaDor.Intrastat
             IntrastatDb.ReFillKlist();
             this.gcCNB.DataSource = IntrastatDb.icis.Tables["KlistCNB"];
             this.gcCNB.EndUpdate();
+            this.gcCustom.DataSource = IntrastatDb.icis.Tables["Klist"];
         }
         /// <summary> 
         /// Clean up any resources being used.
