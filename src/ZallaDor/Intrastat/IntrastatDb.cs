@@ -310,7 +310,7 @@ namespace ZallaDor.Intrastat
             // Reads the new identity back into the key column through FirstReturnedRecord.
             // UpdateIS depends on this to copy the header id into its lines.
             ic.CommandText += "; SELECT " + keyName + " = SCOPE_IDENTITY()";
-            da.InsertCommand = new SqlCommand();
+            da.InsertCommand = new SqlCommand("", con);
             da.InsertCommand.CommandText = ic.CommandText;
             
             // The parameters are moved off the builder's command because a SqlParameter can belong
@@ -490,6 +490,8 @@ namespace ZallaDor.Intrastat
         public static void UpdateKlistCNB()
         {
             SqlConnection cn = new SqlConnection(IntrastatDb.ConnectionString);
+            try
+            {
             cn.Open();
             SqlTransaction t = cn.BeginTransaction();
             SqlCommand cm = new SqlCommand("Delete FROM KlistCNB", cn);
@@ -585,6 +587,11 @@ namespace ZallaDor.Intrastat
                 }
             }
             t.Commit();
+            }
+            finally
+            {
+                cn.Close();
+            }
         }
 
         public static string FormatPrice(object value)
