@@ -71,8 +71,8 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
             // Caps the list at 99 entries: with 99 present the click does nothing.
             if (communication.Count() > 98) return;
 
-            // New entries are numbered count plus one, but deletion never renumbers here, so
-            // numbers can repeat or leave gaps.
+            // New entries are numbered count plus one; deletion renumbers the remaining entries
+            // so numbers stay unique and without gaps.
             var newForm = new FormCommunication(new communication { sequenceNumber = communication.Count() + 1 }, _ciselniky, true);
             newForm.ShowDialog(this);
             if (newForm.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -97,6 +97,10 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
             // error from that setter is swallowed.
             int ix = view.FocusedRowHandle;
             communication.Remove(item);
+            for (int i = 0; i < communication.Count; i++)
+            {
+                communication[i].sequenceNumber = i + 1;
+            }
             grid.RefreshDataSource();
             try
             {
