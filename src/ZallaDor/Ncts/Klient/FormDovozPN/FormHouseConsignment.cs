@@ -82,9 +82,15 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
             _backupData.sequenceNumber = data.sequenceNumber;
             _backupData.transportDocument_referenceNumber = data.transportDocument_referenceNumber;
             _backupData.transportDocument_type = data.transportDocument_type;
-            // Copies the list but not its items, so edits made inside an existing previous
-            // document are not captured here.
-            _backupData.previousDocument = data.previousDocument?.ToList();
+            // Copies the list and its items, so edits made inside an existing previous
+            // document do not change the backup.
+            _backupData.previousDocument = data.previousDocument?.Select(p => new PostLine.DataEF.Models.DovozPN.previousDocument()
+            {
+                sequenceNumber = p.sequenceNumber,
+                type = p.type,
+                referenceNumber = p.referenceNumber,
+                goodsItemNumber = p.goodsItemNumber
+            }).ToList();
         }
 
         void UndoData()
