@@ -97,7 +97,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 
             if (form.DialogResult == DialogResult.OK)
                 tcpv.HDOPRH.Add(form.txtTotoznost.Text != null && form.txtTotoznost.Text.Trim().Length > 0 ? form.txtTotoznost.Text.Trim() : null, Uživatel.Nastavení.Jazyk, 
-                    form.cmbStatniPrislusnost.EditValue.ToString() != "" ? form.cmbStatniPrislusnost.EditValue.ToString() : null);
+                    form.cmbStatniPrislusnost.EditValue != null && form.cmbStatniPrislusnost.EditValue.ToString() != "" ? form.cmbStatniPrislusnost.EditValue.ToString() : null);
 
             form.Dispose();
 
@@ -127,7 +127,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             // null.
             if (form.DialogResult == DialogResult.OK)
                 tcpv.HDOPRH[gridDPHranice.CurrentRowIndex] = new HDOPRH(form.txtTotoznost.Text.Trim().Length > 0 ? form.txtTotoznost.Text.Trim() : null, Uživatel.Nastavení.Jazyk,
-                                                            form.cmbStatniPrislusnost.EditValue.ToString() != "" ? form.cmbStatniPrislusnost.EditValue.ToString() : null);
+                                                            form.cmbStatniPrislusnost.EditValue != null && form.cmbStatniPrislusnost.EditValue.ToString() != "" ? form.cmbStatniPrislusnost.EditValue.ToString() : null);
 
             form.Dispose();
         }
