@@ -40,8 +40,9 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                         }
 
                         // The source item is picked 1-based in the dialog, so subtract one to get
-                        // the list index. Entry 3, for example, reads tcpv.G[2].
-                        G polozka = (G)tcpv.G[zdrojaPolozka - 1];
+                        // the list index. Entry 3, for example, reads G[2] of a separately parsed copy
+                        // of the declaration, so the source item keeps its own object and number.
+                        G polozka = (G)TcpVydane.Parse(cis, tcpv.ToString()).G[zdrojaPolozka - 1];
 
                         // Replaces the current item with the source item at the same position. G01
                         // is then renumbered to the 1-based position of the target, so the copy
