@@ -359,12 +359,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             }
 
             gridPolozkyZbozi.Redraw = true;
-            // Rows counts the header row, so an index equal to the item count still passes this
-            // check, and [index + 1, 0] may then point past the last row. Otherwise focus falls
-            // back to the first item, which assumes at least one item exists.
-            if (gridPolozkyZbozi.Rows > indexVybranéPoložky)
+            // Rows counts the header row, so the index must be below Rows - 1 for
+            // [index + 1, 0] to exist. Otherwise focus falls back to the first item, when one exists.
+            if (gridPolozkyZbozi.Rows > indexVybranéPoložky + 1)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[indexVybranéPoložky + 1, 0]);
-            else
+            else if (tcpv.G.Count > 0)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[1, 0]);
 
             for (int i = 0; i < 5; i++)
@@ -448,7 +447,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             // not exist.
             if (this.Zajištění.Count > 0)
             {
-                if (gridZajisteni.Rows > indexVybranéhoZajištění)
+                if (gridZajisteni.Rows > indexVybranéhoZajištění + 1)
                     gridZajisteni.SetFocusCell(this.gridZajisteni[indexVybranéhoZajištění + 1, 0]);
                 else
                     gridZajisteni.SetFocusCell(this.gridZajisteni[1, 0]);
