@@ -125,7 +125,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			
 			if (form.ShowDialog(this) == DialogResult.OK)
 			{
-				// The saved object takes the selected id and only the dialog fields copied below.
+				// The saved object takes the selected id, the dialog fields and the stored flags copied below.
 				Zajištění zaj = new Zajištění(VybranéId);
 				zaj.Typ = form.Typ;
 				zaj.ReferenčníČíslo = form.ReferenčníČíslo;
@@ -134,6 +134,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 				zaj.PřístupovýKód = form.PřístupovýKód;
 				zaj.Poznámka = form.Poznámka;
                 zaj.Pracoviste = form.Pracoviste;
+				zaj.NeplatíProES = VybranéZajištění.NeplatíProES;
+				zaj.NeplatíProStátyString = VybranéZajištění.NeplatíProStátyString;
 
 				_páťa.UpravZajištění(zaj);
 
