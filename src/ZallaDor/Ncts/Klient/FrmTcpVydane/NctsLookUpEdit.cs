@@ -137,7 +137,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			System.Data.DataView dw = ((System.Data.DataTable) Properties.DataSource).DefaultView;
 
 			for (int i = 0; i < dw.Count; i++)
-				if (dw[i][Properties.DisplayMember] == EditValue) {
+				if (object.Equals(dw[i][Properties.DisplayMember], EditValue)) {
 					index = i;
 					break;
 				}
