@@ -31,6 +31,8 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             }
             catch (FormatException)
             { return false; }
+            catch (OverflowException)
+            { return false; }
 
             return true;
         }
