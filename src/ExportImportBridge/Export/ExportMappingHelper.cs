@@ -17,6 +17,9 @@ namespace ExportImportBridge.Export
     {
         // Reflexní cache vlastností podle typu.
         private static readonly ConcurrentDictionary<Type, PropertyInfo[]> PropertyCache = new ConcurrentDictionary<Type, PropertyInfo[]>();
+        // Objekty, které se právě mapují v aktuálním vlákně.
+        [ThreadStatic]
+        private static List<object> _objectsInProgress;
         /// <summary>
         /// Used both as the filler for unresolved placeholders and as a sentinel, compared ignoring
         /// case, when the extractor gives back this same text.
@@ -167,7 +170,7 @@ namespace ExportImportBridge.Export
                             if (value is System.Collections.IEnumerable enumerable && !(value is string) && p.PropertyType.IsGenericType)
                             {
                                 var elementType = p.PropertyType.GetGenericArguments().FirstOrDefault();
-                                if (elementType != null && !(elementType.IsPrimitive || elementType == typeof(string)))
+                                if (elementType != null && !IsSimpleType(elementType))
                                 {
                                     var childRecords = new List<Dictionary<string, object>>();
                                     foreach (var element in enumerable)
@@ -214,12 +217,17 @@ namespace ExportImportBridge.Export
             if (obj == null)
                 return result;
 
+            var inProgress = _objectsInProgress ?? (_objectsInProgress = new List<object>());
+            if (inProgress.Any(o => ReferenceEquals(o, obj)))
+                return result;
+            inProgress.Add(obj);
+
             try
             {
                 var type = obj.GetType();
 
-                // Recursion has no depth limit or cycle check, so object graphs that refer back to
-                // themselves never finish.
+                // Recursion has no depth limit; an object already being mapped higher up yields an
+                // empty dictionary.
                 foreach (var p in PropertyCache.GetOrAdd(type, t => t.GetProperties()))
                 {
                     try
@@ -231,7 +239,7 @@ namespace ExportImportBridge.Export
                             if (value is System.Collections.IEnumerable enumerable && !(value is string) && p.PropertyType.IsGenericType)
                             {
                                 var elementType = p.PropertyType.GetGenericArguments().FirstOrDefault();
-                                if (elementType != null && !(elementType.IsPrimitive || elementType == typeof(string)))
+                                if (elementType != null && !IsSimpleType(elementType))
                                 {
                                     var childRecords = new List<Dictionary<string, object>>();
                                     foreach (var element in enumerable)
@@ -259,8 +267,19 @@ namespace ExportImportBridge.Export
             {
                 Logger.LogError(ex, "ExportMappingHelper");
             }
+            finally
+            {
+                inProgress.RemoveAt(inProgress.Count - 1);
+            }
 
             return result;
+        }
+
+        private static bool IsSimpleType(Type type)
+        {
+            var t = Nullable.GetUnderlyingType(type) ?? type;
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal)
+                || t == typeof(DateTime) || t == typeof(DateTimeOffset) || t == typeof(TimeSpan) || t == typeof(Guid);
         }
 
         private static string SanitizeFileName(string name)
