@@ -18,6 +18,7 @@ namespace ExportImportBridge.Export.Formats
 
         public void FormatDataToFile(IEnumerable<Dictionary<string, object>> data, IEnumerable<IItemMapping> mappings, string filePath)
         {
+            SpreadsheetControl spreadsheetControl = null;
             try
             {
                 var columnMappings = mappings.Where(m => m.MappingType == ItemMappingType.Column).ToList();
@@ -29,7 +30,8 @@ namespace ExportImportBridge.Export.Formats
 
                 // A SpreadsheetControl is created only to obtain its document; this is a Windows
                 // Forms control.
-                IWorkbook workbook = new SpreadsheetControl().Document;
+                spreadsheetControl = new SpreadsheetControl();
+                IWorkbook workbook = spreadsheetControl.Document;
                 Worksheet worksheet = workbook.Worksheets[0];
 
                 // Write headers
@@ -69,6 +71,10 @@ namespace ExportImportBridge.Export.Formats
             catch (Exception ex)
             {
                 throw new InvalidOperationException($"Nepodařilo se uložit Excel soubor '{filePath}': {ex.Message}", ex);
+            }
+            finally
+            {
+                spreadsheetControl?.Dispose();
             }
         }
 
