@@ -341,16 +341,17 @@ namespace ExportImportBridge.Export.Formats
                     {
                         // Create wrapper element using proper namespace-aware approach
                         XmlElement itemWrapper;
+                        string wrapperName = !string.IsNullOrEmpty(mapping.ElementName) ? mapping.ElementName : (!string.IsNullOrEmpty(mapping.Element) ? mapping.Element : "Item");
                         if (!string.IsNullOrEmpty(currentNamespace))
                         {
                             // Wrapper name precedence is ElementName, then Element, then "Item";
                             // this differs from CreateXmlElement, which prefers Element. An empty
-                            // ElementName is not skipped.
-                            itemWrapper = xmlDoc.CreateElement(mapping.ElementName ?? mapping.Element ?? "Item", currentNamespace);
+                            // ElementName is skipped.
+                            itemWrapper = xmlDoc.CreateElement(wrapperName, currentNamespace);
                         }
                         else
                         {
-                            itemWrapper = xmlDoc.CreateElement(mapping.ElementName ?? mapping.Element ?? "Item");
+                            itemWrapper = xmlDoc.CreateElement(wrapperName);
                         }
 
                         // Process children of the collection wrapper
@@ -388,9 +389,10 @@ namespace ExportImportBridge.Export.Formats
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown, so the document is still saved with the
-                // items built before the failure.
+                // Errors are logged and rethrown, so the export fails instead of saving an
+                // incomplete document.
                 Logger.LogError($"Chyba při zpracování Elements kolekce '{mapping.PostlineValue}': {ex.Message}");
+                throw;
             }
         }
 
@@ -442,9 +444,9 @@ namespace ExportImportBridge.Export.Formats
                     return nullableBoolValue.HasValue ? (nullableBoolValue.Value ? "1" : "0") : "";
                 }
 
-                // ToString uses the current culture, so decimal numbers may be written with a
-                // comma separator.
-                return value.ToString();
+                // Numbers are converted with the invariant culture, so decimal numbers use a
+                // dot separator; a date without a format keeps the current culture.
+                return value is DateTime ? value.ToString() : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
