@@ -81,7 +81,7 @@ namespace ExportImportBridge.Mapping
 
                 // Not found in cache, check properties and fields
                 PropertyInfo property = null;
-                // Every public instance property and field already has an accessor, so these
+                // Every readable non-indexed public instance property and field already has an accessor, so these
                 // reflection fallbacks only run if accessor building missed a member.
                 if (metadata.Properties?.TryGetValue(postlineValue, out property) == true)
                 {
@@ -121,6 +121,9 @@ namespace ExportImportBridge.Mapping
             // Cache properties
             foreach (var prop in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
+                if (!prop.CanRead || prop.GetIndexParameters().Length > 0)
+                    continue;
+
                 properties[prop.Name] = prop;
                 var accessor = CreatePropertyGetter(prop);
                 // Fields are added after properties, so a field whose name matches a property
