@@ -487,10 +487,13 @@ namespace ExportImportBridge.Models
             // First, establish parent references
             foreach (var mapping in mappingsList)
             {
-                // Each top-level mapping is reset to null parent first, so a mapping that is also
-                // listed as another's child becomes a root again unless a later item's walk
-                // reassigns it.
-                mapping.SetParentReferences(null);
+                mapping.Parent = null;
+            }
+            foreach (var mapping in mappingsList)
+            {
+                // Each top-level mapping keeps a parent already assigned by another item's walk,
+                // so a mapping that is also listed as another's child is not made a root again.
+                mapping.SetParentReferences(mapping.Parent);
             }
 
             // Then, find roots (Parent == null means root)
