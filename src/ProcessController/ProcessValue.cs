@@ -21,7 +21,7 @@ namespace ProcessController
 
         public ProcessValue(string assembly, string popis)
         {
-            timeStamp = DateTime.Now;
+            timeStamp = DateTime.UtcNow;
             Process currentProcess = Process.GetCurrentProcess();
             id = currentProcess.Id.ToString();
             // Must run before the new size is read, so Saver keeps the previous value for the
