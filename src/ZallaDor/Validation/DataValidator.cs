@@ -97,9 +97,8 @@ namespace ZallaDor.Validation
 
         public string GetConstrainDescription(string constrainName)
         {
-            // The name is inserted without quotes, so the XPath compares @name with a child
-            // element of that name rather than with a string literal.
-            XElement constrain = ConstrainsData.XPathSelectElement(string.Format("./Constrain[@name = {0}]", constrainName));
+            // The name is inserted in quotes, so the XPath compares @name with a string literal.
+            XElement constrain = ConstrainsData.XPathSelectElement(string.Format("./Constrain[@name = '{0}']", constrainName));
             if (constrain == null)
                 return "";
 
@@ -357,7 +356,7 @@ namespace ZallaDor.Validation
                 {
                     // A failure in one template child is recorded as an Unknown error and the
                     // remaining siblings are still checked.
-                    validationResult.Add(new XElement("Error", new XAttribute("errorType", ValidationErrorTypes.Unknown), ex.ToString()));
+                    validationResult.Add(new XElement("ErrorElement", new XAttribute("name", childTemplate.Name.LocalName), new XElement("Error", new XAttribute("errorType", ValidationErrorTypes.Unknown), ex.ToString())));
                 }
             }
 
@@ -958,7 +957,7 @@ namespace ZallaDor.Validation
         private bool ProcessEqualValidator(object value, string param, string dataPath)
         {
             object second = Evaluate(param, dataPath);
-            if (!second.Equals(param))
+            if (!object.Equals(second, param))
                 return (Compare(value, second) == 0);
             else
             {
@@ -1032,12 +1031,13 @@ namespace ZallaDor.Validation
         }
 
         /// <summary>
-        /// The template node is found at the data path with its [n] indexes kept. A template node
+        /// The template node is found at the data path with its [n] indexes removed. A template node
         /// with no dataType attribute throws here.
         /// </summary>
         private ValidationDataTypes GetElementDataType(string param, string dataPath)
         {
             param = NormalizeDataPath(param, dataPath);
+            param = Regex.Replace(param, @"\[[^\]]*\]", "");
             XElement templateElement = TemplateData.Elements().First().XPathSelectElement(string.Format("./{0}", param.Replace('.', '/')));
             if (templateElement != null)
             {
@@ -1197,7 +1197,7 @@ namespace ZallaDor.Validation
                             decimal result;
                             // Decimals are read with the invariant culture, so "12.5" parses and a
                             // comma decimal separator does not.
-                            return (decimal.TryParse(strValue, NumberStyles.Any, CultureInfo.InvariantCulture, out result)) ? result : decimal.MinValue;
+                            return (decimal.TryParse(strValue, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result)) ? result : decimal.MinValue;
                         }
 
                     case ValidationDataTypes.Bool:
