@@ -199,6 +199,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 SqlConnection connection       = new SqlConnection(connectionString);
                 connection.Open();
                 SqlDataAdapter adapter      = this.CreateSqlDataAdapter(connection);
+                adapter.AcceptChangesDuringUpdate = false;
                 // The insert, update and delete commands share one transaction, so all row changes
                 // are committed together or none are.
                 SqlTransaction transaction = connection.BeginTransaction();
@@ -210,12 +211,14 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 {
                     adapter.Update(dtPZS_PP);
                     transaction.Commit();
+                    dtPZS_PP.AcceptChanges();
                 }
                 catch (Exception er)
                 {
                     // After a rollback the DataTable still holds its pending changes, so the user
                     // can try saving again.
                     transaction.Rollback();
+                    this.DialogResult = DialogResult.None;
                     DevExpress.XtraEditors.XtraMessageBox.Show(er.ToString(), "Uložení se nezdařilo !",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -329,7 +332,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 return;
             }
 
-            foreach (DataRow row in dtPZS_PP.Rows)
+            foreach (DataRow row in dtPZS_PP.Select())
             {
                 // Rows already deleted are skipped, because reading their values throws.
                 if (row.RowState != DataRowState.Deleted)
