@@ -337,7 +337,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 e.Valid = false;
             }
 
-			int iPCCountMax = (this.dovoz != null ? this.dovoz.G.Count : this.dDovoz != null ? this.dDovoz.GoodsShipment.Count : 0);
+			int iPCCountMax = (this.dovoz != null ? this.dovoz.G.Count : this.dDovoz != null ? this.dDovoz.GoodsShipment.Sum(g => g.GoodsShipmentItem.Count()) : 0);
 			if (gridViewData.GetRowCellValue(e.RowHandle, "pc") != System.DBNull.Value)
 			{
 				// The item number must be between 1 and the number of goods items in the document.
@@ -397,7 +397,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 // 2. Kontrola PZS_PP na GPA V dotazu
                 foreach (DataRow r in dtPZS_PP.Rows)
                 {
-                    DataRow[] dr = dtPZS_PV.Select("IdPP=" + r["Id"].ToString());
+                    DataRow[] dr = dtPZS_PV.Select("IdPP=" + r["Id"].ToString(), "", DataViewRowState.CurrentRows | DataViewRowState.Deleted);
                     decimal zmn = 0;
                     foreach (DataRow r1 in dr)
                     {
@@ -407,10 +407,9 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                         }
                         if (r1.RowState == DataRowState.Deleted)
                         {
-                            // Deleted rows still hold their current mn here. Reading a deleted
-                            // row's values needs the Original version, so this line can throw, and
-                            // the catch below then reports it as text.
-                            zmn = zmn + (decimal)r1["mn"];
+                            // Deleted rows are read through their Original version, which holds
+                            // the quantity already taken off the stored zmn.
+                            zmn = zmn + (decimal)r1["mn", DataRowVersion.Original];
                         }
                         if (r1.RowState == DataRowState.Modified)
                         {
@@ -565,6 +564,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
 
                 // All inserts, updates and deletes, with their PZS_PP.zmn changes, run inside one
                 // transaction. If the check below fails, the rollback undoes all of them.
+                dataAdapter.AcceptChangesDuringUpdate = false;
                 dataAdapter.Update(dtPZS_PV);
 
                 // 1. Kontrola
@@ -575,6 +575,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 }
 
                 transaction.Commit();
+                dtPZS_PV.AcceptChanges();
             }
             catch (Exception ex)
             {
@@ -613,10 +614,6 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
 
         private void DocUpdate()
         {
-            if (dtPZS_PV.Rows.Count == 0)
-            {
-                return;
-            }
 
             // 1.0 Je vyplněno GPA01, GPA03, QGPA07 ???
             if (GPA01 == "" || GPA03 == "" || QGPA07 == "")
@@ -650,7 +647,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                                 row["mn"] = g.Sum(r => r.Field<decimal>("mn"));
                                 return row;
                             })
-                            .CopyToDataTable();
+                            .Aggregate(dt, (t, row) => { t.Rows.Add(row); return t; });
 
             // 2. Update položky dovozu
             try
@@ -700,10 +697,6 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
 
         private void DDocUpdate()
         {
-            if (dtPZS_PV.Rows.Count == 0)
-            {
-                return;
-            }
 
             // 1.0 Je vyplněno GPA01, GPA03, QGPA07 ???
             if (GPA01 == "" || GPA03 == "" || QGPA07 == "")
@@ -737,7 +730,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                                 row["mn"] = g.Sum(r => r.Field<decimal>("mn"));
                                 return row;
                             })
-                            .CopyToDataTable();
+                            .Aggregate(dt, (t, row) => { t.Rows.Add(row); return t; });
 
 
 			// 2. Update položky dovozu
@@ -795,6 +788,10 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // Rows marked deleted still count here, so deleting every record still updates the
+            // document, while a form that never held a record leaves the document alone.
+            bool máZáznamy = dtPZS_PV.Rows.Count > 0;
+
             // 1. Kontrola dat v gridu a databázi, update databáze
             if (!PZS_PV_Update())
             {
@@ -805,12 +802,12 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             }
 
             // 2. Pokud úspěšně - update dokladu
-            if (dovoz != null)
+            if (dovoz != null && máZáznamy)
             {
                 DocUpdate();
             }
 
-            if (dDovoz != null)
+            if (dDovoz != null && máZáznamy)
             {
                 DDocUpdate();
             }
@@ -1066,6 +1063,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             // 
             this.cena.Caption = "cena";
             this.cena.ColumnName = "cena";
+            this.cena.DataType = typeof(decimal);
             // 
             // gridData
             // 
