@@ -337,10 +337,17 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             // not checked.
             if (hnd >= 0)
             {
-                // A DBNull or non-decimal value in either column makes these casts throw instead
-                // of rejecting the row.
-                decimal Priv = (decimal)gridViewData.GetRowCellValue(e.RowHandle, "zmn");
-                decimal Vydano = (decimal)gridViewData.GetRowCellValue(e.RowHandle, "vmn");
+                // An empty quantity takes nothing from the row, like the rows the split did not
+                // reach, so it passes; an empty maximum allows nothing. A non-decimal value makes
+                // these casts throw.
+                object oPriv = gridViewData.GetRowCellValue(e.RowHandle, "zmn");
+                object oVydano = gridViewData.GetRowCellValue(e.RowHandle, "vmn");
+                if (oVydano == null || oVydano == DBNull.Value)
+                {
+                    return;
+                }
+                decimal Priv = (oPriv == null || oPriv == DBNull.Value) ? 0 : (decimal)oPriv;
+                decimal Vydano = (decimal)oVydano;
                 // Equal quantities pass. With a maximum of 10, entering 10 is accepted and 10.5 is
                 // rejected.
                 if (Priv < Vydano)
