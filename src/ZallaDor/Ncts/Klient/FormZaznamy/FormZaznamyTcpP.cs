@@ -54,7 +54,9 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             // Issued amounts (vmn, vhm) are never written. They are rebuilt on load as total minus
             // remaining.
             adapter.InsertCommand = new SqlCommand("INSERT INTO ZaznamyTcpP (IdTcpP, faktura, partNumber, mn, zmn, hm, zhm, pc) " +
-                "VALUES (@IdTcpP, @faktura, @partNumber, @mn, @zmn, @hm, @zhm, @pc)", connection);
+                "VALUES (@IdTcpP, @faktura, @partNumber, @mn, @zmn, @hm, @zhm, @pc); " +
+                "SELECT Id FROM ZaznamyTcpP WHERE Id = SCOPE_IDENTITY()", connection);
+            adapter.InsertCommand.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
             // IdTcpP is a fixed value, not mapped to a column. Every inserted row is tied to the
             // declaration this form was opened for, whatever the row's own IdTcpP holds.
             adapter.InsertCommand.Parameters.Add("@IdTcpP", SqlDbType.Int).Value = tcpId;
@@ -127,6 +129,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             connection.Open();
 
             SqlDataAdapter adapter = CreateSqlDataAdapter(connection);
+            adapter.AcceptChangesDuringUpdate = false;
             // Row changes and the header totals share one transaction, so either all of them are
             // stored or none are.
             SqlTransaction transaction = connection.BeginTransaction();
@@ -159,6 +162,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 adapter.Update(dtZaznamyTcpP);
                 cmd.ExecuteNonQuery();
                 transaction.Commit();
+                dtZaznamyTcpP.AcceptChanges();
             }
             catch (Exception ex)
             {
