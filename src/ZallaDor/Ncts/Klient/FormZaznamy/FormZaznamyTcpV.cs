@@ -310,6 +310,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(connectionString);
             con.Open();
             System.Data.SqlClient.SqlDataAdapter da = CreateSqlDataAdapter(con);
+            da.AcceptChangesDuringUpdate = false;
             // Inserts, updates and deletes run in one transaction, so a failure on any row rolls
             // back all link rows and all remaining-total changes together.
             System.Data.SqlClient.SqlTransaction myTransaction = con.BeginTransaction();
@@ -323,6 +324,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 
                 da.Update(dtZaznamyTcpV);
                 myTransaction.Commit();
+                dtZaznamyTcpV.AcceptChanges();
                
             }
             catch (Exception ex)
@@ -330,7 +332,8 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                 myTransaction.Rollback();
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Uložení se nezdařilo !",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
+                return;
             }
             finally
             {
@@ -459,8 +462,9 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
                             // The received document is loaded to take the item number, the
                             // consignment sequence number and the first transport document for
                             // this item.
-                            var typ337 = PostLine.DataEF.Queries.TcpPGet(PostLine.DataEF.Queries.DocUUIDById((int)row[IdTcpP], TypDokladu.TcpP), null, true, false).Consignment_HouseConsignment.FirstOrDefault(x => x.ConsignmentItem.Any(y => y.declarationGoodsItemNumber == pci));
-                            var tID = typ337?.ConsignmentItem.FirstOrDefault(y => y.declarationGoodsItemNumber == pci);
+                            int pcPrijate = row[pcTcpP] == System.DBNull.Value ? 0 : (int)row[pcTcpP];
+                            var typ337 = PostLine.DataEF.Queries.TcpPGet(PostLine.DataEF.Queries.DocUUIDById((int)row[IdTcpP], TypDokladu.TcpP), null, true, false).Consignment_HouseConsignment.FirstOrDefault(x => x.ConsignmentItem.Any(y => y.declarationGoodsItemNumber == pcPrijate));
+                            var tID = typ337?.ConsignmentItem.FirstOrDefault(y => y.declarationGoodsItemNumber == pcPrijate);
 
                             DovozGoodsAddition b = new DovozGoodsAddition();
                             b.QGPA04 = row[pcTcpP] == System.DBNull.Value ? default(CeleCislo) : (int)row[pcTcpP];
