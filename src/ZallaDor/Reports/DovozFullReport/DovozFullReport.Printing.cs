@@ -101,7 +101,7 @@ namespace ZallaDor.Reports.DovozFullReport
                 // The document is built only if it has no pages yet. An already prepared document,
                 // including appended item pages, is exported as it is.
                 if (Pages.Last == null)
-                    printTool.Report.CreateDocument(false);
+                    PrepareReportWithDetails();
                 ((PrintToolBase)printTool).PrintingSystem.ExportToPdf(fileName);
             }
         }
