@@ -1213,13 +1213,28 @@ namespace ZallaDor.Reports.DovozReport
             if (headerElement != null)
             {
                 element = headerElement.Element("QPRO01");
-                // Unlike the main header, this parse has no fallback, so a value that does not
-                // start with yyyyMMdd throws out of the whole model build.
+                // As in the main header, a value that does not start with yyyyMMdd is tried as a
+                // cs-CZ date and otherwise printed as given.
                 if (element != null && element.Value.Length > 7)
                 {
-                    headerData.ParEA = DateTime
-                        .ParseExact(element.Value.Substring(0, 8), "yyyyMMdd", null)
-                        .ToString("dd.MM.yyyy");
+                    try
+                    {
+                        headerData.ParEA = DateTime
+                            .ParseExact(element.Value.Substring(0, 8), "yyyyMMdd", null)
+                            .ToString("dd.MM.yyyy");
+                    }
+                    catch
+                    {
+                        try
+                        {
+                            headerData.ParEA = Convert.ToDateTime(element.Value, CultureInfo.CreateSpecificCulture("cs-CZ"))
+                                .ToString("dd.MM.yyyy");
+                        }
+                        catch
+                        {
+                            headerData.ParEA = element.Value;
+                        }
+                    }
                 }
                 if ((element = headerElement.Element("QPRO02")) != null)     //prohlaseni o vraceni
                 {
@@ -1866,7 +1881,7 @@ namespace ZallaDor.Reports.DovozReport
                     if ((element = gMPOPLVElement.Element("GIMPOPLV05")) != null)
                     {
                         tempItem.Par47D = ReportUtils.ReportUtils.ParseDecimal(element.Value);
-                        detailItem.Par47DSum = detailItem.Par47DSum + tempItem.Par47D.Value;
+                        detailItem.Par47DSum = detailItem.Par47DSum + tempItem.Par47D.GetValueOrDefault();
                     }
                     // When calculation lines are not printed, a B00 line keeps its code and base
                     // but loses rate and amount. Its amount has already been added to Par47DSum
@@ -1885,6 +1900,7 @@ namespace ZallaDor.Reports.DovozReport
                         {
                             // preskocim vubec
                             tempItem = tmpItem;
+                            if (tempItem == null) continue;
                         }
                     }
                     AddToPar47(tempItem, detailItem);
@@ -1913,7 +1929,7 @@ namespace ZallaDor.Reports.DovozReport
                     if ((element = gMPOPLElement.Element("GPOPLL05")) != null)
                     {
                         tempItem.Par47D = ReportUtils.ReportUtils.ParseDecimal(element.Value);
-                        detailItem.Par47DSum = detailItem.Par47DSum + tempItem.Par47D.Value;
+                        detailItem.Par47DSum = detailItem.Par47DSum + tempItem.Par47D.GetValueOrDefault();
                     }
                     if (tempItem.Par47A.Trim() == "B00" && TisknoutVypocet == false)
                     {
@@ -2177,7 +2193,7 @@ namespace ZallaDor.Reports.DovozReport
                 {
                     // G04 is read into Par31B above, so this appends the GC01 text in brackets
                     // after it.
-                    detail2010Item.Par31B = String.Format("{0}{1}{2}", detail2010Item.Par31B, detail2010Item.Par31B.Length > 0 ? " " : "", String.Format("({0})", element.Value));
+                    detail2010Item.Par31B = String.Format("{0}{1}{2}", detail2010Item.Par31B, !string.IsNullOrEmpty(detail2010Item.Par31B) ? " " : "", String.Format("({0})", element.Value));
                 }
             }
             detailElement = detail2010Node.Element("GZB");
