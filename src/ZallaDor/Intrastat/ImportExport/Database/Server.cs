@@ -132,9 +132,9 @@ namespace ZallaDor.Intrastat.ImportExport.Database
                 }
                 catch
                 {
-                    // Failures are rolled back and swallowed, so callers get no exception; the
-                    // rows that come back then still have no ids.
+                    // Failures are rolled back and the exception is passed on to the caller.
                     transaction.Rollback();
+                    throw;
                 }
                 return returnedData;
             }
@@ -176,9 +176,10 @@ namespace ZallaDor.Intrastat.ImportExport.Database
                         }
                         catch
                         {
-                            // Errors are rolled back and not rethrown; the caller cannot tell
-                            // whether the insert succeeded.
+                            // Errors are rolled back and rethrown so the caller learns the insert
+                            // failed.
                             trans.Rollback();
+                            throw;
                         }
 
                     }
