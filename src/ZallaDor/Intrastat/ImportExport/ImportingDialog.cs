@@ -38,6 +38,7 @@ namespace ZallaDor.Intrastat.ImportExport
             // boolean rather than a null EditValue.
             idesRadioGroup.EditValue = true;
             RefreshProfileList(profileList);
+            newReportRadioGroup.Enabled = enableNewReport;
             this.connectionString = connectionString;
         }
 
