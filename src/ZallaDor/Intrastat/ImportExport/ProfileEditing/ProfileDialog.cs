@@ -112,7 +112,8 @@ namespace ZallaDor.Intrastat.ImportExport.ProfileEditing
             // Posts any open cell edit and runs row validation before closing; if either fails,
             // closing is cancelled so invalid data is neither lost nor saved.
             var view = this.profilesGridControl.FocusedView;
-            if (!view.PostEditor() || !view.UpdateCurrentRow())
+            if (!view.PostEditor() || !view.UpdateCurrentRow()
+                || !this.profileDetailsGridView.PostEditor() || !this.profileDetailsGridView.UpdateCurrentRow())
             {
                 e.Cancel = true;
                 return;
@@ -121,8 +122,9 @@ namespace ZallaDor.Intrastat.ImportExport.ProfileEditing
             // then runs the same updates again.
             if (DevExpress.XtraEditors.XtraMessageBox.Show("Uložit provedené změny?", "Potvrzení", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                // Headers are saved before items so that new item rows can point to header rows
-                // that already exist in the database.
+                // Deleted items go first, then headers, so that new item rows can point to header
+                // rows that already exist in the database.
+                this.s_IE_PTableAdapter.Update(this.iNTRASTATDataSet.s_IE_P.Select(null, null, System.Data.DataViewRowState.Deleted));
                 this.s_IE_HTableAdapter.Update(this.iNTRASTATDataSet.s_IE_H);
                 this.s_IE_PTableAdapter.Update(this.iNTRASTATDataSet.s_IE_P);
             }
@@ -130,8 +132,9 @@ namespace ZallaDor.Intrastat.ImportExport.ProfileEditing
 
         private void oKButton_Click(object sender, System.EventArgs e)
         {
-            // Saves headers first, then items, for the same parent-before-child reason as on
-            // closing.
+            // Saves deleted items, then headers, then items, for the same parent-before-child
+            // reason as on closing.
+            this.s_IE_PTableAdapter.Update(this.iNTRASTATDataSet.s_IE_P.Select(null, null, System.Data.DataViewRowState.Deleted));
             this.s_IE_HTableAdapter.Update(this.iNTRASTATDataSet.s_IE_H);
             this.s_IE_PTableAdapter.Update(this.iNTRASTATDataSet.s_IE_P);
         }

@@ -54,6 +54,11 @@ namespace ZallaDor.Intrastat.ImportExport.ProfileEditing.INTRASTATDataSetTableAd
             return this.adapter.Update(dataTable);
         }
 
+        public int Update(DataRow[] dataRows)
+        {
+            return this.adapter.Update(dataRows);
+        }
+
         private static void AddValues(SqlCommand command)
         {
             command.Parameters.Add("@id_IE_H", SqlDbType.Int, 0, "id_IE_H");
