@@ -238,9 +238,8 @@ namespace ZallaDor.Intrastat.ImportExport
             // The file is written only when a name is given. The text is returned either way.
             if (saveToFile && !string.IsNullOrEmpty(fullFileName))
             {
-                // Overwrites the file, using the StreamWriter default of UTF-8 without a BOM.
-                // Import reads files as windows-1250, so non-ASCII text will not round-trip.
-                StreamWriter sw = new StreamWriter(fullFileName, false);
+                // Overwrites the file, using windows-1250, the same encoding that import reads.
+                StreamWriter sw = new StreamWriter(fullFileName, false, Encoding.GetEncoding("windows-1250"));
                 sw.Write(sb);
                 sw.Close();
             }
