@@ -94,7 +94,7 @@ namespace ZallaDor.Ncts.Klient.FormVManifest
 
             // One result viewer per manifest, tagged with its UUID; otherwise the viewer opened
             // earlier is reused and only its content is replaced.
-            if (Frm.FormHelper.CanShowForm(this.vmanifest.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || Frm.FormHelper.CanShowForm(this.vmanifest.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(htmlMessage, false) { Tag = this.vmanifest.UUID, Text = "Výsledek kontroly", Icon = this.Icon, ShowInTaskbar = true, Width = 1000, Height = 800, StartPosition = FormStartPosition.CenterParent };
                 _validationBrowserForm.Show(this);
