@@ -36,7 +36,7 @@ namespace ZallaDor.Printing.Report
         // The footer's height comes off the bottom of the body, and the footer is placed directly
         // below the body.
         this.bodyArea.Height = this.bodyArea.Height - PageFooter.Height;
-        this.footerArea = new RectangleF(area.X, area.Y+bodyArea.Height, area.Width, PageFooter.Height);
+        this.footerArea = new RectangleF(area.X, bodyArea.Y+bodyArea.Height, area.Width, PageFooter.Height);
       }
       else {
         // Without a footer this strip is never drawn into.
