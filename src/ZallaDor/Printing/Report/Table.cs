@@ -12,10 +12,11 @@ namespace ZallaDor.Printing.Report
 	{
 		//prostor nenastavovat, slouží jako prostor mezi buňkami
 		public float InnerMargin {
-      // Depends on the shared Em, so its value follows whichever field was measured last.
-      get { return InnerMarginEm * PrintField.Em; }
+      // Uses the Em captured when this table was measured.
+      get { return InnerMarginEm * em; }
     }
 		public float InnerMarginEm = 0.5f;
+		private float em;
 
     // index sloupce, který chceme wrapovat, pokud se nevejde na stranku
     // sloupec se nezmensi pod minimalni sirku, i kdyz se tabulka pak nevejde
@@ -38,6 +39,7 @@ namespace ZallaDor.Printing.Report
     /// stopped.
     /// </summary>
     private int actualRow = 0;
+    private bool stalled = false;
 		/// <summary>
 		/// -1 means the horizontal offset has not been computed yet. It is set on the first row
 		/// printed and kept after that.
@@ -62,25 +64,30 @@ namespace ZallaDor.Printing.Report
 			offsetY = 0;
 			if (FirstRowIsHeader) {
         // pokud se vejde celek
-				if (area.Height > RowHeights[0] + 2*InnerMargin) {
+				if (stalled || area.Height > RowHeights[0] + 2*InnerMargin) {
           PrintRow(0,g,area);
 					offsetY += RowHeights[0] + 2*InnerMargin;
 					// Skips the header row as data only on the first page.
 					if (actualRow == 0) actualRow++;
 				}	else {
+					stalled = true;
 					return false;
 				}
 			}
       
       Console.WriteLine("ColWidths = {0} RowHeights = {1}", ColWidths.Length, RowHeights.Length);
       Console.WriteLine("ColsCount = {0} RowsCount = {1}", ColsCount, RowsCount);
-      // A row must fit completely, with its cell padding on both sides. Rows are never split.
-      while (actualRow < RowsCount && area.Height-offsetY > RowHeights[actualRow] + 2*InnerMargin) {
+      // A row must fit completely, with its cell padding on both sides, unless it did not fit on the
+      // previous page either. Rows are never split.
+      int firstRow = actualRow;
+      while (actualRow < RowsCount && (area.Height-offsetY > RowHeights[actualRow] + 2*InnerMargin || stalled && actualRow == firstRow)) {
 				PrintRow(actualRow,g,area);
 				offsetY += RowHeights[actualRow] + 2*InnerMargin;
 				actualRow++;
 			}
+			stalled = actualRow == firstRow && actualRow < RowsCount;
 			if (actualRow <RowsCount) return false;
+			actualRow = 0;
 			return true;
 		}
 
@@ -144,6 +151,7 @@ namespace ZallaDor.Printing.Report
 		public override void MeasureSize(Graphics g, RectangleF area)
 		{
 			base.MeasureSize(g, area);
+			em = PrintField.Em;
       
 			MeasureCells(g);
 			MeasureTable();
