@@ -50,7 +50,7 @@ namespace ZallaDor.Printing.Report
 	public class PageCounter : TextField
 	{
 		/// <summary>
-		/// Counts up once per Print call and is never reset. A second print run continues numbering
+		/// Counts up once per drawn Print call and is never reset. A second print run continues numbering
 		/// from where the first one ended.
 		/// </summary>
 		int Value;
@@ -66,8 +66,11 @@ namespace ZallaDor.Printing.Report
 			// the height.
 			Alignment = StringAlignment.Center;
 			Text = Value.ToString();
-			Value ++;
-			return base.Print(g, area);
+			bool printed = base.Print(g, area);
+			if (printed) {
+				Value ++;
+			}
+			return printed;
 		}
 	}
 }
