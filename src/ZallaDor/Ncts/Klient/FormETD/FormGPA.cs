@@ -609,12 +609,11 @@ namespace ZallaDor.Ncts.Klient.FormETD
 				return;
 
 			ColumnView view = gridQGPAP.MainView as ColumnView;
-			// Row handles are used directly as list indexes, so the grid rows must stay in the
-			// same order as gpa.QGPAP; sorting or filtering the view would point this at the wrong
-			// package.
+			// Row handles are mapped to data source rows, which stay in the same order as
+			// gpa.QGPAP because the table is rebuilt from the list.
 			int row = view.FocusedRowHandle;
 
-			ZallaDor.Ncts.Klient.ETD.QGPAP qg = (ZallaDor.Ncts.Klient.ETD.QGPAP)gpa.QGPAP[row];
+			ZallaDor.Ncts.Klient.ETD.QGPAP qg = (ZallaDor.Ncts.Klient.ETD.QGPAP)gpa.QGPAP[view.GetDataSourceRowIndex(row)];
 
 			FormQGPAP formQGPAP = new FormQGPAP(cis, qg);
 			formQGPAP.ShowDialog(this);
@@ -643,7 +642,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
 
 			// The row is removed from the list first and the grid is then rebuilt from it, because
 			// the grid has no editing of its own and only mirrors the list.
-			gpa.QGPAP.RemoveAt(row);
+			gpa.QGPAP.RemoveAt(view.GetDataSourceRowIndex(row));
 
 			UpdateGridQGPAP();
 
