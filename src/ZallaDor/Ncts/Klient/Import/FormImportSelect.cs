@@ -65,6 +65,7 @@ namespace ZallaDor.Ncts.Klient.Import {
         private void viewCodeList_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e) {
 			// The focused row can change while the grid loads or empties, so the values read here
 			// track whatever row is focused last.
+			if (viewCodeList.GetFocusedDataRow() == null) return;
 			selectedCode = viewCodeList.GetFocusedDataRow()["dcCode"].ToString();
             selectedFilename = viewCodeList.GetFocusedDataRow()["dcFile"].ToString();
 		}
