@@ -153,6 +153,9 @@ namespace ZallaDor.Ncts.Klient.Import
                     tcpv.Metadata_DopravaDestinace = dopravaDestinace;
                     SetDopravaProcentaFromDestinace(tcpv, dopravaDestinace);
                 }
+                dopravaHradi = radekDoprava[colDopravaHradi]?.ToString()?.Trim() ?? "";
+                if (!string.IsNullOrEmpty(dopravaHradi))
+                    tcpv.Metadata_DopravaHradi = DopravaHradiToInt(dopravaHradi);
             }
 
             // Položky - jeden řádek Excelu = jedna položka
