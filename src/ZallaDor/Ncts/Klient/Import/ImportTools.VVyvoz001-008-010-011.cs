@@ -57,8 +57,9 @@ namespace ZallaDor.Ncts.Klient.Import
                 {
                     gi.Commodity_GoodsMeasure_grossMass = Convert.ToDecimal(dr["G"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                     gi.Commodity_GoodsMeasure_grossMass = Decimal.Ceiling(gi.Commodity_GoodsMeasure_grossMass.Value * 1000) / 1000;
-                    // Adds into the consignment gross mass without first setting it to 0, unlike
-                    // ProcessRowVVyvoz010; if the total is null the lifted addition stays null.
+                    // The consignment gross mass is first set to 0, as in ProcessRowVVyvoz010,
+                    // so the nullable sum does not stay null.
+                    if (!v.GoodsShipment_Consignment_grossMass.HasValue) v.GoodsShipment_Consignment_grossMass = 0;
                     v.GoodsShipment_Consignment_grossMass = v.GoodsShipment_Consignment_grossMass + gi.Commodity_GoodsMeasure_grossMass;
                 }
                 // Looks up the origin country by its name in column C; quotes are doubled so a
