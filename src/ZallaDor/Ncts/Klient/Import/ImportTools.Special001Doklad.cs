@@ -204,7 +204,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
                                         consignmentItemY.Packaging.Add(new TcpVModels.Packaging()
                                         {
-                                            sequenceNumber = consignmentItem.Packaging.Count + 1,
+                                            sequenceNumber = consignmentItemY.Packaging.Count + 1,
                                             shippingMarks = mavcal.Metadata_Poznamka,
                                             typeOfPackages = "CT",
                                             numberOfPackages = 0
@@ -217,7 +217,9 @@ namespace ZallaDor.Ncts.Klient.Import
                                     // earlier group check guarantees that there is only one SKL05.
                                     DefaultHeaders dh = new DefaultHeaders("DefaultHeaders001.xml");
 
-                                    string defaultHeaderMav = dh.GetHeader("TcpV", SKL05).OuterXml;
+                                    string defaultHeaderMav = dh.GetHeader("TcpV", SKL05)?.OuterXml;
+                                    if (string.IsNullOrEmpty(defaultHeaderMav))
+                                        return "TcpV - Sklad '" + SKL05 + "') nebyl nalezen v souboru DefaultHeaders001.xml";
 
                                     //Zachování předchozích hodnot
                                     XDocument diffXmlMav = XDocument.Parse(mavcal.ToXml(), LoadOptions.None);
@@ -539,7 +541,9 @@ namespace ZallaDor.Ncts.Klient.Import
                                 }
                                 DefaultHeaders dh = new DefaultHeaders("DefaultHeaders001.xml");
 
-                                string defaultHeaderMav = dh.GetHeader("DovozZNH", SKL05).OuterXml;
+                                string defaultHeaderMav = dh.GetHeader("DovozZNH", SKL05)?.OuterXml;
+                                if (string.IsNullOrEmpty(defaultHeaderMav))
+                                    return "DovozZNH - Sklad '" + SKL05 + "') nebyl nalezen v souboru DefaultHeaders001.xml";
 
 
                                 //Zachování předchozích hodnot
