@@ -177,6 +177,7 @@ namespace ZallaDor.Ncts.Klient.Import
 				if (dr[7] != DBNull.Value && dr[7].ToString().Trim() != "") mi.MITD07 = dr[7].ToString();
 				if (dr[ColActiveTransportId] != DBNull.Value && dr[ColActiveTransportId].ToString().Trim() != "") mi.MITD09 = dr[ColActiveTransportId].ToString();
 				if (dr[ColCuVystup] != DBNull.Value) mi.MITD11 = dr[ColCuVystup].ToString();
+				if (dr[6] != DBNull.Value && mi.MICD.Count == 0) mi.MICD.Add(new MICD());
 				if (dr[6] != DBNull.Value) ((MICD)mi.MICD[0]).MICD01 = dr[6].ToString();
 			}
 			catch (Exception ex)
@@ -274,7 +275,7 @@ namespace ZallaDor.Ncts.Klient.Import
 			string[] fmfs = lines[i].Split('/');
 			string cDopravy = fmfs[1];
 			string mesicDne = fmfs[2].Substring(2, 3);
-			int mesic = Convert.ToDateTime(mesicDne + " 01, 1900").Month;
+			int mesic = Convert.ToDateTime(mesicDne + " 01, 1900", CultureInfo.InvariantCulture).Month;
 			int den = Convert.ToInt32(fmfs[2].Substring(0, 2));
 			int hhodin = 0; int mmimut = 0;
 			if (fmfs[2].Length > 5)
