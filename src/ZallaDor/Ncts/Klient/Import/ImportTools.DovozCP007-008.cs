@@ -403,9 +403,9 @@ namespace ZallaDor.Ncts.Klient.Import
                         strtmp = dr["J"].ToString().Trim();
 
                     // The "#" prefix marks each invoice number, so the same invoice is stored only
-                    // once per group. The check is a substring test, so "#12" is also found inside
-                    // "#123" and that shorter number is then skipped.
-                    if (dr2["ListInvoiceNo"].ToString().IndexOf("#" + strtmp) < 0)
+                    // once per group. The check matches whole numbers between "#" marks, so "#12"
+                    // is not found inside "#123".
+                    if ((dr2["ListInvoiceNo"].ToString() + "#").IndexOf("#" + strtmp + "#") < 0)
                         dr2["ListInvoiceNo"] = dr2["ListInvoiceNo"].ToString() + "#" + strtmp;
 
                     if (dr["DES_MU"] != System.DBNull.Value && dr["DES_MU"].ToString().Trim() != "")
@@ -514,7 +514,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     {
                         if (!string.IsNullOrEmpty(strtmp))
                         {
-                            if (dr2["ListInvoiceNo"].ToString().IndexOf("#" + strtmp) < 0)
+                            if ((dr2["ListInvoiceNo"].ToString() + "#").IndexOf("#" + strtmp + "#") < 0)
                                 dr2["ListInvoiceNo"] = dr2["ListInvoiceNo"].ToString() + "#" + strtmp;
                         }
                     }
