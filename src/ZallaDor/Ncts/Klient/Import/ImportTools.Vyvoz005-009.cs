@@ -84,7 +84,7 @@ namespace ZallaDor.Ncts.Klient.Import
             dtPom.Columns.Add(new System.Data.DataColumn("IdVyvoz", System.Type.GetType("System.Int32")));
 
             dt.Columns.Add(new System.Data.DataColumn("GZB01", System.Type.GetType("System.String")));
-            foreach (System.Data.DataRow dr in dt.Rows) dr["GZB01"] = (dr["Column0"] != DBNull.Value ? dr["Column0"].ToString().Trim() : "");
+            foreach (System.Data.DataRow dr in dt.Rows) { string s = (dr["Column0"] != DBNull.Value ? dr["Column0"].ToString().Trim() : ""); dr["GZB01"] = s.Length > 8 ? s.Substring(0, 8) : s; }
 
             int i = 0;
             foreach (GoodsItem2 ng in ((VyvozVystupData)v).G)
