@@ -184,25 +184,25 @@ namespace ZallaDor.Ncts.Klient.Import
                 if (decimal.TryParse(itm["H"], out parsedGmVal))
                     gi.Commodity_GoodsMeasure_supplementaryUnits = parsedGmVal;
 
-                // These checks test con, the shipment row, while the values passed come from itm,
-                // the item row. Each pair of item columns is added only when the same-named column
-                // on the shipment row is non-empty.
-                if (!string.IsNullOrEmpty(con["K"]))
+                // These checks test itm, the item row, from which the values passed also come.
+                // Each pair of item columns is added only when the first column of the pair
+                // on the item row is non-empty.
+                if (!string.IsNullOrEmpty(itm["K"]))
                     AddAdditionalReference(itm["K"], itm["L"], itemAmountInvoicedCzk, gi);
 
-                if (!string.IsNullOrEmpty(con["M"]))
+                if (!string.IsNullOrEmpty(itm["M"]))
                     AddAdditionalReference(itm["M"], itm["N"], null, gi);
 
-                if (!string.IsNullOrEmpty(con["O"]))
+                if (!string.IsNullOrEmpty(itm["O"]))
                     AddAdditionalReference(itm["O"], itm["P"], null, gi);
 
-                if (!string.IsNullOrEmpty(con["Q"]))
+                if (!string.IsNullOrEmpty(itm["Q"]))
                     AddAdditionalReference(itm["Q"], itm["R"], null, gi);
 
-                if (!string.IsNullOrEmpty(con["S"]))
+                if (!string.IsNullOrEmpty(itm["S"]))
                     AddAdditionalReference(itm["S"], itm["T"], null, gi);
 
-                if (!string.IsNullOrEmpty(con["U"]))
+                if (!string.IsNullOrEmpty(itm["U"]))
                     AddAdditionalReference(itm["U"], itm["V"], null, gi);
 
                 ddovozCP.GoodsShipment[0].GoodsShipmentItem.Add(gi);
