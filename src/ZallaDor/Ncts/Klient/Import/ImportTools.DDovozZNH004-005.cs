@@ -345,8 +345,8 @@ namespace ZallaDor.Ncts.Klient.Import
                         d2.Metadata_Nazev = $"{itemDefaults.Nazev}*{refc}*{rw[5]}/{rw[40]}";
                         // Only the first five characters of "column0#column4" are kept, so a short
                         // column 0 value lets the '#' and the start of column 4 into the note. A
-                        // combined string shorter than five characters makes Substring throw.
-                        d2.Metadata_Poznamka = $"{rw[0]}#{rw[4]}".Substring(0, 5);
+                        // combined string shorter than five characters is kept whole.
+                        d2.Metadata_Poznamka = new string($"{rw[0]}#{rw[4]}".Take(5).ToArray());
                     }
 
                     // Položka: kopie šablony, jinak nová.
