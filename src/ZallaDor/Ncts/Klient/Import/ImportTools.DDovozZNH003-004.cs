@@ -167,10 +167,11 @@ namespace ZallaDor.Ncts.Klient.Import
                 if (itemIndex == 1)
                 {
                     sdr.Metadata_Nazev = $"{zkrNazev}*{dovozUcr}*{r[5]}/{r[40]}";
-                    // The combined "{col0}#{col4}" text is cut to exactly 5 characters; Substring
-                    // throws ArgumentOutOfRangeException when it is shorter (for example a
-                    // one-character column 0 with an empty column 4 gives "A#", length 2).
-                    sdr.Metadata_Poznamka = $"{r[0]}#{r[4]}".Substring(0, 5);
+                    // The combined "{col0}#{col4}" text is cut to at most 5 characters; shorter
+                    // text (for example a one-character column 0 with an empty column 4 gives
+                    // "A#", length 2) is kept whole.
+                    string poznamka = $"{r[0]}#{r[4]}";
+                    sdr.Metadata_Poznamka = poznamka.Length > 5 ? poznamka.Substring(0, 5) : poznamka;
                 }
 
                 GoodsShipmentItem item = new GoodsShipmentItem();
