@@ -538,7 +538,8 @@ namespace ZallaDor.Ncts.Klient.Import
             // value is not set.
             if (ColumnExists(dr, "AE"))
             {
-                ci.Commodity_CommodityCode_harmonizedSystemSubHeadingCode = dr["AE"]?.ToString().Substring(0, 6);
+                var commodityCode = dr["AE"]?.ToString();
+                ci.Commodity_CommodityCode_harmonizedSystemSubHeadingCode = commodityCode != null && commodityCode.Length > 6 ? commodityCode.Substring(0, 6) : commodityCode;
             }
 
             if (ColumnExists(dr, "AG"))
