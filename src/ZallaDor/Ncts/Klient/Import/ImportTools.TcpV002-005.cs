@@ -345,6 +345,7 @@ namespace ZallaDor.Ncts.Klient.Import
         {
             var skupiny = new List<List<DataRow>>();
             var indexPodleUcr = new Dictionary<String, List<DataRow>>(StringComparer.Ordinal);
+            List<DataRow> posledniSkupina = null;
             foreach (DataRow row in dt.Rows)
             {
                 // Groups are keyed by column A, even though the error message calls column B the
@@ -354,8 +355,8 @@ namespace ZallaDor.Ncts.Klient.Import
                 if (ucr == "")
                 {
                     // Pokracovaci radek - patri do predchozi skupiny.
-                    if (skupiny.Count > 0)
-                        skupiny[skupiny.Count - 1].Add(row);
+                    if (posledniSkupina != null)
+                        posledniSkupina.Add(row);
                     continue;
                 }
                 List<DataRow> skupina;
@@ -366,6 +367,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     skupiny.Add(skupina);
                 }
                 skupina.Add(row);
+                posledniSkupina = skupina;
             }
             return skupiny;
         }
