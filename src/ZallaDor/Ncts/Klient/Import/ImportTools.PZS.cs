@@ -162,7 +162,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
             // Saves the prefix against the declaration, so later reads can find this part-number
             // data.
-            Database.SetPZS_Prefix((int)d.Id, partNumberPrefix, TypDokladu.Vyvoz);
+            Database.SetPZS_Prefix((int)d.Id, partNumberPrefix, TypDokladu.DovozCP);
 
             return xmls.ToArray();
         }
