@@ -260,7 +260,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.teRepresentativeAtDestination_ContactPerson_eMailAddress.Location = new System.Drawing.Point(147, 129);
             this.teRepresentativeAtDestination_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teRepresentativeAtDestination_ContactPerson_eMailAddress.Name = "teRepresentativeAtDestination_ContactPerson_eMailAddress";
-            this.teRepresentativeAtDestination_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teRepresentativeAtDestination_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teRepresentativeAtDestination_ContactPerson_eMailAddress.Size = new System.Drawing.Size(176, 20);
             this.teRepresentativeAtDestination_ContactPerson_eMailAddress.TabIndex = 8;
             // 
@@ -659,7 +659,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.teConsignment_Consignor_ContactPerson_eMailAddress.Location = new System.Drawing.Point(147, 207);
             this.teConsignment_Consignor_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teConsignment_Consignor_ContactPerson_eMailAddress.Name = "teConsignment_Consignor_ContactPerson_eMailAddress";
-            this.teConsignment_Consignor_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teConsignment_Consignor_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teConsignment_Consignor_ContactPerson_eMailAddress.Size = new System.Drawing.Size(176, 20);
             this.teConsignment_Consignor_ContactPerson_eMailAddress.TabIndex = 8;
             // 
