@@ -279,7 +279,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Location = new System.Drawing.Point(239, 33);
             this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Name = "teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress";
-            this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
             this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.TabIndex = 3;
             //
