@@ -103,7 +103,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.teRepresentative_ContactPerson_eMailAddress.Location = new System.Drawing.Point(162, 121);
             this.teRepresentative_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teRepresentative_ContactPerson_eMailAddress.Name = "teRepresentative_ContactPerson_eMailAddress";
-            this.teRepresentative_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teRepresentative_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teRepresentative_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
             this.teRepresentative_ContactPerson_eMailAddress.TabIndex = 4;
             //
@@ -195,7 +195,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.teHolderOfTheTransitProcedure_ContactPerson_eMailAddress.Location = new System.Drawing.Point(147, 103);
             this.teHolderOfTheTransitProcedure_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teHolderOfTheTransitProcedure_ContactPerson_eMailAddress.Name = "teHolderOfTheTransitProcedure_ContactPerson_eMailAddress";
-            this.teHolderOfTheTransitProcedure_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teHolderOfTheTransitProcedure_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teHolderOfTheTransitProcedure_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
             this.teHolderOfTheTransitProcedure_ContactPerson_eMailAddress.TabIndex = 9;
             //
