@@ -237,7 +237,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.teHC_Consignor_ContactPerson_eMailAddress.Location = new System.Drawing.Point(149, 203);
             this.teHC_Consignor_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teHC_Consignor_ContactPerson_eMailAddress.Name = "teHC_Consignor_ContactPerson_eMailAddress";
-            this.teHC_Consignor_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teHC_Consignor_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teHC_Consignor_ContactPerson_eMailAddress.Size = new System.Drawing.Size(177, 20);
             this.teHC_Consignor_ContactPerson_eMailAddress.TabIndex = 8;
             // 
