@@ -420,8 +420,8 @@ namespace ZallaDor.Intrastat
             string sell = $"Select * From IS_P Where id_IS_H={id} order by pc";
             // Merging joins all lines of one header that share SPc into a single line. Text
             // columns take MAX, so when merged lines differ, the highest value wins. fakt, hm and
-            // mn are summed, and a value that is not numeric counts as 0. For hm and mn a decimal
-            // comma is turned into a dot before the cast, and they keep three decimal places. fakt
+            // mn are summed, and a value that is not numeric counts as 0. A decimal comma is
+            // turned into a dot before the cast, and hm and mn keep three decimal places. fakt
             // is cast to DECIMAL with no scale, which in SQL Server means no decimal places. SPc
             // is returned as pc, and MAX(id_IS_P) gives one id per group.
             if(sloucit)
@@ -439,7 +439,7 @@ namespace ZallaDor.Intrastat
 	                    MAX(IS_P.druh_dop) AS druh_dop, 	
 	                    MAX(IS_P.Stat_Znak) AS Stat_Znak, 
 	                    MAX(IS_P.Zvl_Poh) AS Zvl_Poh,
-                        SUM(CASE WHEN ISNUMERIC(IS_P.fakt)=1 THEN CAST(IS_P.fakt as DECIMAL) ELSE 0 END) AS fakt,
+                        SUM(CASE WHEN ISNUMERIC(IS_P.fakt)=1 THEN CAST(replace(IS_P.fakt,',','.') as DECIMAL) ELSE 0 END) AS fakt,
                         SUM(CASE WHEN ISNUMERIC(IS_P.hm)=1 THEN CAST(replace(IS_P.hm,',','.') as DECIMAL(20,3)) ELSE 0 END) AS hm,
                         SUM(CASE WHEN ISNUMERIC(IS_P.mn)=1 THEN CAST(replace(IS_P.mn,',','.') as DECIMAL(20,3)) ELSE 0 END) AS mn
                     FROM IS_P 
