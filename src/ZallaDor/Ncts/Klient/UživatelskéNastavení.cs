@@ -40,94 +40,94 @@ namespace ZallaDor.Ncts.Klient
             // before this body.
             XmlNode xn;
 
-			// String settings are read with InnerXml. ToXml writes these same values with
+			// String settings are read with InnerText. ToXml writes these same values with
 			// InnerText.
 			if ((xn = x.SelectSingleNode("/*/Jazyk")) != null)
-				_jazyk = xn.InnerXml;
+				_jazyk = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/GRN")) != null)
-                _grn = xn.InnerXml;
+                _grn = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/Skin")) != null)
-                _skin = xn.InnerXml;
+                _skin = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/Styl")) != null)
-                _styl = xn.InnerXml;
+                _styl = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceJméno")) != null)
-                _zástupceJméno = xn.InnerXml;
+                _zástupceJméno = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupcePostavení")) != null)
-                _zástupcePostavení = xn.InnerXml;
+                _zástupcePostavení = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceNázev")) != null)
-                _zástupceNázev = xn.InnerXml;
+                _zástupceNázev = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceUlice")) != null)
-                _zástupceUlice = xn.InnerXml;
+                _zástupceUlice = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupcePSČ")) != null)
-                _zástupcePSČ = xn.InnerXml;
+                _zástupcePSČ = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceMěsto")) != null)
-                _zástupceMěsto = xn.InnerXml;
+                _zástupceMěsto = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceStát")) != null)
-                _zástupceStát = xn.InnerXml;
+                _zástupceStát = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceTIN")) != null)
-                _zástupceTIN = xn.InnerXml;
+                _zástupceTIN = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceTelefon")) != null)
-                _zástupceTelefon = xn.InnerXml;
+                _zástupceTelefon = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/ZástupceEmail")) != null)
-                _zástupceEmail = xn.InnerXml;
+                _zástupceEmail = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0001")) != null)
-                EUR1HB0001 = xn.InnerXml;
+                EUR1HB0001 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0002")) != null)
-                EUR1HB0002 = xn.InnerXml;
+                EUR1HB0002 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0003")) != null)
-                EUR1HB0003 = xn.InnerXml;
+                EUR1HB0003 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0004")) != null)
-                EUR1HB0004 = xn.InnerXml;
+                EUR1HB0004 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0005")) != null)
-                EUR1HB0005 = xn.InnerXml;
+                EUR1HB0005 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0101")) != null)
-                EUR1HB0101 = xn.InnerXml;
+                EUR1HB0101 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0102")) != null)
-                EUR1HB0102 = xn.InnerXml;
+                EUR1HB0102 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0103")) != null)
-                EUR1HB0103 = xn.InnerXml;
+                EUR1HB0103 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0104")) != null)
-                EUR1HB0104 = xn.InnerXml;
+                EUR1HB0104 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0105")) != null)
-                EUR1HB0105 = xn.InnerXml;
+                EUR1HB0105 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0201")) != null)
-                EUR1HB0201 = xn.InnerXml;
+                EUR1HB0201 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0202")) != null)
-                EUR1HB0202 = xn.InnerXml;
+                EUR1HB0202 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0203")) != null)
-                EUR1HB0203 = xn.InnerXml;
+                EUR1HB0203 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0204")) != null)
-                EUR1HB0204 = xn.InnerXml;
+                EUR1HB0204 = xn.InnerText;
 
             if ((xn = x.SelectSingleNode("/*/EUR1HB0205")) != null)
-                EUR1HB0205 = xn.InnerXml;
+                EUR1HB0205 = xn.InnerText;
 
             // Convert.ToBoolean accepts only "True" or "False", ignoring case and surrounding
             // white space, which is the form bool.ToString writes. Any other text, such as "1",
@@ -193,43 +193,43 @@ namespace ZallaDor.Ncts.Klient
 
             //Odesilatel.
             if ((xn = x.SelectSingleNode("/*/FiltrOdesilatel")) != null)
-                _filtrOdesilatel  = xn.InnerXml;
+                _filtrOdesilatel  = xn.InnerText;
 
             //Příjemce.
             if ((xn = x.SelectSingleNode("/*/FiltrPříjemce")) != null)
-                _filtrPříjemce  = xn.InnerXml;
+                _filtrPříjemce  = xn.InnerText;
 
             //MRN.
             if ((xn = x.SelectSingleNode("/*/FiltrMrn")) != null)
-                _filtrMrn = xn.InnerXml;
+                _filtrMrn = xn.InnerText;
 
             //Poznámka.
             if ((xn = x.SelectSingleNode("/*/FiltrPoznámka")) != null)
-                _filtrPoznámka  = xn.InnerXml;
+                _filtrPoznámka  = xn.InnerText;
 
             //Vytvořeno mladší než.
             if ((xn = x.SelectSingleNode("/*/FiltrVytvořeníMladšíNež")) != null)
-                _filtrVytvořeníMladšíNež = xn.InnerXml;
+                _filtrVytvořeníMladšíNež = xn.InnerText;
 
             //Vytvořeno starší než.
             if ((xn = x.SelectSingleNode("/*/FiltrVytvořeníStaršíNež")) != null)
-                _filtrVytvořeníStaršíNež = xn.InnerXml;
+                _filtrVytvořeníStaršíNež = xn.InnerText;
 
             //Úprava mladší než.
             if ((xn = x.SelectSingleNode("/*/FiltrÚpravaMladšíNež")) != null)
-                _filtrÚpravaMladšíNež = xn.InnerXml;
+                _filtrÚpravaMladšíNež = xn.InnerText;
 
             //Úprava starší než.
             if ((xn = x.SelectSingleNode("/*/FiltrÚpravaStaršíNež")) != null)
-                _filtrÚpravaStaršíNež = xn.InnerXml;
+                _filtrÚpravaStaršíNež = xn.InnerText;
 
             //ZNH. Vytvořeno mladší než.
             if ((xn = x.SelectSingleNode("/*/ZNHFiltrVytvořeníMladšíNež")) != null)
-                _znhFiltrVytvořeníMladšíNež = xn.InnerXml;
+                _znhFiltrVytvořeníMladšíNež = xn.InnerText;
 
             //ZNH. Úprava mladší než.
             if ((xn = x.SelectSingleNode("/*/ZNHFiltrÚpravaMladšíNež")) != null)
-                _znhFiltrÚpravaMladšíNež = xn.InnerXml;
+                _znhFiltrÚpravaMladšíNež = xn.InnerText;
 
             #region Filtr zpráv v Přijaté
             // These three values are read with Convert and the current culture, like the other
@@ -249,7 +249,7 @@ namespace ZallaDor.Ncts.Klient
             #region Nastavení celních skladů
             //Sazba celního dluhu.
             if ((xn = x.SelectSingleNode("/*/SazbaCelníhoDluhu")) != null)
-                _sazbaCelníhoDluhu = xn.InnerXml;
+                _sazbaCelníhoDluhu = xn.InnerText;
             #endregion
 
             // If the element is missing, the layout version stays at -1.
