@@ -111,10 +111,10 @@ namespace ObreTia
             newRow["ExportOfficeCode"] = Tools.FormatAsExportString(exportOfficeCode);
             newRow["ExportOfficeName"] = Tools.FormatAsExportString(Parser.GetOfficeName(exportOfficeCode, dtCelu));
 
-            // Here the code is quoted before the lookup, unlike the exit and export offices above,
-            // so GetOfficeName receives the quoted form.
-            string importOfficeCode = Tools.FormatAsExportString(document.CustomsOfficeOfExport_referenceNumber);
-            newRow["ImportOfficeCode"] = Tools.FormatAsExportNumber(importOfficeCode);
+            // As with the exit and export offices above, the unquoted code is used for the lookup
+            // and quoted only for output.
+            string importOfficeCode = Tools.FormatAsExportNumber(document.CustomsOfficeOfExport_referenceNumber.ToString());
+            newRow["ImportOfficeCode"] = Tools.FormatAsExportString(importOfficeCode);
             newRow["ImportOfficeName"] = Tools.FormatAsExportString(Parser.GetOfficeName(importOfficeCode, dtCelu));
 
             newRow["ValueFreightChargesCurrency"] = Tools.FormatAsExportString(document.ExportOperation_invoiceCurrency);
