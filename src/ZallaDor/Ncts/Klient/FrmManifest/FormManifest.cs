@@ -1532,6 +1532,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 			this.UpdateGridPolozkyZbozi();
 			this.UpdateTabPolozkyZbozi();
 
+			dtMEZ.Rows.Clear();
 			foreach(MEZ mez in manifest.MEZ)
 			{
 				if (mez.MEZ01 != null) {
@@ -2893,6 +2894,12 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 				mi.MICD.Add(micd);
 				manifest.MI.Add(mi);
 			}
+			if (manifest.MI.Count == 0)
+			{
+				manifest.MI.Add(new MI());
+				this.PřeindexujPoložkyZboží();
+			}
+			this.IndexPolozkyZbozi = 0;
 			UpdateControls();
 		}
 
