@@ -1648,6 +1648,10 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
                     {
                         this.db.UpravVystup(this.obsahDokladu);
                         dokladUlozen = true;
+                        if (vystup.H01 != null && vystup.H01.Length > 0)
+                        {
+                            hasMrn = true;
+                        }
                     }
                     catch (System.ApplicationException)
                     {
@@ -2055,10 +2059,15 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
                 dr = DevExpress.XtraEditors.XtraMessageBox.Show("Přejete si uložit provedené změny?", "Upozornění", System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Warning);
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                 {
+                    this.dokladUlozen = false;
                     this.btnUlozit_Click(sender, e);
                     if (e != null)
                     {
                         e.Cancel = true;
+                    }
+                    if (!this.dokladUlozen && !this.šablona)
+                    {
+                        return;
                     }
 
                     FormMain.Closing -= new System.ComponentModel.CancelEventHandler(FormMain_Closing);
@@ -2305,7 +2314,10 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
                 this.pcTranzitPrijaty.Focus();
                 if (this.pcTranzitPrijaty.Focused)
                 {
-                    this.pcTranzitPrijaty.SelectedTabPage = this.pcTranzitPrijaty.TabPages[3];
+                    if (this.pcTranzitPrijaty.TabPages.Count > 3)
+                    {
+                        this.pcTranzitPrijaty.SelectedTabPage = this.pcTranzitPrijaty.TabPages[3];
+                    }
                 }
                 e.Handled = true;
             }
