@@ -37,14 +37,14 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			}
 			else if (e.KeyCode == Keys.Up)
 			{
-				// Up moves focus to the previous control and Down to the next. The first argument
-				// keeps tab order in force.
-				this.Select(true,false);
+				// Up moves focus to the previous control and Down to the next in the form's tab
+				// order. Down starts after the inner text box, which would otherwise be next.
+				this.FindForm().SelectNextControl(this, false, true, true, true);
 
 			}
 			else if (e.KeyCode == Keys.Down)
 			{
-				this.Select(true,true);
+				this.FindForm().SelectNextControl(this.MaskBox, true, true, true, true);
 			}
 		}
 	}
