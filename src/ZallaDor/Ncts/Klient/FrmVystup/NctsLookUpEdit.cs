@@ -131,7 +131,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			DataView dv = ((DataTable)this.Properties.DataSource).DefaultView;
 			for (int i = 0; i < dv.Count; i++) 
 			{
-				if (dv[i][Properties.DisplayMember] == EditValue) 
+				if (object.Equals(dv[i][Properties.DisplayMember], EditValue)) 
 				{
 					retVal = i;
 					break;
