@@ -38,13 +38,13 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			else if (e.KeyCode == Keys.Up)
 			{
 				// Up and Down move focus backward and forward in tab order, like Shift+Tab and
-				// Tab.
-				this.Select(true,false);
+				// Tab. Down starts after the inner text box, which would otherwise be next.
+				this.FindForm().SelectNextControl(this, false, true, true, true);
 
 			}
 			else if (e.KeyCode == Keys.Down)
 			{
-				this.Select(true,true);
+				this.FindForm().SelectNextControl(this.MaskBox, true, true, true, true);
 			}
 		}
 
