@@ -261,10 +261,11 @@ namespace CommonForms
         {
             // The cache key uses the Load-time size, not the current font, so repeated resizes
             // never compound. For example, 8.25 pt at scale 1.2 is always 9.9 pt.
-            var key = (ctrl.Font.FontFamily.Name, origSize);
+            FontStyle style = ctrl.Font.Style;
+            var key = (ctrl.Font.FontFamily.Name + "|" + style, origSize);
             if (!fontCache.TryGetValue(key, out Font newFont))
             {
-                newFont = new Font(key.Name, origSize * scale);
+                newFont = new Font(ctrl.Font.FontFamily, origSize * scale, style);
                 fontCache[key] = newFont;
             }
 
@@ -275,17 +276,19 @@ namespace CommonForms
             else if (ctrl is GridControl)
             {
                 GridView gridView = ((GridControl)ctrl).MainView as GridView;
-                gridView.Appearance.Row.Font = newFont;
-                gridView.Appearance.HeaderPanel.Font = newFont;
-                gridView.Appearance.GroupRow.Font = newFont;
-                gridView.Appearance.FocusedRow.Font = newFont;
+                if (gridView != null)
+                {
+                    gridView.Appearance.Row.Font = newFont;
+                    gridView.Appearance.HeaderPanel.Font = newFont;
+                    gridView.Appearance.GroupRow.Font = newFont;
+                    gridView.Appearance.FocusedRow.Font = newFont;
+                }
             }
             else if (ctrl is XtraTabControl)
                 ((XtraTabControl)ctrl).AppearancePage.Header.Font = newFont;
             else if (ctrl is CheckEdit)
             {
                 CheckEdit chk = (CheckEdit)ctrl;
-                chk.Location = new Point(chk.Location.X, 0);
                 chk.Font = newFont;
             }
             else
