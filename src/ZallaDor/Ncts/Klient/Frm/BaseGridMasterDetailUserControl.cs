@@ -98,8 +98,8 @@ namespace ZallaDor.Ncts.Klient.Frm
         private void ApplyMasterSizePercent()
         {
             int total = _splitContainer.Horizontal
-                ? _splitContainer.ClientSize.Height
-                : _splitContainer.ClientSize.Width;
+                ? _splitContainer.ClientSize.Width
+                : _splitContainer.ClientSize.Height;
             // Before the first layout the client size can be 0. Skipping here keeps a zero
             // position from overwriting the ratio, and the Resize handler applies it once a real
             // size exists.
