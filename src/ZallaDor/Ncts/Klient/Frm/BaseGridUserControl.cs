@@ -98,6 +98,7 @@ namespace ZallaDor.Ncts.Klient.Frm
             {
                 _contentEnabled = value;
                 grid.Enabled = value;
+                RefreshButtons();
             }
         }
         public string HeaderText
@@ -525,6 +526,10 @@ namespace ZallaDor.Ncts.Klient.Frm
                     tp.Controls.Add(this);
                     tp.SetColumn(this, oldColumn);
                     tp.SetRow(this, oldRow);
+                    if (oldColumnSpan > 1)
+                    {
+                        tp.SetColumnSpan(this, oldColumnSpan);
+                    }
                 }
                 else
                 {
