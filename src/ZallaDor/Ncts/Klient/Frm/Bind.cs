@@ -201,9 +201,10 @@ namespace ZallaDor.Ncts.Klient.Frm
                 }
                 else
                 {
-                    // No dot replacement and no catch here: the current culture parses the text
-                    // and invalid input throws out of the Leave event.
-                    dc.Entry(DataSource).CurrentValues[DataMember] = Convert.ToDecimal(textEdit.Text);
+                    // Unparsable non-price text is ignored and the previous value stays in the
+                    // entity.
+                    try { dc.Entry(DataSource).CurrentValues[DataMember] = Convert.ToDecimal(textEdit.Text.Replace(".", ",")); }
+                    catch { }
                 }
             };
             textEdit.Leave += handler;
