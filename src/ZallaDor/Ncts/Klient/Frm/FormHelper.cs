@@ -165,7 +165,7 @@ namespace ZallaDor.Ncts.Klient.Frm
                 {
                     object head = propHead.GetValue(eventHandlerList, null);
 
-                    FieldInfo fieldHandler = head.GetType().GetField("handler", BindingFlags.NonPublic | BindingFlags.Instance);
+                    FieldInfo fieldHandler = head?.GetType().GetField("handler", BindingFlags.NonPublic | BindingFlags.Instance);
 
                     if (fieldHandler != null)
                     {
