@@ -358,8 +358,8 @@ namespace ZallaDor.Ncts.Klient.Frm
 			DataRow row = gvPrilohy.GetDataRow(gvPrilohy.FocusedRowHandle);
 			if (row == null) return;
 
-			// Unlike the double-click handler, a DBNull name makes this cast throw.
-			string fileName = (string)row["dcFileName"];
+			// As in the double-click handler, a DBNull name yields null and the row is ignored.
+			string fileName = row["dcFileName"] as string;
 			if (string.IsNullOrEmpty(fileName)) return;
 
 			switch (e.Button.Tag as string)
