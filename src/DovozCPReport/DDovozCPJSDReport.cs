@@ -104,7 +104,7 @@ namespace DovozCPReport
 				// detail pages, are not regenerated.
 				if (this.Pages.Last == null)
 				{
-					tool.Report.CreateDocument(false);
+					PrepareReportWithDetails();
 				}
 
 				tool.PrintingSystem.ExportToPdf(fileName);

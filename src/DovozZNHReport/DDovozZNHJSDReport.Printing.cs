@@ -95,7 +95,7 @@ namespace DovozZNHReport
             {
                 // Check whether the report's pages have already been created.
                 if (this.Pages.Last == null) // If not...
-                    ((DevExpress.XtraPrinting.ILink)printTool.Report).CreateDocument(false); // ...generate the document.
+                    PrepareReportWithDetails(); // ...generate the document with its detail pages.
 
                 // Export the document to PDF.
                 printTool.PrintingSystem.ExportToPdf(fileName);
