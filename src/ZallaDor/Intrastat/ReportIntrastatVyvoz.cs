@@ -417,7 +417,7 @@ namespace ZallaDor.Intrastat
 	                    MAX(IS_P.Stat_Znak) AS Stat_Znak, 
 	                    MAX(IS_P.Zvl_Poh) AS Zvl_Poh,
                         MAX(IS_P.Partner_Dic) AS Partner_Dic,
-                        SUM(CASE WHEN ISNUMERIC(IS_P.fakt)=1 THEN CAST(IS_P.fakt as DECIMAL) ELSE 0 END) AS fakt,
+                        SUM(CASE WHEN ISNUMERIC(IS_P.fakt)=1 THEN CAST(replace(IS_P.fakt,',','.') as DECIMAL) ELSE 0 END) AS fakt,
                         SUM(CASE WHEN ISNUMERIC(IS_P.hm)=1 THEN CAST(replace(IS_P.hm,',','.') as DECIMAL(20,3)) ELSE 0 END) AS hm,
                         SUM(CASE WHEN ISNUMERIC(IS_P.mn)=1 THEN CAST(replace(IS_P.mn,',','.') as DECIMAL(20,3)) ELSE 0 END) AS mn
                     FROM IS_P 
