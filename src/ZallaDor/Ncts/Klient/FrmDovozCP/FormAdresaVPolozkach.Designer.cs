@@ -149,7 +149,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			this.txtNázevJméno.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
 			this.txtNázevJméno.Properties.MaxLength = 250;
-			this.txtNázevJméno.Properties.Click += new System.EventHandler(this.txtNázevJméno_Properties_Click);
 			this.txtNázevJméno.Size = new System.Drawing.Size(206, 20);
 			this.txtNázevJméno.TabIndex = 0;
 			// 
