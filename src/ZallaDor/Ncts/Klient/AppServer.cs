@@ -525,8 +525,8 @@ namespace ZallaDor.Ncts.Klient
                 {
                     try
                     {
-                        // Only BadImageFormatException is caught here. Other load, GetTypes or
-                        // constructor failures propagate and abort the whole scan.
+                        // Only BadImageFormatException is caught here. Other load or constructor
+                        // failures propagate and abort the whole scan.
                         assembly = Assembly.LoadFile(souborModulu);
                     }
                     catch (BadImageFormatException e)
@@ -535,7 +535,18 @@ namespace ZallaDor.Ncts.Klient
                             Environment.NewLine, souborModulu, e.ToString()));
                         continue;
                     }
-                    foreach (Type t in assembly.GetTypes())
+                    Type[] typy;
+                    try
+                    {
+                        typy = assembly.GetTypes();
+                    }
+                    catch (ReflectionTypeLoadException e)
+                    {
+                        Log.Write(String.Format("Knihovnu {1} nelze načíst jako modul příchozích zpráv.{0}{2}",
+                            Environment.NewLine, souborModulu, e.ToString()));
+                        continue;
+                    }
+                    foreach (Type t in typy)
                     {
                         foreach (Type i in t.GetInterfaces())
                         {

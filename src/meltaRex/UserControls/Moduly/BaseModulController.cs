@@ -784,8 +784,18 @@ namespace meltaRex.UserControls.Moduly
                             Log.Write($"Knihovnu {fileName} nelze načíst jako importní modul.{Environment.NewLine}{ex}");
                             continue;
                         }
+                        Type[] typy;
+                        try
+                        {
+                            typy = assembly.GetTypes();
+                        }
+                        catch (ReflectionTypeLoadException ex)
+                        {
+                            Log.Write($"Knihovnu {fileName} nelze načíst jako importní modul.{Environment.NewLine}{ex}");
+                            continue;
+                        }
                         // Vyhledám třídy, které odpovídají požadavkům
-                        foreach (Type t in assembly.GetTypes())
+                        foreach (Type t in typy)
                         {
                             foreach (Type t2 in t.GetInterfaces())
                             {
