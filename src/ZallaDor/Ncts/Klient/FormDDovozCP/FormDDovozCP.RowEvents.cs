@@ -622,7 +622,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
             // One result window is kept per document UUID. When one already exists, its content is
             // replaced instead of opening a second window.
-            if (FormHelper.CanShowForm(ddovozCP.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(ddovozCP.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(Output, false);
                 _validationBrowserForm.Tag = this.ddovozCP.UUID;

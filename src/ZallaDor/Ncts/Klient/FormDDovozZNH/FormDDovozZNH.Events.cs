@@ -118,7 +118,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozZNH
             }
             // One report window is kept per document UUID. If it is already open, its content is
             // replaced instead of opening another.
-            if (FormHelper.CanShowForm(ddovozZNH.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(ddovozZNH.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(html, false)
                 {

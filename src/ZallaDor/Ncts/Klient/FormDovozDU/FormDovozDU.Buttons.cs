@@ -406,7 +406,7 @@ public partial class FormDovozDU : DevExpress.XtraEditors.XtraForm, IDocumentFor
 
         // There is one result window per document, tagged with its UUID. If a new window may not
         // be shown, the existing one gets the new report.
-        if (FormHelper.CanShowForm(dovozDU.UUID, typeof(BrowserForm)))
+        if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(dovozDU.UUID, typeof(BrowserForm)))
         {
             _validationBrowserForm = new BrowserForm(html, false)
             {

@@ -336,7 +336,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
             }
             // The report window is tagged with the declaration UUID. When FormHelper.CanShowForm
             // refuses a new one, the window held by this form gets the fresh report instead.
-            if (FormHelper.CanShowForm(this.dovozPN.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(this.dovozPN.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(html, false);
                 _validationBrowserForm.Tag = this.dovozPN.UUID;

@@ -436,7 +436,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             }
             // Only one validation window is opened per declaration UUID. If one is already open,
             // _validationBrowserForm is reused and its content replaced.
-            if (FormHelper.CanShowForm(tetdu.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(tetdu.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(report, false);
                 var bf = _validationBrowserForm;

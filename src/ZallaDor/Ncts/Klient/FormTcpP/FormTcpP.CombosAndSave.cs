@@ -284,7 +284,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Cursor = Cursors.Default;
             }
 
-            if (FormHelper.CanShowForm(tcpp.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(tcpp.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(vysledek, false) { Tag = tcpp.UUID, Text = "Výsledek kontroly", Icon = Icon, ShowInTaskbar = true, Width = 1000, Height = 800, StartPosition = FormStartPosition.CenterParent };
                 _validationBrowserForm.Show(this);

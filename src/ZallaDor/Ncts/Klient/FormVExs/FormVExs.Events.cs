@@ -235,7 +235,7 @@ namespace ZallaDor.Ncts.Klient.FormVExs
             }
             // Only one report window per declaration UUID is opened. Later checks refresh its
             // content instead.
-            if (FormHelper.CanShowForm(vexs.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(vexs.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(html, false)
                 {

@@ -237,7 +237,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystup
             }
             // If no new browser form may be shown for this UUID, the report is passed to the
             // window already held in _validationBrowserForm instead of opening another.
-            if (FormHelper.CanShowForm(vvystup.UUID, typeof(BrowserForm)))
+            if (_validationBrowserForm == null || _validationBrowserForm.IsDisposed || FormHelper.CanShowForm(vvystup.UUID, typeof(BrowserForm)))
             {
                 _validationBrowserForm = new BrowserForm(result, false)
                 {
