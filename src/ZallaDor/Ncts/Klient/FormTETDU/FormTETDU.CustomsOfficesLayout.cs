@@ -327,7 +327,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
             this.teCustomsOfficeOfDeparture_ContactPerson_eMailAddress.Location = new System.Drawing.Point(159, 106);
             this.teCustomsOfficeOfDeparture_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teCustomsOfficeOfDeparture_ContactPerson_eMailAddress.Name = "teCustomsOfficeOfDeparture_ContactPerson_eMailAddress";
-            this.teCustomsOfficeOfDeparture_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teCustomsOfficeOfDeparture_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teCustomsOfficeOfDeparture_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
             this.teCustomsOfficeOfDeparture_ContactPerson_eMailAddress.TabIndex = 356;
             // 

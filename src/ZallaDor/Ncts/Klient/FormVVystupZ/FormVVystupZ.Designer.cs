@@ -503,7 +503,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
             teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.Location = new System.Drawing.Point(161, 55);
             teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.Name = "teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress";
-            teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.Size = new System.Drawing.Size(180, 20);
             teGoodsShipment_Consignment_LocationOfGoods_ContactPerson_eMailAddress.TabIndex = 18;
             // 

@@ -155,7 +155,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
       this.teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress.Location = new System.Drawing.Point(162, 102);
       this.teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
       this.teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress.Name = "teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress";
-      this.teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+      this.teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress.Properties.MaxLength = 256;
       this.teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
       this.teGoodsShipment_Consignment_Carrier_ContactPerson_eMailAddress.TabIndex = 3;
       this.labelControl2.Location = new System.Drawing.Point(8, 80);
@@ -319,7 +319,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
       this.teRepresentative_ContactPerson_eMailAddress.Location = new System.Drawing.Point(162, 123);
       this.teRepresentative_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
       this.teRepresentative_ContactPerson_eMailAddress.Name = "teRepresentative_ContactPerson_eMailAddress";
-      this.teRepresentative_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+      this.teRepresentative_ContactPerson_eMailAddress.Properties.MaxLength = 256;
       this.teRepresentative_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
       this.teRepresentative_ContactPerson_eMailAddress.TabIndex = 5;
       this.labelControl52.Location = new System.Drawing.Point(8, 101);
@@ -384,7 +384,7 @@ namespace ZallaDor.Ncts.Klient.FormVVystupZ
       this.teDeclarant_ContactPerson_eMailAddress.Location = new System.Drawing.Point(162, 100);
       this.teDeclarant_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
       this.teDeclarant_ContactPerson_eMailAddress.Name = "teDeclarant_ContactPerson_eMailAddress";
-      this.teDeclarant_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+      this.teDeclarant_ContactPerson_eMailAddress.Properties.MaxLength = 256;
       this.teDeclarant_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
       this.teDeclarant_ContactPerson_eMailAddress.TabIndex = 3;
       this.labelControl66.Location = new System.Drawing.Point(8, 78);
