@@ -126,7 +126,7 @@ namespace ZallaDor.Ncts.Klient.Frm
 			form.Zajištění = VybraneZajisteni;
 			if (form.ShowDialog(this) == DialogResult.OK)
 			{
-				// Id is read-only, so the saved object takes the selected id and the dialog fields.
+				// Id is read-only, so the saved object takes the selected id, the dialog fields and the stored flags.
 				Zajištění upravené = form.Zajištění;
 				Zajištění zaj = new Zajištění(id);
 				zaj.Typ = upravené.Typ;
@@ -137,6 +137,8 @@ namespace ZallaDor.Ncts.Klient.Frm
 				zaj.Poznámka = upravené.Poznámka;
 				zaj.Pracoviste = upravené.Pracoviste;
 				zaj.VariabilniSymbol = upravené.VariabilniSymbol;
+				zaj.NeplatíProES = VybraneZajisteni.NeplatíProES;
+				zaj.NeplatíProStátyString = VybraneZajisteni.NeplatíProStátyString;
 				_páťa.UpravZajištění(zaj);
 				ObnovSeznam(id);
 			}
