@@ -48,7 +48,7 @@ namespace ZallaDor.Ncts.Klient.Frm
 		{
 			// A pasted text is rejected only when no item starts with it; typed text is filtered
 			// in OnKeyPress instead.
-			if (this.FindItem(this.MaskBox.MaskBoxText, true, 0) == -1 && paste)
+			if (this.FindItem(System.Convert.ToString(e.NewValue), true, 0) == -1 && paste)
             {
 				e.Cancel = true;
             }
@@ -67,8 +67,8 @@ namespace ZallaDor.Ncts.Klient.Frm
             if(Properties.DataSource == null) return null;
 			System.Data.DataTable tabulkaDat = (System.Data.DataTable) Properties.DataSource;
 			if (tabulkaDat.Rows.Count == 0) return null;
-			// The key stored in ValueMember is mapped back to the text shown to the user.
-			return Properties.GetDisplayValueByKeyValue(tabulkaDat.DefaultView[index][Properties.ValueMember]);
+			// The key stored in ValueMember is returned, since EditValue holds the key.
+			return tabulkaDat.DefaultView[index][Properties.ValueMember];
 		}
 
 		protected int GetPopupColumnCount()
@@ -109,12 +109,11 @@ namespace ZallaDor.Ncts.Klient.Frm
 		{
 			int rowHandle = -1;
 			if (EditValue == null) return rowHandle;
-			// Compares DisplayMember against EditValue with reference equality on object, so a
-			// match needs the same boxed instance; returns -1 for null or no match.
+			// Compares ValueMember against EditValue by value; returns -1 for null or no match.
 			System.Data.DataView dataView = ((System.Data.DataTable) Properties.DataSource).DefaultView;
 			for (int i = 0; i < dataView.Count; i++)
 			{
-				if (dataView[i][Properties.DisplayMember] == EditValue)
+				if (object.Equals(dataView[i][Properties.ValueMember], EditValue))
 				{
 					rowHandle = i;
 					break;

@@ -44,12 +44,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 		private bool paste;
 
 		/// <summary>
-		/// Only the change right after Ctrl+V is checked, and it is cancelled if the mask box text
+		/// Only the change right after Ctrl+V is checked, and it is cancelled if the new text
 		/// matches no item; the flag is cleared on every change.
 		/// </summary>
 		protected override void OnMaskBox_ValueChanging(object sender, ChangingEventArgs e) 
 		{
-			if ((this.FindItem(this.MaskBox.MaskBoxText, true, 0) == -1) && paste)
+			if ((this.FindItem(Convert.ToString(e.NewValue), true, 0) == -1) && paste)
 			{
 				e.Cancel = true;
 			}
@@ -74,7 +74,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 				return null;
 			}
             
-			return this.Properties.GetDisplayValueByKeyValue(data.DefaultView[index][this.Properties.ValueMember]);
+			return data.DefaultView[index][this.Properties.ValueMember];
 		}
   
 		protected int GetPopupColumnCount()
@@ -101,8 +101,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
         }
 
 		/// <summary>
-		/// Returns the default-view row whose DisplayMember value equals EditValue, or -1. The cast
-		/// to object makes this a reference comparison.
+		/// Returns the default-view row whose ValueMember value equals EditValue, or -1.
 		/// </summary>
 		protected int GetCurrentRowHandle()
 		{
@@ -116,7 +115,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 			DataView data = ((DataTable)this.Properties.DataSource).DefaultView;
 			for(int i=0; i < data.Count; i++)
 			{
-				if( data[i][this.Properties.DisplayMember] == (object)this.EditValue )
+				if( object.Equals(data[i][this.Properties.ValueMember], this.EditValue) )
 				{
 					handle = i;
 					break;

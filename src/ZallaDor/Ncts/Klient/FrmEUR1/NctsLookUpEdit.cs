@@ -39,7 +39,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1
 		{
 			// A paste whose text matches no item is cancelled. The flag is cleared afterwards, so
 			// only the change straight after Ctrl+V is checked.
-			if (this.FindItem(this.MaskBox.MaskBoxText, true, 0) == -1 && this.paste)
+			if (this.FindItem(System.Convert.ToString(e.NewValue), true, 0) == -1 && this.paste)
 			{
 				e.Cancel = true;
 			}
@@ -59,7 +59,7 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1
 			{
 				return null;
 			}
-			return base.Properties.GetDisplayValueByKeyValue(dataTable.DefaultView[index][base.Properties.ValueMember]);
+			return dataTable.DefaultView[index][base.Properties.ValueMember];
 		}
 		protected int GetPopupColumnCount()
 		{
@@ -90,9 +90,8 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1
 			DataView defaultView = ((DataTable)base.Properties.DataSource).DefaultView;
 			for (int i = 0; i < defaultView.Count; i++)
 			{
-				// This compares object references, not values, so a match depends on EditValue
-				// being the very same boxed object held in the row.
-				if (defaultView[i][base.Properties.DisplayMember] == base.EditValue)
+				// This compares values, so it matches when EditValue equals the row's key value.
+				if (object.Equals(defaultView[i][base.Properties.ValueMember], base.EditValue))
 				{
 					result = i;
 					break;

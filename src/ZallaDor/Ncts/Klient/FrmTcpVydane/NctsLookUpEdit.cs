@@ -56,7 +56,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 		/// one change only.
 		/// </summary>
 		protected override void OnMaskBox_ValueChanging(object sender, ChangingEventArgs e) {
-			if (FindItem(MaskBox.MaskBoxText, true, 0) == -1 && paste)
+			if (FindItem(System.Convert.ToString(e.NewValue), true, 0) == -1 && paste)
 				e.Cancel = true;
 
 			paste = false;
@@ -81,7 +81,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			if (dt.Rows.Count == 0)
 				return null;
 
-			return Properties.GetDisplayValueByKeyValue(dt.DefaultView[index][Properties.ValueMember]);
+			return dt.DefaultView[index][Properties.ValueMember];
 		}
 
 		#endregion
@@ -137,7 +137,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 			System.Data.DataView dw = ((System.Data.DataTable) Properties.DataSource).DefaultView;
 
 			for (int i = 0; i < dw.Count; i++)
-				if (object.Equals(dw[i][Properties.DisplayMember], EditValue)) {
+				if (object.Equals(dw[i][Properties.ValueMember], EditValue)) {
 					index = i;
 					break;
 				}

@@ -56,7 +56,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			// Only a paste is cancelled when nothing matches. Typed characters are already
 			// filtered in OnKeyPress. The flag is cleared either way, so it affects only one
 			// change.
-			if (FindItem(MaskBox.MaskBoxText, true, 0) == -1 && paste) 
+			if (FindItem(System.Convert.ToString(e.NewValue), true, 0) == -1 && paste) 
 				e.Cancel = true;
 			paste = false;
 			
@@ -77,8 +77,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			DataTable dt = (DataTable)this.Properties.DataSource;
 			if (dt.Rows.Count == 0)
 				return null;
-			return this.Properties.GetDisplayValueByKeyValue(
-				dt.DefaultView[index][this.Properties.ValueMember] );
+			return dt.DefaultView[index][this.Properties.ValueMember];
 		}
 
 		/// <summary>
@@ -131,7 +130,7 @@ namespace ZallaDor.Ncts.Klient.FrmVystup
 			DataView dv = ((DataTable)this.Properties.DataSource).DefaultView;
 			for (int i = 0; i < dv.Count; i++) 
 			{
-				if (object.Equals(dv[i][Properties.DisplayMember], EditValue)) 
+				if (object.Equals(dv[i][Properties.ValueMember], EditValue)) 
 				{
 					retVal = i;
 					break;

@@ -41,7 +41,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 		{
 			// A paste that matches no item is rejected; typed text is filtered in OnKeyPress
 			// instead.
-			if (this.FindItem(this.MaskBox.MaskBoxText, true, 0) == -1 && this.paste)
+			if (this.FindItem(Convert.ToString(e.NewValue), true, 0) == -1 && this.paste)
 				e.Cancel = true;
 			this.paste = false;
 			base.OnMaskBox_ValueChanging (sender, e);
@@ -58,8 +58,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 				return null;
 
 			// Index is into the DefaultView, so it follows that view's sort and filter.
-			return Properties.GetDisplayValueByKeyValue(
-				dt.DefaultView[index][Properties.ValueMember]);
+			return dt.DefaultView[index][Properties.ValueMember];
 		}
 
 		protected int GetPopupColumnCount()
@@ -95,9 +94,9 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 			dv = ((DataTable)Properties.DataSource).DefaultView;
 			for (int i = 0; i < dv.Count; ++i)
 			{
-				// Reference comparison on boxed objects; equal strings from different instances do
-				// not match, and -1 results.
-				if (dv[i][Properties.DisplayMember] == this.EditValue)
+				// Value comparison against the row's key, so equal values from different instances
+				// match too.
+				if (object.Equals(dv[i][Properties.ValueMember], this.EditValue))
 				{
 					cr = i;
 					break;
