@@ -290,10 +290,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 					{
 						return;
 					}
-					// Replaces the current item with the chosen one and renumbers G01 to the
-					// item's 1-based position. The same G object is then referenced twice until
-					// the re-parse below.
-					G value = (G)dovoz.G[num - 1];
+					// Replaces the current item with a separately parsed copy of the chosen one and
+					// renumbers G01 to the item's 1-based position, so the source item keeps its
+					// own number.
+					G value = (G)DovozCP.Parse(cis, dovoz.ToString()).G[num - 1];
 					dovoz.G.RemoveAt(IndexPoložkyZboží);
 					dovoz.G.Insert(IndexPoložkyZboží, value);
 					((G)dovoz.G[IndexPoložkyZboží]).G01 = (CeleCislo)(long)(IndexPoložkyZboží + 1);

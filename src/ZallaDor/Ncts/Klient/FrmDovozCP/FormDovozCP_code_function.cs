@@ -474,10 +474,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                     // Item 0 is shown in the header itself. Copying onto it would copy an item
                     // onto itself, so the dialog does nothing. The edits saved above are kept.
                     if (IndexPoložkyZboží == 0) return; // 1.položka je v záhlaví, máme si zkopírovat samu sebe?
-                    // The spin value is 1-based, hence idx - 1. The object is moved in by
-                    // reference, not copied, so the source item and this one share it until the
-                    // re-parse below.
-                    Dovoz_CP.G g = (Dovoz_CP.G)dovoz.G[idx - 1];
+                    // The spin value is 1-based, hence idx - 1. The item is taken from a separately
+                    // parsed copy, so the source item keeps its own object and number.
+                    Dovoz_CP.G g = (Dovoz_CP.G)Dovoz_CP.DovozCP.Parse(cis, dovoz.ToString()).G[idx - 1];
                     dovoz.G.RemoveAt(IndexPoložkyZboží);
                     // The item is renumbered to its new position, so G01 stays 1-based and matches
                     // the index.

@@ -113,9 +113,10 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                     // The first item cannot be replaced by a whole-item copy.
                     if (IndexPoložkyZboží == 0)
                         return;
-                    // Puts the chosen item object into the current position in place of the old
-                    // one. G01 is then set to the 1-based position, e.g. index 2 gets 3.
-                    G polozka = (G)vyvoz.G[vybranyIndex - 1];
+                    // Puts a separately parsed copy of the chosen item into the current position
+                    // in place of the old one, so the source item keeps its own number. G01 is
+                    // then set to the 1-based position, e.g. index 2 gets 3.
+                    G polozka = (G)VyvozData.Parse(cis, vyvoz.ToString(), false).G[vybranyIndex - 1];
                     vyvoz.G.RemoveAt(IndexPoložkyZboží);
                     vyvoz.G.Insert(IndexPoložkyZboží, polozka);
                     ((G)vyvoz.G[IndexPoložkyZboží]).G01 = (CeleCislo)(long)(IndexPoložkyZboží + 1);
