@@ -54,10 +54,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             gridPolozkyZbozi.Redraw = true;
             // The focus cell is on row indexVybranéPoložky + 1 because of the header row. This
             // check keeps that row in range only when the index is at most Rows − 2; otherwise
-            // focus falls back to the first item.
-            if (gridPolozkyZbozi.Rows > indexVybranéPoložky)
+            // focus falls back to the first item, when one exists.
+            if (gridPolozkyZbozi.Rows > indexVybranéPoložky + 1)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[indexVybranéPoložky + 1, 0]);
-            else
+            else if (gridPolozkyZbozi.Rows > 1)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[1, 0]);
             for (int i = 0; i < 3; i++)
             {

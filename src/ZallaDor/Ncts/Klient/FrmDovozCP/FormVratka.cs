@@ -1228,9 +1228,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 			// If the requested index does not fit the grid, focus falls back to the first data
 			// row.
-			if (gridDoklady.Rows > indexVybranehoDokladu)
+			if (gridDoklady.Rows > indexVybranehoDokladu + 1)
 				this.gridDoklady.SetFocusCell (this.gridDoklady [indexVybranehoDokladu + 1, 0]);
-			else
+			else if (gridDoklady.Rows > 1)
 				this.gridDoklady.SetFocusCell (this.gridDoklady [1, 0]);
 
 			for (int sloupec = 0; sloupec < 2; sloupec ++)

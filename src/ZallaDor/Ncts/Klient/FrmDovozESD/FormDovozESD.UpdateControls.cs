@@ -399,9 +399,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
             gridPolozkyZbozi.Redraw = true;
             // Focus goes to the selected item's row. When the index falls outside the grid, focus
             // goes back to the first item row.
-            if (gridPolozkyZbozi.Rows > indexVybranéPoložky)
+            if (gridPolozkyZbozi.Rows > indexVybranéPoložky + 1)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[indexVybranéPoložky + 1, 0]);
-            else
+            else if (gridPolozkyZbozi.Rows > 1)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[1, 0]);
 
             for (int i = 0; i < 3; i++)

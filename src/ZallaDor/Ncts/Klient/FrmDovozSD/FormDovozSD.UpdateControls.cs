@@ -657,9 +657,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
 			
 			gridPolozkyZbozi.Redraw = true;
 			
-			if(gridPolozkyZbozi.Rows > indexVybranéPoložky)
+			if(gridPolozkyZbozi.Rows > indexVybranéPoložky + 1)
 				gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[(indexVybranéPoložky+1), 0]);
-			else
+			else if(gridPolozkyZbozi.Rows > 1)
 				gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[1, 0]);
 			
 			// Columns are sized to their content once all rows are filled.

@@ -1902,10 +1902,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 			this.gridPolozkyZbozi.Redraw = true;
 			// Rows includes the header row. When the requested index has no row, the first item is
 			// focused instead.
-			if (this.gridPolozkyZbozi.Rows > indexVybranéPoložky) {
+			if (this.gridPolozkyZbozi.Rows > indexVybranéPoložky + 1) {
 				gridPolozkyZbozi.SetFocusCell(this.gridPolozkyZbozi[indexVybranéPoložky+1, 0]);
 			}
-			else {
+			else if (this.gridPolozkyZbozi.Rows > 1) {
 				this.gridPolozkyZbozi.SetFocusCell(this.gridPolozkyZbozi[1, 0]);
 			}
 

@@ -1545,9 +1545,9 @@ namespace ZallaDor.Ncts.Klient.FrmEUR1 {
 					gridPolozkyZbozi[i+1, j].VisualProperties = propCol3;
 			}
 			gridPolozkyZbozi.Redraw = true;
-			if(gridPolozkyZbozi.Rows > indexVybranéPoložky)
+			if(gridPolozkyZbozi.Rows > indexVybranéPoložky + 1)
 				gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[indexVybranéPoložky+1, 0]);
-			else
+			else if(gridPolozkyZbozi.Rows > 1)
 				gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[1, 0]);
 			for(int i = 0; i < 3; i++)
 				gridPolozkyZbozi.AutoSizeColumn(i, 10);

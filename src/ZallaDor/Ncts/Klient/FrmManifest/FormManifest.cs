@@ -1789,12 +1789,12 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 				}
 			}
 			this.gridPolozkyZbozi.Redraw = true;
-			// If the requested index has no row, focus goes to the first item's row.
-			if (this.gridPolozkyZbozi.Rows > indexVybranéPoložky)
+			// If the requested index has no row, focus goes to the first item's row, when one exists.
+			if (this.gridPolozkyZbozi.Rows > indexVybranéPoložky + 1)
 			{
 				this.gridPolozkyZbozi.SetFocusCell(this.gridPolozkyZbozi[indexVybranéPoložky + 1, 0]);
 			}
-			else
+			else if (this.gridPolozkyZbozi.Rows > 1)
 			{
 				this.gridPolozkyZbozi.SetFocusCell(this.gridPolozkyZbozi[1, 0]);
 			}

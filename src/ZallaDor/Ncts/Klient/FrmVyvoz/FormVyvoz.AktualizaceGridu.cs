@@ -428,11 +428,11 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             gridPolozkyZbozi.Redraw = true;
 
 
-            // Rows includes the header row, so this test passes for any index up to Count. If it
-            // fails, focus falls back to the first item row, which requires at least one item.
-            if (gridPolozkyZbozi.Rows > indexVybranéPoložky)
+            // Rows includes the header row, so the index must be below Rows - 1 for its row to
+            // exist. Otherwise focus falls back to the first item row, when one exists.
+            if (gridPolozkyZbozi.Rows > indexVybranéPoložky + 1)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[indexVybranéPoložky + 1, 0]);
-            else
+            else if (gridPolozkyZbozi.Rows > 1)
                 gridPolozkyZbozi.SetFocusCell(gridPolozkyZbozi[1, 0]);
 
             for (int i = 0; i < 3; i++)
