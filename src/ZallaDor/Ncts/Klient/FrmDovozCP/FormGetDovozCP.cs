@@ -113,7 +113,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             sqlquery = @"SELECT *
                         FROM [EsusImportBridge].[dbo].[MDBCondata]
-                        WHERE ([CON-BUL-ID-CON-ORIG]>=@CON_BUL_ID_CON_ORIG) AND ([CON-ID] = @CON_ID)
+                        WHERE ([CON-BUL-ID-CON-ORIG]=@CON_BUL_ID_CON_ORIG) AND ([CON-ID] = @CON_ID)
                         ORDER BY [CNA-CON-SEQ-ID]";
             da.SelectCommand = new SqlCommand(sqlquery, conn);
 
