@@ -39,14 +39,13 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 			
 			if (e.KeyCode == Keys.Up)
 			{
-				// Control.Select(directed, forward): with forward false, focus goes to the
-				// previous control in tab order.
-				this.Select (true, false);
+				// Up moves focus back in tab order, and Down moves it forward.
+				this.FindForm().SelectNextControl(this, false, true, true, true);
 			}
 			
 			if (e.KeyCode == Keys.Down)
 			{
-				this.Select (true, true);
+				this.FindForm().SelectNextControl(this.MaskBox, true, true, true, true);
 			}
 		}
 	}

@@ -38,12 +38,12 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate
 			if (e.KeyCode == Keys.Up)
 			{
 				// Up moves focus back in tab order, and Down moves it forward.
-				this.Select (true, false);
+				this.FindForm().SelectNextControl(this, false, true, true, true);
 			}
 			
 			if (e.KeyCode == Keys.Down)
 			{
-				this.Select (true, true);
+				this.FindForm().SelectNextControl(this.MaskBox, true, true, true, true);
 			}
 		}
 	}

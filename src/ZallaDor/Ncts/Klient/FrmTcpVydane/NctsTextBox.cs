@@ -38,9 +38,9 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane {
 				else
 					this.SelectionLength = 0;
 			else if (e.KeyCode == Keys.Up)
-				this.Select(true, false);
+				this.FindForm().SelectNextControl(this, false, true, true, true);
 			else if (e.KeyCode == Keys.Down)
-				this.Select(true, true);
+				this.FindForm().SelectNextControl(this.MaskBox, true, true, true, true);
 		}
 
 		#endregion
