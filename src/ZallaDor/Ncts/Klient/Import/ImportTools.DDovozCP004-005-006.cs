@@ -59,10 +59,10 @@ namespace ZallaDor.Ncts.Klient.Import
                         price += DBValueToDecimal(GetValue(item.Row, "G"));
 
                         string invoiceNo = GetValue(item.Row, "J");
-                        // Invoice numbers are kept only once, each prefixed with '#'. The
-                        // substring test also treats an invoice as present when it is a prefix of
-                        // one already listed, so "#12" is skipped once "#123" is in the list.
-                        if (listInvoiceNo.IndexOf("#" + invoiceNo) < 0)
+                        // Invoice numbers are kept only once, each prefixed with '#'. The test
+                        // matches whole numbers between '#' marks, so "#12" is not found inside
+                        // "#123".
+                        if ((listInvoiceNo + "#").IndexOf("#" + invoiceNo + "#") < 0)
                             listInvoiceNo += "#" + invoiceNo;
 
                         string des = GetValue(item.Row, "D");
@@ -132,7 +132,7 @@ namespace ZallaDor.Ncts.Klient.Import
                         // empty piece is skipped.
                         foreach (string invoice in ((string)item["ListInvoiceNo"]).Split('#'))
                         {
-                            if (!string.IsNullOrEmpty(invoice) && listInvoiceNo.IndexOf("#" + invoice) < 0)
+                            if (!string.IsNullOrEmpty(invoice) && (listInvoiceNo + "#").IndexOf("#" + invoice + "#") < 0)
                                 listInvoiceNo += "#" + invoice;
                         }
                     }

@@ -599,6 +599,7 @@ namespace ZallaDor.Ncts.Klient.Import
           ngi.Commodity_GoodsMeasure_grossMass = (decimal)(ZallaDor.Common.DesetinneCislo)dr["E"].ToString();
           ngi.Commodity_GoodsMeasure_grossMass = decimal.Ceiling((decimal)ngi.Commodity_GoodsMeasure_grossMass * 1000) / 1000;
 
+          if (!v.GoodsShipment_Consignment_grossMass.HasValue) v.GoodsShipment_Consignment_grossMass = 0;
           v.GoodsShipment_Consignment_grossMass = v.GoodsShipment_Consignment_grossMass + ngi.Commodity_GoodsMeasure_grossMass;
         }
 
