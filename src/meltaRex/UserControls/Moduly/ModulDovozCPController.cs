@@ -1854,18 +1854,17 @@ namespace meltaRex.UserControls.Moduly
 					return;
 				}
 
-				// FilterIndex is 1-based. 1 is the exported XML, and index 2 and up map to import
-				// modules via FilterIndex - 2. The Excel entries at 2 and 3 return earlier, so
-				// choosing them with non-Excel files would pick the wrong module.
+				// FilterIndex is 1-based. 1 is the exported XML, and 2 and 3 are the Excel entries,
+				// which return earlier; index 4 and up map to import modules via FilterIndex - 4.
 				if (fd.FilterIndex != 1)
 				{
-					if (((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2]).HromadnéZpracování)
+					if (((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 4]).HromadnéZpracování)
 					{
 						// A batch module gets all files at once, and one failure aborts the whole
 						// import. Per-file modules skip failing files.
 						try
 						{
-							foreach (XmlDocument zp in ((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2]).Importuj(fd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+							foreach (XmlDocument zp in ((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 4]).Importuj(fd.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
 							{
 								aXMLSoubory.Add(zp);
 							}
@@ -1885,7 +1884,7 @@ namespace meltaRex.UserControls.Moduly
 							try
 							{
 								dokument = new XmlDocument();
-								dokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 2]).Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+								dokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)this.mc.ImportníModulyDovozCP[fd.FilterIndex - 4]).Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
 							}
 							catch (ZallaDor.Ncts.Klient.Module.ImportException ex)
 							{
@@ -2665,7 +2664,7 @@ namespace meltaRex.UserControls.Moduly
 					{
 						Cursor.Current = Cursors.WaitCursor;
 
-						string ecrEnvelope = ECR20Helpers.GetECREnvelope20((int)dso.Id, dso.H01, dso.H02, dso.IdSubjektu, dso.GuidScenare, zpravaKod, "ICS", false);
+						string ecrEnvelope = ECR20Helpers.GetECREnvelope20((int)dso.Id, dso.H01, dso.H02, dso.IdSubjektu, dso.DeklarantGuidScenare, zpravaKod, "ICS", false);
 
 						if (ECR20Helpers.SignMessageInECREnvelope20((int)dso.Id, mrn, ref odesilanaZprava, ecrEnvelope, mc.Uživatel.PodpisovýCertifikát))
 						{

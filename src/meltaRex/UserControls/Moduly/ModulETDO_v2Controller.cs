@@ -517,7 +517,8 @@ namespace meltaRex.UserControls.Moduly
                 }
 
                 // 184 is the code written to the database log for a view.
-                mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel si zobrazil ETDO s id {0}", etdo.ID), 184);
+                if (etdo != null)
+                    mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel si zobrazil ETDO s id {0}", etdo.ID), 184);
 
                 WebViewForm form = new WebViewForm(html, false)
                 {

@@ -520,7 +520,7 @@ namespace meltaRex.UserControls.Moduly
 
                     // If loading or the transform fails, an HTML error page with the exception
                     // text is shown instead. If loading failed, tetdu is still null and the log
-                    // call below throws.
+                    // call below is skipped.
                     innertext = tetdu.ToXml().Transform("ViewTETDU");
                 }
                 catch (Exception tEx)
@@ -530,7 +530,8 @@ namespace meltaRex.UserControls.Moduly
                     innertext = String.Format(innertext, tEx.ToString());
                 }
 
-                mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, String.Format("Uživatel si zobrazil ETDU s id {0}", tetdu.ID), 194);
+                if (tetdu != null)
+                    mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, String.Format("Uživatel si zobrazil ETDU s id {0}", tetdu.ID), 194);
 
                 var f = new WebViewForm(innertext, false) { Text = "Prohlížení ETD Určení", Icon = mc.meltaRexIcon, WindowState = FormWindowState.Maximized };
                 f.Show(mc.mainForm);

@@ -626,7 +626,7 @@ namespace meltaRex.UserControls.Moduly
                 filters.Append("|Exportovaný výstup (*.xml)|*.xml");
                 filters.Append("|Excel (*.xlsx)|*.xlsx");
                 filters.Append("|Text (*.txt)|*.txt");
-                foreach (ZallaDor.Ncts.Klient.Module.IImportModule imp in mc.ImportníModulyTcpP)
+                foreach (ZallaDor.Ncts.Klient.Module.IImportModule imp in mc.ImportníModulyVystup)
                     filters.AppendFormat("|{0} (*.{1})|*.{1}", imp.PopisImportovanéhoFormátu, imp.KoncovkaImportovanéhoFormátu);
                 dlg.Filter = filters.ToString();
                 if (dlg.ShowDialog(mc.mainForm) != System.Windows.Forms.DialogResult.OK)
@@ -678,17 +678,16 @@ namespace meltaRex.UserControls.Moduly
                 }
                 else
                 {
-                    // Filter index 1 is "all supported files", read as plain XML. Index n ≥ 2 maps
-                    // to import module n − 2, which assumes the order of ImportníModulyVystup
-                    // matches the filters built from ImportníModulyTcpP.
-                    if (dlg.FilterIndex != 1)
+                    // Filter indexes 1 to 4 (all supported files, XML, Excel, Text) are read as
+                    // plain XML. Index n ≥ 5 maps to import module n − 5 of ImportníModulyVystup.
+                    if (dlg.FilterIndex > 4)
                     {
 
-                        if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 2]).HromadnéZpracování)
+                        if (((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 5]).HromadnéZpracování)
                         {
                             try
                             {
-                                foreach (XmlDocument doc in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 2]).Importuj(dlg.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+                                foreach (XmlDocument doc in ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 5]).Importuj(dlg.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
                                 {
                                     dokumenty.Add(doc);
                                 }
@@ -708,7 +707,7 @@ namespace meltaRex.UserControls.Moduly
                                 try
                                 {
                                     dokument = new System.Xml.XmlDocument();
-                                    dokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 2]).Importuj(fn, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+                                    dokument = ((ZallaDor.Ncts.Klient.Module.IImportModule)mc.ImportníModulyVystup[dlg.FilterIndex - 5]).Importuj(fn, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                                 }
                                 catch (ZallaDor.Ncts.Klient.Module.ImportException ex)
                                 {

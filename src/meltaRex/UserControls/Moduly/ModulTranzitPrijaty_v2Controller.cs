@@ -615,8 +615,8 @@ namespace meltaRex.UserControls.Moduly
 
                 try
                 {
-                    // If loading fails, tcPrijate is still null when the log entry below is
-                    // written.
+                    // If loading fails, tcPrijate is still null and the log entry below is
+                    // skipped.
                     tcPrijate = ZallaDor.PostLine.DataEF.Queries.TcpPGet(TcpPrijateUUID, null, true);
                     htmlContent = tcPrijate.ToXml().Transform("ViewTcpP");
                 }
@@ -631,9 +631,10 @@ namespace meltaRex.UserControls.Moduly
                         "<p><pre>" + Ex.ToString() + "</pre></p></body></html>";
                 }
                 // The view is logged with code 124. Restore uses 128 and delete passes 127.
-                mc.Databáze.ZapišDoLogu(mc.Uživatel.Id,
-                    string.Format("Uživatel si zobrazil TcpP s id {0}", tcPrijate.ID),
-                    124);
+                if (tcPrijate != null)
+                    mc.Databáze.ZapišDoLogu(mc.Uživatel.Id,
+                        string.Format("Uživatel si zobrazil TcpP s id {0}", tcPrijate.ID),
+                        124);
 
                 new ZallaDor.Ncts.Gui.WebViewForm(htmlContent, false)
                 { Text = "Prohlížení Tranzit přijatý", Icon = mc.meltaRexIcon, WindowState = System.Windows.Forms.FormWindowState.Maximized }.Show(mc.mainForm);

@@ -131,9 +131,7 @@ namespace meltaRex.UserControls.Moduly
 		/// </summary>
 		public override void OnEvidencniKniha()
 		{
-			// The check is on ZaloženíTranzitu, although the message names the company-wide
-			// viewing right that OnEvidencniKnihaVybraneDoklady checks.
-			if ((mc.Uživatel.Oprávnění & Oprávnění.ZaloženíTranzitu) == 0)
+			if ((mc.Uživatel.Oprávnění & Oprávnění.ProhlíženíTranzitůFirmy) == 0)
 			{
 				XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení tranzitů v rámci celé firmy.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
@@ -1270,7 +1268,7 @@ namespace meltaRex.UserControls.Moduly
 				else
 				{
 					// Filter index 1 is raw XML. Indexes 2 and 3 are Excel. Import modules start
-					// at index 4, yet they are addressed as FilterIndex - 2. A mismatched
+					// at index 4 and are addressed as FilterIndex - 4. A mismatched
 					// extension under a module filter can reach this branch.
 					if (dialog.FilterIndex == 1)
 					{
@@ -1293,11 +1291,11 @@ namespace meltaRex.UserControls.Moduly
 					{
 						// Batch modules get all files in one call, so one ImportException aborts
 						// the whole import. Per-file modules skip only the failing file.
-						if (((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 2]).HromadnéZpracování)
+						if (((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 4]).HromadnéZpracování)
 						{
 							try
 							{
-								foreach (XmlDocument xmltcpv in ((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 2]).Importuj(dialog.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
+								foreach (XmlDocument xmltcpv in ((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 4]).Importuj(dialog.FileNames, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk))
 								{
 									ar.Add(xmltcpv);
 								}
@@ -1316,7 +1314,7 @@ namespace meltaRex.UserControls.Moduly
 								try
 								{
 									xdoc = new XmlDocument();
-									xdoc = ((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 2]).Importuj(importFile, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
+									xdoc = ((IImportModule)mc.ImportníModulyTcpV[dialog.FilterIndex - 4]).Importuj(importFile, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
 								}
 								catch (ImportException ie)
 								{

@@ -1072,7 +1072,8 @@ namespace meltaRex.UserControls.Moduly
                 }
 
                 // uložení požadavku o zobrazení do logu
-                mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel si zobrazil Vývoz s id {0}", vyvoz.ID), 154);
+                if (vyvoz != null)
+                    mc.Databáze.ZapišDoLogu(mc.Uživatel.Id, string.Format("Uživatel si zobrazil Vývoz s id {0}", vyvoz.ID), 154);
                 var vyVyView = new ZallaDor.Ncts.Gui.WebViewForm(html, false) { Text = "Prohlížení Vývoz", Icon = mc.meltaRexIcon, WindowState = FormWindowState.Maximized };
                 vyVyView.Show();
             }
