@@ -263,8 +263,8 @@ namespace meltaRex.UserControls.Moduly
             GridDovozZNH.ContextMenu = null;
             _modulController.IsEnabledFiltr = true;
 
-            // Without rows there is no focused row to read the state from.
-            if (GridDovozZNH.DataRowCount == 0)
+            // Without rows or a focused data row there is no row to read the state from.
+            if (GridDovozZNH.DataRowCount == 0 || GridDovozZNH.FocusedDataRow == null)
                 return;
 
             _modulController.IsEnabledProhlednout = true;

@@ -238,12 +238,10 @@ namespace meltaRex.UserControls.Moduly
 
             // With no rows only the filter stays enabled; viewing, sending and service actions
             // need a row to act on.
-            if (GridManifest.DataRowCount == 0)
+            if (GridManifest.DataRowCount == 0 || GridManifest.FocusedDataRow == null)
                 return;
 
             _modulController.IsEnabledProhlednout = true;
-            // Only the row count is checked above, so this assumes a row is focused whenever the
-            // grid holds rows; FocusedDataRow being null here would throw.
             if ((ZallaDor.Ncts.Klient.Manifest.ManifestStav)GridManifest.FocusedDataRow["StavId"] == ZallaDor.Ncts.Klient.Manifest.ManifestStav.Rozpracovan)
             {
                 _modulController.IsEnabledOdeslat = true;

@@ -246,11 +246,10 @@ namespace meltaRex.UserControls.Moduly
       GetModulController.IsEnabledFiltr = true;
       // With no data rows there is no focused row to read StavId from, so only the filter stays
       // enabled.
-      if (GridTcpP.DataRowCount == 0) return;//Pokud není žádný řádek s daty, nemůže nastavit tlačítka Upravit, Smazat, Prohlédnout
+      if (GridTcpP.DataRowCount == 0 || GridTcpP.FocusedDataRow == null) return;//Pokud není žádný řádek s daty, nemůže nastavit tlačítka Upravit, Smazat, Prohlédnout
       GetModulController.IsEnabledProhlednout = true; //lze jen prohlédnout
       GetModulController.IsEnabledKopieDoSD = true;
 
-      // This relies on a focused row existing whenever DataRowCount is above zero.
       var stavTcpPřijaté = (TcpPrijateStav)GridTcpP.FocusedDataRow["StavId"];
 
       if (stavTcpPřijaté == TcpPrijateStav.Rozepsany)

@@ -221,7 +221,7 @@ namespace meltaRex.UserControls.Moduly
 
             // Expeditors get only filtering on an empty list. With rows present, actions are based
             // on the focused declaration's state.
-            if (GridTcpP_v2.DataRowCount == 0)
+            if (GridTcpP_v2.DataRowCount == 0 || GridTcpP_v2.FocusedDataRow == null)
             {
                 return;
             }

@@ -310,7 +310,7 @@ namespace meltaRex.UserControls.Moduly
 
             // An empty grid leaves every record action unchanged, since there is no row to read a
             // state from.
-            if (GridTcpV.DataRowCount == 0) return;
+            if (GridTcpV.DataRowCount == 0 || GridTcpV.FocusedDataRow == null) return;
 
             _modulController.IsEnabledProhlednout = true;
             mc.AkceVsechny[MoznostiEnum.TiskTDD].Text = "Tisk - TDD";
@@ -320,8 +320,6 @@ namespace meltaRex.UserControls.Moduly
             _modulController.IsEnabledTiskTBDD = true;
             _modulController.IsEnabledTiskTDDNew = true;
 
-            // This assumes a focused row whenever rows exist. If FocusedDataRow is null here, the
-            // indexer throws.
             var stav = (TcpVydaneStav)GridTcpV.FocusedDataRow["StavId"];
             // Unlike the full toolbar, these checks only switch actions on and never reset them to
             // false, so values set earlier stay in place.

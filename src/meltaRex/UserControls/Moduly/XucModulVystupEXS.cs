@@ -185,7 +185,7 @@ namespace meltaRex.UserControls.Moduly
 			_modulController.IsEnabledFiltr = true;
 
 			// An empty grid has no focused row, so the method returns before StavId is read.
-			if(GridVystupEXS.DataRowCount == 0) {
+			if(GridVystupEXS.DataRowCount == 0 || GridVystupEXS.FocusedDataRow == null) {
 				return;
 			}
 

@@ -274,7 +274,7 @@ namespace meltaRex.UserControls.Moduly
 
             // With an empty list, only the filter is enabled, and the method returns before
             // FocusedDataRow is read.
-            if (GridVyvoz.DataRowCount == 0)
+            if (GridVyvoz.DataRowCount == 0 || GridVyvoz.FocusedDataRow == null)
             {
                 return;
             }
@@ -289,8 +289,6 @@ namespace meltaRex.UserControls.Moduly
             _modulController.IsEnabledTiskVDD = true;
             _modulController.IsEnabledTiskAD = true;
 
-            // This assumes a focused row exists whenever DataRowCount > 0. A null FocusedDataRow
-            // here would throw.
             VyvozStav stav = (VyvozStav)GridVyvoz.FocusedDataRow["StavId"];
 
             _modulController.IsEnabledEvidenceVyvozu = true;
