@@ -65,6 +65,25 @@ namespace PostLine.Tests
             Assert.Equal(AuthFailureType.CancelledByUser, failure.FailureType);
         }
 
+        [Fact]
+        public void Login_ClosingTheWindow_EndsTheLoginAsCancelledByTheUser()
+        {
+            var server = (IAppServer)Activator.GetObject(typeof(IAppServer), "http://127.0.0.1:1/AppServer.rem");
+            var manager = new LoginManager(server);
+            bool succeeded = false;
+            int failures = 0;
+            AuthFailureEventArgs failure = null;
+            manager.AuthenticationSucceeded += (s, e) => succeeded = true;
+            manager.AuthenticationFailed += (s, e) => { failures++; failure = e; };
+
+            // The window's close button: no button handler runs, the form just closes.
+            RunLogin(manager, form => form.Close());
+
+            Assert.False(succeeded);
+            Assert.Equal(1, failures);
+            Assert.Equal(AuthFailureType.CancelledByUser, failure.FailureType);
+        }
+
         IAppServer StartServer()
         {
             foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van" })

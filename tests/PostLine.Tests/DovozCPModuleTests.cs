@@ -71,6 +71,25 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void DovozCP_Validation_JudgesH86AndTheItemsPreference()
+        {
+            CommonValidation.Init(server.Číselníky, connection.GetLimit150E());
+            // One of H62/H63/H78 filled and H86 = 1 agree; a B preference (G25) is not allowed under procedure 40 00.
+            var dovoz = new DovozCP(server.Číselníky) { H62 = "CZ590201", H86 = 1 };
+            var g = new G { G23 = "40", G24 = "00", G25 = "B01" };
+            dovoz.G.Add(g);
+            string chyby = DovozCPValidate.Validate(dovoz);
+            Assert.DoesNotContain("QP92_H62", chyby);
+            Assert.Contains(" ! PR313", chyby);
+
+            dovoz.H86 = 0;
+            g.G25 = "000";
+            chyby = DovozCPValidate.Validate(dovoz);
+            Assert.Contains("QP92_H62", chyby);
+            Assert.DoesNotContain(" ! PR313", chyby);
+        }
+
+        [Fact]
         public void DovozCP_PreviousDocument_MustCarryAValidMrn()
         {
             var dovoz = new DovozCP(server.Číselníky);

@@ -96,6 +96,41 @@ namespace PostLine.Tests
             Assert.Single(Databáze().NactiSeznamDokladu(connection.Uživatel, null, TypDokladu.DovozZNH).Rows.Cast<DataRow>(), r => r["Nazev"] as string == název + " upr");
         }
 
+        // Výběr – kopie do nového (ModulDovozSDController.OnVyberKopieDoNovy): each selected declaration is converted
+        // (ConvertDovozSD.ToEFC, a DovozDU) and added under TypDokladu.DovozDU, the type DocAdd stores a DovozDU under.
+        [Fact]
+        public void VyberKopieDoNovy_AddsTheSelectedDeclarationAsDovozDU()
+        {
+            string název = UložNový("SD " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            int id = Convert.ToInt32(Assert.Single(VSeznamu(název))["Id"]);
+            var mc = meltaRex.Controllers.MainController.Instance;
+            mc.Páťa = connection;
+            mc.Uživatel = connection.Uživatel;
+            mc.Číselníky = server.Číselníky;
+            mc.Databáze = Databáze();
+            var controller = ((meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController
+                .GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozSD, true, false)).GetModulController;
+            var přidané = new System.Collections.Generic.List<Tuple<object, TypDokladu>>();
+            // The document DocAdd gets, kept instead of stored.
+            ZallaDor.PostLine.DataEF.QueriesTestSeams.DocAddOverride = (doc, typ) => přidané.Add(Tuple.Create(doc, typ));
+            try
+            {
+                mc.GridDovozSD.selectedId.Clear();
+                mc.GridDovozSD.selectedId.Add(id);
+                controller.OnVyberKopieDoNovy();
+            }
+            finally
+            {
+                ZallaDor.PostLine.DataEF.QueriesTestSeams.DocAddOverride = null;
+                mc.GridDovozSD.selectedId.Clear();
+                connection.SmazDovozSD(id);
+            }
+
+            var přidaný = Assert.Single(přidané);
+            Assert.Equal(TypDokladu.DovozDU, přidaný.Item2);
+            Assert.Equal(název, Assert.IsType<ZallaDor.PostLine.DataEF.Models.DovozDU.DovozDU>(přidaný.Item1).Metadata_Nazev);
+        }
+
         [Fact]
         public void Check_NamesTheMissingRequiredFields()
         {

@@ -216,5 +216,23 @@ namespace PostLine.Tests
             Assert.Equal(1, dotaz.GUF.Count);
             form.Dispose();
         }
+
+        // Předchozí doklad: with the package grid sorted by the user, the minus button removes the focused package.
+        [Fact]
+        public void GPA_DeleteOnSortedPackageGrid_RemovesTheFocusedPackage()
+        {
+            var gpa = new ZallaDor.Ncts.Klient.ETD.GPA();
+            gpa.QGPAP.Add(new ZallaDor.Ncts.Klient.ETD.QGPAP("AA", 1, 1));
+            gpa.QGPAP.Add(new ZallaDor.Ncts.Klient.ETD.QGPAP("BB", 2, 2));
+            var form = new ZallaDor.Ncts.Klient.FormETD.FormGPA(server.Číselníky, gpa);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Field(form, "gridQGPAP")).MainView;
+            // The user sorts by the kind descending (BB first) and focuses the first row.
+            view.Columns["QGPAP01"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+            view.FocusedRowHandle = 0;
+            Call(form, "btGP_Del_Click", form, EventArgs.Empty);
+
+            Assert.Equal("AA", ((ZallaDor.Ncts.Klient.ETD.QGPAP)Assert.Single(gpa.QGPAP.Cast<object>())).QGPAP01);
+            form.Dispose();
+        }
     }
 }

@@ -708,5 +708,46 @@ namespace PostLine.Tests
             Assert.True(form.IsDisposed);
             connection.SmazDoklad(id, TypDokladu.Manifest);
         }
+
+        // Výstup saved as a draft without an MRN, then given one: each later Uložit stores the document and does not
+        // refuse it as a second document with the same MRN.
+        [Fact]
+        public void Vystup_MrnAddedToASavedDraft_SavesAgainWithoutDuplicateError()
+        {
+            string název = "VYSTUP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var mainForm = new System.Windows.Forms.Form())
+            {
+                var form = new ZallaDor.Ncts.Klient.FrmVystup.FormVystup(connection, server.Číselníky, new DataSet(), mainForm, connection, "D");
+                ((System.Windows.Forms.Control)Field(form, "txtNazevDokladu")).Text = název;
+                Click(form, "btnUlozit_Click");
+                string mrn = "26" + DateTime.Now.Ticks.ToString().Substring(3, 15);
+                int součet = mrn.Select((c, i) => (c - '0') << i).Sum() % 11;
+                mrn += (součet == 10 ? 0 : součet).ToString();
+                ((System.Windows.Forms.Control)Field(form, "txtH01")).Text = mrn;
+                var hlášení = new System.Collections.Generic.List<string>();
+                using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    časovač.Tick += (o, e) =>
+                    {
+                        foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            hlášení.Add(okno.Text);
+                            okno.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                        }
+                    };
+                    časovač.Start();
+                    Click(form, "btnUlozit_Click");
+                    ((System.Windows.Forms.Control)Field(form, "txtNazevDokladu")).Text = název + "u";
+                    Click(form, "btnUlozit_Click");
+                }
+
+                Assert.Empty(hlášení);
+                var vystup = (ZallaDor.Ncts.Klient.Vyvoz.VystupData)Field(form, "vystup");
+                var stored = ZallaDor.Ncts.Klient.Vyvoz.VystupData.Parse(server.Číselníky, connection.NačtiVystup((int)vystup.Id));
+                Assert.Equal(název + "u", stored.Nazev);
+                Assert.Equal(mrn, stored.H01);
+                form.Dispose();
+            }
+        }
     }
 }

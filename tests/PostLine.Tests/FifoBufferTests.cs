@@ -21,5 +21,27 @@ namespace PostLine.Tests
                 Assert.False(buffer.WaitAndDequeue(out _, 10));
             }
         }
+
+        [Fact]
+        public void WaitAndDequeue_AfterTheBufferWasEmptied_WaitsForTheNextItem()
+        {
+            using (var buffer = new FifoBuffer<int>(2))
+            {
+                // Dequeue empties the buffer; the consumer then waits for what the producer adds later.
+                buffer.Enqueue(1);
+                Assert.Equal(1, buffer.Dequeue());
+                var producer = System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(200); buffer.Enqueue(7); });
+                Assert.True(buffer.WaitAndDequeue(out var item, 5000));
+                Assert.Equal(7, item);
+                producer.Wait();
+
+                // The same for the overload that returns the item.
+                buffer.Enqueue(1);
+                Assert.Equal(1, buffer.Dequeue());
+                producer = System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(200); buffer.Enqueue(8); });
+                Assert.Equal(8, buffer.WaitAndDequeue(5000));
+                producer.Wait();
+            }
+        }
     }
 }

@@ -162,6 +162,38 @@ namespace PostLine.Tests
             Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.Porizovano, uložený.Stav);
             form.Dispose();
         }
+
+        // Excel import DovozCP002 with PZS into the focused declaration (ImportExcel → ImportTools.importDovozCP): the
+        // part-number prefix of the import is stored against the declaration, where FormPZS_PV reads it.
+        [Fact]
+        public void DovozCP002_PartNumberImport_StoresThePrefixOfTheDeclaration()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmDovozCP.FormDovozCP(false, connection, server.Číselníky, new DataSet(), mainForm, User);
+            ((Control)Field(form, "txtNazev")).Text = NovýNázev("CP");
+            Call(form, "Uložit");
+            int id = (int)((ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP)Field(form, "dovoz")).Id;
+            form.Dispose();
+            // The part-number workbook (every .xlsx of its folder is read): B part number, E unit, F quantity.
+            string adresář = Path.Combine(folder, "pzs");
+            Directory.CreateDirectory(adresář);
+            string soubor = Path.Combine(adresář, "dily.xlsx");
+            using (var sešit = new ClosedXML.Excel.XLWorkbook())
+            {
+                var list = sešit.AddWorksheet("List1");
+                list.Cell(1, 1).Value = "1"; list.Cell(1, 2).Value = "P-100"; list.Cell(1, 5).Value = "KS"; list.Cell(1, 6).Value = 3;
+                sešit.SaveAs(soubor);
+            }
+            var def = new System.Xml.XmlDocument();
+            def.LoadXml("<root><ImportSpecification><Code>DovozCP002</Code><PZS>true</PZS><PartNumberPrefix>ABC-</PartNumberPrefix></ImportSpecification></root>");
+            DatabaseRef.db = Databáze();
+
+            new ZallaDor.Ncts.Klient.Import.ImportTools(server.Číselníky)
+                .importDovozCP(soubor, def, "DovozCP002", connection.NactiDovozCP(id), User.Jméno, "ABC-");
+
+            Assert.Equal("ABC-", connection.GetPZS_Prefix(id, TypDokladu.DovozCP));
+            connection.SmazDovozCP(id);
+        }
+
         [Fact]
         public void DovozZNH_v2_ExcelImport_WithTheShippedDefinition_GivesADocumentPerRow()
         {

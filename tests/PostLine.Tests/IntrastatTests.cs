@@ -278,5 +278,27 @@ namespace PostLine.Tests
             Assert.Equal(new[] { "10", "2026", "87654321" }, řádek.Take(3));
             Assert.Contains("NN", řádek);
         }
+
+        [Fact]
+        public void FormKurzy_RateAddedAfterSaving_IsStoredByTheNextSave()
+        {
+            Assert.True(IntrastatDb.Init(Db().GetConnectionString(), "INTRASTAT"));
+            var profil = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var f = new FormKurzy())
+            {
+                var uložit = typeof(FormKurzy).GetMethod("btnUlozit_Click", flags);
+                uložit.Invoke(f, new object[] { null, EventArgs.Empty });
+                // The user then types a new rate into the grid of the user's rates.
+                var tabulka = (DataTable)((DevExpress.XtraGrid.GridControl)typeof(FormKurzy).GetField("gcCustom", flags).GetValue(f)).DataSource;
+                var r = tabulka.NewRow();
+                r["profil"] = profil; r["mena"] = "EUR"; r["datum"] = DateTime.Today; r["pocet"] = 1; r["kurz"] = 25.5m;
+                tabulka.Rows.Add(r);
+                uložit.Invoke(f, new object[] { null, EventArgs.Empty });
+            }
+
+            IntrastatDb.ReFillKlist();
+            Assert.Contains(profil, IntrastatDb.icis.Tables["Klist"].Rows.Cast<DataRow>().Select(x => x["profil"] as string));
+        }
     }
 }

@@ -148,6 +148,31 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void UlozitNastaveni_TextWithAmpersandOrAngleBrackets_ComesBackAsWritten()
+        {
+            Přihlásit();
+            try
+            {
+                // The representative's name printed on the documents and the list filter's recipient, saved as
+                // MainController.UložNastavení saves them, then read back by the server.
+                UživatelskéNastavení nastavení = mc.Uživatel.Nastavení;
+                nastavení.ZástupceJméno = "Novák & syn <CZ>";
+                Filtr filtr = nastavení.Filtr;
+                filtr.Příjemce = "A & B";
+                nastavení.Filtr = filtr;
+                mc.Páťa.UpravNastavení(mc.Uživatel.PodpisovýCertifikát, nastavení);
+
+                Assert.Equal("Novák & syn <CZ>", mc.Páťa.Uživatel.Nastavení.ZástupceJméno);
+                Assert.Equal("A & B", mc.Páťa.Uživatel.Nastavení.Filtr.Příjemce);
+            }
+            finally
+            {
+                // The seeded user starts again without stored settings.
+                Dotaz("UPDATE dbo.uzivatel SET nastaveni = NULL WHERE login = @p0", "admin");
+            }
+        }
+
+        [Fact]
         public void Filtr_RefusesAWrongDate_AndTheDateItKeepsNarrowsTheModuleList()
         {
             Přihlásit();

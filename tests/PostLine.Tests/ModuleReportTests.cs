@@ -259,6 +259,16 @@ namespace PostLine.Tests
             string detail = ReportPdf.Text("DovozDetailReport", new ZallaDor.Reports.DovozReport.DovozDetailReport(report.Model).ExportToPdf);
             Assert.Contains("Pilníky ploché", detail);
         }
+
+        /// <summary>The same print of a declaration whose duty line has no amount yet: the JSD is still built and printed.</summary>
+        [Fact]
+        public void DovozReport_WithAnEmptyDutyAmount_StillPrints()
+        {
+            string dovoz = ModuleReportTests.DovozCP.Replace("<GIMPOPLV05>1666.5</GIMPOPLV05>", "<GIMPOPLV05></GIMPOPLV05>");
+            var report = new ZallaDor.Reports.DovozReport.DovozReport(dovoz, false, true);
+            string text = ReportPdf.Text("DovozReportEmptyDuty", report.ExportToPdf);
+            Assert.Contains("Kleště kombinované", text);
+        }
     }
 }
 namespace PostLine.Tests

@@ -193,6 +193,17 @@ namespace PostLine.Tests
             foreach (var value in new[] { "26CZ59000000DV118", "Shenzhen Bright Lamps Ltd.", "Svítidla Praha s.r.o.", "LED žárovky E27" })
                 Assert.Contains(value, text);
         }
+
+        /// <summary>PrintPDF of a fresh report also prints the continuation sheet with the items after the first.</summary>
+        [Fact]
+        public void DovozFullReport_PrintPDF_AlsoPrintsTheContinuationSheets()
+        {
+            const string dovoz = "<Dovoz><H><H01>26CZ59000000DV118</H01></H>" +
+                "<G><G01>1</G01><G04>LED žárovky E27</G04></G><G><G01>2</G01><G04>Stmívače nástěnné</G04></G></Dovoz>";
+            var report = new ZallaDor.Reports.DovozFullReport.DovozFullReport(dovoz, false, false);
+            string text = ReportPdf.Text("DovozFullDetail", report.PrintPDF);
+            Assert.Contains("Stmívače nástěnné", text);
+        }
     }
 }
 

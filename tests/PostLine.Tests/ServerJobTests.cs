@@ -206,6 +206,43 @@ namespace PostLine.Tests
             Assert.Single(Directory.GetFiles(Dir("bridge")));
         }
 
+        // ExportImportBridge, an XML rule (XmlExportFormat): under the Czech culture of the program a decimal value is
+        // still written with a dot.
+        [Fact]
+        public void BridgeExport_XmlRule_WritesADecimalWithADotUnderCzechCulture()
+        {
+            Directory.CreateDirectory(Dir("bridgexml"));
+            var pravidlo = new ExportImportBridge.Models.ExportRule
+            {
+                Name = "xml",
+                FilterRules = new ExportImportBridge.Models.DocumentFilterRules { DocumentType = "VVyvoz",
+                    Conditions = { new ExportImportBridge.Models.FilterCondition { Param = "Metadata_Stav", Values = { "11" } } } },
+                FileRules = new ExportImportBridge.Models.FileRule { ExportDir = Dir("bridgexml"), Name = "{Metadata_Nazev}", Type = "xml",
+                    Structure = new ExportImportBridge.Models.DocumentStructure { XmlElements = { new ExportImportBridge.Models.XmlElementMapping { Element = "Vyvoz",
+                        Children = { new ExportImportBridge.Models.XmlElementMapping { Element = "Hmotnost", PostlineValue = "GoodsShipment_Consignment_grossMass" } } } } } }
+            };
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            var výchozí = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            // The engine's workers start with it, as in the program run under cs-CZ.
+            Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("cs-CZ");
+            try
+            {
+                var engine = new ExportImportBridge.Export.ExportEngine(new Pravidla(pravidlo));
+                string nazev = "EIBX-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                engine.ProcessExport(new VVyvoz { Metadata_Stav = 11, Metadata_Nazev = nazev, GoodsShipment_Consignment_grossMass = 12.5m });
+
+                string file = Path.Combine(Dir("bridgexml"), nazev + ".xml");
+                System.Xml.Linq.XDocument doc = null;
+                WaitFor(() => { try { doc = File.Exists(file) ? System.Xml.Linq.XDocument.Load(file) : null; } catch (IOException) { } catch (System.Xml.XmlException) { } return doc != null; });
+                Assert.Equal("12.5", (string)doc.Root.Element("Hmotnost"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = výchozí;
+            }
+        }
+
         // RenvoVo (ServerImport3, code ServerDovozZNH001): the parcels' workbook becomes one DovozZNH per tracking number
         // with a goods item per row, and the file is archived (an unreadable one too, with nothing saved); the document's
         // state goes out as a one-row status workbook.

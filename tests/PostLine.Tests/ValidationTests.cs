@@ -56,6 +56,21 @@ namespace PostLine.Tests
         }
 
         /// <summary>
+        /// A price in a currency the rate list lacks is left as typed, not converted to 0 CZK.
+        /// </summary>
+        [Fact]
+        public void PriceInACurrencyWithoutARate_IsNotConvertedToZeroCzk()
+        {
+            var cis = new Ciselniky();
+            DataTable kurz = cis.Tables.Add("kurz");
+            kurz.Columns.Add("MENA"); kurz.Columns.Add("POCET", typeof(decimal)); kurz.Columns.Add("KURZ", typeof(decimal));
+            kurz.Rows.Add("EUR", 1m, 25m);
+
+            Assert.Equal("250", cis.PriceConverToCZK("10 EUR", false));
+            Assert.Equal("10 USD", cis.PriceConverToCZK("10 USD", false));
+        }
+
+        /// <summary>
         /// An editor's own Kontrola checks codes against the code lists the editor was handed (FormParams.Ciselniky).
         /// </summary>
         [Collection("Okna")]
