@@ -310,5 +310,28 @@ namespace PostLine.Tests
         {
             try { Directory.Delete(folder, true); } catch { }
         }
+
+        // A correction approval (C_R_POPR, CZ419A) puts an old import declaration under handling; the customs warehouse's
+        // handling confirmation (C_R_ZMA, CZ445A) for its MRN then gives the pending handling the reply's number and
+        // returns it without record.
+        [Fact]
+        public void HandlingConfirmation_AfterCorrectionApproval_AnswersTheImportDeclarationsPendingHandling()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var cp = new ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP { VlastnikId = (ZallaDor.Common.CeleCislo)(long)1, H01 = mrn,
+                H43 = (ZallaDor.Common.CeleCislo)(long)1, Stav = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCPStav.ZadostSpravcePrijataMuzeBytOtevrena };
+            cp.G.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.G { G01 = (ZallaDor.Common.CeleCislo)(long)1 });
+            cp.MACS.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.MACS { Stav = ZallaDor.Ncts.Klient.Dovoz_CP.VMCSStav.Podana });
+            cp.Id = (ZallaDor.Common.CeleCislo)(long)server.db.VlozDovozCP(cp).Id;
+            server.db.UpravDovozCP(cp);
+
+            Receive(new ZprávaC_R_POPR(), server, "", mrn, "<root><H><H01>" + mrn + "</H01></H></root>");
+            Receive(new ZprávaC_R_ZMA(), server, "", mrn, "<root><H><H01>" + mrn + "</H01></H><QMA><QMA04>7</QMA04></QMA></root>");
+
+            var macs = (ZallaDor.Ncts.Klient.Dovoz_CP.MACS)server.db.NactiDovozCP((int)cp.Id, server.Číselníky).MACS[0];
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.VMCSStav.NavraceBezZaznamu, macs.Stav);
+            Assert.Equal(7L, (long)macs.QMA04);
+        }
     }
 }

@@ -153,7 +153,7 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
 			}
 			if (this.dDovoz != null)
 			{
-				return this.Soltelor.GetPZS_Prefix(this.dDovoz.ID, TypDokladu.DovozCP_NCTS);
+				return this.Soltelor.GetPZS_Prefix(this.dDovoz.ID, TypDokladu.DDovozCP);
 			}
 			return string.Empty;
 		}

@@ -642,7 +642,7 @@ namespace ZallaDor.Ncts.Klient.Import
 			{
 				this.ConvertDataTableToXML(dataTable)
 			}.ToArray();
-			this.Database.SetPZS_Prefix(ddovozCP.ID, partNumberPrefix, TypDokladu.DOVOZ_CP_090);
+			this.Database.SetPZS_Prefix(ddovozCP.ID, partNumberPrefix, TypDokladu.DDovozCP);
 			return result;
 		}
 
