@@ -279,6 +279,53 @@ namespace PostLine.Tests
             }
         }
 
+        // Záznamy of a received transit (FormZaznamyTcpP) whose last record was deleted: two new records, one OK.
+        [Fact]
+        public void TcpPrijate_TwoNewRecordsSavedWithOneOK_AreStored_WithTheTotals()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmTcpPrijate.TcpPrijateForm(connection, server.Číselníky, new DataSet(), mainForm);
+            Text(form, "txtH01", "26CZ5902010000R121");
+            Click(form, "btnUlozit_Click");
+            var tcpp = (ZallaDor.Ncts.Klient.Tcp.TcpPrijate)Field(form, "tcpp");
+            form.Dispose();
+            var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline");
+            c.Open();
+            var cmd = new Npgsql.NpgsqlCommand("INSERT INTO dbo.zaznamytcpp (idtcpp, faktura, mn, zmn, hm, zhm, pc) VALUES (@id, 'FA-0', 1, 1, 2, 2, 1), " +
+                "(@id, 'FA-X', 1, 1, 1, 1, 2); DELETE FROM dbo.zaznamytcpp WHERE idtcpp = @id AND faktura = 'FA-X'", c);
+            cmd.Parameters.AddWithValue("id", (int)tcpp.Id);
+            cmd.ExecuteNonQuery();
+
+            var záznamy = new ZallaDor.Ncts.Klient.FormZaznamy.FormZaznamyTcpP(DatabaseRef.db.GetConnectionString(), tcpp, connection);
+            var dt = (DataTable)Field(záznamy, "dtZaznamyTcpP");
+            dt.Rows.Add(null, null, "FA-R12-1", "DIL-R12-1", 10M, 10M, 0M, 1, 12.5M, 12.5M, 0M);
+            dt.Rows.Add(null, null, "FA-R12-2", "DIL-R12-2", 4M, 4M, 0M, 2, 3.25M, 3.25M, 0M);
+            var hlášení = new System.Collections.Generic.List<string>();
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add(okno.Text);
+                        okno.Close();
+                    }
+                };
+                časovač.Start();
+                Click(záznamy, "btOK_Click");
+            }
+            záznamy.Dispose();
+
+            cmd = new Npgsql.NpgsqlCommand("SELECT string_agg(faktura || ' ' || coalesce(partnumber, '') || ' ' || zmn || ' ' || zhm, '; ' ORDER BY id) || ' | ' || " +
+                "(SELECT zmn || ' ' || zhm FROM dbo.tcpprijate WHERE id = @id) FROM dbo.zaznamytcpp WHERE idtcpp = @id", c);
+            cmd.Parameters.AddWithValue("id", (int)tcpp.Id);
+            Assert.Empty(hlášení);
+            Assert.Equal("FA-0  1 2; FA-R12-1 DIL-R12-1 10 12.5; FA-R12-2 DIL-R12-2 4 3.25 | 15 17.75", cmd.ExecuteScalar());
+            cmd.CommandText = "DELETE FROM dbo.zaznamytcpp WHERE idtcpp = @id";
+            cmd.ExecuteNonQuery();
+            c.Dispose();
+            connection.SmažTcpPřijaté((int)tcpp.Id);
+        }
+
         [Fact]
         public void TcpVydane_SavedFromTheOldEditor_ReopensWithItsValues()
         {

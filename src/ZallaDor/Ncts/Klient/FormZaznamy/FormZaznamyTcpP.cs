@@ -91,6 +91,9 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             SqlConnection connection = new SqlConnection(connectionString);
             SqlDataAdapter adapter = CreateSqlDataAdapter(connection);
             adapter.Fill(dtZaznamyTcpP);
+            // New rows take negative keys, so the Ids read back after their inserts never meet them.
+            Id.AutoIncrementStep = -1;
+            Id.AutoIncrementSeed = -1;
 
             foreach (DataRow row in dtZaznamyTcpP.Rows)
             {
