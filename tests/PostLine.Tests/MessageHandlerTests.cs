@@ -272,6 +272,45 @@ namespace PostLine.Tests
             Assert.Equal(mrn, stored.ImportOperation_MRN);
         }
 
+        // A registration (CZC16A) of a DovozSVP in ODESL as the server's watcher takes it in: the file with customs' signed
+        // reply in its ECR 3.0 envelope, read by PřijetíZprávy.PřijmiZprávu, reaches C_I_REGSVP, which registers the SVP.
+        [Fact]
+        public void RegistrationOfADovozSVP_ReceivedFromItsFile_RegistersItUnderTheMrn()
+        {
+            AppServer server = Start("<add key=\"ArchivOdCU\" value=\"" + folder + "\" />");
+            string lrn = "SVP" + DateTime.Now.Ticks;
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var svp = new ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVP(server.Číselníky);
+            svp.H02 = lrn;
+            svp.Stav = ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav.ODESL;
+            svp.VlastnikId = (ZallaDor.Common.CeleCislo)(long)1;
+            svp.H43 = (ZallaDor.Common.CeleCislo)(long)1;
+            server.db.VlozDovozSVP(ref svp);
+
+            // Customs' enveloped signature with its key in KeyInfo, which the server checks.
+            var reply = new System.Xml.XmlDocument();
+            reply.LoadXml("<root><H><H01>" + mrn + "</H01><H02>" + lrn + "</H02></H></root>");
+            var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(2048);
+            var signed = new System.Security.Cryptography.Xml.SignedXml(reply) { SigningKey = rsa };
+            var reference = new System.Security.Cryptography.Xml.Reference("");
+            reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigEnvelopedSignatureTransform());
+            signed.AddReference(reference);
+            signed.KeyInfo.AddClause(new System.Security.Cryptography.Xml.RSAKeyValue(rsa));
+            signed.ComputeSignature();
+            reply.DocumentElement.AppendChild(reply.ImportNode(signed.GetXml(), true));
+            string file = Path.Combine(folder, mrn + "-CZC16A.xml");
+            File.WriteAllText(file, "<e:EcrEnvelope xmlns:e=\"http://www.cs.mfcr.cz/schemas/EcrEnvelope/V_3.0\"><e:Header Domain=\"NCTS\" />" +
+                "<e:MessageMetadata Type=\"CZC16A\" PrimaryID=\"" + mrn + "\" SecondaryID=\"" + lrn + "\" />" +
+                "<e:Participants><e:Participant Role=\"GRC\" Identification=\"CZ\" /></e:Participants>" +
+                "<e:XmlMessage><e:Data>" + reply.OuterXml + "</e:Data></e:XmlMessage></e:EcrEnvelope>");
+
+            new PřijetíZprávy(file, server).PřijmiZprávu().ZpracujZprávu();
+
+            var stored = server.db.NactiDovozSVP((int)svp.Id, server.Číselníky);
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_SVP.DovozSVPStav.REGIS, stored.Stav);
+            Assert.Equal(mrn, stored.H01);
+        }
+
         // The confirmation of a correction (C_R_POPRSVP) of a DovozSVP in UMIST, found by its MRN, moves it to POPR and
         // leaves its owner a message linked to that DovozSVP.
         [Fact]

@@ -506,6 +506,8 @@ namespace ZallaDor.Ncts.Klient
                             // NPRD
                             case "CZ419A":
                             // POPR
+                            case "CZ427A":
+                            // NPRID
                             case "CZ428A":
                             // PRID
                             case "CZ429A":
@@ -548,6 +550,16 @@ namespace ZallaDor.Ncts.Klient
                             // DZPNH
                             case "CZ489A":
                             // DDNH
+                            case "CZC13A":
+                            // STOSVP
+                            case "CZC16A":
+                            // REGSVP
+                            case "CZC19A":
+                            // POPRSVP
+                            case "CZC25A":
+                            // VYSVP
+                            case "CZC29A":
+                            // UMSVP
                             case "CZE13A":
                             // PSTOZD
                             case "CZE19A":
