@@ -33,6 +33,12 @@ namespace SourceGrid
                 // itself while it is made or shown (binding, a tab page coming up) is not reported.
                 if (!redimming && (settingFocus || view.Focused)) OnCellFocusChange(new CellEventArgs(FocusCell));
             };
+            // A click gives the view the focus before the view moves the current cell, so the clicked cell is reported
+            // also where the click's own focusing missed the view (after a modal dialog of the form).
+            view.MouseDown += (s, e) =>
+            {
+                if (!view.Focused) view.Focus();
+            };
             Controls.Add(view);
         }
 
