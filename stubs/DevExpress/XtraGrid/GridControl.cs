@@ -153,7 +153,16 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>The DataGridView that shows the rows (double-buffered).</summary>
-        class GridTable : DataGridView { public GridTable() { DoubleBuffered = true; } }
+        class GridTable : DataGridView
+        {
+            public GridTable() { DoubleBuffered = true; }
+            /// <summary>Enter in the auto filter row applies its value and keeps the focus there (the table's own Enter moves a row down).</summary>
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if (keyData == Keys.Enter && CurrentCell != null && Parent is GridControl g && g.ToHandle(CurrentCell.RowIndex) == AutoFilterRowHandle) { EndEdit(); return true; }
+                return base.ProcessDialogKey(keyData);
+            }
+        }
 
         MouseEventArgs Translate(MouseEventArgs e)
         {
@@ -466,7 +475,8 @@ namespace DevExpress.XtraGrid
                 if (e.KeyCode == Keys.Enter) { view.CloseEditor(); table.Focus(); e.Handled = true; }
                 else if (e.KeyCode == Keys.Escape) { view.HideEditor(); table.Focus(); e.Handled = true; }
             };
-            editor.Leave += (s, e) => Later(() => { if (view.ActiveEditor == editor) view.CloseEditor(); });
+            // A value the editor can't close with keeps the focus in it.
+            editor.Leave += (s, e) => Later(() => { if (view.ActiveEditor == editor) view.CloseEditor(); if (view.ActiveEditor == editor) editor.Focus(); });
             table.Controls.Add(editor);
             editor.Focus();
             return true;
@@ -532,7 +542,8 @@ namespace DevExpress.XtraGrid
                 v.FocusedRowHandle = handle;
             }
             finally { syncing = false; }
-            if (ToTableRow(v.FocusedRowHandle) != table.CurrentCell.RowIndex) Later(() => OnViewFocusChanged(v));
+            // An editor still open refused the move: the table goes back to its cell.
+            if (ToTableRow(v.FocusedRowHandle) != table.CurrentCell.RowIndex || v.IsEditing) Later(() => OnViewFocusChanged(v));
         }
 
         void Table_SelectionChanged(object sender, EventArgs e)

@@ -128,7 +128,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 object l;
                 try { l = ListBindingHelper.GetList(source, !main || string.IsNullOrEmpty(grid.DataMember) ? null : grid.DataMember); }
-                catch (ArgumentException) { l = null; }
+                // A DataMember that names no list of a DataTable source leaves the table itself bound.
+                catch (ArgumentException) { l = source is DataTable ? ListBindingHelper.GetList(source) : null; }
                 if (l is IList il) newList = il;
                 else if (l is IEnumerable en && !(l is string))
                 {
@@ -439,7 +440,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void SetFocusedRow(int value, bool validate)
         {
+            // An editor whose value is refused keeps the focus on its cell.
             CloseEditor();
+            if (validate && activeEditor != null) return;
+            HideEditor();
             int prev = focusedRowHandle;
             if (validate && IsValidRowHandle(prev) && prev != value && !UpdateCurrentRowCore(prev)) return;
             focusedRowHandle = value;
@@ -456,6 +460,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (value == focusedColumn) return;
                 CloseEditor();
+                if (activeEditor != null) return;
                 var prev = focusedColumn;
                 focusedColumn = value;
                 GridControl?.OnViewFocusChanged(this);
@@ -503,10 +508,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event Views.Grid.InitNewRowEventHandler InitNewRow;
 
-        /// <summary>Adds a new row to the source, focuses it and raises InitNewRow so handlers fill it.</summary>
+        /// <summary>Adds a new row to the source, focuses it and raises InitNewRow so handlers fill it or cancel it
+        /// (CancelUpdateCurrentRow): the row is committed only after InitNewRow.</summary>
         public void AddNewRow()
         {
             if (list == null) return;
+            // The unedited row begun on the new item row goes first, not while the new row is uncommitted.
+            DropNewItemRow();
             object row = null;
             writing = true;
             try
@@ -519,15 +527,16 @@ namespace DevExpress.XtraGrid.Views.Base
                     row = Activator.CreateInstance(type);
                     list.Add(row);
                 }
-                if (row is DataRowView drv) drv.EndEdit();
             }
             finally { writing = false; }
-            RefreshData();
+            // The rows of the list that holds the uncommitted row (a DataSet's DataMember gives a new DataView on each read).
+            BuildRows();
             int listIndex = IndexInList(row);
             int handle = rows.IndexOf(listIndex);
             if (handle < 0) return;
             FocusedRowHandle = handle;
             InitNewRow?.Invoke(this, new Views.Grid.InitNewRowEventArgs(handle));
+            if (row is DataRowView drv && drv.IsNew) drv.EndEdit();
             GridControl?.OnViewDataChanged(this);
         }
 
@@ -553,6 +562,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (newItemRow == null) return;
             CloseEditor();
+            HideEditor();
             if (!NewItemRowInList) { newItemRow = null; return; }
             var row = newItemRow;
             newItemRow = null;
@@ -677,12 +687,18 @@ namespace DevExpress.XtraGrid.Views.Base
             var e = new BaseContainerValidateEditorEventArgs(editor.EditValue);
             ValidatingEditor?.Invoke(this, e);
             if (!e.Valid) return false;
+            // A text the column's type can't take is refused, as SetListValue would not write it.
+            var type = GetFieldType(FocusedColumn.FieldName);
+            type = type == null ? null : Nullable.GetUnderlyingType(type) ?? type;
+            if (e.Value is string s && s.Length > 0 && type != null && type != typeof(string) && type != typeof(object) && !type.IsEnum)
+                try { e.Value = Convert.ChangeType(s, type, CultureInfo.CurrentCulture); } catch (Exception) { return false; }
             editor.IsModified = false;
             SetRowCellValue(editorRowHandle, FocusedColumn, e.Value);
             return true;
         }
 
-        public override void CloseEditor() { PostEditor(); HideEditor(); }
+        /// <summary>Posts the editor's value and closes it; a refused value keeps it open.</summary>
+        public override void CloseEditor() { if (PostEditor()) HideEditor(); }
 
         public override void HideEditor()
         {
