@@ -106,6 +106,8 @@ namespace ZallaDor.Ncts.Klient.Frm
                     this.progressBar.EditValue = (object)(100 * num2 / num1);
                     // Keeps the progress bar repainting between blocking server calls.
                     Application.DoEvents();
+                    if (this.IsDisposed)
+                        return;
                     ++num2;
                 }
             }
