@@ -108,10 +108,14 @@ namespace ZallaDor.Ncts.Klient.Frm
             {
                 TSFilter tsFilter = f.TSFilter;
                 DataTable tAdr = _uživatelskéČíselníky.Tables["v_CasovaRazitkaFiltr"];
-                // Nastavení primárního klíče podle sloupce "EORI" v tabulce filtru
-                tAdr.PrimaryKey = new DataColumn[] { tAdr.Columns["EORI"] };
+                // Vyhledání záznamu podle sloupce "EORI" v tabulce filtru
+                DataRow existující = null;
+                foreach (DataRow řádek in tAdr.Rows)
+                {
+                    if (string.Equals(řádek["EORI"].ToString(), tsFilter.EORI, StringComparison.OrdinalIgnoreCase)) { existující = řádek; break; }
+                }
                 // Kontrola duplicity záznamu v seznamu
-                if (tAdr.Rows.Contains(tsFilter.EORI))
+                if (existující != null)
                 {
                     // Pokud již záznam existuje, zobrazí se dotaz
                     DialogResult vybraný = MessageBox.Show(this, "Seznam již obsahuje záznam s EORI=" + tsFilter.EORI + "." + Environment.NewLine + "Chcete původní záznam nahradit novým?", "Duplicita záznamu", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -120,7 +124,7 @@ namespace ZallaDor.Ncts.Klient.Frm
                     if (vybraný == DialogResult.Yes)
                     {
                         // Smazat záznam s nalezeným Id
-                        DataRow r = tAdr.Rows.Find(tsFilter.EORI);
+                        DataRow r = existující;
                         _páťa.SmažTSFilter((int)r["Id"]);
                     }
                     else { return; }
