@@ -205,7 +205,7 @@ namespace ZallaDor.Ncts.Klient
                     object dokladImport = etd;
                     this.VlozDoklad(ref dokladImport, TypDokladu.ETD_Import);
                 }
-                this.GetDoklad("created", filename, (int)etd.Id, TypDokladu.ETD_Export);
+                this.GetDoklad("created", filename, (int)etd.Id, typdokladu);
             }
             if (typdokladu == TypDokladu.Manifest)
             {
