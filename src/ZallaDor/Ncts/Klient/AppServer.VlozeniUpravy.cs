@@ -171,9 +171,13 @@ namespace ZallaDor.Ncts.Klient
         #endregion
         #region VývozCMR - Novy
 
+        private static readonly object cmrCitacZamek = new object();
+
         internal void VlozCMR(ref CMR cmr)
         {
             //pokud je na v ini vyplnen 1. dil zakladniho cisla, secti 2. dil s aktualni hodnotou a vloz zpet do inicka
+            lock (cmrCitacZamek)
+            {
             string np1 = config["CMR_NP1"];
             string np2 = config["CMR_NP2"];
             np1 = (np1 == null) ? "" : np1;
@@ -214,6 +218,7 @@ namespace ZallaDor.Ncts.Klient
                         ZapišHodnotuDoKonfiguračníhoSouboru(dir + sep.ToString() + "AppServer.exe.config", "CMR_NP2", sPocitadlo);
                         config = new Config(konfiguracniSoubor);
                 }
+            }
             }
 
             // The number is set before the insert, so the stored note already carries it. The
