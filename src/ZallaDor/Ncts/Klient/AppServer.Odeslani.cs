@@ -43,14 +43,16 @@ namespace ZallaDor.Ncts.Klient
     {
         #region Pomocné metody pro odeslání zprávy do elektronické komunikace
         /// <summary>
-        /// Writes the changed exit record, then notifies listeners. Any exception is only logged,
-        /// so the caller never learns the update failed.
+        /// Writes the changed exit record, then notifies listeners. A failed database update is
+        /// logged and rethrown; a failure while notifying is only logged.
         /// </summary>
         internal void UpravVystup(ref ZallaDor.Ncts.Klient.Vyvoz.VystupData vystup)
         {
+            var uloženo = false;
             try
             {
                 db.UpravVystup(ref vystup);
+                uloženo = true;
                 // The -1 arguments fill slots this change does not concern, and the ids are
                 // narrowed to int.
                 OnZměnaVyvoz(new VyvozSeznamEventArgs(-1, (int)vystup.Id, -1, (int)vystup.VlastnikId, vystup.VlastnikPracoviste));
@@ -66,6 +68,7 @@ namespace ZallaDor.Ncts.Klient
                     ZallaDor.Common.Log.Write("Chyba (AppServer.UpravVystup)\n" + e.ToString());
                 }
                 catch { }
+                if (!uloženo) throw;
             }
         }
 
