@@ -86,7 +86,7 @@ namespace ZallaDor.Ncts.Klient
                     process.StartInfo.FileName = fullName;
                     process.StartInfo.Arguments = "26078514-A2BB-4A4B-9D53-108BB40FF79E";
                     // Both streams are redirected, and UseShellExecute must be false for
-                    // redirection to work. Standard output is never read here.
+                    // redirection to work. Standard output is drained asynchronously after start.
                     process.StartInfo.RedirectStandardOutput = true;
                     process.StartInfo.RedirectStandardError = true;
                     process.StartInfo.UseShellExecute = false;
@@ -181,6 +181,7 @@ namespace ZallaDor.Ncts.Klient
                     process.Exited += exitedHandler;
 
                     process.Start();
+                    process.BeginOutputReadLine();
 
                 }
                 catch (Exception ex)
@@ -838,6 +839,8 @@ namespace ZallaDor.Ncts.Klient
 			}
         }
 
+        private static readonly object serverImportBusyLock = new object();
+
         /// <summary>
         /// Imports one server-import file. When ServerImportType is set and the file name without
         /// extension has at least 13 characters, only names with '_' at index 11 (UPS) or index 10
@@ -846,6 +849,7 @@ namespace ZallaDor.Ncts.Klient
         public void trigger_NewFileServerImport(Object sender, HlídačPříchozíchSouborů.NovýSouborEventArgs ea)
 		{
 			PerformanceDiagnostics.NoteRequest("ServerImport.Trigger", ea.NázevSCestou);
+			bool importBusySet = false;
 			using (PerformanceDiagnostics.BeginOperation("ServerImport.Trigger", recordAsRequest: true, detail: ea.NázevSCestou))
 			{
 				try
@@ -870,9 +874,13 @@ namespace ZallaDor.Ncts.Klient
 					{
 						PerformanceDiagnostics.RecordRate("ServerImport.Trigger.WaitingForBusyImport");
 					}
-					while (ServerImport.busy)
-						System.Threading.Thread.Sleep(random.Next(500, 2000));
-					ServerImport.busy = true;
+					lock (serverImportBusyLock)
+					{
+						while (ServerImport.busy)
+							System.Threading.Thread.Sleep(random.Next(500, 2000));
+						ServerImport.busy = true;
+						importBusySet = true;
+					}
 					ServerImport.ImportUPS(ea.NázevSCestou, this.Číselníky, db, GetMasterUser().Id, config["DirServerImportOut"], this);
 				}
 				catch (Exception e)
@@ -884,7 +892,8 @@ namespace ZallaDor.Ncts.Klient
 				{
 					// The flag is cleared even when the import throws, so later files are not
 					// blocked forever.
-					ServerImport.busy = false;
+					if (importBusySet)
+						ServerImport.busy = false;
 				}
 				// The input file is deleted whether or not the import succeeded.
 				VymazExpeditorsImport(ea);
