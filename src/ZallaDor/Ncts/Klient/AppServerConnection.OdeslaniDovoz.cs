@@ -317,7 +317,7 @@ namespace ZallaDor.Ncts.Klient
                         }
 
                 Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel odesílá DovozZD s id " + z.Id + ".", LogTypAkce.OdeslaniDovozESD);
-                Páťa.OdesliDoklad(podepsanáZpráva, z, zpravaNazev, TypDokladu.DovozZNH);
+                Páťa.OdesliDoklad(podepsanáZpráva, z, zpravaNazev, TypDokladu.DovozZD);
                 z.PredchoziStav = z.Stav;
 
                 if (z.Stav == DovozZDStav.Pripraveno)
