@@ -51,16 +51,23 @@ namespace ZallaDor.Ncts.Klient.RenvoVo
                 ArchiveFile(filePath);
                 foreach (var dataSet in dataSets)
                 {
-                    var znh = CreateDovozZNH(dataSet);
-                    // A null document means one with the same name already exists; that group is
-                    // skipped.
-                    if (znh is null) continue;
-                    SaveDovozZnh(znh);
+                    try
+                    {
+                        var znh = CreateDovozZNH(dataSet);
+                        // A null document means one with the same name already exists; that group is
+                        // skipped.
+                        if (znh is null) continue;
+                        SaveDovozZnh(znh);
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Write($"ServerImportRenvoVo/Import Error: {ex.Message}");
+                    }
                 }
             }
             catch (Exception ex)
             {
-                // One bad group stops the rest of the file, and the source file has already been
+                // A bad group is logged and skipped above; the source file may already have been
                 // moved by then.
                 Log.Write($"ServerImportRenvoVo/Import Error: {ex.Message}");
             }
