@@ -220,7 +220,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                string xmlData = BuildExportXml(data);
+                string xmlData = string.IsNullOrEmpty(data.Xml) ? BuildExportXml(data) : data.Xml;
 
                 File.WriteAllText(tmpFileName, xmlData);
                 File.Move(tmpFileName, exportFilename);
