@@ -89,11 +89,11 @@ namespace ZallaDor.Ncts.Klient
                         // The processed-goods list is rebuilt from scratch for each RHU entry, so
                         // only the last RHU entry's list survives.
                         v.GoodsShipment_AdHocSimplifiedAuthorisation_EnhancedOrProcessedGoods.Clear();
-                        // Commodity headers are matched to goods items by position after a text
+                        // Commodity headers are matched to goods items by position after a numeric
                         // sort on LineNumber. Header i fills GoodsShipment_GoodsItem[i]. More
                         // headers than goods items throws an index exception, which the catch
                         // below turns into a logged "RHU parse".
-                        foreach (XmlNode NodeCH in nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("LineNumber").InnerText))
+                        foreach (XmlNode NodeCH in nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText.Trim())))
                         {
 
                             var gi = v.GoodsShipment_GoodsItem[i];
@@ -512,8 +512,9 @@ namespace ZallaDor.Ncts.Klient
                     string dc = node.SelectSingleNode("dc").InnerText;
                     // Only the first N740 is kept at consignment level. Later N740 entries fall
                     // through every branch and are ignored, not sent to AdditionalReference.
-                    if (dc == "N740" && v.Consignment_TransportDocument.Count == 0)
+                    if (dc == "N740")
                     {
+                        if (v.Consignment_TransportDocument.Count == 0)
                         v.Consignment_TransportDocument.Add(new ExsModel.TransportDocument() {
                             sequenceNumber = v.Consignment_TransportDocument.Count+1, 
                             type = "N740", 
