@@ -290,12 +290,9 @@ namespace ZallaDor.Ncts.Klient
                             // vexsId is non-null at this point, because infosEXS can only be set
                             // when vexs was loaded from it.
                             docsToSend += GetDocumentEXS_VDD((System.Guid)vexsId);
-                            // The saved CZ628C is appended only when an export with this MRN
-                            // exists, even though the method has already returned if that export
-                            // had a client reference.
-                            if (vvyvoz != null) {
-                                docsToSend += GetDocumentCZ628C(z.Mrn, LoadFromDirMsg("CZ628C_" + z.Mrn, dirMsg));  
-                            }                            
+                            // The saved CZ628C is appended whenever the EXS document has a
+                            // client reference.
+                            docsToSend += GetDocumentCZ628C(z.Mrn, LoadFromDirMsg("CZ628C_" + z.Mrn, dirMsg));  
                         }
                         GenerateResponse(dirToExternal, info.Trim(), z.Mrn, "Exit", "RELEASE", "",true, docsToSend);
                         // The file is saved as CZ618C_ even though the message is CZ590C. Any
@@ -310,10 +307,10 @@ namespace ZallaDor.Ncts.Klient
                         var vystupEXS = db.NactiVystupEXS(z.VystupEXSId, cis);
                         GenerateResponse(dirToExternal, info.Trim(), z.Mrn, "Declaration", "RELEASE", "",true);
                         // A second Exit response is sent only when COEXIT01 differs from COLODG01.
-                        // Its documents are VDD followed by the current signed message, formatted
-                        // as CZ618A.
+                        // Its documents are VDD, the CZ618A message saved earlier, and the
+                        // current signed CZ628A message.
                         if (vystupEXS.COEXIT01 != vystupEXS.COLODG01) {
-                            GenerateResponse(dirToExternal, info.Trim(), z.Mrn, "Exit", "RELEASE", "",true,GetDocumentEXS_VDD(z.VystupEXSId) + GetDocumentCZ618A(z.Mrn, z.PodepsanaZprava));
+                            GenerateResponse(dirToExternal, info.Trim(), z.Mrn, "Exit", "RELEASE", "",true,GetDocumentEXS_VDD(z.VystupEXSId) + GetDocumentCZ618A(z.Mrn, LoadFromDirMsg("CZ618A_" + z.Mrn, dirMsg)) + GetDocumentCZ628A(z.Mrn, z.PodepsanaZprava));
                         }
                         // The signed CZ628A is saved under the MRN so the CZ618A branch can attach
                         // it later.
