@@ -244,8 +244,8 @@ namespace ZallaDor.Ncts.Klient
                     }
                 }
                 // Runs after the representative block, so when H16N is "1" the importer EORI takes
-                // whatever REP07N holds at this point.
-                if (doklad.H16N == "1")
+                // REP07N only when it holds a value at this point.
+                if (doklad.H16N == "1" && !string.IsNullOrEmpty(doklad.REP07N))
                     doklad.TCE07 = doklad.REP07N;
                 var cer = shipment.SelectSingleNode(@"Declarations/Declaration[" + declarationIndex + @"]/ShipmentAddresses/ShipmentAddress[CustomerType=""C""]");
                 if (cer != null)
