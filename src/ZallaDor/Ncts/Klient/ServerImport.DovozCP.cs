@@ -498,6 +498,8 @@ namespace ZallaDor.Ncts.Klient
             {
                 DovozCP d0 = db.NactiDovozCP(id, cis);
                 DovozCP d = DovozCP.Parse(cis, d0.Vymer);
+                DesetinneCislo S = 0m;
+                bool sPending = false;
                 // When ServerImportDPH is set, every B00 amount is added into the first B00 line
                 // of the first item and the rest are zeroed. For example, 100 on item 1 and 50 on
                 // item 2 give 150 and 0.
@@ -506,7 +508,7 @@ namespace ZallaDor.Ncts.Klient
                     d.CalculateDPH(true);
                     //sečtu částky B00 ze všech položek
                     //a tu částku ohlásit na pos. 1, ta ostatní položky dám na 0
-                    DesetinneCislo S = 0m;
+                    sPending = true;
                     foreach (G G in d.G)
                     {
                         foreach (GIMPOPLV GIMPOPLV in G.GIMPOPLV)
@@ -527,6 +529,7 @@ namespace ZallaDor.Ncts.Klient
                             if (GIMPOPLV.GIMPOPLV01 == "B00")
                             {
                                 GIMPOPLV.GIMPOPLV05 = S;
+                                sPending = false;
                                 break;
                             }
                         }
@@ -584,7 +587,12 @@ namespace ZallaDor.Ncts.Klient
                     {
                         s += "  <ChargeLineData><Position>" + pos + "</Position><ChargeType>A00</ChargeType><ChargeBase>0</ChargeBase><ChargeRule>0</ChargeRule><ChargeAmount>0</ChargeAmount><ChargeLine/><ChargeMethod>H</ChargeMethod></ChargeLineData>";
                     }
-                    if (!hasDan)
+                    if (!hasDan && sPending)
+                    {
+                        s += "  <ChargeLineData><Position>" + pos + "</Position><ChargeType>B00</ChargeType><ChargeBase>0</ChargeBase><ChargeRule>0</ChargeRule><ChargeAmount>" + S.ToString().Replace(',', '.') + "</ChargeAmount><ChargeLine/><ChargeMethod>H</ChargeMethod></ChargeLineData>";
+                        sPending = false;
+                    }
+                    else if (!hasDan)
                     {
                         s += "  <ChargeLineData><Position>" + pos + "</Position><ChargeType>B00</ChargeType><ChargeBase>0</ChargeBase><ChargeRule>0</ChargeRule><ChargeAmount>0</ChargeAmount><ChargeLine/><ChargeMethod>H</ChargeMethod></ChargeLineData>";
                     }
