@@ -28,9 +28,9 @@ namespace ZallaDor.Ncts.Klient {
 
         private static void SetQSPV(TcpVydane t, XmlNode p) {
             try {
-                // Comment parts are sorted by Sequence as text, not as a number. "10" sorts before
-                // "2", so the parts join in that order before the JSON is cut out of them.
-                var declComments = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                // Comment parts are sorted by Sequence as a number. "2" sorts before "10", and the
+                // parts join in that order before the JSON is cut out of them.
+                var declComments = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 string txt = "";
                 foreach(XmlNode comment in declComments) {
                     txt += comment.SelectSingleNode("CommentText").InnerText;
@@ -68,7 +68,7 @@ namespace ZallaDor.Ncts.Klient {
 
         private static void SetDOCS(Tcp.G g, XmlNode p, TcpVydane t) {
             try {
-                var comments = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var comments = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 string txt = "";
                 foreach(XmlNode comment in comments) {
                     txt += comment.SelectSingleNode("CommentText").InnerText;
