@@ -542,7 +542,7 @@ namespace ZallaDor.Ncts.Klient
                     vyvoz.GoodsShipment_DeliveryTerms_text = (string)GetDocValue(itemShipment, "Declarations/Declaration["
                         + declarationIndex.ToString() + "]/DeclarationCity", "XXXXX");
                 }
-                else if ("1,2,E,F".IndexOf(strDODP01) >= 0) //dodaci podminky
+                else if (strDODP01 != null && "1,2,E,F".IndexOf(strDODP01) >= 0) //dodaci podminky
                 {
                     vyvoz.GoodsShipment_DeliveryTerms_location = (string)GetDocValue(itemShipment, "Declarations/Declaration["
                         + declarationIndex.ToString() + "]/DeclarationCity", "XXXXX");
