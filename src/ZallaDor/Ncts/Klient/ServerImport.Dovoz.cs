@@ -250,7 +250,7 @@ namespace ZallaDor.Ncts.Klient
             else
             {
                 //Declaration.Declaration.ReferenceNumbers.ReferenceNumber.Type="VCI"
-                importerVatNo = GetStringDocValue(nsh, "ReferenceNumbers/ReferenceNumber[Type=\"VCI\"]/Number");
+                importerVatNo = GetStringDocValue(nsh, "Declarations/Declaration[" + declarationIndex + "]/ReferenceNumbers/ReferenceNumber[Type=\"VCI\"]/Number");
                 if (!string.IsNullOrEmpty(importerVatNo))
                 {
                     importerIsVCI = true;
@@ -349,9 +349,9 @@ namespace ZallaDor.Ncts.Klient
 
             //Declaration/CommodityHeaders/CommodityHeader
             int? lastItemPkg = 0;
-            // LineNumber is compared as text, so a declaration numbered 1, 2, 10 becomes items 1,
-            // 10, 2.
-            foreach (XmlNode node in nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("LineNumber").InnerText))
+            // LineNumber is compared as a number, so a declaration numbered 1, 2, 10 becomes items 1,
+            // 2, 10.
+            foreach (XmlNode node in nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber")))
             {
                 commodityHeaderLine = GetStringDocValue(node, "LineNumber");
                 itemsCount++;
@@ -678,8 +678,8 @@ namespace ZallaDor.Ncts.Klient
                 }
 
                 // The previous document exists only when the SDN number is present, the same
-                // condition that makes the declaration type "A". The SEQ number is read at the
-                // shipment root, so every item gets the same goods item identifier.
+                // condition that makes the declaration type "A". The SEQ number is read from the
+                // item's own commodity entry.
                 if (!isDependent)
                 {
                     //GSI – PreDoc[i]
@@ -688,7 +688,7 @@ namespace ZallaDor.Ncts.Klient
                     //PreviousDocument.referenceNumber
                     //GSI \ PreDocGoo \ 1210004 | goodsItemIdentifier
                     //Declaration.CommodityHeaders.CommodityHeader.CommodityEntries.CommodityEntry.ReferenceNumbers.ReferenceNumber.Type="SEQ"
-                    gsi.PreviousDocument.Add(new PreviousDocument() { sequenceNumber = gsi.PreviousDocument.Count + 1, type = "N337", referenceNumber = declarationReferenceNumberSDN, goodsItemIdentifier = GetIntDocValue(nsh, "ReferenceNumbers/ReferenceNumber[Type=\"SEQ\"]/Number"), typeOfPackages = gsi.Packaging.FirstOrDefault()?.typeOfPackages, numberOfPackages = gsi.Packaging.FirstOrDefault()?.numberOfPackages });
+                    gsi.PreviousDocument.Add(new PreviousDocument() { sequenceNumber = gsi.PreviousDocument.Count + 1, type = "N337", referenceNumber = declarationReferenceNumberSDN, goodsItemIdentifier = GetIntDocValue(node, "CommodityEntries/CommodityEntry/ReferenceNumbers/ReferenceNumber[Type=\"SEQ\"]/Number"), typeOfPackages = gsi.Packaging.FirstOrDefault()?.typeOfPackages, numberOfPackages = gsi.Packaging.FirstOrDefault()?.numberOfPackages });
                 }
 
                 //DutTax[i] .Des als invariant
