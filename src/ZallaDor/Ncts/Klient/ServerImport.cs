@@ -52,6 +52,10 @@ namespace ZallaDor.Ncts.Klient
                 MRN = "";
                 userName = "";
                 userWorkplace = "";
+                ServerImport.userId = userId;
+                contactPersonName = "";
+                contactPersonPhoneNumber = "";
+                contactPersonEmail = "";
 
                 // SetDocumentElements runs GetDocType itself to pick the field definitions.
                 // GetDocType runs again below, after those definitions are loaded, so its CRN
@@ -69,11 +73,11 @@ namespace ZallaDor.Ncts.Klient
                     case "Vyvoz":
                         string bsType4 = null;
                         string bsValue = null;
-                        // This path has no declaration index, so BrokerageStatus nodes of every
-                        // declaration in the file are scanned. The loop stops at the first CT
+                        // Only BrokerageStatus nodes of the current declaration are scanned. The
+                        // loop stops at the first CT
                         // status valued HV or T2. Otherwise the last type and value read are
                         // passed on.
-                        foreach (XmlNode bs in doc.SelectNodes("Shipment/Declarations/Declaration/BrokerageStatuses/BrokerageStatus"))
+                        foreach (XmlNode bs in doc.SelectNodes("Shipment/Declarations/Declaration[" + declarationIndex.ToString() + "]/BrokerageStatuses/BrokerageStatus"))
                         {
                             XmlNode bsTypeNode = bs.SelectSingleNode("StatusType");
                             if (bsTypeNode != null)
@@ -192,8 +196,8 @@ namespace ZallaDor.Ncts.Klient
                     if (userRows.Count() > 0)
                     {
                         // If no user matches, userId, userWorkplace and the contact fields keep
-                        // their earlier values. userId may then still hold the value from the
-                        // previous declaration or from the caller.
+                        // their earlier values. userId then holds the value passed by the
+                        // caller.
                         userId = (int)userRows[0]["id"];
                         userName = userRows[0]["Jmeno"] == System.DBNull.Value ? "" : userRows[0]["Jmeno"].ToString();
 
@@ -226,8 +230,8 @@ namespace ZallaDor.Ncts.Klient
                 DataRow[] userRows = dt.Select("code ='" + upsUserCode.Replace("'", "''") + "'");
                 if (userRows.Count() > 0)
                 {
-                    // Contact fields are set only when the code is found in the file. They are not
-                    // cleared between declarations.
+                    // Contact fields are set only when the code is found in the file. They are
+                    // cleared before each declaration.
                     contactPersonName = userRows[0]["Name"] != System.DBNull.Value ? userRows[0]["Name"].ToString() : null;
                     contactPersonPhoneNumber = userRows[0]["PhoneNumber"] != System.DBNull.Value ? userRows[0]["PhoneNumber"].ToString() : null;
                     contactPersonEmail = userRows[0]["E-Mail"] != System.DBNull.Value ? userRows[0]["E-Mail"].ToString() : null;
