@@ -888,7 +888,7 @@ namespace ZallaDor.Ncts.Klient
         /// </summary>
         private static string PathInDirectory(string dir, string name)
         {
-            string path = Path.Combine(dir, name);
+            string path = Path.Combine(dir ?? "", name);
             string baseFull = Path.GetFullPath(string.IsNullOrEmpty(dir) ? "." : dir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             if (!Path.GetFullPath(path).StartsWith(baseFull, StringComparison.OrdinalIgnoreCase))
                 throw new ArgumentException("Invalid file name: " + name);
