@@ -13,10 +13,10 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 // Comments of the declaration with ParentType DECUS are joined in Sequence order
-                // to rebuild one JSON text. Sequence is compared as a string, so "10" sorts before
-                // "2".
+                // to rebuild one JSON text. Sequence is compared as a number, so "2" sorts before
+                // "10".
                 var comments = (from XmlNode xx in node.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]")
-                                orderby xx.SelectSingleNode("Sequence").InnerText
+                                orderby int.Parse(xx.SelectSingleNode("Sequence").InnerText)
                                 select xx).ToList();
 
                 string jsonString = "";
@@ -77,7 +77,7 @@ namespace ZallaDor.Ncts.Klient
                 var nodeHOP = node.SelectSingleNode("Declarations/Declaration[" + declarationIndex + "]/CustomsCodes/CustomsCode[CustomCodeType=\"HOP\"]");
 
                 var comments = (from XmlNode xx in node.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]")
-                                orderby xx.SelectSingleNode("Sequence").InnerText
+                                orderby int.Parse(xx.SelectSingleNode("Sequence").InnerText)
                                 select xx).ToList();
 
                 string jsonString = "";
@@ -123,7 +123,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 var comments = (from XmlNode xx in node.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]")
-                                orderby xx.SelectSingleNode("Sequence").InnerText
+                                orderby int.Parse(xx.SelectSingleNode("Sequence").InnerText)
                                 select xx).ToList();
 
                 string jsonString = "";
