@@ -60,11 +60,10 @@ namespace ZallaDor.Ncts.Klient
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(rozšifrovanáZpráva);
 
-            // All three ROZH elements must be present, because a missing node makes InnerText
-            // throw before the ?? fallbacks are reached.
-            string rozhodnutí = xmlDoc.SelectSingleNode("//ROZH01").InnerText;
-            string odůvodnění = xmlDoc.SelectSingleNode("//ROZH02").InnerText;
-            string poučení = xmlDoc.SelectSingleNode("//ROZH03").InnerText;
+            // A missing ROZH element yields null, which the ?? fallbacks replace with empty text.
+            string rozhodnutí = xmlDoc.SelectSingleNode("//ROZH01")?.InnerText;
+            string odůvodnění = xmlDoc.SelectSingleNode("//ROZH02")?.InnerText;
+            string poučení = xmlDoc.SelectSingleNode("//ROZH03")?.InnerText;
 
             Zpráva zprava = new Zpráva();
             zprava.Typ = TypZprávy.Informace;
