@@ -47,9 +47,9 @@ namespace ZallaDor.Ncts.Klient
         {
             DovozSD dovozSD1 = DovozSD.Parse(páťa.Číselníky, this.rozšifrovanáZpráva);
             dovozSD.AOSD17 = dovozSD1.AOSD17;
-            // The count is taken from the stored items before they are replaced, so it reflects
-            // the old list.
-            dovozSD.AOSD05 = (CeleCislo)(long)dovozSD.AISD.Count;
+            // The count is taken from the returned items, so it matches the list that is stored
+            // below.
+            dovozSD.AOSD05 = (CeleCislo)(long)dovozSD1.AISD.Count;
             // Local notes and flags are carried over by position only when both lists have the
             // same length. For example, 3 stored and 3 returned items keep their notes, while 3
             // stored and 4 returned items lose all of them.
