@@ -56,9 +56,8 @@ namespace ZallaDor.Ncts.Klient
             p.Titulek = "Manifest - potvrzení zrušení";
             p.Obsah = string.Format("CÚ výstupu potvrzuje zrušení e-Cargo manifestu s ID {0}.", mrn);
             p.AdresátId = (int)manifest.VlastnikId;
-            // The notice sets VystupId to the manifest ID, unlike the acceptance reply, which sets
-            // ManifestId.
-            p.VystupId = (int)manifest.Id;
+            // The notice sets ManifestId to the manifest ID, as the acceptance reply does.
+            p.ManifestId = (int)manifest.Id;
             p.Mrn = manifest.MH01;
             p.TypZpravy = "CZ550A";
             // Zapíšu zprávu do databáze
