@@ -329,10 +329,6 @@ namespace ZallaDor.Ncts.Klient
                 if (schránkovýDovoz.operation_MRN != null)
                     dovozdu.operation_MRN = schránkovýDovoz.operation_MRN;
 
-                // Overwrites operation_MRN with the decrypted message's MRN even when that MRN is
-                // null, so the guarded copy just above has no effect on the final value.
-                dovozdu.operation_MRN = schránkovýDovoz.operation_MRN;
-
                 dovozdu.operation_registrationDateAndTime = schránkovýDovoz.operation_registrationDateAndTime;
 
                 if (schránkovýDovoz.customsOffice_referenceNumber != null)
