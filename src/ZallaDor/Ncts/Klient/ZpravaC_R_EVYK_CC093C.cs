@@ -82,7 +82,7 @@ namespace ZallaDor.Ncts.Klient
     ///<sumary>
     ///Upraví tranzit
     ///</sumary>
-    protected override async void UpravTranzit() {
+    protected override void UpravTranzit() {
 
             // Nejprve uložím původní stav a uložím původní XML pro následné
             // porovnání. A samozřejmě půvoní XML musí  být aktuální
