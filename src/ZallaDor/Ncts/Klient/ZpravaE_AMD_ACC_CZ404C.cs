@@ -118,7 +118,7 @@ namespace ZallaDor.Ncts.Klient
           this.ddovozcp.ImportOperation_amendmentAcceptanceDateAndTime = ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime;
           this.ddovozcp.ImportOperation_replacementMRN = ddovozCp.ImportOperation_replacementMRN;
           // The original is saved before the copy is attempted. If the copy fails below, the
-          // original stays in state 12 and the failure is only logged.
+          // original stays in state 12, and the failure is logged and processing is aborted.
           Queries.SaveChanges(this._dc, new int?());
           this.páťa.RaiseDocListInvalid(this.ddovozcp.ID, TypOperace.UPDATE, TypDokladu.DovozCP);
           try
@@ -157,6 +157,7 @@ namespace ZallaDor.Ncts.Klient
           catch (Exception ex)
           {
             Log.Write(string.Format("Nepodařilo se vytvořit nový doklad DovozCP na základě storna původního dokladu a zprávy E_AMD_ACC (CZ404C) s MRN {0} s chybou: {1}", (object)ddovozCp.ImportOperation_replacementMRN, (object)ex.ToString()));
+            throw;
           }
         }
         else
