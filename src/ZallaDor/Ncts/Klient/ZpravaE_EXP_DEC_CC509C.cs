@@ -150,8 +150,8 @@ namespace ZallaDor.Ncts.Klient
                 {
                     table.AppendLine("  <tr>");
                     table.AppendLine($"    <td width=\"100\"; align=\"left\">{"Odůvodnění:"}</td>");
-                    // The justification from the message is inserted into the HTML unescaped.
-                    table.AppendLine($"    <td align=\"left\">{vvyvoz.ExportOperation_invalidationJustification}</td>");
+                    // The justification from the message is HTML-encoded before insertion.
+                    table.AppendLine($"    <td align=\"left\">{System.Net.WebUtility.HtmlEncode(vvyvoz.ExportOperation_invalidationJustification)}</td>");
                     table.AppendLine("  </tr>");
                 }
 
