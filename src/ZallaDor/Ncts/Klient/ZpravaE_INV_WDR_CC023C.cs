@@ -46,8 +46,8 @@ namespace ZallaDor.Ncts.Klient
         {           
         }
         /// <summary>
-        /// Merges the message data and saves. Metadata_Stav is never assigned here, so after this
-        /// step PredchoziStav and Stav both hold the current state.
+        /// Merges the message data and saves. Metadata_Stav is set back to the state stored
+        /// in PredchoziStav before the cancellation.
         /// </summary>
         protected override void UpravTranzit()
         {
@@ -55,7 +55,7 @@ namespace ZallaDor.Ncts.Klient
             XDocument original = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
             UpdateOriginalXml(current.Document.Root, original.Document.Root);
             tcpv = TcpV_ToXmlExtension.TcpVFromXml(current.ToString(SaveOptions.DisableFormatting), tcpv);
-            tcpv.Metadata_PredchoziStav = tcpv.Metadata_Stav;
+            tcpv.Metadata_Stav = tcpv.Metadata_PredchoziStav;
             tcpv.Metadata_NaposledyUpraveno = DateTime.Now;
             _ = _dc.SaveChanges();
             páťa.RaiseDocListInvalid(tcpv.ID, TypOperace.Editace, TypDokladu.Tranzit_V2, -1, "", "", false);
