@@ -67,9 +67,9 @@ namespace ZallaDor.Ncts.Klient
 
             zpráva.Typ = TypZprávy.Info;
             zpráva.Titulek = "Vyvoz - CZ517C - E_NOT_AMD - Oznámení o nutnosti změny VCP";
-            // lrn.ToUpper() has no null check, so a null LRN throws here, outside the try block.
+            // A null LRN is shown as an empty value.
             // The MRN part is added only when an MRN is present.
-            zpráva.Obsah = zpráva.Obsah = $"<h3>VVyvoz - CZ517C - E_NOT_AMD - Oznámení o nutnosti změny VCP</h3>Celní správa Vám zasílá informace o <span style=\"color: red; font-weight: bold;\">nutnosti podádní žádosti o změnu VCP (zpráva CZ513C)</span> u Vývozu s LRN {lrn.ToUpper()}{(mrn != null ? " a MRN " + mrn.ToUpper() : "")}...{"<br/>"}{"<br/>"}";
+            zpráva.Obsah = zpráva.Obsah = $"<h3>VVyvoz - CZ517C - E_NOT_AMD - Oznámení o nutnosti změny VCP</h3>Celní správa Vám zasílá informace o <span style=\"color: red; font-weight: bold;\">nutnosti podádní žádosti o změnu VCP (zpráva CZ513C)</span> u Vývozu s LRN {lrn?.ToUpper()}{(mrn != null ? " a MRN " + mrn.ToUpper() : "")}...{"<br/>"}{"<br/>"}";
             try
             {
                 // The original message is parsed again here, because UpravVyvoz does not merge it.
