@@ -70,7 +70,7 @@ namespace ZallaDor.Ncts.Klient
         /// Merges the incoming message into the stored transit, records the previous state, sets
         /// the discrepancy state and saves.
         /// </summary>
-        protected override async void UpravTranzit()
+        protected override void UpravTranzit()
         {
             XDocument current = XDocument.Parse(tcpv.ToXml(), LoadOptions.None);
             XDocument original = XDocument.Parse(rozšifrovanáZpráva, LoadOptions.None);
