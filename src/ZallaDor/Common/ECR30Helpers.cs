@@ -176,10 +176,7 @@ namespace ZallaDor.Common
             }
             catch (Exception ex)
             {
-                if (!isSilent)
-                {
-                    throw new ApplicationException("Nepodařilo se podepsat zprávu. Zkontrolujte prosím nastavení podpisových certifikátů.", ex);
-                }
+                throw new ApplicationException("Nepodařilo se podepsat zprávu. Zkontrolujte prosím nastavení podpisových certifikátů.", ex);
             }
         }
 
