@@ -253,8 +253,22 @@ namespace ZallaDor.Common
             {
                 int retryCount = 0;
 
-                data2 = new byte[response.ContentLength];
                 Stream responseStream = response.GetResponseStream();
+                long contentLength = response.ContentLength;
+                if (contentLength < 0)
+                {
+                    MemoryStream buffered = new MemoryStream();
+                    byte[] chunk = new byte[8192];
+                    int chunkRead;
+                    while ((chunkRead = responseStream.Read(chunk, 0, chunk.Length)) > 0)
+                    {
+                        buffered.Write(chunk, 0, chunkRead);
+                    }
+                    buffered.Position = 0;
+                    responseStream = buffered;
+                    contentLength = buffered.Length;
+                }
+                data2 = new byte[contentLength];
 
                 var read = responseStream.Read(data2, bytesRead, data2.Length);
                 bytesRead += read;
