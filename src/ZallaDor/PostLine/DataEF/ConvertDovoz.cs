@@ -29,9 +29,8 @@ namespace ZallaDor.PostLine.DataEF
 		{
 			DDovozCP r = new DDovozCP();
 
-			// Any exception is logged and swallowed, and the partially filled object is still
-			// returned. Whatever was assigned before the failure stays set and everything after it
-			// stays at its defaults, so callers get no signal that the conversion stopped early.
+			// Any exception is logged and rethrown, so callers are told that the conversion stopped
+			// early and never receive a partially filled object.
 			try
 			{
 				if (setId) r.ID = (int)d.Id;
@@ -461,6 +460,7 @@ namespace ZallaDor.PostLine.DataEF
 			catch (Exception e)
 			{
 				Log.Write("ConvertDovoz DDovozCP ToEFC - Chyba: " + e.ToString());
+				throw;
 			}
 
 			return r;
@@ -470,9 +470,8 @@ namespace ZallaDor.PostLine.DataEF
 		{
 			DDovozCP r = new DDovozCP();
 
-			// Any exception is logged and swallowed, and the partially filled object is still
-			// returned. Fields assigned before the failure keep their values and the rest stay at
-			// defaults; callers get no signal that conversion stopped.
+			// Any exception is logged and rethrown, so callers are told that conversion stopped
+			// and never receive a partially filled object.
 			try
 			{
 				if (setId) r.ID = (int)d.Id;
@@ -915,7 +914,7 @@ namespace ZallaDor.PostLine.DataEF
 						gsi.PreviousDocument.Add(new PreviousDocument
 						{
 							sequenceNumber = gsi.PreviousDocument.Count + 1,
-							type = gpadov.GPA01.Replace("NIM", "NMRN"),
+							type = gpadov.GPA01 != null ? gpadov.GPA01.Replace("NIM", "NMRN") : null,
 							referenceNumber = gpadov.GPA02,
 							goodsItemIdentifier = gpadov.QGPA04.IsSet ? (int?)gpadov.QGPA04 : null,
 							measurementUnitAndQualifier = gpadov.QGPA03,
@@ -987,6 +986,7 @@ namespace ZallaDor.PostLine.DataEF
 			catch (Exception e)
 			{
 				Log.Write("ConvertDovoz DDovozCP ToEFC - Chyba: " + e.ToString());
+				throw;
 			}
 
 			return r;
