@@ -24,7 +24,7 @@ namespace ZallaDor.PostLine.DataEF.Data
             {"previousProcedure","Předchozí režim" },
             {"Exporter","Vývozce"},
             {"identificationNumber","Identifikační číslo" },
-            {"name","Místo, kde jsou vedeny záznamy" },
+            {"name","Název" },
             {"Address","Adresa" },
             {"streetAndNumber","Ulice a číslo" },
             {"postcode","PSČ" },
