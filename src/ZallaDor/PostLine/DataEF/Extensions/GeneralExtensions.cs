@@ -138,7 +138,7 @@ public static class GeneralExtensions
         // Matches a "UUID" property whose value is a quoted 8-4-4-4-12 hex string, with an
         // optional comma and whitespace captured on each side, so removing a field also removes
         // its separator.
-        serialized = Regex.Replace(serialized, @"(,\s*)?""UUID"":""[a-fA-F0-9]{8}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{12}""(,\s*)?", match =>
+        serialized = Regex.Replace(serialized, @"(,\s*)?""UUID"":\s*""[a-fA-F0-9]{8}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{12}""(,\s*)?", match =>
         {
             // The flag lives outside the lambda, so only the first match in the whole string is
             // kept, which is usually the root object's UUID when properties serialise before
