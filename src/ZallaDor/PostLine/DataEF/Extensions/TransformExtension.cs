@@ -109,8 +109,7 @@ namespace ZallaDor.PostLine.DataEF.Extensions {
 					replaceDict.Add(value, $"<span class=\"xmlPath\">{translated}</span> (<small>{value}</small>)");
 				}
 			}
-			foreach(var replacement in replaceDict) 
-				constraint = constraint.Replace(replacement.Key, replacement.Value);
+			constraint = rx.Replace(constraint, m => replaceDict[m.Value]);
 
 			return constraint;
 		}
