@@ -289,7 +289,7 @@ namespace ZallaDor.PostLine.DataEF
                                     if (item_cii_PD.type == "N740" || item_cii_PD.type == "N337" || item_cii_PD.type == "740" || item_cii_PD.type == "337")
                                     {
 
-                                        UpdateDovozDU_NEv(DovozDU.temporaryStorageOperation_MRN, (int)item_cCH.sequenceNumber, item_cii_PD.referenceNumber, (int)item_cii_PD.goodsItemIdentifier, null, null);
+                                        UpdateDovozDU_NEv(DovozDU.temporaryStorageOperation_MRN, (int)item_cii.declarationGoodsItemNumber, item_cii_PD.referenceNumber, (int)item_cii_PD.goodsItemIdentifier, null, null);
                                     }
                                 }
                             }
