@@ -82,7 +82,8 @@ namespace ZallaDor.PostLine.DataEF.HTMLTemplates
 
             try
             {
-                JObject json = JObject.Parse(jsonData);
+                JObject json = JsonConvert.DeserializeObject<JObject>(jsonData,
+                    new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
 
                 // 1. Načtení verze ze zprávy
                 string version = (string)json["TemplateVersion"];
@@ -240,6 +241,7 @@ namespace ZallaDor.PostLine.DataEF.HTMLTemplates
 
             // Hledáme kódy. Pokud cesta nemá prefix lomítka, dejte pozor (v HTML jako třeba <b>).
             string newHtml = html;
+            var replacements = new List<string>();
             // Longest paths go first, so "/A/B/C" is replaced before "/A/B" can split it. Paths of
             // equal length come in no fixed order.
             foreach (string path in uniqueList)
@@ -258,13 +260,20 @@ namespace ZallaDor.PostLine.DataEF.HTMLTemplates
                         string replacement = $"{translated}<small> ({path})</small>";
                         // Replace is ordinal and covers every occurrence of the path in the
                         // document, not only the positions the regex matched.
-                        newHtml = newHtml.Replace(path, replacement);
+                        string marker = "\u0001" + replacements.Count + "\u0001";
+                        replacements.Add(replacement);
+                        newHtml = newHtml.Replace(path, marker);
                     }
                 }
                 catch
                 {
                     // V případě chyby při překladu prostě nechá původní.
                 }
+            }
+
+            for (int i = 0; i < replacements.Count; i++)
+            {
+                newHtml = newHtml.Replace("\u0001" + i + "\u0001", replacements[i]);
             }
 
             return newHtml;
