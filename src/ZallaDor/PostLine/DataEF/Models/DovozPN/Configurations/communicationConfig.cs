@@ -45,17 +45,17 @@ namespace ZallaDor.PostLine.DataEF.Models.DovozPN.Configurations
 
             builder.HasOne(a => a.Consignment_Consignee_Communication)
                 .WithMany(b => b.consignee_communication)
-                .HasForeignKey(b => b.HL_Consignee_CommunicationId);
+                .HasForeignKey(b => b.Consignment_Consignee_CommunicationId);
 
 
             builder.HasOne(a => a.Consignment_Consignor_Communication)
                 .WithMany(b => b.consignor_communication)
-                .HasForeignKey(b => b.HL_Consignor_CommunicationId);
+                .HasForeignKey(b => b.Consignment_Consignor_CommunicationId);
 
 
             builder.HasOne(a => a.Consignment_NotifyParty_Communication)
                 .WithMany(b => b.notifyParty_communication)
-                .HasForeignKey(b => b.HL_NotifyParty_CommunicationId);
+                .HasForeignKey(b => b.Consignment_NotifyParty_CommunicationId);
 
         }
     }
