@@ -38,10 +38,9 @@ namespace ZallaDor.PostLine.DataEF
             {
                 using (dbContext = new PostLineContext())
                 {
-                    // Only uuid, load and tracking are passed on, so a custom storedProcedureName
-                    // is dropped when no context is given and the default procedure runs.
+                    // The call repeats with the new context and the same storedProcedureName.
                     // headerLoadFor is never read in this method.
-                    return DovozPNGet(uuid, dbContext, load, tracking);
+                    return DovozPNGet(uuid, dbContext, load, tracking, storedProcedureName);
                 }
             }
 
