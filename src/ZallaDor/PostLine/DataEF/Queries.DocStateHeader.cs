@@ -30,9 +30,10 @@ namespace ZallaDor.PostLine.DataEF
         /// </summary>
         public static int? GetDocState(Guid uuid, TypDokladu typDokladu, PostLineContext dc = null)
         {
-            // A context passed in is disposed here as well, so the caller cannot use it after this
+            // A context passed in is left open, so the caller can still use it after this
             // returns. Only when none is passed is a fresh one created and disposed.
-            using (var postLineContext = dc ?? new PostLineContext())
+            var postLineContext = dc ?? new PostLineContext();
+            using (dc == null ? postLineContext : null)
             {
                 switch (typDokladu)
                 {
