@@ -80,9 +80,9 @@ namespace ZallaDor.PostLine.DataEF
                     hs1 = hs1.Substring(0, 6);
                 }
 
-                // The two Any calls are independent, so the HS part and the CN part may match
-                // different goods items of the same declaration.
-                q = q.Where(x => x.GoodsShipment_GoodsItem.Any(y => y.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs1)) && (hs2 == "" || x.GoodsShipment_GoodsItem.Any(z => z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(hs2))));
+                // Both parts are tested within a single Any, so the HS part and the CN part must
+                // match the same goods item of the declaration.
+                q = q.Where(x => x.GoodsShipment_GoodsItem.Any(y => y.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs1) && (hs2 == "" || y.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(hs2))));
             }
 
             if (!string.IsNullOrEmpty(f.TransportDocument))
