@@ -69,11 +69,11 @@ namespace ZallaDor.PostLine.DataEF
                     cnc = q.Substring(6, Math.Min(2, q.Length - 6));
                     q = q.Substring(0, 6);
                 }
-                // Each part is matched with its own Any, so subheading, nomenclature and taric
-                // code may come from different items of the same declaration.
-                queryable = queryable.Where(dznh => dznh.GoodsShipment_GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_harmonizedSystemSubheadingCode.StartsWith(q))
-                && (cnc == "" || dznh.GoodsShipment_GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cnc)))
-                && (tc == "" || dznh.GoodsShipment_GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_taricCode.StartsWith(tc)))
+                // All parts are matched within one Any, so subheading, nomenclature and taric
+                // code must come from the same item of the declaration.
+                queryable = queryable.Where(dznh => dznh.GoodsShipment_GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_harmonizedSystemSubheadingCode.StartsWith(q)
+                && (cnc == "" || gsi.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cnc))
+                && (tc == "" || gsi.Commodity_CommodityCode_taricCode.StartsWith(tc)))
                 );
             }
 
