@@ -75,11 +75,11 @@ namespace ZallaDor.PostLine.DataEF
                 string cn = "";
                 if (hs.Length > 6)
                 {
-                    cn = hs.Substring(6);
+                    cn = hs.Substring(6, Math.Min(2, hs.Length - 6));
                     hs = hs.Substring(0, 6);
                 }
                 // The goods code splits after six characters: the first six are matched as the HS
-                // subheading prefix and the rest as the CN code prefix. For example, "84713000"
+                // subheading prefix and the next two as the CN code prefix. For example, "84713000"
                 // gives hs "847130" and cn "00". The two conditions are separate Any checks, so
                 // the HS match and the CN match can come from different items. A code of six
                 // characters or fewer leaves cn empty, which skips the CN condition.
