@@ -30,12 +30,13 @@ namespace ZallaDor.PostLine.DataEF
             //prvky xmlu, které mají být aktualizovány v původním souboru.
             List<XElement> xElementsForUpdate = updateXml.Elements().ToList();
             // Paths are rebuilt with the top-level name replaced by "root", so currentXml is
-            // expected to use that root name. Replace swaps every occurrence of the name,
-            // including inside deeper element names.
+            // expected to use that root name. Only the first occurrence of the name is swapped.
             for (int i = 0; i < xElementsForUpdate.Count(); i++)
             {
                 //tohle bude XPath prvku pro aktualizaci. Nadřazené prvky jsou root
-                string elementXPath = GetAbsoluteXPath(xElementsForUpdate[i]).Replace(originalRootName, "root");
+                string absoluteXPath = GetAbsoluteXPath(xElementsForUpdate[i]);
+                int rootNameIndex = absoluteXPath.IndexOf(originalRootName, StringComparison.Ordinal);
+                string elementXPath = rootNameIndex < 0 ? absoluteXPath : absoluteXPath.Remove(rootNameIndex, originalRootName.Length).Insert(rootNameIndex, "root");
                 //tohle je odpovídající prvek v aktuálním xml
                 XElement currentElement = currentXml.XPathSelectElement(elementXPath);
 
@@ -63,9 +64,13 @@ namespace ZallaDor.PostLine.DataEF
                     }
                     else
                     {
-                        // The nested call reports into its own model, which is discarded, so
-                        // changes below the first level do not appear in the returned report.
-                        _ = Xml(currentElement, xElementsForUpdate[i], originalRootName);
+                        // The nested call reports into its own model, whose items are merged
+                        // into the returned report.
+                        ChangesReportModel nestedReport = Xml(currentElement, xElementsForUpdate[i], originalRootName);
+                        foreach (var nestedItem in nestedReport.Items)
+                        {
+                            changesReportModel.Items.Add(nestedItem);
+                        }
                     }
                 }
             }
