@@ -284,14 +284,14 @@ namespace ZallaDor.PostLine.DataEF.Validations
             bool isDestinationCountryMemberOfEu = !blockDestination && ValidationExtensions.CheckIsInCodelist(countryCodeDestination, "ZEMEEU" /*C_004*/, Codelists);
             var isDepartureCountryCountry = !blockDeparture && ValidationExtensions.CheckIsInCodelist(countryCodeDeparture, "ZEMEUST" /*C_011*/, Codelists);
             // When the destination country is in ZEMEUST, at least one declared transit office
-            // must share its two-letter prefix. Substring(0, 2) here is applied without a null or
-            // length check, so a transit office with a shorter reference number throws.
-            isValid = !isDestinationCountryCountry || (isDestinationCountryCountry && document.CustomsOfficeOfTransitDeclared.Any(x => x.referenceNumber.Substring(0, 2) == countryCodeDestination));
+            // must share its two-letter prefix. Transit offices with a missing or shorter reference
+            // number are skipped.
+            isValid = !isDestinationCountryCountry || (isDestinationCountryCountry && document.CustomsOfficeOfTransitDeclared.Any(x => !string.IsNullOrEmpty(x.referenceNumber) && x.referenceNumber.Length >= 2 && x.referenceNumber.Substring(0, 2) == countryCodeDestination));
             // When departure is in ZEMEUST and destination is in ZEMEEU, a transit office in an
-            // ZEMEEU country is also required; that check skips empty reference numbers.
+            // ZEMEEU country is also required; that check skips missing or shorter reference numbers too.
             if (isDepartureCountryCountry && isDestinationCountryMemberOfEu)
             {
-                isValid = isValid && document.CustomsOfficeOfTransitDeclared.Any(x => !string.IsNullOrEmpty(x.referenceNumber) && ValidationExtensions.CheckIsInCodelist(x.referenceNumber.Substring(0, 2), "ZEMEEU" /*C_004*/, Codelists));
+                isValid = isValid && document.CustomsOfficeOfTransitDeclared.Any(x => !string.IsNullOrEmpty(x.referenceNumber) && x.referenceNumber.Length >= 2 && ValidationExtensions.CheckIsInCodelist(x.referenceNumber.Substring(0, 2), "ZEMEEU" /*C_004*/, Codelists));
             }
 
             if (!isValid)
