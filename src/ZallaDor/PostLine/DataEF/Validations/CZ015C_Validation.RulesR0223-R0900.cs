@@ -164,10 +164,9 @@ namespace ZallaDor.PostLine.DataEF.Validations
         public static ValidationResult ValidateR0352(string constraint, object value, ParentInfo parent,
             Models.TcpV.TcpV document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
-            // .Value throws when the reduced-data indicator is null, unlike the null-tolerant
-            // comparison in R0350. Any authorisation with a non-empty type satisfies this rule;
-            // the type is not checked against C524.
-            bool overlandTransport = document.TransitOperation_reducedDatasetIndicator.Value && document.Consignment_inlandModeOfTransport is 1 or 2 or 4;
+            // A null reduced-data indicator counts as off, as in R0350. Any authorisation with a
+            // non-empty type satisfies this rule; the type is not checked against C524.
+            bool overlandTransport = document.TransitOperation_reducedDatasetIndicator == true && document.Consignment_inlandModeOfTransport is 1 or 2 or 4;
             bool pravoTztAdded = document.Authorisation.Any(authorisation => !string.IsNullOrEmpty(authorisation.type));
             // This expression is the same as overlandTransport && !pravoTztAdded.
             if (!(!overlandTransport || overlandTransport && pravoTztAdded))
