@@ -134,7 +134,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             }
             else
             {
-                string top = document.CustomsOfficeOfDestinationDeclared_referenceNumber.Substring(0, 2);
+                string top = (document.CustomsOfficeOfDestinationDeclared_referenceNumber?.Length ?? 0) < 2 ? null : document.CustomsOfficeOfDestinationDeclared_referenceNumber.Substring(0, 2);
                 // The check passes unless the destination country is AD and the value does not
                 // also start with "AD".
                 res = top != "AD" || (top == "AD" && val.StartsWith("AD"));
