@@ -177,6 +177,7 @@ public static partial class CZ415C_Validation
             positio = 1;
             foreach (var item in value.GoodsShipment)
             {
+                positio = 1;
                 // Rule BRADATIA003 is checked on every item of every shipment. The error path
                 // points at the item's GoodsMeasure.
                 foreach (var gsi in item.GoodsShipmentItem)
@@ -232,6 +233,7 @@ public static partial class CZ415C_Validation
             node = 1;
             foreach (var item in value.GoodsShipment)
             {
+                node = 1;
                 foreach (var gsi in item.GoodsShipmentItem)
                 {
                     valInfo = new()
@@ -279,6 +281,7 @@ public static partial class CZ415C_Validation
             positio = 1;
             foreach (var item in value.GoodsShipment)
             {
+                positio = 1;
                 foreach (var gsi in item.GoodsShipmentItem)
                 {
                     valInfo = new()
@@ -309,8 +312,10 @@ public static partial class CZ415C_Validation
             node = 1;
             foreach (var item in value.GoodsShipment)
             {
+                positio = 1;
                 foreach (var gsi in item.GoodsShipmentItem)
                 {
+                    node = 1;
                     // This is the only rule that goes three levels deep: shipment, item, previous
                     // document. node counts the previous documents.
                     foreach (var pd in gsi.PreviousDocument)
