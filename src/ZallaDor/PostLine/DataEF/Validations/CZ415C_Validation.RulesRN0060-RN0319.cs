@@ -29,9 +29,10 @@ namespace ZallaDor.PostLine.DataEF.Validations
             // means the rule never fires.
             var goodsItem = _parent.GoodsShipmentItem;
             // The error is raised only when the combination 999 plus 44, 51 or 71 is present. The
-            // presence of a C128 document is not examined here.
+            // item must then carry a C128 supporting document.
             if (goodsItem != null && !string.IsNullOrWhiteSpace(goodsItem.Procedure_requestedProcedure) &&
-                (goodsItem.Procedure_requestedProcedure == "44" || goodsItem.Procedure_requestedProcedure == "51" || goodsItem.Procedure_requestedProcedure == "71") && condition)
+                (goodsItem.Procedure_requestedProcedure == "44" || goodsItem.Procedure_requestedProcedure == "51" || goodsItem.Procedure_requestedProcedure == "71") && condition &&
+                !(goodsItem.SupportingDocument != null && goodsItem.SupportingDocument.Any(sd => sd.type == "C128")))
             {
                 // Every failure path builds the same single-error result; ParentPath gets the
                 // index in brackets only when one is given. Example: path "GoodsShipmentItem" with
