@@ -478,8 +478,8 @@ namespace ZallaDor.PostLine.DataEF.Validations
             var ucrValue = !string.IsNullOrWhiteSpace(cValue.GoodsShipment_Consignment_referenceNumberUCR);
             var ucrIValue = cValue.GoodsShipment_GoodsItem.Any(item => !string.IsNullOrWhiteSpace(item.referenceNumberUCR));
 
-            // Each check below overwrites valid rather than combining with it. When items carry a
-            // UCR, the UCR result replaces the transport-charges result.
+            // The UCR check combines with the transport-charges result rather than replacing it,
+            // so either failed check fails the rule.
             if (iValue)
             {
                 // Transport charges on any goods item forbid them on the consignment.
@@ -489,7 +489,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             if (ucrIValue)
             {
                 // A UCR on any goods item forbids a UCR on the consignment.
-                valid = !ucrValue;
+                valid = valid && !ucrValue;
             }
 
             if (!valid)
@@ -531,7 +531,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
             if (ucrIValue)
             {
-                valid = !ucrValue;
+                valid = valid && !ucrValue;
             }
 
             if (!valid)
