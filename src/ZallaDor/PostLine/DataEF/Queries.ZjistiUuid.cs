@@ -22,7 +22,7 @@ namespace ZallaDor.PostLine.DataEF
             return context.DDovozZNH
                           .Where(e => e.ImportOperation_LRN.ToLower() == lrn.ToLower()
                                    && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value)
-                          .Select(e => e.UUID)
+                          .Select(e => (Guid?)e.UUID)
                           .FirstOrDefault();
         }
         
@@ -35,7 +35,7 @@ namespace ZallaDor.PostLine.DataEF
             var result = await context.DDovozZNH
                                       .Where(e => e.ImportOperation_LRN.ToLower() == lrn.ToLower()
                                                && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value)
-                                      .Select(e => e.UUID)
+                                      .Select(e => (Guid?)e.UUID)
                                       .FirstOrDefaultAsync();
             return result;
         }
@@ -50,7 +50,7 @@ namespace ZallaDor.PostLine.DataEF
                     .Where(e => e.ImportOperation_MRN.ToLower() == mrn.ToLower()
                              && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value
                              && e.Metadata_DovozSOId == null)
-                    .Select(e => e.UUID)
+                    .Select(e => (Guid?)e.UUID)
                     .FirstOrDefault();
         }
 
@@ -60,7 +60,7 @@ namespace ZallaDor.PostLine.DataEF
                                       .Where(e => e.ImportOperation_MRN.ToLower() == mrn.ToLower()
                                                && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value
                                                && e.Metadata_DovozSOId == null)
-                                      .Select(e => e.UUID)
+                                      .Select(e => (Guid?)e.UUID)
                                       .FirstOrDefaultAsync();
             return result;
         }
@@ -74,7 +74,7 @@ namespace ZallaDor.PostLine.DataEF
                           .Where(e => e.ImportOperation_LRN.ToLower() == lrn.ToLower()
                                    && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value
                                    && e.Metadata_DovozSOId == null)
-                          .Select(e => e.UUID)
+                          .Select(e => (Guid?)e.UUID)
                           .FirstOrDefault();
         }
         
@@ -88,7 +88,7 @@ namespace ZallaDor.PostLine.DataEF
                                       .Where(e => e.ImportOperation_LRN.ToLower() == lrn.ToLower()
                                                && e.Metadata_Aktivni.HasValue && e.Metadata_Aktivni.Value
                                                && e.Metadata_DovozSOId == null)
-                                      .Select(e => e.UUID)
+                                      .Select(e => (Guid?)e.UUID)
                                       .FirstOrDefaultAsync();
             return result;
         }
