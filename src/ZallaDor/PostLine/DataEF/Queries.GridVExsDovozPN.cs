@@ -59,11 +59,10 @@ namespace ZallaDor.PostLine.DataEF
                     hs = hs.Substring(0, 6);
                 }
 
-                // An item matching the HS prefix and an item matching the CN suffix need not be
-                // the same item; each Any is evaluated on its own. An empty cno skips the second
-                // test.
-                qs = qs.Where(x => x.Consignment_ConsignmentItem.Any(y=> y.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs))
-                && (cno == "" || x.Consignment_ConsignmentItem.Any(z => z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cno))));
+                // The HS prefix and the CN suffix must both match on the same item. An empty cno
+                // skips the second test.
+                qs = qs.Where(x => x.Consignment_ConsignmentItem.Any(y=> y.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs)
+                && (cno == "" || y.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cno))));
             }
 
             // TransportDocument
