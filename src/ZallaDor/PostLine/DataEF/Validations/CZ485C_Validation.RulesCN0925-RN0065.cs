@@ -692,9 +692,9 @@ The data element Declaration annotation (special mention code) - “Z81” data 
             var valueData = (string)value!;
 
             var duplicitValuesCount = document.Guarantee
-                .SelectMany(g => g.guaranteeType)
-                .Where(gt => !string.IsNullOrWhiteSpace(gt.ToString()))
-                .Where(gt => gt.ToString() == valueData)
+                .Select(g => g.guaranteeType)
+                .Where(gt => !string.IsNullOrWhiteSpace(gt))
+                .Where(gt => gt == valueData)
                 .Count();
 
             if (duplicitValuesCount > 1)
