@@ -70,9 +70,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 				// An empty field passes and clears the error, because the loop never runs.
 				foreach(Char c in ((TextEdit) sender).Text.ToCharArray())
 				{
-					// Char.IsLetterOrDigit also accepts accented and non-Latin letters, so the
-					// message's "without diacritics" is not what this check enforces.
-					if(!Char.IsLetterOrDigit(c))
+					// Only Latin letters without diacritics and the digits 0-9 are accepted,
+					// as the message states.
+					if(!((c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || (c >= '0' && c <= '9')))
 						throw new Exception();
 				}
 
