@@ -80,12 +80,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 		{
 			try
 			{
-				// An empty TIN passes. Every character must be a letter or digit; the uppercase
-				// casing on the box does not strip diacritics, so accented letters still pass this
-				// check.
+				// An empty TIN passes. Every character must be an uppercase letter A-Z or a digit
+				// 0-9; the uppercase casing on the box does not strip diacritics, so accented
+				// letters are rejected by this check.
 				foreach (char Char in ((TextEdit)sender).Text.ToCharArray())
 				{
-					if (!char.IsLetterOrDigit(Char))
+					if (!((Char >= 'A' && Char <= 'Z') || (Char >= '0' && Char <= '9')))
 					{
 						throw new Exception();
 					}
