@@ -258,7 +258,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 				((TextEdit)sender).Select(0, ((TextEdit)sender).Text.Length);
 				errProvider.SetError((Control)sender, "Toto pole může obsahovat pouze celá nebo desetinná čísla (max 10 míst celého čísla a 3 desetinné části).");
 			}
-			if (!e.Cancel)
+			if (!e.Cancel && sender == gvCeny.ActiveEditor)
 			{
 				gvCenyCell_Validated();
 			}
@@ -277,10 +277,14 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			// after the rebuild.
 			int focusedrowHandle = gvCeny.FocusedRowHandle;
 
+			ArrayList slevy = new ArrayList();
+			foreach (DataRow stary in dtCeny.Rows) slevy.Add(stary["dcDiscount"]);
+
 			dtCeny.Rows.Clear();
 			foreach (G g in dovoz.G)
 			{
 				DataRow dr = dtCeny.NewRow();
+				if (dtCeny.Rows.Count < slevy.Count) dr["dcDiscount"] = slevy[dtCeny.Rows.Count];
 				dr["dcG01"] = g.G01.IsSet?g.G01.ToString():"";
 				dr["dcG06"] = g.G06.IsSet?g.G06.ToString():"";
 				dr["dcG08"] = g.G08.IsSet?g.G08.ToString():"";
@@ -414,7 +418,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			CeleCisloValidating("Toto pole může obsahovat pouze celá čísla (max {0} místo).", 11, sender, e);
 		    TextEdit edit = ((TextEdit)sender);
             string oldValue = edit.OldEditValue == null ? "" : edit.OldEditValue.ToString();
-            if (!e.Cancel)
+            if (!e.Cancel && sender == gvCeny.ActiveEditor)
 			{
 				gvCenyCell_Validated(oldValue);
 			}
@@ -598,7 +602,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 			// The derived values are rebuilt only when the edited column is one of those named
 			// here.
-			if ("coldcDV111A;coldcG13;coldcG27Dop;coldcG38Dop;coldcDV119;coldcG39;coldcGPOPLV04,coldcDiscount".Contains(gvCeny.FocusedColumn.Name))
+			if (Array.IndexOf("coldcDV111A;coldcG13;coldcG27Dop;coldcG38Dop;coldcDV119;coldcG39;coldcGPOPLV04;coldcDiscount".Split(';'), gvCeny.FocusedColumn.Name) >= 0)
 			{
 				string g13 = gvCeny.GetFocusedRowCellValue(coldcG13).ToString();
 				string g27dop = gvCeny.GetFocusedRowCellValue(coldcG27Dop).ToString();
@@ -1154,6 +1158,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			foreach (G g in dovoz.G)
 			{
 				DataRow dr = dtCeny.Rows[(int)g.G01-1];
+				dr["dcDiscount"] = "";
 				g.G06 = new DesetinneCislo();
 				g.G08 = new DesetinneCislo();
 				g.GDV111A = new DesetinneCislo();
