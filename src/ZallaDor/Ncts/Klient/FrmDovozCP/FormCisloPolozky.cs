@@ -190,7 +190,7 @@ public class FormCisloPolozky : XtraForm
 		this.cis = cis;
 		txtGCO01.Text = (gco.GCO01.IsSet ? gco.GCO01.ToString() : "");
 		// Clone is shallow: adds, removals and replacements stay local, but the GPA objects are
-		// shared with the caller and UpdateGridGPA renumbers their GPA00.
+		// shared with the caller and UpdateGCO renumbers their GPA00 on save.
 		this.gco.GPA = (System.Collections.ArrayList)gco.GPA.Clone();
 		UpdateGridGPA();
 	}
@@ -206,6 +206,12 @@ public class FormCisloPolozky : XtraForm
 		{
 			gco.GCO01.UnSet();
 		}
+		int num = 1;
+		foreach (GPA gPA in gco.GPA)
+		{
+			gPA.GPA00 = (CeleCislo)(long)num;
+			num++;
+		}
 	}
 
 	private void btnUlozit_Click(object sender, System.EventArgs e)
@@ -214,17 +220,14 @@ public class FormCisloPolozky : XtraForm
 	}
 
 	/// <summary>
-	/// Rows follow list order, so grid row index equals list index. GPA00 is renumbered from 1, so
-	/// removing the second of three leaves 1, 2.
+	/// Rows follow list order, so grid row index equals list index. GPA00 is renumbered from 1 on
+	/// save in UpdateGCO, so removing the second of three leaves 1, 2.
 	/// </summary>
 	private void UpdateGridGPA()
 	{
 		dtGPA.Rows.Clear();
-		int num = 1;
 		foreach (GPA gPA in gco.GPA)
 		{
-			gPA.GPA00 = (CeleCislo)(long)num;
-			num++;
 			DataRow dataRow = dtGPA.NewRow();
 			dataRow[0] = gPA.GPA02;
 			dtGPA.Rows.Add(dataRow);
