@@ -581,12 +581,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                             newRow.GPD00 = poz.GPD.Count;
                             newRow.GPD01 = code;
                             // Quotes are doubled for the DataTable filter. If the type is not in
-                            // doktyp_d, [0] throws and the empty catch silently stops the rest of
-                            // the rows.
+                            // doktyp_d, GPD03 is left unset and the remaining rows are still
+                            // applied.
                             DataRow[] foundDoktyp = cis.Tables["doktyp_d"].Select("DOKTYP = '" + (newRow.GPD01 ?? "").Replace("'", "''") + "'");
                             // Document types that are not fictitious (FIKTIVNI other than "T") are
                             // given CZ; a DBNull value leaves GPD03 unset.
-                            if ((foundDoktyp[0]["FIKTIVNI"] != DBNull.Value) && (foundDoktyp[0]["FIKTIVNI"].ToString() != "T"))
+                            if ((foundDoktyp.Length > 0) && (foundDoktyp[0]["FIKTIVNI"] != DBNull.Value) && (foundDoktyp[0]["FIKTIVNI"].ToString() != "T"))
                                 newRow.GPD03 = "CZ";
                         }
                     }
