@@ -169,18 +169,22 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 return;
             }
 
-            // Unlike the form's own Closing handler, this check compares only the document text
-            // and does not look at pending attachments.
+            // Like the form's own Closing handler, this check compares the document text
+            // and also looks at pending attachments.
             UpdateDovoz();
 
-            if (obsahDokladu != dovoz.ToString())
+            if (MaPrilohyKUlozeni(this.dovoz) || obsahDokladu != dovoz.ToString())
             {
                 DialogResult res = XtraMessageBox.Show("Přejete si uložit provedené změny?", "Upozornění",
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 
                 if (res == DialogResult.Yes)
                 {
-                    Uložit();
+                    if (!Uložit())
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     // The handler is removed before this.Close() so that it cannot run a second
                     // time for the same document.
                     FormMain.Closing -= new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
@@ -244,7 +248,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
         private void btnDPPrijezdUpravit_Click(object sender, System.EventArgs e)
         {
             int index = ((ColumnView)gridDOPRPR.MainView).FocusedRowHandle;
-            if (index == -1) return;
+            if (index < 0) return;
 
             // The current row values are passed as strings, so a null cell reaches the dialog as
             // "".
@@ -316,14 +320,14 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
         private void btnGUFOdebrat_Click(object sender, System.EventArgs e)
         {
             int index = ((ColumnView)gridGUF.MainView).FocusedRowHandle;
-            if (index != -1)
+            if (index > -1)
                 dtGUF.Rows.RemoveAt(index);
         }
 
         private void btnGUFUpravit_Click(object sender, System.EventArgs e)
         {
             int index = ((ColumnView)gridGUF.MainView).FocusedRowHandle;
-            if (index == -1) return;
+            if (index < 0) return;
             FormZajištění formZajištění = new FormZajištění(cis, dtGUF.Rows[index]);
             formZajištění.ShowDialog(this);
             if (formZajištění.DialogResult == DialogResult.OK) {
@@ -410,6 +414,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
                 // Deleting the first of several items leaves the selection on the new first item.
                 dovoz.G.RemoveAt(0);
+                dtG.Rows.RemoveAt(0);
 
                 PřeindexujPoložkyZboží();
                 IndexPoložkyZboží = 0;
