@@ -117,7 +117,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			if (frmMotorovaVozidla.DialogResult == DialogResult.OK)
             {
 				((Dovoz_CP.G)dovoz.G[IndexPoložkyZboží]).GVOZ[gridGVOZ.CurrentRowIndex] =
-					new Dovoz_CP.GVOZ(frmMotorovaVozidla.txtGVOZ01.Text, frmMotorovaVozidla.txtGVOZ02.Text, frmMotorovaVozidla.txtGVOZ03.Text);
+					new Dovoz_CP.GVOZ((frmMotorovaVozidla.txtGVOZ01.Text.Length > 0 ? frmMotorovaVozidla.txtGVOZ01.Text.Trim() : null),
+						(frmMotorovaVozidla.txtGVOZ02.Text.Length > 0 ? frmMotorovaVozidla.txtGVOZ02.Text.Trim() : null),
+						(frmMotorovaVozidla.txtGVOZ03.Text.Length > 0 ? frmMotorovaVozidla.txtGVOZ03.Text.Trim() : null));
             }
             frmMotorovaVozidla.Dispose();
             int old = gridGVOZ.CurrentRowIndex;
