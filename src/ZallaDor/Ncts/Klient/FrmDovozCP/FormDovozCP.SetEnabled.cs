@@ -45,8 +45,17 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                     // With no resolver, external DTDs and entities named in the chosen file are
                     // not fetched while loading.
                     xmlDoc.XmlResolver = null;
-                    xmlDoc.Load(dialog1.FileName);
-                    DovozCP dovoz = new DovozCP(this.cis, xmlDoc);
+                    DovozCP dovoz;
+                    try
+                    {
+                        xmlDoc.Load(dialog1.FileName);
+                        dovoz = new DovozCP(this.cis, xmlDoc);
+                    }
+                    catch (Exception exception)
+                    {
+                        XtraMessageBox.Show(string.Format("Soubor \"{1}\" se nepodařilo načíst.{0}{0}{2}", Environment.NewLine, dialog1.FileName, exception.Message), "Import položek", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
                     // Saves the edited controls into this.dovoz before items are added, so unsaved
                     // edits are not lost when UpdateControls redraws the form.
                     this.UpdateDovoz();
