@@ -330,7 +330,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
         private void btItemDown_Click(object sender, EventArgs e)
         {
             // The last item has nothing below it to swap with.
-            if (IndexPoložkyZboží >= dovoz.G.Count - 1)
+            if (IndexPoložkyZboží < 0 || IndexPoložkyZboží >= dovoz.G.Count - 1)
                 return;
 
             int index = IndexPoložkyZboží + 1;
