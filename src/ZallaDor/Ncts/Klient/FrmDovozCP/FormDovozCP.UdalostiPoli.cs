@@ -25,7 +25,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
     {
         // Writes into the goods row selected by IndexPoložkyZboží. The neighbouring handlers
         // ignore a failed write.
-        dtG.Rows[IndexPoložkyZboží][dcG04] = txtG04.Text;
+        try { dtG.Rows[IndexPoložkyZboží][dcG04] = txtG04.Text; }
+        catch { }
     }
     private void txtG13_TextChanged(object sender, EventArgs ea)
     {
@@ -63,8 +64,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             }
             // přeskočení vyplnění výběru odesílatele, se kterým by se musel zadat duplicitní Id subjetu
             Control c = GetNextControl(grpUmisteniZboziPriOdjezdu, true);
-            while (c.TabStop == true || c.Enabled == true) c = GetNextControl(c, true);
-            c.Focus();
+            while (c != null && (c.TabStop == false || c.Enabled == false)) c = GetNextControl(c, true);
+            if (c != null) c.Focus();
         }
         f.Dispose();
     }
