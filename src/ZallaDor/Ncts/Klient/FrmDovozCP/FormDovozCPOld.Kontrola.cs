@@ -757,10 +757,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
         public void FormMain_Closing(object sender, CancelEventArgs e)
         {
             this.btnZavrit.Focus();
-            // The condition is inverted compared with FormDovozCP_Closing: the message says a
-            // field is invalid exactly when focus moved successfully. The close is cancelled in
-            // that case.
-            if (this.btnZavrit.Focused)
+            // As in FormDovozCP_Closing: if focus cannot leave the current editor, a field is
+            // invalid. The close is cancelled in that case.
+            if (!this.btnZavrit.Focused)
             {
                 XtraMessageBox.Show("Aplikaci nelze zavřít, protože jeden z upravovaných tranzitů je ve stavu, kdy nelze uložit (aktuálně vyplňované pole je chybně vyplněno). Chcete-li aplikaci zavřít, opravte tuto položku a zavřete doklad.", "Nelze ukončit program", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 e.Cancel = true;
@@ -774,9 +773,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                     DialogResult result = XtraMessageBox.Show("Přejete si uložit provedené změny?", "Upozornění", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
                     if (result == DialogResult.Yes)
                     {
-                        // The result of Uložit is ignored, so the form closes even if saving
-                        // failed.
-                        this.Uložit();
+                        // If saving fails, the close is cancelled so no changes are lost.
+                        if (!this.Uložit())
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                         this.FormMain.Closing -= new CancelEventHandler(this.FormMain_Closing);
                         // Must be set before Close, so FormDovozCP_Closing returns at once instead
                         // of prompting again.
