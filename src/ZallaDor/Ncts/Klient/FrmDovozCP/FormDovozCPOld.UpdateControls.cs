@@ -15,9 +15,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
   {
     private void txtH06_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
     {
-      // The form import button is only enabled while H06 has text. Text here is read during
-      // EditValueChanging, which can be the value from before the edit.
-      simpleButton_ImportFormSD.Enabled = !string.IsNullOrEmpty(txtH06.Text);
+      // The form import button is only enabled while H06 has text. The new value of the edit
+      // is read from the event arguments during EditValueChanging.
+      simpleButton_ImportFormSD.Enabled = !string.IsNullOrEmpty(Convert.ToString(e.NewValue));
     }
 
     #region EditForm.cs
