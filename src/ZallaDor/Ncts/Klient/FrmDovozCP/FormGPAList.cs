@@ -69,8 +69,9 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
         {
           gridGPA.ExportToXlsx(fileDialog.FileName);
         }
-        catch
+        catch (Exception ex)
         {
+          XtraMessageBox.Show(this, ex.Message, "Export se nezdařil", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
       }
     }
