@@ -999,7 +999,11 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 				radek = radek + ((hodnota != null) ? hodnota : "") + ";";
 				hodnota = simpleXmlDocumentReader.GetNodeAsString("/*/CCena");
 				radek = radek + ((hodnota != null) ? hodnota : "") + ";";
-				hodnota = simpleXmlDocumentReader.GetNodeAsString("/*/ZakladDPH20");
+				hodnota = simpleXmlDocumentReader.GetNodeAsString("/*/ZakladDPH12");
+				if (hodnota == null || hodnota.Length == 0)
+				{
+					hodnota = simpleXmlDocumentReader.GetNodeAsString("/*/ZakladDPH20");
+				}
 				radek = radek + ((hodnota != null) ? hodnota : "") + ";";
 				hodnota = simpleXmlDocumentReader.GetNodeAsString("/*/ZakladDPH10");
 				radek = radek + ((hodnota != null) ? hodnota : "") + ";";
