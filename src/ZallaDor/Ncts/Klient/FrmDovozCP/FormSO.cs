@@ -1423,8 +1423,11 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			{
 				tabControl.Focus();
 				if(tabControl.Focused){
-					tabControl.SelectedTabPage = tabControl.TabPages[3];
-					txtGZB01.Focus();
+					if (tabControl.TabPages.Count > 3 && txtGZB01 != null)
+					{
+						tabControl.SelectedTabPage = tabControl.TabPages[3];
+						txtGZB01.Focus();
+					}
 				}
 				e.Handled=true;
 			}
