@@ -1333,7 +1333,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			else if (e.Control && e.KeyCode == Keys.D4)
 			{
 				this.tabControl.Focus ();
-				if (tabControl.Focused)
+				if (tabControl.Focused && this.tabControl.TabPages.Count > 3 && this.txtGZB01 != null)
 				{
 					this.tabControl.SelectedTabPage = this.tabControl.TabPages[3];
 					this.txtGZB01.Focus ();
