@@ -1960,9 +1960,6 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 
 		private void BindEvents()
 		{	 //BindEvents()
-			// This Activate handler is added a second time further down, so each activation runs
-			// it twice.
-			this.txtIdSubjektu.Activate += new EventHandler(txtIdSubjektu_Activate);
 			this.btnUlozit.Click += new EventHandler(this.btnUlozit_Click);
 			this.btnKontrola.Click += new EventHandler(this.btnKontrola_Click);
 			this.btnStorno.Click += new EventHandler(this.btnStorno_Click);
@@ -2316,7 +2313,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 
                 // The rate is per one unit: KURZ / POCET. Example: KURZ 2550 with POCET 100 gives
                 // 25.5. Trailing zeros are trimmed off the text, so "25.500" becomes "25.5".
-                this.txtTRAN03.Text = ((decimal)kurz / (decimal)pocet).ToString().TrimEnd(new char[]{'0'});
+                this.txtTRAN03.Text = ((decimal)kurz / (decimal)pocet).ToString("0.############################");
             } else {
                 this.txtTRAN03.Text = "";
             }
@@ -2903,7 +2900,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSVP
 			}
 
 			// Row 0 is the header, so row - 1 is the item index.
-			if((e.Cell.Row - 1) == this.IndexPoložkyZboží) {
+			if(e.Cell.Row < 1 || (e.Cell.Row - 1) == this.IndexPoložkyZboží) {
 				return;
 			}
 
