@@ -365,6 +365,7 @@ namespace Transit_V2.Models {
                     Cell_12_05 += !string.IsNullOrEmpty(TransportDocument.referenceNumber) ? $" {TransportDocument.referenceNumber}" : "";
                     counter2++;
                 }
+                string Cell_12_05_Dilci = Cell_12_05;
 
                 foreach (var ConsignmentItem in HouseConsignment.ConsignmentItem) {
                     string Cell_11_01 = "";
@@ -421,9 +422,9 @@ namespace Transit_V2.Models {
                     // The item's transport documents are appended to the Cell_12_05 string that
                     // already holds the house consignment's documents. Seeding the separator
                     // counter with counter2 carries the alternating tab/newline layout across the
-                    // join. Cell_12_05 is declared once per house consignment and never reset
-                    // inside the item loop, so each later item in the same house consignment also
-                    // gets the earlier items' appended documents.
+                    // join. Cell_12_05 is restored to the house consignment's documents for each
+                    // item, so an item never gets the documents appended for earlier items.
+                    Cell_12_05 = Cell_12_05_Dilci;
                     counter3 = counter2 > 0 ? counter2 : 0;
                     int counterTD = 1;
                     foreach (var TransportDocument in ConsignmentItem.TransportDocument) {
