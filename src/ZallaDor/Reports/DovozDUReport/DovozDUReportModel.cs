@@ -312,7 +312,7 @@ namespace ZallaDor.Reports.DovozDUReport
                 //Bohuzel bez pouziti Substring po retezci nemohu pouzit Split
                 if (!String.IsNullOrEmpty(dovozDU.Metadata_Poznamka))
                 {
-                    string[] retezec = dovozDU.Metadata_Poznamka.Split(new char[] { '\r', '\n' }, 1, StringSplitOptions.RemoveEmptyEntries);
+                    string[] retezec = dovozDU.Metadata_Poznamka.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                     if(retezec.Length > 0)
                     {
                         ReferencniCisloText = retezec[0];
