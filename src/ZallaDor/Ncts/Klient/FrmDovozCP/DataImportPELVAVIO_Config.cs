@@ -102,6 +102,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             GetNode(ref configXml, "DbPassword").Attributes["value"].Value = DbPassword.ToString();
             GetNode(ref configXml, "DbPasswordEncrypted").Attributes["value"].Value = DbPasswordEncrypted.ToString();
             GetNode(ref configXml, "maxDaysSearchLimit").Attributes["value"].Value = maxDaysSearchLimit.ToString();
+            configXml.Save(Path.Combine(Application.StartupPath, "DataImportPELVAVIO.dll.config"));
         }
 
         
