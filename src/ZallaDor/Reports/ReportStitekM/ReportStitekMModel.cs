@@ -330,6 +330,8 @@ namespace ZallaDor.Reports.ReportStitekM
                 jistina += gr.amountToBeCovered;
             }
 
+            int itemCount = tcp.Consignment_HouseConsignment.Sum(h => h.ConsignmentItem.Count);
+
             foreach (var ghl in tcp.Consignment_HouseConsignment)
             {
                 foreach (var gi in ghl.ConsignmentItem)
@@ -341,11 +343,10 @@ namespace ZallaDor.Reports.ReportStitekM
                     // 5".
                     item.CisloPolozky = string.Format("{0} / {1}", ghl.sequenceNumber, gi.declarationGoodsItemNumber.Value);
 
-                    // The total guarantee of the whole record is divided by the item count of this
-                    // house consignment only, not by the count across all consignments. With 900
-                    // in total and two house consignments of 3 and 1 items, the labels read 300.00
-                    // and 900.00 CZK.
-                    item.Jistina = string.Format("{0:0.00} CZK", (jistina / ghl.ConsignmentItem.Count));
+                    // The total guarantee of the whole record is divided by the item count across
+                    // all house consignments. With 900 in total and two house consignments of 3
+                    // and 1 items, every label reads 225.00 CZK.
+                    item.Jistina = string.Format("{0:0.00} CZK", (jistina / itemCount));
 
                     // When an item has several packaging entries, only the last one survives,
                     // because each pass overwrites AWB, PocetKusu and Obal. With no packaging
@@ -424,6 +425,8 @@ namespace ZallaDor.Reports.ReportStitekM
                 jistina += gr.amountToBeCovered;
             }
 
+            int itemCount = tETDU.Consignment_HouseConsignment.Sum(h => h.ConsignmentItem.Count);
+
             foreach (var ghl in tETDU.Consignment_HouseConsignment)
             {
                 foreach (var gi in ghl.ConsignmentItem)
@@ -433,9 +436,8 @@ namespace ZallaDor.Reports.ReportStitekM
 
                     item.CisloPolozky = string.Format("{0} / {1}", ghl.sequenceNumber, gi.declarationGoodsItemNumber.Value);
 
-                    // As in the TcpP overload, the divisor is this house consignment's
-                    // ConsignmentItem count, not the count of the whole record.
-                    item.Jistina = string.Format("{0:0.00} CZK", (jistina / ghl.ConsignmentItem.Count));
+                    // As in the TcpP overload, the divisor is the item count of the whole record.
+                    item.Jistina = string.Format("{0:0.00} CZK", (jistina / itemCount));
 
                     // Only the last packaging entry is kept. With none, AWB, PocetKusu and Obal
                     // stay null.
