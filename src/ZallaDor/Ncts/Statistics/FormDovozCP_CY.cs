@@ -1488,7 +1488,7 @@ namespace ZallaDor.Ncts.Statistics
 				System.Windows.Forms.Cursor.Current = Cursors.AppStarting;
 
 				// načtení dat z databáze
-				Statistics.FormWaitSql isFormWaitSql = new FormWaitSql(appServer, TypDokladu.TCP, Id);
+				Statistics.FormWaitSql isFormWaitSql = new FormWaitSql(appServer, TypDokladu.DovozCP, Id);
 				isFormWaitSql.ShowDialog(this);
 				// The grid is unbound while the data set is filled, and bound again below with its
 				// data member restored.
@@ -1504,7 +1504,7 @@ namespace ZallaDor.Ncts.Statistics
 				}
 
 				// naplnění dataSetu daty
-				Statistics.FormLoadData isFormLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.VYVOZ, dsTcpv, isFormWaitSql.listTcp, "CY");
+				Statistics.FormLoadData isFormLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.DovozCP, dsTcpv, isFormWaitSql.listTcp, "CY");
 				isFormLoadData.Text = this.Text;
 				isFormLoadData.Icon = Icon;
 				isFormLoadData.ShowDialog(this);
