@@ -1483,7 +1483,7 @@ namespace ZallaDor.Ncts.Statistics
         }
 
         // nalezeny doklady
-        FormLoadData People = new FormLoadData(appServer, ciselniky, ZallaDor.Ncts.Klient.TypDokladu.TcpVydane, dsTcpv, formWaitSql.listTcp, "");
+        FormLoadData People = new FormLoadData(appServer, ciselniky, ZallaDor.Ncts.Klient.TypDokladu.DovozSD, dsTcpv, formWaitSql.listTcp, "");
         People.Text = this.Text;
         People.Icon = this.Icon;
         People.ShowDialog(this);
