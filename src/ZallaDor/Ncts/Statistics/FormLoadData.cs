@@ -616,9 +616,8 @@ namespace ZallaDor.Ncts.Statistics
                     masterRow["HrubaHmotnost"] = tcp.H45.IsSet ? (decimal)tcp.H45 : (object)DBNull.Value;
                     masterRow["MistoNakladky"] = tcp.H07;
                     masterRow["Datum"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("d. M. yyyy");
-                    // "hh" is a 12-hour clock with no AM/PM marker, so 14:05 and 02:05 look the
-                    // same.
-                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("hh:mm:ss");
+                    // "HH" is a 24-hour clock, so 14:05 and 02:05 stay distinct.
+                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("HH:mm:ss");
                     masterRow["DruhDopravnihoProstredku"] = !tcp.H17.IsSet ? (object)DBNull.Value : HandleDruhDopravy(((int)tcp.H17).ToString());
                     masterRow["SpzDopravnihoProstredku"] = HandleSpz(tcp.QSPV);
                     masterRow["NazevDokladu"] = tcp.Nazev;
@@ -660,10 +659,9 @@ namespace ZallaDor.Ncts.Statistics
                             count = 1;
                             lastYear = year;
                         }
-                        // Only rows dated after flDateOd make it into the tables. The comparison
-                        // unboxes DatumZapisu directly, so a row with a DBNull date throws here
-                        // even though year handled null above.
-                        if (flDateOd < (DateTime)row["DatumZapisu"])
+                        // Only rows dated after flDateOd make it into the tables. A row with a
+                        // DBNull date is skipped here.
+                        if (row["DatumZapisu"] != DBNull.Value && flDateOd < (DateTime)row["DatumZapisu"])
                         {
                             masterRow["CisloZapisu"] = count.ToString() + "/" + lastYear.ToString();
 
@@ -704,8 +702,8 @@ namespace ZallaDor.Ncts.Statistics
                         break;
                     }
                 }
-                // Set only on normal completion or cancel. An exception skips it and leaves the
-                // close handler waiting.
+                // Set only on normal completion or cancel. After an exception the close handler
+                // waits for the loader's asynchronous call to complete instead.
                 finished = true;
             }
             catch (Exception ex)
@@ -748,8 +746,8 @@ namespace ZallaDor.Ncts.Statistics
                     masterRow["HrubaHmotnost"] = tcp.H45.IsSet ? (decimal)tcp.H45 : (object)DBNull.Value;
                     masterRow["MistoVykladky"] = tcp.H63;
                     masterRow["Datum"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("d. M. yyyy");
-                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("hh:mm:ss");
-                    masterRow["Povoleno"] = row["Povoleno"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["Povoleno"]).ToString("hh:mm:ss");
+                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("HH:mm:ss");
+                    masterRow["Povoleno"] = row["Povoleno"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["Povoleno"]).ToString("d. M. yyyy HH:mm:ss");
                     masterRow["DruhDopravnihoProstredku"] = !tcp.QDOR07.IsSet ? (object)DBNull.Value : HandleDruhDopravy(((int)tcp.QDOR07).ToString());
                     masterRow["SpzDopravnihoProstredku"] = HandleSpz(tcp.QDORS);
                     masterRow["NazevDokladu"] = tcp.Nazev;
@@ -778,7 +776,7 @@ namespace ZallaDor.Ncts.Statistics
                             count = 1;
                             lastYear = year;
                         }
-                        if (flDateOd < (DateTime)row["DatumZapisu"])
+                        if (row["DatumZapisu"] != DBNull.Value && flDateOd < (DateTime)row["DatumZapisu"])
                         {
                             masterRow["CisloZapisu"] = count.ToString() + "/" + lastYear.ToString();
 
@@ -898,8 +896,8 @@ namespace ZallaDor.Ncts.Statistics
                     masterRow["Mrn"] = tcpP.TransitOperation_MRN;
                     masterRow["MistoVykladky"] = tcpP.Consignment_LocationOfGoods_authorisationNumber;
                     masterRow["Datum"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("d. M. yyyy");
-                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("hh:mm:ss");
-                    masterRow["Povoleno"] = row["Povoleno"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["Povoleno"]).ToString("hh:mm:ss");
+                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("HH:mm:ss");
+                    masterRow["Povoleno"] = row["Povoleno"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["Povoleno"]).ToString("d. M. yyyy HH:mm:ss");
                     
                     masterRow["NazevDokladu"] = tcpP.Metadata_Nazev;
                     masterRow["StavId"] = row["StavId"];
@@ -926,7 +924,7 @@ namespace ZallaDor.Ncts.Statistics
                                     count = 1;
                                     lastYear = year;
                                 }
-                                if (flDateOd < (DateTime)row["DatumZapisu"])
+                                if (row["DatumZapisu"] != DBNull.Value && flDateOd < (DateTime)row["DatumZapisu"])
                                 {
                                     masterRow["CisloZapisu"] = count.ToString() + "/" + lastYear.ToString();
 
@@ -1017,7 +1015,7 @@ namespace ZallaDor.Ncts.Statistics
                     masterRow["HrubaHmotnost"] = vyvoz.H45.IsSet ? (decimal)vyvoz.H45 : (object)DBNull.Value;
                     masterRow["MistoNakladky"] = vyvoz.H07;
                     masterRow["Datum"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("d. M. yyyy");
-                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("hh:mm:ss");
+                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("HH:mm:ss");
                     masterRow["DruhDopravnihoProstredku"] = !vyvoz.H17.IsSet ? (object)DBNull.Value : HandleDruhDopravy(((int)vyvoz.H17).ToString());
                     masterRow["SpzDopravnihoProstredku"] = HandleSpz(vyvoz.QSPV);
                     masterRow["NazevDokladu"] = vyvoz.Nazev;
@@ -1048,7 +1046,7 @@ namespace ZallaDor.Ncts.Statistics
                             count = 1;
                             lastYear = year;
                         }
-                        if (flDateOd < (DateTime)row["DatumZapisu"])
+                        if (row["DatumZapisu"] != DBNull.Value && flDateOd < (DateTime)row["DatumZapisu"])
                         {
                             masterRow["CisloZapisu"] = count.ToString() + "/" + lastYear.ToString();
 
@@ -1121,7 +1119,7 @@ namespace ZallaDor.Ncts.Statistics
                     masterRow["HrubaHmotnost"] = vystup.H45.IsSet ? (decimal)vystup.H45 : (object)DBNull.Value;
                     masterRow["MistoVykladky"] = vystup.H63;
                     masterRow["Datum"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("d. M. yyyy");
-                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("hh:mm:ss");
+                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("HH:mm:ss");
                     masterRow["DruhDopravnihoProstredku"] = !vystup.QDOR07.IsSet ? (object)DBNull.Value : HandleDruhDopravy(((int)vystup.QDOR07).ToString());
                     masterRow["SpzDopravnihoProstredku"] = HandleSpz(vystup.QDORS);
                     masterRow["NazevDokladu"] = vystup.Nazev;
@@ -1143,7 +1141,7 @@ namespace ZallaDor.Ncts.Statistics
                         lastYear = year;
                     }
 
-                    if (flDateOd < (DateTime)row["DatumZapisu"])
+                    if (row["DatumZapisu"] != DBNull.Value && flDateOd < (DateTime)row["DatumZapisu"])
                     {
                         masterRow["CisloZapisu"] = count.ToString() + "/" + lastYear.ToString();
 
@@ -1219,7 +1217,7 @@ namespace ZallaDor.Ncts.Statistics
                     masterRow["Mrn"] = dovozCP.H01;
                     masterRow["HrubaHmotnost"] = dovozCP.H45.IsSet ? (decimal)dovozCP.H45 : (object)DBNull.Value;
                     masterRow["Datum"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("d. M. yyyy");
-                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("hh:mm:ss");
+                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("HH:mm:ss");
                     masterRow["DruhDopravnihoProstredku"] = !dovozCP.H17.IsSet ? (object)DBNull.Value : HandleDruhDopravy(((int)dovozCP.H17).ToString());
                     masterRow["SpzDopravnihoProstredku"] = HandleSpz(dovozCP);
                     masterRow["NazevDokladu"] = dovozCP.Nazev;
@@ -1251,7 +1249,7 @@ namespace ZallaDor.Ncts.Statistics
                             count = 1;
                             lastYear = year;
                         }
-                        if (flDateOd < (DateTime)row["DatumZapisu"])
+                        if (row["DatumZapisu"] != DBNull.Value && flDateOd < (DateTime)row["DatumZapisu"])
                         {
                             masterRow["CisloZapisu"] = count.ToString() + "/" + lastYear.ToString();
 
@@ -1335,7 +1333,7 @@ namespace ZallaDor.Ncts.Statistics
                     // number, so CisloZapisu comes only from the per-year counter.
                     masterRow["Mrn"] = dovozSD.AOSD01;
                     masterRow["Datum"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("d. M. yyyy");
-                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("hh:mm:ss");
+                    masterRow["Cas"] = row["DatumZapisu"] == DBNull.Value ? (object)DBNull.Value : ((DateTime)row["DatumZapisu"]).ToString("HH:mm:ss");
                     masterRow["DruhDopravnihoProstredku"] = !dovozSD.AOSD26.IsSet ? (object)DBNull.Value : HandleDruhDopravy(((int)dovozSD.AOSD26).ToString());
                     masterRow["SpzDopravnihoProstredku"] = HandleSpz(dovozSD);
                     masterRow["NazevDokladu"] = dovozSD.Nazev;
@@ -1368,7 +1366,7 @@ namespace ZallaDor.Ncts.Statistics
                         }
                         // This loader uses <=, so documents dated exactly at flDateOd are
                         // included, unlike the other loaders.
-                        if (flDateOd <= (DateTime)row["DatumZapisu"])
+                        if (row["DatumZapisu"] != DBNull.Value && flDateOd <= (DateTime)row["DatumZapisu"])
                         {
                             masterRow["CisloZapisu"] = count.ToString() + "/" + lastYear.ToString();
 
@@ -1453,9 +1451,9 @@ namespace ZallaDor.Ncts.Statistics
                 }
                 else if (typDokladu == TypDokladu.Vystup)
                 {
-                    // This branch runs LoadVyvoz, not LoadVystup, so exit documents are parsed
-                    // with the export reader and the export filters.
-                    loadVystup = new LoadVystupDelegate(LoadVyvoz);
+                    // This branch runs LoadVystup, so exit documents are parsed with the exit
+                    // reader.
+                    loadVystup = new LoadVystupDelegate(LoadVystup);
                     arLoadVystup = loadVystup.BeginInvoke(totalItems, null, null);
                 }
                 else if (typDokladu == TypDokladu.DovozCP)
@@ -1491,13 +1489,19 @@ namespace ZallaDor.Ncts.Statistics
 
             // Waits for the background loader to set finished, pumping messages so its Invoke
             // calls into ShowProgress can still run; blocking here without DoEvents would deadlock
-            // the worker. A loader that throws never sets finished, so in that case this loop does
-            // not end.
-            while (!this.finished)
+            // the worker. A loader that throws never sets finished, so the loop also ends once
+            // the loader's asynchronous call has completed.
+            while (!this.finished && !LoaderCompleted())
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
+		}
+
+		private bool LoaderCompleted()
+		{
+            IAsyncResult ar = arLoadTcpv ?? arLoadTcpp ?? arLoadVyvoz ?? arLoadVystup ?? arLoadDovozCP ?? arLoadDovozSD;
+            return ar != null && ar.IsCompleted;
 		}
 	}
 }
