@@ -237,14 +237,22 @@ namespace ZallaDor.Ncts.Statistics
 						rMaster["Changed"] = false;
 					}
 				}
-				// Stays false if an exception is caught, and the closing handler waits on this
+				// Also set when an exception is caught, because the closing handler waits on this
 				// flag.
 				this.finished = true;
 			}
 			catch(Exception ex)
 			{
 				XtraMessageBox.Show(ex.ToString(), "Fatální chyba", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				this.finished = true;
+				this.Invoke(new MethodInvoker(this.CloseFailed));
 			}
+		}
+
+		private void CloseFailed()
+		{
+			this.btnStorno.Tag = true;
+			this.DialogResult = DialogResult.Abort;
 		}
 
 		private void FormLoadingData_VisibleChanged(object sender, EventArgs e)
