@@ -2116,7 +2116,7 @@ namespace ZallaDor.Ncts.Statistics
 
     /// <summary>
     /// Closing with unsaved changes offers Yes (save, then close), No (close without saving) or
-    /// Cancel (stay open). After Yes the form closes even if the save was cancelled.
+    /// Cancel (stay open). After Yes the form stays open if the save was cancelled or failed.
     /// </summary>
     private void FormTcpPrijate_Closing(object sender, System.ComponentModel.CancelEventArgs e)
     {
@@ -2126,7 +2126,7 @@ namespace ZallaDor.Ncts.Statistics
         if (result == DialogResult.Yes)
         {
           this.tbMenu_ButtonClick(sender, new ToolBarButtonClickEventArgs(this.tbBtnSave));
-          e.Cancel = false;
+          e.Cancel = this.requireSave;
         }
         else if (result == DialogResult.No)
         {
