@@ -1042,6 +1042,7 @@ namespace ZallaDor.Ncts.Statistics
             this.Name = "FormTcpVydane";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.VisibleChanged += new System.EventHandler(this.FormTcpVydane_VisibleChanged);
             this.Text = "Evidenční kniha (Tranzit vydaný)";
             ((System.ComponentModel.ISupportInitialize)(this.grdViewDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdTcpv)).EndInit();
@@ -1513,7 +1514,7 @@ namespace ZallaDor.Ncts.Statistics
             {
                 Cursor.Current = Cursors.AppStarting;
 
-                FormWaitSql dlgWaitForSql = new FormWaitSql(this.appServer, TypDokladu.TranzitVydane, this.tcpId);
+                FormWaitSql dlgWaitForSql = new FormWaitSql(this.appServer, TypDokladu.TCPV, this.tcpId);
                 dlgWaitForSql.ShowDialog(this);
                 this.grdTcpv.DataSource = null;
 
