@@ -1915,7 +1915,7 @@ namespace ZallaDor.Ncts.Statistics
 		private void prnCompLnk_CreateReportHeaderArea(object sender, CreateAreaEventArgs e)
 		{
 			BrickGraphics graph = e.Graph;
-			graph.Modifier = BrickModifier.InnerPageFooter;
+			graph.Modifier = BrickModifier.ReportHeader;
 
 			graph.BackColor = Color.White;
 			graph.StringFormat = new BrickStringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
@@ -2060,9 +2060,9 @@ namespace ZallaDor.Ncts.Statistics
 				DialogResult dlgResult = XtraMessageBox.Show("Některé změny provedené v evidenční knize nejsou uloženy. Přejete si uložit evidenční knihu nyní?","Otázka", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if(dlgResult == System.Windows.Forms.DialogResult.Yes)
 				{
-					// Yes saves and then closes even if the save fails or is cancelled.
+					// Yes saves and then closes only if the save succeeded.
 					tbMenu_ButtonClick(sender, new ToolBarButtonClickEventArgs(this.tbBtnSave));
-					e.Cancel = false;
+					e.Cancel = this.requireSave;
 				}
 				else if(dlgResult == System.Windows.Forms.DialogResult.No)
 				{
