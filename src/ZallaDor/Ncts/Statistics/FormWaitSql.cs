@@ -205,6 +205,20 @@ namespace ZallaDor.Ncts.Statistics
 			Invoke(method);
 		}
 
+		private void HandleUIError()
+		{
+			if (!base.InvokeRequired)
+			{
+				// The callers read listTcp after the dialog closes, so a failed load leaves it empty.
+				listTcp = new DataTable();
+				base.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+				return;
+			}
+
+			HandleUIDelegate method = HandleUIError;
+			Invoke(method);
+		}
+
 		private void FilterTcpv()
 		{
 			try
@@ -248,6 +262,7 @@ namespace ZallaDor.Ncts.Statistics
 			{
 				Log.Write(ex.ToString());
 				DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Fatální chyba", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				HandleUIError();
 			}
 		}
 
@@ -286,6 +301,7 @@ namespace ZallaDor.Ncts.Statistics
 			{
 				Log.Write(ex.ToString());
 				DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Fatální chyba", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				HandleUIError();
 			}
 		}
 
@@ -322,6 +338,7 @@ namespace ZallaDor.Ncts.Statistics
 			{
 				Log.Write(ex.ToString());
 				DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Fatální chyba", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				HandleUIError();
 			}
 		}
 
@@ -358,6 +375,7 @@ namespace ZallaDor.Ncts.Statistics
 			{
 				Log.Write(ex.ToString());
 				DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Fatální chyba", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				HandleUIError();
 			}
 		}
 
@@ -394,6 +412,7 @@ namespace ZallaDor.Ncts.Statistics
 			{
 				Log.Write(ex.ToString());
 				DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Fatální chyba", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				HandleUIError();
 			}
 		}
 
@@ -430,6 +449,7 @@ namespace ZallaDor.Ncts.Statistics
 			{
 				Log.Write(ex.ToString());
 				DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), "Fatální chyba", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				HandleUIError();
 			}
 		}
 
