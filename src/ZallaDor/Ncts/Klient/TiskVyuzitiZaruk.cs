@@ -178,7 +178,10 @@ namespace ZallaDor.Ncts.Klient
 
 				foreach (NzKlienti.ZáznamVyužitíZáruky z2 in záznamy)
 				{
-					využito += z2.Částka;
+					if (!z2.DatumUvolnění.IsSet)
+					{
+						využito += z2.Částka;
+					}
 				}
 
 				c = new ZallaDor.Printing.Report.Cell("Využito");
