@@ -69,7 +69,7 @@ namespace ZallaDor.Reports.DovozSDReport
                     // Only the first element of the split result is used as the reference number.
                     // With RemoveEmptyEntries, a note made only of line breaks leaves the
                     // reference number unset.
-                    String[] poznamka = element.Value.Split(new Char[] { '\n', '\r' }, 1, StringSplitOptions.RemoveEmptyEntries);
+                    String[] poznamka = element.Value.Split(new Char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
                     if (poznamka.Length > 0)
                         rh.ReferencniCislo = poznamka[0];
                 }
