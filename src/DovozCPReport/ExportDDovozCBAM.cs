@@ -363,12 +363,17 @@ namespace DovozCPReport
                                         // Items are converted with the rate of their own goods
                                         // shipment; a shipment with no rate counts at 1, and an
                                         // item with no invoiced amount adds 0 rather than nulling
-                                        // the total. The total is never read afterwards and
-                                        // limit150EUR is not applied to any row.
+                                        // the total. A declaration whose total is below
+                                        // limit150EUR is skipped.
                                         celkemKCenaEUR += (gsi.Commodity_InvoiceLine_itemAmountInvoiced * exchangeRate) ?? 0;
                                     }
                                 }
                             }
+                        }
+
+                        if (celkemKCenaEUR < limit150EUR)
+                        {
+                            continue;
                         }
 
                         // Příprava dat pro jednotlivé GS
