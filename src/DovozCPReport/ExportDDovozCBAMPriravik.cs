@@ -428,7 +428,7 @@ namespace DovozCPReport
                     if (doc != null)
                     {
                         // A document only takes part while its Metadata_Aktivni flag is true.
-                        if (doc.Metadata_Aktivni.Value)
+                        if (doc.Metadata_Aktivni.GetValueOrDefault())
                         {
                             // Only states 5, 17 and 1 go on to the export. Every other state,
                             // including a missing one read as 0, moves to the next id.
