@@ -124,14 +124,14 @@ namespace DovozCPReport
 								// Celkem adds up every row with a valid code, whether or not that
 								// code has its own column.
 								sumCelkem += cena;
-								if (kod == "013") sum013 = cena;
+								if (kod == "013") sum013 += cena;
 								if ("001,002,021,022,023".Contains(kod)) sumDPH += cena;
-								if (kod == "004") sum004 = cena;
-								if (kod == "003") sum003 = cena;
-								if (kod == "011") sum011 = cena;
-								if (kod == "007") sum007 = cena;
-								if (kod == "012") sum012 = cena;
-								if (kod == "008") sum008 = cena;
+								if (kod == "004") sum004 += cena;
+								if (kod == "003") sum003 += cena;
+								if (kod == "011") sum011 += cena;
+								if (kod == "007") sum007 += cena;
+								if (kod == "012") sum012 += cena;
+								if (kod == "008") sum008 += cena;
 							}
 							((CellRange)worksheet.Cells[row, 4]).Value = (double)sumCelkem;
 							worksheet.Cells[row, 4].NumberFormat = "#,##0.00";
