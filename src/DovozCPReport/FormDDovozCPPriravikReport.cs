@@ -142,9 +142,9 @@ namespace DovozCPReport
                 var model = new DDovozCPVATSelfassModel(dokumenty, dateEditVATOd.DateTime, uzivatel);
                 using (DDovozCPVATSelfassReport report = new DDovozCPVATSelfassReport(model))
                 {
-                    // Non-modal preview, so unlike the DT Payment List nothing is recorded as
-                    // printed.
-                    report.ShowPreview();
+                    // The preview dialog blocks until closed; unlike the DT Payment List nothing
+                    // is recorded as printed.
+                    report.ShowPreviewDialog();
                 }
             }
             catch (Exception ex)
@@ -176,7 +176,7 @@ namespace DovozCPReport
                 var model = new DDovozCPPrijmoveDokladyModel(dokumenty);
                 using (DDovozCPPrijmoveDokladyReport report = new DDovozCPPrijmoveDokladyReport(model))
                 {
-                    report.ShowPreview();
+                    report.ShowPreviewDialog();
                 }
             }
             catch (Exception ex)
