@@ -56,6 +56,8 @@ namespace DovozCPReport.Models
     {
         public DDovozCPCelniVymerReportHeader Header { get; set; }
 
+        private bool _tisknoutVypocet = true;
+
         /// <summary>
         /// Header stays null with this constructor.
         /// </summary>
@@ -70,6 +72,7 @@ namespace DovozCPReport.Models
 
         public DDovozCPCelniVymerReportModel(DDovozCP data, bool tisknoutVypocet)
         {
+            _tisknoutVypocet = tisknoutVypocet;
             Header = BuildHeader(data);
         }
 
@@ -165,7 +168,8 @@ namespace DovozCPReport.Models
             }
 
             // Výpočet (items + DutiesAndTaxes)
-            AppendItemsTableHtml(text, data);
+            if (_tisknoutVypocet)
+                AppendItemsTableHtml(text, data);
 
             text.Append("</font>");
 
