@@ -396,8 +396,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD {
             cmbAOSD26.DataSource = cis.Tables["drudo"];
             cmbAOSD26.DisplayMember = "DRUDO";
             cmbAOSD26.ValueMember = "DRUDO";
-            // Several combos bind the same zeme_v table without a separate view, so they may
-            // follow one another's selected position.
+            // This combo binds the zeme_v table without a separate view, so any other direct
+            // binding of that table would follow its selected position.
             cmbTSD05.DataSource = cis.Tables["zeme_v"];
             cmbTSD05.DisplayMember = "ZEME";
             cmbTSD05.ValueMember = "ZEME";
@@ -416,7 +416,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD {
             cmbG41.DataSource = new DataView(Ciselniky.CreateOptional(cis.Tables["cs_platpre"], new string[] { "POPIS", "PLATPRE" }, null, false));
             cmbG41.DisplayMember = "PLATPRE";
             cmbG41.ValueMember = "PLATPRE";
-            cmbCDR02.DataSource = cis.Tables["zeme_v"];
+            cmbCDR02.DataSource = new DataView(cis.Tables["zeme_v"]);
             cmbCDR02.DisplayMember = "ZEME";
             cmbCDR02.ValueMember = "ZEME";
             cmbAISD08.DataSource = cis.Tables["mena"];
@@ -575,7 +575,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD {
                 // The rate is quoted per POCET units, so KURZ 25.5 with POCET 100 gives 0.255.
                 // Trailing zeros of the decimal result are trimmed, but a whole-number result such
                 // as 1 is left unchanged because it has no fractional zeros.
-                txtAISD09.Text = ((decimal)value / (decimal)pocet).ToString().TrimEnd('0');
+                txtAISD09.Text = ((decimal)value / (decimal)pocet).ToString("0.############################");
             }
             else
                 txtAISD09.Text = "";
