@@ -182,6 +182,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
 			}
 			catch (Exception)
 			{
+				gcSD_T.EndUpdate();
+				gcSD.EndUpdate();
 				XtraMessageBox.Show("Chyba při vyhledání !");
 			}
 
