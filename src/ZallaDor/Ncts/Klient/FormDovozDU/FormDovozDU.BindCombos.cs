@@ -44,9 +44,9 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             // The goods item tab page opens only while a goods item row is focused. That uses the
             // same negative-handle rule as the house-level grid.
             tabGoodsItem.PageEnabled = viewPolozka.FocusedRowHandle >= 0;
-            btGoodsItemDel.Enabled = tabGoodsItem.Enabled;
-            btGoodsItemUp.Enabled = tabGoodsItem.Enabled;
-            btGoodsItemDown.Enabled = tabGoodsItem.Enabled;
+            btGoodsItemDel.Enabled = tabGoodsItem.PageEnabled;
+            btGoodsItemUp.Enabled = tabGoodsItem.PageEnabled;
+            btGoodsItemDown.Enabled = tabGoodsItem.PageEnabled;
         }
 
         /// <summary>
