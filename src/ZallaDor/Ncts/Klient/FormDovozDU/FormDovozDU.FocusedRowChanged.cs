@@ -33,6 +33,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 {
     public partial class FormDovozDU : XtraForm, ZallaDor.Ncts.Klient.Frm.IDocumentForm
     {
+        private bool _goodsItemRebindPending;
         /// <summary>
         /// Enables the goods grid, the consignment tabs and the row buttons only while a
         /// consignment row is focused. On the first focus of an item it loads that item's details,
@@ -179,6 +180,8 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             };
             // == KONEC LAZY ==
 
+            if (!ReferenceEquals(gv.GetFocusedRow(), focusedItem)) return;
+
             bsConsignmentHouseLevel.DataSource = focusedItem;
 
             // This must run after the binding source gets the new item, because it binds to
@@ -255,8 +258,9 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
         {
             // Guards against re-entry. While one call awaits its detail load, any further focus
             // change, including the direct call at the end of the consignment handler, returns at
-            // once and does not rebind the panel. The flag is cleared in finally on every path.
-            if (isItemLoading) return;
+            // once and the panel is rebound when the running call ends. The flag is cleared in
+            // finally on every path.
+            if (isItemLoading) { _goodsItemRebindPending = true; return; }
             isItemLoading = true;
 
             try
@@ -314,7 +318,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                                     entry.State = EntityState.Unchanged;
                                     // The loaded children are attached and also appended to the
                                     // focused item's lists, so the editors bound below show them.
-                                    focusedItem.additionalInformation.Add(item);
+                                    (focusedItem.additionalInformation = focusedItem.additionalInformation ?? new List<additionalInformation>()).Add(item);
                                 }
 
                                 // additionalSupplyChainActor
@@ -323,7 +327,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                                     var entry = formDataContext.Entry(item);
                                     entry.Property("goodsItemUUID").CurrentValue = focusedItem.UUID;
                                     entry.State = EntityState.Unchanged;
-                                    focusedItem.additionalSupplyChainActor.Add(item);
+                                    (focusedItem.additionalSupplyChainActor = focusedItem.additionalSupplyChainActor ?? new List<additionalSupplyChainActor>()).Add(item);
                                 }
 
                                 // packaging
@@ -332,7 +336,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                                     var entry = formDataContext.Entry(item);
                                     entry.Property("goodsItemUUID").CurrentValue = focusedItem.UUID;
                                     entry.State = EntityState.Unchanged;
-                                    focusedItem.packaging.Add(item);
+                                    (focusedItem.packaging = focusedItem.packaging ?? new List<packaging>()).Add(item);
                                 }
 
                                 // supportingDocuments
@@ -341,7 +345,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                                     var entry = formDataContext.Entry(item);
                                     entry.Property("goodsItemUUID").CurrentValue = focusedItem.UUID;
                                     entry.State = EntityState.Unchanged;
-                                    focusedItem.supportingDocuments.Add(item);
+                                    (focusedItem.supportingDocuments = focusedItem.supportingDocuments ?? new List<supportingDocuments>()).Add(item);
                                 }
 
                                 // transportEquipment
@@ -350,7 +354,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                                     var entry = formDataContext.Entry(item);
                                     entry.Property("goodsItemUUID").CurrentValue = focusedItem.UUID;
                                     entry.State = EntityState.Unchanged;
-                                    focusedItem.transportEquipment.Add(item);
+                                    (focusedItem.transportEquipment = focusedItem.transportEquipment ?? new List<transportEquipment>()).Add(item);
                                 }
 
                                 // previousDocument
@@ -359,7 +363,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                                     var entry = formDataContext.Entry(item);
                                     entry.Property("goodsItemUUID").CurrentValue = focusedItem.UUID;
                                     entry.State = EntityState.Unchanged;
-                                    focusedItem.previousDocument.Add(item);
+                                    (focusedItem.previousDocument = focusedItem.previousDocument ?? new List<previousDocument>()).Add(item);
                                 }
 
                                 // additionalReference
@@ -368,7 +372,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                                     var entry = formDataContext.Entry(item);
                                     entry.Property("goodsItemUUID").CurrentValue = focusedItem.UUID;
                                     entry.State = EntityState.Unchanged;
-                                    focusedItem.additionalReference.Add(item);
+                                    (focusedItem.additionalReference = focusedItem.additionalReference ?? new List<additionalReference>()).Add(item);
                                 }
                             }
                         }
@@ -448,6 +452,11 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             finally
             {
                 isItemLoading = false;
+                if (_goodsItemRebindPending)
+                {
+                    _goodsItemRebindPending = false;
+                    gvGoodsItem_FocusedRowChanged(null, null);
+                }
             }
         }
 
