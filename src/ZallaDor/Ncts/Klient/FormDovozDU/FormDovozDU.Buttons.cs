@@ -157,7 +157,7 @@ public partial class FormDovozDU : DevExpress.XtraEditors.XtraForm, IDocumentFor
     {
         ColumnView view = (ColumnView)gridGoodsItem.MainView;
         consignmentHouseLevel c1 = (consignmentHouseLevel)bsConsignmentHouseLevel.DataSource;
-        if (view.FocusedRowHandle > c1.goodsItem.Count - 2)
+        if (view.FocusedRowHandle < 0 || view.FocusedRowHandle > c1.goodsItem.Count - 2)
             return;
         int viewIdx = view.FocusedRowHandle;
 
@@ -297,7 +297,7 @@ public partial class FormDovozDU : DevExpress.XtraEditors.XtraForm, IDocumentFor
     private void btconsignmentHouseLevelDown_Click(object sender, EventArgs e)
     {
         ColumnView view = (ColumnView)gridconsignmentHouseLevel.MainView;
-        if (view.FocusedRowHandle > dovozDU.consignment_consignmentHouseLevel.Count - 2)
+        if (view.FocusedRowHandle < 0 || view.FocusedRowHandle > dovozDU.consignment_consignmentHouseLevel.Count - 2)
             return;
         int viewIdx = view.FocusedRowHandle;
 
