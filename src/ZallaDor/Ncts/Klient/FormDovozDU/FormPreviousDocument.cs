@@ -13,6 +13,8 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
         private Ciselniky _cis;
         public previousDocument Data { get; set; }
         previousDocument _backupData;
+        List<packaging> _backupPackaging;
+        List<packaging> _backupPackagingValues;
         private BindingSource bsPreviousDocument = new BindingSource() { DataSource = typeof(previousDocument) };
         private bool _isNew;
 
@@ -35,6 +37,17 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                     grossMass = data.grossMass,
                     guaranteeAmount = data.guaranteeAmount
                 };
+                if(data.packaging != null)
+                {
+                    _backupPackaging = new List<packaging>(data.packaging);
+                    _backupPackagingValues = new List<packaging>();
+                    foreach(var p in data.packaging)
+                    {
+                        var copy = new packaging();
+                        CopyPackaging(p, copy);
+                        _backupPackagingValues.Add(copy);
+                    }
+                }
             }
             // The data source must point at Data before BindData creates the bindings, which run
             // after InitializeComponent.
@@ -72,7 +85,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             Bind.Decimal(tegrossMass, bsPreviousDocument.DataSource, "grossMass", _dc, false);
             Bind.Decimal(teguaranteeAmount, bsPreviousDocument.DataSource, "guaranteeAmount", _dc, false);
             // A null packaging list becomes an empty one, so the control always gets a list. It
-            // edits that same list object, which is why Storno cannot undo its changes.
+            // edits that same list object, so Storno restores it from the backup taken on open.
             Data.packaging = Data.packaging ?? new List<packaging>();
             ucPackaging.Ciselniky = _cis;
             ucPackaging.Packaging = Data.packaging;
@@ -99,14 +112,35 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 return;
             }
 
-            // Storno closes the dialog with Cancel after this handler runs. Only the scalar fields
-            // are restored, so packaging edits made through ucPackaging stay in Data.
+            // Storno closes the dialog with Cancel after this handler runs. The scalar fields and
+            // the packaging list edited through ucPackaging are restored.
             Data.sequenceNumber = _backupData.sequenceNumber;
             Data.type = _backupData.type;
             Data.referenceNumber = _backupData.referenceNumber;
             Data.goodsItemIdentifier = _backupData.goodsItemIdentifier;
             Data.grossMass = _backupData.grossMass;
             Data.guaranteeAmount = _backupData.guaranteeAmount;
+            Data.packaging.Clear();
+            if(_backupPackaging != null)
+            {
+                for(int i = 0; i < _backupPackaging.Count; i++)
+                {
+                    CopyPackaging(_backupPackagingValues[i], _backupPackaging[i]);
+                    Data.packaging.Add(_backupPackaging[i]);
+                }
+            }
+        }
+
+        private static void CopyPackaging(packaging from, packaging to)
+        {
+            foreach(var pi in typeof(packaging).GetProperties())
+            {
+                if(pi.CanRead && pi.CanWrite && pi.GetIndexParameters().Length == 0
+                    && (pi.PropertyType.IsValueType || pi.PropertyType == typeof(string)))
+                {
+                    pi.SetValue(to, pi.GetValue(from, null), null);
+                }
+            }
         }
 
         private void Form_Closed(object sender, System.EventArgs e)
