@@ -76,9 +76,9 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 
       this.teContainerIdentificationNumber.DataBindings.Add("Text", (object)this.bstransportEquipment, "containerIdentificationNumber");
 
-      // Range 0 to 9999. This callback writes straight to Data, not only to the copy, so the seal
-      // count changes even if the dialog is cancelled.
-      this.senumberOfSeals.BindAndConfigure(0, 9999, 4, bstransportEquipment, "numberOfSeals", newValue => Data.numberOfSeals = newValue);
+      // Range 0 to 9999. This callback writes to the copy only, so the seal count reaches Data
+      // only on save.
+      this.senumberOfSeals.BindAndConfigure(0, 9999, 4, bstransportEquipment, "numberOfSeals", newValue => _formData.numberOfSeals = newValue);
 
       this.gccontainerPackedStatus.DataBindings.Add("SelectedValue", (object)this.bstransportEquipment, "containerPackedStatus", true, DataSourceUpdateMode.OnPropertyChanged);
       this.gccontainerPackedStatus.DropDownWidth = 210;
