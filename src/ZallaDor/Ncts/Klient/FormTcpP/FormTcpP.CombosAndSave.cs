@@ -184,12 +184,12 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             gcTemporaryStorage_Guarantee_guaranteeType.AddColumn("POPIS", 150, "Popis");
             ((RepositoryItemTextEdit)gcTemporaryStorage_Guarantee_guaranteeType.Properties).MaxLength = 4;
 
-            gcTemporaryStorage_LocationOfGoods_Address_country.AddColumn("ZEMPSC", 50, "Kód");
+            gcTemporaryStorage_LocationOfGoods_Address_country.AddColumn("ZEME9", 50, "Kód");
             gcTemporaryStorage_LocationOfGoods_Address_country.AddColumn("POPIS", 150, "Popis");
             gcTemporaryStorage_LocationOfGoods_Address_country.DataSource =
-                Ciselniky.CreateOptional(cis.Tables["cs_ZEMPSC"], new[] { "POPIS", "ZEMPSC" });
-            gcTemporaryStorage_LocationOfGoods_Address_country.DisplayMember = "ZEMPSC";
-            gcTemporaryStorage_LocationOfGoods_Address_country.ValueMember = "ZEMPSC";
+                Ciselniky.CreateOptional(cis.Tables["cs_ZEME9"], new[] { "POPIS", "ZEME9" });
+            gcTemporaryStorage_LocationOfGoods_Address_country.DisplayMember = "ZEME9";
+            gcTemporaryStorage_LocationOfGoods_Address_country.ValueMember = "ZEME9";
             ((RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_Address_country.Properties).MaxLength = 2;
             #endregion
         }
@@ -398,7 +398,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
 
             // Recomputed on every save, so removing the last qualifying authorisation clears the
             // flag. For example, types [C521, C520] give true, while an empty list gives false.
-            tcpp.TransitOperation_simplifiedProcedure = tcpp.Authorisation.Any(a => a.type == "C522" || a.type == "C520");
+            tcpp.TransitOperation_simplifiedProcedure = tcpp.Authorisation != null && tcpp.Authorisation.Any(a => a.type == "C522" || a.type == "C520");
             // Server time, not the local clock, so the stamp compared in the concurrency check is
             // consistent across clients.
             tcpp.Metadata_NaposledyUpraveno = serverConnection.AppServerNow();
