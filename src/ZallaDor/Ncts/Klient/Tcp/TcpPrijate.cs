@@ -86,6 +86,11 @@ namespace ZallaDor.Ncts.Klient.Tcp
 			this.SKLA03=((Node=xml.SelectSingleNode("/*/SKL/SKLA/SKLA03"))!=null)?Node.InnerText:null;
 			this.SKLA04=((Node=xml.SelectSingleNode("/*/SKL/SKLA/SKLA04"))!=null)?Node.InnerText:null;
 			this.SKLA05=((Node=xml.SelectSingleNode("/*/SKL/SKLA/SKLA05"))!=null)?Node.InnerText:null;
+			this.VYK01=(Node=xml.SelectSingleNode("/*/VYK/VYK01"))==null?new Datum():(Datum)(Node.InnerText);
+			this.VYK02=(Node=xml.SelectSingleNode("/*/VYK/VYK02"))==null?new Z63():(Z63)(Node.InnerText);
+			this.VYK03=((Node=xml.SelectSingleNode("/*/VYK/VYK03"))!=null)?Node.InnerText:null;
+			this.VYK04=(Node=xml.SelectSingleNode("/*/VYK/VYK04"))==null?new Z63():(Z63)(Node.InnerText);
+			this.CRES10=(Node=xml.SelectSingleNode("/*/VYK/CRES10"))==null?new Z63():(Z63)(Node.InnerText);
 			// XPath positions start at 1, so the loop runs from 1 to the count inclusive. Items
 			// are added in document order.
 			for(int i=1;i<=xml.SelectNodes("/*/GU").Count;i++)
