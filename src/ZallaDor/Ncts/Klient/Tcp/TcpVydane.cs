@@ -281,7 +281,7 @@ namespace ZallaDor.Ncts.Klient.Tcp
 			QSTO16 = (xml.SelectSingleNode("/*/QZSTO/QSTO16") != null ? (ZallaDor.Common.DatumCas)xml.SelectSingleNode("/*/QZSTO/QSTO16").InnerText : new ZallaDor.Common.DatumCas());
 			QZSTO01 = (xml.SelectSingleNode("/*/QZSTO/QZSTO01") != null ? (ZallaDor.Common.DatumCas)xml.SelectSingleNode("/*/QZSTO/QZSTO01").InnerText : new ZallaDor.Common.DatumCas());
 			QZSTO02 = (xml.SelectSingleNode("/*/QZSTO/QZSTO02") != null ? xml.SelectSingleNode("/*/QZSTO/QZSTO02").InnerText : null);
-			QSTO17 = (xml.SelectSingleNode("/*/QZSTO/QSTO17") != null ? (ZallaDor.Common.DatumCas)xml.SelectSingleNode("/*/QZSTO/QSTO17").InnerText : new ZallaDor.Common.DatumCas());
+			QSTO17 = (xml.SelectSingleNode("/*/QSTO/QSTO17") != null ? (ZallaDor.Common.DatumCas)xml.SelectSingleNode("/*/QSTO/QSTO17").InnerText : new ZallaDor.Common.DatumCas());
 			QSTO18 = (xml.SelectSingleNode("/*/QSTO/QSTO18") != null ? xml.SelectSingleNode("/*/QSTO/QSTO18").InnerText : null);
 			COPEX01 = (xml.SelectSingleNode("/*/COPEX/COPEX01") != null ? xml.SelectSingleNode("/*/COPEX/COPEX01").InnerText : null);
 			STCR01 = (xml.SelectSingleNode("/*/STCR/STCR01") != null ? xml.SelectSingleNode("/*/STCR/STCR01").InnerText : null);
