@@ -95,17 +95,14 @@ namespace ZallaDor.Ncts.Klient.Tcp
 			}
 			set
 			{
-				// Null is rejected, but a blank string is silently ignored and leaves the current
-				// list untouched. Clearing the list therefore needs NeplatíProStáty set to an
-				// empty array directly.
+				// Null is rejected, and a blank string clears the current list.
 				if (value == null) throw new System.ArgumentNullException("Hodnota Zajisteni.NeplatíProStátyString nemůže být null.");
-				if (value.Trim().Length == 0) return;
+				if (value.Trim().Length == 0) NeplatíProStáty = new string[0];
 				else
 				{
-					// Split keeps empty entries, so "AD  SM" with a double space gives three
-					// items, one of them empty. Leading or trailing spaces also produce empty
-					// codes, because only the blank check trims.
-					NeplatíProStáty =  value.Split(new char[] { ' ' });
+					// Empty entries are dropped, so "AD  SM" with a double space gives two
+					// items, and leading or trailing spaces produce no empty codes.
+					NeplatíProStáty =  value.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 				}
 			}
 		}
