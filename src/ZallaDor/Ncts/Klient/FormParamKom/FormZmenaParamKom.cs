@@ -94,6 +94,7 @@ namespace ZallaDor.Ncts.Klient.FormParamKom
             this.Uživatel = Soltelor.Uživatel;
             this.uživatelskéČíselníky = uživatelskéČíselníky;
             this.FormMain = fm;
+            this.zmenaPK = new ZmenaParamKom(cis);
             InitializeComponent();
             UpdateControls();
         }
