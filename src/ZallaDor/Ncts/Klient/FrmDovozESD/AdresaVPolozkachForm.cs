@@ -354,7 +354,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
         }
 
         /// <summary>
-        /// Accepts only characters for which char.IsLetterOrDigit is true, so an empty TIN passes.
+        /// Accepts only ASCII characters for which char.IsLetterOrDigit is true, so an empty TIN passes.
         /// Upper case comes from the box's CharacterCasing. On failure, Cancel keeps focus in the
         /// field and the text is selected.
         /// </summary>
@@ -363,7 +363,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
             try
             {
                 foreach (char c in ((Control)((TextEdit)sender)).Text.ToCharArray())
-                    if (!char.IsLetterOrDigit(c))
+                    if (!char.IsLetterOrDigit(c) || c > '\u007F')
                         throw new Exception();
                 this.errProvider.SetError(((Control)sender), "");
             }
