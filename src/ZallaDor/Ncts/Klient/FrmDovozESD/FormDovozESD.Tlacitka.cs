@@ -122,7 +122,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 
                 // Form fields are copied into dovozESD before it is serialised. The resulting
                 // obsahDokladu becomes the baseline the closing handlers compare against to detect
-                // unsaved changes.
+                // unsaved changes, unless the server refuses the update.
+                string předchozíObsah = obsahDokladu;
                 UpdatedovozESD();
                 obsahDokladu = dovozESD.ToString();
                 DokladyHelper.WriteStringToFile(obsahDokladu, @"c:\temp\dovozESD.xml");
@@ -138,6 +139,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
                     {
                         // The server refuses the update with ApplicationException. The user is
                         // warned, and the form keeps its content.
+                        obsahDokladu = předchozíObsah;
                         XtraMessageBox.Show("Tento doklad již nelze upravit, protože není ve stavu 'Pořizováno'.", "Upozornění", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     // After an update the method leaves here, so OnDocumentSavedOrClosed is only
@@ -225,6 +227,11 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
                 if (re == DialogResult.Yes)
                 {
                     Uložit();
+                    if (obsahDokladu != dovozESD.ToString())
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     if (formKontrolaShown)
                         bf.Close();
                     // The form unsubscribes from the main form's Closing event, so closing the
@@ -275,6 +282,11 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
                 if (re == DialogResult.Yes)
                 {
                     Uložit();
+                    if (obsahDokladu != dovozESD.ToString())
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     FormMain.Closing -= new CancelEventHandler(FormMain_Closing);
                     // The flag must be set before Close, otherwise TcpVydaneForm_Closing would ask
                     // the same question a second time.
