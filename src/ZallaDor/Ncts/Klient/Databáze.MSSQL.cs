@@ -528,7 +528,8 @@ namespace ZallaDor.Ncts.Klient
 
             {
 
-                SqlConnection con = new SqlConnection(this.ConnectionString);
+                using (SqlConnection con = new SqlConnection(this.ConnectionString))
+                {
 
                 SqlCommand cmd = new SqlCommand("Select Hodnota From Nastaveni Where Klic='CiselnikyServerUpdate'", con);
 
@@ -539,6 +540,8 @@ namespace ZallaDor.Ncts.Klient
                 if (datum == null)
 
                     datum = "XXXX";
+
+                }
 
 
             }
@@ -785,7 +788,7 @@ namespace ZallaDor.Ncts.Klient
 
                 {
 
-                    string wrf = this.SelectInRefTable(TypDokladu.Dovoz, filtr);
+                    string wrf = this.SelectInRefTable(TypDokladu.VyvozCP, filtr);
 
                     if (wrf.Length > 0)
 
