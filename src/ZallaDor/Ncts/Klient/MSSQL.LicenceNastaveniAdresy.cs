@@ -395,6 +395,7 @@ public partial class MSSQL : Databáze
             adr.Fax = r["Fax"] != null ? r["Fax"].ToString() : null;
             adr.Email = r["Email"] != null ? r["Email"].ToString() : null;
             adr.Pozn = r["Pozn"] != null ? r["Pozn"].ToString() : null;
+            adr.Osoba = r["Osoba"] != null ? r["Osoba"].ToString() : null;
             // A NULL flag reads as false.
             adr.PocitatZDPH = r["PocitatZDPH"] != DBNull.Value ? (bool)r["PocitatZDPH"] : false;
             adr.PocitatVDPH = r["PocitatVDPH"] != DBNull.Value ? (bool)r["PocitatVDPH"] : false;
