@@ -483,8 +483,8 @@ namespace ZallaDor.Ncts.Klient
                     // stavDokladu is a selector, not a state id. 0 means StavId >= 4, 1 means
                     // state 12 or 13, and 2 means state 9. Any other value adds no state
                     // condition. The jenUkončené overload leaves stavDokladu at whatever
-                    // FiltrKnihy defaults to and sets BezNeukončených, which this method never
-                    // reads.
+                    // FiltrKnihy defaults to and sets BezNeukončených, which keeps only states 12
+                    // and 13, the same as selector 1.
                     if (filtrKnihy.stavDokladu == 0)
                     {
                         podmínkySql.Add("StavId >= 4");
@@ -496,6 +496,10 @@ namespace ZallaDor.Ncts.Klient
                     if (filtrKnihy.stavDokladu == 2)
                     {
                         podmínkySql.Add("StavId = 9");
+                    }
+                    if (filtrKnihy.BezNeukončených)
+                    {
+                        podmínkySql.Add("(StavId = 12 or StavId = 13)");
                     }
 
                     if (filtrKnihy.TcpId != null)
@@ -524,6 +528,8 @@ namespace ZallaDor.Ncts.Klient
                         podmínkySql.Add("(Metadata_Stav = 12 or Metadata_Stav = 13)");
                     if (filtrKnihy.stavDokladu == 2)
                         podmínkySql.Add("Metadata_Stav = 9");
+                    if (filtrKnihy.BezNeukončených)
+                        podmínkySql.Add("(Metadata_Stav = 12 or Metadata_Stav = 13)");
 
                     if (filtrKnihy.TcpId != null)
                     {
