@@ -208,7 +208,7 @@ namespace ZallaDor.Ncts.Klient
         {
           for (int i = 0; i < filtrKnihy.TcpId.Length; i++)
           {
-            arg2.Add("Id = " + filtrKnihy.TcpId[i].ToString());
+            arg2.Add("dbo.DovozCP.Id = " + filtrKnihy.TcpId[i].ToString());
           }
         }
         
@@ -346,7 +346,7 @@ namespace ZallaDor.Ncts.Klient
         {
           for (int i = 0; i < filtrKnihy.TcpId.Length; i++)
           {
-            arg2.Add("Id = " + filtrKnihy.TcpId[i].ToString());
+            arg2.Add("dbo.DovozSD.Id = " + filtrKnihy.TcpId[i].ToString());
           }
         }
 
