@@ -35,9 +35,8 @@ namespace ZallaDor.Ncts.Klient
           záz = new ZáznamVyužitíZáruky();
           záz.Id = new CeleCislo(dr.GetSqlInt32(0).Value);
           záz.Zajištění = NačtiZajištění(dr.GetSqlInt32(1).Value);
-          // The MRN is taken from the argument rather than the row, so column 2 is never read
-          // here.
-          záz.Mrn = Mrn;
+          // The MRN is read from column 2 of the row, and a NULL MRN maps to null.
+          záz.Mrn = dr.IsDBNull(2) ? null : dr.GetSqlString(2).Value;
           záz.DatumVyužití = new DatumCas(dr.GetSqlDateTime(3).Value);
           // A NULL release date maps to an unset DatumCas, which means the amount is still drawn.
           záz.DatumUvolnění = dr.IsDBNull(4) ? new DatumCas() : new DatumCas(dr.GetSqlDateTime(4).Value);
@@ -244,7 +243,7 @@ namespace ZallaDor.Ncts.Klient
       // Balance at a point in time counts a record if it was used strictly before that time and,
       // at that time, was either not released or released later. For example, with čas 10:00, a
       // record used at 09:00 and released at 11:00 counts, and one used at 10:00 does not.
-      SqlCommand cmd = new SqlCommand(string.Format("SELECT SUM(Castka) FROM VyuzitiZajisteni WHERE ZajisteniId = {0} AND DatumVyuziti < '{1}' AND (DatumUvolneni IS NULL OR DatumUvolneni > CONVERT(DateTime, '{1}', 120)) AND Aktivni = 1", id, čas.ToString("yyyy-MM-dd HH:mm:ss")), conn);
+      SqlCommand cmd = new SqlCommand(string.Format("SELECT SUM(Castka) FROM VyuzitiZajisteni WHERE ZajisteniId = {0} AND DatumVyuziti < CONVERT(DateTime, '{1}', 120) AND (DatumUvolneni IS NULL OR DatumUvolneni > CONVERT(DateTime, '{1}', 120)) AND Aktivni = 1", id, čas.ToString("yyyy-MM-dd HH:mm:ss")), conn);
       try
       {
         conn.Open();
