@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SqlTypes;
 
 using ZallaDor.Common;
 using ZallaDor.Ncts;
@@ -20,6 +21,8 @@ namespace ZallaDor.Ncts.Klient
             if (!RefTableEnabled) return;// Pokud je false dojde k navratu bez RefTable
             SqlConnection conn = new SqlConnection(ConnectionString);
             conn.Open();
+            try
+            {
 
             string Ref = "";
             int typRef = -1;
@@ -263,6 +266,11 @@ namespace ZallaDor.Ncts.Klient
                     }
                 }
             }
+            }
+            finally
+            {
+                conn.Close();
+            }
             GC.Collect();
         }
 
@@ -271,10 +279,10 @@ namespace ZallaDor.Ncts.Klient
         {
 
             if (dateFrom == null)
-                dateFrom = DateTime.MinValue;
+                dateFrom = SqlDateTime.MinValue.Value;
             if (dateTo == null)
                 dateTo = DateTime.MaxValue;
-            string filtr = " Where (NaposledyUpraveno >='" + dateFrom.Value.ToString("yyyyMMdd") + "')and(NaposledyUpraveno <='" + dateTo.Value.ToString("yyyyMMdd") + "')";
+            string filtr = " Where (NaposledyUpraveno >='" + dateFrom.Value.ToString("yyyyMMdd") + "')and(NaposledyUpraveno <='" + dateTo.Value.ToString("yyyyMMdd '23:59:59.997'") + "')";
 
             Ciselniky C = NačtiČíselníky();
             SqlConnection conn = new SqlConnection(ConnectionString);
