@@ -220,7 +220,7 @@ namespace ZallaDor.Ncts.Klient
                             string NEvMRN = dr["NEvMRN"].ToString();
                             int SD_G01 = (int)dr["SD_G01"];
                             
-                            if(SD_G01 <= doc.AISD.Count)
+                            if(SD_G01 > 0 && SD_G01 <= doc.AISD.Count)
                             {
                                 ZallaDor.Ncts.Klient.Dovoz.AISD aisd = (ZallaDor.Ncts.Klient.Dovoz.AISD)doc.AISD[SD_G01 - 1];
                                 // Only a link that is already present gets deleted from the temp
@@ -377,13 +377,15 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 string sSQL = "";
-                // For other document types sSQL stays empty, and running an empty command text
-                // makes ExecuteScalar throw.
+                // For other document types sSQL stays empty and no query is run.
                 if (typDokladu == TypDokladu.DovozSupData) { sSQL = "Select count(*) from DovozSD Where Aktivni=1 and id=" + id.ToString(); }
 
-                cn.Open();
-                int pocet = (int)ExecuteScalarWithDiagnostics(new SqlCommand(sSQL, cn));
-                if (pocet <= 0) { bRet = false; }
+                if (sSQL.Length > 0)
+                {
+                    cn.Open();
+                    int pocet = (int)ExecuteScalarWithDiagnostics(new SqlCommand(sSQL, cn));
+                    if (pocet <= 0) { bRet = false; }
+                }
             }
             finally
             {
