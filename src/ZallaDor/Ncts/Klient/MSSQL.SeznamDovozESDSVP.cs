@@ -318,7 +318,7 @@ namespace ZallaDor.Ncts.Klient
 
         /// <summary>
         /// Lists SVP import declarations. The owner and date rules match the ESD list, but the
-        /// sender and recipient filters map onto Ukladatel and Vlastnik, and the only XML filter is
+        /// sender and recipient filters map onto Ukladatel and VlastnikZB, and the only XML filter is
         /// the TIN.
         /// </summary>
         public override DataTable NačtiSeznamDovozSVP(Uživatel uživatel, Filtr filtr)
@@ -359,15 +359,15 @@ namespace ZallaDor.Ncts.Klient
                 if (filtr.Odesilatel != null && filtr.Odesilatel != string.Empty)
                 {
                     // The SVP view has no Odesilatel or Prijemce column. The sender field of the
-                    // filter searches Ukladatel, and the recipient field searches Vlastnik.
+                    // filter searches Ukladatel, and the recipient field searches VlastnikZB.
                     podmínky.Add("Ukladatel LIKE @Ukladatel");
                     parametry.Add(new SqlParameter("@Ukladatel", filtr.Odesilatel.Replace('*', '%')));
                 }
                 if (filtr.Příjemce != null && filtr.Příjemce != string.Empty)
                 {
-                    // Vlastnik is the same column that the SELECT returns as Vlastnik. The
-                    // recipient filter therefore matches that column and not VlastnikZB.
-                    podmínky.Add("Vlastnik LIKE @Vlastnik");
+                    // VlastnikZB is the same column that the SELECT returns as VlastnikZB. The
+                    // recipient filter therefore matches that column and not Vlastnik.
+                    podmínky.Add("VlastnikZB LIKE @Vlastnik");
                     parametry.Add(new SqlParameter("@Vlastnik", filtr.Příjemce.Replace('*', '%')));
                 }
                 if (filtr.Tin != null && filtr.Tin != string.Empty)
