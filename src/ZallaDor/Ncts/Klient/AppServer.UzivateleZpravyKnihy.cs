@@ -306,8 +306,7 @@ namespace ZallaDor.Ncts.Klient
         /// <summary>
         /// Says whether messages of this type from this EORI may be time-stamped, based on the
         /// cached timestamp filter table. It returns false when the table is empty or has no row
-        /// for the EORI. It also returns false on any exception, for example a missing table, or
-        /// duplicate EORI values that make setting the primary key throw.
+        /// for the EORI. It also returns false on any exception, for example a missing table.
         /// </summary>
         internal bool CanTimeStamp(string EORI, string messageType)
         {
@@ -316,15 +315,14 @@ namespace ZallaDor.Ncts.Klient
                 DataTable filtry = uživatelskéČíselníky.Tables["v_CasovaRazitkaFiltr"];
                 if (filtry.Rows.Count == 0)
                     return false;
-                // The primary key is set on every call, so that Rows.Contains and Rows.Find can
-                // look up by EORI. It relies on EORI values being unique and non-null in the
-                // cached table.
-                filtry.PrimaryKey = new DataColumn[] { filtry.Columns["EORI"] };
-                if (filtry.Rows.Contains(EORI))
+                // The first row with this EORI is taken; an empty or repeated EORI in another row
+                // does not stop the lookup.
+                DataRow filtr = filtry.Rows.Cast<DataRow>().FirstOrDefault(r => string.Equals(r["EORI"].ToString(), EORI, StringComparison.OrdinalIgnoreCase));
+                if (filtr != null)
                 {
                     // ToString never yields null, and a DBNull cell becomes an empty string, which
                     // then matches no non-empty message type.
-                    string typyZprav = filtry.Rows.Find(EORI)["Messages"].ToString();
+                    string typyZprav = filtr["Messages"].ToString();
                     // This is a substring test, not a list lookup. "CZ618" matches a Messages
                     // value of "CZ618A;CZ515A", and an empty messageType always matches.
                     return typyZprav != null && typyZprav.IndexOf(messageType) > -1;
