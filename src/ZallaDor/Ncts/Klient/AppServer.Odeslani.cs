@@ -123,6 +123,11 @@ namespace ZallaDor.Ncts.Klient
                 // go to the ZNH outbound directory.
                 OdesliXmlZprávu(zpráva, d.H02, zpravaNazev, true, true);
             }
+            if (typDokladu == TypDokladu.DovozZD)
+            {
+                ZallaDor.Ncts.Klient.Dovoz_ZD.DovozZD d = doklad as ZallaDor.Ncts.Klient.Dovoz_ZD.DovozZD;
+                OdesliXmlZprávu(zpráva, d.H02, zpravaNazev, true);
+            }
         }
 
         internal void OdesliDovozSVP(string zpráva,
