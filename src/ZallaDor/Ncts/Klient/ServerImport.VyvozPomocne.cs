@@ -53,10 +53,8 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                // Comment fragments are sorted by Sequence as text, not as numbers, so "10" comes
-                // before "2". The concatenated JSON is only correct while the sequence values sort
-                // the same way as strings, for example when they have equal width.
-                var commentNodes = nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                // Comment fragments are sorted by Sequence as a number, so "2" comes before "10".
+                var commentNodes = nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -143,7 +141,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType=\"CLCUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType=\"CLCUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -284,7 +282,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -337,7 +335,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -373,7 +371,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -429,7 +427,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -497,7 +495,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                     {
@@ -550,7 +548,7 @@ namespace ZallaDor.Ncts.Klient
             string dodNRCS = "";
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence").InnerText);
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
