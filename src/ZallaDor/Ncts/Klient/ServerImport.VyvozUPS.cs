@@ -328,12 +328,12 @@ namespace ZallaDor.Ncts.Klient
             vyvozData.COSUP.Clear();
             decimal QPackage = 0;
             int k = 0;
-            // Headers are processed in LineNumber order, compared as text. For example, "10" sorts
-            // before "9" unless the numbers are zero-padded. The EF loop further down uses the
+            // Headers are processed in LineNumber order, compared as a number, so "9" sorts
+            // before "10". The EF loop further down uses the
             // same ordering, so its goods items line up with these G items by index.
             foreach (var itemCommodityHeader in itemShipment.SelectNodes("Declarations/Declaration["
                 + declarationIndex.ToString() + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>()
-                .OrderBy(x => x.SelectSingleNode("LineNumber").InnerText))
+                .OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
             {
                 commodityHeaderLine = (string)GetDocValue(itemCommodityHeader, "LineNumber", "LineNumber");
                 k++;
@@ -602,7 +602,7 @@ namespace ZallaDor.Ncts.Klient
                     vyvoz.GoodsShipment_Consignment_LocationOfGoods_authorisationNumber = (string)GetDocValue(item, "CustomCodeValue", "XXXXX");
                 int goodsItemIndex = 0;
                 foreach (var itemCommodityHeader in itemShipment.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString()
-                    + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("LineNumber").InnerText))
+                    + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
                 {
                     // This relies on the conversion producing one goods item per header in the
                     // same LineNumber order. If there are fewer goods items than headers, indexing
