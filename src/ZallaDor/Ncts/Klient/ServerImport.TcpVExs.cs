@@ -454,10 +454,10 @@ namespace ZallaDor.Ncts.Klient {
             //Položky
             string idPk = "";
             int idItem = 0;
-            // Headers are ordered by LineNumber as text. The second loop below uses the same
+            // Headers are ordered by LineNumber as a number. The second loop below uses the same
             // ordering so that its index matches the consignment items produced by the conversion;
             // the two must stay the same.
-            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("LineNumber").InnerText)) {
+            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText))) {
                 commodityHeaderLine = (string)GetDocValue(comH, "LineNumber", "LineNumber"); ; //zanesení pro error
 
                 idItem++;
@@ -564,7 +564,7 @@ namespace ZallaDor.Ncts.Klient {
             //Položky
 
             int idItemLocal = 0;
-            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("LineNumber").InnerText)) {
+            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText))) {
 
                 // The index relies on ToEFC producing one consignment item per commodity header,
                 // in the same order as this loop.
