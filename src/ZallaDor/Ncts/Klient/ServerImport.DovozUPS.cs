@@ -310,10 +310,9 @@ namespace ZallaDor.Ncts.Klient
                 }
                 int index = 0;
                 int G01 = 0;
-                // Lines are ordered by the LineNumber text, not by its number. Zero-padded values
-                // such as "00002" and "00010" sort correctly, but unpadded "10" would come before
-                // "2". G01 follows this order, not the order in the document.
-                foreach (XmlNode headerLine in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + @"]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("LineNumber").InnerText))
+                // Lines are ordered by the LineNumber as a number, so "2" comes before "10". G01
+                // follows this order.
+                foreach (XmlNode headerLine in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + @"]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
                 {
                     commodityHeaderLine = (string)GetDocValue(headerLine, "LineNumber", "LineNumber");
                     G01++;
