@@ -412,7 +412,7 @@ namespace ZallaDor.Ncts.Klient
                 //GSI/Com/0601001	descriptionOfGoods	Popisný název	goodsDescriptionType	textLevel4
                 //LineNumber/CommodityEntries/CommodityEntry/Comments/Comment[CommentType = 'CLD']/Sequence  ORDER BY
                 //LineNumber/CommodityEntries/CommodityEntry/Comments/Comment[CommentType = 'CLD']/CommentText
-                string descriptionOfGoods = string.Concat(node.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CLD\"]").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("Sequence")?.InnerText ?? "")
+                string descriptionOfGoods = string.Concat(node.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CLD\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"))
                     .Select(x => GetStringDocValue(x, "CommentText")));
 
                 if (!string.IsNullOrEmpty(descriptionOfGoods))
