@@ -268,9 +268,8 @@ namespace ZallaDor.Ncts.Klient
                 int lineNumberMaxInt = 0;
                 int lineNumberInt = 0;
 
-                // Headers are ordered by LineNumber as text, not as numbers. This matches numeric
-                // order only while the numbers have equal width, such as "00002" before "00010".
-                foreach (var header in node.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => x.SelectSingleNode("LineNumber").InnerText))
+                // Headers are ordered by LineNumber as a number, so "2" comes before "10".
+                foreach (var header in node.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
                 {
                     commodityHeaderLine = (string)GetDocValue(header, "LineNumber", "LineNumber");
                     // Goods items are renumbered 1, 2, 3… in sorted order, whatever LineNumber
