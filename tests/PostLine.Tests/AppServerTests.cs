@@ -220,5 +220,37 @@ namespace PostLine.Tests
                 .Cast<ZallaDor.PostLine.DataEF.Models.TcpV.TcpV>().Where(t => t.ID == id).ToList();
             Assert.Equal(2, Assert.Single(seznam).Metadata_PocetPriloh);
         }
+
+        // ServerImport of a full import declaration (DDovozCP) with ten commodity headers: the items follow the LineNumber
+        // order of the shipment, so line 2 is item 2 and line 10 is item 10.
+        [Fact]
+        public void ShipmentWithTenLines_KeepsTheLineOrderOfItsItems()
+        {
+            Start();
+            string crn = "CZ" + (DateTime.Now.Ticks % 10000000000L).ToString("D10") + "I3";
+            File.WriteAllText(Path.Combine(Dir("import_msg"), "deset.xml"),
+                "<Shipment><ShipmentNumber>1Z" + crn + "</ShipmentNumber><Declarations><Declaration>" +
+                "<DeclarationReferenceNumbers><DeclarationReferenceNumber><Type>CRN</Type><Number>" + crn + "</Number></DeclarationReferenceNumber></DeclarationReferenceNumbers>" +
+                "<BrokerageStatuses><BrokerageStatus><StatusType>CT</StatusType><StatusValue>HV</StatusValue></BrokerageStatus></BrokerageStatuses>" +
+                "<DeliveryTerm>P</DeliveryTerm><CommodityHeaders>" +
+                string.Concat(Enumerable.Range(1, 10).Select(n => "<CommodityHeader><LineNumber>" + n + "</LineNumber><CommodityEntries><CommodityEntry><TariffNumber>8471300000</TariffNumber><TariffProcedure>4000000</TariffProcedure>" +
+                    "<Comments><Comment><CommentType>CLD</CommentType><CommentText>Radek " + n + "</CommentText></Comment></Comments>" +
+                    "</CommodityEntry></CommodityEntries></CommodityHeader>")) +
+                "</CommodityHeaders></Declaration></Declarations></Shipment>");
+            for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == 0; i++)
+                Thread.Sleep(200);
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT i.commodity_descriptionofgoods FROM dbo.ddovozcp d JOIN dbo.ddovozcp_goodsshipment s ON s.ddovozcpuuid = d.uuid " +
+                    "JOIN dbo.ddovozcp_goodsshipmentitem i ON i.goodsshipmentuuid = s.uuid WHERE d.metadata_info = @crn AND d.metadata_aktivni ORDER BY i.declarationgoodsitemnumber", c);
+                cmd.Parameters.AddWithValue("crn", crn);
+                var popisy = new System.Collections.Generic.List<string>();
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read())
+                        popisy.Add(r.GetString(0));
+                Assert.Equal(Enumerable.Range(1, 10).Select(n => "Radek " + n), popisy);
+            }
+        }
     }
 }
