@@ -471,5 +471,21 @@ namespace PostLine.Tests
                 Scalar("DELETE FROM dbo.casovarazitkafiltr WHERE eori = @v", eori);
             }
         }
+
+        // ServerExportExternal: a released transit (state 11) that the server is told of is written as the transit's own
+        // XML, named by the transit, not as a Charge message.
+        [Fact]
+        public void ReleasedTransit_IsWrittenAsItsOwnXml()
+        {
+            AppServer server = Start();
+            string nazev = "TCP-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            var tcpv = new ZallaDor.PostLine.DataEF.Models.TcpV.TcpV { Metadata_Stav = 11, Metadata_Nazev = nazev };
+
+            server.NotifyStateChanged(tcpv);
+
+            string file = Directory.GetFiles(Dir("external_out")).Single();
+            Assert.StartsWith(nazev + "_", Path.GetFileName(file));
+            Assert.Equal(tcpv.ToXml(), File.ReadAllText(file));
+        }
     }
 }
