@@ -58,7 +58,7 @@ namespace ZallaDor.Ncts.Klient
             p.Titulek = "Manifest - nepovolení odletu.";
             p.Obsah = string.Format("CÚ výstupu nepovoluje odlet zboží v příslušném e-Cargo manifestu s ID {0}.", mrn);
             p.AdresátId = (int)manifest.VlastnikId;
-            p.VystupId = (int)manifest.Id;
+            p.ManifestId = (int)manifest.Id;
             p.Mrn = manifest.MH01;
             p.TypZpravy = "CZ544A";
             // Zapíšu zprávu do databáze
