@@ -59,7 +59,7 @@ namespace ZallaDor.Ncts.Klient
             p.Titulek = "Manifest - potvrzení zprávy o odletu.";
             p.Obsah = string.Format("CÚ výstupu potvrzuje přijetí zprávy o odletu zboží v příslušném e-Cargo manifestu s ID {0}.", mrn);
             p.AdresátId = (int)manifest.VlastnikId;
-            p.VystupId = (int)manifest.Id;
+            p.ManifestId = (int)manifest.Id;
             p.Mrn = manifest.MH01;
             p.TypZpravy = "CZ546A";
             // Zapíšu zprávu do databáze
