@@ -60,7 +60,7 @@ namespace ZallaDor.Ncts.Klient
             p.Titulek = "Manifest - povolení odletu";
             p.Obsah = string.Format("CÚ výstupu povoluje odlet zboží v příslušném e-Cargo manifestu s ID {0}.", mrn);
             p.AdresátId = (int)manifest.VlastnikId;
-            p.VystupId = (int)manifest.Id;
+            p.ManifestId = (int)manifest.Id;
             p.Mrn = manifest.MH01;
             p.TypZpravy = "CZ543A";
             // Zapíšu zprávu do databáze
