@@ -169,7 +169,7 @@ public class ZprávaC_I_ESTO_CC082C : ZpravaZGrcTranzitV2
     /// <summary>
     /// Upraví konkrétní doklad na základě dat ve zprávě
     /// </summary>
-    protected override async void UpravTranzit()
+    protected override void UpravTranzit()
     {
         //Z přišlé zprávy do doklad vyparsovat pouze data do části Control a změnit stav dokladu na správný
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
@@ -183,8 +183,7 @@ public class ZprávaC_I_ESTO_CC082C : ZpravaZGrcTranzitV2
         tetdo.Metadata_Stav = (int)ETDStav.WaitingForCancelDecision;
         tetdo.Metadata_NaposledyUpraveno = DateTime.Now;
         // This blocks until the save finishes, so the refresh below runs only after the data is
-        // stored. The method is async void but contains no await, so it runs synchronously, and an
-        // exception from the save is raised inside this method.
+        // stored, and an exception from the save reaches the caller.
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
@@ -254,7 +253,7 @@ public class ZprávaC_R_ESTO_CC083C : ZpravaZGrcTranzitV2
     /// <summary>
     /// Upraví konkrétní doklad na základě dat ve zprávě
     /// </summary>
-    protected override async void UpravTranzit()
+    protected override void UpravTranzit()
     {
         //Z přišlé zprávy do doklad vyparsovat pouze data do části Control a změnit stav dokladu na správný
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
@@ -333,7 +332,7 @@ public class ZprávaC_R_ZEST_CC084C : ZpravaZGrcTranzitV2
     /// <summary>
     /// Upraví konkrétní doklad na základě dat ve zprávě
     /// </summary>
-    protected override async void UpravTranzit()
+    protected override void UpravTranzit()
     {
         //Z přišlé zprávy do doklad vyparsovat pouze data do části Control a změnit stav dokladu na správný
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
@@ -416,7 +415,7 @@ public class ZprávaC_I_EPRIO_CC086C : ZpravaZGrcTranzitV2
     /// <summary>
     /// Upraví konkrétní doklad na základě dat ve zprávě
     /// </summary>
-    protected override async void UpravTranzit()
+    protected override void UpravTranzit()
     {
         //Z přišlé zprávy do doklad vyparsovat pouze data do části Control a změnit stav dokladu na správný
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
@@ -493,7 +492,7 @@ public class ZprávaC_R_EPRO_CC089C : ZpravaZGrcTranzitV2
     /// <summary>
     /// Upraví konkrétní doklad na základě dat ve zprávě
     /// </summary>
-    protected override async void UpravTranzit()
+    protected override void UpravTranzit()
     {
         //Z přišlé zprávy do doklad vyparsovat pouze data do části Control a změnit stav dokladu na správný
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
@@ -570,7 +569,7 @@ public class ZprávaC_R_EKONO_CC090C : ZpravaZGrcTranzitV2
     /// <summary>
     /// Upraví konkrétní doklad na základě dat ve zprávě
     /// </summary>
-    protected override async void UpravTranzit()
+    protected override void UpravTranzit()
     {
         //Z přišlé zprávy do doklad vyparsovat pouze data do části Control a změnit stav dokladu na správný
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
@@ -646,7 +645,7 @@ public class ZprávaC_R_ENPR_CC092C : ZpravaZGrcTranzitV2
     /// <summary>
     /// Upraví konkrétní doklad na základě dat ve zprávě
     /// </summary>
-    protected override async void UpravTranzit()
+    protected override void UpravTranzit()
     {
         //Z přišlé zprávy do doklad vyparsovat pouze data do části Control a změnit stav dokladu na správný
         XDocument doc = XDocument.Parse(tetdo.ToXml(), LoadOptions.None);
