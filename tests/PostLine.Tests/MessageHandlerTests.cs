@@ -372,5 +372,25 @@ namespace PostLine.Tests
             Assert.Equal(ZallaDor.Ncts.Klient.Dovoz_CP.VMCSStav.NavraceBezZaznamu, macs.Stav);
             Assert.Equal(7L, (long)macs.QMA04);
         }
+
+        // The withdrawal of an invalidation (E_INV_WDR, CZ023C) returns the transit that the invalidation decision (E_INV_DEC,
+        // CZ009C) invalidated to the state it had before.
+        [Fact]
+        public void InvalidationWithdrawal_ReturnsTheInvalidatedTransitToItsStateBefore()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var tcpV = StoreTcpV(lrn, mrn, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Released, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato);
+
+            Receive(new ZprávaE_INV_DEC_CC009C(), server, lrn, mrn, "<CC009C><TransitOperation><MRN>" + mrn + "</MRN></TransitOperation></CC009C>");
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Invalidated, StavTcpV(tcpV));
+
+            var handler = new ZprávaE_INV_WDR_CC023C();
+            Receive(handler, server, lrn, mrn, "<CC023C><TransitOperation><MRN>" + mrn + "</MRN></TransitOperation></CC023C>");
+
+            Assert.False(handler.chybaPoradi);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Released, StavTcpV(tcpV));
+        }
     }
 }
