@@ -392,5 +392,28 @@ namespace PostLine.Tests
             Assert.False(handler.chybaPoradi);
             Assert.Equal((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Released, StavTcpV(tcpV));
         }
+
+        // The approval of a change (C_R_POSD, CZ387A) of a registered DovozSD stores the reply's items and their count.
+        [Fact]
+        public void ChangeApprovalOfADovozSD_StoresTheRepliesItemsWithTheirCount()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var sd = new ZallaDor.Ncts.Klient.Dovoz.DovozSD(server.Číselníky);
+            sd.AOSD01 = mrn;
+            sd.Stav = ZallaDor.Ncts.Klient.Dovoz.DovozSDStav.Registrováno;
+            sd.VlastnikId = (ZallaDor.Common.CeleCislo)(long)1;
+            sd.AISD.Add(new ZallaDor.Ncts.Klient.Dovoz.AISD());
+            sd.AOSD05 = (ZallaDor.Common.CeleCislo)(long)1;
+            server.db.VlozDovozSD(ref sd);
+            server.db.UpravDovozSD(ref sd);
+
+            Receive(new ZprávaC_R_POSD(), server, "", mrn, "<root><AOSD><AOSD01>" + mrn + "</AOSD01></AOSD><AISD /><AISD /></root>");
+
+            var stored = server.db.NactiDovozSD((int)sd.Id, server.Číselníky);
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz.DovozSDStav.Přijato, stored.Stav);
+            Assert.Equal(2, stored.AISD.Count);
+            Assert.Equal(2L, (long)stored.AOSD05);
+        }
     }
 }
