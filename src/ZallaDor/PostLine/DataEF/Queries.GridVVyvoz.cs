@@ -72,11 +72,11 @@ namespace ZallaDor.PostLine.DataEF
                 var hs2 = "";
 
                 // Codes longer than six characters are split: the first six are matched against
-                // the HS subheading and the rest against the combined nomenclature code. For
+                // the HS subheading and the next two against the combined nomenclature code. For
                 // example, "84713000" gives "847130" and "00".
                 if (hs1.Length > 6)
                 {
-                    hs2 = hs1.Substring(6);
+                    hs2 = hs1.Substring(6, Math.Min(2, hs1.Length - 6));
                     hs1 = hs1.Substring(0, 6);
                 }
 
