@@ -80,10 +80,10 @@ namespace ZallaDor.PostLine.DataEF
                 }
                 // The goods code splits after six characters: the first six are matched as the HS
                 // subheading prefix and the next two as the CN code prefix. For example, "84713000"
-                // gives hs "847130" and cn "00". The two conditions are separate Any checks, so
-                // the HS match and the CN match can come from different items. A code of six
+                // gives hs "847130" and cn "00". Both conditions are tested within one Any, so
+                // the HS match and the CN match must come from the same item. A code of six
                 // characters or fewer leaves cn empty, which skips the CN condition.
-                query = query.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs))) && (cn == "" || x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cn)))));
+                query = query.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs) && (cn == "" || z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cn)))));
             }
 
             if (!String.IsNullOrEmpty(f.TransportDocument))
