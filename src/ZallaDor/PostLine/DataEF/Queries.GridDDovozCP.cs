@@ -54,11 +54,10 @@ namespace ZallaDor.PostLine.DataEF {
         // A code of 7 or 8 characters keeps its first 6 as the subheading and up to two more as
         // the combined nomenclature part; 6 or fewer are matched as a subheading prefix only.
         if (hssc.Length > 6) { cnc = hssc.Substring(6, Math.Min(2, hssc.Length - 6)); hssc = hssc.Substring(0, 6); }
-        // Each code part is tested with its own Any, so the parts may match on different goods
-        // items of the same declaration, not necessarily on one item.
-        qDDovozCP = qDDovozCP.Where(dcp => dcp.GoodsShipment.Any(gs => gs.GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_harmonizedSystemSubheadingCode.StartsWith(hssc)))
-                                        && (cnc == "" || dcp.GoodsShipment.Any(gs => gs.GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cnc))))
-                                        && (tc == "" || dcp.GoodsShipment.Any(gs => gs.GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_taricCode.StartsWith(tc)))));
+        // All code parts are tested within one Any, so they must match on the same goods item.
+        qDDovozCP = qDDovozCP.Where(dcp => dcp.GoodsShipment.Any(gs => gs.GoodsShipmentItem.Any(gsi => gsi.Commodity_CommodityCode_harmonizedSystemSubheadingCode.StartsWith(hssc)
+                                        && (cnc == "" || gsi.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cnc))
+                                        && (tc == "" || gsi.Commodity_CommodityCode_taricCode.StartsWith(tc)))));
       }
 
       //Filtr podle RezimG23
