@@ -50,21 +50,20 @@ namespace ZallaDor.PostLine.DataEF {
                 string hs1 = f.ZbozovyKod;
                 string hs2 = "";
                 // A goods code longer than six characters is split: the first six are matched
-                // against the harmonized system subheading, the rest against the combined
+                // against the harmonized system subheading, the next two against the combined
                 // nomenclature code. For example, "84713000" becomes "847130" and "00".
                 if (hs1.Length > 6)
                 {
-                    hs2 = hs1.Substring(6);
+                    hs2 = hs1.Substring(6, Math.Min(2, hs1.Length - 6));
                     hs1 = hs1.Substring(0, 6);
                 }
-                // The two code parts are tested with separate Any calls, so a declaration matches
-                // when one goods item has the subheading and any goods item, possibly another one,
-                // has the nomenclature suffix.
+                // Both code parts are tested within one Any, so they must match on the same
+                // goods item.
                 qs = qs.Where(x =>
-                    x.consignment_consignmentHouseLevel.Any(y => y.goodsItem.Any(z => z.commodity_commodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs1))) &&
+                    x.consignment_consignmentHouseLevel.Any(y => y.goodsItem.Any(z => z.commodity_commodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs1) &&
                     (
-                        hs2 == "" || x.consignment_consignmentHouseLevel.Any(y => y.goodsItem.Any(z => z.commodity_commodityCode_combinedNomenclatureCode.StartsWith(hs2)))
-                    )
+                        hs2 == "" || z.commodity_commodityCode_combinedNomenclatureCode.StartsWith(hs2)
+                    )))
                 );
             }
             if (!string.IsNullOrEmpty(f.TransportDocument)) {
