@@ -87,19 +87,19 @@ namespace ZallaDor.PostLine.DataEF
                 // condition below.
                 if (zb.Length > 6)
                 {
-                    zb2 = zb.Substring(6);
+                    zb2 = zb.Substring(6, Math.Min(2, zb.Length - 6));
                     zb = zb.Substring(0, 6);
                 }
 
                 // The code is split at six characters: the first six must start the HS subheading
-                // code and the rest must start the combined nomenclature code. For "84713000" that
-                // means "847130" plus "00". The two parts are tested with separate Any calls, so
-                // they may match on different items.
-                qs = qs.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(zb)))
+                // code and the next two must start the combined nomenclature code. For "84713000" that
+                // means "847130" plus "00". Both parts are tested within one Any, so they must
+                // match on the same item.
+                qs = qs.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(zb)
                                     &&
                                     (
-                                        zb2 == "" || x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(zb2)))
-                                    )
+                                        zb2 == "" || z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(zb2)
+                                    )))
                                     );
             }
 
