@@ -57,20 +57,19 @@ namespace ZallaDor.PostLine.DataEF
             }
 
             // The code is split at six characters: the first six must match the start of the HS
-            // subheading code on some item, and any remainder must match the start of the combined
-            // nomenclature code. For "84713000" that gives "847130" and "00". The two Any calls
-            // are independent, so the two parts may match on different goods items.
+            // subheading code on some item, and the next two must match the start of the combined
+            // nomenclature code of the same item. For "84713000" that gives "847130" and "00".
             if (!String.IsNullOrEmpty(f.ZbozovyKod))
             {
                 var s1 = f.ZbozovyKod;
                 var s2 = "";
                 if (s1.Length > 6)
                 {
-                    s2 = s1.Substring(6);
+                    s2 = s1.Substring(6, Math.Min(2, s1.Length - 6));
                     s1 = s1.Substring(0, 6);
                 }
-                qs = qs.Where(x => x.GoodsShipment_GoodsItem.Any(y => y.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(s1))
-                && (s2 == "" || x.GoodsShipment_GoodsItem.Any(z => z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(s2))));
+                qs = qs.Where(x => x.GoodsShipment_GoodsItem.Any(y => y.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(s1)
+                && (s2 == "" || y.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(s2))));
             }
 
             // Document, party and reference filters match by substring at either the consignment
