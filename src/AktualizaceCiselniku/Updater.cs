@@ -2457,9 +2457,12 @@ Insert INTO Nastaveni(Klic, Hodnota) Values('CiselnikyServerUpdate', '')", conn,
                     {
                         wrp = wrq.GetResponse();
                         Stream rstr = wrp.GetResponseStream();
-                        // The buffer is sized from the response's ContentLength. The loop keeps
+                        // The buffer is sized from the response's ContentLength; a response without
+                        // one (chunked) is first read whole. The loop keeps
                         // reading until the buffer is full or the stream ends.
-                        byte[] data = new byte[wrp.ContentLength];
+                        long length = wrp.ContentLength;
+                        if (length < 0) { MemoryStream ms = new MemoryStream(); rstr.CopyTo(ms); ms.Position = 0; rstr = ms; length = ms.Length; }
+                        byte[] data = new byte[length];
                         int c = rstr.Read(data, 0, data.Length);
                         pos += c;
                         while ((c > 0) && (pos < data.Length))
