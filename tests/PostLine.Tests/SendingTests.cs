@@ -327,5 +327,18 @@ namespace PostLine.Tests
                 Assert.Equal(0, process.ExitCode);
             }
         }
+
+        // Silent sending, as the selection sending hands each document on, with a certificate the user's store does not hold:
+        // the message cannot be signed, so nothing goes to customs and the declaration stays where it was.
+        [Fact]
+        public void Declaration_SentSilentlyWithACertificateNotInTheStore_IsNotSent()
+        {
+            TcpV tcpV = Store("T1");
+
+            Assert.False(ZaKontrolami(tcpV, "Deklarant |00", tcpV.UUID, null, true));
+
+            Assert.False(File.Exists(Path.Combine(s.Dir("to_van"), tcpV.TransitOperation_LRN + "-CZ015C.xml")));
+            Assert.Equal((int)TcpVydaneStav.Porizovano, Reload(tcpV).Metadata_Stav);
+        }
     }
 }
