@@ -336,5 +336,24 @@ namespace PostLine.Tests
             zpráva.Close();
             form.Dispose();
         }
+
+        // The consignee's communication of an item, saved from the editor, is stored with the item and read back with it.
+        [Fact]
+        public void DovozPN_ConsigneeCommunicationOfAnItem_IsStoredAndReadBack()
+        {
+            string název = "PN " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new ZallaDor.Ncts.Klient.FormDovozPN.FormDovozPN(Guid.Empty, FormParams());
+            var pn = (PN.DovozPN)Field(form, "dovozPN");
+            pn.Metadata_Nazev = název;
+            Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
+            pn.consignment[0].consignee_communication.Add(new PN.communication { sequenceNumber = 1, type = "EM", identifier = "prijemce@example.cz" });
+            Call(form, "btUlozit_Click", form, EventArgs.Empty);
+
+            var row = Assert.Single(Queries.GetQueryableSource(connection.Uživatel, TypDokladu.DovozPN).Cast<PN.DovozPN>()
+                .Where(d => d.Metadata_Nazev == název).ToList());
+            var stored = Queries.DovozPNGet(row.UUID);
+            Assert.Equal("prijemce@example.cz", Assert.Single(Assert.Single(stored.consignment).consignee_communication).identifier);
+            form.Dispose();
+        }
     }
 }
