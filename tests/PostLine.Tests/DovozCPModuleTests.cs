@@ -132,5 +132,26 @@ namespace PostLine.Tests
             Assert.Equal("1", doklad["Radek"]);
             Assert.Equal("N337", doklad["Druh"]);
         }
+
+        // The conversion into the new format (ModulDovozCPController's Konverze) of a stored declaration whose first goods
+        // item has a previous document without its type keeps every goods item.
+        [Fact]
+        public void DovozCP_ConvertedWithAPreviousDocumentWithoutItsType_KeepsAllGoodsItems()
+        {
+            string název = "CP " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var form = new FormDovozCPOld(false, connection, server.Číselníky, new DataSet(), mainForm, "D");
+            ((Control)Field(form, "txtNazev")).Text = název;
+            Assert.True((bool)Call(form, "Uložit"));
+            form.Dispose();
+            DovozCP dovoz = DovozCP.Parse(server.Číselníky, connection.NactiDovozCP((int)Assert.Single(VSeznamu(název))["Id"]));
+            var g = new G { GZB01 = "85171200" };
+            g.GPA.Add(new GPA { GPA02 = "TS-4711" });
+            dovoz.G.Add(g);
+            dovoz.G.Add(new G { GZB01 = "64039900" });
+
+            var converted = ZallaDor.PostLine.DataEF.ConvertDovoz.ToEFC(dovoz, Databáze(), false);
+
+            Assert.Equal(dovoz.G.Count, Assert.Single(converted.GoodsShipment).GoodsShipmentItem.Count);
+        }
     }
 }
