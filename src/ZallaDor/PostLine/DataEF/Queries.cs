@@ -43,13 +43,12 @@ namespace ZallaDor.PostLine.DataEF
                     s2 = s1.Substring(6);
                     s1 = s1.Substring(0, 6);
                 }
-                // The two Any clauses are checked separately, so the subheading and the
-                // nomenclature parts may match on different consignment items of the same
-                // declaration.
+                // The subheading and the nomenclature parts must both match on the same
+                // consignment item.
                 qs = qs.Where
                     (x =>
-                        x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(s1))) &&
-                        (s2 == "" || x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(s2))))
+                        x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(s1) &&
+                        (s2 == "" || z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(s2))))
                     );
             }
             // Each document filter is a substring match at three levels: consignment, house
