@@ -79,8 +79,8 @@ namespace ZallaDor.PostLine.DataEF
                 // "00". A code of six characters or fewer leaves cn empty, so only the HS part is
                 // checked.
                 if (hs.Length > 6) { cn = hs.Substring(6);  hs = hs.Substring(0, 6); }
-                qs = qs.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs)))
-                && (cn == "" || x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cn)))));
+                qs = qs.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs)
+                && (cn == "" || z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cn)))));
             }
             if (!string.IsNullOrEmpty(filtr.TransportDocument))
                 qs = qs.Where(x => x.Consignment_TransportDocument.Any(y => y.referenceNumber.Contains(filtr.TransportDocument)) ||
