@@ -207,8 +207,8 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 				string s = ((TextEdit) sender).Text;
 				foreach(char c in s.ToCharArray())
 				{
-					// Char.IsLetterOrDigit also accepts accented letters, despite the error text.
-					if (!Char.IsLetterOrDigit(c))
+					// Only letters and digits without diacritics (ASCII) pass, as the error text says.
+					if (!Char.IsLetterOrDigit(c) || c > '\u007F')
 					{
 						ok = false;
 						break;
