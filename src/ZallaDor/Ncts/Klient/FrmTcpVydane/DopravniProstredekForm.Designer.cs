@@ -210,7 +210,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			try
 			{
 				foreach(char c in ((DevExpress.XtraEditors.TextEdit) sender).Text.ToCharArray()){
-					if(!char.IsLetterOrDigit(c))
+					if(!char.IsLetterOrDigit(c) || c > '\u007F')
 						throw new System.Exception();
 				}
 				this.errProvider.SetError((Control) sender, "");
