@@ -374,7 +374,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
           // such as a space, hyphen or slash, cancels validation.
           foreach (char ch in Parametr.Text.ToCharArray())
           {
-            if (!char.IsLetterOrDigit(ch))
+            if (!char.IsLetterOrDigit(ch) || ch > '\u007F')
               throw new Exception();
           }
           this.errProvider.SetError((Control) Parametr, "");
