@@ -364,10 +364,10 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 		{
 			try
 			{
-				// char.IsLetterOrDigit also accepts lowercase and accented letters; the box's
-				// upper casing only affects lowercase.
+				// Accented letters are refused as non-ASCII; the box's upper casing takes care of
+				// lowercase.
 				foreach (char znak in ((TextEdit)sender).Text.ToCharArray())
-					if (!char.IsLetterOrDigit(znak))
+					if (!char.IsLetterOrDigit(znak) || znak > '\u007F')
 						throw new Exception("");
 				errProvider.SetError((Control)sender, "");
 			}
