@@ -128,5 +128,34 @@ namespace PostLine.Tests
                 form.Dispose();
             }
         }
+
+        /// <summary>
+        /// A guarantee whose type is still empty does not make RN0036 fail on another guarantee's type.
+        /// </summary>
+        [Fact]
+        public void Znh_v2_Validation_AGuaranteeOfNoType_BreaksNoRN0036OnTheOther()
+        {
+            var znh = new ZallaDor.PostLine.DataEF.Models.DDovozZNH.DDovozZNH();
+            znh.Guarantee.Add(new ZallaDor.PostLine.DataEF.Models.DDovozZNH.Guarantee { sequenceNumber = 1, guaranteeType = "1" });
+            znh.Guarantee.Add(new ZallaDor.PostLine.DataEF.Models.DDovozZNH.Guarantee { sequenceNumber = 2 });
+
+            ValidationResult result = znh.CZ485C_Validate();
+
+            Assert.DoesNotContain(result.Errors, f => f.BrokenRuleName == "RN0036");
+        }
+
+        /// <summary>
+        /// Transport charges on the consignment and on an item break C0335 also when the items carry a UCR.
+        /// </summary>
+        [Fact]
+        public void Vyvoz_v2_Validation_TransportChargesOnTheConsignmentAndAnItemWithUcr_BreakC0335()
+        {
+            var vvyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz { GoodsShipment_Consignment_TransportCharges_methodOfPayment = "A" };
+            vvyvoz.GoodsShipment_GoodsItem.Add(new ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem { TransportCharges_methodOfPayment = "A", referenceNumberUCR = "UCR1" });
+
+            ValidationResult result = vvyvoz.CZ515C_Validate();
+
+            Assert.Contains(result.Errors, f => f.BrokenRuleName == "C0335");
+        }
     }
 }
