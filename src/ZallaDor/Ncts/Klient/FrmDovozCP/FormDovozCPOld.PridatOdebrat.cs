@@ -564,7 +564,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             frm.ShowDialog(this);
             if (frm.DialogResult == DialogResult.OK)
             {
-                ((G)this.dovoz.G[this.IndexPoložkyZboží]).GVOZ[this.gridGVOZ.CurrentRowIndex] = new GVOZ(frm.txtGVOZ01.Text, frm.txtGVOZ02.Text, frm.txtGVOZ03.Text);
+                ((G)this.dovoz.G[this.IndexPoložkyZboží]).GVOZ[this.gridGVOZ.CurrentRowIndex] = new GVOZ(frm.txtGVOZ01.Text.Length > 0 ? frm.txtGVOZ01.Text.Trim() : null, frm.txtGVOZ02.Text.Length > 0 ? frm.txtGVOZ02.Text.Trim() : null, frm.txtGVOZ03.Text.Length > 0 ? frm.txtGVOZ03.Text.Trim() : null);
             }
             frm.Dispose();
             // The row index is kept across the rebuild so the edited vehicle stays selected.
