@@ -541,8 +541,17 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			XmlDocument xmlDocument = new XmlDocument();
 			// With a null resolver, the XML loader resolves no external entities or DTDs.
 			xmlDocument.XmlResolver = null;
-			xmlDocument.Load(openFileDialog.FileName);
-			DovozCP dovozCP = new DovozCP(cis, xmlDocument);
+			DovozCP dovozCP;
+			try
+			{
+				xmlDocument.Load(openFileDialog.FileName);
+				dovozCP = new DovozCP(cis, xmlDocument);
+			}
+			catch (Exception exception)
+			{
+				XtraMessageBox.Show(string.Format("Soubor \"{1}\" se nepodařilo načíst.{0}{0}{2}", NewLine, openFileDialog.FileName, exception.Message), "Import položek", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 			UpdateDovoz();
 			// Items imported from the XML file are appended, and then the whole list is renumbered
 			// so G01 stays sequential.
