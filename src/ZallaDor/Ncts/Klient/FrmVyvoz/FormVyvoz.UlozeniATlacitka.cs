@@ -207,8 +207,17 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             // Zkus otevřít exportovaný vývoz
             XmlDocument xml = new XmlDocument();
             xml.XmlResolver = null;
-            xml.Load(fd.FileName);
-            VyvozData importovaný = new VyvozData(cis, xml);
+            VyvozData importovaný;
+            try
+            {
+                xml.Load(fd.FileName);
+                importovaný = new VyvozData(cis, xml);
+            }
+            catch (Exception exception)
+            {
+                XtraMessageBox.Show(string.Format("Soubor \"{1}\" se nepodařilo načíst.{0}{0}{2}", Environment.NewLine, fd.FileName, exception.Message), "Import položek", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
 
             // Pro jistotu updatuj tento vývoz a přidej do něj importované položky
             UpdateVyvoz();
