@@ -15,12 +15,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
     public partial class FormDovozCP : ZallaDor.CommonForms.PostLineBaseForm
     {
         /// <summary>
-        /// Runs while the text is still changing, so txtH06.Text may still hold the old value here.
-        /// The import button state therefore lags one keystroke until UpdateControls sets the text
-        /// again.
+        /// Runs while the text is still changing, so the new value is read from the event arguments.
         /// </summary>
         private void txtH06_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) {
-            simpleButton_ImportFormSD.Enabled = !string.IsNullOrEmpty(txtH06.Text);
+            simpleButton_ImportFormSD.Enabled = !string.IsNullOrEmpty(Convert.ToString(e.NewValue));
         }
         #region Inicializace a ladaní vlastních komponent dokladu
 
