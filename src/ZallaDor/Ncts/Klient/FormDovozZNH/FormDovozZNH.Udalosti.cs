@@ -75,7 +75,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
         {
             // The import needs a consignment number, so the button follows whether txtH06 is
             // empty.
-            simpleButton_ImportFormSD.Enabled = !(string.IsNullOrEmpty(txtH06.Text));
+            simpleButton_ImportFormSD.Enabled = !(string.IsNullOrEmpty(Convert.ToString(e.NewValue)));
         }
         private void simpleButton_ImportFormSD_Click(object sender, EventArgs e)
         {
