@@ -562,8 +562,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 }
                 else
                 {
-                    // Copying into the header item is refused, as in the whole-item branch.
-                    if (IndexPoložkyZboží == 0) return;
+                    // Copying into the header item or from the item itself is refused.
+                    if (IndexPoložkyZboží == 0 || idx - 1 == IndexPoložkyZboží) return;
                     if (f.chkGP.Checked)
                     {
                         if (f.chkPrepisovat.Checked)
