@@ -376,8 +376,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 				else
 				{
 					// The single-item branch copies from item num - 1 into the current item, and
-					// is likewise skipped for the first item.
-					if (IndexPoložkyZboží == 0)
+					// is likewise skipped for the first item and for the item itself as source.
+					if (IndexPoložkyZboží == 0 || num - 1 == IndexPoložkyZboží)
 					{
 						return;
 					}
