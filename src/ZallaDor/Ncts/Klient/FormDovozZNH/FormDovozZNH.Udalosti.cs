@@ -443,7 +443,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
                 }
                 else
                 {
-                    if (IndexPolozkyZbozi == 0)
+                    if (IndexPolozkyZbozi == 0 || iPol - 1 == IndexPolozkyZbozi)
                     {
                         return;
                     }
