@@ -177,6 +177,9 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 }
                 else
                 {
+                    // The item itself as source would be added to the list being read.
+                    if (vybranyIndex - 1 == IndexPoložkyZboží)
+                        return;
                     G cil = (G)vyvoz.G[IndexPoložkyZboží];
                     G zdroj = (G)vyvoz.G[vybranyIndex - 1];
                     if (kpz.chkGP.Checked)
