@@ -152,7 +152,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
                         {
                             // Copies only the selected sections from the chosen source item into
                             // the currently open item. Overwrite behaves the same way as in the
-                            // "to all" branch.
+                            // "to all" branch. The item itself as source is refused.
+                            if (zdrojaPolozka - 1 == IndexPoložkyZboží)
+                            {
+                                return;
+                            }
                             if (polozkaForm.chkGP.Checked)
                             {
                                 if (polozkaForm.chkPrepisovat.Checked)
