@@ -130,10 +130,9 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                     pocet = (DesetinneCislo)rows[0]["POCET"].ToString();
                 } catch { }
                 // The rate is converted to a rate per one unit, so the count box is then set to 1.
-                // Example: KURZ 25.5 for POCET 100 gives 0.255. TrimEnd only strips trailing
-                // zeros; for a whole number with no decimal point it also strips real digits, so
-                // 10 becomes 1.
-                txtTRAN03.Text = ((decimal)kurz / (decimal)pocet).ToString().TrimEnd('0');
+                // Example: KURZ 25.5 for POCET 100 gives 0.255. Only trailing zeros of the
+                // decimal part are left out, so 10 stays 10.
+                txtTRAN03.Text = ((decimal)kurz / (decimal)pocet).ToString("0.############################");
                 txtKurzPocet.Text = "1";
             } else {
                 txtTRAN03.Text = "";
