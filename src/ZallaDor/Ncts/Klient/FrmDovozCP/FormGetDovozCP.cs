@@ -190,8 +190,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             foreach (System.Data.DataRow row02 in tbl.Rows)
             {
                 a_G = new ZallaDor.Ncts.Klient.Dovoz_CP.G();
-                r++;
-                a_G.G01 = r;
+                a_G.G01 = r + 1;
                 // Article amount times the rate per one currency unit, rounded up to a whole
                 // number. For example, 10.02 × (25.5 / 1) = 255.51, which gives 256. With the
                 // defaults of 1 and 1, the amount is only rounded up.
@@ -219,9 +218,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                     a_G.G04 = a_G.G04 + System.Environment.NewLine + rows[0]["POPIS"].ToString();
                 
                 // Rows arrive ordered by CNA-CON-SEQ-ID, so rows sharing a sequence id are
-                // adjacent. Only the first of each run is added, while r still counts every row.
+                // adjacent. Only the first of each run is added, and r counts only added items.
                 if (GSeq != (int)row02["CNA-CON-SEQ-ID"])
                 {
+                    r++;
                     dovoz.G.Add(a_G);
                     GSeq = (int)row02["CNA-CON-SEQ-ID"];
                 }
