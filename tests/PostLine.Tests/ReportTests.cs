@@ -175,6 +175,24 @@ namespace PostLine.Tests
             foreach (var value in new[] { "26CZ51000000TB917", "Logistika Zlín s.r.o.", "Pneumatiky nákladní" })
                 Assert.Contains(value, text);
         }
+
+        /// <summary>The v2 transit TDD print (TDD2Report): each goods item lists its own transport documents only.</summary>
+        [Fact]
+        public void TDD2Report_ListsTheTransportDocumentsOfEachItemOnly()
+        {
+            var zásilka = new ZallaDor.PostLine.DataEF.Models.TcpV.HouseConsignment { sequenceNumber = 1 };
+            foreach (var awb in new[] { "157-11112222", "157-33334444" })
+            {
+                var položka = new ZallaDor.PostLine.DataEF.Models.TcpV.ConsignmentItem { declarationGoodsItemNumber = zásilka.ConsignmentItem.Count + 1 };
+                položka.TransportDocument.Add(new ZallaDor.PostLine.DataEF.Models.TcpV.TransportDocument { sequenceNumber = 1, type = "N740", referenceNumber = awb });
+                zásilka.ConsignmentItem.Add(položka);
+            }
+            var tcpV = new ZallaDor.PostLine.DataEF.Models.TcpV.TcpV { TransitOperation_MRN = "26CZ51000000TD2V4" };
+            tcpV.Consignment_HouseConsignment.Add(zásilka);
+            var položky = new Transit_V2.Models.TDD2ReportModel(tcpV).Polozky;
+            Assert.Contains("157-33334444", položky[1].Cell_12_05);
+            Assert.DoesNotContain("157-11112222", položky[1].Cell_12_05);
+        }
     }
 }
 
@@ -411,6 +429,23 @@ namespace PostLine.Tests
                 foreach (var value in new[] { "26CZ59000000SD012", "157-44556677", "157-44556678" })
                     Assert.Contains(value, text);
             }
+        }
+
+        /// <summary>ModulTranzitPrijaty_v2Controller's label print of a TcpP: the guarantee is shared by all items of the record.</summary>
+        [Fact]
+        public void ReportStitekM_SharesTheGuaranteeOfATcpPAmongAllItsItems()
+        {
+            var tcp = new ZallaDor.PostLine.DataEF.Models.TcpP.TcpP { TransitOperation_MRN = "26CZ59000000TP012" };
+            tcp.TemporaryStorage_Guarantee_GuaranteeReference.Add(new ZallaDor.PostLine.DataEF.Models.TcpP.GuaranteeReference { amountToBeCovered = 900m });
+            foreach (int početPoložek in new[] { 3, 1 })
+            {
+                var zásilka = new ZallaDor.PostLine.DataEF.Models.TcpP.HouseConsignment { sequenceNumber = tcp.Consignment_HouseConsignment.Count + 1 };
+                for (int i = 1; i <= početPoložek; i++)
+                    zásilka.ConsignmentItem.Add(new ZallaDor.PostLine.DataEF.Models.TcpP.ConsignmentItem { declarationGoodsItemNumber = i });
+                tcp.Consignment_HouseConsignment.Add(zásilka);
+            }
+            string text = ReportPdf.Text("StitekM", new ZallaDor.Reports.ReportStitekM.ReportStitekM(tcp).PrintPDF);
+            Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(text, System.Text.RegularExpressions.Regex.Escape(string.Format("{0:0.00} CZK", 225m))).Count);
         }
     }
 
