@@ -1959,8 +1959,7 @@ namespace ZallaDor.Ncts.Statistics
 
       this.isFirstReportHeader = false;
       BrickGraphics graph = e.Graph;
-      // The header is drawn into the inner page footer area, through the Modifier.
-      graph.Modifier = BrickModifier.InnerPageFooter;
+      graph.Modifier = BrickModifier.ReportHeader;
       graph.BackColor = Color.White;
       graph.StringFormat = new BrickStringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
       graph.StringFormat = graph.StringFormat.ChangeAlignment(StringAlignment.Center);
