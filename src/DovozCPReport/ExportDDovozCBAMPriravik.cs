@@ -466,6 +466,10 @@ namespace DovozCPReport
                                     }
                                 }
                             }
+                            if (hodnotaCelkem < limit150EUR)
+                            {
+                                continue;
+                            }
                             // A missing payment total becomes 0, so the Poplatky column is filled
                             // on every row.
                             decimal? poplatky = doc.Payment_totalAmount ?? 0;
