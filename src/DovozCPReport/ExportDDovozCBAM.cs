@@ -333,9 +333,7 @@ namespace DovozCPReport
 
                     DDovozCP dDovozCP = Queries.DDovozCPGet(id, context, true);
 
-                    // Metadata_Aktivni.Value throws if the flag is null; the outer catch in
-                    // ExportToExcel then reports the whole export as failed.
-                    if (dDovozCP != null && dDovozCP.Metadata_Aktivni.Value)
+                    if (dDovozCP != null && dDovozCP.Metadata_Aktivni.GetValueOrDefault())
                     {
                         // Kontrola CBAM kritérií - pouze vyřízené a uvolněné
                         if (dDovozCP.Metadata_Stav != (int)State.Uvolneno &&
