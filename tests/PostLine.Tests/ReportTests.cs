@@ -148,6 +148,16 @@ namespace PostLine.Tests
             foreach (var value in new[] { "26CZ59000000SD012", "Náhradní díly k tiskárnám", "18450" })
                 Assert.Contains(value, text);
         }
+
+        [Fact]
+        public void DovozSDReportFull_PrintsTheFirstLineOfTheNoteAsTheReferenceNumber()
+        {
+            const string dovozSD = "<DovozSD><Poznamka>REF-SD-4471\nDoručit do skladu B</Poznamka><AOSD><AOSD01>26CZ59000000SD013</AOSD01></AOSD>" +
+                "<AISD><AISD01>1</AISD01><G04>Náhradní díly k tiskárnám</G04></AISD></DovozSD>";
+            string text = ReportPdf.Text("DovozSDPoznamka", new ZallaDor.Reports.DovozSDReport.DovozSDReportFull(dovozSD).ExportToPdf);
+            Assert.Contains("REF-SD-4471", text);
+            Assert.DoesNotContain("Doručit do skladu B", text);
+        }
     }
 }
 
