@@ -1459,7 +1459,7 @@ namespace ZallaDor.Ncts.Statistics
 			{
                 Cursor.Current = Cursors.AppStarting;
 
-                FormWaitSql frmWaitSql = new FormWaitSql(appServer, TypDokladu.Vydaný, Id);
+                FormWaitSql frmWaitSql = new FormWaitSql(appServer, TypDokladu.DovozCP, Id);
 				frmWaitSql.ShowDialog(this);
 
 				// The grid is detached from the data set while the selected documents are loaded,
@@ -1480,7 +1480,7 @@ namespace ZallaDor.Ncts.Statistics
 					return;
 				}
 
-				FormLoadData frmLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.Dovoz, dsTcpv, frmWaitSql.listTcp, "");
+				FormLoadData frmLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.DovozCP, dsTcpv, frmWaitSql.listTcp, "");
 				frmLoadData.Text = this.Text;
 				frmLoadData.Icon = this.Icon;
 				frmLoadData.ShowDialog(this);
