@@ -165,7 +165,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
 
           // Inactive declarations get no row, so the printed row count can be lower than the
           // document count in the header.
-          if (doc.Metadata_Aktivni.Value)
+          if (doc.Metadata_Aktivni.GetValueOrDefault())
           {
             DataRow row = dtData.NewRow();
 
