@@ -135,7 +135,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
 
                     // Only active documents become rows, so the report can have fewer rows than
                     // filteredId has ids.
-                    if (vVyzov.Metadata_Aktivni.Value == true)
+                    if (vVyzov.Metadata_Aktivni == true)
                     {
                         var dataRow = dtData.NewRow();
 
@@ -246,7 +246,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
 
                     tcp = Queries.TcpVGet(docUui, context);
 
-                    if (tcp.Metadata_Aktivni.Value == true)
+                    if (tcp.Metadata_Aktivni == true)
                     {
                         var dataRow = dtData.NewRow();
 
