@@ -86,8 +86,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
         }
 
         /// <summary>
-        /// Every character must satisfy char.IsLetterOrDigit. Empty text passes, while any space or
-        /// punctuation mark fails.
+        /// Every character must be ASCII and satisfy char.IsLetterOrDigit. Empty text passes, while
+        /// any space, punctuation mark or letter with diacritics fails.
         /// </summary>
         private void pr84_Validating(object sender, System.ComponentModel.CancelEventArgs ea)
         {
@@ -95,7 +95,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
             try
             {
                 foreach (char znak in ((DevExpress.XtraEditors.TextEdit)sender).Text.ToCharArray())
-                    if (!char.IsLetterOrDigit(znak))
+                    if (!char.IsLetterOrDigit(znak) || znak > '\u007F')
                         throw new Exception();
 
                 errProvider.SetError((Control)sender, "");
