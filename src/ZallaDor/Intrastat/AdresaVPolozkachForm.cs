@@ -447,10 +447,10 @@ namespace ZallaDor.Intrastat
 		{
 			try
 			{
-				// Every character must be a letter or digit; an empty tax ID passes and clears the
+				// Every character must be an ASCII letter or digit; an empty tax ID passes and clears the
 				// error mark.
 				foreach (char ch in ((TextEdit)sender).Text.ToCharArray())
-					if (! char.IsLetterOrDigit(ch)) { throw new Exception(); }
+					if (! char.IsLetterOrDigit(ch) || ch > '\u007F') { throw new Exception(); }
 				errProvider.SetError((TextEdit)sender, "");
 			}
 			catch
