@@ -1184,7 +1184,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 			{
 				foreach (char c in ((DevExpress.XtraEditors.TextEdit)sender).Text.ToCharArray())
 				{
-					if (!Char.IsLetterOrDigit(c))
+					if (!Char.IsLetterOrDigit(c) || c > '\u007F')
 						throw new Exception();
 				}
 				this.errProvider.SetError((DevExpress.XtraEditors.TextEdit)sender, "");
