@@ -600,9 +600,9 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
     {
       try
       {
-        // Every character must be a letter or digit. An empty field passes.
+        // Every character must be an ASCII letter or digit. An empty field passes.
         foreach (char crt in ((TextEdit)sender).Text.ToCharArray())
-          if (!Char.IsLetterOrDigit(crt))
+          if (!Char.IsLetterOrDigit(crt) || crt > '\u007F')
             throw new Exception();
         errProvider.SetError((TextEdit)sender, "");
       }
