@@ -370,7 +370,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         TextEdit Parametr = sender as TextEdit;
         try
         {
-          // Empty text passes and clears the error. Any character that is not a letter or digit,
+          // Empty text passes and clears the error. Any character that is not an ASCII letter or digit,
           // such as a space, hyphen or slash, cancels validation.
           foreach (char ch in Parametr.Text.ToCharArray())
           {
