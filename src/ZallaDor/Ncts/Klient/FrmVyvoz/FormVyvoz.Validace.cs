@@ -611,7 +611,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
       try
       {
         foreach (char c in ((TextEdit)sender).Text.ToCharArray())
-          if(!Char.IsLetterOrDigit(c))
+          if(!Char.IsLetterOrDigit(c) || c > '\u007F')
             throw new Exception();
 
       errProvider.SetError(((TextEdit)sender), "");
