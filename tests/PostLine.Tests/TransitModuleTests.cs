@@ -817,5 +817,31 @@ namespace PostLine.Tests
                 connection.SmažZajištění(id);
             }
         }
+
+        // The unloading remarks that InfoOVykladceFormOdeslat puts on an arrival (VYK) are stored with it and read back.
+        [Fact]
+        public void TcpPrijate_UnloadingRemarks_AreStored_AndReadBack()
+        {
+            var tcpp = new ZallaDor.Ncts.Klient.Tcp.TcpPrijate(server.Číselníky) { Nazev = "TPP vykládka", H01 = "26CZ5902010000001F" };
+            tcpp.VYK02 = new ZallaDor.Common.CeleCislo(1);
+            tcpp.VYK03 = "Poškozená plomba";
+            tcpp.VYK04 = new ZallaDor.Common.CeleCislo(0);
+            int id = (int)ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(server.Číselníky, connection.VložTcpPřijaté(tcpp.ToString())).Id;
+            var uložená = ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(server.Číselníky, connection.NačtiTcpPřijaté(id));
+            connection.SmažTcpPřijaté(id);
+            Assert.Equal(new[] { "1", "Poškozená plomba", "0" }, new[] { uložená.VYK02.ToString(), uložená.VYK03, uložená.VYK04.ToString() });
+        }
+
+        // The time of the appeal decision that ZpravaC_R_OSTO puts on a departure (QSTO17) is stored with it and read back.
+        [Fact]
+        public void TcpVydane_AppealDecisionTime_IsStored_AndReadBack()
+        {
+            var tcpv = new ZallaDor.Ncts.Klient.Tcp.TcpVydane(server.Číselníky) { Nazev = "TcpVydane odvolání", H43 = new ZallaDor.Common.CeleCislo(0) };
+            tcpv.QSTO17 = new ZallaDor.Common.DatumCas(new DateTime(2026, 3, 4, 10, 20, 30));
+            int id = connection.VložTcpVydané(tcpv.ToString()).Id;
+            var uložená = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, connection.NačtiTcpVydané(id));
+            connection.SmažTcpVydané(id);
+            Assert.Equal("04.03.2026 10:20", uložená.QSTO17.IsSet ? uložená.QSTO17.ToString("dd.MM.yyyy HH:mm") : "");
+        }
     }
 }
