@@ -86,5 +86,21 @@ namespace PostLine.Tests
             var older = lines.FindIndex(l => l.EndsWith(first));
             Assert.True(newer >= 0 && older > newer);
         }
+
+        [Fact]
+        public void Adresa_FoundByTinAndUpdated_KeepsItsContactPerson()
+        {
+            var db = Db();
+            var tin = "CZ" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            var adresa = new Adresa { NázevJméno = "Adresát s.r.o.", TIN = tin, Osoba = "Jan Novák" };
+            db.PřidejAdresu(ref adresa);
+
+            var nalezená = db.NajdiAdresusTIN(tin);
+            nalezená.Tel = "123456789";
+            db.UpravAdresu(nalezená);
+
+            Assert.Equal("Jan Novák", db.NactiData("SELECT Osoba FROM Adresar WHERE Id = " + adresa.Id).Rows[0][0]);
+            db.SmažAdresu(adresa.Id);
+        }
     }
 }
