@@ -258,12 +258,7 @@ namespace ZallaDor.Common
                 if (contentLength < 0)
                 {
                     MemoryStream buffered = new MemoryStream();
-                    byte[] chunk = new byte[8192];
-                    int chunkRead;
-                    while ((chunkRead = responseStream.Read(chunk, 0, chunk.Length)) > 0)
-                    {
-                        buffered.Write(chunk, 0, chunkRead);
-                    }
+                    responseStream.CopyTo(buffered);
                     buffered.Position = 0;
                     responseStream = buffered;
                     contentLength = buffered.Length;
