@@ -347,7 +347,7 @@ namespace ZallaDor.Ncts.Klient
 
                 if (!string.IsNullOrEmpty(filtr.SPZ))
                 {
-                    podmínky.Add("Xml LIKE '%<QSPVS01>' + @SPZ + '</QSPV01>%'");
+                    podmínky.Add("Xml LIKE '%<QSPV01>' + @SPZ + '</QSPV01>%'");
                     parametry.Add(new SqlParameter("@SPZ", filtr.SPZ));
                 }
 
