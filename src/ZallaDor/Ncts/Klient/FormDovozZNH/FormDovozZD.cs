@@ -738,8 +738,8 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 				txtUGTAX22.Text = "";
 				return;
 			}
-			// The grid row handle is used directly as an index into dtUG.Rows. The two only point
-			// at the same row while the view's order matches the table order.
+			// The argument is the data source index of the row, so it points at the same dtUG row
+			// however the view is sorted or filtered.
 			DataRow DR = dtUG.Rows[handle];
 
 			if(DR["dcUG01"] != DBNull.Value) {
@@ -847,7 +847,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			if(UGPrevFocused >= 0) {
 				UpdateUGGrid(UGPrevFocused);
 			}
-			UGPrevFocused = gvUG.FocusedRowHandle;
+			UGPrevFocused = gvUG.GetDataSourceRowIndex(gvUG.FocusedRowHandle);
 			UpdateUGDetail(UGPrevFocused);
 		}
 
@@ -874,10 +874,10 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			// also fires FocusedRowChanged.
 			UpdateUGGrid(UGPrevFocused);
 			dtUG.Rows.Add(dtUG.NewRow());
-			// The new row is last in dtUG, so its handle is Count - 1. An empty row clears all the
-			// detail editors.
-			gvUG.FocusedRowHandle = dtUG.Rows.Count - 1;
-			UGPrevFocused = gvUG.FocusedRowHandle;
+			// The new row is last in dtUG, so its handle is looked up from index Count - 1. An
+			// empty row clears all the detail editors.
+			gvUG.FocusedRowHandle = gvUG.GetRowHandle(dtUG.Rows.Count - 1);
+			UGPrevFocused = gvUG.GetDataSourceRowIndex(gvUG.FocusedRowHandle);
 			UpdateUGDetail(UGPrevFocused);
 		}
 
@@ -887,8 +887,10 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			}
 			// The removed row is not written back. The editors are refilled from whichever row the
 			// grid focuses next, or cleared when the table is empty.
-			dtUG.Rows.RemoveAt(gvUG.FocusedRowHandle);
-			UGPrevFocused = gvUG.FocusedRowHandle;
+			int index = gvUG.GetDataSourceRowIndex(gvUG.FocusedRowHandle);
+			UGPrevFocused = -1;
+			dtUG.Rows.RemoveAt(index);
+			UGPrevFocused = gvUG.GetDataSourceRowIndex(gvUG.FocusedRowHandle);
 			UpdateUGDetail(UGPrevFocused);
 		}
 
