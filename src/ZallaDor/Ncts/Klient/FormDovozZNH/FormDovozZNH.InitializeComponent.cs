@@ -1424,7 +1424,6 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
             this.txtTCE12.Properties.MaxLength = 35;
             this.txtTCE12.Size = new System.Drawing.Size(154, 20);
             this.txtTCE12.TabIndex = 6;
-            this.txtTCE12.Click += new System.EventHandler(this.btnTDKLtoTCE_Click);
             // 
             // cmbTCE05
             // 
