@@ -87,15 +87,15 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 						pkod = (string)ob;
 
 					ob = gridView1.GetFocusedRowCellValue(this.colSAZBA);
-					if (ob != null)
+					if (ob != null && ob != DBNull.Value)
 						sazba = (decimal)ob;
 
 					ob = gridView1.GetFocusedRowCellValue(this.colCERT_1);
-					if (ob != null)
+					if (ob != null && ob != DBNull.Value)
 						this.cert_1 = (string)ob;
 
 					ob = gridView1.GetFocusedRowCellValue(this.colCERT_2);
-					if (ob != null)
+					if (ob != null && ob != DBNull.Value)
 						this.cert_2 = (string)ob;
 				}
 				catch { }
