@@ -149,7 +149,15 @@ namespace ZallaDor.Ncts.Klient
             XmlNode header = GetHeader(TypDokladu, Key);
             if (header == null)
                 return originalDoc;
-            string updateDoc = header.OuterXml;
+            // Only the header content is merged; the entry's configuration children are left out.
+            XmlNode headerCopy = header.CloneNode(true);
+            foreach (string name in new[] { "TypDokladu", "KeyXPath", "Description" })
+            {
+                XmlNode cfg = headerCopy.SelectSingleNode(name);
+                if (cfg != null)
+                    headerCopy.RemoveChild(cfg);
+            }
+            string updateDoc = headerCopy.OuterXml;
 
             originalDoc = MergeXML(document, updateDoc);
             return originalDoc;
