@@ -106,11 +106,12 @@ namespace ZallaDor.Ncts.Klient
                 Rows[index]["QSPV01"] = value.QSPV01;
                 Rows[index]["QSPV01LNG"] = value.QSPV01LNG;
                 Rows[index]["QSPV02"] = value.QSPV02;
-                // When the language code has no match, the old description remains.
+                // When the language code has no match, the description is cleared.
                 DataRow[] select = ciselniky.Tables["jazyk"].Select("JAZYK = '" + value.QSPV01LNG + "'");
                 if (select.Length > 0)
                     Rows[index]["txQSPV01LNG"] = select[0]["POPIS"];
-                // Only the country description is cleared when its code is null.
+                else Rows[index]["txQSPV01LNG"] = DBNull.Value;
+                // A null country code clears the country description.
                 if (value.QSPV02 != null)
                 {
                     select = ciselniky.Tables["zeme"].Select("ZEME = '" + value.QSPV02 + "'");
