@@ -92,11 +92,13 @@ namespace ZallaDor.Ncts.Klient
                         Rows.Count);
                 Rows[index]["SIID01"] = value.SIID01;
                 Rows[index]["SIID01LNG"] = value.SIID01LNG;
-                // When the language code has no match, the previous description stays. Null codes
-                // never clear it here.
+                // When the language code has no match, the previous description is cleared. Null codes
+                // clear it too.
                 DataRow[] select = ciselniky.Tables["jazyk"].Select("JAZYK = '" + value.SIID01LNG + "'");
                 if (select.Length > 0)
                     Rows[index]["txSIID01LNG"] = select[0]["POPIS"];
+                else
+                    Rows[index]["txSIID01LNG"] = DBNull.Value;
             }
         }
 
