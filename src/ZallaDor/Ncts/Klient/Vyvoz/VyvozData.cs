@@ -377,6 +377,7 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 			this.H71 = doc.GetNodeAsString("/*/H/H71");
 			this.QRDOR05 = doc.GetNodeAsCeleCislo("/*/H/QRDOR05");
 			this.H34T = doc.GetNodeAsCas("/*/H/H34T");
+			this.CRES14 = doc.GetNodeAsString("/*/H/CRES14");
 
 			this.PAT14 = doc.GetNodeAsString("/*/PAT/PAT14");
 			this.PAT05 = doc.GetNodeAsCeleCislo("/*/PAT/PAT05");
