@@ -330,7 +330,7 @@ namespace ZallaDor.Ncts.Klient.Vyvoz
 			// the value will not survive a save and reload.
 			this.CRES15 = xmlDocumentReader.GetNodeAsDatum("/*/H/CRES15");
 
-			this.CRES10 = xmlDocumentReader.GetNodeAsCeleCislo("/*/CRES/CRES10");
+			this.CRES10 = xmlDocumentReader.GetNodeAsCeleCislo("/*/H/CRES10");
 
 			// XPath positions are 1-based, so i runs from 1 to Count inclusive. Count is evaluated
 			// again on each pass of the loop.
