@@ -242,36 +242,36 @@ namespace ZallaDor.Ncts.Klient.ParametryKomunikace
 
             this.PARKOM01 = r.GetNodeAsString("/*/PARKOM/PARKOM01");
 
-            this.CERCRYPT01 = r.GetNodeAsString("/*/CERCRYPT/CERCRYPT01");
+            this.CERCRYPT01 = r.GetNodeAsString("/*/PARKOM/CERCRYPT/CERCRYPT01");
 
-            this.CERCRYPT02 = r.GetNodeAsString("/*/CERCRYPT/CERCRYPT02");
+            this.CERCRYPT02 = r.GetNodeAsString("/*/PARKOM/CERCRYPT/CERCRYPT02");
 
-            this.CERCRYPT03 = r.GetNodeAsString("/*/CERCRYPT/CERCRYPT03");
+            this.CERCRYPT03 = r.GetNodeAsString("/*/PARKOM/CERCRYPT/CERCRYPT03");
 
-            this.CERCRYPT04 = r.GetNodeAsString("/*/CERCRYPT/CERCRYPT04");
+            this.CERCRYPT04 = r.GetNodeAsString("/*/PARKOM/CERCRYPT/CERCRYPT04");
 
             // XPath positions start at 1, so i runs from 1 up to and including the count of
             // CERSIGN elements. Each item's four children are read by that position, and list
             // order follows document order.
-            for (int i = 1; i <= r.SelectNodes("/*/CERSIGN").Count; i++)
+            for (int i = 1; i <= r.SelectNodes("/*/PARKOM/CERSIGN").Count; i++)
             {
                 this.CERSIGN.Add(new CERSIGN(
-                    r.GetNodeAsString("/*/CERSIGN[" + i.ToString() + "]/CERSIGN01"),
-                    r.GetNodeAsString("/*/CERSIGN[" + i.ToString() + "]/CERSIGN02"),
-                    r.GetNodeAsString("/*/CERSIGN[" + i.ToString() + "]/CERSIGN03"),
-                    r.GetNodeAsString("/*/CERSIGN[" + i.ToString() + "]/CERSIGN04")
+                    r.GetNodeAsString("/*/PARKOM/CERSIGN[" + i.ToString() + "]/CERSIGN01"),
+                    r.GetNodeAsString("/*/PARKOM/CERSIGN[" + i.ToString() + "]/CERSIGN02"),
+                    r.GetNodeAsString("/*/PARKOM/CERSIGN[" + i.ToString() + "]/CERSIGN03"),
+                    r.GetNodeAsString("/*/PARKOM/CERSIGN[" + i.ToString() + "]/CERSIGN04")
                 ));
             }
 
             // The same 1-based positional reading as for CERSIGN. With no CERMAINT elements the
             // count is 0 and the list stays empty.
-            for (int i = 1; i <= r.SelectNodes("/*/CERMAINT").Count; i++)
+            for (int i = 1; i <= r.SelectNodes("/*/PARKOM/CERMAINT").Count; i++)
             {
                 this.CERMAINT.Add(new CERMAINT(
-                    r.GetNodeAsString("/*/CERMAINT[" + i.ToString() + "]/CERMAINT01"),
-                    r.GetNodeAsString("/*/CERMAINT[" + i.ToString() + "]/CERMAINT02"),
-                    r.GetNodeAsString("/*/CERMAINT[" + i.ToString() + "]/CERMAINT03"),
-                    r.GetNodeAsString("/*/CERMAINT[" + i.ToString() + "]/CERMAINT04")
+                    r.GetNodeAsString("/*/PARKOM/CERMAINT[" + i.ToString() + "]/CERMAINT01"),
+                    r.GetNodeAsString("/*/PARKOM/CERMAINT[" + i.ToString() + "]/CERMAINT02"),
+                    r.GetNodeAsString("/*/PARKOM/CERMAINT[" + i.ToString() + "]/CERMAINT03"),
+                    r.GetNodeAsString("/*/PARKOM/CERMAINT[" + i.ToString() + "]/CERMAINT04")
                 ));
             }
         }
