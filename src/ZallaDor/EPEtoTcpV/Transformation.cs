@@ -12,7 +12,7 @@ namespace ZallaDor.EPEtoTcpV
     {
         private string _FileName = null;
 
-        private string _DestinationDirectory;
+        private string _DestinationDirectory = string.Empty;
 
         private Type_LetisteDovoz _LetisteDovoz;
 
