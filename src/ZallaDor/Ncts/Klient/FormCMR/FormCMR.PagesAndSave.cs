@@ -319,17 +319,18 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                 _CMRModel.Stav = CMRStav.Spusteno;
                 UpdateCMR();
 
-                // _ObsahDokladu becomes the new baseline for the unsaved-changes comparison in
-                // both closing handlers.
-                _ObsahDokladu = this._CMRModel.ToString();
-                DokladyHelper.WriteStringToFile(_ObsahDokladu, "c:\\temp\\cmr.xml");
+                // Once the server accepts it, this content becomes _ObsahDokladu, the new baseline
+                // for the unsaved-changes comparison in both closing handlers.
+                string obsahDokladu = this._CMRModel.ToString();
+                DokladyHelper.WriteStringToFile(obsahDokladu, "c:\\temp\\cmr.xml");
                 // A document with an Id already exists on the server and is updated. Otherwise it
                 // is inserted.
                 if (_CMRModel.Id.IsSet)
                 {
                     try
                     {
-                        _Server.UpravCMR(_ObsahDokladu);
+                        _Server.UpravCMR(obsahDokladu);
+                        _ObsahDokladu = obsahDokladu;
                     }
                     catch (ApplicationException)
                     {
@@ -343,7 +344,7 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                     // The server returns the stored document, which includes the new Id.
                     // Re-parsing and rebinding the controls keeps the model, the form and the
                     // baseline in step, so the next save takes the update branch.
-                    _ObsahDokladu = this._Server.VlozCMR(_ObsahDokladu);
+                    _ObsahDokladu = this._Server.VlozCMR(obsahDokladu);
                     _CMRModel = CMR.Parse(_CodeLists, _ObsahDokladu);
                     this.SetControls();
                 }
