@@ -1633,10 +1633,10 @@ namespace ZallaDor.Ncts.Klient.FormCMR
 			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
 			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
 			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-			this.tableLayoutPanel1.Controls.Add(this.textEdit_G810, 0, 8);
+			this.tableLayoutPanel1.Controls.Add(this.textEdit_G810, 1, 8);
 			this.tableLayoutPanel1.Controls.Add(this.textEdit_G804, 0, 8);
-			this.tableLayoutPanel1.Controls.Add(this.textEdit_G812, 0, 8);
-			this.tableLayoutPanel1.Controls.Add(this.textEdit_G806, 0, 8);
+			this.tableLayoutPanel1.Controls.Add(this.textEdit_G812, 3, 8);
+			this.tableLayoutPanel1.Controls.Add(this.textEdit_G806, 2, 8);
 			this.tableLayoutPanel1.Controls.Add(this.textEdit_G712, 3, 7);
 			this.tableLayoutPanel1.Controls.Add(this.textEdit_G706, 2, 7);
 			this.tableLayoutPanel1.Controls.Add(this.textEdit_G710, 1, 7);
