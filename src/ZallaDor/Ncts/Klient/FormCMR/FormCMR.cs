@@ -362,8 +362,8 @@ namespace ZallaDor.Ncts.Klient.FormCMR
             // one. When the page follows straight on from the stored rows, G.Count is a whole
             // multiple of 8. For example, with 10 stored rows, showing page index 1 pads the list
             // to 16, and the label reads "Strana č. 2 z 2".
-            this.labelControl_DetalHeader.Text = string.Format("Strana č. {0} z {1}", _ActualPage + 1, this._CMRModel.G.Count / 8);
-            this.labelControl_DetailCounter.Text = string.Format("{0} / {1}", _ActualPage + 1, this._CMRModel.G.Count / 8);
+            this.labelControl_DetalHeader.Text = string.Format("Strana č. {0} z {1}", _ActualPage + 1, (this._CMRModel.G.Count + 7) / 8);
+            this.labelControl_DetailCounter.Text = string.Format("{0} / {1}", _ActualPage + 1, (this._CMRModel.G.Count + 7) / 8);
 
 
             // The flag is cleared only after every field of the page has been written. A freshly
