@@ -795,6 +795,7 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                 {
                     // Only Cancel keeps the window open; Yes and No both let it close.
                     e.Cancel = true;
+                    return;
                 }
             }
             else
