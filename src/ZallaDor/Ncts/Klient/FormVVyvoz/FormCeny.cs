@@ -242,10 +242,16 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
 			// Clearing the rows resets the focused row, so its handle is saved before and restored
 			// after.
+			string[] discounts = new string[dtCeny.Rows.Count];
+			for (int i = 0; i < discounts.Length; i++)
+				discounts[i] = dtCeny.Rows[i]["dcDiscount"].ToString();
+
 			dtCeny.Rows.Clear();
 			foreach (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem goodsItem in v.GoodsShipment_GoodsItem)
 			{
 				DataRow novyRadek = dtCeny.NewRow();
+				if (dtCeny.Rows.Count < discounts.Length)
+					novyRadek["dcDiscount"] = discounts[dtCeny.Rows.Count];
 				novyRadek["dcG01"] = goodsItem.declarationGoodsItemNumber.HasValue ? goodsItem.declarationGoodsItemNumber.ToString() : "";
 				novyRadek["dcG06"] = goodsItem.Commodity_GoodsMeasure_grossMass.HasValue ? goodsItem.Commodity_GoodsMeasure_grossMass.ToString() : "";
 				novyRadek["dcG08"] = goodsItem.Commodity_GoodsMeasure_netMass.HasValue ? goodsItem.Commodity_GoodsMeasure_netMass.ToString() : "";
@@ -530,7 +536,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 				}
 			}
 			
-			if (gvCeny.FocusedColumn.Name == "coldcDiscount")
+			if (gvCeny.FocusedColumn.Name == "coldcDiscount" && gvCeny.IsEditing)
 			{
 				decimal cena = 0;
 				decimal.TryParse(gvCeny.GetFocusedRowCellValue(coldcECCena).ToString(), out cena);
@@ -547,7 +553,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
 
 			// Zobrazí ji i v zaokrouhlené formě do COLDCG27
-			if ("coldcECCenaCizi;coldcDiscount;coldcECCena;coldcG27Dop;".Contains(gvCeny.FocusedColumn.Name))
+			if ("coldcECCenaCizi;coldcDiscount;coldcECCena;coldcG27Dop;".Contains(gvCeny.FocusedColumn.Name + ";"))
 			{
 				string cena = gvCeny.GetFocusedRowCellValue(coldcECCena).ToString();
 				string dopravne = gvCeny.GetFocusedRowCellValue(coldcG27Dop).ToString();
@@ -763,6 +769,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 			foreach (ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem doklItem in v.GoodsShipment_GoodsItem)
 			{
 				DataRow dtItem = dtCeny.Rows[doklItem.declarationGoodsItemNumber.Value - 1];
+				dtItem["dcDiscount"] = "";
 
 				doklItem.Commodity_GoodsMeasure_grossMass = null;
 				doklItem.Commodity_GoodsMeasure_netMass = null;
