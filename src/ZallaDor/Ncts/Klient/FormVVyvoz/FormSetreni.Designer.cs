@@ -74,7 +74,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
             // 
             // btAlternativeEvidenceAdd
             // 
-            this.btAlternativeEvidenceAdd.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btAlternativeEvidenceAdd.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btAlternativeEvidenceAdd.Location = new System.Drawing.Point(222, 336);
             this.btAlternativeEvidenceAdd.Name = "btAlternativeEvidenceAdd";
             this.btAlternativeEvidenceAdd.Size = new System.Drawing.Size(29, 18);
