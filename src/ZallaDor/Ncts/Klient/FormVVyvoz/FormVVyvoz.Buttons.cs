@@ -392,6 +392,8 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
             vvyvoz.Declarant_ContactPerson_name = uzivatel.Nastavení.ZástupceJméno;
             vvyvoz.Declarant_ContactPerson_eMailAddress = uzivatel.Nastavení.ZástupceEmail;
             vvyvoz.Declarant_ContactPerson_phoneNumber = uzivatel.Nastavení.ZástupceTelefon;
+
+            bsV.ResetBindings(false);
         }
 
         private void gcExportOperation_invoiceCurrency_Validated(object sender, EventArgs e)
