@@ -59,8 +59,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
         private void DeleteValuesConsignorConsignee()
         {
             // The item-level blocks need the data source to be a GoodsItem. A different type makes
-            // the cast throw here. A null source fails only when one of the item-level groups is
-            // disabled.
+            // the cast throw here. A null source leaves only the goods item fields untouched.
             GoodsItem goodsItem = (GoodsItem)gi.DataSource;
             if (!gcGI_Consignor.Enabled)
             {
@@ -70,12 +69,15 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
                 teGI_Consignor_Address_city.Text = "";
                 teGI_Consignor_Address_postcode.Text = "";
                 gcGI_Consignor_Address_country.Text = "";
-                goodsItem.Consignor_name = null;
-                goodsItem.Consignor_identificationNumber = null;
-                goodsItem.Consignor_Address_streetAndNumber = null;
-                goodsItem.Consignor_Address_city = null;
-                goodsItem.Consignor_Address_postcode = null;
-                goodsItem.Consignor_Address_country = null;
+                if (goodsItem != null)
+                {
+                    goodsItem.Consignor_name = null;
+                    goodsItem.Consignor_identificationNumber = null;
+                    goodsItem.Consignor_Address_streetAndNumber = null;
+                    goodsItem.Consignor_Address_city = null;
+                    goodsItem.Consignor_Address_postcode = null;
+                    goodsItem.Consignor_Address_country = null;
+                }
             }
 
             if (!gcGI_Consignee.Enabled)
@@ -86,12 +88,15 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
                 teGI_Consignee_Address_city.Text = "";
                 teGI_Consignee_Address_postcode.Text = "";
                 gcGI_Consignee_Address_country.Text = "";
-                goodsItem.Consignee_name = null;
-                goodsItem.Consignee_identificationNumber = null;
-                goodsItem.Consignee_Address_streetAndNumber = null;
-                goodsItem.Consignee_Address_city = null;
-                goodsItem.Consignee_Address_postcode = null;
-                goodsItem.Consignee_Address_country = null;
+                if (goodsItem != null)
+                {
+                    goodsItem.Consignee_name = null;
+                    goodsItem.Consignee_identificationNumber = null;
+                    goodsItem.Consignee_Address_streetAndNumber = null;
+                    goodsItem.Consignee_Address_city = null;
+                    goodsItem.Consignee_Address_postcode = null;
+                    goodsItem.Consignee_Address_country = null;
+                }
             }
 
             // The shipment-level blocks write to vvyvoz rather than to the goods item, so they run
