@@ -473,7 +473,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
             this.teRepresentative_ContactPerson_eMailAddress.Location = new System.Drawing.Point(162, 123);
             this.teRepresentative_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teRepresentative_ContactPerson_eMailAddress.Name = "teRepresentative_ContactPerson_eMailAddress";
-            this.teRepresentative_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teRepresentative_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teRepresentative_ContactPerson_eMailAddress.Size = new System.Drawing.Size(154, 20);
             this.teRepresentative_ContactPerson_eMailAddress.TabIndex = 4;
             // 
@@ -625,7 +625,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
             this.teDeclarant_ContactPerson_eMailAddress.Location = new System.Drawing.Point(109, 226);
             this.teDeclarant_ContactPerson_eMailAddress.Margin = new System.Windows.Forms.Padding(2);
             this.teDeclarant_ContactPerson_eMailAddress.Name = "teDeclarant_ContactPerson_eMailAddress";
-            this.teDeclarant_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+            this.teDeclarant_ContactPerson_eMailAddress.Properties.MaxLength = 256;
             this.teDeclarant_ContactPerson_eMailAddress.Size = new System.Drawing.Size(207, 20);
             this.teDeclarant_ContactPerson_eMailAddress.TabIndex = 16;
             // 
