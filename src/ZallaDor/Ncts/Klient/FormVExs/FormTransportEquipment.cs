@@ -106,6 +106,10 @@ namespace ZallaDor.Ncts.Klient.FormVExs
             #region Seal
             // Clear then re-add replaces the whole contents, so items removed in the dialog are
             // dropped from Data as well.
+            if (Data.Seal == null)
+            {
+                Data.Seal = new List<Seal>();
+            }
             Data.Seal.Clear();
             foreach (var addedSeal in _formData.Seal)
             {
@@ -114,6 +118,10 @@ namespace ZallaDor.Ncts.Klient.FormVExs
             #endregion
             
             #region GoodsReference
+            if (Data.GoodsReference == null)
+            {
+                Data.GoodsReference = new List<GoodsReference>();
+            }
             Data.GoodsReference.Clear();
             foreach (var addedGoodsReference in _formData.GoodsReference)
             {
