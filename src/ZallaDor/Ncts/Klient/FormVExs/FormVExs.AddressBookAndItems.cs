@@ -439,6 +439,9 @@ namespace ZallaDor.Ncts.Klient.FormVExs
             dokument.Consignment_ConsignmentItem.RemoveAt(index1);
             dokument.Consignment_ConsignmentItem.Insert(index2, i1);
 
+            gridConsignmentItem.DataSource = null;
+            gridConsignmentItem.DataSource = dokument.Consignment_ConsignmentItem;
+
             v.FocusedRowHandle = h1 + 1;
         }
 
