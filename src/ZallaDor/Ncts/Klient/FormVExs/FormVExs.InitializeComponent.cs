@@ -638,7 +638,7 @@ public partial class FormVExs : XtraForm, IDocumentForm
         ((Control)this.teConsignment_LocationOfGoods_ContactPerson_eMailAddress).Location = new Point(164, 563);
         ((Control)this.teConsignment_LocationOfGoods_ContactPerson_eMailAddress).Margin = new Padding(2);
         ((Control)this.teConsignment_LocationOfGoods_ContactPerson_eMailAddress).Name = "teConsignment_LocationOfGoods_ContactPerson_eMailAddress";
-        this.teConsignment_LocationOfGoods_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+        this.teConsignment_LocationOfGoods_ContactPerson_eMailAddress.Properties.MaxLength = 256;
         ((Control)this.teConsignment_LocationOfGoods_ContactPerson_eMailAddress).Size = new Size(345, 20);
         ((Control)this.teConsignment_LocationOfGoods_ContactPerson_eMailAddress).TabIndex = 18;
         ((Control)this.labelControl89).Location = new Point(10, 541);
