@@ -545,7 +545,7 @@ namespace ZallaDor.Ncts.Klient.FormVExs
 			((Control)teRepresentativeAtLodgement_ContactPerson_eMailAddress).Location = new Point(161, 130);
 			((Control)teRepresentativeAtLodgement_ContactPerson_eMailAddress).Margin = new Padding(2);
 			((Control)teRepresentativeAtLodgement_ContactPerson_eMailAddress).Name = "teRepresentativeAtLodgement_ContactPerson_eMailAddress";
-			teRepresentativeAtLodgement_ContactPerson_eMailAddress.Properties.MaxLength = 17;
+			teRepresentativeAtLodgement_ContactPerson_eMailAddress.Properties.MaxLength = 256;
 			((Control)teRepresentativeAtLodgement_ContactPerson_eMailAddress).Size = new Size(262, 20);
 			((Control)teRepresentativeAtLodgement_ContactPerson_eMailAddress).TabIndex = 4;
 			((Control)labelControl9).Location = new Point(7, 108);
