@@ -368,7 +368,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             frm.ShowDialog(this);
             if (frm.DialogResult == DialogResult.OK)
             {
-                ((G)vyvoz.G[IndexPoložkyZboží]).GZEM[gridZemedelskaPolitika.CurrentRowIndex] = new GZEM(frm.txtGZEM01.Text, frm.txtGZEM03.Text, (DesetinneCislo)frm.txtGZEM02.Text, frm.txtGZEM04.Text);
+                ((G)vyvoz.G[IndexPoložkyZboží]).GZEM[gridZemedelskaPolitika.CurrentRowIndex] = new GZEM(frm.txtGZEM01.Text.Length > 0 ? frm.txtGZEM01.Text.Trim() : null, frm.txtGZEM03.Text.Length > 0 ? frm.txtGZEM03.Text.Trim() : null, frm.txtGZEM02.Text.Length > 0 ? (DesetinneCislo)frm.txtGZEM02.Text : new DesetinneCislo(), frm.txtGZEM04.Text.Length > 0 ? frm.txtGZEM04.Text.Trim() : null);
             }
             frm.Dispose();
             int previousGridZemedelskaPolitikaIndex = gridZemedelskaPolitika.CurrentRowIndex;
