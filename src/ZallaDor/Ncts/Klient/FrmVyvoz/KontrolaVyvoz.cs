@@ -463,7 +463,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 if (vyvoz.H15 != null) pocetZatrzeni++;
 
                 if (pocetZatrzeni>1) spatnosti += "<li>Kód sjednaného umístění zboží při odjezdu + Sjednané umístění zboží při odjezdu + Kód schváleného umístění zboží při odjezdu + Pracoviště celního úřadu při odjezdu: QP92</li>\n<br><div class=\"vysvetleni\">Najednou smí být vyplněn pouze jeden z těchto elementů.</div>";
-                if(vyvoz.H43 <0 || vyvoz.H43 >99) spatnosti += "<li>Položky celkem: PR22</li>\n<br><div class=\"vysvetleni\">Počet položek musí být minimálně 1 a maximálně 999.</div>";
+                if(vyvoz.H43 <1 || vyvoz.H43 >999) spatnosti += "<li>Položky celkem: PR22</li>\n<br><div class=\"vysvetleni\">Počet položek musí být minimálně 1 a maximálně 999.</div>";
                 if (vyvoz.H45 <= 0) spatnosti += "<li>Hrubá hmotnost celkem: TR0021</li>\n<br><div class=\"vysvetleni\">Hodnota tohoto elementu musí být větší než nula.</div>";
                 if (vyvoz.SI01.IsSet && vyvoz.SI01 <= 0) spatnosti += "<li>Počet závěr: TR0021</li>\n<br><div class=\"vysvetleni\">Hodnota tohoto elementu musí být větší než nula.</div>";
                 if (vyvoz.H65.IsSet && vyvoz.H65 == 1 && (!vyvoz.CRES03.IsSet))  spatnosti += "<li>Lhůta předložení zboží na CÚ výstupu:</li>\n<br><div class=\"vysvetleni\">Při použití zjednodušeného postupu musí být element vyplněn.</div>"; 
