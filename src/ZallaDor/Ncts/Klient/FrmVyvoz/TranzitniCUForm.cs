@@ -16,6 +16,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 			this.cmbTranzitniCU.DisplayMember = "CELU";
 			this.cmbTranzitniCU.ValueMember = "CELU";
 			this.cmbTranzitniCU.Leave += new EventHandler(this.cmbTranzitniCU_Leave);
+			this.btnUlozit.Enabled = false;
 		}
 		/// <summary>
 		/// Save is enabled only when the combo is left with a non-empty office code selected.
