@@ -349,6 +349,20 @@ namespace PostLine.Tests
             connection.SmažTcpVydané((int)tcpv.Id);
         }
 
+        // The list's filter by vehicle plate (SPZ) finds the declaration whose means of transport at departure (QSPV01) has it.
+        [Fact]
+        public void TcpVydane_FilteredByPlate_IsInTheList()
+        {
+            string spz = "SPZ" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            var t = new ZallaDor.Ncts.Klient.Tcp.TcpVydane(server.Číselníky) { Nazev = "TcpVydane SPZ" };
+            t.H43 = 0;
+            t.QSPV.Add(new QSPV(spz, "CZ"));
+            int id = connection.VložTcpVydané(t.ToString()).Id;
+            DataTable seznam = DatabaseRef.db.NačtiSeznamTcpVydané(connection.Uživatel, new Filtr { SPZ = spz });
+            Assert.Equal(id, Convert.ToInt32(Assert.Single(seznam.Rows.Cast<DataRow>())["Id"]));
+            connection.SmažTcpVydané(id);
+        }
+
         // Kontrola of the old departure names the office of departure (CÚ odeslání, picked on "CÚ, závěry, zajištění")
         // while it is empty, and no more once it is picked; the approved location of goods (H07) stays empty.
         [Fact]
