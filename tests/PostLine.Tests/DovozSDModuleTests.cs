@@ -96,6 +96,29 @@ namespace PostLine.Tests
             Assert.Single(Databáze().NactiSeznamDokladu(connection.Uživatel, null, TypDokladu.DovozZNH).Rows.Cast<DataRow>(), r => r["Nazev"] as string == název + " upr");
         }
 
+        // The ZNH module's other editor (ModulDovozZNHController opens FormDovozZD): with the undelivered shipments grid
+        // sorted by MRN, the row the user clicks is the one its detail editors show and write back to.
+        [Fact]
+        public void DovozZD_SortedUndeliveredShipments_TheClickedRowIsEdited()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDovozZNH.FormDovozZD(connection, Databáze(), server.Číselníky, new DataSet(), mainForm);
+            Action<string> klik = h => form.GetType().GetMethod(h, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            var mrn = (Control)Field(form, "txtUG01");
+            klik("btnUGAdd_Click");
+            mrn.Text = "B";
+            klik("btnUGAdd_Click");
+            mrn.Text = "A";
+            klik("UG_Validated");
+            ((DevExpress.XtraGrid.Columns.GridColumn)Field(form, "coldcUG01")).SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+            var gvUG = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvUG");
+            gvUG.FocusedRowHandle = 0;
+            Assert.Equal("A", mrn.Text);
+            mrn.Text = "A2";
+            gvUG.FocusedRowHandle = 1;
+            Assert.Equal(new object[] { "B", "A2" }, ((DataTable)Field(form, "dtUG")).Rows.Cast<DataRow>().Select(r => r["dcUG01"]));
+            form.Dispose();
+        }
+
         // Výběr – kopie do nového (ModulDovozSDController.OnVyberKopieDoNovy): each selected declaration is converted
         // (ConvertDovozSD.ToEFC, a DovozDU) and added under TypDokladu.DovozDU, the type DocAdd stores a DovozDU under.
         [Fact]
