@@ -109,12 +109,12 @@ namespace ZallaDor.Ncts.Klient
                 Rows[index]["QDORS01"] = value.QDORS01;
                 Rows[index]["QDORS01LNG"] = value.QDORS01LNG;
                 Rows[index]["QDORS02"] = value.QDORS02;
-                // When the language code has no match, the previous description stays.
+                // When the language code has no match, the description is cleared.
                 DataRow[] select = ciselniky.Tables["jazyk"].Select("JAZYK = '" + value.QDORS01LNG + "'");
                 if (select.Length > 0)
                     Rows[index]["txQDORS01LNG"] = select[0]["POPIS"];
-                // A null country code clears the country description; a null language code does
-                // not clear its description.
+                else Rows[index]["txQDORS01LNG"] = DBNull.Value;
+                // A null country code clears the country description.
                 if (value.QDORS02 != null)
                 {
                     select = ciselniky.Tables["zeme"].Select("ZEME = '" + value.QDORS02 + "'");
