@@ -112,13 +112,12 @@ namespace ZallaDor.Ncts.Klient
                 Rows[index]["HDOPRH01N"] = value.HDOPRH01N;
                 Rows[index]["HDOPRH01NLNG"] = value.HDOPRH01NLNG;
                 Rows[index]["HDOPRH02N"] = value.HDOPRH02N;
-                // When the language code has no match, the old description is kept rather than
-                // cleared.
+                // When the language code has no match, the description is cleared.
                 DataRow[] select = ciselniky.Tables["jazyk"].Select("JAZYK = '" + value.HDOPRH01NLNG + "'");
                 if (select.Length > 0)
                     Rows[index]["txHDOPRH01NLNG"] = select[0]["POPIS"];
-                // Unlike the language description, a null country code clears the stored country
-                // description.
+                else Rows[index]["txHDOPRH01NLNG"] = DBNull.Value;
+                // A null country code clears the stored country description.
                 if (value.HDOPRH02N != null)
                 {
                     select = ciselniky.Tables["zeme"].Select("ZEME = '" + value.HDOPRH02N + "'");
