@@ -291,6 +291,21 @@ namespace PostLine.Tests
             }
         }
 
+        // CRES14 and CRES10 of an old Vývoz (simplified procedure, ModulVyvozController sends them) stay stored: the
+        // module reads the document back before it sends it.
+        [Fact]
+        public void Vyvoz_Old_StoredWithCres14AndCres10_ReadsThemBack()
+        {
+            var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(server.Číselníky) { Nazev = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                Stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano, VlastnikId = (ZallaDor.Common.CeleCislo)(long)connection.Uživatel.Id,
+                H43 = (ZallaDor.Common.CeleCislo)(long)0, CRES14 = "A1", CRES10 = (ZallaDor.Common.CeleCislo)(long)1 };
+            int id = (int)connection.VložVyvoz(vyvoz.ToString()).Id;
+
+            var stored = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(server.Číselníky, connection.NačtiVyvoz(id));
+            Assert.Equal("A1", stored.CRES14);
+            Assert.Equal("1", stored.CRES10.ToString());
+        }
+
         // Kopie do CMR / Kopie do EUR.1 of a Vývoz v2: the CMR and EUR.1 lists show the state the copies are stored in.
         [Fact]
         public void Vyvoz_v2_CopiesToCmrAndEur1_ListTheirState()
