@@ -154,11 +154,11 @@ namespace ZallaDor.Ncts.Klient.FormCMR
             {
                 _CMRModel.G.RemoveAt(radek);
             }
-            // Keeps _ActualPage on an existing page. For example, with 24 rows, deleting page 2
-            // leaves 16 rows, and 2 >= 16/8, so the view moves to page 1. An empty list resets to
-            // page 0.
+            // Keeps _ActualPage on an existing page, a last part page included. For example, with
+            // 24 rows, deleting page 2 leaves 16 rows, and 2 >= 16/8, so the view moves to page 1.
+            // An empty list resets to page 0.
             if (_CMRModel.G.Count == 0) _ActualPage = 0;
-            else if (_ActualPage >= (_CMRModel.G.Count / 8)) _ActualPage = (_CMRModel.G.Count / 8) - 1;
+            else if (_ActualPage >= ((_CMRModel.G.Count + 7) / 8)) _ActualPage = ((_CMRModel.G.Count + 7) / 8) - 1;
             this.SetDetailPageControls(_ActualPage);
         }
 
@@ -298,9 +298,10 @@ namespace ZallaDor.Ncts.Klient.FormCMR
         {
             this.simpleButton_PrevPage.Enabled = _ActualPage > 0;
             this.simpleButton_FirstPage.Enabled = this.simpleButton_PrevPage.Enabled;
-            // Next and Last are enabled only while another full page of eight rows follows. For
-            // example, on page 1 of 24 rows, 2 < 3 is true.
-            this.simpleButton_NextPage.Enabled = (_ActualPage + 1) < (_CMRModel.G.Count / 8);
+            // Next and Last are enabled while any row follows the current page, also on a last
+            // part page. For example, on page 1 of 24 rows, 2 < 3 is true, and on page 0 of 10
+            // rows, 1 < 2.
+            this.simpleButton_NextPage.Enabled = (_ActualPage + 1) < ((_CMRModel.G.Count + 7) / 8);
             this.simpleButton_LastPage.Enabled = this.simpleButton_NextPage.Enabled;
 
             // After every page change, focus goes to the first goods-line field.
@@ -609,8 +610,9 @@ namespace ZallaDor.Ncts.Klient.FormCMR
         private void simpleButton_LastPage_Click(object sender, EventArgs e)
         {
             SaveActualPage();
-            // Integer division gives the last full page. For example, 24 rows gives page 2.
-            _ActualPage = (_CMRModel.G.Count / 8) - 1;
+            // The last page, a part page included. For example, 24 rows gives page 2, and 10
+            // rows gives page 1.
+            _ActualPage = ((_CMRModel.G.Count + 7) / 8) - 1;
             this.SetDetailPageControls(_ActualPage);
         }
         #endregion
