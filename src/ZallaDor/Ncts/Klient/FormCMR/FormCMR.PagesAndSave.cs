@@ -460,6 +460,7 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                     else if (result == System.Windows.Forms.DialogResult.Cancel)
                     {
                         e.Cancel = true;
+                        return;
                     }
                 }
                 else
@@ -470,8 +471,8 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                     // Tím, že to neuložíme a odstraníme, se pokračuje v procesu uzavření celé aplikace
                     this._MainForm.Closing -= this.FormMain_Closing;
                 }
-                // Runs on every path that passed validation, including Cancel, so after this the
-                // main window closes without asking about this document again.
+                // Runs on every path that passed validation except Cancel, so after this the main
+                // window closes without asking about this document again.
                 this._MainForm.Closing -= this.FormMain_Closing;
             }
             else
