@@ -317,10 +317,9 @@ namespace ZallaDor.Ncts.Klient.FormCMR
             textEdit_G810.Text = g.G10;
             textEdit_G806.Text = g.G06.IsSet ? g.G06.ToString() : "";
 
-            // The page count is G.Count / 8, which is exact only because the padding above keeps
-            // the row count a multiple of eight for the shown page.
-            labelControl_DetalHeader.Text = string.Format("Strana č. {0} z {1}", _ActualPage + 1, _CMRModel.G.Count / 8);
-            labelControl_DetailCounter.Text = string.Format("{0} / {1}", _ActualPage + 1, _CMRModel.G.Count / 8);
+            // The page count rounds up, so a last part page after the shown one is counted too.
+            labelControl_DetalHeader.Text = string.Format("Strana č. {0} z {1}", _ActualPage + 1, (_CMRModel.G.Count + 7) / 8);
+            labelControl_DetailCounter.Text = string.Format("{0} / {1}", _ActualPage + 1, (_CMRModel.G.Count + 7) / 8);
             // Filling the editors above fires TextChanged and sets the flag, so it is cleared only
             // after all rows are shown.
             _IsActualPageDataChanged = false;
@@ -469,11 +468,11 @@ namespace ZallaDor.Ncts.Klient.FormCMR
             {
                 _ActualPage = 0;
             }
-            else if (_ActualPage >= _CMRModel.G.Count / 8)
+            else if (_ActualPage >= (_CMRModel.G.Count + 7) / 8)
             {
                 // Deleting the last page moves back one page. Example: 24 rows, page 2 deleted, 16
                 // rows remain, 16 / 8 = 2, so page 1 is shown.
-                _ActualPage = (_CMRModel.G.Count / 8) - 1;
+                _ActualPage = ((_CMRModel.G.Count + 7) / 8) - 1;
             }
 
             SetDetailPageControls(_ActualPage);
@@ -612,9 +611,9 @@ namespace ZallaDor.Ncts.Klient.FormCMR
             simpleButton_PrevPage.Enabled = _ActualPage > 0;
             simpleButton_FirstPage.Enabled = simpleButton_PrevPage.Enabled;
 
-            // Next is enabled only when another full page of eight rows follows. Example: 16 rows
-            // on page 0 gives 1 < 2, enabled.
-            simpleButton_NextPage.Enabled = _ActualPage + 1 < _CMRModel.G.Count / 8;
+            // Next is enabled when any row follows the current page. Example: 16 rows on page 0
+            // gives 1 < 2, enabled, and so do 10 rows.
+            simpleButton_NextPage.Enabled = _ActualPage + 1 < (_CMRModel.G.Count + 7) / 8;
             simpleButton_LastPage.Enabled = simpleButton_NextPage.Enabled;
 
             // Moves the caret to the first goods field after every page change.
@@ -965,8 +964,8 @@ namespace ZallaDor.Ncts.Klient.FormCMR
         private void simpleButton_LastPage_Click(object sender, EventArgs e)
         {
             SaveActualPage();
-            // The last page index is G.Count / 8 - 1; 24 rows give page 2.
-            _ActualPage = (_CMRModel.G.Count / 8) - 1;
+            // The last page index counts a part page too; 24 rows give page 2, 10 rows page 1.
+            _ActualPage = ((_CMRModel.G.Count + 7) / 8) - 1;
             SetDetailPageControls(_ActualPage);
         }
         
