@@ -634,11 +634,11 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                 // Editor contents must be copied into the model before serialising, or the saved
                 // text would miss unsaved edits.
                 UpdateCMR();
-                // The baseline is updated here so the closing handlers see no change after a
-                // successful save.
-                _ObsahDokladu = _CMRModel.ToString();
+                // The text becomes the baseline _ObsahDokladu only once the server accepts it, so
+                // after a failed save the closing handlers still see the edits as unsaved.
+                string obsahDokladu = _CMRModel.ToString();
 
-                DokladyHelper.WriteStringToFile(_ObsahDokladu, @"c:\temp\cmr.xml");
+                DokladyHelper.WriteStringToFile(obsahDokladu, @"c:\temp\cmr.xml");
 
                 // A set Id means the declaration already exists on the server and is updated;
                 // otherwise it is inserted.
@@ -646,7 +646,8 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                 {
                     try
                     {
-                        _Server.UpravCMR(_ObsahDokladu);
+                        _Server.UpravCMR(obsahDokladu);
+                        _ObsahDokladu = obsahDokladu;
                     }
                     catch (ApplicationException)
                     {
@@ -659,7 +660,7 @@ namespace ZallaDor.Ncts.Klient.FormCMR
                 {
                     // The insert returns the stored document, which is parsed again so the model
                     // gets the Id assigned by the server; later saves then take the update path.
-                    _ObsahDokladu = _Server.VlozCMR(_ObsahDokladu);
+                    _ObsahDokladu = _Server.VlozCMR(obsahDokladu);
                     _CMRModel = CMR.Parse(_CodeLists, _ObsahDokladu);
                 }
 
