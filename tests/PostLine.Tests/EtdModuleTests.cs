@@ -47,6 +47,29 @@ namespace PostLine.Tests
             form.Dispose();
         }
 
+        // A stored CMR whose goods rows end in a part page (ten rows), as the module opens it: page one tells of the
+        // second page, and deleting page one leaves the last two rows on page one.
+        [Fact]
+        public void Cmr_WithTenGoodsRows_CountsTheSecondPage_AndDeletesTheFirst()
+        {
+            var nový = new ZallaDor.Ncts.Klient.FormCMR.FormCMR(connection, server.Číselníky, new DataSet(), mainForm);
+            Type(nový, "textEdit_DocumentName", "CMR " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            // The new document shows page one, eight rows; two more make ten.
+            var řádky = ((ZallaDor.Ncts.Klient.VyvozCMR.CMR)Field(nový, "_CMRModel")).G;
+            řádky.Add(new ZallaDor.Ncts.Klient.VyvozCMR.G("Zbozi I", new ZallaDor.Common.DesetinneCislo(), "", new ZallaDor.Common.DesetinneCislo()));
+            řádky.Add(new ZallaDor.Ncts.Klient.VyvozCMR.G("Zbozi J", new ZallaDor.Common.DesetinneCislo(), "", new ZallaDor.Common.DesetinneCislo()));
+            Call(nový, "SaveDocument");
+            int id = (int)((ZallaDor.Ncts.Klient.VyvozCMR.CMR)Field(nový, "_CMRModel")).Id;
+            nový.Dispose();
+
+            var form = new ZallaDor.Ncts.Klient.FormCMR.FormCMR(connection, server.Číselníky, new DataSet(), mainForm, id);
+            Assert.Equal("Strana č. 1 z 2", ((Control)Field(form, "labelControl_DetalHeader")).Text);
+            Call(form, "DeleteActualPage");
+            Assert.Equal("Zbozi I", ((Control)Field(form, "textEdit_G104")).Text);
+            Assert.Equal("Strana č. 1 z 1", ((Control)Field(form, "labelControl_DetalHeader")).Text);
+            form.Dispose();
+        }
+
         static DataRow Row(DataTable seznam, string název) => seznam.Rows.Cast<DataRow>().Single(r => (string)r["Nazev"] == název);
 
         static string Název(string modul) => modul + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
