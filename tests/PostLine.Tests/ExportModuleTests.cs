@@ -144,6 +144,30 @@ namespace PostLine.Tests
             form.Dispose();
         }
 
+        // The price form of the v2 export editor: a discount spread again after a sum button replaces the first one in
+        // the item prices; it is not added on top.
+        [Fact]
+        public void Vyvoz_v2_Ceny_DiscountSpreadAgainAfterASum_IsCountedOnce()
+        {
+            var vvyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz
+            {
+                GoodsShipment_GoodsItem = new System.Collections.Generic.List<ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem>
+                {
+                    new ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem { declarationGoodsItemNumber = 1, Metadata_Cena = 1000m },
+                    new ZallaDor.PostLine.DataEF.Models.VVyvoz.GoodsItem { declarationGoodsItemNumber = 2, Metadata_Cena = 3000m },
+                }
+            };
+            var form = new ZallaDor.Ncts.Klient.FormVVyvoz.FormCeny(server.Číselníky, vvyvoz);
+            ((System.Windows.Forms.Control)Field(form, "txtDiscount")).Text = "100";
+            Click(form, "btnDiscountRozpCena_Click");
+            Click(form, "btnH45Sum_Click");
+            Click(form, "btnDiscountRozpCena_Click");
+            Click(form, "btnPouzit_Click");
+
+            Assert.Equal(4100m, vvyvoz.GoodsShipment_GoodsItem.Sum(i => i.Metadata_Cena.Value));
+            form.Dispose();
+        }
+
         [Fact]
         public void Vystup_SavedFromTheEditorThroughTheServer_IsInTheModulesList()
         {
