@@ -235,11 +235,10 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             frmTaricPopis.Icon = Icon;
             frmTaricPopis.ShowDialog(this);
             if (frmTaricPopis.DialogResult == DialogResult.OK) {
-                // The tariff code is cut to its first 8 characters. A non-empty code shorter than
-                // 8 characters makes Substring throw.
+                // The tariff code is cut to its first 8 characters. A shorter code is kept whole.
                 txtG02.Text = frmTaricPopis.TaricKod?.TrimEnd();
                 if (txtG02.Text.Length > 0)
-                    txtG02.Text = txtG02.Text.Substring(0, 8);
+                    txtG02.Text = txtG02.Text.Substring(0, Math.Min(8, txtG02.Text.Length));
                 txtG04.Text = frmTaricPopis.Popis;
                 txtGZB01MJ.Text = cis.GetHSMeasurementUnit2(txtG02.Text);
             }
