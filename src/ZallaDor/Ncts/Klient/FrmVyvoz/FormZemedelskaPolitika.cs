@@ -242,11 +242,12 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
 		public FormZemedelskaPolitika(Ciselniky cis, GZEM gzem)
 		{
 			InitializeComponent();
-            // Throws if gzem is null; each field is shown as its ToString text.
-            this.txtGZEM01.Text = gzem.GZEM01.ToString();
-			this.txtGZEM03.Text = gzem.GZEM03.ToString();
-			this.txtGZEM02.Text = gzem.GZEM02.ToString();
-			this.txtGZEM04.Text = gzem.GZEM04.ToString();
+            // Throws if gzem is null. A field left empty (null text, unset quantity) is shown
+            // empty, as the add path stores it.
+            this.txtGZEM01.Text = gzem.GZEM01;
+			this.txtGZEM03.Text = gzem.GZEM03;
+			if (gzem.GZEM02.IsSet) this.txtGZEM02.Text = gzem.GZEM02.ToString();
+			this.txtGZEM04.Text = gzem.GZEM04;
 			BindEvents();
 		}	// konec konstruktoru
 	}
