@@ -716,6 +716,36 @@ namespace PostLine.Tests
             Assert.Equal(new[] { "CT", "ZN 44", "7" }, new[] { gp.GP03, gp.GP01, gp.GP04.ToString() });
         }
 
+        // An agricultural policy entry added with only its code, then opened with Upravit and saved as it is: the
+        // quantity left empty stays unset.
+        [Fact]
+        public void Vyvoz_AgriculturalPolicyEntryWithoutQuantity_IsSavedFromUpravit()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmVyvoz.FormVyvoz(false, connection, server.Číselníky, new DataSet(), mainForm);
+            System.Windows.Forms.Control stránka = (System.Windows.Forms.Control)Field(form, "gridZemedelskaPolitika");
+            while (!(stránka is System.Windows.Forms.TabPage)) stránka = stránka.Parent;
+            form.Show();
+            ((System.Windows.Forms.TabControl)stránka.Parent).SelectedTab = (System.Windows.Forms.TabPage)stránka;
+            System.Windows.Forms.Application.DoEvents();
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.FrmVyvoz.FormZemedelskaPolitika>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    if (dialog.txtGZEM01.Text == "") dialog.txtGZEM01.Text = "AB";
+                    dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                časovač.Start();
+                Click(form, "btnZemedelskaPolitikaPridat_Click");
+                Click(form, "btnZemedelskaPolitikaUpravit_Click");
+            }
+            var gzem = (ZallaDor.Ncts.Klient.Vyvoz.GZEM)Assert.Single(((ZallaDor.Ncts.Klient.Vyvoz.G)((ZallaDor.Ncts.Klient.Vyvoz.VyvozData)Field(form, "vyvoz")).G[0]).GZEM);
+            Assert.Equal("AB", gzem.GZEM01);
+            Assert.False(gzem.GZEM02.IsSet);
+            form.Dispose();
+        }
+
         // The old Manifest saved with Uložit and then closed with Zavřít asks nothing ("Přejete si uložit provedené
         // změny?"): nothing changed since the save.
         [Fact]
