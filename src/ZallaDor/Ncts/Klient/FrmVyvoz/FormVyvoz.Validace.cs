@@ -603,8 +603,9 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
       }
     }
     /// <summary>
-    /// Every character must satisfy Char.IsLetterOrDigit; an empty field passes because the loop
-    /// never runs.
+    /// Every character must be ASCII and satisfy Char.IsLetterOrDigit, so a letter with diacritics
+    /// fails; upper case comes from the boxes' CharacterCasing. An empty field passes because the
+    /// loop never runs.
     /// </summary>
     private void pr84_Validating(object sender, CancelEventArgs ea)
     {
