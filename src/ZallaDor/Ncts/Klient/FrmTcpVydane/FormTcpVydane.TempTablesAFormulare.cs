@@ -247,7 +247,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 
 		/// <summary>
 		/// Save is disabled for both a null and an empty selected value. The check only runs when
-		/// focus leaves the combo, so Save starts out enabled.
+		/// focus leaves the combo, so Save starts out disabled.
 		/// </summary>
 		private void cmbTranzitniCU_Leave(object sender, EventArgs ea)
 		{
@@ -276,6 +276,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			cmbTranzitniCU.AddColumn("POPIS", 150, "Název CÚ");
 			cmbTranzitniCU.AddColumn("ULICE", 150, "Ulice");
 			cmbTranzitniCU.Leave +=new EventHandler(cmbTranzitniCU_Leave);
+			btnUlozit.Enabled = false;
 		}
 	}
 
