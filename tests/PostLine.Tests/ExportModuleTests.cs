@@ -245,6 +245,17 @@ namespace PostLine.Tests
             form.Dispose();
         }
 
+        // The old Vývoz's Kontrola allows 1 to 999 goods items (PR22), as its message says.
+        [Fact]
+        public void Vyvoz_Old_Kontrola_ReportsPR22ForNoItemsButNotFor150Items()
+        {
+            var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(server.Číselníky) { H43 = (ZallaDor.Common.CeleCislo)(long)150 };
+            Assert.DoesNotContain("PR22", new ZallaDor.Ncts.Klient.FrmVyvoz.KontrolaVyvoz(vyvoz, server.Číselníky, connection.Uživatel).HtmlReport);
+
+            vyvoz.H43 = (ZallaDor.Common.CeleCislo)(long)0;
+            Assert.Contains("PR22", new ZallaDor.Ncts.Klient.FrmVyvoz.KontrolaVyvoz(vyvoz, server.Číselníky, connection.Uživatel).HtmlReport);
+        }
+
         [Fact]
         public void Vyvoz_v2_Validation_AsksForTheEmptyCustomsOfficeOfExport()
         {
