@@ -53,7 +53,7 @@ namespace PostLine.Tests
         public void Cmr_WithTenGoodsRows_CountsTheSecondPage_AndDeletesTheFirst()
         {
             var nový = new ZallaDor.Ncts.Klient.FormCMR.FormCMR(connection, server.Číselníky, new DataSet(), mainForm);
-            Type(nový, "textEdit_DocumentName", "CMR " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Type(nový, "textEdit_DocumentName", Název("CMR"));
             // The new document shows page one, eight rows; two more make ten.
             var řádky = ((ZallaDor.Ncts.Klient.VyvozCMR.CMR)Field(nový, "_CMRModel")).G;
             řádky.Add(new ZallaDor.Ncts.Klient.VyvozCMR.G("Zbozi I", new ZallaDor.Common.DesetinneCislo(), "", new ZallaDor.Common.DesetinneCislo()));

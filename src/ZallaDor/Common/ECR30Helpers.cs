@@ -80,7 +80,7 @@ namespace ZallaDor.Common
 
             try
             {
-                PodepišXmlZprávu(ref zpráva, obálka, podpisovýCertifikát, isSilent);
+                PodepišXmlZprávu(ref zpráva, obálka, podpisovýCertifikát);
             }
             catch (ApplicationException x)
             {
@@ -117,7 +117,7 @@ namespace ZallaDor.Common
         /// <param name="zpráva">Zpráva</param>
         /// <param name="obálka">Obálka</param>
         /// <param name="podpisovýCertifikát">Podpisový certifikát</param>
-        private static void PodepišXmlZprávu(ref string zpráva, string obálka, string podpisovýCertifikát, bool isSilent = false)
+        private static void PodepišXmlZprávu(ref string zpráva, string obálka, string podpisovýCertifikát)
         {
             zpráva = zpráva.Replace("\r\n", " ").Replace("\uFEFF", "");
             try

@@ -866,9 +866,9 @@ namespace ZallaDor.Ncts.Klient
 								return;
 						}
 					}
-					// Imports are serialised through the static ServerImport.busy flag. A waiter
-					// polls at random intervals of 500 to 2000 ms, so concurrent waiters do not
-					// wake together.
+					// Imports are serialised through the static ServerImport.busy flag, checked and
+					// set under serverImportBusyLock. The waiter that holds the lock polls at random
+					// intervals of 500 to 2000 ms; other waiters wait for the lock.
 					Random random = new System.Random();
 					if (ServerImport.busy)
 					{

@@ -126,7 +126,16 @@ namespace ZallaDor.Ncts.Klient
                     // exactly.
                     if (t == typDokladu && Key == keyValue)
                     {
-                        return n;
+                        // Only the header content is returned; the entry's configuration children
+                        // are left out, so they are not merged into a document.
+                        XmlNode header = n.CloneNode(true);
+                        foreach (string name in new[] { "TypDokladu", "KeyXPath", "Description" })
+                        {
+                            XmlNode cfg = header.SelectSingleNode(name);
+                            if (cfg != null)
+                                header.RemoveChild(cfg);
+                        }
+                        return header;
                     }
                 }
             }
@@ -149,15 +158,7 @@ namespace ZallaDor.Ncts.Klient
             XmlNode header = GetHeader(TypDokladu, Key);
             if (header == null)
                 return originalDoc;
-            // Only the header content is merged; the entry's configuration children are left out.
-            XmlNode headerCopy = header.CloneNode(true);
-            foreach (string name in new[] { "TypDokladu", "KeyXPath", "Description" })
-            {
-                XmlNode cfg = headerCopy.SelectSingleNode(name);
-                if (cfg != null)
-                    headerCopy.RemoveChild(cfg);
-            }
-            string updateDoc = headerCopy.OuterXml;
+            string updateDoc = header.OuterXml;
 
             originalDoc = MergeXML(document, updateDoc);
             return originalDoc;

@@ -43,7 +43,7 @@ namespace ZallaDor.Ncts.Klient
                 // The DECUS comment chunks are joined in the order of their Sequence, compared
                 // as numbers. A comment with no Sequence or
                 // CommentText node throws, which ends in the catch below.
-                IOrderedEnumerable<XmlNode> rhum = p.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                IOrderedEnumerable<XmlNode> rhum = p.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 string json = "";
                 foreach (XmlNode rhus in rhum)
                 {
@@ -112,7 +112,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                IOrderedEnumerable<XmlNode> rhum = p.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                IOrderedEnumerable<XmlNode> rhum = p.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 string json = "";
                 foreach (XmlNode n in rhum)
                 {
@@ -170,7 +170,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                IOrderedEnumerable<XmlNode> rhum = p.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                IOrderedEnumerable<XmlNode> rhum = p.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 string json = "";
                 foreach (XmlNode n in rhum)
                 {
@@ -209,7 +209,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                IOrderedEnumerable<XmlNode> docs = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                IOrderedEnumerable<XmlNode> docs = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 string json = "";
                 foreach (XmlNode doc in docs)
                 {

@@ -243,10 +243,6 @@ namespace ZallaDor.Ncts.Klient
                         doklad.REP07N = (string)GetDocValue(rep_imp, "ExternalReferanceNumber", "REP07N");   //<!-- EORI zastupující osoby (přímé zastoupení) -->
                     }
                 }
-                // Runs after the representative block, so when H16N is "1" the importer EORI takes
-                // REP07N only when it holds a value at this point.
-                if (doklad.H16N == "1" && !string.IsNullOrEmpty(doklad.REP07N))
-                    doklad.TCE07 = doklad.REP07N;
                 var cer = shipment.SelectSingleNode(@"Declarations/Declaration[" + declarationIndex + @"]/ShipmentAddresses/ShipmentAddress[CustomerType=""C""]");
                 if (cer != null)
                 {
@@ -312,7 +308,7 @@ namespace ZallaDor.Ncts.Klient
                 int G01 = 0;
                 // Lines are ordered by the LineNumber as a number, so "2" comes before "10". G01
                 // follows this order.
-                foreach (XmlNode headerLine in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + @"]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
+                foreach (XmlNode headerLine in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + @"]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber")))
                 {
                     commodityHeaderLine = (string)GetDocValue(headerLine, "LineNumber", "LineNumber");
                     G01++;

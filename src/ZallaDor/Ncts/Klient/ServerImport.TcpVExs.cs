@@ -30,7 +30,7 @@ namespace ZallaDor.Ncts.Klient {
             try {
                 // Comment parts are sorted by Sequence as a number. "2" sorts before "10", and the
                 // parts join in that order before the JSON is cut out of them.
-                var declComments = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var declComments = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 string txt = "";
                 foreach(XmlNode comment in declComments) {
                     txt += comment.SelectSingleNode("CommentText").InnerText;
@@ -68,7 +68,7 @@ namespace ZallaDor.Ncts.Klient {
 
         private static void SetDOCS(Tcp.G g, XmlNode p, TcpVydane t) {
             try {
-                var comments = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var comments = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 string txt = "";
                 foreach(XmlNode comment in comments) {
                     txt += comment.SelectSingleNode("CommentText").InnerText;
@@ -457,7 +457,7 @@ namespace ZallaDor.Ncts.Klient {
             // Headers are ordered by LineNumber as a number. The second loop below uses the same
             // ordering so that its index matches the consignment items produced by the conversion;
             // the two must stay the same.
-            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText))) {
+            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber"))) {
                 commodityHeaderLine = (string)GetDocValue(comH, "LineNumber", "LineNumber"); ; //zanesení pro error
 
                 idItem++;
@@ -564,7 +564,7 @@ namespace ZallaDor.Ncts.Klient {
             //Položky
 
             int idItemLocal = 0;
-            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText))) {
+            foreach (XmlNode comH in shipment.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber"))) {
 
                 // The index relies on ToEFC producing one consignment item per commodity header,
                 // in the same order as this loop.

@@ -54,7 +54,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 // Comment fragments are sorted by Sequence as a number, so "2" comes before "10".
-                var commentNodes = nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -91,7 +91,7 @@ namespace ZallaDor.Ncts.Klient
                         // sort on LineNumber. Header i fills GoodsShipment_GoodsItem[i]. More
                         // headers than goods items throws an index exception, which the catch
                         // below turns into a logged "RHU parse".
-                        foreach (XmlNode NodeCH in nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText.Trim())))
+                        foreach (XmlNode NodeCH in nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber")))
                         {
 
                             var gi = v.GoodsShipment_GoodsItem[i];
@@ -141,7 +141,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType=\"CLCUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[ParentType=\"CLCUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -282,7 +282,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -335,7 +335,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -371,7 +371,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = p.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -427,7 +427,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {
@@ -495,7 +495,7 @@ namespace ZallaDor.Ncts.Klient
         {
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                     {
@@ -548,7 +548,7 @@ namespace ZallaDor.Ncts.Klient
             string dodNRCS = "";
             try
             {
-                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                var commentNodes = p.SelectNodes("CommodityEntries/CommodityEntry/Comments/Comment[CommentType=\"CUS\"]").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 var comment = "";
                 foreach (XmlNode cmt in commentNodes)
                 {

@@ -333,7 +333,7 @@ namespace ZallaDor.Ncts.Klient
             // same ordering, so its goods items line up with these G items by index.
             foreach (var itemCommodityHeader in itemShipment.SelectNodes("Declarations/Declaration["
                 + declarationIndex.ToString() + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>()
-                .OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
+                .OrderBy(x => GetIntDocValue(x, "LineNumber")))
             {
                 commodityHeaderLine = (string)GetDocValue(itemCommodityHeader, "LineNumber", "LineNumber");
                 k++;
@@ -602,7 +602,7 @@ namespace ZallaDor.Ncts.Klient
                     vyvoz.GoodsShipment_Consignment_LocationOfGoods_authorisationNumber = (string)GetDocValue(item, "CustomCodeValue", "XXXXX");
                 int goodsItemIndex = 0;
                 foreach (var itemCommodityHeader in itemShipment.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString()
-                    + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
+                    + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber")))
                 {
                     // This relies on the conversion producing one goods item per header in the
                     // same LineNumber order. If there are fewer goods items than headers, indexing

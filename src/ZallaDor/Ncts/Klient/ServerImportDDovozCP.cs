@@ -16,7 +16,7 @@ namespace ZallaDor.Ncts.Klient
                 // to rebuild one JSON text. Sequence is compared as a number, so "2" sorts before
                 // "10".
                 var comments = (from XmlNode xx in node.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]")
-                                orderby int.Parse(xx.SelectSingleNode("Sequence").InnerText)
+                                orderby GetIntDocValue(xx, "Sequence")
                                 select xx).ToList();
 
                 string jsonString = "";
@@ -77,7 +77,7 @@ namespace ZallaDor.Ncts.Klient
                 var nodeHOP = node.SelectSingleNode("Declarations/Declaration[" + declarationIndex + "]/CustomsCodes/CustomsCode[CustomCodeType=\"HOP\"]");
 
                 var comments = (from XmlNode xx in node.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]")
-                                orderby int.Parse(xx.SelectSingleNode("Sequence").InnerText)
+                                orderby GetIntDocValue(xx, "Sequence")
                                 select xx).ToList();
 
                 string jsonString = "";
@@ -123,7 +123,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 var comments = (from XmlNode xx in node.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/Comments/Comment[ParentType=\"DECUS\"]")
-                                orderby int.Parse(xx.SelectSingleNode("Sequence").InnerText)
+                                orderby GetIntDocValue(xx, "Sequence")
                                 select xx).ToList();
 
                 string jsonString = "";

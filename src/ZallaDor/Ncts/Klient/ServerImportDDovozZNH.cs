@@ -199,7 +199,7 @@ namespace ZallaDor.Ncts.Klient
             Decimal? total = 0;
             var nodesCH = nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader");
             var commodityHeaders = from XmlNode xx in nodesCH
-                                   orderby int.Parse(xx.SelectSingleNode("LineNumber").InnerText)
+                                   orderby GetIntDocValue(xx, "LineNumber")
                                    select xx;
             foreach (var commodityHeader in commodityHeaders)
             {
@@ -214,7 +214,7 @@ namespace ZallaDor.Ncts.Klient
             int goodsShipmentItemIndex = 0;
             var nodes = nsh.SelectNodes("Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader");
             var comodityHeaders = from XmlNode xx in nodes
-                                  orderby int.Parse(xx.SelectSingleNode("LineNumber").InnerText)
+                                  orderby GetIntDocValue(xx, "LineNumber")
                                   select xx;
             foreach (var commodityHeader in comodityHeaders)
             {

@@ -244,7 +244,7 @@ namespace ZallaDor.Ncts.Klient
                 // The first pass only adds up item values. The total must be complete before any
                 // item is processed, because the LIM comparison in the second loop decides the
                 // procedure for every item.
-                foreach (XmlNode commodityHeader in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
+                foreach (XmlNode commodityHeader in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber")))
                 {
                     // 6.2.19: sum of items sum value
                     decimal priceItems = (decimal)(DesetinneCislo)GetDocValue(commodityHeader, "CommodityEntries/CommodityEntry/TotalValue", "GHZ02").ToString().TrimStart('0');
@@ -258,7 +258,7 @@ namespace ZallaDor.Ncts.Klient
 
 
                 int lineCount = 0;
-                foreach (XmlNode commodityHeader in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
+                foreach (XmlNode commodityHeader in shipment.SelectNodes(@"Declarations/Declaration[" + declarationIndex + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber")))
                 {
                     #region Items
                     commodityHeaderLine = (string)GetDocValue(commodityHeader, "LineNumber", "LineNumber");
@@ -507,7 +507,7 @@ namespace ZallaDor.Ncts.Klient
             try
             {
                 // Sequence is ordered as a number, so "2" comes before "10".
-                IOrderedEnumerable<XmlNode> nodes = p.SelectNodes(@"CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+                IOrderedEnumerable<XmlNode> nodes = p.SelectNodes(@"CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
                 string jsonString = "";
                 foreach (XmlNode c2 in nodes)
                 {
@@ -759,7 +759,7 @@ namespace ZallaDor.Ncts.Klient
 
         static XmlNodeList GetDOCSItems(XmlNode commodityHeader)
         {
-            IOrderedEnumerable<XmlNode> nodes = commodityHeader.SelectNodes(@"CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("Sequence").InnerText));
+            IOrderedEnumerable<XmlNode> nodes = commodityHeader.SelectNodes(@"CommodityEntries/CommodityEntry/Comments/Comment[ParentType='CLCUS']").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "Sequence"));
             string jsonString = "";
             foreach (XmlNode c2 in nodes)
             {

@@ -269,7 +269,7 @@ namespace ZallaDor.Ncts.Klient
                 int lineNumberInt = 0;
 
                 // Headers are ordered by LineNumber as a number, so "2" comes before "10".
-                foreach (var header in node.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => int.Parse(x.SelectSingleNode("LineNumber").InnerText)))
+                foreach (var header in node.SelectNodes("Declarations/Declaration[" + declarationIndex.ToString() + "]/CommodityHeaders/CommodityHeader").Cast<XmlNode>().OrderBy(x => GetIntDocValue(x, "LineNumber")))
                 {
                     commodityHeaderLine = (string)GetDocValue(header, "LineNumber", "LineNumber");
                     // Goods items are renumbered 1, 2, 3… in sorted order, whatever LineNumber

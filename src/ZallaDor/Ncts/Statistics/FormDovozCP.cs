@@ -1103,7 +1103,7 @@ namespace ZallaDor.Ncts.Statistics
 					tbBtnCollapseAllItems.Enabled = false;
 					tbBtnExport.Enabled = false;
 
-					FormWaitSql frmWaitSql = new FormWaitSql(appServer, TypDokladu.Vydaný, frmFilter.cmbStav.SelectedIndex, frmFilter.deOd.DateTime, frmFilter.deDo.DateTime, "");
+					FormWaitSql frmWaitSql = new FormWaitSql(appServer, TypDokladu.DovozCP, frmFilter.cmbStav.SelectedIndex, frmFilter.deOd.DateTime, frmFilter.deDo.DateTime, "");
 
 					frmWaitSql.ShowDialog(this);
 
@@ -1120,7 +1120,7 @@ namespace ZallaDor.Ncts.Statistics
 						// Loading fills dsTcpv in place on the loader's threads, so the grid is detached
 						// meanwhile and bound again afterwards to pick up the new rows.
 						grdTcpv.DataSource = null;
-						FormLoadData frmLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.Vydaný, dsTcpv, frmWaitSql.listTcp, kodCU, flOdesilatel, flPrijemce, flDeklarant, flZastupce, flHlavniPovinny, frmFilter.deOd.DateTime, flCisloPovoleni, false, flPracoviste, "");
+						FormLoadData frmLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.DovozCP, dsTcpv, frmWaitSql.listTcp, kodCU, flOdesilatel, flPrijemce, flDeklarant, flZastupce, flHlavniPovinny, frmFilter.deOd.DateTime, flCisloPovoleni, false, flPracoviste, "");
 						frmLoadData.Text = this.Text;
 						frmLoadData.Icon = this.Icon;
 						frmLoadData.ShowDialog(this);

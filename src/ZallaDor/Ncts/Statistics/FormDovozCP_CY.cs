@@ -1150,7 +1150,7 @@ namespace ZallaDor.Ncts.Statistics
 					tbBtnExport.Enabled = false;
 
 					// načtení dat z databáze
-					Statistics.FormWaitSql isFormWaitSql = new FormWaitSql(appServer, TypDokladu.TCP, isForm.cmbStav.SelectedIndex, isForm.deOd.DateTime, isForm.deDo.DateTime, "CY");
+					Statistics.FormWaitSql isFormWaitSql = new FormWaitSql(appServer, TypDokladu.DovozCP, isForm.cmbStav.SelectedIndex, isForm.deOd.DateTime, isForm.deDo.DateTime, "CY");
 					isFormWaitSql.ShowDialog(this);
 
 					// No matching documents means nothing is loaded. The method leaves with the
@@ -1164,7 +1164,7 @@ namespace ZallaDor.Ncts.Statistics
 
 					// naplnění dataSetu daty
 					grdTcpv.DataSource = null;
-					Statistics.FormLoadData isFormLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.TCP, dsTcpv, isFormWaitSql.listTcp, kodCU, flOdesilatel, flPrijemce, flDeklarant, flZastupce, flHlavniPovinny, isForm.deOd.DateTime, flCisloPovoleni, false, flPracoviste, "CY");
+					Statistics.FormLoadData isFormLoadData = new FormLoadData(appServer, ciselniky, TypDokladu.DovozCP, dsTcpv, isFormWaitSql.listTcp, kodCU, flOdesilatel, flPrijemce, flDeklarant, flZastupce, flHlavniPovinny, isForm.deOd.DateTime, flCisloPovoleni, false, flPracoviste, "CY");
 					isFormLoadData.Text = this.Text;
 					isFormLoadData.Icon = Icon;
 					isFormLoadData.ShowDialog(this);

@@ -51,11 +51,11 @@ namespace ZallaDor.PostLine.DataEF
                 string hs = f.ZbozovyKod;
                 string cno = "";
                 // A code longer than six characters is split into the six-character HS subheading
-                // and the rest as the combined nomenclature part, e.g. "84713000" gives hs
+                // and the next two as the combined nomenclature part, e.g. "84713000" gives hs
                 // "847130" and cno "00".
                 if(hs.Length > 6)
                 {
-                    cno = hs.Substring(6);
+                    cno = hs.Substring(6, Math.Min(2, hs.Length - 6));
                     hs = hs.Substring(0, 6);
                 }
 

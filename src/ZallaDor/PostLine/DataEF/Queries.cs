@@ -35,12 +35,12 @@ namespace ZallaDor.PostLine.DataEF
                 string s1 = f.ZbozovyKod;
                 string s2 = "";
                 // Goods code splits at six characters: the first six are a prefix of the HS
-                // subheading code, the rest a prefix of the combined nomenclature code. For
+                // subheading code, the next two a prefix of the combined nomenclature code. For
                 // example, "84713000" gives s1 "847130" and s2 "00". A code of six or fewer
                 // characters matches on the subheading alone.
                 if (s1.Length>6)
                 {
-                    s2 = s1.Substring(6);
+                    s2 = s1.Substring(6, Math.Min(2, s1.Length - 6));
                     s1 = s1.Substring(0, 6);
                 }
                 // The subheading and the nomenclature parts must both match on the same

@@ -74,11 +74,11 @@ namespace ZallaDor.PostLine.DataEF
             {
                 var hs = filtr.ZbozovyKod;
                 var cn = "";
-                // The first six characters are matched against the HS subheading, and any
-                // remainder against the CN code. For example "84713000" gives hs "847130" and cn
+                // The first six characters are matched against the HS subheading, and the next
+                // two against the CN code. For example "84713000" gives hs "847130" and cn
                 // "00". A code of six characters or fewer leaves cn empty, so only the HS part is
                 // checked.
-                if (hs.Length > 6) { cn = hs.Substring(6);  hs = hs.Substring(0, 6); }
+                if (hs.Length > 6) { cn = hs.Substring(6, Math.Min(2, hs.Length - 6));  hs = hs.Substring(0, 6); }
                 qs = qs.Where(x => x.Consignment_HouseConsignment.Any(y => y.ConsignmentItem.Any(z => z.Commodity_CommodityCode_harmonizedSystemSubHeadingCode.StartsWith(hs)
                 && (cn == "" || z.Commodity_CommodityCode_combinedNomenclatureCode.StartsWith(cn)))));
             }

@@ -412,8 +412,6 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
             DateTime? d = tcpv.Metadata_NaposledyUpraveno;
             System.Xml.Linq.XDocument xDocS = System.Xml.Linq.XDocument.Parse(tcpv.ToXml(), System.Xml.Linq.LoadOptions.None);
             System.Xml.Linq.XDocument xDocN = System.Xml.Linq.XDocument.Parse(defHeaders1, System.Xml.Linq.LoadOptions.None);
-            // Only the header content is merged; the entry's configuration children are left out.
-            foreach (string name in new[] { "TypDokladu", "KeyXPath", "Description" }) xDocN.Root.Element(name)?.Remove();
             // The location's default headers are applied onto the serialized declaration. The
             // result is then read back into tcpv.
             UpdateOriginal.Xml(xDocS.Document.Root, xDocN.Document.Root, "");

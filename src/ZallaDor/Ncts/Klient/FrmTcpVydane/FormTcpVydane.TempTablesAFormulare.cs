@@ -247,7 +247,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 
 		/// <summary>
 		/// Save is disabled for both a null and an empty selected value. The check only runs when
-		/// focus leaves the combo, so Save starts out disabled.
+		/// focus leaves the combo, so the constructor starts Save disabled.
 		/// </summary>
 		private void cmbTranzitniCU_Leave(object sender, EventArgs ea)
 		{

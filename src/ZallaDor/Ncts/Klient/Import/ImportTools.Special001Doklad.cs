@@ -226,8 +226,6 @@ namespace ZallaDor.Ncts.Klient.Import
 
                                     //Nové hodnoty
                                     XDocument diffXmlDefaultMav = XDocument.Parse(defaultHeaderMav, LoadOptions.None);
-                                    // Only the header content is merged; the entry's configuration children are left out.
-                                    foreach (string name in new[] { "TypDokladu", "KeyXPath", "Description" }) diffXmlDefaultMav.Root.Element(name)?.Remove();
 
                                     UpdateOriginal.Xml(diffXmlMav.Document.Root, diffXmlDefaultMav.Document.Root);
 
@@ -397,8 +395,6 @@ namespace ZallaDor.Ncts.Klient.Import
 
                                         //Nové hodnoty
                                         XDocument diffXmlDefaultDDovozCP = XDocument.Parse(defaultHeaderDDovozCP, LoadOptions.None);
-                                        // Only the header content is merged; the entry's configuration children are left out.
-                                        foreach (string name in new[] { "TypDokladu", "KeyXPath", "Description" }) diffXmlDefaultDDovozCP.Root.Element(name)?.Remove();
 
                                         UpdateOriginal.Xml(diffXmlDDovozCP.Document.Root, diffXmlDefaultDDovozCP.Document.Root);
 
@@ -555,8 +551,6 @@ namespace ZallaDor.Ncts.Klient.Import
 
                                 //Nové hodnoty
                                 XDocument diffXmlDefaultMav = XDocument.Parse(defaultHeaderMav, LoadOptions.None);
-                                // Only the header content is merged; the entry's configuration children are left out.
-                                foreach (string name in new[] { "TypDokladu", "KeyXPath", "Description" }) diffXmlDefaultMav.Root.Element(name)?.Remove();
 
                                 UpdateOriginal.Xml(diffXmlMav.Document.Root, diffXmlDefaultMav.Document.Root);
 
