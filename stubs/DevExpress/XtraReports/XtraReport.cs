@@ -391,7 +391,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The rows a report or detail report prints: its DataMember's list, or its data source's list when DataMember is empty.</summary>
         internal IList Rows(XtraReportBase r, XtraReport root)
         {
-            var source = r.DataSource ?? (r == root ? null : (r.Report as XtraReportBase)?.DataSource ?? root.DataSource);
+            var source = r.DataSource ?? (r == root ? null : r.Report?.DataSource ?? root.DataSource);
             if (source == null) { paths[r] = ""; return new object[] { null }; }
             string member = r.DataMember ?? "";
             paths[r] = member;
