@@ -39,7 +39,7 @@ namespace PostLine.Tests
             Click(form, "btUlozit_Click");
             form.Dispose();
 
-            var row = Assert.Single(((IQueryable)Queries.DocumentSource(connection.Uživatel, TypDokladu.DovozCP).QueryableSource).Cast<CP.DDovozCP>()
+            var row = Assert.Single(Queries.DocumentSource(connection.Uživatel, TypDokladu.DovozCP).QueryableSource.Cast<CP.DDovozCP>()
                 .Where(d => d.Metadata_Nazev == název).ToList());
             Assert.Equal((int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ZPRACOVANO_SP, row.Metadata_Stav);
 

@@ -131,8 +131,8 @@ namespace PostLine.Tests
             mc.Uživatel = connection.Uživatel;
             mc.Číselníky = server.Číselníky;
             mc.Databáze = Databáze();
-            var controller = ((meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController
-                .GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozSD, true, false)).GetModulController;
+            var controller = meltaRex.Controllers.ModulyController
+                .GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozSD, true, false).GetModulController;
             var přidané = new System.Collections.Generic.List<Tuple<object, TypDokladu>>();
             // The document DocAdd gets, kept instead of stored.
             ZallaDor.PostLine.DataEF.QueriesTestSeams.DocAddOverride = (doc, typ) => přidané.Add(Tuple.Create(doc, typ));

@@ -274,7 +274,7 @@ namespace PostLine.Tests
             mc.Uživatel = connection.Uživatel;
             mc.Číselníky = server.Číselníky;
             mc.Databáze = DatabaseRef.db;
-            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(typ, true, false);
+            var modul = meltaRex.Controllers.ModulyController.GetModul(typ, true, false);
             var hlášení = new System.Collections.Generic.List<object>();
             using (var form = new System.Windows.Forms.Form())
             using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
@@ -310,7 +310,7 @@ namespace PostLine.Tests
             string název = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8);
             var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(server.Číselníky) { Nazev = název, Stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano,
                 VlastnikId = (ZallaDor.Common.CeleCislo)(long)connection.Uživatel.Id, H43 = (ZallaDor.Common.CeleCislo)(long)0 };
-            int id = (int)connection.VložVyvoz(vyvoz.ToString()).Id;
+            int id = connection.VložVyvoz(vyvoz.ToString()).Id;
 
             NaŘádku(meltaRex.Base.Enums.TypModuluEnum.Vyvoz, id, c => { c.OnKopieDoCMR(); c.OnKopieDoEUR1(); });
 
@@ -334,7 +334,7 @@ namespace PostLine.Tests
             var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(server.Číselníky) { Nazev = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8),
                 Stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano, VlastnikId = (ZallaDor.Common.CeleCislo)(long)connection.Uživatel.Id,
                 H43 = (ZallaDor.Common.CeleCislo)(long)0, CRES14 = "A1", CRES10 = (ZallaDor.Common.CeleCislo)(long)1 };
-            int id = (int)connection.VložVyvoz(vyvoz.ToString()).Id;
+            int id = connection.VložVyvoz(vyvoz.ToString()).Id;
 
             var stored = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(server.Číselníky, connection.NačtiVyvoz(id));
             Assert.Equal("A1", stored.CRES14);

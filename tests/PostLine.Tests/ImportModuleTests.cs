@@ -73,7 +73,7 @@ namespace PostLine.Tests
             mc.Páťa = connection;
             mc.Číselníky = server.Číselníky;
             mc.Uživatel = User;
-            var controller = ((meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozESD, true, false)).GetModulController;
+            var controller = meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.DovozESD, true, false).GetModulController;
             var hlášení = new System.Collections.Generic.List<string>();
             using (var časovač = new Timer { Interval = 200 })
             {

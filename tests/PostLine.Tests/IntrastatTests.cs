@@ -151,7 +151,7 @@ namespace PostLine.Tests
         public void EvidenceBook_DovozCP_ListsTheBookEntriesOfThePeriod_InTheirOrder()
         {
             var db = Db();
-            var ids = Enumerable.Range(0, 3).Select(i => (int)db.VlozDovozCP(new DovozCP
+            var ids = Enumerable.Range(0, 3).Select(i => db.VlozDovozCP(new DovozCP
             {
                 VlastnikId = (CeleCislo)(long)1, Nazev = "Kniha " + i, H43 = (CeleCislo)(long)1, Stav = DovozCPStav.Nove,
             }).Id).ToList();

@@ -217,7 +217,7 @@ namespace PostLine.Tests
         {
             Přihlásit();
             string vytvořeníOd = mc.Uživatel.Nastavení.Filtr.VytvořeníMladšíNež;
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
             using (var form = Okno(modul))
             try
             {
@@ -246,7 +246,7 @@ namespace PostLine.Tests
             Přihlásit();
             Filtr filtr = mc.Uživatel.Nastavení.Filtr;
             int cizí = Vložit("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, @p0, now()) RETURNING id", mc.Uživatel.Id + 1000);
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
             Func<bool> listuje = () => modul.GridM.gridView.LocateByValue("ID", cizí) >= 0;
             var aktivní = ModulyController.aktualniTypModulu;
             using (var form = Okno(modul))
@@ -285,7 +285,7 @@ namespace PostLine.Tests
             Přihlásit();
             string text = "info " + Guid.NewGuid().ToString("N").Substring(0, 8);
             int id = Vložit("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_stav, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, 1, @p0, now()) RETURNING id", mc.Uživatel.Id);
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
             using (var form = Okno(modul))
             // The user writes the note into the info form the double click opens and confirms it.
             using (KdyžSeOtevře(nameof(FormInfo), okno => { ((FormInfo)okno).txtInfo.Text = text; ((FormInfo)okno).btnOK.PerformClick(); }))
@@ -312,7 +312,7 @@ namespace PostLine.Tests
         {
             Přihlásit();
             int id = Vložit("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_stav, metadata_vlastnikid, metadata_vytvoreno) VALUES (true, 1, @p0, now()) RETURNING id", mc.Uživatel.Id);
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
             var aktivní = ModulyController.aktualniTypModulu;
             using (var form = Okno(modul))
             using (var časovač = new Timer { Interval = 200 })
@@ -360,7 +360,7 @@ namespace PostLine.Tests
             Přihlásit();
             string název = "TETDO kop-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             int id = Vložit("INSERT INTO dbo.tetdo (metadata_aktivni, metadata_stav, metadata_vlastnikid, metadata_vytvoreno, metadata_nazev) VALUES (true, 1, @p0, now(), @p1) RETURNING id", mc.Uživatel.Id, název);
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
             var aktivní = ModulyController.aktualniTypModulu;
             using (var form = Okno(modul))
             try
@@ -475,7 +475,7 @@ namespace PostLine.Tests
                     ws.Cell(r + 1, 1).SetValue(řádky[r]);
                 wb.SaveAs(soubor);
             }
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.Vystup, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.Vystup, true, false);
             var zprávy = new System.Collections.Generic.List<string>();
             using (var form = Okno(modul))
             using (Odpovídej(form, soubor, zprávy))
@@ -536,7 +536,7 @@ namespace PostLine.Tests
         {
             string soubor = Path.Combine(folder, tlačítko + ".csv");
             Directory.CreateDirectory(folder);
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.Nastaveni, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.Nastaveni, true, false);
             var kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             using (var form = Okno(modul))
             using (Odpovídej(form, soubor, zprávy))
@@ -597,7 +597,7 @@ namespace PostLine.Tests
             db.VložZprávu(jeho);
             db.VložZprávu(cizí);
             mc.Uživatel.Nastavení.FiltrZprav = new FiltrZprav { NacitatVcetnePrectenychZprav = true, FiltrovatDlePoctuDni = false };
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.ETDO_v2, true, false);
             var aktivní = ModulyController.aktualniTypModulu;
             using (var form = Okno(modul))
             try
@@ -763,7 +763,7 @@ namespace PostLine.Tests
             int id = Vložit("INSERT INTO dbo.dovozcp (vlastnikid, nazev, stavid, vytvoreno, naposledyupraveno, aktivni, kopiezakazana) VALUES (@p0, @p1, 1, now(), now(), true, false) RETURNING id",
                 mc.Uživatel.Id, "KZ " + Guid.NewGuid().ToString("N").Substring(0, 8));
             Func<bool> zakázána = () => (bool)Dotaz("SELECT kopiezakazana FROM dbo.dovozcp WHERE id = @p0", id);
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.DovozCP, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.DovozCP, true, false);
             var aktivní = ModulyController.aktualniTypModulu;
             using (var form = Okno(modul))
             try

@@ -133,7 +133,7 @@ namespace PostLine.Tests
             mc.Uživatel.PodpisovýCertifikát = podpisovýCertifikát;
             mc.Číselníky = s.App.Číselníky;
             mc.Databáze = DatabaseRef.db;
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.TranzitVydany_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.TranzitVydany_v2, true, false);
             var controller = (ModulTranzitVydany_v2Controller)modul.GetModulController;
             var hlášení = new System.Collections.Generic.List<string>();
             bool odesláno;

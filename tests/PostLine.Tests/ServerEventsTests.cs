@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using meltaRex.Base.Enums;
 using meltaRex.Controllers;
-using meltaRex.UserControls.Moduly;
 using Xunit;
 using ZallaDor.Ncts.Klient;
 using ZallaDor.PostLine.DataEF;
@@ -35,7 +34,7 @@ namespace PostLine.Tests
             mc.Uživatel.Nastavení.Filtr = new Filtr();
             mc.BindEvents();
 
-            var modul = (XucBaseModul)ModulyController.GetModul(TypModuluEnum.TranzitVydany_v2, true, false);
+            var modul = ModulyController.GetModul(TypModuluEnum.TranzitVydany_v2, true, false);
             using (var form = new Form())
             try
             {

@@ -126,7 +126,7 @@ namespace PostLine.Tests
             var filtr = mc.Uživatel.Nastavení.Filtr;
             filtr.ShowDelted = true; // the list shows deleted documents (filter "smazané")
             mc.Uživatel.Nastavení.Filtr = filtr;
-            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.TranzitVydany_v2, true, false);
+            var modul = meltaRex.Controllers.ModulyController.GetModul(meltaRex.Base.Enums.TypModuluEnum.TranzitVydany_v2, true, false);
             var hlášení = new System.Collections.Generic.List<string>();
             using (var form = new System.Windows.Forms.Form())
             using (var časovač = new System.Windows.Forms.Timer { Interval = 200 })
@@ -398,7 +398,7 @@ namespace PostLine.Tests
             var filtr = mc.Uživatel.Nastavení.Filtr;
             filtr.ShowDelted = smazané;
             mc.Uživatel.Nastavení.Filtr = filtr;
-            var modul = (meltaRex.UserControls.Moduly.XucBaseModul)meltaRex.Controllers.ModulyController.GetModul(typ, true, false);
+            var modul = meltaRex.Controllers.ModulyController.GetModul(typ, true, false);
             meltaRex.Controllers.ModulyController.aktualniTypModulu = typ;
             var hlášení = new System.Collections.Generic.List<string>();
             using (var form = new System.Windows.Forms.Form())
@@ -633,7 +633,7 @@ namespace PostLine.Tests
                     {
                         filtr.deOd.DateTime = DateTime.Today.AddDays(-1);
                         filtr.deDo.DateTime = DateTime.Today;
-                        ((System.Windows.Forms.IButtonControl)filtr.AcceptButton).PerformClick();
+                        filtr.AcceptButton.PerformClick();
                     }
                 };
                 časovač.Start();
