@@ -9223,10 +9223,11 @@ CREATE INDEX "IX_vvyvoz_typeofcontrols_vvyvozuuid" ON dbo.vvyvoz_typeofcontrols 
 CREATE TABLE dbo.__efmigrationshistory (migrationid character varying(150) NOT NULL, productversion character varying(32) NOT NULL, CONSTRAINT "PK___EFMigrationsHistory" PRIMARY KEY (migrationid));
 INSERT INTO dbo.__efmigrationshistory VALUES ('20240101000000_Initial', '3.1.8');
 
--- The Get*Document procedures of the EF layer (Queries.10/11 read a document with its children through them): the
--- row of the document as JSON with each child collection under its navigation's name, as UTF-16 text in GZip
--- (stored blocks), the form CompressionExtensions.DecompressData reads. ef_navigation/ef_column_property hold
--- the model's navigations and the properties whose column name is not the property name in lower case.
+-- The Get*Document procedures of the EF layer (Queries.Nacteni.cs and Queries.NacteniDovoz.cs read a document with
+-- its children through them): the row of the document as JSON with each child collection under its navigation's
+-- name, as UTF-16 text in GZip (stored blocks), the form CompressionExtensions.DecompressData reads.
+-- ef_navigation/ef_column_property hold the model's navigations and the properties whose column name is not the
+-- property name in lower case.
 CREATE TABLE dbo.ef_navigation (parent_table text, navigation text, child_table text, fk_column text, principal_column text, key_type text, is_collection boolean);
 INSERT INTO dbo.ef_navigation VALUES
   ('ddovozcp_controlresults', 'ResultsOfControl', 'ddovozcp_resultsofcontrol', 'controlresultsuuid', 'uuid', 'uuid', true),
