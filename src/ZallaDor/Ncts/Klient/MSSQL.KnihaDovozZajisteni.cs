@@ -23,8 +23,8 @@ namespace ZallaDor.Ncts.Klient
     public override DataTable NačtiKnihuVystup(FiltrKnihy filtrKnihy)
     {
       SqlConnection connection = null;
-      SeznamŘetězců arg = new SeznamŘetězců();
-      SeznamŘetězců arg2 = new SeznamŘetězců();
+      SeznamŘetězců podmínkySql = new SeznamŘetězců();
+      SeznamŘetězců podmínkyIdDokladu = new SeznamŘetězců();
 
       // The columns are declared before Fill so the table has a fixed schema and types even when
       // the query returns no rows. Fill matches result columns to these by name.
@@ -54,22 +54,22 @@ namespace ZallaDor.Ncts.Klient
         // 00:00:00" and the whole year is included except a record at exactly midnight on January
         // 1. DateTime.MinValue means no lower bound.
         if (filtrKnihy.PočátečníDatum != DateTime.MinValue)
-          arg.Add(string.Format("DatumZapisu > CONVERT(DateTime, '{0}', 120)", filtrKnihy.PočátečníDatum.Year.ToString() + "-01-01 00:00:00"));
+          podmínkySql.Add(string.Format("DatumZapisu > CONVERT(DateTime, '{0}', 120)", filtrKnihy.PočátečníDatum.Year.ToString() + "-01-01 00:00:00"));
         // The end date keeps its time of day and the comparison is strict, so a record stamped
         // exactly at KoncovéDatum is excluded. DateTime.MaxValue means no upper bound.
         if (filtrKnihy.KoncovéDatum != DateTime.MaxValue)
-          arg.Add(string.Format("DatumZapisu < CONVERT(DateTime, '{0}', 120)", filtrKnihy.KoncovéDatum.ToString("yyyy-MM-dd HH:mm:ss")));
+          podmínkySql.Add(string.Format("DatumZapisu < CONVERT(DateTime, '{0}', 120)", filtrKnihy.KoncovéDatum.ToString("yyyy-MM-dd HH:mm:ss")));
         // In this book state 12 counts as finished. If both BezUkončených and BezNeukončených are
         // set, the two conditions cancel out and no row is returned.
         if (filtrKnihy.BezUkončených)
-          arg.Add("StavId <> 12");
+          podmínkySql.Add("StavId <> 12");
         if (filtrKnihy.BezNeukončených)
-          arg.Add("StavId = 12");
+          podmínkySql.Add("StavId = 12");
         // Both transit flags set together likewise give an empty result.
         if (filtrKnihy.BezNárodníchTranzitů)
-          arg.Add("NarodniTranzit = 0");
+          podmínkySql.Add("NarodniTranzit = 0");
         if (filtrKnihy.BezSpolečnýchTranzitů)
-          arg.Add("NarodniTranzit = 1");
+          podmínkySql.Add("NarodniTranzit = 1");
 
         // Each requested Id becomes one equality condition. They are OR-ed later in their own
         // parentheses, so they are not mixed into the AND chain. An empty array adds no condition.
@@ -77,22 +77,22 @@ namespace ZallaDor.Ncts.Klient
         {
           for (int i = 0; i < filtrKnihy.TcpId.Length; i++)
           {
-            arg2.Add("Id = " + filtrKnihy.TcpId[i].ToString());
+            podmínkyIdDokladu.Add("Id = " + filtrKnihy.TcpId[i].ToString());
           }
         }
         
         string sql = "SELECT PoradoveCislo, DatumZapisu, Id, VlastnikId, Nazev, MRN, PocetPolozek, StavId, Stav, PredchoziStavId, Vytvoreno, NaposledyUpraveno, Odesilatel, Prijemce FROM KnihaVystupView";
         // WHERE is added only when at least one condition exists. With no filter the whole view is
         // returned.
-        if ((arg.Count > 0) || (arg2.Count > 0))
+        if ((podmínkySql.Count > 0) || (podmínkyIdDokladu.Count > 0))
           sql += " WHERE ";
-        if (arg.Count > 0)
-          sql += arg.ToString(" AND ");
+        if (podmínkySql.Count > 0)
+          sql += podmínkySql.ToString(" AND ");
         // AND is inserted only between a non-empty date/state part and a non-empty Id part.
-        if ((arg.Count > 0) && (arg2.Count > 0))
+        if ((podmínkySql.Count > 0) && (podmínkyIdDokladu.Count > 0))
           sql += " AND ";
-        if (arg2.Count > 0)
-          sql += "(" + arg2.ToString(" OR ") + ")";
+        if (podmínkyIdDokladu.Count > 0)
+          sql += "(" + podmínkyIdDokladu.ToString(" OR ") + ")";
         sql += " Order by PoradoveCislo";
 
         adapter.SelectCommand = new SqlCommand(sql, connection);
@@ -148,8 +148,8 @@ namespace ZallaDor.Ncts.Klient
     public DataTable NactiKnihuDovozCP(FiltrKnihy filtrKnihy , string varianta = "")
     {
       SqlConnection connection = null;
-      SeznamŘetězců arg = new SeznamŘetězců();
-      SeznamŘetězců arg2 = new SeznamŘetězců();
+      SeznamŘetězců podmínkySql = new SeznamŘetězců();
+      SeznamŘetězců podmínkyIdDokladu = new SeznamŘetězců();
 
       DataTable kniha = new DataTable();
       kniha.Columns.Add(new DataColumn("PoradoveCislo", System.Type.GetType("System.Int32")));
@@ -178,37 +178,37 @@ namespace ZallaDor.Ncts.Klient
         // The start bound uses only the year of PočátečníDatum with a strict comparison, the same
         // as in the export book.
         if (filtrKnihy.PočátečníDatum != DateTime.MinValue)
-          arg.Add(string.Format("DatumZapisu > CONVERT(DateTime, '{0}', 120)", filtrKnihy.PočátečníDatum.Year.ToString() + "-01-01 00:00:00"));
+          podmínkySql.Add(string.Format("DatumZapisu > CONVERT(DateTime, '{0}', 120)", filtrKnihy.PočátečníDatum.Year.ToString() + "-01-01 00:00:00"));
         if (filtrKnihy.KoncovéDatum != DateTime.MaxValue)
-          arg.Add(string.Format("DatumZapisu < CONVERT(DateTime, '{0}', 120)", filtrKnihy.KoncovéDatum.ToString("yyyy-MM-dd HH:mm:ss")));
+          podmínkySql.Add(string.Format("DatumZapisu < CONVERT(DateTime, '{0}', 120)", filtrKnihy.KoncovéDatum.ToString("yyyy-MM-dd HH:mm:ss")));
         // The finished/unfinished flags apply only when stavDokladu is negative. In the import
         // book state 13 means finished, not 12.
         if (filtrKnihy.stavDokladu < 0)
         { //všechny načteme
           if (filtrKnihy.BezUkončených)
-            arg.Add("StavId <> 13");
+            podmínkySql.Add("StavId <> 13");
           if (filtrKnihy.BezNeukončených)
-            arg.Add("StavId = 13");
+            podmínkySql.Add("StavId = 13");
         }
         // The state values are read as ordered thresholds: 0 keeps StavId 5 and above, 1 keeps 4
         // and above, 2 keeps 3 and above. Any other non-negative value adds no state condition.
         if (filtrKnihy.stavDokladu == 0) //načteme jen vypuštěné
-          arg.Add("StavId >= 5");
+          podmínkySql.Add("StavId >= 5");
         if (filtrKnihy.stavDokladu == 1) //načteme jen zahájen průzkum
-          arg.Add("StavId >= 4");
+          podmínkySql.Add("StavId >= 4");
         if (filtrKnihy.stavDokladu == 2) //načteme jen propuštěné
-          arg.Add("StavId >= 3");
+          podmínkySql.Add("StavId >= 3");
 
         if (filtrKnihy.BezNárodníchTranzitů)
-          arg.Add("NarodniTranzit = 0");
+          podmínkySql.Add("NarodniTranzit = 0");
         if (filtrKnihy.BezSpolečnýchTranzitů)
-          arg.Add("NarodniTranzit = 1");
+          podmínkySql.Add("NarodniTranzit = 1");
 
         if (filtrKnihy.TcpId != null)
         {
           for (int i = 0; i < filtrKnihy.TcpId.Length; i++)
           {
-            arg2.Add("dbo.DovozCP.Id = " + filtrKnihy.TcpId[i].ToString());
+            podmínkyIdDokladu.Add("dbo.DovozCP.Id = " + filtrKnihy.TcpId[i].ToString());
           }
         }
         
@@ -226,13 +226,13 @@ namespace ZallaDor.Ncts.Klient
         }
 
 
-        if ((arg.Count > 0) || (arg2.Count > 0))
+        if ((podmínkySql.Count > 0) || (podmínkyIdDokladu.Count > 0))
           sql += " WHERE ";
-        if (arg.Count > 0)
+        if (podmínkySql.Count > 0)
         {
           // The date conditions are built against DatumZapisu. For "CY" they are renamed to
           // DeklaracePodana, because the alias DatumZapisu cannot be used in WHERE.
-          string strSql = arg.ToString(" AND ");
+          string strSql = podmínkySql.ToString(" AND ");
 
           if (varianta != null)
           {
@@ -243,10 +243,10 @@ namespace ZallaDor.Ncts.Klient
           sql +=  strSql;
         }
 
-        if ((arg.Count > 0) && (arg2.Count > 0))
+        if ((podmínkySql.Count > 0) && (podmínkyIdDokladu.Count > 0))
           sql += " AND ";
-        if (arg2.Count > 0)
-          sql += "(" + arg2.ToString(" OR ") + ")";
+        if (podmínkyIdDokladu.Count > 0)
+          sql += "(" + podmínkyIdDokladu.ToString(" OR ") + ")";
 
         // "CY" has no book sequence, so it sorts by submission date and uses the Id to break ties.
         if (varianta != null && varianta == "CY")
@@ -308,8 +308,8 @@ namespace ZallaDor.Ncts.Klient
     public DataTable NactiKnihuDovozSD(FiltrKnihy filtrKnihy)
     {
       SqlConnection connection = null;
-      SeznamŘetězců arg = new SeznamŘetězců();
-      SeznamŘetězců arg2 = new SeznamŘetězců();
+      SeznamŘetězců podmínkySql = new SeznamŘetězců();
+      SeznamŘetězců podmínkyIdDokladu = new SeznamŘetězců();
 
       DataTable kniha = new DataTable();
       kniha.Columns.Add(new DataColumn("PoradoveCislo", System.Type.GetType("System.Int32")));
@@ -338,15 +338,15 @@ namespace ZallaDor.Ncts.Klient
         // This book filters on the release date Propusteno. Its lower bound is inclusive, unlike
         // the other books, but it still uses only the year of the start date.
         if (filtrKnihy.PočátečníDatum != DateTime.MinValue)
-          arg.Add(string.Format("Propusteno >= CONVERT(DateTime, '{0}', 120)", filtrKnihy.PočátečníDatum.Year.ToString() + "-01-01 00:00:00"));
+          podmínkySql.Add(string.Format("Propusteno >= CONVERT(DateTime, '{0}', 120)", filtrKnihy.PočátečníDatum.Year.ToString() + "-01-01 00:00:00"));
         if (filtrKnihy.KoncovéDatum != DateTime.MaxValue)
-          arg.Add(string.Format("Propusteno < CONVERT(DateTime, '{0}', 120)", filtrKnihy.KoncovéDatum.ToString("yyyy-MM-dd HH:mm:ss")));
+          podmínkySql.Add(string.Format("Propusteno < CONVERT(DateTime, '{0}', 120)", filtrKnihy.KoncovéDatum.ToString("yyyy-MM-dd HH:mm:ss")));
 
         if (filtrKnihy.TcpId != null)
         {
           for (int i = 0; i < filtrKnihy.TcpId.Length; i++)
           {
-            arg2.Add("dbo.DovozSD.Id = " + filtrKnihy.TcpId[i].ToString());
+            podmínkyIdDokladu.Add("dbo.DovozSD.Id = " + filtrKnihy.TcpId[i].ToString());
           }
         }
 
@@ -355,14 +355,14 @@ namespace ZallaDor.Ncts.Klient
         string sql = "SELECT Propusteno as  DatumZapisu, dbo.DovozSD.Id, VlastnikId, Nazev, MRN, LRN, PocetPolozek, StavId, dbo.StavDovozSD.Popis AS Stav, PredchoziStavId, Vytvoreno, NaposledyUpraveno, DeklaracePodana, Odesilatel, Prijemce FROM dbo.DovozSD LEFT OUTER JOIN dbo.StavDovozSD ON dbo.DovozSD.StavId = dbo.StavDovozSD.Id ";
  
 
-        if ((arg.Count > 0) || (arg2.Count > 0))
+        if ((podmínkySql.Count > 0) || (podmínkyIdDokladu.Count > 0))
           sql += " WHERE ";
-        if (arg.Count > 0)
-          sql += arg.ToString(" AND ");
-        if ((arg.Count > 0) && (arg2.Count > 0))
+        if (podmínkySql.Count > 0)
+          sql += podmínkySql.ToString(" AND ");
+        if ((podmínkySql.Count > 0) && (podmínkyIdDokladu.Count > 0))
           sql += " AND ";
-        if (arg2.Count > 0)
-          sql += "(" + arg2.ToString(" OR ") + ")";
+        if (podmínkyIdDokladu.Count > 0)
+          sql += "(" + podmínkyIdDokladu.ToString(" OR ") + ")";
 
         // Rows are ordered by release date, then by Id for equal dates.
         sql += " Order by Propusteno, dbo.DovozSD.Id";
