@@ -50,8 +50,8 @@ namespace ZallaDor.Ncts.Klient
                 case 13:
                     break;
                 default:
-                    throw new ApplicationException(($"Zpráva E_AMD_NOT  (CZ079C) přišla ve chvíli, kdy je doklad ve stavu {(TcpVydaneStav) tcpv.Metadata_Stav}. " +
-                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.").ToString());
+                    throw new ApplicationException($"Zpráva E_AMD_NOT  (CZ079C) přišla ve chvíli, kdy je doklad ve stavu {(TcpVydaneStav) tcpv.Metadata_Stav}. " +
+                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
         }
 

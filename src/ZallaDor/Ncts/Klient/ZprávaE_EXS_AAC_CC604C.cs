@@ -50,7 +50,7 @@ namespace ZallaDor.Ncts.Klient
         {
             if (vexs.Metadata_Stav != 5)
             {
-                throw new System.ApplicationException($"Zpráva E_EXS_AAC  (CZ604C) přišla ve chvíli, kdy je doklad ve stavu {(Vystup_EXS.VystupEXSStav)vexs.Metadata_Stav}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.".ToString());
+                throw new System.ApplicationException($"Zpráva E_EXS_AAC  (CZ604C) přišla ve chvíli, kdy je doklad ve stavu {(Vystup_EXS.VystupEXSStav)vexs.Metadata_Stav}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
 
         }

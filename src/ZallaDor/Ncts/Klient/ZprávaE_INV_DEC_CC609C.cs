@@ -48,7 +48,7 @@ namespace ZallaDor.Ncts.Klient
             // throws and nothing changes.
             if (vexs.Metadata_Stav != (int)VystupEXSStav.pozadavekNaZruseni)
             {
-                throw new System.ApplicationException($"Zpráva E_INV_DEC  (CZ609C) přišla ve chvíli, kdy je doklad ve stavu {(Vystup_EXS.VystupEXSStav)vexs.Metadata_Stav}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.".ToString());
+                throw new System.ApplicationException($"Zpráva E_INV_DEC  (CZ609C) přišla ve chvíli, kdy je doklad ve stavu {(Vystup_EXS.VystupEXSStav)vexs.Metadata_Stav}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
 
         }

@@ -58,7 +58,7 @@ namespace ZallaDor.Ncts.Klient
             if (vmanifest.Metadata_Stav != 8 &&
                 vmanifest.Metadata_Stav != 2)
             {
-                throw new System.ApplicationException($"Zpráva E_MAN_CAN  (CZ550C) přišla ve chvíli, kdy je doklad ve stavu {(Manifest.ManifestStav)vmanifest.Metadata_Stav}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.".ToString());
+                throw new System.ApplicationException($"Zpráva E_MAN_CAN  (CZ550C) přišla ve chvíli, kdy je doklad ve stavu {(Manifest.ManifestStav)vmanifest.Metadata_Stav}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
 
         }

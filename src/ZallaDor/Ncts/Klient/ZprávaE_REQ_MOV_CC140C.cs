@@ -44,8 +44,8 @@ namespace ZallaDor.Ncts.Klient
                 case (int) StavTCP.TcpVydaný__PřijatoPropuštění:
                     break;
                 default:
-                    throw new ApplicationException(($"Zpráva E_REQ_MOV  (CZ140C) přišla ve chvíli, kdy je doklad ve stavu {(TcpVydaneStav) tcpv.Metadata_Stav}. " +
-                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.").ToString());
+                    throw new ApplicationException($"Zpráva E_REQ_MOV  (CZ140C) přišla ve chvíli, kdy je doklad ve stavu {(TcpVydaneStav) tcpv.Metadata_Stav}. " +
+                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
         }
 

@@ -44,8 +44,8 @@ namespace ZallaDor.Ncts.Klient
                 case (int) StavTCP.TcpPřijatý__PříjemceZadalEvidujíciHodnoty:
                     break;
                 default:
-                    throw new ApplicationException(($"Zpráva E_TMS_URG  (CZ052C) přišla ve chvíli, kdy je doklad ve stavu {(TcpPrijateStav) tcpp.Metadata_Stav}. " +
-                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.").ToString());
+                    throw new ApplicationException($"Zpráva E_TMS_URG  (CZ052C) přišla ve chvíli, kdy je doklad ve stavu {(TcpPrijateStav) tcpp.Metadata_Stav}. " +
+                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
         }
 

@@ -45,8 +45,8 @@ namespace ZallaDor.Ncts.Klient
                 case (int)StavTCP.TcpPřijatý__ChybaDokladuNaKteréjeUzavreto:
                     break;
                 default:
-                    throw new ApplicationException(($"Zpráva E_ULD_PER  (CZ043C) přišla ve chvíli, kdy je doklad ve stavu {(TcpPrijateStav) tcpp.Metadata_Stav}. " +
-                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.").ToString());
+                    throw new ApplicationException($"Zpráva E_ULD_PER  (CZ043C) přišla ve chvíli, kdy je doklad ve stavu {(TcpPrijateStav) tcpp.Metadata_Stav}. " +
+                        $"Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
         }
 
