@@ -270,11 +270,11 @@ namespace ZallaDor.Ncts.Klient
       object differences = (object) null;
       // Anything other than a CP declaration is treated as ZNH. If neither field were set, the
       // UUID lookup on the next line would throw.
-      string str1 = this.ddovozcp != null ? "Dovoz CP" : "Dovoz ZNH";
-      Guid str2 = this.ddovozcp != null ? this.ddovozcp.UUID : this.ddovozznh.UUID;
-      string str3 = this.ddovozcp != null ? this.ddovozcp.Metadata_Nazev : this.ddovozznh.Metadata_Nazev;
-      string str4 = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
-      string str5 = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
+      string typDokladu = this.ddovozcp != null ? "Dovoz CP" : "Dovoz ZNH";
+      Guid dokladGuid = this.ddovozcp != null ? this.ddovozcp.UUID : this.ddovozznh.UUID;
+      string nazev = this.ddovozcp != null ? this.ddovozcp.Metadata_Nazev : this.ddovozznh.Metadata_Nazev;
+      string mrnUcUp = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
+      string lrnUcUp = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
       Severity severity = Severity.info;
       if (this.ddovozcp != null)
       {
@@ -307,16 +307,16 @@ namespace ZallaDor.Ncts.Klient
       DateTime? nullable = timestamp1;
       // A missing timestamp leaves the table cell empty. The release-date row is only added when a
       // release date exists.
-      string str6 = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-      string str7 = "    <td style=\"font-weight: bold\">" + str6 + "</td>";
+      string datumZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string str7 = "    <td style=\"font-weight: bold\">" + datumZměny + "</td>";
       stringBuilder1.AppendLine(str7);
       longMessageHtmlSb.AppendLine("  </tr>");
       longMessageHtmlSb.AppendLine("  <tr>");
       longMessageHtmlSb.AppendLine("    <td>Datum a čas přijetí změny: </td>");
       StringBuilder stringBuilder2 = longMessageHtmlSb;
       nullable = timestamp2;
-      string str8 = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-      string str9 = "    <td style=\"font-weight: bold\">" + str8 + "</td>";
+      string datumPřijetíZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string str9 = "    <td style=\"font-weight: bold\">" + datumPřijetíZměny + "</td>";
       stringBuilder2.AppendLine(str9);
       longMessageHtmlSb.AppendLine("  </tr>");
       nullable = timestamp3;
@@ -326,8 +326,8 @@ namespace ZallaDor.Ncts.Klient
         longMessageHtmlSb.AppendLine("    <td>Datum propuštění: </td>");
         StringBuilder stringBuilder3 = longMessageHtmlSb;
         nullable = timestamp3;
-        string str10 = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-        string str11 = "    <td style=\"font-weight: bold\">" + str10 + "</td>";
+        string datumPropuštění = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+        string str11 = "    <td style=\"font-weight: bold\">" + datumPropuštění + "</td>";
         stringBuilder3.AppendLine(str11);
         longMessageHtmlSb.AppendLine("  </tr>");
       }
@@ -346,20 +346,20 @@ namespace ZallaDor.Ncts.Klient
         TemplateId = "UserMessageTemplate",
         TemplateVersion = "1",
         Language = "cs-CZ",
-        Title = "Potvrzení opravy " + str1,
+        Title = "Potvrzení opravy " + typDokladu,
         Severity = Severity.success,
         MessageType = "CZ404C",
         MessageTypeName = "E_AMD_ACC",
-        DocumentType = str1,
-        ShortMessage = "Celní úřad informuje deklaranta o <span style=\"color: var(--" + severity.ToString() + "-color);\">opravě " + str1 + "</span> s MRN <b>" + HtmlText(str4) + "</b> a LRN <b>" + HtmlText(str5) + "</b>" + coloredDocType + ".",
+        DocumentType = typDokladu,
+        ShortMessage = "Celní úřad informuje deklaranta o <span style=\"color: var(--" + severity.ToString() + "-color);\">opravě " + typDokladu + "</span> s MRN <b>" + HtmlText(mrnUcUp) + "</b> a LRN <b>" + HtmlText(lrnUcUp) + "</b>" + coloredDocType + ".",
         LongMessageHtml = longMessageHtmlSb.ToString(),
-        MRN = str4,
-        LRN = str5,
-        DocumentUUID = str2.ToString().ToUpper(),
-        DocumentName = str3,
+        MRN = mrnUcUp,
+        LRN = lrnUcUp,
+        DocumentUUID = dokladGuid.ToString().ToUpper(),
+        DocumentName = nazev,
         TimestampIso = DateTimeOffset.UtcNow.ToString("o")
       };
-      this.páťa.db.ZapišDoLogu(-1, str1 + " - " + templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title + " s MRN " + templatePayload1.MRN + " a LRN " + templatePayload1.LRN + ".");
+      this.páťa.db.ZapišDoLogu(-1, typDokladu + " - " + templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title + " s MRN " + templatePayload1.MRN + " a LRN " + templatePayload1.LRN + ".");
       message.Titulek = templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title;
       message.Obsah = templatePayload1.SerializeJson<UserMessageTemplatePayload>();
       // The int cast is safe only because vlastníkId was set from an int in NačtiDovoz.

@@ -80,36 +80,36 @@ namespace ZallaDor.Ncts.Klient
     protected override void ZalogujAVytvořZprávu()
     {
       Zpráva message = new Zpráva();
-      string str1 = "Dovoz CP";
+      string typDokladu = "Dovoz CP";
       Guid uuid = this.ddovozcp.UUID;
       string metadataNazev = this.ddovozcp.Metadata_Nazev;
-      string str2 = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
-      string str3 = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
+      string mrnUcUp = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
+      string lrnUcUp = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
       // A null flag counts as false. An invalidation started by customs is reported with Audit
       // severity, any other with info.
       Severity severity = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? Severity.warning : Severity.info;
-      string str4 = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? "Ano" : "Ne";
+      string zneplatněnoCelníSprávou = ddovozcp.ImportOperation_invalidationInitiatedByCustoms.GetValueOrDefault() ? "Ano" : "Ne";
       StringBuilder stringBuilder1 = new StringBuilder();
       stringBuilder1.AppendLine("<table>");
       stringBuilder1.AppendLine("  <tr>");
       stringBuilder1.AppendLine("    <td>Datum a čas zneplatnění rozhodnutí: </td>");
       StringBuilder stringBuilder2 = stringBuilder1;
       DateTime? invalidationDecisionDateAndTime = this.ddovozcp.ImportOperation_invalidationDecisionDateAndTime;
-      string str5 = invalidationDecisionDateAndTime.HasValue ? invalidationDecisionDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-      string str6 = "    <td style=\"font-weight: bold\">" + str5 + "</td>";
+      string datumRozhodnutí = invalidationDecisionDateAndTime.HasValue ? invalidationDecisionDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string str6 = "    <td style=\"font-weight: bold\">" + datumRozhodnutí + "</td>";
       stringBuilder2.AppendLine(str6);
       stringBuilder1.AppendLine("  </tr>");
       stringBuilder1.AppendLine("  <tr>");
       stringBuilder1.AppendLine("    <td>Datum a čas žádosti o zrušení: </td>");
       StringBuilder stringBuilder3 = stringBuilder1;
       DateTime? invalidationRequestDateAndTime = this.ddovozcp.ImportOperation_invalidationRequestDateAndTime;
-      string str7 = invalidationRequestDateAndTime.HasValue ? invalidationRequestDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-      string str8 = "    <td style=\"font-weight: bold\">" + str7 + "</td>";
+      string datumŽádosti = invalidationRequestDateAndTime.HasValue ? invalidationRequestDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string str8 = "    <td style=\"font-weight: bold\">" + datumŽádosti + "</td>";
       stringBuilder3.AppendLine(str8);
       stringBuilder1.AppendLine("  </tr>");
       stringBuilder1.AppendLine("  <tr>");
       stringBuilder1.AppendLine("    <td>Zneplatnění celní správou: </td>");
-      stringBuilder1.AppendLine("    <td style=\"font-weight: bold\">" + str4 + "</td>");
+      stringBuilder1.AppendLine("    <td style=\"font-weight: bold\">" + zneplatněnoCelníSprávou + "</td>");
       stringBuilder1.AppendLine("  </tr>");
       stringBuilder1.AppendLine("  <tr>");
       stringBuilder1.AppendLine("    <td>Odůvodnění zneplatnění: </td>");
@@ -123,21 +123,21 @@ namespace ZallaDor.Ncts.Klient
         TemplateId = "UserMessageTemplate",
         TemplateVersion = "1",
         Language = "cs-CZ",
-        Title = "Potvrzení zrušení " + str1,
+        Title = "Potvrzení zrušení " + typDokladu,
         Severity = severity,
         MessageType = "CZ410C",
         MessageTypeName = "E_INV_DEC",
-        DocumentType = str1,
-        ShortMessage = "Celní úřad informuje deklaranta o <span style=\"color: var(--" + severity.ToString() + "-color);\">zrušení " + str1 + "</span> s MRN <b>" + HtmlText(str2) + "</b> a LRN <b>" + HtmlText(str3) + "</b>.",
+        DocumentType = typDokladu,
+        ShortMessage = "Celní úřad informuje deklaranta o <span style=\"color: var(--" + severity.ToString() + "-color);\">zrušení " + typDokladu + "</span> s MRN <b>" + HtmlText(mrnUcUp) + "</b> a LRN <b>" + HtmlText(lrnUcUp) + "</b>.",
         LongMessageHtml = stringBuilder1.ToString(),
-        MRN = str2,
-        LRN = str3,
+        MRN = mrnUcUp,
+        LRN = lrnUcUp,
         DocumentUUID = uuid.ToString().ToUpper(),
         DocumentName = metadataNazev,
         TimestampIso = DateTimeOffset.UtcNow.ToString("o")
       };
       // Unlike the payload, the log line wraps the MRN in bold tags.
-      this.páťa.db.ZapišDoLogu(-1, str1 + " - " + templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title + " s MRN <b>" + str2 + "</b> a LRN " + templatePayload1.LRN + ".");
+      this.páťa.db.ZapišDoLogu(-1, typDokladu + " - " + templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title + " s MRN <b>" + mrnUcUp + "</b> a LRN " + templatePayload1.LRN + ".");
       message.Titulek = templatePayload1.MessageType + " - " + templatePayload1.MessageTypeName + " - " + templatePayload1.Title;
       message.Obsah = templatePayload1.SerializeJson<UserMessageTemplatePayload>();
       message.DDovozCPId = this.ddovozcp.ID;
