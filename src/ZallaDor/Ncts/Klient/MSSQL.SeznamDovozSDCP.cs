@@ -304,8 +304,7 @@ namespace ZallaDor.Ncts.Klient
                 {
                     string[] array = filtr.MnozinaStavu.Replace(" ", "").Split(',');
                     string text3 = "";
-                    string[] array2 = array;
-                    foreach (string text4 in array2)
+                    foreach (string text4 in array)
                     {
                         int stavId;
                         if (!int.TryParse(text4, NumberStyles.Integer, CultureInfo.InvariantCulture, out stavId))

@@ -303,32 +303,26 @@ namespace ZallaDor.Ncts.Klient
       longMessageHtmlSb.AppendLine("<table>");
       longMessageHtmlSb.AppendLine("  <tr>");
       longMessageHtmlSb.AppendLine("    <td>Datum a čas změny: </td>");
-      StringBuilder stringBuilder1 = longMessageHtmlSb;
       DateTime? nullable = timestamp1;
       // A missing timestamp leaves the table cell empty. The release-date row is only added when a
       // release date exists.
       string datumZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-      string str7 = "    <td style=\"font-weight: bold\">" + datumZměny + "</td>";
-      stringBuilder1.AppendLine(str7);
+      longMessageHtmlSb.AppendLine("    <td style=\"font-weight: bold\">" + datumZměny + "</td>");
       longMessageHtmlSb.AppendLine("  </tr>");
       longMessageHtmlSb.AppendLine("  <tr>");
       longMessageHtmlSb.AppendLine("    <td>Datum a čas přijetí změny: </td>");
-      StringBuilder stringBuilder2 = longMessageHtmlSb;
       nullable = timestamp2;
       string datumPřijetíZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-      string str9 = "    <td style=\"font-weight: bold\">" + datumPřijetíZměny + "</td>";
-      stringBuilder2.AppendLine(str9);
+      longMessageHtmlSb.AppendLine("    <td style=\"font-weight: bold\">" + datumPřijetíZměny + "</td>");
       longMessageHtmlSb.AppendLine("  </tr>");
       nullable = timestamp3;
       if (nullable.HasValue)
       {
         longMessageHtmlSb.AppendLine("  <tr>");
         longMessageHtmlSb.AppendLine("    <td>Datum propuštění: </td>");
-        StringBuilder stringBuilder3 = longMessageHtmlSb;
         nullable = timestamp3;
         string datumPropuštění = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
-        string str11 = "    <td style=\"font-weight: bold\">" + datumPropuštění + "</td>";
-        stringBuilder3.AppendLine(str11);
+        longMessageHtmlSb.AppendLine("    <td style=\"font-weight: bold\">" + datumPropuštění + "</td>");
         longMessageHtmlSb.AppendLine("  </tr>");
       }
       if (!string.IsNullOrEmpty(lateNotification))

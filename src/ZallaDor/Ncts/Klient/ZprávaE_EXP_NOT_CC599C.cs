@@ -36,8 +36,7 @@ namespace ZallaDor.Ncts.Klient
 
             try
             {
-                string result = dphData.Transform("ViewVVyvozDPH");
-                return result;
+                return dphData.Transform("ViewVVyvozDPH");
             }
             catch (Exception)
             {
