@@ -60,9 +60,9 @@ namespace ZallaDor.Ncts.Klient
 
                 Export.Id = new CeleCislo((long)Id);
 
-                Export.Vytvoreno = new DatumCas((System.DateTime)odp.GetSqlDateTime(1).Value);
+                Export.Vytvoreno = new DatumCas(odp.GetSqlDateTime(1).Value);
 
-                Export.NaposledyUpraveno = new DatumCas((System.DateTime)odp.GetSqlDateTime(2).Value);
+                Export.NaposledyUpraveno = new DatumCas(odp.GetSqlDateTime(2).Value);
 
 
 
@@ -132,9 +132,9 @@ namespace ZallaDor.Ncts.Klient
 
                 Export.Id = new CeleCislo((long)Id);
 
-                Export.Vytvoreno = new DatumCas((System.DateTime)odp.GetSqlDateTime(1).Value);
+                Export.Vytvoreno = new DatumCas(odp.GetSqlDateTime(1).Value);
 
-                Export.NaposledyUpraveno = new DatumCas((System.DateTime)odp.GetSqlDateTime(2).Value);
+                Export.NaposledyUpraveno = new DatumCas(odp.GetSqlDateTime(2).Value);
 
 
 

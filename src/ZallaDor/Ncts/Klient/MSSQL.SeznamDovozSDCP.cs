@@ -22,7 +22,7 @@ namespace ZallaDor.Ncts.Klient
         {
             string text;
             SeznamŘetězců seznamŘetězců = new SeznamŘetězců();
-            ((StringCollection)seznamŘetězců).Add("Aktivni = 1");
+            seznamŘetězců.Add("Aktivni = 1");
             if (filtr == null)
             {
                 filtr = new Filtr();
@@ -39,86 +39,86 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (filtr.Vlastník == FiltrVlastník.Pracoviště)
                 {
-                    ((StringCollection)seznamŘetězců).Add("Pracoviste = @Pracoviste");
+                    seznamŘetězců.Add("Pracoviste = @Pracoviste");
                 }
                 if (filtr.Vlastník == FiltrVlastník.Uživatel)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
+                    seznamŘetězců.Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
                 }
                 if (filtr.Stav == FiltrStav.Podavat)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("(StavId = 10)"));
+                    seznamŘetězců.Add(string.Format("(StavId = 10)"));
                 }
                 if (filtr.Stav == FiltrStav.Nepodavat)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("NOT (StavId = 10)"));
+                    seznamŘetězců.Add(string.Format("NOT (StavId = 10)"));
                 }
                 text = SpočítejOmezujícíDatum(filtr.VytvořeníMladšíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Vytvoreno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno > '{0}'", text));
                 }
                 text = SpočítejOmezujícíDatum(filtr.VytvořeníStaršíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Vytvoreno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno < '{0}'", text));
                 }
                 text = SpočítejOmezujícíDatum(filtr.ÚpravaMladšíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("NaposledyUpraveno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno > '{0}'", text));
                 }
                 text = SpočítejOmezujícíDatum(filtr.ÚpravaStaršíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("NaposledyUpraveno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno < '{0}'", text));
                 }
                 if (filtr.Mrn != null && filtr.Mrn != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("MRN LIKE '{0}'", filtr.Mrn.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("MRN LIKE '{0}'", filtr.Mrn.Replace('*', '%').Replace("'", "''")));
                 }
                 if (filtr.Poznámka != null && filtr.Poznámka != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Poznamka LIKE '{0}'", filtr.Poznámka.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Poznamka LIKE '{0}'", filtr.Poznámka.Replace('*', '%').Replace("'", "''")));
                 }
                 if (filtr.Odesilatel != null && filtr.Odesilatel != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Odesilatel LIKE '{0}'", filtr.Odesilatel.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Odesilatel LIKE '{0}'", filtr.Odesilatel.Replace('*', '%').Replace("'", "''")));
                 }
                 if (filtr.Příjemce != null && filtr.Příjemce != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Prijemce LIKE '{0}'", filtr.Příjemce.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Prijemce LIKE '{0}'", filtr.Příjemce.Replace('*', '%').Replace("'", "''")));
                 }
                 if (RefTableEnabled)
                 {
                     string text2 = SelectInRefTable(TypDokladu.Dovoz, filtr);
                     if (text2.Length > 0)
                     {
-                        ((StringCollection)seznamŘetězců).Add(text2);
+                        seznamŘetězců.Add(text2);
                     }
                 }
                 else
                 {
                     if (filtr.Tin != null && filtr.Tin != string.Empty)
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<TSD07>{0}</TSD07>%'", filtr.Tin.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<TSD07>{0}</TSD07>%'", filtr.Tin.Replace('*', '%').Replace("'", "''")));
                     }
                     if (filtr.CisloZasilky != null && filtr.CisloZasilky != string.Empty)
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<G44>{0}</G44>%'", filtr.CisloZasilky.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<G44>{0}</G44>%'", filtr.CisloZasilky.Replace('*', '%').Replace("'", "''")));
                     }
                 }
                 if (!string.IsNullOrEmpty(filtr.CisloKontejneru))
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<GC01>{0}</GC01>%'", filtr.CisloKontejneru.Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Xml LIKE '%<GC01>{0}</GC01>%'", filtr.CisloKontejneru.Replace("'", "''")));
                 }
                 if (!string.IsNullOrEmpty(filtr.SPZ))
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<DOPRH01>{0}</DOPRH01>%'", filtr.SPZ.Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Xml LIKE '%<DOPRH01>{0}</DOPRH01>%'", filtr.SPZ.Replace("'", "''")));
                 }
                 if (filtr.Id != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("id = {0}", filtr.Id));
+                    seznamŘetězců.Add(string.Format("id = {0}", filtr.Id));
                 }
             }
             DataTable dataTable = new DataTable();
@@ -178,7 +178,7 @@ namespace ZallaDor.Ncts.Klient
         {
             string text;
             SeznamŘetězců seznamŘetězců = new SeznamŘetězců();
-            ((StringCollection)seznamŘetězců).Add("Aktivni = 1");
+            seznamŘetězců.Add("Aktivni = 1");
             if (filtr == null)
             {
                 filtr = new Filtr();
@@ -195,110 +195,110 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (filtr.Vlastník == FiltrVlastník.Pracoviště)
                 {
-                    ((StringCollection)seznamŘetězců).Add("Pracoviste = @Pracoviste");
+                    seznamŘetězců.Add("Pracoviste = @Pracoviste");
                 }
                 if (filtr.Vlastník == FiltrVlastník.Uživatel)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
+                    seznamŘetězců.Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
                 }
                 if (filtr.Stav == FiltrStav.Podavat)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("(StavId = 6 OR StavId = 7 OR StavId = 9)"));
+                    seznamŘetězců.Add(string.Format("(StavId = 6 OR StavId = 7 OR StavId = 9)"));
                 }
                 if (filtr.Stav == FiltrStav.Nepodavat)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("NOT (StavId = 6 OR StavId = 7 OR StavId = 9)"));
+                    seznamŘetězců.Add(string.Format("NOT (StavId = 6 OR StavId = 7 OR StavId = 9)"));
                 }
                 text = SpočítejOmezujícíDatum(filtr.VytvořeníMladšíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Vytvoreno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno > '{0}'", text));
                 }
                 text = SpočítejOmezujícíDatum(filtr.VytvořeníStaršíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Vytvoreno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno < '{0}'", text));
                 }
                 text = SpočítejOmezujícíDatum(filtr.ÚpravaMladšíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("NaposledyUpraveno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno > '{0}'", text));
                 }
                 text = SpočítejOmezujícíDatum(filtr.ÚpravaStaršíNež);
                 if (text != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("NaposledyUpraveno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno < '{0}'", text));
                 }
                 if (filtr.Mrn != null && filtr.Mrn != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("MRN LIKE '{0}'", filtr.Mrn.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("MRN LIKE '{0}'", filtr.Mrn.Replace('*', '%').Replace("'", "''")));
                 }
                 if (filtr.Poznámka != null && filtr.Poznámka != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Poznamka LIKE '{0}'", filtr.Poznámka.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Poznamka LIKE '{0}'", filtr.Poznámka.Replace('*', '%').Replace("'", "''")));
                 }
                 if (filtr.Odesilatel != null && filtr.Odesilatel != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Odesilatel LIKE '{0}'", filtr.Odesilatel.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Odesilatel LIKE '{0}'", filtr.Odesilatel.Replace('*', '%').Replace("'", "''")));
                 }
                 if (filtr.Příjemce != null && filtr.Příjemce != string.Empty)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Prijemce LIKE '{0}'", filtr.Příjemce.Replace('*', '%').Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Prijemce LIKE '{0}'", filtr.Příjemce.Replace('*', '%').Replace("'", "''")));
                 }
                 if (RefTableEnabled)
                 {
                     string text2 = SelectInRefTable(TypDokladu.Tranzit, filtr);
                     if (text2.Length > 0)
                     {
-                        ((StringCollection)seznamŘetězců).Add(text2);
+                        seznamŘetězců.Add(text2);
                     }
                 }
                 else
                 {
                     if (filtr.Tin != null && filtr.Tin != string.Empty)
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<TCR07>{0}</TCR07>%'", filtr.Tin.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<TCR07>{0}</TCR07>%'", filtr.Tin.Replace('*', '%').Replace("'", "''")));
                     }
                     if (filtr.TinPrijemce != null && filtr.TinPrijemce != string.Empty)
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<TCE07>{0}</TCE07>%'", filtr.TinPrijemce.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<TCE07>{0}</TCE07>%'", filtr.TinPrijemce.Replace('*', '%').Replace("'", "''")));
                     }
                     if (!string.IsNullOrEmpty(filtr.RezimG23))
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<G23>{0}</G23>%'", filtr.RezimG23.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<G23>{0}</G23>%'", filtr.RezimG23.Replace('*', '%').Replace("'", "''")));
                     }
                     if (!string.IsNullOrEmpty(filtr.PredchoziRezim))
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<G24>{0}</G24>%'", filtr.PredchoziRezim.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<G24>{0}</G24>%'", filtr.PredchoziRezim.Replace('*', '%').Replace("'", "''")));
                     }
                     if (!string.IsNullOrEmpty(filtr.DodaciPodminka))
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<DODP01>{0}</DODP01>%'", filtr.DodaciPodminka.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<DODP01>{0}</DODP01>%'", filtr.DodaciPodminka.Replace('*', '%').Replace("'", "''")));
                     }
                     if (!string.IsNullOrEmpty(filtr.ZbozovyKod))
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<GZB01>{0}</GZB01>%'", filtr.ZbozovyKod.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<GZB01>{0}</GZB01>%'", filtr.ZbozovyKod.Replace('*', '%').Replace("'", "''")));
                     }
                     if (!string.IsNullOrEmpty(filtr.TaricKod))
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<GZB02>{0}</GZB02>%'", filtr.TaricKod.Replace('*', '%').Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<GZB02>{0}</GZB02>%'", filtr.TaricKod.Replace('*', '%').Replace("'", "''")));
                     }
                     if (!string.IsNullOrEmpty(filtr.ZJP02))
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<ZJP02>{0}</ZJP02>%'", filtr.ZJP02.Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<ZJP02>{0}</ZJP02>%'", filtr.ZJP02.Replace("'", "''")));
                     }
                     if (!string.IsNullOrEmpty(filtr.H03B))
                     {
-                        ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<H03B>{0}</H03B>%'", filtr.H03B.Replace("'", "''")));
+                        seznamŘetězců.Add(string.Format("Xml LIKE '%<H03B>{0}</H03B>%'", filtr.H03B.Replace("'", "''")));
                     }
                 }
                 if (!string.IsNullOrEmpty(filtr.CisloKontejneru))
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<GC01>{0}</GC01>%'", filtr.CisloKontejneru.Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Xml LIKE '%<GC01>{0}</GC01>%'", filtr.CisloKontejneru.Replace("'", "''")));
                 }
                 if (!string.IsNullOrEmpty(filtr.SPZ))
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("Xml LIKE '%<DOPRPR01>{0}</DOPRPR01>%'", filtr.SPZ.Replace("'", "''")));
+                    seznamŘetězců.Add(string.Format("Xml LIKE '%<DOPRPR01>{0}</DOPRPR01>%'", filtr.SPZ.Replace("'", "''")));
                 }
                 if (!string.IsNullOrEmpty(filtr.MnozinaStavu))
                 {
@@ -318,11 +318,11 @@ namespace ZallaDor.Ncts.Klient
                         text3 += string.Format("StavId = {0}", stavId);
                     }
 
-                    ((StringCollection)seznamŘetězců).Add(string.Format("({0})", text3));
+                    seznamŘetězců.Add(string.Format("({0})", text3));
                 }
                 if (filtr.Id != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("id = {0}", filtr.Id));
+                    seznamŘetězců.Add(string.Format("id = {0}", filtr.Id));
                 }
             }
             DataTable dataTable = new DataTable();
@@ -388,7 +388,7 @@ namespace ZallaDor.Ncts.Klient
         public override DataTable NačtiSeznamCMR(Uživatel uživatel, Filtr filtr)
         {
             SeznamŘetězců seznamŘetězců = new SeznamŘetězců();
-            ((StringCollection)seznamŘetězců).Add("Aktivni = 1");
+            seznamŘetězců.Add("Aktivni = 1");
             if (filtr == null)
             {
                 filtr = new Filtr();
@@ -405,15 +405,15 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (filtr.Vlastník == FiltrVlastník.Pracoviště)
                 {
-                    ((StringCollection)seznamŘetězců).Add("Pracoviste = @Pracoviste");
+                    seznamŘetězců.Add("Pracoviste = @Pracoviste");
                 }
                 if (filtr.Vlastník == FiltrVlastník.Uživatel)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
+                    seznamŘetězců.Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
                 }
                 if (filtr.Id != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("id = {0}", filtr.Id));
+                    seznamŘetězců.Add(string.Format("id = {0}", filtr.Id));
                 }
             }
             DataTable dataTable = new DataTable();
@@ -450,7 +450,7 @@ namespace ZallaDor.Ncts.Klient
         public override DataTable NactiSeznamZarukyDotaz(Uživatel uživatel, Filtr filtr)
         {
             SeznamŘetězců seznamŘetězců = new SeznamŘetězců();
-            ((StringCollection)seznamŘetězců).Add("Aktivni = 1");
+            seznamŘetězců.Add("Aktivni = 1");
             if (filtr == null)
             {
                 filtr = new Filtr();
@@ -467,15 +467,15 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (filtr.Vlastník == FiltrVlastník.Pracoviště)
                 {
-                    ((StringCollection)seznamŘetězců).Add("Pracoviste = @Pracoviste");
+                    seznamŘetězců.Add("Pracoviste = @Pracoviste");
                 }
                 if (filtr.Vlastník == FiltrVlastník.Uživatel)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
+                    seznamŘetězců.Add(string.Format("VlastnikId = '{0}'", uživatel.Id));
                 }
                 if (filtr.Id != null)
                 {
-                    ((StringCollection)seznamŘetězců).Add(string.Format("id = {0}", filtr.Id));
+                    seznamŘetězců.Add(string.Format("id = {0}", filtr.Id));
                 }
             }
             DataTable dataTable = new DataTable();

@@ -195,7 +195,7 @@ namespace ZallaDor.Ncts.Klient
       {
         // Export data is read through its VyvozVystupData view, which is the type that carries the
         // goods items.
-        foreach (ZallaDor.Ncts.Klient.Vyvoz.G Zbozi in ((VyvozVystupData)(VyvozData)doklad).G)
+        foreach (ZallaDor.Ncts.Klient.Vyvoz.G Zbozi in ((VyvozData)doklad).G)
         {
           string kod = "";
           if (Zbozi.GZB01 != null && Zbozi.GZB01.Length > 0)
@@ -298,7 +298,7 @@ namespace ZallaDor.Ncts.Klient
         VyvozData Doklad = (VyvozData)doklad;
         if ((int)Doklad.PredchoziStav > 1)
           return;
-        foreach (ZallaDor.Ncts.Klient.Vyvoz.G Zbozi in ((VyvozVystupData)Doklad).G)
+        foreach (ZallaDor.Ncts.Klient.Vyvoz.G Zbozi in Doklad.G)
         {
           string kod = "";
           if (Zbozi.GZB01 != null && Zbozi.GZB01.Length > 0)
@@ -375,7 +375,7 @@ namespace ZallaDor.Ncts.Klient
         VyvozData Doklad = (VyvozData)doklad;
         if ((int)Doklad.PredchoziStav > 1)
           return;
-        foreach (ZallaDor.Ncts.Klient.Vyvoz.G Zbozi in ((VyvozVystupData)Doklad).G)
+        foreach (ZallaDor.Ncts.Klient.Vyvoz.G Zbozi in Doklad.G)
         {
           string kod = string.Empty;
           if (Zbozi.GZB01 != null && Zbozi.GZB01.Length > 0)

@@ -47,12 +47,12 @@ namespace ZallaDor.Ncts.Klient
             }
 
             command.Parameters.Add("@PocetPolozek", SqlDbType.Int).Value = (int)dovozSD.AOSD05;
-            command.Parameters.Add("@StavId", SqlDbType.Int).Value = (object)dovozSD.Stav;
-            command.Parameters.Add("@PredchoziStavId", SqlDbType.Int).Value = (object)dovozSD.PredchoziStav;
+            command.Parameters.Add("@StavId", SqlDbType.Int).Value = dovozSD.Stav;
+            command.Parameters.Add("@PredchoziStavId", SqlDbType.Int).Value = dovozSD.PredchoziStav;
             // Sender and recipient are always passed as DBNull for this document type. The
             // procedure still expects both parameters, so they cannot simply be dropped.
-            command.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = (object)DBNull.Value;
-            command.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = (object)DBNull.Value;
+            command.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = DBNull.Value;
+            command.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = DBNull.Value;
             command.Parameters.Add("@DeklaracePodana", SqlDbType.DateTime).Value = dovozSD.DeklaracePodana.IsSet ? (DateTime)dovozSD.DeklaracePodana : (object)DBNull.Value;
             // The whole document is serialized under a "root" element and stored alongside the
             // scalar columns, so the XML and the columns are written in the same call.
@@ -116,8 +116,8 @@ namespace ZallaDor.Ncts.Klient
             }
 
             command.Parameters.Add("@PocetPolozek", SqlDbType.Int).Value = (int)dovozCP.H43;
-            command.Parameters.Add("@StavId", SqlDbType.Int).Value = (object)dovozCP.Stav;
-            command.Parameters.Add("@PredchoziStavId", SqlDbType.Int).Value = (object)dovozCP.PredchoziStav;
+            command.Parameters.Add("@StavId", SqlDbType.Int).Value = dovozCP.Stav;
+            command.Parameters.Add("@PredchoziStavId", SqlDbType.Int).Value = dovozCP.PredchoziStav;
             command.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = (dovozCP.TCR01 == null) ? (object)DBNull.Value : dovozCP.TCR01;
             command.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = (dovozCP.TCE01 == null) ? (object)DBNull.Value : dovozCP.TCE01;
             command.Parameters.Add("@DeklaracePodana", SqlDbType.DateTime).Value = dovozCP.DeklaracePodana.IsSet ? (DateTime)dovozCP.DeklaracePodana : (object)DBNull.Value;

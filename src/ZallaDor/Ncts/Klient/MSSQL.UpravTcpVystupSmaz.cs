@@ -43,7 +43,7 @@ namespace ZallaDor.Ncts.Klient
             ins.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = TcpV.TCE01 ?? (object)DBNull.Value;
             ins.Parameters.Add("@DeklaracePodana", SqlDbType.DateTime).Value = TcpV.DeklaracePodana.IsSet ? (DateTime)TcpV.DeklaracePodana : (object)DBNull.Value;
             ins.Parameters.Add("@Xml", SqlDbType.Text).Value = TcpV.ToXml("root").OuterXml;
-            ins.Parameters.Add("@NarodniTranzit", SqlDbType.Bit).Value = (bool)TcpV.NarodniTranzit;
+            ins.Parameters.Add("@NarodniTranzit", SqlDbType.Bit).Value = TcpV.NarodniTranzit;
             ins.Parameters.Add("@Poznamka", SqlDbType.VarChar).Value = TcpV.Poznamka ?? (object)DBNull.Value;
             ins.Parameters.Add("@Propusteno", SqlDbType.DateTime).Value = TcpV.H36.IsSet ? (DateTime)TcpV.H36 : (object)DBNull.Value;
             ins.Parameters.Add("@KodPlatby", SqlDbType.VarChar).Value = TcpV.KodPlatby ?? (object)DBNull.Value;
@@ -113,7 +113,7 @@ namespace ZallaDor.Ncts.Klient
             if (TcpP.H43.IsSet)
                 par.Value = (int)TcpP.H43;
             else
-                par.Value = (object)DBNull.Value;
+                par.Value = DBNull.Value;
 
             par = ins.Parameters.Add("@StavId", SqlDbType.Int);
             par.Value = (int)TcpP.Stav;
@@ -216,7 +216,7 @@ namespace ZallaDor.Ncts.Klient
             if (vystupEXS.H43.IsSet)
                 par.Value = (int)vystupEXS.H43;
             else
-                par.Value = (object)DBNull.Value;
+                par.Value = DBNull.Value;
 
             par = ins.Parameters.Add("@StavId", SqlDbType.Int);
             par.Value = vystupEXS.Stav;

@@ -191,7 +191,7 @@ namespace ZallaDor.Ncts.Klient
 				command.Parameters.Add("@DeklaracePodana", SqlDbType.DateTime).Value = dovoz.DeklaracePodana.IsSet ? (DateTime)dovoz.DeklaracePodana : (object)DBNull.Value;
 				// Only DovozZNH stores NULL for Propusteno; the other types store 1900-01-01, so
 				// code reading this column must handle both values.
-				command.Parameters.Add("@Propusteno", SqlDbType.DateTime).Value = (object)DBNull.Value;
+				command.Parameters.Add("@Propusteno", SqlDbType.DateTime).Value = DBNull.Value;
 				command.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = dovoz.TCR01 ?? (object)DBNull.Value;
 				command.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = dovoz.TCE01 ?? (object)DBNull.Value;
 				command.Parameters.Add("@Xml", SqlDbType.Text).Value = dovoz.ToXml("root").OuterXml;
@@ -250,17 +250,17 @@ namespace ZallaDor.Ncts.Klient
 				command.Parameters.Add("@LRN", SqlDbType.VarChar).Value = dovoz.H02 ?? (object)DBNull.Value;
 				// DovozZD sends no item count, so PocetPolozek is NULL for these rows, unlike the
 				// other types, which count G or MI.
-				command.Parameters.Add("@PocetPolozek", SqlDbType.Int).Value = (object)DBNull.Value;
+				command.Parameters.Add("@PocetPolozek", SqlDbType.Int).Value = DBNull.Value;
 				command.Parameters.Add("@StavId", SqlDbType.Int).Value = dovoz.Stav;
 				command.Parameters.Add("@PredchoziStavId", SqlDbType.Int).Value = dovoz.PredchoziStav;
 				command.Parameters.Add("@DeklaracePodana", SqlDbType.DateTime).Value = dovoz.DeklaracePodana.IsSet ? (DateTime)dovoz.DeklaracePodana : (object)DBNull.Value;
 				command.Parameters.Add("@Propusteno", SqlDbType.DateTime).Value = new DateTime(1900, 1, 1);
-				command.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = (object)DBNull.Value;
-				command.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = (object)DBNull.Value;
+				command.Parameters.Add("@Odesilatel", SqlDbType.VarChar).Value = DBNull.Value;
+				command.Parameters.Add("@Prijemce", SqlDbType.VarChar).Value = DBNull.Value;
 				command.Parameters.Add("@Xml", SqlDbType.Text).Value = dovoz.ToXml("root").OuterXml;
 				command.Parameters.Add("@Poznamka", SqlDbType.VarChar).Value = dovoz.Poznamka ?? (object)DBNull.Value;
-				command.Parameters.Add("@Refc", SqlDbType.VarChar).Value = (object)DBNull.Value;
-				command.Parameters.Add("@Zastupce", SqlDbType.VarChar).Value = (object)DBNull.Value;
+				command.Parameters.Add("@Refc", SqlDbType.VarChar).Value = DBNull.Value;
+				command.Parameters.Add("@Zastupce", SqlDbType.VarChar).Value = DBNull.Value;
 				// A tax that is not set is stored as NULL rather than zero, so zero and missing
 				// stay distinct in the database.
 				command.Parameters.Add("@TAX01", SqlDbType.Decimal).Value = dovoz.TAX01.IsSet ? (decimal)dovoz.TAX01 : (object)DBNull.Value;

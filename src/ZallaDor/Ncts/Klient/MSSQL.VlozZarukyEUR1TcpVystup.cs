@@ -384,7 +384,7 @@ namespace ZallaDor.Ncts.Klient
             cm.Parameters.Add("@MRN", System.Data.SqlDbType.VarChar).Value = vystup.H01 == null ? (object)System.DBNull.Value : vystup.H01;
             cm.Parameters.Add("@Nazev", System.Data.SqlDbType.VarChar).Value = vystup.Nazev == null ? (object)System.DBNull.Value : vystup.Nazev;
             // Zero, not NULL, keeps the column filled the same way as for the other record types.
-            cm.Parameters.Add("@PocetPolozek", System.Data.SqlDbType.Int).Value = (int)0;
+            cm.Parameters.Add("@PocetPolozek", System.Data.SqlDbType.Int).Value = 0;
             cm.Parameters.Add("@StavId", System.Data.SqlDbType.Int).Value = vystup.Stav;
             cm.Parameters.Add("@PredchoziStavId", System.Data.SqlDbType.Int).Value = vystup.PredchoziStav;
             // Empty strings are stored here, unlike the other inserts, which send NULL for a
@@ -438,8 +438,8 @@ namespace ZallaDor.Ncts.Klient
 
                 // Id, Vytvoreno, NaposledyUpraveno
                 tcp.Id = new CeleCislo((long)Id);
-                tcp.Vytvoreno = new DatumCas((DateTime)dr.GetSqlDateTime(1).Value);
-                tcp.NaposledyUpraveno = new DatumCas((DateTime)dr.GetSqlDateTime(2).Value);
+                tcp.Vytvoreno = new DatumCas(dr.GetSqlDateTime(1).Value);
+                tcp.NaposledyUpraveno = new DatumCas(dr.GetSqlDateTime(2).Value);
 
                 // The reader is closed before the connection; the finally still closes the
                 // connection if parsing throws.

@@ -562,7 +562,7 @@ namespace ZallaDor.Ncts.Klient
       cmd.Parameters.Add("@UzivatelId", SqlDbType.Int).Value = uzivatelId;
       // The template is saved as XML with the root element named "root", which is the same
       // document the load methods pass to the constructor.
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = ((VyvozVystupData)vystup).ToXml("root").OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = vystup.ToXml("root").OuterXml;
      
       try
       {
@@ -620,7 +620,7 @@ namespace ZallaDor.Ncts.Klient
       cmd.CommandType = CommandType.StoredProcedure;
       cmd.Parameters.Add("@UzivatelId", SqlDbType.Int).Value = uzivatelId;
       // Saved through the shared VyvozVystupData serializer with the root element "root".
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = ((VyvozVystupData)vyvoz).ToXml("root").OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = vyvoz.ToXml("root").OuterXml;
 
       try
       {
@@ -679,7 +679,7 @@ namespace ZallaDor.Ncts.Klient
       cmd.CommandType = CommandType.StoredProcedure;
       cmd.Parameters.Add("@UzivatelId", SqlDbType.Int).Value = uzivatelId;
       // Serialized through the Tcp base type with the root element "root".
-      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = ((ZallaDor.Ncts.Klient.Tcp.Tcp)TcpP).ToXml("root").OuterXml;
+      cmd.Parameters.Add("@Xml", SqlDbType.Text).Value = TcpP.ToXml("root").OuterXml;
 
       try
       {
