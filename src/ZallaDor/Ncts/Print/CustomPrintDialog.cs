@@ -686,21 +686,21 @@ namespace ZallaDor.Ncts.Print
 				internalPaperSize = oldPaperSize;
 				internalPaperSource = oldPaperSource;
 			}
-			((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperName.Properties).Items.Clear();
+			cmbPaperName.Properties.Items.Clear();
 			for(int i = 0; i < InstalledPrinters.PaperSizes.Count; i++)
 			{
 				PaperSize size = InstalledPrinters.PaperSizes[i];
-				((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperName.Properties).Items.Add(size.PaperName);
+				cmbPaperName.Properties.Items.Add(size.PaperName);
 				// Lets the UI repaint while a printer's paper list is enumerated, which can be
 				// slow.
 				Application.DoEvents();
 			}
 			SetPaperName();
-			((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperSource.Properties).Items.Clear();
+			cmbPaperSource.Properties.Items.Clear();
 			for(int i = 0; i < InstalledPrinters.PaperSources.Count; i++)
 			{
 				PaperSource source = InstalledPrinters.PaperSources[i];
-				((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperSource.Properties).Items.Add(source.SourceName);
+				cmbPaperSource.Properties.Items.Add(source.SourceName);
 				Application.DoEvents();
 			}
 			SetPaperSource();
@@ -920,14 +920,14 @@ namespace ZallaDor.Ncts.Print
 			    // It is cleared at the end.
 			    loading = true;
 				Cursor = Cursors.WaitCursor;
-				((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPrinter.Properties).Items.Clear();
+				cmbPrinter.Properties.Items.Clear();
 				// When the caller supplied a printer, the list holds only that printer. The full
 				// list is loaded only after the unlock button is pressed.
-				if(PrinterName != null) ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPrinter.Properties).Items.Add(PrinterName);
+				if(PrinterName != null) cmbPrinter.Properties.Items.Add(PrinterName);
 				else for(int i = 0; i < PrinterSettings.InstalledPrinters.Count; i++)
 				{
 					string printer = PrinterSettings.InstalledPrinters[i];
-					((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPrinter.Properties).Items.Add(printer);
+					cmbPrinter.Properties.Items.Add(printer);
 				}
 				Application.DoEvents();
 				// Cursor is set again after each DoEvents, because pending messages may reset it.
@@ -937,24 +937,24 @@ namespace ZallaDor.Ncts.Print
 				// differ from PrinterName when the fallback to the default printer was used.
 				PrinterSettings InstalledPrinters = new PrinterSettings();
 				InstalledPrinters.PrinterName = cmbPrinter.Text;
-				((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperName.Properties).Items.Clear();
+				cmbPaperName.Properties.Items.Clear();
 				// In the same way, a preset paper size or source shows only that entry until the
 				// user unlocks the dialog.
-				if(PaperSize != null) ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperName.Properties).Items.Add(PaperSize.PaperName);
+				if(PaperSize != null) cmbPaperName.Properties.Items.Add(PaperSize.PaperName);
 				else for(int i = 0; i < InstalledPrinters.PaperSizes.Count; i++)
 				{
 					PaperSize size = InstalledPrinters.PaperSizes[i];
-					((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperName.Properties).Items.Add(size.PaperName);
+					cmbPaperName.Properties.Items.Add(size.PaperName);
 				}
 				Application.DoEvents();
 				Cursor = Cursors.WaitCursor;
 				SetPaperName();
-				((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperSource.Properties).Items.Clear();
-				if(PaperSource != null) ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperSource.Properties).Items.Add(PaperSource.SourceName);
+				cmbPaperSource.Properties.Items.Clear();
+				if(PaperSource != null) cmbPaperSource.Properties.Items.Add(PaperSource.SourceName);
 				else for(int i = 0; i < InstalledPrinters.PaperSources.Count; i++)
 				{
 					PaperSource source = InstalledPrinters.PaperSources[i];
-					((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperSource.Properties).Items.Add(source.SourceName);
+					cmbPaperSource.Properties.Items.Add(source.SourceName);
 				}
 				Application.DoEvents();
 				Cursor = Cursors.WaitCursor;
@@ -1006,11 +1006,11 @@ namespace ZallaDor.Ncts.Print
             if (!cmbPrinter.Enabled)
             {
                 cmbPrinter.Enabled = true;
-                ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPrinter.Properties).Items.Clear();
+                cmbPrinter.Properties.Items.Clear();
                 for (int i = 0; i < PrinterSettings.InstalledPrinters.Count; i++)
                 {
                     string printer = PrinterSettings.InstalledPrinters[i];
-                    ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPrinter.Properties).Items.Add(printer);
+                    cmbPrinter.Properties.Items.Add(printer);
                 }
                 // Reselects the current printer in the full list, falling back to the default
                 // printer.
@@ -1020,11 +1020,11 @@ namespace ZallaDor.Ncts.Print
             if (!cmbPaperName.Enabled)
             {
                 cmbPaperName.Enabled = true; 
-                ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperName.Properties).Items.Clear();
+                cmbPaperName.Properties.Items.Clear();
                 for (int i = 0; i < InstalledPrinters.PaperSizes.Count; i++)
                 {
                     PaperSize size = InstalledPrinters.PaperSizes[i];
-                    ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperName.Properties).Items.Add(size.PaperName);
+                    cmbPaperName.Properties.Items.Add(size.PaperName);
                 }
                 SetPaperName();
             }
@@ -1034,11 +1034,11 @@ namespace ZallaDor.Ncts.Print
             {
 
                 cmbPaperSource.Enabled = true; 
-                ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperSource.Properties).Items.Clear();
+                cmbPaperSource.Properties.Items.Clear();
                 for (int i = 0; i < InstalledPrinters.PaperSources.Count; i++)
                 {
                     PaperSource source = InstalledPrinters.PaperSources[i];
-                    ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cmbPaperSource.Properties).Items.Add(source.SourceName);
+                    cmbPaperSource.Properties.Items.Add(source.SourceName);
                 }
                 SetPaperSource();
             }

@@ -29,7 +29,7 @@ namespace ZallaDor.Ncts.Print
     {
       IPrnItem tmpPI = null;
 
-        foreach (Xml.G g in ((Xml.Tcp)tcpPrijate).G)
+        foreach (Xml.G g in tcpPrijate.G)
         {
 
             String idklienta = "";
@@ -45,8 +45,8 @@ namespace ZallaDor.Ncts.Print
             tmpPI = prn.APiText(-1, "Položka:", 8, new RectangleF(0, 141.98f, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
             tmpPI = prn.APiText(-1, "Zásilka:", 8, new RectangleF(0, 177.97f, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
             tmpPI = prn.APiText(-1, "Nákl. ks.:", 8, new RectangleF(0, 159.98f, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
-            tmpPI = prn.APiText(-1, ((Xml.Tcp)tcpPrijate).H01, 10, new RectangleF(27.99f, 0, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
-            tmpPI = prn.APiEAN(-1, 0, 32, ((Xml.Tcp)tcpPrijate).H01); if (_arr != null) _arr.Add(tmpPI);
+            tmpPI = prn.APiText(-1, tcpPrijate.H01, 10, new RectangleF(27.99f, 0, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
+            tmpPI = prn.APiEAN(-1, 0, 32, tcpPrijate.H01); if (_arr != null) _arr.Add(tmpPI);
             tmpPI = prn.APiText(-1, g.G01.ToString(), 8, new RectangleF(61.98f, 141.98f, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
             tmpPI = prn.APiText(-1, g.G44, 8, new RectangleF(37.99f, 177.97f, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
             tmpPI = prn.APiText(-1, idklienta, 8, new RectangleF(37.99f, 158.98f, 0, 0)); if (_arr != null) _arr.Add(tmpPI);
