@@ -513,7 +513,7 @@ namespace ZallaDor.Ncts.Klient
 
                     for (int g = 2; g <= xd.SelectNodes("//G").Count; g++)
                     {
-						var new_g = (Vyvoz.G)((Vyvoz.G)defaultVyvoz.G[0]).DeepCopy();
+						var new_g = ((Vyvoz.G)defaultVyvoz.G[0]).DeepCopy();
 						new_g.G01 = g;
 						defaultVyvoz.G.Add(new_g);
 					}

@@ -337,7 +337,7 @@ namespace ZallaDor.Ncts.Klient
             }
             try
             {
-                this.db.SmažVyvoz((int)id);
+                this.db.SmažVyvoz(id);
             }
             catch
             {
@@ -362,7 +362,7 @@ namespace ZallaDor.Ncts.Klient
             }
             try
             {
-                this.db.SmažVystup((int)id);
+                this.db.SmažVystup(id);
             }
             catch
             {

@@ -16,14 +16,14 @@ namespace ZallaDor.Ncts.Klient
         /// </summary>
         internal void OdešliInfoOVystupu(string zpráva, Vyvoz.VystupData vystup)
         {
-            OdesliXmlZprávu(zpráva, ((Vyvoz.VyvozVystupData)vystup).H01, "D_I_VYST");
+            OdesliXmlZprávu(zpráva, vystup.H01, "D_I_VYST");
 
             if (this.serverImport)
             {
-                ServerImport.NewDocumentMsg(new Common.Zpráva() { Mrn = ((Vyvoz.VyvozVystupData)vystup).H01, PodepsanaZprava = zpráva, VystupId = (int)((Vyvoz.VyvozVystupData)vystup).Id, TypZpravy = "CZ618A" }, config["DirServerImportOut"], db, config["DirServerImportMsg"], Číselníky);
+                ServerImport.NewDocumentMsg(new Common.Zpráva() { Mrn = vystup.H01, PodepsanaZprava = zpráva, VystupId = (int)((Vyvoz.VyvozVystupData)vystup).Id, TypZpravy = "CZ618A" }, config["DirServerImportOut"], db, config["DirServerImportMsg"], Číselníky);
             }
 
-            TiskEXS(zpráva, ((Vyvoz.VyvozVystupData)vystup).CRES15, ((Vyvoz.VyvozVystupData)vystup).Id, ((Vyvoz.VyvozVystupData)vystup).H01, db);
+            TiskEXS(zpráva, vystup.CRES15, vystup.Id, vystup.H01, db);
         }
 
         /// <summary>
@@ -101,18 +101,18 @@ namespace ZallaDor.Ncts.Klient
         {
             // Unloading notices and discrepancy replies are both sent under D_I_VYK and keyed by
             // H01.
-            OdesliXmlZprávu(zpráva, ((Tcp.Tcp)tcp).H01, "D_I_VYK");
+            OdesliXmlZprávu(zpráva, tcp.H01, "D_I_VYK");
         }
 
         internal void OdešliVyjádřeníKŘešeníNesrovnalostí(string zpráva, Tcp.TcpVydane tcp)
         {
-            OdesliXmlZprávu(zpráva, ((Tcp.Tcp)tcp).H01, "D_I_VYK");
+            OdesliXmlZprávu(zpráva, tcp.H01, "D_I_VYK");
         }
 
         internal void OdešliDotazNaOvěřeníSP(string zpráva, Tcp.TcpVydane tcp)
         {
             // This one is keyed by H02, not H01.
-            OdesliXmlZprávu(zpráva, ((Tcp.Tcp)tcp).H02, "D_I_SP");
+            OdesliXmlZprávu(zpráva, tcp.H02, "D_I_SP");
         }
 
         internal DataTable NačtiSeznamUživatelů()

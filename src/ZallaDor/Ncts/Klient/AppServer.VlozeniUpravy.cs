@@ -46,8 +46,8 @@ namespace ZallaDor.Ncts.Klient
            {
               // The slot that holds the Id in the event args tells clients which kind of document
               // changed. -1 means "not this kind".
-              OnNovéVyvoz(new VyvozSeznamEventArgs((int)((VyvozVystupData)vyvoz).Id,
-                -1,-1,(int)((VyvozVystupData)vyvoz).VlastnikId,((VyvozVystupData)vyvoz).VlastnikPracoviste));
+              OnNovéVyvoz(new VyvozSeznamEventArgs((int)(vyvoz).Id,
+                -1,-1,(int)(vyvoz).VlastnikId,((VyvozVystupData)vyvoz).VlastnikPracoviste));
            }
 
            return res;

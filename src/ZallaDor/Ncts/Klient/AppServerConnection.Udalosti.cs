@@ -467,7 +467,7 @@ namespace ZallaDor.Ncts.Klient
                 {
                     try
                     {
-                        eh = (EventHandler)ev;
+                        eh = ev;
                         eh(null, EventArgs.Empty);
                     }
                     catch (Exception exception)

@@ -315,7 +315,7 @@ namespace ZallaDor.Ncts.Klient
 		}
 		public void UpravTSFilter(TSFilter f)
 		{
-			Páťa.UpravTSFilter((TSFilter)f);
+			Páťa.UpravTSFilter(f);
 		}
 		public void SmažTSFilter(int id)
 		{

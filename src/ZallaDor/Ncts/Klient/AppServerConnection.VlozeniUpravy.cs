@@ -78,7 +78,7 @@ namespace ZallaDor.Ncts.Klient
                 novaTcpVydane.VlastnikPracoviste = oprávněníUživatele.Pracoviště;
 
                 UpravaVysledek uprPodavatele = Páťa.VložTcpVydané(novaTcpVydane);
-                Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel si vložil do databáze tranzit vydaný s id " + ((Tcp.Tcp)novaTcpVydane).Id.ToString(),
+                Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel si vložil do databáze tranzit vydaný s id " + novaTcpVydane.Id.ToString(),
                     LogTypAkce.VlozTcpVydane);
 
                 return uprPodavatele;
@@ -100,7 +100,7 @@ namespace ZallaDor.Ncts.Klient
                     novaTcpVydane.VlastnikId = oprávněníUživatele.Id;
                     novaTcpVydane.VlastnikPracoviste = oprávněníUživatele.Pracoviště;
                     Páťa.VložTcpVydané(novaTcpVydane, false);
-                    Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel vložil do databáze tranzit vydaný s id " + ((Tcp.Tcp)novaTcpVydane).Id.ToString() + " (hromadné vložení)",
+                    Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel vložil do databáze tranzit vydaný s id " + novaTcpVydane.Id.ToString() + " (hromadné vložení)",
                         LogTypAkce.VlozTcpVydane);
                 }
                 SeznamIdEventArgs e = new SeznamIdEventArgs(TypDokladu.TCPVydané, TypOperace.Update, -1, -1);

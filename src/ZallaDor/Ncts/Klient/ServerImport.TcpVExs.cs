@@ -56,7 +56,7 @@ namespace ZallaDor.Ncts.Klient {
                     // present. Its dn becomes the QSPV number and its Ctry becomes the country.
                     if (qspvNode.SelectSingleNode("dc") != null && qspvNode.SelectSingleNode("dc").InnerText.StartsWith("DPPO") &&
                         qspvNode.SelectSingleNode("cat") != null && qspvNode.SelectSingleNode("cat").InnerText == "DED" && qspvNode.SelectSingleNode("dn") != null) {
-                        ((Tcp.Tcp)t).QSPV.Add(new QSPV(qspvNode.SelectSingleNode("dn").InnerText, "", qspvNode.SelectSingleNode("Ctry").InnerText));
+                        t.QSPV.Add(new QSPV(qspvNode.SelectSingleNode("dn").InnerText, "", qspvNode.SelectSingleNode("Ctry").InnerText));
                     }
                 }
             } catch (Exception) {

@@ -251,7 +251,7 @@ namespace ZallaDor.Ncts.Klient
                     // Each item value is rounded up to whole hundredths before it is added, so for
                     // example 12.341 counts as 12.35. The same rounding is applied to GHZ02 below,
                     // which keeps this total in step with the item values.
-                    totalOrigItemPrice += (decimal)(decimal.Ceiling(priceItems * 100) / 100);
+                    totalOrigItemPrice += decimal.Ceiling(priceItems * 100) / 100;
                 }
 
 
@@ -388,14 +388,14 @@ namespace ZallaDor.Ncts.Klient
                                 p_zaz = p_zaz.Substring(0, 6);
                                 // Single quotes are doubled because the tariff value is placed
                                 // inside a DataTable.Select filter string.
-                                polSA = ((DataSet)cis).Tables["cs_ecom_dph"].Select("POLSA = '" + p_zaz.Replace("'", "''") + "'", "SAZBA_DPH");
+                                polSA = cis.Tables["cs_ecom_dph"].Select("POLSA = '" + p_zaz.Replace("'", "''") + "'", "SAZBA_DPH");
                             }
                             if (polSA == null || polSA.Length == 0)
                             {
                                 if (p_zaz.Length >= 4)
                                 {
                                     p_zaz = p_zaz.Substring(0, 4) + "00";
-                                    polSA = ((DataSet)cis).Tables["cs_ecom_dph"].Select("POLSA = '" + p_zaz.Replace("'", "''") + "'", "SAZBA_DPH");
+                                    polSA = cis.Tables["cs_ecom_dph"].Select("POLSA = '" + p_zaz.Replace("'", "''") + "'", "SAZBA_DPH");
                                 }
                             }
                             if (polSA == null || polSA.Length == 0)
@@ -403,7 +403,7 @@ namespace ZallaDor.Ncts.Klient
                                 if (p_zaz.Length >= 2)
                                 {
                                     p_zaz = p_zaz.Substring(0, 2) + "0000";
-                                    polSA = ((DataSet)cis).Tables["cs_ecom_dph"].Select("POLSA = '" + p_zaz.Replace("'", "''") + "'", "SAZBA_DPH");
+                                    polSA = cis.Tables["cs_ecom_dph"].Select("POLSA = '" + p_zaz.Replace("'", "''") + "'", "SAZBA_DPH");
                                 }
                             }
                             if (polSA != null && polSA.Length > 0)

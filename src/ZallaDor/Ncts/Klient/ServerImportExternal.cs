@@ -530,7 +530,7 @@ namespace ZallaDor.Ncts.Klient
                 Commodity_CommodityCode_harmonizedSystemSubHeadingCode = sg.CommodityCode.Substring(0, 6),
                 Commodity_CommodityCode_combinedNomenclatureCode = sg.CommodityCode.Substring(6, 2),
                 Origin_countryOfOrigin = sg.CountryOfOrigin,
-                Commodity_GoodsMeasure_supplementaryUnits = (decimal)sg.Quantity,
+                Commodity_GoodsMeasure_supplementaryUnits = sg.Quantity,
                 countryOfExport = importFile.OriginCountry,
                 countryOfDestination = importFile.DestinationCountry
             };
