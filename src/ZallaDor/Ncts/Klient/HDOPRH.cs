@@ -99,9 +99,9 @@ namespace ZallaDor.Ncts.Klient
                         Rows.Count);
                 // DBNull columns are returned as null.
                 return new HDOPRH(
-                    (Rows[index].IsNull("HDOPRH01N") ? (string)null : (string)Rows[index]["HDOPRH01N"]),
-                    (Rows[index].IsNull("HDOPRH01NLNG") ? (string)null : (string)Rows[index]["HDOPRH01NLNG"]),
-                    (Rows[index].IsNull("HDOPRH02N") ? (string)null : (string)Rows[index]["HDOPRH02N"])
+                    (Rows[index].IsNull("HDOPRH01N") ? null : (string)Rows[index]["HDOPRH01N"]),
+                    (Rows[index].IsNull("HDOPRH01NLNG") ? null : (string)Rows[index]["HDOPRH01NLNG"]),
+                    (Rows[index].IsNull("HDOPRH02N") ? null : (string)Rows[index]["HDOPRH02N"])
                 );
             }
             set

@@ -3939,7 +3939,7 @@ namespace ZallaDor.Ncts.Klient
             int id = páťa.db.NajdiVyvozSMrn(mrn);
             if (id != -1)
             {
-                VyvozData data = (VyvozData)páťa.db.NačtiVyvoz(id, páťa.Číselníky);
+                VyvozData data = páťa.db.NačtiVyvoz(id, páťa.Číselníky);
                 return data;
             }
             else
@@ -3958,7 +3958,7 @@ namespace ZallaDor.Ncts.Klient
             int id = páťa.db.NajdiTcpVydanéSMrn(mrn);
             if (id != -1)
             {
-                TcpVydane data = (TcpVydane)páťa.db.NačtiTcpVydané(id, páťa.Číselníky);
+                TcpVydane data = páťa.db.NačtiTcpVydané(id, páťa.Číselníky);
                 return data;
             }
             else

@@ -95,9 +95,9 @@ namespace ZallaDor.Ncts.Klient
                         Rows.Count);
                 // DBNull values become null.
                 return new QDORS(
-                    (Rows[index].IsNull("QDORS01") ? (string)null : (string)Rows[index]["QDORS01"]),
-                    (Rows[index].IsNull("QDORS01LNG") ? (string)null : (string)Rows[index]["QDORS01LNG"]),
-                    (Rows[index].IsNull("QDORS02") ? (string)null : (string)Rows[index]["QDORS02"])
+                    (Rows[index].IsNull("QDORS01") ? null : (string)Rows[index]["QDORS01"]),
+                    (Rows[index].IsNull("QDORS01LNG") ? null : (string)Rows[index]["QDORS01LNG"]),
+                    (Rows[index].IsNull("QDORS02") ? null : (string)Rows[index]["QDORS02"])
                 );
             }
             set

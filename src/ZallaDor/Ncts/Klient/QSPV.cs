@@ -93,9 +93,9 @@ namespace ZallaDor.Ncts.Klient
                         Rows.Count);
                 // DBNull columns come back as null.
                 return new QSPV(
-                    (Rows[index].IsNull("QSPV01") ? (string)null : (string)Rows[index]["QSPV01"]),
-                    (Rows[index].IsNull("QSPV01LNG") ? (string)null : (string)Rows[index]["QSPV01LNG"]),
-                    (Rows[index].IsNull("QSPV02") ? (string)null : (string)Rows[index]["QSPV02"])
+                    (Rows[index].IsNull("QSPV01") ? null : (string)Rows[index]["QSPV01"]),
+                    (Rows[index].IsNull("QSPV01LNG") ? null : (string)Rows[index]["QSPV01LNG"]),
+                    (Rows[index].IsNull("QSPV02") ? null : (string)Rows[index]["QSPV02"])
                 );
             }
             set

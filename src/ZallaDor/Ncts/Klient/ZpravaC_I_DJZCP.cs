@@ -55,7 +55,7 @@ namespace ZallaDor.Ncts.Klient
             DovozCP cpTemp = DovozCP.Parse(páťa.Číselníky, rozšifrovanáZpráva);
 
             dovozCP.QDNCP09 = cpTemp.QDNCP09;
-            dovozCP.PredchoziStav = (DovozCPStav)dovozCP.Stav;
+            dovozCP.PredchoziStav = dovozCP.Stav;
             dovozCP.Stav = DovozCPStav.Schvalovani;
             // The clearance status message is saved after the CP, so it reflects the new state.
             páťa.UpravDovozCP(dovozCP);

@@ -112,7 +112,7 @@ namespace ZallaDor.Ncts.Klient
             if (tcpp != null)
             {
                 DovozSD.Parse(páťa.Číselníky, rozšifrovanáZpráva);
-                tcpp.PredchoziStav = (TcpPrijateStav)tcpp.Stav;
+                tcpp.PredchoziStav = tcpp.Stav;
                 tcpp.Stav = TcpPrijateStav.Vysvetleno;
                 páťa.UpravTcpPřijaté(ref tcpp);
             }

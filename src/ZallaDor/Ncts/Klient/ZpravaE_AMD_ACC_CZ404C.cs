@@ -104,7 +104,7 @@ namespace ZallaDor.Ncts.Klient
       {
         // The incoming message is parsed into a throwaway object. Its values are only read here
         // and copied field by field onto the stored record.
-        DDovozCP ddovozCp = this.rozšifrovanáZpráva.DDovozCPFromXml((DDovozCP) null);
+        DDovozCP ddovozCp = this.rozšifrovanáZpráva.DDovozCPFromXml(null);
         // A replacement MRN means the original declaration is closed in state 12, and a copy is
         // created that carries the new MRN.
         if (!string.IsNullOrEmpty(ddovozCp.ImportOperation_replacementMRN))
@@ -243,7 +243,7 @@ namespace ZallaDor.Ncts.Klient
           return;
         // The parsed result is discarded. The call fails early if the message does not deserialise
         // as DDovozZNH.
-        this.rozšifrovanáZpráva.DDovozZNHFromXml((DDovozZNH) null);
+        this.rozšifrovanáZpráva.DDovozZNHFromXml(null);
         XDocument xdocumentFromFastream = XDocument.Parse(this.rozšifrovanáZpráva);
         XDocument xdocumentFromObject = XDocument.Parse(this.ddovozznh.ToXml());
         // The ZNH record is merged in place on the original _dc context, with no state change.
@@ -266,8 +266,8 @@ namespace ZallaDor.Ncts.Klient
       DateTime? timestamp1 = new DateTime?();
       DateTime? timestamp2 = new DateTime?();
       DateTime? timestamp3 = new DateTime?();
-      string lateNotification = (string) null;
-      object differences = (object) null;
+      string lateNotification = null;
+      object differences = null;
       // Anything other than a CP declaration is treated as ZNH. If neither field were set, the
       // UUID lookup on the next line would throw.
       string typDokladu = this.ddovozcp != null ? "Dovoz CP" : "Dovoz ZNH";
@@ -284,7 +284,7 @@ namespace ZallaDor.Ncts.Klient
         lateNotification = this.ddovozcp.ImportOperation_amendmentNotification;
         // An empty difference list is treated like a null one, so neither the note in the short
         // message nor the differences table is produced.
-        differences = this.ddovozcp.Differences?.Count > 0 ? (object) this.ddovozcp.Differences : (object) null;
+        differences = this.ddovozcp.Differences?.Count > 0 ? (object) this.ddovozcp.Differences : null;
         message.DDovozCPId = this.ddovozcp.ID;
       }
       else if (this.ddovozznh != null)
@@ -293,7 +293,7 @@ namespace ZallaDor.Ncts.Klient
         timestamp2 = this.ddovozznh.ImportOperation_amendmentAcceptanceDateAndTime;
         timestamp3 = this.ddovozznh.ImportOperation_releaseDate;
         lateNotification = this.ddovozznh.ImportOperation_amendmentNotification;
-        differences = this.ddovozznh.Differences?.Count > 0 ? (object) this.ddovozznh.Differences : (object) null;
+        differences = this.ddovozznh.Differences?.Count > 0 ? (object) this.ddovozznh.Differences : null;
         message.DDovozZNHId = this.ddovozznh.ID;
       }
       // Severity stays info here, so the coloured span always uses the info colour, even though
@@ -306,13 +306,13 @@ namespace ZallaDor.Ncts.Klient
       DateTime? nullable = timestamp1;
       // A missing timestamp leaves the table cell empty. The release-date row is only added when a
       // release date exists.
-      string datumZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string datumZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : null;
       longMessageHtmlSb.AppendLine("    <td style=\"font-weight: bold\">" + datumZměny + "</td>");
       longMessageHtmlSb.AppendLine("  </tr>");
       longMessageHtmlSb.AppendLine("  <tr>");
       longMessageHtmlSb.AppendLine("    <td>Datum a čas přijetí změny: </td>");
       nullable = timestamp2;
-      string datumPřijetíZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string datumPřijetíZměny = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : null;
       longMessageHtmlSb.AppendLine("    <td style=\"font-weight: bold\">" + datumPřijetíZměny + "</td>");
       longMessageHtmlSb.AppendLine("  </tr>");
       nullable = timestamp3;
@@ -321,7 +321,7 @@ namespace ZallaDor.Ncts.Klient
         longMessageHtmlSb.AppendLine("  <tr>");
         longMessageHtmlSb.AppendLine("    <td>Datum propuštění: </td>");
         nullable = timestamp3;
-        string datumPropuštění = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+        string datumPropuštění = nullable.HasValue ? nullable.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : null;
         longMessageHtmlSb.AppendLine("    <td style=\"font-weight: bold\">" + datumPropuštění + "</td>");
         longMessageHtmlSb.AppendLine("  </tr>");
       }

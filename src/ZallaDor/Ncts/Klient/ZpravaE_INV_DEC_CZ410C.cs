@@ -62,7 +62,7 @@ namespace ZallaDor.Ncts.Klient
 
     protected override void UpravDovoz()
     {
-      DDovozCP ddovozCp = this.rozšifrovanáZpráva.DDovozCPFromXml((DDovozCP) null);
+      DDovozCP ddovozCp = this.rozšifrovanáZpráva.DDovozCPFromXml(null);
       // Invalidation always closes the declaration in state 12, whatever the earlier state was.
       // PredchoziStav is not updated here.
       this.ddovozcp.Metadata_Stav = new int?(12);
@@ -94,13 +94,13 @@ namespace ZallaDor.Ncts.Klient
       stringBuilder1.AppendLine("  <tr>");
       stringBuilder1.AppendLine("    <td>Datum a čas zneplatnění rozhodnutí: </td>");
       DateTime? invalidationDecisionDateAndTime = this.ddovozcp.ImportOperation_invalidationDecisionDateAndTime;
-      string datumRozhodnutí = invalidationDecisionDateAndTime.HasValue ? invalidationDecisionDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string datumRozhodnutí = invalidationDecisionDateAndTime.HasValue ? invalidationDecisionDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : null;
       stringBuilder1.AppendLine("    <td style=\"font-weight: bold\">" + datumRozhodnutí + "</td>");
       stringBuilder1.AppendLine("  </tr>");
       stringBuilder1.AppendLine("  <tr>");
       stringBuilder1.AppendLine("    <td>Datum a čas žádosti o zrušení: </td>");
       DateTime? invalidationRequestDateAndTime = this.ddovozcp.ImportOperation_invalidationRequestDateAndTime;
-      string datumŽádosti = invalidationRequestDateAndTime.HasValue ? invalidationRequestDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : (string) null;
+      string datumŽádosti = invalidationRequestDateAndTime.HasValue ? invalidationRequestDateAndTime.GetValueOrDefault().ToString("dd.MM.yyyy HH:mm:ss") : null;
       stringBuilder1.AppendLine("    <td style=\"font-weight: bold\">" + datumŽádosti + "</td>");
       stringBuilder1.AppendLine("  </tr>");
       stringBuilder1.AppendLine("  <tr>");

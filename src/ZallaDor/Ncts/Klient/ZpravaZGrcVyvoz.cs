@@ -49,7 +49,7 @@ namespace ZallaDor.Ncts.Klient
         {
             int id = páťa.db.NajdiVyvozSLrn(lrn.ToUpper());
             if (id == -1) return null;
-            else return (ZallaDor.Ncts.Klient.Vyvoz.VyvozData)páťa.db.NačtiVyvoz(id, páťa.Číselníky);
+            else return páťa.db.NačtiVyvoz(id, páťa.Číselníky);
         }
         protected ZallaDor.Ncts.Klient.Vyvoz.VyvozData NačtiVyvozSMrn(string mrn)
         {
@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient
             // upper-case the number first, so matching ignores case.
             if (mrn == null || mrn.Trim() == string.Empty) return null;
             int id = páťa.db.NajdiVyvozSMrn(mrn.ToUpper());
-            if (id != -1) return (ZallaDor.Ncts.Klient.Vyvoz.VyvozData)páťa.db.NačtiVyvoz(id, páťa.Číselníky);
+            if (id != -1) return páťa.db.NačtiVyvoz(id, páťa.Číselníky);
             else return null;
         }
         /// <summary>
@@ -66,27 +66,27 @@ namespace ZallaDor.Ncts.Klient
         protected ZallaDor.Ncts.Klient.Vyvoz.VyvozData NačtiVyvozSId(int dbId)
         {
             if (dbId < 0) return null;
-            return (ZallaDor.Ncts.Klient.Vyvoz.VyvozData)páťa.db.NačtiVyvoz(dbId, páťa.Číselníky);
+            return páťa.db.NačtiVyvoz(dbId, páťa.Číselníky);
         }
         protected ZallaDor.Ncts.Klient.Vyvoz.VystupData NačtiVystupSMrn(string mrn)
         {
             if (mrn == null || mrn.Trim() == string.Empty) return null;
             int id = páťa.db.NajdiVystupSMrn(mrn.ToUpper());
-            if (id != -1) return (ZallaDor.Ncts.Klient.Vyvoz.VystupData)páťa.db.NačtiVystup(id, páťa.Číselníky);
+            if (id != -1) return páťa.db.NačtiVystup(id, páťa.Číselníky);
             else return null;
         }
         protected ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS NačtiVystupEXSSMrn(string mrn)
         {
             if (mrn == null || mrn.Trim() == string.Empty) return null;
             int id = páťa.db.NajdiVystupEXSSMrn(mrn.ToUpper());
-            if (id != -1) return (ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS)páťa.db.NactiVystupEXS(id, páťa.Číselníky);
+            if (id != -1) return páťa.db.NactiVystupEXS(id, páťa.Číselníky);
             else return null;
         }
         protected ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS NačtiVystupEXSSLrn(string lrn)
         {
             if (lrn == null || lrn.Trim() == string.Empty) return null;
             int id = páťa.db.NajdiVystupEXSSLrn(lrn.ToUpper());
-            if (id != -1) return (ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS)páťa.db.NactiVystupEXS(id, páťa.Číselníky);
+            if (id != -1) return páťa.db.NactiVystupEXS(id, páťa.Číselníky);
             else return null;
         }
         protected ZallaDor.Ncts.Klient.Manifest.Manifest NačtiManifestSLrn(string lrn)

@@ -100,7 +100,7 @@ namespace ZallaDor.Ncts.Klient
 				// Apostrophes are doubled so the code value cannot break the DataTable filter
 				// expression. A description is added only when exactly one code-list row matches.
 				// Zero or several matches leave the element unannotated.
-				DataRow[] odpověd = ((DataSet)this.páťa.Číselníky).Tables["chb1"].Select(String.Format("CHB1 = '{0}'", e.InnerText.Replace("'", "''")));
+				DataRow[] odpověd = this.páťa.Číselníky.Tables["chb1"].Select(String.Format("CHB1 = '{0}'", e.InnerText.Replace("'", "''")));
 				if (odpověd.Length == 1)
 				{
 					XmlNode newE = doc.CreateElement("FE01TEXT");
@@ -111,7 +111,7 @@ namespace ZallaDor.Ncts.Klient
 
 			foreach (XmlNode e in doc.SelectNodes("//FE03"))
 			{
-				DataRow[] odpověd = ((DataSet)this.páťa.Číselníky).Tables["podminky"].Select(String.Format("KOD = '{0}'", e.InnerText.Replace("'", "''")));
+				DataRow[] odpověd = this.páťa.Číselníky.Tables["podminky"].Select(String.Format("KOD = '{0}'", e.InnerText.Replace("'", "''")));
 				if (odpověd.Length == 1)
 				{
 					XmlNode newE = doc.CreateElement("Podminka");

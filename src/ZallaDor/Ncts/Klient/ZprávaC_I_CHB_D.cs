@@ -200,7 +200,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (doklad is Dovoz_ZNH.DovozZNH)
                 {
-                    Dovoz_ZNH.DovozZNH dovoz = (Dovoz_ZNH.DovozZNH)DovozZNH;
+                    Dovoz_ZNH.DovozZNH dovoz = DovozZNH;
                     if (dovoz.Stav == Dovoz_ZNH.DovozZNHStav.Zamitnuto)
                     {
                         throw new ApplicationException(string.Format("Zpráva C_I_CHB ({0}) přišla ve chvíli, kdy je doklad ve stavu {1}. " + 
@@ -209,7 +209,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz.DovozESD)
                 {
-                    Dovoz.DovozESD dovoz = (Dovoz.DovozESD)DovozESD;
+                    Dovoz.DovozESD dovoz = DovozESD;
                     if (dovoz.Stav != Dovoz.DovozESDStav.DUOPodáno && 
                         dovoz.Stav != Dovoz.DovozESDStav.EnsNaNaAPZaslano)
                     {
@@ -219,7 +219,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz.DovozSD)
                 {
-                    Dovoz.DovozSD dovoz = (Dovoz.DovozSD)DovozSD;
+                    Dovoz.DovozSD dovoz = DovozSD;
                     if (dovoz.Stav != Dovoz.DovozSDStav.DUOPodáno && dovoz.Stav != Dovoz.DovozSDStav.DUOPřijato)
                     {
                         throw new ApplicationException(string.Format("Zpráva C_I_CHB ({0}) přišla ve chvíli, kdy je SD ve stavu {1}. " +
@@ -400,7 +400,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 if (doklad is Dovoz.DovozESD)
                 {
-                    Dovoz.DovozESD dovoz = (Dovoz.DovozESD)DovozESD;
+                    Dovoz.DovozESD dovoz = DovozESD;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro ESD s LRN {0} a MRN {1}.", dovoz.H02, dovoz.H01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();
@@ -415,7 +415,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz.DovozSD)
                 {
-                    Dovoz.DovozSD dovoz = (Dovoz.DovozSD)DovozSD;
+                    Dovoz.DovozSD dovoz = DovozSD;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro SD s LRN {0} a MRN {1}.", dovoz.AOSD02, dovoz.AOSD01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();
@@ -429,7 +429,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz_CP.DovozCP)
                 {
-                    Dovoz_CP.DovozCP dovoz = (Dovoz_CP.DovozCP)DovozCP;
+                    Dovoz_CP.DovozCP dovoz = DovozCP;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro CP s LRN {0} a MRN {1}.", dovoz.H02, dovoz.H01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();
@@ -443,7 +443,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz_ZV.DovozZV)
                 {
-                    Dovoz_ZV.DovozZV dovoz = (Dovoz_ZV.DovozZV)DovozZV;
+                    Dovoz_ZV.DovozZV dovoz = DovozZV;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro ZV s LRN {0} a MRN {1}.", dovoz.H02, dovoz.H01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();
@@ -457,7 +457,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz_SO.DovozSO)
                 {
-                    Dovoz_SO.DovozSO dovoz = (Dovoz_SO.DovozSO)DovozSO;
+                    Dovoz_SO.DovozSO dovoz = DovozSO;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro SO s LRN {0} a MRN {1}.", dovoz.H02, dovoz.H01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();
@@ -471,7 +471,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz_SVP.DovozSVP)
                 {
-                    Dovoz_SVP.DovozSVP dovoz = (Dovoz_SVP.DovozSVP)DovozSVP;
+                    Dovoz_SVP.DovozSVP dovoz = DovozSVP;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro SVP s LRN {0} a MRN {1}.", dovoz.H02, dovoz.H01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();
@@ -485,7 +485,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz_ZNH.DovozZNH)
                 {
-                    Dovoz_ZNH.DovozZNH dovoz = (Dovoz_ZNH.DovozZNH)DovozZNH;
+                    Dovoz_ZNH.DovozZNH dovoz = DovozZNH;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro DovozZNH s LRN {0} a MRN {1}.", dovoz.H02, dovoz.H01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();
@@ -499,7 +499,7 @@ namespace ZallaDor.Ncts.Klient
                 }
                 else if (doklad is Dovoz_ZD.DovozZD)
                 {
-                    Dovoz_ZD.DovozZD dovoz = (Dovoz_ZD.DovozZD)DovozZD;
+                    Dovoz_ZD.DovozZD dovoz = DovozZD;
                     páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro DovozZD s MRN {0}.", dovoz.H01), 0);
                     ZallaDor.Ncts.Common.Zpráva zpráva;
                     zpráva = new ZallaDor.Ncts.Common.Zpráva();

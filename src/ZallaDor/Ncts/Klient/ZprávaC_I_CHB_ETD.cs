@@ -73,7 +73,7 @@ namespace ZallaDor.Ncts.Klient
             object o = etd;
 
             // uložíme si aktuální stav a nastavíme nový
-            if (((Doklad)etd).TypDokladu == TypDokladu.ETDO)
+            if (etd.TypDokladu == TypDokladu.ETDO)
             {
                 // The state returns to PredchoziStav, the value the status handlers saved before
                 // their last change.
@@ -85,7 +85,7 @@ namespace ZallaDor.Ncts.Klient
                 // upravíme stav v databázi
                 páťa.UpravDoklad(ref o, TypDokladu.ETDO);
             }
-            else if (((Doklad)etd).TypDokladu == TypDokladu.ETDU)
+            else if (etd.TypDokladu == TypDokladu.ETDU)
             {
                 etd.Stav = etd.PredchoziStav;
                 if (grcGuidScénáře != null)
@@ -144,7 +144,7 @@ namespace ZallaDor.Ncts.Klient
                 zpráva.AdresátId = (int)etd.VlastnikId;
                 // The link field depends on the document type, so the notification attaches to the
                 // right list.
-                if (((Doklad)etd).TypDokladu == TypDokladu.ETDO)
+                if (etd.TypDokladu == TypDokladu.ETDO)
                     zpráva.ETDOId = (int)etd.Id;
                 else
                     zpráva.ETDUId = (int)etd.Id;

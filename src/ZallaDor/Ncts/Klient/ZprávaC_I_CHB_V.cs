@@ -222,7 +222,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 Vyvoz.VyvozData vyvoz = Vyvoz;
 
-                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro vývoz  s LRN {0} a MRN {1}.", vyvoz.H02, vyvoz.H01), (int)TypLogu.Info);
+                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro vývoz  s LRN {0} a MRN {1}.", vyvoz.H02, vyvoz.H01), TypLogu.Info);
 
                 ZallaDor.Ncts.Common.Zpráva zprava = new ZallaDor.Ncts.Common.Zpráva();
                 zprava.Typ = TypZprávy.Chyba;
@@ -242,7 +242,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 Vyvoz.VystupData vystup = Vystup;
 
-                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro výstup s MRN {0}.", vystup.H01), (int)TypLogu.Info);
+                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro výstup s MRN {0}.", vystup.H01), TypLogu.Info);
 
                 ZallaDor.Ncts.Common.Zpráva zprava = new ZallaDor.Ncts.Common.Zpráva();
                 zprava.Typ = TypZprávy.Chyba;
@@ -257,7 +257,7 @@ namespace ZallaDor.Ncts.Klient
             if (doklad is ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS)
             {
                 ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXS vystupEXS = VystupEXS;
-                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro výstup EXS s MRN {0}.", vystupEXS.H01), (int)TypLogu.Info);
+                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro výstup EXS s MRN {0}.", vystupEXS.H01), TypLogu.Info);
 
                 ZallaDor.Ncts.Common.Zpráva zprava = new ZallaDor.Ncts.Common.Zpráva();
                 zprava.Typ = TypZprávy.Chyba;
@@ -272,7 +272,7 @@ namespace ZallaDor.Ncts.Klient
             if (doklad is ZallaDor.Ncts.Klient.Manifest.Manifest)
             {
                 ZallaDor.Ncts.Klient.Manifest.Manifest manifest = Manifest;
-                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro manifest s MRN {0}.", Manifest.MH01), (int)TypLogu.Info);
+                páťa.db.ZapišDoLogu(-1, string.Format("Přišla formální chyba pro manifest s MRN {0}.", Manifest.MH01), TypLogu.Info);
 
                 ZallaDor.Ncts.Common.Zpráva zprava = new ZallaDor.Ncts.Common.Zpráva();
                 zprava.Typ = TypZprávy.Chyba;

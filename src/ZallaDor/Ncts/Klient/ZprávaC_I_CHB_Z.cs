@@ -114,10 +114,10 @@ namespace ZallaDor.Ncts.Klient
 				// Single quotes are doubled so that the code can sit inside a DataTable filter
 				// literal. A description is added only when exactly one codelist row matches, so
 				// unknown or duplicate codes get no text.
-				if (((DataSet)páťa.Číselníky).Tables["chb1"].Select(string.Format("CHB1 = '{0}'", curNode.InnerText.Replace("'", "''"))).Length == 1)
+				if (páťa.Číselníky.Tables["chb1"].Select(string.Format("CHB1 = '{0}'", curNode.InnerText.Replace("'", "''"))).Length == 1)
 				{
 					XmlNode xmlTextNode = xmlDoc.CreateElement("FE01TEXT");
-					xmlTextNode.InnerText = ((DataSet)páťa.Číselníky).Tables["chb1"].Select(string.Format("CHB1 = '{0}'",
+					xmlTextNode.InnerText = páťa.Číselníky.Tables["chb1"].Select(string.Format("CHB1 = '{0}'",
 																										  curNode.InnerText.Replace("'", "''")))[0]["POPIS"].ToString();
 					// The description goes directly after its FE01 element so that the XSLT can
 					// pair the two.
@@ -128,13 +128,13 @@ namespace ZallaDor.Ncts.Klient
 			// Doplneni nazvu a textu k podminkam uvedenym v polich FE03
 			foreach (XmlNode curNode in xmlDoc.SelectNodes("//FE03"))
 			{
-				if (((DataSet)páťa.Číselníky).Tables["podminky"].Select(string.Format("KOD = '{0}'", curNode.InnerText.Replace("'", "''"))).Length == 1)
+				if (páťa.Číselníky.Tables["podminky"].Select(string.Format("KOD = '{0}'", curNode.InnerText.Replace("'", "''"))).Length == 1)
 				{
 					XmlNode xmlNode = xmlDoc.CreateElement("Podminka");
 					XmlNode xmlTextNode = xmlDoc.CreateElement("Nazev");
 					xmlTextNode.InnerText = curNode.InnerText;
 					XmlNode xmlTextNode2 = xmlDoc.CreateElement("Text");
-					xmlTextNode2.InnerText = ((DataSet)páťa.Číselníky).Tables["podminky"].Select(string.Format("KOD = '{0}'",
+					xmlTextNode2.InnerText = páťa.Číselníky.Tables["podminky"].Select(string.Format("KOD = '{0}'",
 																										  curNode.InnerText.Replace("'", "''")))[0]["POPIS"].ToString();
 					// Condition blocks are appended to the document root, not next to FE03, so
 					// they all end up together at the end.

@@ -42,7 +42,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The message content is merged into the stored ETDO before the state is set, so the
             // merge cannot overwrite the new state.
-            etdo = (ETD.ETD)UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
+            etdo = UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdo;
             // uložíme si aktuální stav a nastavíme nový

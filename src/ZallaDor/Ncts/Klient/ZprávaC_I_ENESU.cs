@@ -41,7 +41,7 @@ namespace ZallaDor.Ncts.Klient
         protected override void UpravETD()
         {
             // The received data is merged first, so the new state below is not overwritten.
-            etdu = (ETD.ETD)UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
+            etdu = UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdu;
             // uložíme si aktuální stav a nastavíme nový

@@ -42,7 +42,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The received data is merged before the state change, so both are saved in one
             // UpravDoklad call.
-            etdo = (ETD.ETD)UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
+            etdo = UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdo;
             // uložíme si aktuální stav a nastavíme nový

@@ -42,7 +42,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The message content is merged into the ETDU before the state changes, so the saved
             // record carries both.
-            etdu = (ETD.ETD)UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
+            etdu = UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdu;
             // uložíme si aktuální stav a nastavíme nový

@@ -68,7 +68,7 @@ namespace ZallaDor.Ncts.Klient
             object o = etd;
 
             // uložíme si aktuální stav a nastavíme nový
-            if (((Doklad)etd).TypDokladu == TypDokladu.ETDO)
+            if (etd.TypDokladu == TypDokladu.ETDO)
             {
                 // This restores the state saved by the last status handler.
                 etd.Stav = etd.PredchoziStav;
@@ -78,7 +78,7 @@ namespace ZallaDor.Ncts.Klient
                 // upravíme stav v databázi
                 páťa.UpravDoklad(ref o, TypDokladu.ETDO);
             }
-            else if (((Doklad)etd).TypDokladu == TypDokladu.ETDU)
+            else if (etd.TypDokladu == TypDokladu.ETDU)
             {
                 etd.Stav = etd.PredchoziStav;
                 if (grcGuidScénáře != null)
@@ -121,7 +121,7 @@ namespace ZallaDor.Ncts.Klient
                 string text = string.Empty;
                 // The document type goes into the log text, so the log says whether the error
                 // concerns an ETDO or an ETDU.
-                if (((Doklad)etd).TypDokladu == TypDokladu.ETDO)
+                if (etd.TypDokladu == TypDokladu.ETDO)
                     text = "ETDO";
                 else
                     text = "ETDU";

@@ -55,7 +55,7 @@ namespace ZallaDor.Ncts.Klient
 
         protected override void ZalogujAVytvořZprávu()
         {
-            páťa.db.ZapišDoLogu(-1, string.Format("Vývoz s MRN {0} přesunut do stavuřešení nesrovnalostí.", mrn), (int)TypLogu.Info);
+            páťa.db.ZapišDoLogu(-1, string.Format("Vývoz s MRN {0} přesunut do stavuřešení nesrovnalostí.", mrn), TypLogu.Info);
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(rozšifrovanáZpráva);

@@ -45,7 +45,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The decrypted message is merged into the stored ETDO before the state changes, so
             // the new state is saved together with the received data.
-            etdo = (ETD.ETD)UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
+            etdo = UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
 
             // UpravDoklad takes an object by ref, so the document is passed through this object
             // variable.

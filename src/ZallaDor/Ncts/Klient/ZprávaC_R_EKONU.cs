@@ -45,7 +45,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The merge comes first, so the state set below is not overwritten by the message
             // data.
-            etdu = (ETD.ETD)UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
+            etdu = UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdu;
 

@@ -39,7 +39,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The received data is merged first, so the saved record holds both the message
             // content and the new state.
-            etdo = (ETD.ETD)UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
+            etdo = UpadateOriginal(etdo, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdo;
             // uložíme si aktuální stav a nastavíme nový

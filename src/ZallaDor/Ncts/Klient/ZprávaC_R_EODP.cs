@@ -39,7 +39,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The merge runs before the state change, so the saved record holds both the message
             // data and the new state.
-            etdu = (ETD.ETD)UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
+            etdu = UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdu;
 

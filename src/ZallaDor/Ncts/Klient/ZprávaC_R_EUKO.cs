@@ -39,7 +39,7 @@ namespace ZallaDor.Ncts.Klient
         {
             // The message content is merged into the ETDU before the state is set, so the new
             // state survives the merge.
-            etdu = (ETD.ETD)UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
+            etdu = UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdu;
             // uložíme si aktuální stav a nastavíme nový

@@ -37,7 +37,7 @@ namespace ZallaDor.Ncts.Klient
         protected override void UpravETD()
         {
             // The received data is merged before the state change, so both are stored in one save.
-            etdu = (ETD.ETD)UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
+            etdu = UpadateOriginal(etdu, rozšifrovanáZpráva, páťa.Číselníky);
 
             object o = etdu;
             // uložíme si aktuální stav a nastavíme nový

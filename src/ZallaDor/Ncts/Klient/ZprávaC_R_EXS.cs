@@ -140,7 +140,7 @@ namespace ZallaDor.Ncts.Klient
         protected override void ZalogujAVytvořZprávu()
         {
             string popis = $"CÚ podání potvrzuje přijetí EXS s MRN {vystupEXS.H01}.";
-            páťa.db.ZapišDoLogu(-1, popis, (int)TypLogu.Info);
+            páťa.db.ZapišDoLogu(-1, popis, TypLogu.Info);
 
             Zpráva zprava = new Zpráva();
             zprava.Titulek = "Přijetí EXS";

@@ -51,7 +51,7 @@ namespace ZallaDor.Ncts.Klient
         protected override void ZalogujAVytvořZprávu()
         {
             string popis = string.Format("CÚ výstupu potvrzuje přijetí změny EXS s MRN {0}.", vystupEXS.H01);
-            páťa.db.ZapišDoLogu(-1, popis, (int)TypLogu.Info);
+            páťa.db.ZapišDoLogu(-1, popis, TypLogu.Info);
 
             ZallaDor.Ncts.Common.Zpráva zprava = new ZallaDor.Ncts.Common.Zpráva();
             zprava.Titulek = "Potvrzení opravy podané EXS";

@@ -86,7 +86,7 @@ namespace ZallaDor.Ncts.Klient
             object o = etd;
 
             // uložíme si aktuální stav a nastavíme nový
-            if (((Doklad)etd).TypDokladu == TypDokladu.ETDO)
+            if (etd.TypDokladu == TypDokladu.ETDO)
             {
                 // The state goes back to PredchoziStav. The scenario GUID changes only when one
                 // was received.
@@ -96,7 +96,7 @@ namespace ZallaDor.Ncts.Klient
                 // upravíme stav v databázi
                 páťa.UpravDoklad(ref o, TypDokladu.ETDO);
             }
-            else if (((Doklad)etd).TypDokladu == TypDokladu.ETDU)
+            else if (etd.TypDokladu == TypDokladu.ETDU)
             {
                 etd.Stav = etd.PredchoziStav;
                 if (grcGuidScénáře != null)
@@ -128,7 +128,7 @@ namespace ZallaDor.Ncts.Klient
                 // decrypted XML.
                 zpráva.Obsah = VytvořObsahErrorZprávy(_KodChyby, _DataChyby, _MRN, _LRN, _Datum);
                 zpráva.AdresátId = (int)etd.VlastnikId;
-                if (((Doklad)etd).TypDokladu == TypDokladu.ETDO)
+                if (etd.TypDokladu == TypDokladu.ETDO)
                     zpráva.ETDOId = (int)etd.Id;
                 else
                     zpráva.ETDUId = (int)etd.Id;

@@ -104,7 +104,7 @@ namespace ZallaDor.Ncts.Klient
             Queries.SaveChanges(_dc);
 
             // informace pro upozorneni na nové zprávy
-            páťa.RaiseDocListInvalid((int)tcpv.ID, TypOperace.Modify,
+            páťa.RaiseDocListInvalid(tcpv.ID, TypOperace.Modify,
                                      TypDokladu.TranzitVydaný, -1, "", "", false);
         }
 
@@ -125,7 +125,7 @@ namespace ZallaDor.Ncts.Klient
             zpráva.Obsah = string.Format("<h3>{0}</h3>{1}", zpráva.Titulek, zpráva.Obsah);
 
             zpráva.AdresátId = (int)tcpv.Metadata_VlastnikId.Value;
-            zpráva.TcpVydanéId = (int)tcpv.ID;
+            zpráva.TcpVydanéId = tcpv.ID;
             // If the message carried no MRN, the LRN labels the notice instead.
             zpráva.Mrn = (mrn != null ? mrn.ToUpper() : lrn?.ToUpper());
 

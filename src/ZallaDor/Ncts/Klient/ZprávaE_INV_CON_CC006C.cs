@@ -89,7 +89,7 @@ namespace ZallaDor.Ncts.Klient
 			Queries.SaveChanges(_dc);
 
             // informace pro upozorneni na nové zprávy
-            páťa.RaiseDocListInvalid((int)tcpv.ID, TypOperace.Modify,
+            páťa.RaiseDocListInvalid(tcpv.ID, TypOperace.Modify,
                                      TypDokladu.TranzitVydaný, -1, "", "", false);
         }
 
@@ -108,7 +108,7 @@ namespace ZallaDor.Ncts.Klient
             zpráva.Obsah = string.Format("<h3>{1}</h3>Celní úřad odeslání informuje držitele režimu o <span style=\"color: #3a82b0; font-weight: bold;\">přijetí</span> žádosti o zrušení TCP s MRN {0}", mrn?.ToUpper(), zpráva.Titulek);
 
             zpráva.AdresátId = (int)tcpv.Metadata_VlastnikId.Value;
-            zpráva.TcpVydanéId = (int)tcpv.ID;
+            zpráva.TcpVydanéId = tcpv.ID;
             // If the message carried no MRN, the LRN labels the notice instead.
             zpráva.Mrn = (mrn != null ? mrn.ToUpper() : lrn?.ToUpper());
 

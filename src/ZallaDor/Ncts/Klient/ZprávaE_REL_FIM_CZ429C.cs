@@ -931,7 +931,7 @@ namespace ZallaDor.Ncts.Klient
                                 "A00",
                                 "0",
                                 "0",
-                                isFirstPosition ? Math.Ceiling((decimal)aZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
+                                isFirstPosition ? Math.Ceiling(aZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
                             AddChargeLine(
                                 chargeFragments,
                                 writtenChargeTypes,
@@ -939,7 +939,7 @@ namespace ZallaDor.Ncts.Klient
                                 "B00",
                                 "0",
                                 "0",
-                                isFirstPosition ? Math.Ceiling((decimal)bZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
+                                isFirstPosition ? Math.Ceiling(bZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
                             if (hasF)
                             {
                                 AddChargeLine(
@@ -949,7 +949,7 @@ namespace ZallaDor.Ncts.Klient
                                     FChargeType,
                                     "0",
                                     "0",
-                                    isFirstPosition ? Math.Ceiling((decimal)fZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
+                                    isFirstPosition ? Math.Ceiling(fZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
                             }
 
                             // The fragments are sorted by tax type using ordinal comparison. A
@@ -1053,7 +1053,7 @@ namespace ZallaDor.Ncts.Klient
                             "A00",
                             "0",
                             "0",
-                            isFirstPosition ? Math.Ceiling((decimal)aZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
+                            isFirstPosition ? Math.Ceiling(aZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
                         AddChargeLine(
                             chargeFragments,
                             writtenChargeTypes,
@@ -1061,7 +1061,7 @@ namespace ZallaDor.Ncts.Klient
                             "B00",
                             "0",
                             "0",
-                            isFirstPosition ? Math.Ceiling((decimal)bZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
+                            isFirstPosition ? Math.Ceiling(bZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
                         if (hasF)
                         {
                             AddChargeLine(
@@ -1071,7 +1071,7 @@ namespace ZallaDor.Ncts.Klient
                                 FChargeType,
                                 "0",
                                 "0",
-                                isFirstPosition ? Math.Ceiling((decimal)fZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
+                                isFirstPosition ? Math.Ceiling(fZaokrouhluj).ToString(CultureInfo.InvariantCulture) : "0");
                         }
 
                         chargeFragments.Sort((left, right) => string.Compare(left.Item1, right.Item1, StringComparison.Ordinal));

@@ -93,7 +93,7 @@ public class ZprávaE_CTU_DEC_CC061C : ZpravaZGrcTranzitV2
         ZallaDor.PostLine.DataEF.Queries.SaveChanges(_dc);
         
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tcpp.ID, TypOperace.Úprava, TypDokladu.TcpP, -1);
+        páťa.RaiseDocListInvalid(tcpp.ID, TypOperace.Úprava, TypDokladu.TcpP, -1);
     }
 
     /// <summary>
@@ -111,7 +111,7 @@ public class ZprávaE_CTU_DEC_CC061C : ZpravaZGrcTranzitV2
         // Braces that come from mrn would make string.Format throw a FormatException.
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad vám oznamuje rozhodnutí o <span style=""color: red; font-weight: bold;"">provedení kontroly</span> zboží nebo dokladů pro TCP s MRN {mrn?.ToUpper()}");
         s.AdresátId = (int)tcpp.Metadata_VlastnikId;
-        s.TcpPřijatéId = (int)tcpp.ID;
+        s.TcpPřijatéId = tcpp.ID;
         // MRN is preferred, and LRN is used when MRN is null; both are uppercased. If both are
         // null, Mrn stays null.
         s.Mrn = mrn != null ? mrn.ToUpper() : lrn?.ToUpper();
@@ -187,7 +187,7 @@ public class ZprávaC_I_ESTO_CC082C : ZpravaZGrcTranzitV2
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
+        páťa.RaiseDocListInvalid(tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
     }
 
     /// <summary>
@@ -203,7 +203,7 @@ public class ZprávaC_I_ESTO_CC082C : ZpravaZGrcTranzitV2
         // it throw.
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad odeslání informuje držitele režimu o <span style=""color: #3a82b0; font-weight: bold;"">přijetí</span> žádosti o zrušení ETD s LRN <b>{lrn?.ToUpper()}</b>.");
         s.AdresátId = (int)tetdo.Metadata_VlastnikId;
-        s.ETDOId = (int)tetdo.ID;
+        s.ETDOId = tetdo.ID;
         // The Mrn field of the notice holds the LRN for ETD declarations, because these messages
         // are matched by LRN.
         s.Mrn = lrn?.ToUpper();
@@ -270,7 +270,7 @@ public class ZprávaC_R_ESTO_CC083C : ZpravaZGrcTranzitV2
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
+        páťa.RaiseDocListInvalid(tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
     }
 
     /// <summary>
@@ -284,7 +284,7 @@ public class ZprávaC_R_ESTO_CC083C : ZpravaZGrcTranzitV2
         s.Titulek = "TETDO - CZ083C - C_R_ESTO - Rozhodnutí o zrušení ETD";
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad odeslání zasílá držiteli režimu rozhodnutí o <span style=""color: red; font-weight: bold;"">zrušení</span>  ETD s LRN <b>{lrn?.ToUpper()}</b>.");
         s.AdresátId = (int)tetdo.Metadata_VlastnikId;
-        s.ETDOId = (int)tetdo.ID;
+        s.ETDOId = tetdo.ID;
         s.Mrn = lrn?.ToUpper();
         s.TypZpravy = "CZ083C";
         páťa.VložZprávu(s);
@@ -348,7 +348,7 @@ public class ZprávaC_R_ZEST_CC084C : ZpravaZGrcTranzitV2
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
+        páťa.RaiseDocListInvalid(tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
     }
 
     /// <summary>
@@ -362,7 +362,7 @@ public class ZprávaC_R_ZEST_CC084C : ZpravaZGrcTranzitV2
         s.Titulek = "TETDO - CZ084C - C_R_ZEST - Rozhodnutí o zamítnutí žádosti o zrušení ETD";
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad odeslání zasílá držiteli režimu rozhodnutí o <span style=""color: red; font-weight: bold;"">zamítnutí</span> žádosti o zrušení ETD s LRN <b>{lrn?.ToUpper()}</b>.");
         s.AdresátId = (int)tetdo.Metadata_VlastnikId;
-        s.ETDOId = (int)tetdo.ID;
+        s.ETDOId = tetdo.ID;
         s.Mrn = lrn?.ToUpper();
         s.TypZpravy = "CZ084C";
         páťa.VložZprávu(s);
@@ -429,7 +429,7 @@ public class ZprávaC_I_EPRIO_CC086C : ZpravaZGrcTranzitV2
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
+        páťa.RaiseDocListInvalid(tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
     }
 
     /// <summary>
@@ -443,7 +443,7 @@ public class ZprávaC_I_EPRIO_CC086C : ZpravaZGrcTranzitV2
         s.Titulek = "TETDO - CZ086C - C_I_EPRIO - Potvrzení přijetí ETD na CÚ odeslání";
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad odeslání informuje držitele režimu o <span style=""color: #3a82b0; font-weight: bold;"">přijetí</span> ETD s LRN <b>{lrn?.ToUpper()}</b>.");
         s.AdresátId = (int)tetdo.Metadata_VlastnikId;
-        s.ETDOId = (int)tetdo.ID;
+        s.ETDOId = tetdo.ID;
         s.Mrn = lrn?.ToUpper();
         s.TypZpravy = "CZ086C";
         páťa.VložZprávu(s);
@@ -507,7 +507,7 @@ public class ZprávaC_R_EPRO_CC089C : ZpravaZGrcTranzitV2
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
+        páťa.RaiseDocListInvalid(tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
     }
 
     /// <summary>
@@ -521,7 +521,7 @@ public class ZprávaC_R_EPRO_CC089C : ZpravaZGrcTranzitV2
         s.Titulek = "TETDO - CZ089C - C_R_EPRO - Rozhodnutí o propuštění ETD";
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad odeslání oznamuje držiteli režimu rozhodnutí o <span style=""color: #3a82b0; font-weight: bold;"">propuštění</span> zboží do režimu tranzit pro ETD s LRN <b>{lrn?.ToUpper()}</b>.");
         s.AdresátId = (int)tetdo.Metadata_VlastnikId;
-        s.ETDOId = (int)tetdo.ID;
+        s.ETDOId = tetdo.ID;
         s.Mrn = lrn?.ToUpper();
         s.TypZpravy = "CZ089C";
         páťa.VložZprávu(s);
@@ -583,7 +583,7 @@ public class ZprávaC_R_EKONO_CC090C : ZpravaZGrcTranzitV2
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
+        páťa.RaiseDocListInvalid(tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
     }
 
     /// <summary>
@@ -597,7 +597,7 @@ public class ZprávaC_R_EKONO_CC090C : ZpravaZGrcTranzitV2
         s.Titulek = "TETDO - CZ090C - C_R_EKONO - Rozhodnutí o kontrole na CÚ odeslání";
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad odeslání oznamuje držiteli režimu rozhodnutí o nařízení <span style=""color: red; font-weight: bold;"">kontroly</span> zboží a/nebo dokladů pro ETD s LRN <b>{lrn?.ToUpper()}</b>.");
         s.AdresátId = (int)tetdo.Metadata_VlastnikId;
-        s.ETDOId = (int)tetdo.ID;
+        s.ETDOId = tetdo.ID;
         s.Mrn = lrn?.ToUpper();
         s.TypZpravy = "CZ090C";
         páťa.VložZprávu(s);
@@ -660,7 +660,7 @@ public class ZprávaC_R_ENPR_CC092C : ZpravaZGrcTranzitV2
         Queries.SaveChangesAsync(_dc).GetAwaiter().GetResult();
 
         // Hodi na propojení info pro aktualizaci v DRM okně
-        páťa.RaiseDocListInvalid((int)tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
+        páťa.RaiseDocListInvalid(tetdo.ID, TypOperace.Úprava, TypDokladu.ETDO /*33*/, -1);
     }
 
     /// <summary>
@@ -674,7 +674,7 @@ public class ZprávaC_R_ENPR_CC092C : ZpravaZGrcTranzitV2
         s.Titulek = "TETDO - CZ092C - C_R_ENPR - Rozhodnutí o nepropuštění ETD";
         s.Obsah = string.Format($@"<h3>{s.Titulek}</h3>Celní úřad odeslání oznamuje držiteli režimu rozhodnutí o <span style=""color: red; font-weight: bold;"">nepropuštění</span> zboží do režimu tranzit pro ETD s LRN <b>{lrn?.ToUpper()}</b>.");
         s.AdresátId = (int)tetdo.Metadata_VlastnikId;
-        s.ETDOId = (int)tetdo.ID;
+        s.ETDOId = tetdo.ID;
         s.Mrn = lrn?.ToUpper();
         s.TypZpravy = "CZ092C";
         páťa.VložZprávu(s);
