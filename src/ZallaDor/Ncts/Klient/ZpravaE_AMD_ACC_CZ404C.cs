@@ -78,7 +78,7 @@ namespace ZallaDor.Ncts.Klient
             stav = this.ddovozcp.Metadata_Stav;
             int num3 = 5;
             if (!(stav.GetValueOrDefault() == num3 & stav.HasValue))
-              throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value).ToString());
+              throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
           }
         }
       }
@@ -91,7 +91,7 @@ namespace ZallaDor.Ncts.Klient
           stav = this.ddovozznh.Metadata_Stav;
           int num2 = 10;
           if (!(stav.GetValueOrDefault() == num2 & stav.HasValue))
-            throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav)this.ddovozznh.Metadata_Stav.Value).ToString());
+            throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav)this.ddovozznh.Metadata_Stav.Value));
         }
       }
     }

@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient
       stav = this.ddovozcp.Metadata_Stav;
       int num3 = 16;
       if (!(stav.GetValueOrDefault() == num3 & stav.HasValue))
-        throw new ApplicationException(string.Format("Zpráva E_INV_DEC  (CZ410C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value).ToString());
+        throw new ApplicationException(string.Format("Zpráva E_INV_DEC  (CZ410C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
     }
 
     protected override void UpravDovoz()

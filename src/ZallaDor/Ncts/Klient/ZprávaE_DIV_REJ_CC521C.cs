@@ -37,7 +37,7 @@ namespace ZallaDor.Ncts.Klient
             // This is accepted only in state ExitMustStop. Any other state stops processing with
             // an exception.
             if (vvystup.Metadata_Stav != (int)VystupStav_V2.ExitMustStop)
-                throw new ApplicationException(string.Format("Zpráva E_DIV_REJ  (CZ521C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (VystupStav)vvystup.Metadata_Stav).ToString());
+                throw new ApplicationException(string.Format("Zpráva E_DIV_REJ  (CZ521C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (VystupStav)vvystup.Metadata_Stav));
         }
         protected override void UpravVyvoz()
         {

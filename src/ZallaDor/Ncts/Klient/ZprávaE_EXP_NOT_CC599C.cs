@@ -76,7 +76,7 @@ namespace ZallaDor.Ncts.Klient
             // here.
             if(vyvoz == null)
                 if (vvyvoz.Metadata_Stav == (int)VyvozStav_V2.ExportNotReleased || vvyvoz.Metadata_Stav == (int)VyvozStav_V2.ExportedNotStopped)
-                    throw new ApplicationException(string.Format("Zpráva E_EXP_NOT  (CZ599C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (VyvozStav)vvyvoz.Metadata_Stav).ToString());
+                    throw new ApplicationException(string.Format("Zpráva E_EXP_NOT  (CZ599C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (VyvozStav)vvyvoz.Metadata_Stav));
         }
 
         protected override void UpravVyvoz()

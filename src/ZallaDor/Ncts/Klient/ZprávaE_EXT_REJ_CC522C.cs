@@ -40,7 +40,7 @@ namespace ZallaDor.Ncts.Klient
             if(vvystup.Metadata_Stav != (int)VystupStav_V2.ExportReleased &&
                vvystup.Metadata_Stav != (int)VystupStav_V2.Kontrola &&
                vvystup.Metadata_Stav != (int)VystupStav_V2.ExitMustStop)
-                throw new ApplicationException(string.Format("Zpráva E_EXT_REJ  (CZ522C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (VystupStav)vvystup.Metadata_Stav).ToString());
+                throw new ApplicationException(string.Format("Zpráva E_EXT_REJ  (CZ522C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (VystupStav)vvystup.Metadata_Stav));
         }
         protected override void UpravVyvoz()
         {
