@@ -68,15 +68,15 @@ namespace ZallaDor.Ncts.Klient
       if (this.ddovozcp != null)
       {
         int? stav = this.ddovozcp.Metadata_Stav;
-        int num1 = 7;
+        int num1 = (int)DDovoz_CP.DDovozCPStav.OpravaOdeslana;
         if (!(stav.GetValueOrDefault() == num1 & stav.HasValue))
         {
           stav = this.ddovozcp.Metadata_Stav;
-          int num2 = 9;
+          int num2 = (int)DDovoz_CP.DDovozCPStav.PrijetiZadosti;
           if (!(stav.GetValueOrDefault() == num2 & stav.HasValue))
           {
             stav = this.ddovozcp.Metadata_Stav;
-            int num3 = 5;
+            int num3 = (int)DDovoz_CP.DDovozCPStav.Propusteno;
             if (!(stav.GetValueOrDefault() == num3 & stav.HasValue))
               throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
           }
@@ -85,11 +85,11 @@ namespace ZallaDor.Ncts.Klient
       else if (this.ddovozznh != null)
       {
         int? stav = this.ddovozznh.Metadata_Stav;
-        int num1 = 5;
+        int num1 = (int)DDovoz_ZNH.DDovozZNHStav.Propusteno;
         if (!(stav.GetValueOrDefault() == num1 & stav.HasValue))
         {
           stav = this.ddovozznh.Metadata_Stav;
-          int num2 = 10;
+          int num2 = (int)DDovoz_ZNH.DDovozZNHStav.Vyzva;
           if (!(stav.GetValueOrDefault() == num2 & stav.HasValue))
             throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav)this.ddovozznh.Metadata_Stav.Value));
         }
@@ -112,7 +112,7 @@ namespace ZallaDor.Ncts.Klient
           // The current state is kept in Metadata_PredchoziStav before it is overwritten, so it
           // can be restored later.
           this.ddovozcp.Metadata_PredchoziStav = this.ddovozcp.Metadata_Stav;
-          this.ddovozcp.Metadata_Stav = new int?(12);
+          this.ddovozcp.Metadata_Stav = new int?((int)DDovoz_CP.DDovozCPStav.Stornovano);
           this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
           this.ddovozcp.ImportOperation_amendmentDateAndTime = ddovozCp.ImportOperation_amendmentDateAndTime;
           this.ddovozcp.ImportOperation_amendmentAcceptanceDateAndTime = ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime;
@@ -138,7 +138,7 @@ namespace ZallaDor.Ncts.Klient
               this.UpdateOriginalXml(xdocumentFromObject.Document.Root, xdocumentFromFastream.Document.Root);
               this.ddovozcp = xdocumentFromObject.ToString(SaveOptions.DisableFormatting).DDovozCPFromXml(this.ddovozcp);
               this.MoveAdditionsAndDeductionsFromShipmentToSingleItem(this.ddovozcp);
-              this.ddovozcp.Metadata_Stav = new int?(5);
+              this.ddovozcp.Metadata_Stav = new int?((int)DDovoz_CP.DDovozCPStav.Propusteno);
               // The copy takes the replacement MRN as its own MRN and starts in state 5. The
               // replacement MRN was copied onto the original before CopyDoc ran.
               this.ddovozcp.ImportOperation_MRN = this.ddovozcp.ImportOperation_replacementMRN;
@@ -163,7 +163,7 @@ namespace ZallaDor.Ncts.Klient
         else
         {
           int? stav = this.ddovozcp.Metadata_Stav;
-          int num = 5;
+          int num = (int)DDovoz_CP.DDovozCPStav.Propusteno;
           // For a declaration in state 5, the amendment is merged in and the state is left
           // unchanged. PredchoziStav is set to the same value.
           if (stav.GetValueOrDefault() == num & stav.HasValue)
@@ -208,7 +208,7 @@ namespace ZallaDor.Ncts.Klient
               this.UpdateOriginalXml(xdocumentFromObject.Document.Root, xdocumentFromFastream.Document.Root);
               this.ddovozcp = xdocumentFromObject.ToString(SaveOptions.DisableFormatting).DDovozCPFromXml(this.ddovozcp);
               this.MoveAdditionsAndDeductionsFromShipmentToSingleItem(this.ddovozcp);
-              this.ddovozcp.Metadata_Stav = new int?(5);
+              this.ddovozcp.Metadata_Stav = new int?((int)DDovoz_CP.DDovozCPStav.Propusteno);
               this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
               this.ddovozcp.ImportOperation_amendmentDateAndTime = ddovozCp.ImportOperation_amendmentDateAndTime;
               this.ddovozcp.ImportOperation_amendmentAcceptanceDateAndTime = ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime;
@@ -226,7 +226,7 @@ namespace ZallaDor.Ncts.Klient
             // Without a release date, an acceptance timestamp moves the declaration to state 8.
             // Otherwise the state from before is restored.
             if (ddovozCp.ImportOperation_amendmentAcceptanceDateAndTime.HasValue)
-              this.ddovozcp.Metadata_Stav = new int?(8);
+              this.ddovozcp.Metadata_Stav = new int?((int)DDovoz_CP.DDovozCPStav.OpravaPovolena);
             else
               this.ddovozcp.Metadata_Stav = this.ddovozcp.Metadata_PredchoziStav;
             this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);

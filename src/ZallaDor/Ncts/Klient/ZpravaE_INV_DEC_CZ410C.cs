@@ -47,15 +47,15 @@ namespace ZallaDor.Ncts.Klient
     protected override void OtestujStav()
     {
       int? stav = this.ddovozcp.Metadata_Stav;
-      int num1 = 11;
+      int num1 = (int)DDovozCPStav.StornoOdeslano;
       if (stav.GetValueOrDefault() == num1 & stav.HasValue)
         return;
       stav = this.ddovozcp.Metadata_Stav;
-      int num2 = 9;
+      int num2 = (int)DDovozCPStav.PrijetiZadosti;
       if (stav.GetValueOrDefault() == num2 & stav.HasValue)
         return;
       stav = this.ddovozcp.Metadata_Stav;
-      int num3 = 16;
+      int num3 = (int)DDovozCPStav.Vyzva;
       if (!(stav.GetValueOrDefault() == num3 & stav.HasValue))
         throw new ApplicationException(string.Format("Zpráva E_INV_DEC  (CZ410C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
     }
@@ -65,7 +65,7 @@ namespace ZallaDor.Ncts.Klient
       DDovozCP ddovozCp = this.rozšifrovanáZpráva.DDovozCPFromXml(null);
       // Invalidation always closes the declaration in state 12, whatever the earlier state was.
       // PredchoziStav is not updated here.
-      this.ddovozcp.Metadata_Stav = new int?(12);
+      this.ddovozcp.Metadata_Stav = new int?((int)DDovozCPStav.Stornovano);
       this.ddovozcp.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
       this.ddovozcp.ImportOperation_invalidationDecisionDateAndTime = ddovozCp.ImportOperation_invalidationDecisionDateAndTime;
       this.ddovozcp.ImportOperation_invalidationRequestDateAndTime = ddovozCp.ImportOperation_invalidationRequestDateAndTime;
