@@ -68,16 +68,13 @@ namespace ZallaDor.Ncts.Klient
       if (this.ddovozcp != null)
       {
         int? stav = this.ddovozcp.Metadata_Stav;
-        int num1 = (int)DDovoz_CP.DDovozCPStav.OpravaOdeslana;
-        if (!(stav.GetValueOrDefault() == num1 & stav.HasValue))
+        if (!(stav.GetValueOrDefault() == (int)DDovoz_CP.DDovozCPStav.OpravaOdeslana & stav.HasValue))
         {
           stav = this.ddovozcp.Metadata_Stav;
-          int num2 = (int)DDovoz_CP.DDovozCPStav.PrijetiZadosti;
-          if (!(stav.GetValueOrDefault() == num2 & stav.HasValue))
+          if (!(stav.GetValueOrDefault() == (int)DDovoz_CP.DDovozCPStav.PrijetiZadosti & stav.HasValue))
           {
             stav = this.ddovozcp.Metadata_Stav;
-            int num3 = (int)DDovoz_CP.DDovozCPStav.Propusteno;
-            if (!(stav.GetValueOrDefault() == num3 & stav.HasValue))
+            if (!(stav.GetValueOrDefault() == (int)DDovoz_CP.DDovozCPStav.Propusteno & stav.HasValue))
               throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
           }
         }
@@ -85,12 +82,10 @@ namespace ZallaDor.Ncts.Klient
       else if (this.ddovozznh != null)
       {
         int? stav = this.ddovozznh.Metadata_Stav;
-        int num1 = (int)DDovoz_ZNH.DDovozZNHStav.Propusteno;
-        if (!(stav.GetValueOrDefault() == num1 & stav.HasValue))
+        if (!(stav.GetValueOrDefault() == (int)DDovoz_ZNH.DDovozZNHStav.Propusteno & stav.HasValue))
         {
           stav = this.ddovozznh.Metadata_Stav;
-          int num2 = (int)DDovoz_ZNH.DDovozZNHStav.Vyzva;
-          if (!(stav.GetValueOrDefault() == num2 & stav.HasValue))
+          if (!(stav.GetValueOrDefault() == (int)DDovoz_ZNH.DDovozZNHStav.Vyzva & stav.HasValue))
             throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav)this.ddovozznh.Metadata_Stav.Value));
         }
       }
@@ -163,10 +158,9 @@ namespace ZallaDor.Ncts.Klient
         else
         {
           int? stav = this.ddovozcp.Metadata_Stav;
-          int num = (int)DDovoz_CP.DDovozCPStav.Propusteno;
           // For a declaration in state 5, the amendment is merged in and the state is left
           // unchanged. PredchoziStav is set to the same value.
-          if (stav.GetValueOrDefault() == num & stav.HasValue)
+          if (stav.GetValueOrDefault() == (int)DDovoz_CP.DDovozCPStav.Propusteno & stav.HasValue)
           {
             // UUID and ID are read before this.ddovozcp is replaced by the entity loaded in the
             // new context.

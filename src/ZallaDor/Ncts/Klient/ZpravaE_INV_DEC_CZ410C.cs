@@ -47,16 +47,13 @@ namespace ZallaDor.Ncts.Klient
     protected override void OtestujStav()
     {
       int? stav = this.ddovozcp.Metadata_Stav;
-      int num1 = (int)DDovozCPStav.StornoOdeslano;
-      if (stav.GetValueOrDefault() == num1 & stav.HasValue)
+      if (stav.GetValueOrDefault() == (int)DDovozCPStav.StornoOdeslano & stav.HasValue)
         return;
       stav = this.ddovozcp.Metadata_Stav;
-      int num2 = (int)DDovozCPStav.PrijetiZadosti;
-      if (stav.GetValueOrDefault() == num2 & stav.HasValue)
+      if (stav.GetValueOrDefault() == (int)DDovozCPStav.PrijetiZadosti & stav.HasValue)
         return;
       stav = this.ddovozcp.Metadata_Stav;
-      int num3 = (int)DDovozCPStav.Vyzva;
-      if (!(stav.GetValueOrDefault() == num3 & stav.HasValue))
+      if (!(stav.GetValueOrDefault() == (int)DDovozCPStav.Vyzva & stav.HasValue))
         throw new ApplicationException(string.Format("Zpráva E_INV_DEC  (CZ410C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
     }
 
