@@ -20,7 +20,7 @@ namespace ZallaDor.Ncts.Klient
     {
         public override DataTable NačtiSeznamDovozSD(Uživatel uživatel, Filtr filtr, string count="")
         {
-            string text;
+            string omez;
             SeznamŘetězců seznamŘetězců = new SeznamŘetězců();
             seznamŘetězců.Add("Aktivni = 1");
             if (filtr == null)
@@ -53,25 +53,25 @@ namespace ZallaDor.Ncts.Klient
                 {
                     seznamŘetězců.Add(string.Format("NOT (StavId = 10)"));
                 }
-                text = SpočítejOmezujícíDatum(filtr.VytvořeníMladšíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.VytvořeníMladšíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("Vytvoreno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno > '{0}'", omez));
                 }
-                text = SpočítejOmezujícíDatum(filtr.VytvořeníStaršíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.VytvořeníStaršíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("Vytvoreno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno < '{0}'", omez));
                 }
-                text = SpočítejOmezujícíDatum(filtr.ÚpravaMladšíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.ÚpravaMladšíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("NaposledyUpraveno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno > '{0}'", omez));
                 }
-                text = SpočítejOmezujícíDatum(filtr.ÚpravaStaršíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.ÚpravaStaršíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("NaposledyUpraveno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno < '{0}'", omez));
                 }
                 if (filtr.Mrn != null && filtr.Mrn != string.Empty)
                 {
@@ -91,10 +91,10 @@ namespace ZallaDor.Ncts.Klient
                 }
                 if (RefTableEnabled)
                 {
-                    string text2 = SelectInRefTable(TypDokladu.Dovoz, filtr);
-                    if (text2.Length > 0)
+                    string podmínkaRefTable = SelectInRefTable(TypDokladu.Dovoz, filtr);
+                    if (podmínkaRefTable.Length > 0)
                     {
-                        seznamŘetězců.Add(text2);
+                        seznamŘetězců.Add(podmínkaRefTable);
                     }
                 }
                 else
@@ -176,7 +176,7 @@ namespace ZallaDor.Ncts.Klient
 
         public override DataTable NačtiSeznamDovozCP(Uživatel uživatel, Filtr filtr)
         {
-            string text;
+            string omez;
             SeznamŘetězců seznamŘetězců = new SeznamŘetězců();
             seznamŘetězců.Add("Aktivni = 1");
             if (filtr == null)
@@ -209,25 +209,25 @@ namespace ZallaDor.Ncts.Klient
                 {
                     seznamŘetězců.Add(string.Format("NOT (StavId = 6 OR StavId = 7 OR StavId = 9)"));
                 }
-                text = SpočítejOmezujícíDatum(filtr.VytvořeníMladšíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.VytvořeníMladšíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("Vytvoreno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno > '{0}'", omez));
                 }
-                text = SpočítejOmezujícíDatum(filtr.VytvořeníStaršíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.VytvořeníStaršíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("Vytvoreno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("Vytvoreno < '{0}'", omez));
                 }
-                text = SpočítejOmezujícíDatum(filtr.ÚpravaMladšíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.ÚpravaMladšíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("NaposledyUpraveno > '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno > '{0}'", omez));
                 }
-                text = SpočítejOmezujícíDatum(filtr.ÚpravaStaršíNež);
-                if (text != null)
+                omez = SpočítejOmezujícíDatum(filtr.ÚpravaStaršíNež);
+                if (omez != null)
                 {
-                    seznamŘetězců.Add(string.Format("NaposledyUpraveno < '{0}'", text));
+                    seznamŘetězců.Add(string.Format("NaposledyUpraveno < '{0}'", omez));
                 }
                 if (filtr.Mrn != null && filtr.Mrn != string.Empty)
                 {
@@ -247,10 +247,10 @@ namespace ZallaDor.Ncts.Klient
                 }
                 if (RefTableEnabled)
                 {
-                    string text2 = SelectInRefTable(TypDokladu.Tranzit, filtr);
-                    if (text2.Length > 0)
+                    string podmínkaRefTable = SelectInRefTable(TypDokladu.Tranzit, filtr);
+                    if (podmínkaRefTable.Length > 0)
                     {
-                        seznamŘetězců.Add(text2);
+                        seznamŘetězců.Add(podmínkaRefTable);
                     }
                 }
                 else
@@ -303,22 +303,22 @@ namespace ZallaDor.Ncts.Klient
                 if (!string.IsNullOrEmpty(filtr.MnozinaStavu))
                 {
                     string[] array = filtr.MnozinaStavu.Replace(" ", "").Split(',');
-                    string text3 = "";
-                    foreach (string text4 in array)
+                    string podmínkaStavů = "";
+                    foreach (string položka in array)
                     {
                         int stavId;
-                        if (!int.TryParse(text4, NumberStyles.Integer, CultureInfo.InvariantCulture, out stavId))
+                        if (!int.TryParse(položka, NumberStyles.Integer, CultureInfo.InvariantCulture, out stavId))
                         {
                             continue;
                         }
-                        if (text3 != "")
+                        if (podmínkaStavů != "")
                         {
-                            text3 += " OR ";
+                            podmínkaStavů += " OR ";
                         }
-                        text3 += string.Format("StavId = {0}", stavId);
+                        podmínkaStavů += string.Format("StavId = {0}", stavId);
                     }
 
-                    seznamŘetězců.Add(string.Format("({0})", text3));
+                    seznamŘetězců.Add(string.Format("({0})", podmínkaStavů));
                 }
                 if (filtr.Id != null)
                 {
@@ -369,10 +369,10 @@ namespace ZallaDor.Ncts.Klient
                 sqlConnection.Open();
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
                 sqlDataAdapter.MissingSchemaAction = MissingSchemaAction.Error;
-                string text5 = "(SELECT     TOP 100 PERCENT tv.Id, u.Jmeno AS Vlastnik, u.Pracoviste, tv.KopieZakazana, tv.VlastnikId, tv.MRN, tv.LRN, tv.PocetPolozek, st.Popis AS Stav, tv.StavId, tv.Vytvoreno, \r\n                      tv.NaposledyUpraveno, tv.DeklaracePodana, tv.Odesilatel, tv.Prijemce, tv.Nazev, tv.Aktivni, tv.Poznamka, kn.Id AS CisloZapisu, kn.DatumZapisu, tv.Xml, tv.Refc, tv.Info, tv.Info2, tv.Info3, tv.Info4, tv.Info5, tv.Info6, tv.Info7, tv.Info8, tv.Info9, tv.Propusteno, tv.PocetPriloh, tv.CUInfo\r\n\t\t\t\t\t  , tv.Zastupce, tv.Vymer, tv.H16N, tv.H09, tv.UhrazeniCD\r\n" +
+                string dovozCPView = "(SELECT     TOP 100 PERCENT tv.Id, u.Jmeno AS Vlastnik, u.Pracoviste, tv.KopieZakazana, tv.VlastnikId, tv.MRN, tv.LRN, tv.PocetPolozek, st.Popis AS Stav, tv.StavId, tv.Vytvoreno, \r\n                      tv.NaposledyUpraveno, tv.DeklaracePodana, tv.Odesilatel, tv.Prijemce, tv.Nazev, tv.Aktivni, tv.Poznamka, kn.Id AS CisloZapisu, kn.DatumZapisu, tv.Xml, tv.Refc, tv.Info, tv.Info2, tv.Info3, tv.Info4, tv.Info5, tv.Info6, tv.Info7, tv.Info8, tv.Info9, tv.Propusteno, tv.PocetPriloh, tv.CUInfo\r\n\t\t\t\t\t  , tv.Zastupce, tv.Vymer, tv.H16N, tv.H09, tv.UhrazeniCD\r\n" +
                                     "FROM         dbo.DovozCP AS tv LEFT OUTER JOIN\r\n                      dbo.StavDovozCP AS st ON tv.StavId = st.Id LEFT OUTER JOIN\r\n                      dbo.KnihaDovozCP AS kn ON tv.Id = kn.DovozCPId LEFT OUTER JOIN\r\n                      dbo.Uzivatel AS u ON tv.VlastnikId = u.Id) as DovozCPView";
                 sqlDataAdapter.SelectCommand = new SqlCommand(
-                    "SELECT Id, Nazev, Vlastnik, KopieZakazana, VlastnikId, MRN, LRN, PocetPolozek, Stav, StavId, Vytvoreno, NaposledyUpraveno, DeklaracePodana, Odesilatel, Prijemce, Poznamka, CisloZapisu, DatumZapisu, Refc, Info, Info2, Info3, Info4, Info5, Info6, Info7, Info8, Info9, Propusteno, PocetPriloh, CUInfo, Zastupce, Vymer, H16N, H09, UhrazeniCD \r\n                FROM " + text5 + " WHERE " + seznamŘetězců.ToString(" AND "), sqlConnection);
+                    "SELECT Id, Nazev, Vlastnik, KopieZakazana, VlastnikId, MRN, LRN, PocetPolozek, Stav, StavId, Vytvoreno, NaposledyUpraveno, DeklaracePodana, Odesilatel, Prijemce, Poznamka, CisloZapisu, DatumZapisu, Refc, Info, Info2, Info3, Info4, Info5, Info6, Info7, Info8, Info9, Propusteno, PocetPriloh, CUInfo, Zastupce, Vymer, H16N, H09, UhrazeniCD \r\n                FROM " + dovozCPView + " WHERE " + seznamŘetězců.ToString(" AND "), sqlConnection);
                 sqlDataAdapter.SelectCommand.CommandTimeout = 600;
                 sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@Pracoviste", Convert.ToString((object)uživatel.Pracoviště));
 
