@@ -75,7 +75,7 @@ namespace ZallaDor.Ncts.Klient
           {
             stav = this.ddovozcp.Metadata_Stav;
             if (!(stav.GetValueOrDefault() == (int)DDovoz_CP.DDovozCPStav.Propusteno & stav.HasValue))
-              throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
+              throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav)this.ddovozcp.Metadata_Stav.Value));
           }
         }
       }
@@ -86,7 +86,7 @@ namespace ZallaDor.Ncts.Klient
         {
           stav = this.ddovozznh.Metadata_Stav;
           if (!(stav.GetValueOrDefault() == (int)DDovoz_ZNH.DDovozZNHStav.Vyzva & stav.HasValue))
-            throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (object)(ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav)this.ddovozznh.Metadata_Stav.Value));
+            throw new ApplicationException(string.Format("Zpráva E_AMD_ACC  (CZ404C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", (ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav)this.ddovozznh.Metadata_Stav.Value));
         }
       }
     }
@@ -151,7 +151,7 @@ namespace ZallaDor.Ncts.Klient
           }
           catch (Exception ex)
           {
-            Log.Write(string.Format("Nepodařilo se vytvořit nový doklad DovozCP na základě storna původního dokladu a zprávy E_AMD_ACC (CZ404C) s MRN {0} s chybou: {1}", (object)ddovozCp.ImportOperation_replacementMRN, (object)ex.ToString()));
+            Log.Write(string.Format("Nepodařilo se vytvořit nový doklad DovozCP na základě storna původního dokladu a zprávy E_AMD_ACC (CZ404C) s MRN {0} s chybou: {1}", ddovozCp.ImportOperation_replacementMRN, ex.ToString()));
             throw;
           }
         }
@@ -386,7 +386,7 @@ namespace ZallaDor.Ncts.Klient
         foreach (ZallaDor.PostLine.DataEF.Models.DDovozCP.Differences differences1 in dDovozCpDifferences)
         {
           ++i;
-          sb.AppendLine(string.Format("<h3><b>Rozdíl <small>({0})</small>:</h3>", (object)i));
+          sb.AppendLine(string.Format("<h3><b>Rozdíl <small>({0})</small>:</h3>", i));
           sb.AppendLine("<table>");
           sb.AppendLine("  <tr>");
           sb.AppendLine("    <td>Druh rozdílu: </td>");
@@ -414,7 +414,7 @@ namespace ZallaDor.Ncts.Klient
         foreach (ZallaDor.PostLine.DataEF.Models.DDovozZNH.Differences differences2 in dDovozZnhDifferences)
         {
           ++i;
-          sb.AppendLine(string.Format("<h3><b>Rozdíl <small>({0})</small>:</h3>", (object)i));
+          sb.AppendLine(string.Format("<h3><b>Rozdíl <small>({0})</small>:</h3>", i));
           sb.AppendLine("<table>");
           sb.AppendLine("  <tr>");
           sb.AppendLine("    <td>Druh rozdílu: </td>");
