@@ -53,10 +53,10 @@ namespace ZallaDor.Ncts.Klient
         {
             // Only states 29, 8, 21 and 10 are accepted; any other state ends processing with an
             // exception.
-            if ((tcpv.Metadata_Stav != 29) &&
-                (tcpv.Metadata_Stav != 8) &&
-                (tcpv.Metadata_Stav != 21) &&
-                (tcpv.Metadata_Stav != 10))
+            if ((tcpv.Metadata_Stav != (int)TcpVydaneStav.KOprave) &&
+                (tcpv.Metadata_Stav != (int)TcpVydaneStav.Prijato) &&
+                (tcpv.Metadata_Stav != (int)TcpVydaneStav.Oprava_Odeslano) &&
+                (tcpv.Metadata_Stav != (int)TcpVydaneStav.Kontrolovano))
             {
                 throw new ApplicationException(string.Format("Zpráva E_AMD_NOT  (CZ022C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", ((TcpVydaneStav)tcpv.Metadata_Stav.Value).ToString()));
             }

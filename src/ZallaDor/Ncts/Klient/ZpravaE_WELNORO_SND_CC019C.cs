@@ -61,7 +61,7 @@ namespace ZallaDor.Ncts.Klient
         /// </summary>
         protected override void OtestujStav()
         {
-            if (tcpv.Metadata_Stav != 11)
+            if (tcpv.Metadata_Stav != (int)TcpVydaneStav.Propusteno)
             {
                 throw new ApplicationException(string.Format("Zpráva E_WELNORO_SND  (CZ019C) přišla ve chvíli, kdy je doklad ve stavu {0}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.", ((TcpVydaneStav)tcpv.Metadata_Stav.Value).ToString()));
             }

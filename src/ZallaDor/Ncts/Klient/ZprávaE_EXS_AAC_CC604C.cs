@@ -48,7 +48,7 @@ namespace ZallaDor.Ncts.Klient
         /// </summary>
         protected override void OtestujStav()
         {
-            if (vexs.Metadata_Stav != 5)
+            if (vexs.Metadata_Stav != (int)VystupEXSStav.OpravaOdeslana)
             {
                 throw new System.ApplicationException($"Zpráva E_EXS_AAC  (CZ604C) přišla ve chvíli, kdy je doklad ve stavu {(Vystup_EXS.VystupEXSStav)vexs.Metadata_Stav}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
             }
