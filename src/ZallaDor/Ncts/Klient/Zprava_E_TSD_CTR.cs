@@ -68,12 +68,12 @@ namespace ZallaDor.Ncts.Klient
                 // A null state reads as 0 and fails the check, but the message then reads .Value,
                 // so a null state throws InvalidOperationException instead of this
                 // ApplicationException.
-                if (stav != 3) { throw new ApplicationException($"Zpráva E_TSD_CTR  (CZ360C) přišla ve chvíli, kdy je doklad ve stavu {(DovozDUStav)this.dovozdu.Metadata_Stav.Value}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno."); }
+                if (stav != (int)DovozDUStav.Registrovano) { throw new ApplicationException($"Zpráva E_TSD_CTR  (CZ360C) přišla ve chvíli, kdy je doklad ve stavu {(DovozDUStav)this.dovozdu.Metadata_Stav.Value}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno."); }
             }
             else
             {
                 int stav = dovozpn.Metadata_Stav.GetValueOrDefault();
-                if (stav != 3) { throw new ApplicationException($"Zpráva E_TSD_CTR  (CZ360C) přišla ve chvíli, kdy je doklad ve stavu {(DovozPNStav)dovozpn.Metadata_Stav.Value}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno."); }
+                if (stav != (int)DovozPNStav.Registrovano) { throw new ApplicationException($"Zpráva E_TSD_CTR  (CZ360C) přišla ve chvíli, kdy je doklad ve stavu {(DovozPNStav)dovozpn.Metadata_Stav.Value}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno."); }
             }
         }
 
@@ -88,7 +88,7 @@ namespace ZallaDor.Ncts.Klient
                 // The old state is copied before it is overwritten so the previous state can be
                 // read back later.
                 this.dovozdu.Metadata_PredchoziStav = this.dovozdu.Metadata_Stav;
-                this.dovozdu.Metadata_Stav = 14;
+                this.dovozdu.Metadata_Stav = (int)DovozDUStav.Kontrola;
                 this.dovozdu.Metadata_NaposledyUpraveno = DateTime.Now;
 
                 DovozDU odpovědDU = this.rozšifrovanáZpráva.DovozDUFromXml(null);
@@ -138,7 +138,7 @@ namespace ZallaDor.Ncts.Klient
                 this.dovozpn = dovozPnXml.ToString(SaveOptions.DisableFormatting).DovozPNFromXml(this.dovozpn);
 
                 this.dovozpn.Metadata_PredchoziStav = this.dovozpn.Metadata_Stav;
-                this.dovozpn.Metadata_Stav = 7;
+                this.dovozpn.Metadata_Stav = (int)DovozPNStav.Kontrola;
                 this.dovozpn.Metadata_NaposledyUpraveno = DateTime.Now;
 
                 // Saving comes before the list-invalid event so listeners reload the stored state.

@@ -60,7 +60,7 @@ namespace ZallaDor.Ncts.Klient
                 int stav = dovozdu.Metadata_Stav.GetValueOrDefault();
                 // A DU is accepted only in states 10, 13, 16, 20 or 21; any other state, including
                 // a null one read as 0, stops processing.
-                if (!(stav == 10 || stav == 16 || stav == 13 || stav == 20 || stav == 21))
+                if (!(stav == (int)DovozDUStav.Opraveno || stav == (int)DovozDUStav.Propusteno || stav == (int)DovozDUStav.Presunuto || stav == (int)DovozDUStav.ZadostODataOdeslano || stav == (int)DovozDUStav.ZadostODataPrijato))
                 {
                     throw new ApplicationException($"Zpráva E_TSD_NOT  (CZ370C) přišla ve chvíli, kdy je doklad ve stavu {(DovozDUStav)dovozdu.Metadata_Stav.Value}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno.");
                 }
@@ -69,7 +69,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 int stav = dovozpn.Metadata_Stav.GetValueOrDefault();
                 // A PN is accepted only in state 6.
-                if (stav != 6) { throw new ApplicationException($"Zpráva E_TSD_NOT  (CZ370C) přišla ve chvíli, kdy je doklad ve stavu {(DovozPNStav)dovozpn.Metadata_Stav.Value}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno."); }
+                if (stav != (int)DovozPNStav.Uskladneno) { throw new ApplicationException($"Zpráva E_TSD_NOT  (CZ370C) přišla ve chvíli, kdy je doklad ve stavu {(DovozPNStav)dovozpn.Metadata_Stav.Value}. Pro tuto kombinaci není definováno chování. Zpracovánízprávy bylo ukončeno."); }
             }
         }
 
@@ -79,7 +79,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 // The previous state is kept before the move to 15.
                 this.dovozdu.Metadata_PredchoziStav = this.dovozdu.Metadata_Stav;
-                this.dovozdu.Metadata_Stav = 15;
+                this.dovozdu.Metadata_Stav = (int)DovozDUStav.Vyzva;
                 this.dovozdu.Metadata_NaposledyUpraveno = DateTime.Now;
 
                 DovozDU odpovědDU = this.rozšifrovanáZpráva.DovozDUFromXml(null);
@@ -126,7 +126,7 @@ namespace ZallaDor.Ncts.Klient
                 this.dovozpn = dovozPnXml.ToString(SaveOptions.DisableFormatting).DovozPNFromXml(this.dovozpn);
 
                 this.dovozpn.Metadata_PredchoziStav = this.dovozpn.Metadata_Stav;
-                this.dovozpn.Metadata_Stav = 8;
+                this.dovozpn.Metadata_Stav = (int)DovozPNStav.Vyzva;
                 this.dovozpn.Metadata_NaposledyUpraveno = DateTime.Now;
 
                 this._dc.SaveChanges();
