@@ -45,9 +45,9 @@ namespace ZallaDor.Ncts.Klient
         {
             switch (tcpv.Metadata_Stav)
             {
-                case 12:
+                case (int) TcpVydaneStav.ReseniNesrovnalosti:
                 case (int) StavTCP.TcpVydaný__PřijatoPropuštění:
-                case 13:
+                case (int) TcpVydaneStav.Uzavreno:
                     break;
                 default:
                     throw new ApplicationException($"Zpráva E_AMD_NOT  (CZ079C) přišla ve chvíli, kdy je doklad ve stavu {(TcpVydaneStav) tcpv.Metadata_Stav}. " +
