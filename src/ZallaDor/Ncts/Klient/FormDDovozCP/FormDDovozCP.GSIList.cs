@@ -75,8 +75,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 {
                     // A rate that does not parse gives zero duty. VAT is then still charged, on
                     // the customs value alone.
-                    decimal val = default;
-                    return val;
+                    return 0;
                 }
 
                 return result / 100;

@@ -81,10 +81,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 }
                 if (_exchangeRate.HasValue)
                 {
-                    decimal? num3 = num;
-                    if (num3.HasValue)
+                    if (num.HasValue)
                     {
-                        ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(((decimal?)num3 * _exchangeRate).GetValueOrDefault() + num2.GetValueOrDefault()));
+                        ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(((decimal?)num * _exchangeRate).GetValueOrDefault() + num2.GetValueOrDefault()));
                     }
                 }
             }

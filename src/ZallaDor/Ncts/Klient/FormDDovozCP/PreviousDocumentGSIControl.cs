@@ -37,15 +37,13 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         protected override System.Windows.Forms.Form GetEditForm(PreviousDocument item, bool isNew)
         {
-            var form = new FormPreviousDocumentGSI(item, this.Ciselniky, DataContext, isNew);
-            return form;
+            return new FormPreviousDocumentGSI(item, this.Ciselniky, DataContext, isNew);
         }
 
         protected override PreviousDocument GetDataFromForm(System.Windows.Forms.Form form)
         {
             // The cast expects the form built by GetEditForm. Any other form type throws.
-            var editForm = ((FormPreviousDocumentGSI)form);
-            return editForm.Data;
+            return ((FormPreviousDocumentGSI)form).Data;
         }
         
     }

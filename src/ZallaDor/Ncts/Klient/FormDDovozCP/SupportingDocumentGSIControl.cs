@@ -36,15 +36,13 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
         protected override System.Windows.Forms.Form GetEditForm(SupportingDocument item, bool isNew)
         {
-            var form = new FormSupportingDocumentGSI(item, this.Ciselniky, DataContext, isNew);
-            return form;
+            return new FormSupportingDocumentGSI(item, this.Ciselniky, DataContext, isNew);
         }
 
         protected override SupportingDocument GetDataFromForm(System.Windows.Forms.Form form)
         {
             // The cast expects the form built by GetEditForm. Any other form type throws.
-            var editForm = ((FormSupportingDocumentGSI)form);
-            return editForm.Data;
+            return ((FormSupportingDocumentGSI)form).Data;
         }
         
     }

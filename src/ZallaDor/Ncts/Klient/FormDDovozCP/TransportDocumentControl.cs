@@ -34,14 +34,12 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         protected override System.Windows.Forms.Form GetEditForm(TransportDocument item, bool isNew)
         {
             // This edit form gets no DataContext, unlike the other document forms.
-            var form = new FormTransportDocument(item, this.Ciselniky, isNew);
-            return form;
+            return new FormTransportDocument(item, this.Ciselniky, isNew);
         }
 
         protected override TransportDocument GetDataFromForm(System.Windows.Forms.Form form)
         {
-            var editForm = ((FormTransportDocument)form);
-            return editForm.Data;
+            return ((FormTransportDocument)form).Data;
         }
         
     }
