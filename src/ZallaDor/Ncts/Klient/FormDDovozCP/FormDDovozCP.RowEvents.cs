@@ -585,7 +585,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // The focused item row is captured before Save, because rebinding the shipment resets
             // the item grid focus.
             var currentGoodsShipmentItemRowHandle =
-                ((ColumnView)ucGoodsShipmentItem.GridView).FocusedRowHandle;
+                ucGoodsShipmentItem.GridView.FocusedRowHandle;
 
             Save();
 
@@ -599,7 +599,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             if (currentGoodsShipmentItemRowHandle >= 0 &&
                 currentGoodsShipmentItemRowHandle < ucGoodsShipmentItem.GridView.RowCount)
             {
-                ((ColumnView)ucGoodsShipmentItem.GridView).FocusedRowHandle =
+                ucGoodsShipmentItem.GridView.FocusedRowHandle =
                     currentGoodsShipmentItemRowHandle;
                 ucGoodsShipmentItem.GridView.MakeRowVisible(currentGoodsShipmentItemRowHandle);
             }

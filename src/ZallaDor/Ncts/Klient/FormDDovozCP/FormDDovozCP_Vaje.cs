@@ -466,7 +466,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             _editorService.TransferAdditionsAndDeductionsToDV1(GoodsShipmentItemSelectedItem, new[] { e.Item.code });
 
             // Refresh UI
-            ((Control)this.ucGoodsShipmentItem.Grid).Refresh();
+            this.ucGoodsShipmentItem.Grid.Refresh();
             // The bindings are reset and the decimal fields rebound so that the DV1-derived values
             // on the goods-item panel redisplay.
             this.bsGoodsShipmentItem.ResetBindings(false);
@@ -483,7 +483,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             _editorService.TransferAdditionsAndDeductionsToDV1(GoodsShipmentSelectedItem, new[] { e.Item.code });
 
             // Refresh UI
-            ((Control)this.ucGoodsShipmentItem.Grid).Refresh();
+            this.ucGoodsShipmentItem.Grid.Refresh();
             this.bsGoodsShipmentItem.ResetBindings(false);
             this.GoodsShipmentItem_BindDecimalData();
         }

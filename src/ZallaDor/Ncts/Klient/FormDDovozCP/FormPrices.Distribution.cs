@@ -61,9 +61,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         {
             // Without this, GetFocusedRowCellValue would still return the value from before the
             // edit.
-            if (((DevExpress.XtraGrid.Views.Base.BaseView)gvPrices).IsEditing)
+            if (gvPrices.IsEditing)
             {
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedValue(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).EditingValue);
+                gvPrices.SetFocusedValue(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).EditingValue);
             }
 
             NormalizeFocusedMassCell();
@@ -71,10 +71,10 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // Invoiced amount is the foreign price times the rate plus the discount or surcharge,
             // rounded up. For example, 10.5 × 25 + 0 = 262.5, which becomes 263. Nothing is done
             // without a rate or a price.
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn.Name == "dcPriceInForeign")
+            if (gvPrices.FocusedColumn.Name == "dcPriceInForeign")
             {
-                decimal? num = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcPriceInForeign);
-                decimal? num2 = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcDiscountOrSurcharge);
+                decimal? num = (decimal?)gvPrices.GetFocusedRowCellValue(dcPriceInForeign);
+                decimal? num2 = (decimal?)gvPrices.GetFocusedRowCellValue(dcDiscountOrSurcharge);
                 if (num2 == null)
                 {
                     num2 = 0m;
@@ -83,7 +83,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 {
                     if (num.HasValue)
                     {
-                        ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(((decimal?)num * _exchangeRate).GetValueOrDefault() + num2.GetValueOrDefault()));
+                        gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(((decimal?)num * _exchangeRate).GetValueOrDefault() + num2.GetValueOrDefault()));
                     }
                 }
             }
@@ -91,25 +91,25 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // The old discount is subtracted and the new one added, so only the change is applied
             // to the invoiced amount. For example, 263 − 5 + 8 = 266. Any text that TryParse
             // cannot read counts as 0.
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn.Name == "dcDiscountOrSurcharge")
+            if (gvPrices.FocusedColumn.Name == "dcDiscountOrSurcharge")
             {
                 decimal result3;
-                decimal.TryParse(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcItemAmountInvoiced)?.ToString(), out result3);
+                decimal.TryParse(gvPrices.GetFocusedRowCellValue(dcItemAmountInvoiced)?.ToString(), out result3);
                 decimal result4;
-                decimal.TryParse(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcDiscountOrSurcharge)?.ToString(), out result4);
+                decimal.TryParse(gvPrices.GetFocusedRowCellValue(dcDiscountOrSurcharge)?.ToString(), out result4);
                 decimal result6;
                 decimal.TryParse(oldEditValue, out result6);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(result3 - result6 + result4));
+                gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(result3 - result6 + result4));
             }
 
             // A rate edit drives the duty amount.
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn.Name == "dcCustomsDutyRate")
+            if (gvPrices.FocusedColumn.Name == "dcCustomsDutyRate")
             {
                 VypocitejCastkuDane();
             }
 
             // An amount edit drives the rate back instead.
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn.Name == "dcCustomsDutyAmount")
+            if (gvPrices.FocusedColumn.Name == "dcCustomsDutyAmount")
             {
                 CountCustomsDutyAmount();
             }
@@ -117,14 +117,14 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // This is a substring test on the listed names. Customs value is rounded up, but
             // statistical value is not. Both are written before the duty is recomputed, because
             // that step reads the customs value.
-            if ("dcPriceInForeign, dcItemAmountInvoiced, dcTransportCostsForStatistical, dcTransportCostsForCustoms, dcTransportCostsToPlaceOfEntry, dcCustomsDutyRate, dcDiscountOrSurcharge".Contains(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn.Name))
+            if ("dcPriceInForeign, dcItemAmountInvoiced, dcTransportCostsForStatistical, dcTransportCostsForCustoms, dcTransportCostsToPlaceOfEntry, dcCustomsDutyRate, dcDiscountOrSurcharge".Contains(gvPrices.FocusedColumn.Name))
             {
-                decimal? num4 = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcItemAmountInvoiced);
-                decimal? num5 = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcTransportCostsForStatistical);
-                decimal? num6 = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcTransportCostsForCustoms);
-                decimal? num7 = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcTransportCostsToPlaceOfEntry);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcCustomsValue, Math.Ceiling(num4.GetValueOrDefault() + num6.GetValueOrDefault()));
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcStatisticalValue, num4.GetValueOrDefault() + num5.GetValueOrDefault());
+                decimal? num4 = (decimal?)gvPrices.GetFocusedRowCellValue(dcItemAmountInvoiced);
+                decimal? num5 = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsForStatistical);
+                decimal? num6 = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsForCustoms);
+                decimal? num7 = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsToPlaceOfEntry);
+                gvPrices.SetFocusedRowCellValue(dcCustomsValue, Math.Ceiling(num4.GetValueOrDefault() + num6.GetValueOrDefault()));
+                gvPrices.SetFocusedRowCellValue(dcStatisticalValue, num4.GetValueOrDefault() + num5.GetValueOrDefault());
                 VypocitejCastkuDane();
             }
         }
@@ -135,12 +135,12 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         /// </summary>
         private void NormalizeFocusedMassCell()
         {
-            if (((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn != dcGrossMass && ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn != dcNetMass)
+            if (gvPrices.FocusedColumn != dcGrossMass && ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn != dcNetMass)
             {
                 return;
             }
 
-            object focusedValue = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedValue();
+            object focusedValue = gvPrices.GetFocusedValue();
             if (focusedValue == null)
             {
                 return;
@@ -148,7 +148,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
 
             try
             {
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedValue(GoodsMeasureFormatter.FormatMass(Convert.ToDecimal(focusedValue)));
+                gvPrices.SetFocusedValue(GoodsMeasureFormatter.FormatMass(Convert.ToDecimal(focusedValue)));
             }
             catch
             {
@@ -165,14 +165,14 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             int CELY_PROCENT = 100;
             try
             {
-                decimal? hodnotaKeCleni = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcCustomsValue);
-                decimal? sazba = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcCustomsDutyRate);
+                decimal? hodnotaKeCleni = (decimal?)gvPrices.GetFocusedRowCellValue(dcCustomsValue);
+                decimal? sazba = (decimal?)gvPrices.GetFocusedRowCellValue(dcCustomsDutyRate);
 
                 if (sazba != null)
                 {
                     if (sazba > 0)
                     {
-                        ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcCustomsDutyAmount, hodnotaKeCleni.GetValueOrDefault() * ((decimal?)sazba / (CELY_PROCENT)));
+                        gvPrices.SetFocusedRowCellValue(dcCustomsDutyAmount, hodnotaKeCleni.GetValueOrDefault() * ((decimal?)sazba / (CELY_PROCENT)));
                     }
                 }
             }
@@ -190,8 +190,8 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             int CELY_PROCENT = 100;
             try
             {
-                decimal? hodnotaKeCleni = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcCustomsValue);
-                decimal? vypocet = (decimal?)((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).GetFocusedRowCellValue(dcCustomsDutyAmount);
+                decimal? hodnotaKeCleni = (decimal?)gvPrices.GetFocusedRowCellValue(dcCustomsValue);
+                decimal? vypocet = (decimal?)gvPrices.GetFocusedRowCellValue(dcCustomsDutyAmount);
 
                 if (vypocet != null)
                 {
@@ -199,7 +199,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                     {
                         if (hodnotaKeCleni > 0)
                         {
-                            ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).SetFocusedRowCellValue(dcCustomsDutyRate, (decimal?)vypocet / (decimal?)hodnotaKeCleni * CELY_PROCENT);
+                            gvPrices.SetFocusedRowCellValue(dcCustomsDutyRate, (decimal?)vypocet / (decimal?)hodnotaKeCleni * CELY_PROCENT);
                         }
                     }
                 }
@@ -325,7 +325,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         {
             // Reads the grid footer summary for net mass, with null taken as 0. The gross total
             // must cover the net total, because each row starts from its net mass.
-            decimal rozpousteneCiste = Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).Columns["NetMass"].SummaryItem.SummaryValue ?? 0);
+            decimal rozpousteneCiste = Convert.ToDecimal(gvPrices.Columns["NetMass"].SummaryItem.SummaryValue ?? 0);
             if (!_goodsItemCostsDataSource.GrossMass.HasValue || _goodsItemCostsDataSource.GrossMass < rozpousteneCiste)
             {
                 MessageBox.Show("Rozpouštěná hrubá hmotnost musí být větší nebo rovna součtu čistých hmotností.", "Chybná částka hrubé hmotnosti", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -345,7 +345,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         private void btnRozpustitDleHrube_Click(object sender, EventArgs e)
         {
             // The net total may not exceed the summed gross masses.
-            decimal rozpousteneHrube = Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).Columns["GrossMass"].SummaryItem.SummaryValue ?? 0);
+            decimal rozpousteneHrube = Convert.ToDecimal(gvPrices.Columns["GrossMass"].SummaryItem.SummaryValue ?? 0);
             if (!_goodsItemCostsDataSource.NetMass.HasValue || _goodsItemCostsDataSource.NetMass > rozpousteneHrube)
             {
                 MessageBox.Show("Rozpouštěná čistá hmotnost musí být menší nebo rovna součtu hrubých hmotností.", "Chybná částka čisté hmotnosti", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -101,9 +101,9 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // The controls exist only after this call, so the casing, combo and binding setup
             // below must come after it.
             InitializeComponent();
-            ((GridLookUpEdit)gcccQualifier).Properties.CharacterCasing = CharacterCasing.Upper;
+            gcccQualifier.Properties.CharacterCasing = CharacterCasing.Upper;
             teissuingCountry.Properties.CharacterCasing = CharacterCasing.Upper;
-            ((GridLookUpEdit)gcccQualifierForMeasurementUnitAndQualifier).Properties.CharacterCasing = CharacterCasing.Upper;
+            gcccQualifierForMeasurementUnitAndQualifier.Properties.CharacterCasing = CharacterCasing.Upper;
             // Combos get their data source and value members before BindData, so that
             // SelectedValue bindings can match the stored code against the list.
             BindCombos();
@@ -153,7 +153,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             gctype.DataSource = Ciselniky.CreateOptional(_cis.Tables["cs_drupodkl_a"], new[] { "POPIS", "DRUPODKL_A" });
             gctype.DisplayMember = "DRUPODKL_A";
             gctype.ValueMember = "DRUPODKL_A";
-            ((GridLookUpEdit)gctype).Properties.MaxLength = 4;
+            gctype.Properties.MaxLength = 4;
 
             gcccQualifier.DropDownWidth = 260;
             gcccQualifier.AddColumn("ZEMEEU", 60, "Kód");
@@ -162,14 +162,14 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             gcccQualifier.DataSource = FormDDovozCP.cs_zemeeu;
             gcccQualifier.DisplayMember = "ZEMEEU";
             gcccQualifier.ValueMember = "ZEMEEU";
-            ((GridLookUpEdit)gcccQualifier).Properties.MaxLength = 2;
+            gcccQualifier.Properties.MaxLength = 2;
 
             gcmeasurementUnitAndQualifier.AddColumn("JEDNOTKA_A", 50, "Kód");
             gcmeasurementUnitAndQualifier.AddColumn("POPIS", 200, "Popis");
             gcmeasurementUnitAndQualifier.DataSource = Ciselniky.CreateOptional(_cis.Tables["cs_jednotka_a"], new[] { "POPIS", "JEDNOTKA_A" });
             gcmeasurementUnitAndQualifier.DisplayMember = "JEDNOTKA_A";
             gcmeasurementUnitAndQualifier.ValueMember = "JEDNOTKA_A";
-            ((GridLookUpEdit)gcmeasurementUnitAndQualifier).Properties.MaxLength = 4;
+            gcmeasurementUnitAndQualifier.Properties.MaxLength = 4;
 
             gcccQualifierForMeasurementUnitAndQualifier.DropDownWidth = 260;
             gcccQualifierForMeasurementUnitAndQualifier.AddColumn("ZEMEEU", 60, "Kód");
@@ -177,7 +177,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             gcccQualifierForMeasurementUnitAndQualifier.DataSource = FormDDovozCP.cs_zemeeu;
             gcccQualifierForMeasurementUnitAndQualifier.DisplayMember = "ZEMEEU";
             gcccQualifierForMeasurementUnitAndQualifier.ValueMember = "ZEMEEU";
-            ((GridLookUpEdit)gcccQualifierForMeasurementUnitAndQualifier).Properties.MaxLength = 2;
+            gcccQualifierForMeasurementUnitAndQualifier.Properties.MaxLength = 2;
 
             gccurrency.DropDownWidth = 210;
             gccurrency.AddColumn("MENA_A", 50, "Kód");
@@ -185,7 +185,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             gccurrency.DataSource = _cis.Tables["cs_mena_a"];
             gccurrency.DisplayMember = "MENA_A";
             gccurrency.ValueMember = "MENA_A";
-            ((GridLookUpEdit)gccurrency).Properties.MaxLength = 3;
+            gccurrency.Properties.MaxLength = 3;
         }
 
         private void btStorno_Click(object sender, EventArgs e)

@@ -137,7 +137,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             // stores the code, while the description appears only in the drop-down list.
             gctemporaryStorageOperation_specificCircumstanceIndicator.DisplayMember = "UKAZOKO_D";
             gctemporaryStorageOperation_specificCircumstanceIndicator.ValueMember = "UKAZOKO_D";
-            ((RepositoryItemGridLookUpEdit)gctemporaryStorageOperation_specificCircumstanceIndicator.Properties).MaxLength = 3;
+            gctemporaryStorageOperation_specificCircumstanceIndicator.Properties.MaxLength = 3;
 
             // gcdeclarant_address_country
             gcdeclarant_address_country.DropDownWidth = 210;
@@ -149,7 +149,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcdeclarant_address_country.DisplayMember = "ZEMEEU_D";
             gcdeclarant_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcdeclarant_address_country.Properties).MaxLength = 2;
+            gcdeclarant_address_country.Properties.MaxLength = 2;
 
 
             // gcrepresentative_status
@@ -162,7 +162,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPZAST" }, new string[] { "2" }, true);
             gcrepresentative_status.DisplayMember = "TYPZAST";
             gcrepresentative_status.ValueMember = "TYPZAST";
-            ((RepositoryItemGridLookUpEdit)gcrepresentative_status.Properties).MaxLength = 1;
+            gcrepresentative_status.Properties.MaxLength = 1;
 
             // gcrepresentative_address_country
             gcrepresentative_address_country.DropDownWidth = 210;
@@ -172,7 +172,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcrepresentative_address_country.DisplayMember = "ZEMEEU_D";
             gcrepresentative_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcrepresentative_address_country.Properties).MaxLength = 2;
+            gcrepresentative_address_country.Properties.MaxLength = 2;
 
             // gcsupervisingCustomsOffice_referenceNumber
             gcsupervisingCustomsOffice_referenceNumber.DropDownWidth = 210;
@@ -182,7 +182,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "CELU_D" }, null, false);
             gcsupervisingCustomsOffice_referenceNumber.DisplayMember = "CELU_D";
             gcsupervisingCustomsOffice_referenceNumber.ValueMember = "CELU_D";
-            ((RepositoryItemGridLookUpEdit)gcsupervisingCustomsOffice_referenceNumber.Properties).MaxLength = 8;
+            gcsupervisingCustomsOffice_referenceNumber.Properties.MaxLength = 8;
 
             // gcconsignment_consignee_typeOfPerson
             gcconsignment_consignee_typeOfPerson.DropDownWidth = 210;
@@ -192,7 +192,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPOSOBY" }, null, false);
             gcconsignment_consignee_typeOfPerson.DisplayMember = "TYPOSOBY";
             gcconsignment_consignee_typeOfPerson.ValueMember = "TYPOSOBY";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_consignee_typeOfPerson.Properties).MaxLength = 9;
+            gcconsignment_consignee_typeOfPerson.Properties.MaxLength = 9;
 
             // gcconsignment_consignee_address_country
             gcconsignment_consignee_address_country.DropDownWidth = 210;
@@ -202,7 +202,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcconsignment_consignee_address_country.DisplayMember = "ZEMEEU_D";
             gcconsignment_consignee_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_consignee_address_country.Properties).MaxLength = 2;
+            gcconsignment_consignee_address_country.Properties.MaxLength = 2;
 
             // gcconsignment_placeOfLoading_address_country
             gcconsignment_placeOfLoading_address_country.DropDownWidth = 210;
@@ -215,7 +215,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEME_D" }, null, false);
             gcconsignment_placeOfLoading_address_country.DisplayMember = "ZEME_D";
             gcconsignment_placeOfLoading_address_country.ValueMember = "ZEME_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_placeOfLoading_address_country.Properties).MaxLength = 2;
+            gcconsignment_placeOfLoading_address_country.Properties.MaxLength = 2;
 
             // gcconsignment_consignor_typeOfPerson
             gcconsignment_consignor_typeOfPerson.DropDownWidth = 210;
@@ -225,7 +225,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPOSOBY" }, null, false);
             gcconsignment_consignor_typeOfPerson.DisplayMember = "TYPOSOBY";
             gcconsignment_consignor_typeOfPerson.ValueMember = "TYPOSOBY";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_consignor_typeOfPerson.Properties).MaxLength = 9;
+            gcconsignment_consignor_typeOfPerson.Properties.MaxLength = 9;
 
             // gcconsignment_consignor_address_country
             gcconsignment_consignor_address_country.DropDownWidth = 210;
@@ -235,7 +235,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcconsignment_consignor_address_country.DisplayMember = "ZEMEEU_D";
             gcconsignment_consignor_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_consignor_address_country.Properties).MaxLength = 2;
+            gcconsignment_consignor_address_country.Properties.MaxLength = 2;
 
             // gcconsignment_notifyParty_typeOfPerson
             gcconsignment_notifyParty_typeOfPerson.DropDownWidth = 210;
@@ -245,7 +245,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPOSOBY" }, null, false);
             gcconsignment_notifyParty_typeOfPerson.DisplayMember = "TYPOSOBY";
             gcconsignment_notifyParty_typeOfPerson.ValueMember = "TYPOSOBY";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_notifyParty_typeOfPerson.Properties).MaxLength = 9;
+            gcconsignment_notifyParty_typeOfPerson.Properties.MaxLength = 9;
 
             // gcconsignment_notifyParty_address_country
             gcconsignment_notifyParty_address_country.DropDownWidth = 210;
@@ -255,7 +255,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcconsignment_notifyParty_address_country.DisplayMember = "ZEMEEU_D";
             gcconsignment_notifyParty_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_notifyParty_address_country.Properties).MaxLength = 2;
+            gcconsignment_notifyParty_address_country.Properties.MaxLength = 2;
 
 
             // gcconsignment_transportDocumentMasterLevel_type
@@ -266,7 +266,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPTRDOK" }, null, false);
             gcconsignment_transportDocumentMasterLevel_type.DisplayMember = "TYPTRDOK";
             gcconsignment_transportDocumentMasterLevel_type.ValueMember = "TYPTRDOK";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_transportDocumentMasterLevel_type.Properties).MaxLength = 4;
+            gcconsignment_transportDocumentMasterLevel_type.Properties.MaxLength = 4;
 
             // gcconsignment_placeOfUnloading_address_country
             gcconsignment_placeOfUnloading_address_country.DropDownWidth = 210;
@@ -276,7 +276,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEME_D" }, null, false);
             gcconsignment_placeOfUnloading_address_country.DisplayMember = "ZEME_D";
             gcconsignment_placeOfUnloading_address_country.ValueMember = "ZEME_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_placeOfUnloading_address_country.Properties).MaxLength = 2;
+            gcconsignment_placeOfUnloading_address_country.Properties.MaxLength = 2;
 
             // gcconsignment_locationOfGoods_typeOfLocation
             gcconsignment_locationOfGoods_typeOfLocation.DropDownWidth = 210;
@@ -286,7 +286,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPUMIST" }, null, false);
             gcconsignment_locationOfGoods_typeOfLocation.DisplayMember = "TYPUMIST";
             gcconsignment_locationOfGoods_typeOfLocation.ValueMember = "TYPUMIST";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_locationOfGoods_typeOfLocation.Properties).MaxLength = 1;
+            gcconsignment_locationOfGoods_typeOfLocation.Properties.MaxLength = 1;
 
             // gcconsignment_locationOfGoods_qualifierOfIdentification
             gcconsignment_locationOfGoods_qualifierOfIdentification.DropDownWidth = 210;
@@ -296,7 +296,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "KVIDEN" }, null, false);
             gcconsignment_locationOfGoods_qualifierOfIdentification.DisplayMember = "KVIDEN";
             gcconsignment_locationOfGoods_qualifierOfIdentification.ValueMember = "KVIDEN";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_locationOfGoods_qualifierOfIdentification.Properties).MaxLength = 1;
+            gcconsignment_locationOfGoods_qualifierOfIdentification.Properties.MaxLength = 1;
 
             // gcconsignment_locationOfGoods_customsOffice_referenceNumber
             gcconsignment_locationOfGoods_customsOffice_referenceNumber.DropDownWidth = 350;
@@ -308,7 +308,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "CELU_D" }, null, false);
             gcconsignment_locationOfGoods_customsOffice_referenceNumber.DisplayMember = "CELU_D";
             gcconsignment_locationOfGoods_customsOffice_referenceNumber.ValueMember = "CELU_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_locationOfGoods_customsOffice_referenceNumber.Properties).MaxLength = 8;
+            gcconsignment_locationOfGoods_customsOffice_referenceNumber.Properties.MaxLength = 8;
 
             // gcconsignment_locationOfGoods_address_country
             gcconsignment_locationOfGoods_address_country.DropDownWidth = 210;
@@ -318,7 +318,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcconsignment_locationOfGoods_address_country.DisplayMember = "ZEMEEU_D";
             gcconsignment_locationOfGoods_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_locationOfGoods_address_country.Properties).MaxLength = 2;
+            gcconsignment_locationOfGoods_address_country.Properties.MaxLength = 2;
 
             // gcconsignment_warehouse_type
             gcconsignment_warehouse_type.DropDownWidth = 350;
@@ -328,7 +328,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "DRUSKLAD" }, null, false);
             gcconsignment_warehouse_type.DisplayMember = "DRUSKLAD";
             gcconsignment_warehouse_type.ValueMember = "DRUSKLAD";
-            ((RepositoryItemGridLookUpEdit)gcconsignment_warehouse_type.Properties).MaxLength = 1;
+            gcconsignment_warehouse_type.Properties.MaxLength = 1;
 
             // transportDocumentHouseLevel_type
             gctransportDocumentHouseLevel_type.DropDownWidth = 400;
@@ -338,7 +338,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPTRDOK" }, null, false);
             gctransportDocumentHouseLevel_type.DisplayMember = "TYPTRDOK";
             gctransportDocumentHouseLevel_type.ValueMember = "TYPTRDOK";
-            ((RepositoryItemGridLookUpEdit)gctransportDocumentHouseLevel_type.Properties).MaxLength = 4;
+            gctransportDocumentHouseLevel_type.Properties.MaxLength = 4;
 
             // gcconsignee_typeOfPerson
             gcconsignee_typeOfPerson.DropDownWidth = 210;
@@ -348,7 +348,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPOSOBY" }, null, false);
             gcconsignee_typeOfPerson.DisplayMember = "TYPOSOBY";
             gcconsignee_typeOfPerson.ValueMember = "TYPOSOBY";
-            ((RepositoryItemGridLookUpEdit)gcconsignee_typeOfPerson.Properties).MaxLength = 1;
+            gcconsignee_typeOfPerson.Properties.MaxLength = 1;
 
             // gcconsignee_address_country
             gcconsignee_address_country.DropDownWidth = 210;
@@ -358,7 +358,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcconsignee_address_country.DisplayMember = "ZEMEEU_D";
             gcconsignee_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignee_address_country.Properties).MaxLength = 2;
+            gcconsignee_address_country.Properties.MaxLength = 2;
 
             // gcconsignor_typeOfPerson
             gcconsignor_typeOfPerson.DropDownWidth = 210;
@@ -368,7 +368,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPOSOBY" }, null, false);
             gcconsignor_typeOfPerson.DisplayMember = "TYPOSOBY";
             gcconsignor_typeOfPerson.ValueMember = "TYPOSOBY";
-            ((RepositoryItemGridLookUpEdit)gcconsignor_typeOfPerson.Properties).MaxLength = 1;
+            gcconsignor_typeOfPerson.Properties.MaxLength = 1;
 
             // gcconsignor_address_country
             gcconsignor_address_country.DropDownWidth = 210;
@@ -378,7 +378,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcconsignor_address_country.DisplayMember = "ZEMEEU_D";
             gcconsignor_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcconsignor_address_country.Properties).MaxLength = 2;
+            gcconsignor_address_country.Properties.MaxLength = 2;
 
             // gcnotifyParty_typeOfPerson
             gcnotifyParty_typeOfPerson.DropDownWidth = 210;
@@ -388,7 +388,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "TYPOSOBY" }, null, false);
             gcnotifyParty_typeOfPerson.DisplayMember = "TYPOSOBY";
             gcnotifyParty_typeOfPerson.ValueMember = "TYPOSOBY";
-            ((RepositoryItemGridLookUpEdit)gcnotifyParty_typeOfPerson.Properties).MaxLength = 1;
+            gcnotifyParty_typeOfPerson.Properties.MaxLength = 1;
 
             // gcnotifyParty_address_country
             gcnotifyParty_address_country.DropDownWidth = 210;
@@ -398,7 +398,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "ZEMEEU_D" }, null, false);
             gcnotifyParty_address_country.DisplayMember = "ZEMEEU_D";
             gcnotifyParty_address_country.ValueMember = "ZEMEEU_D";
-            ((RepositoryItemGridLookUpEdit)gcnotifyParty_address_country.Properties).MaxLength = 2;
+            gcnotifyParty_address_country.Properties.MaxLength = 2;
 
             // gcguarantee_guaranteeType
             gcguarantee_guaranteeType.DropDownWidth = 500;
@@ -408,7 +408,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "JISTOTA" }, null, false);
             gcguarantee_guaranteeType.DisplayMember = "JISTOTA";
             gcguarantee_guaranteeType.ValueMember = "JISTOTA";
-            ((RepositoryItemGridLookUpEdit)gcguarantee_guaranteeType.Properties).MaxLength = 4;
+            gcguarantee_guaranteeType.Properties.MaxLength = 4;
 
             // gccommodity_cusCode
             gccommodity_cusCode.DropDownWidth = 600;
@@ -420,7 +420,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                 new string[] { "POPIS", "CUSKOD" }, null, false);
             gccommodity_cusCode.DisplayMember = "CUSKOD";
             gccommodity_cusCode.ValueMember = "CUSKOD";
-            ((RepositoryItemGridLookUpEdit)gccommodity_cusCode.Properties).MaxLength = 9;
+            gccommodity_cusCode.Properties.MaxLength = 9;
 
             // metadata_currency
             gcdataItem_Metadata_Currency.DropDownWidth = 210;
@@ -432,7 +432,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
             gcdataItem_Metadata_Currency.DataSource = cis.Tables["cs_MENA_V"];
             gcdataItem_Metadata_Currency.DisplayMember = "MENA_V";
             gcdataItem_Metadata_Currency.ValueMember = "MENA_V";
-            ((RepositoryItemGridLookUpEdit)gcdataItem_Metadata_Currency.Properties).MaxLength = 3;
+            gcdataItem_Metadata_Currency.Properties.MaxLength = 3;
         }
         #endregion
     }

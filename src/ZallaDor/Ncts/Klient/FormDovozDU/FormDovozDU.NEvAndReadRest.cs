@@ -226,10 +226,10 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                     sb.Append("<tr>");
                     // The cast makes the compiler choose bf's object overload for the numeric
                     // fields.
-                    sb.Append($"<td class=\"num\">{bf((object)r.HouseLevelSN)}</td>");
+                    sb.Append($"<td class=\"num\">{bf(r.HouseLevelSN)}</td>");
                     sb.Append($"<td class=\"nowrap\">{bf(r.TransportDocument)}</td>");
-                    sb.Append($"<td class=\"num\">{bf((object)r.GoodsItemNumber)}</td>");
-                    sb.Append($"<td class=\"num\">{bf((object)r.DeclarationGoodsItemNumber)}</td>");
+                    sb.Append($"<td class=\"num\">{bf(r.GoodsItemNumber)}</td>");
+                    sb.Append($"<td class=\"num\">{bf(r.DeclarationGoodsItemNumber)}</td>");
                     sb.Append($"<td class=\"nowrap\">{bf(r.CommodityCode)}</td>");
                     sb.Append($"<td>{bf(r.Description)}</td>");
                     if (withNEv)

@@ -138,12 +138,12 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 
                 // Works on a deep copy so the source declaration is not modified; only the matched
                 // item is kept.
-                var houseLevel = (consignmentHouseLevel)child.DeepCopy(true);
+                var houseLevel = child.DeepCopy(true);
                 var sourceItem = child.goodsItem.FirstOrDefault(v => v.declarationGoodsItemNumber == DIN);
                 if (sourceItem == null)
                     return null;
 
-                var testItem = (goodsItem)sourceItem.DeepCopy(true);
+                var testItem = sourceItem.DeepCopy(true);
                 houseLevel.goodsItem.Clear();
                 houseLevel.goodsItem.Add(testItem);
                 return houseLevel;
@@ -158,7 +158,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
                         return null;
 
                     // POL is a 1-based position in the list, not the sequence number.
-                    return (consignmentHouseLevel)du.consignment_consignmentHouseLevel[POL - 1].DeepCopy(true);
+                    return du.consignment_consignmentHouseLevel[POL - 1].DeepCopy(true);
                 }
             }
             return null;

@@ -52,7 +52,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
       // Edits go to a deep copy so Storno leaves the original untouched; nothing reaches Data
       // until SaveFormData.
       this._formData = data.DeepCopyJson<transportEquipment>();
-      this.bstransportEquipment.DataSource = (object)this._formData;
+      this.bstransportEquipment.DataSource = this._formData;
     }
 
     private void BindEvents()
@@ -74,17 +74,17 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
       this.ucseal.Ciselniky = this._cis;
       this.ucseal.seal = this._formData.seal;
 
-      this.teContainerIdentificationNumber.DataBindings.Add("Text", (object)this.bstransportEquipment, "containerIdentificationNumber");
+      this.teContainerIdentificationNumber.DataBindings.Add("Text", this.bstransportEquipment, "containerIdentificationNumber");
 
       // Range 0 to 9999. This callback writes to the copy only, so the seal count reaches Data
       // only on save.
       this.senumberOfSeals.BindAndConfigure(0, 9999, 4, bstransportEquipment, "numberOfSeals", newValue => _formData.numberOfSeals = newValue);
 
-      this.gccontainerPackedStatus.DataBindings.Add("SelectedValue", (object)this.bstransportEquipment, "containerPackedStatus", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.gccontainerPackedStatus.DataBindings.Add("SelectedValue", this.bstransportEquipment, "containerPackedStatus", true, DataSourceUpdateMode.OnPropertyChanged);
       this.gccontainerPackedStatus.DropDownWidth = 210;
       this.gccontainerPackedStatus.AddColumn("NAPKON", 50, "Kód");
       this.gccontainerPackedStatus.AddColumn("POPIS", 150, "Popis");
-      this.gccontainerPackedStatus.DataSource = (object)Ciselniky.CreateOptional(this._cis.Tables["cs_napkon"], new string[2]
+      this.gccontainerPackedStatus.DataSource = Ciselniky.CreateOptional(this._cis.Tables["cs_napkon"], new string[2]
       {
         "POPIS",
         "NAPKON"
@@ -108,7 +108,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
       }
       // SetValues copies only scalar properties onto the tracked entity, so the seal collection is
       // rebuilt by hand below.
-      this._dataContext.Entry(this.Data).CurrentValues.SetValues((object)this._formData);
+      this._dataContext.Entry(this.Data).CurrentValues.SetValues(this._formData);
 
       // Clear first so seals removed in the dialog disappear from the tracked record; the copied
       // seal objects then take their place.
@@ -141,8 +141,8 @@ namespace ZallaDor.Ncts.Klient.FormDovozDU
 
     private void Form_Closed(object sender, EventArgs e)
     {
-      FormHelper.UnbindControlEvents((Control)this);
-      FormHelper.UnbindDataFromDevExpressControls((Control)this);
+      FormHelper.UnbindControlEvents(this);
+      FormHelper.UnbindDataFromDevExpressControls(this);
     }
 
     protected override void Dispose(bool disposing)

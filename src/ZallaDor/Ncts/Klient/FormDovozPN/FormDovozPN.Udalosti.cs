@@ -163,7 +163,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
                 grdW.FocusedRowHandle = this.dovozPN.consignment.Count - 1;
 
                 // Odemčení panelu pro přidání kontejeru
-                ((PanelControl)this.pcConsignmentItem).Enabled = true;
+                this.pcConsignmentItem.Enabled = true;
                 FocusConsignmentItemFormFirstControl();
             }
             catch { }

@@ -669,14 +669,14 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 					// fails to cast. Both mark the field and keep focus in it.
 					if(!((CeleCislo)sender.Text).ZkontrolujVelikost(PocetCifer)) { throw new Exception(); }
 				}
-				this.errProvider.SetError((TextEdit)sender, "");
+				this.errProvider.SetError(sender, "");
 			}
 			catch
 			{
 				string chybovaHláška = string.Format("Toto pole může obsahovat pouze celá čísla (max {0} místo).", PocetCifer);
 				ea.Cancel = true;
-				((DevExpress.XtraEditors.TextEdit)sender).Select(0,((DevExpress.XtraEditors.TextEdit)sender).Text.Length);
-				this.errProvider.SetError((TextEdit)sender, chybovaHláška);
+				sender.Select(0,((DevExpress.XtraEditors.TextEdit)sender).Text.Length);
+				this.errProvider.SetError(sender, chybovaHláška);
 			}
 		}
 		private void DesetinneCislo_Validating(DevExpress.XtraEditors.TextEdit sender, CancelEventArgs e, int PocetCifer, int desMist)
@@ -688,13 +688,13 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 				{
 					if(!((DesetinneCislo)sender.Text).ZkontrolujVelikost(PocetCifer, desMist)) { throw new Exception(); }
 				}
-				this.errProvider.SetError((TextEdit)sender, "");
+				this.errProvider.SetError(sender, "");
 			}
 			catch
 			{
 				e.Cancel = true;
-				((DevExpress.XtraEditors.TextEdit)sender).Select(0,((DevExpress.XtraEditors.TextEdit)sender).Text.Length);
-				this.errProvider.SetError((TextEdit)sender, string.Format("Toto pole může obsahovat pouze celá nebo desetinná čísla (max {0} míst celého čísla a {1} desetinné části).", PocetCifer, desMist));
+				sender.Select(0,((DevExpress.XtraEditors.TextEdit)sender).Text.Length);
+				this.errProvider.SetError(sender, string.Format("Toto pole může obsahovat pouze celá nebo desetinná čísla (max {0} míst celého čísla a {1} desetinné části).", PocetCifer, desMist));
 			}
 		}
 

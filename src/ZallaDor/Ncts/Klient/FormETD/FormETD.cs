@@ -339,7 +339,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
         private LabelControl labelControl13;
         private TextEdit txtGTCR01;
 
-        public FormETD(IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, TypDokladu typDokladu, string status = (string)null)
+        public FormETD(IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, TypDokladu typDokladu, string status = null)
         {
             this.cis = cis;
             this.Páťa = Páťa;
@@ -362,7 +362,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
             etd.Stav = typDokladu == TypDokladu.T1e ? ETDStav.CistaNova : ETDStav.T2e_CistaNova;
             // A new declaration always starts with exactly one empty goods item, so the item grid
             // and item tab have a row to show.
-            etd.G.Add((object)new G());
+            etd.G.Add(new G());
             // Item numbers are assigned before the grid is filled so the first item shows number
             // 1.
             PreindexujPolozkyZbozi();
@@ -395,7 +395,7 @@ namespace ZallaDor.Ncts.Klient.FormETD
             SetControls();
         }
 
-        public FormETD(IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, int Id, TypDokladu typDokladu, string status = (string)null)
+        public FormETD(IAppServerConnection Páťa, Ciselniky cis, DataSet uživatelskéČíselníky, Form fm, int Id, TypDokladu typDokladu, string status = null)
         {
             this.cis = cis;
             this.Páťa = Páťa;

@@ -27,7 +27,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTransitOperation_declarationType.DataSource = cis.Tables["cs_DEKLP3_T"];
       gcTransitOperation_declarationType.DisplayMember = "DEKLP3_T";
       gcTransitOperation_declarationType.ValueMember = "DEKLP3_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTransitOperation_declarationType.Properties).MaxLength = 5;
+      gcTransitOperation_declarationType.Properties.MaxLength = 5;
 
       //DODPTYP_T = Typ dodatečného průvodního dokumentu
       gcTransitOperation_additionalDeclarationType.AddColumn("DODPTYP_T", 50, "Kód");
@@ -36,7 +36,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTransitOperation_additionalDeclarationType.DataSource = cis.Tables["cs_DODPTYP_T"];
       gcTransitOperation_additionalDeclarationType.DisplayMember = "DODPTYP_T";
       gcTransitOperation_additionalDeclarationType.ValueMember = "DODPTYP_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTransitOperation_additionalDeclarationType.Properties).MaxLength = 1;
+      gcTransitOperation_additionalDeclarationType.Properties.MaxLength = 1;
 
       //TYPZAST_T = Typ zastoupení	
       gcRepresentative_status.DropDownWidth = 210;
@@ -47,7 +47,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcRepresentative_status.DataSource = cis.Tables["cs_TYPZAST_T"];
       gcRepresentative_status.DisplayMember = "TYPZAST_T";
       gcRepresentative_status.ValueMember = "TYPZAST_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcRepresentative_status.Properties).MaxLength = 1;
+      gcRepresentative_status.Properties.MaxLength = 1;
 
       //TYPZAST_T = Typ zastoupení	
       gcRepresentativeAtDestination_status.DropDownWidth = 210;
@@ -56,7 +56,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcRepresentativeAtDestination_status.DataSource = cis.Tables["cs_TYPZAST_T"];
       gcRepresentativeAtDestination_status.DisplayMember = "TYPZAST_T";
       gcRepresentativeAtDestination_status.ValueMember = "TYPZAST_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcRepresentativeAtDestination_status.Properties).MaxLength = 1;
+      gcRepresentativeAtDestination_status.Properties.MaxLength = 1;
 
       //CELU_DEP = Referenční číslo celního úřadu	
       gcCustomsOfficeOfDeparture_referenceNumber.DropDownWidth = 300;
@@ -67,7 +67,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcCustomsOfficeOfDeparture_referenceNumber.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_CELU_DEP"], new string[] { "POPIS", "CELU_DEP" });
       gcCustomsOfficeOfDeparture_referenceNumber.DisplayMember = "CELU_DEP";
       gcCustomsOfficeOfDeparture_referenceNumber.ValueMember = "CELU_DEP";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcCustomsOfficeOfDeparture_referenceNumber.Properties).MaxLength = 8;
+      gcCustomsOfficeOfDeparture_referenceNumber.Properties.MaxLength = 8;
 
       //CELU_DES = Referenční číslo celního úřadu	
       gcCustomsOfficeOfDestinationDeclared_referenceNumber.DropDownWidth = 300;
@@ -79,7 +79,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcCustomsOfficeOfDestinationDeclared_referenceNumber.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_CELU_DES"], new string[] { "POPIS", "CELU_DES" });
       gcCustomsOfficeOfDestinationDeclared_referenceNumber.DisplayMember = "CELU_DES";
       gcCustomsOfficeOfDestinationDeclared_referenceNumber.ValueMember = "CELU_DES";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcCustomsOfficeOfDestinationDeclared_referenceNumber.Properties).MaxLength = 8;
+      gcCustomsOfficeOfDestinationDeclared_referenceNumber.Properties.MaxLength = 8;
 
       // Same list, columns and 8-character limit as the declared destination office above; change
       // the two together if they are to stay alike.
@@ -89,7 +89,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcCustomsOfficeOfDestinationActual_referenceNumber.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_CELU_DES"], new string[] { "POPIS", "CELU_DES" });
       gcCustomsOfficeOfDestinationActual_referenceNumber.DisplayMember = "CELU_DES";
       gcCustomsOfficeOfDestinationActual_referenceNumber.ValueMember = "CELU_DES";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcCustomsOfficeOfDestinationActual_referenceNumber.Properties).MaxLength = 8;
+      gcCustomsOfficeOfDestinationActual_referenceNumber.Properties.MaxLength = 8;
 
       //TYPIDEZD_T = Typ identifikace dopravního prostředku	
       gcConsignment_DepartureTransportMeans_typeOfIdentification.DropDownWidth = 210;
@@ -98,7 +98,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_DepartureTransportMeans_typeOfIdentification.DataSource = cis.Tables["cs_TYPIDEZD_T"];
       gcConsignment_DepartureTransportMeans_typeOfIdentification.DisplayMember = "TYPIDEZD_T";
       gcConsignment_DepartureTransportMeans_typeOfIdentification.ValueMember = "TYPIDEZD_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_DepartureTransportMeans_typeOfIdentification.Properties).MaxLength = 2;
+      gcConsignment_DepartureTransportMeans_typeOfIdentification.Properties.MaxLength = 2;
 
       //STATPRIS = Země přijetí	
       gcConsignment_DepartureTransportMeans_nationality.DropDownWidth = 210;
@@ -107,7 +107,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_DepartureTransportMeans_nationality.DataSource = cis.Tables["cs_STATPRIS"];
       gcConsignment_DepartureTransportMeans_nationality.DisplayMember = "STATPRIS";
       gcConsignment_DepartureTransportMeans_nationality.ValueMember = "STATPRIS";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_DepartureTransportMeans_nationality.Properties).MaxLength = 2;
+      gcConsignment_DepartureTransportMeans_nationality.Properties.MaxLength = 2;
 
       //TYPIDEZD_T = Typ identifikace dopravního prostředku	
       gcHC_DepartureTransportMeans_typeOfIdentification.DropDownWidth = 210;
@@ -116,7 +116,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcHC_DepartureTransportMeans_typeOfIdentification.DataSource = cis.Tables["cs_TYPIDEZD_T"];
       gcHC_DepartureTransportMeans_typeOfIdentification.DisplayMember = "TYPIDEZD_T";
       gcHC_DepartureTransportMeans_typeOfIdentification.ValueMember = "TYPIDEZD_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcHC_DepartureTransportMeans_typeOfIdentification.Properties).MaxLength = 2;
+      gcHC_DepartureTransportMeans_typeOfIdentification.Properties.MaxLength = 2;
 
       //STATPRIS = Země přijetí	
       gcHC_DepartureTransportMeans_nationality.DropDownWidth = 210;
@@ -125,7 +125,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcHC_DepartureTransportMeans_nationality.DataSource = cis.Tables["cs_STATPRIS"];
       gcHC_DepartureTransportMeans_nationality.DisplayMember = "STATPRIS";
       gcHC_DepartureTransportMeans_nationality.ValueMember = "STATPRIS";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcHC_DepartureTransportMeans_nationality.Properties).MaxLength = 2;
+      gcHC_DepartureTransportMeans_nationality.Properties.MaxLength = 2;
 
       // No DropDownWidth is set for this picker, so it keeps whatever width the control has by
       // default, unlike the pickers with an explicit width.
@@ -134,7 +134,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_PlaceOfLoading_country.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEME_T"], new string[] { "POPIS", "ZEME_T" });
       gcConsignment_PlaceOfLoading_country.DisplayMember = "ZEME_T";
       gcConsignment_PlaceOfLoading_country.ValueMember = "ZEME_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_PlaceOfLoading_country.Properties).MaxLength = 2;
+      gcConsignment_PlaceOfLoading_country.Properties.MaxLength = 2;
 
       //UNLOCEXT = UN/LOCODE 
       gcConsignment_PlaceOfLoading_UNLocode.AddColumn("UNLOCEXT", 50, "Kód");
@@ -145,7 +145,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_PlaceOfLoading_UNLocode.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_UNLOCEXT"], new string[] { "POPIS", "UNLOCEXT" });
       gcConsignment_PlaceOfLoading_UNLocode.DisplayMember = "UNLOCEXT";
       gcConsignment_PlaceOfLoading_UNLocode.ValueMember = "UNLOCEXT";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_PlaceOfLoading_UNLocode.Properties).MaxLength = 17;
+      gcConsignment_PlaceOfLoading_UNLocode.Properties.MaxLength = 17;
 
       // Country fields here use several different code lists: cs_ZEME_T for loading and
       // destination countries, cs_ZEMADR2_T for party addresses, cs_ZEME9 for the
@@ -156,7 +156,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_countryOfDestination.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEME_T"], new string[] { "POPIS", "ZEME_T" });
       gcConsignment_countryOfDestination.DisplayMember = "ZEME_T";
       gcConsignment_countryOfDestination.ValueMember = "ZEME_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_countryOfDestination.Properties).MaxLength = 2;
+      gcConsignment_countryOfDestination.Properties.MaxLength = 2;
 
       //ZEMADR2_T = Země ISO 3166		
       gcConsignment_Consignor_Address_country.AddColumn("ZEMADR2_T", 50, "Kód");
@@ -164,7 +164,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_Consignor_Address_country.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEMADR2_T"], new string[] { "POPIS", "ZEMADR2_T" });
       gcConsignment_Consignor_Address_country.DisplayMember = "ZEMADR2_T";
       gcConsignment_Consignor_Address_country.ValueMember = "ZEMADR2_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_Consignor_Address_country.Properties).MaxLength = 2;
+      gcConsignment_Consignor_Address_country.Properties.MaxLength = 2;
 
       //ZEMADR2_T = Země ISO 3166		
       gcConsignment_Consignee_Address_country.AddColumn("ZEMADR2_T", 50, "Kód");
@@ -172,7 +172,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_Consignee_Address_country.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEMADR2_T"], new string[] { "POPIS", "ZEMADR2_T" });
       gcConsignment_Consignee_Address_country.DisplayMember = "ZEMADR2_T";
       gcConsignment_Consignee_Address_country.ValueMember = "ZEMADR2_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_Consignee_Address_country.Properties).MaxLength = 2;
+      gcConsignment_Consignee_Address_country.Properties.MaxLength = 2;
 
       //TYPUMIST = Typ umístění zboží	
       gcTemporaryStorage_LocationOfGoods_typeOfLocation.DropDownWidth = 238;
@@ -181,7 +181,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTemporaryStorage_LocationOfGoods_typeOfLocation.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_TYPUMIST"], new string[] { "POPIS", "TYPUMIST" });
       gcTemporaryStorage_LocationOfGoods_typeOfLocation.DisplayMember = "TYPUMIST";
       gcTemporaryStorage_LocationOfGoods_typeOfLocation.ValueMember = "TYPUMIST";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_typeOfLocation.Properties).MaxLength = 1;
+      gcTemporaryStorage_LocationOfGoods_typeOfLocation.Properties.MaxLength = 1;
 
       //KVIDEN = Kvalifikátor identifikace	
       gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.DropDownWidth = 238;
@@ -190,7 +190,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_KVIDEN"], new string[] { "POPIS", "KVIDEN" });
       gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.DisplayMember = "KVIDEN";
       gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.ValueMember = "KVIDEN";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.Properties).MaxLength = 1;
+      gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.Properties.MaxLength = 1;
 
       //UNLOCEXT = UN/LOCODE 
       gcTemporaryStorage_LocationOfGoods_UNLocode.DropDownWidth = 238;
@@ -199,7 +199,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTemporaryStorage_LocationOfGoods_UNLocode.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_UNLOCEXT"], new string[] { "POPIS", "UNLOCEXT" });
       gcTemporaryStorage_LocationOfGoods_UNLocode.DisplayMember = "UNLOCEXT";
       gcTemporaryStorage_LocationOfGoods_UNLocode.ValueMember = "UNLOCEXT";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_UNLocode.Properties).MaxLength = 17;
+      gcTemporaryStorage_LocationOfGoods_UNLocode.Properties.MaxLength = 17;
 
       //CELU_DEP = Referenční číslo celního úřadu	
       gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.DropDownWidth = 300;
@@ -208,7 +208,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_CELU_DEP"], new string[] { "POPIS", "CELU_DEP" });
       gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.DisplayMember = "CELU_DEP";
       gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.ValueMember = "CELU_DEP";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Properties).MaxLength = 8;
+      gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Properties.MaxLength = 8;
 
       //ZEMPSC = Země standardu UPU	
 
@@ -217,7 +217,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEMPSC"], new string[] { "POPIS", "ZEMPSC" });
       gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.DisplayMember = "ZEMPSC";
       gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.ValueMember = "ZEMPSC";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Properties).MaxLength = 2;
+      gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Properties.MaxLength = 2;
 
 
       //JISTOTA = Typ jistoty		
@@ -229,7 +229,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTemporaryStorage_Guarantee_guaranteeType.Properties.ValueMember = "JISTOTA";
       gcTemporaryStorage_Guarantee_guaranteeType.AddColumn("JISTOTA", 50, "Kód");
       gcTemporaryStorage_Guarantee_guaranteeType.AddColumn("POPIS", 150, "Popis");
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTemporaryStorage_Guarantee_guaranteeType.Properties).MaxLength = 4;
+      gcTemporaryStorage_Guarantee_guaranteeType.Properties.MaxLength = 4;
       //ZEME9 = Země podle normy ISO 3166/éra dvoumísmenných kódů	
 
       gcTemporaryStorage_LocationOfGoods_Address_country.AddColumn("ZEME9", 50, "Kód");
@@ -237,7 +237,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTemporaryStorage_LocationOfGoods_Address_country.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEME9"], new string[] { "POPIS", "ZEME9" });
       gcTemporaryStorage_LocationOfGoods_Address_country.DisplayMember = "ZEME9";
       gcTemporaryStorage_LocationOfGoods_Address_country.ValueMember   = "ZEME9";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_Address_country.Properties).MaxLength = 2;
+      gcTemporaryStorage_LocationOfGoods_Address_country.Properties.MaxLength = 2;
 
       gcTraderAtDestination_communicationLanguageAtDestination.DropDownWidth = 450;
       // The language code column is 30 wide rather than 50, and the drop-down is widened to 450
@@ -247,14 +247,14 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcTraderAtDestination_communicationLanguageAtDestination.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_JAZYKCS"], new string[] { "POPIS", "JAZYKCS" });
       gcTraderAtDestination_communicationLanguageAtDestination.DisplayMember = "JAZYKCS";
       gcTraderAtDestination_communicationLanguageAtDestination.ValueMember = "JAZYKCS";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTraderAtDestination_communicationLanguageAtDestination.Properties).MaxLength = 2;
+      gcTraderAtDestination_communicationLanguageAtDestination.Properties.MaxLength = 2;
 
       gcTraderAtDestination_Address_country.AddColumn("ZEMADR2_T", 50, "Kód");
       gcTraderAtDestination_Address_country.AddColumn("POPIS", 150, "Popis");
       gcTraderAtDestination_Address_country.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEMADR2_T"], new string[] { "POPIS", "ZEMADR2_T" });
       gcTraderAtDestination_Address_country.DisplayMember = "ZEMADR2_T";
       gcTraderAtDestination_Address_country.ValueMember = "ZEMADR2_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTraderAtDestination_Address_country.Properties).MaxLength = 2;
+      gcTraderAtDestination_Address_country.Properties.MaxLength = 2;
 
       //KODUDAL = Kód okolností, za kterých došlo k porušení zajišťovacího prostředku	
       gcConsignment_Incident_code.AddColumn("KODUDAL", 50, "Kód");
@@ -262,14 +262,14 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcConsignment_Incident_code.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_KODUDAL"], new string[] { "POPIS", "KODUDAL" });
       gcConsignment_Incident_code.DisplayMember = "KODUDAL";
       gcConsignment_Incident_code.ValueMember = "KODUDAL";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcConsignment_Incident_code.Properties).MaxLength = 1;
+      gcConsignment_Incident_code.Properties.MaxLength = 1;
       //ZEMADR2_T = Země ISO 3166 dvoupísmenné		
       gcHC_Consignor_Address_country.AddColumn("ZEMADR2_T", 50, "Kód");
       gcHC_Consignor_Address_country.AddColumn("POPIS", 150, "Popis");
       gcHC_Consignor_Address_country.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEMADR2_T"], new string[] { "POPIS", "ZEMADR2_T" });
       gcHC_Consignor_Address_country.DisplayMember = "ZEMADR2_T";
       gcHC_Consignor_Address_country.ValueMember = "ZEMADR2_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcHC_Consignor_Address_country.Properties).MaxLength = 2;
+      gcHC_Consignor_Address_country.Properties.MaxLength = 2;
       //ZEMADR2_T = Země podle normy ISO 3166/éra dvoumísmenných kódů		
       gcHC_Consignee_Address_country.AddColumn("ZEMADR2_T", 50, "Kód");
       gcHC_Consignee_Address_country.AddColumn("POPIS", 150, "Popis");
@@ -277,7 +277,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcHC_Consignee_Address_country.DisplayMember = "ZEMADR2_T";
       gcHC_Consignee_Address_country.ValueMember = "ZEMADR2_T";
 
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcHC_Consignee_Address_country.Properties).MaxLength = 2;
+      gcHC_Consignee_Address_country.Properties.MaxLength = 2;
 
       //CUSKOD = Kód typu zboží	
       gcCommodity_cusCode.DropDownWidth = 300;
@@ -287,7 +287,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcCommodity_cusCode.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_CUSKOD"], new string[] { "POPIS", "CUSKOD" });
       gcCommodity_cusCode.DisplayMember = "CUSKOD";
       gcCommodity_cusCode.ValueMember = "CUSKOD";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcCommodity_cusCode.Properties).MaxLength = 9;
+      gcCommodity_cusCode.Properties.MaxLength = 9;
 
       //ZEME_T = Země	
       gcCI_CountryOfDestination.AddColumn("ZEME_T", 50, "Kód");
@@ -295,7 +295,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcCI_CountryOfDestination.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZEME_T"], new string[] { "POPIS", "ZEME_T" });
       gcCI_CountryOfDestination.DisplayMember = "ZEME_T";
       gcCI_CountryOfDestination.ValueMember = "ZEME_T";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcCI_CountryOfDestination.Properties).MaxLength = 2;
+      gcCI_CountryOfDestination.Properties.MaxLength = 2;
 
       //DRDEKPOL = Typ doplnujícího průvodního dokumentu	
       gcCI_DeclarationType.DropDownWidth = 450;
@@ -306,7 +306,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcCI_DeclarationType.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_DRDEKPOL"], new string[] { "POPIS", "DRDEKPOL" });
       gcCI_DeclarationType.DisplayMember = "DRDEKPOL";
       gcCI_DeclarationType.ValueMember = "DRDEKPOL";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcCI_DeclarationType.Properties).MaxLength = 5;
+      gcCI_DeclarationType.Properties.MaxLength = 5;
 
       //ZPUPROC = Způsob provedení	
       gcCI_customsClearanceMethod.AddColumn("ZPUPROC", 50, "Kód");
@@ -314,7 +314,7 @@ namespace ZallaDor.Ncts.Klient.FormTETDU
       gcCI_customsClearanceMethod.DataSource = Ciselniky.CreateOptional(cis.Tables["cs_ZPUPROC"], new string[] { "POPIS", "ZPUPROC" });
       gcCI_customsClearanceMethod.DisplayMember = "ZPUPROC";
       gcCI_customsClearanceMethod.ValueMember = "ZPUPROC";
-      ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcCI_customsClearanceMethod.Properties).MaxLength = 1;
+      gcCI_customsClearanceMethod.Properties.MaxLength = 1;
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_CELU_DES"], new[] { "POPIS", "CELU_DES" });
             gcCustomsOfficeOfDestinationActual_referenceNumber.DisplayMember = "CELU_DES";
             gcCustomsOfficeOfDestinationActual_referenceNumber.ValueMember = "CELU_DES";
-            ((RepositoryItemTextEdit)gcCustomsOfficeOfDestinationActual_referenceNumber.Properties).MaxLength = 8;
+            gcCustomsOfficeOfDestinationActual_referenceNumber.Properties.MaxLength = 8;
 
             gcTraderAtDestination_communicationLanguageAtDestination.DropDownWidth = 450;
             gcTraderAtDestination_communicationLanguageAtDestination.AddColumn("JAZYKCS", 30, "Kód");
@@ -53,7 +53,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_JAZYKCS"], new[] { "POPIS", "JAZYKCS" });
             gcTraderAtDestination_communicationLanguageAtDestination.DisplayMember = "JAZYKCS";
             gcTraderAtDestination_communicationLanguageAtDestination.ValueMember = "JAZYKCS";
-            ((RepositoryItemTextEdit)gcTraderAtDestination_communicationLanguageAtDestination.Properties).MaxLength = 2;
+            gcTraderAtDestination_communicationLanguageAtDestination.Properties.MaxLength = 2;
 
             gcConsignment_modeOfTransportAtDestination.DropDownWidth = 300;
             gcConsignment_modeOfTransportAtDestination.AddColumn("DRUDO2_T", 50, "Kód");
@@ -62,7 +62,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_DRUDO2_T"], new[] { "POPIS", "DRUDO2_T" });
             gcConsignment_modeOfTransportAtDestination.DisplayMember = "DRUDO2_T";
             gcConsignment_modeOfTransportAtDestination.ValueMember = "DRUDO2_T";
-            ((RepositoryItemTextEdit)gcConsignment_modeOfTransportAtDestination.Properties).MaxLength = 9;
+            gcConsignment_modeOfTransportAtDestination.Properties.MaxLength = 9;
 
             gcConsignment_LocationOfGoods_typeOfLocation.DropDownWidth = 238;
             gcConsignment_LocationOfGoods_typeOfLocation.AddColumn("TYPUMIST", 50, "Kód");
@@ -71,7 +71,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_TYPUMIST"], new[] { "POPIS", "TYPUMIST" });
             gcConsignment_LocationOfGoods_typeOfLocation.DisplayMember = "TYPUMIST";
             gcConsignment_LocationOfGoods_typeOfLocation.ValueMember = "TYPUMIST";
-            ((RepositoryItemTextEdit)gcConsignment_LocationOfGoods_typeOfLocation.Properties).MaxLength = 1;
+            gcConsignment_LocationOfGoods_typeOfLocation.Properties.MaxLength = 1;
 
             gcConsignment_LocationOfGoods_qualifierOfIdentification.DropDownWidth = 238;
             gcConsignment_LocationOfGoods_qualifierOfIdentification.AddColumn("KVIDEN", 50, "Kód");
@@ -80,7 +80,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_KVIDEN"], new[] { "POPIS", "KVIDEN" });
             gcConsignment_LocationOfGoods_qualifierOfIdentification.DisplayMember = "KVIDEN";
             gcConsignment_LocationOfGoods_qualifierOfIdentification.ValueMember = "KVIDEN";
-            ((RepositoryItemTextEdit)gcConsignment_LocationOfGoods_qualifierOfIdentification.Properties).MaxLength = 1;
+            gcConsignment_LocationOfGoods_qualifierOfIdentification.Properties.MaxLength = 1;
 
             gcTemporaryStorage_LocationOfGoods_typeOfLocation.DropDownWidth = 238;
             gcTemporaryStorage_LocationOfGoods_typeOfLocation.AddColumn("TYPUMIST", 50, "Kód");
@@ -89,7 +89,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_TYPUMIST"], new[] { "POPIS", "TYPUMIST" });
             gcTemporaryStorage_LocationOfGoods_typeOfLocation.DisplayMember = "TYPUMIST";
             gcTemporaryStorage_LocationOfGoods_typeOfLocation.ValueMember = "TYPUMIST";
-            ((RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_typeOfLocation.Properties).MaxLength = 1;
+            gcTemporaryStorage_LocationOfGoods_typeOfLocation.Properties.MaxLength = 1;
 
             gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.DropDownWidth = 238;
             gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.AddColumn("KVIDEN", 50, "Kód");
@@ -98,7 +98,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_KVIDEN"], new[] { "POPIS", "KVIDEN" });
             gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.DisplayMember = "KVIDEN";
             gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.ValueMember = "KVIDEN";
-            ((RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.Properties).MaxLength = 1;
+            gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.Properties.MaxLength = 1;
 
             gcConsignment_LocationOfGoods_UNLocode.DropDownWidth = 238;
             gcConsignment_LocationOfGoods_UNLocode.AddColumn("UNLOCEXT", 50, "Kód");
@@ -107,7 +107,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_UNLOCEXT"], new[] { "POPIS", "UNLOCEXT" });
             gcConsignment_LocationOfGoods_UNLocode.DisplayMember = "UNLOCEXT";
             gcConsignment_LocationOfGoods_UNLocode.ValueMember = "UNLOCEXT";
-            ((RepositoryItemTextEdit)gcConsignment_LocationOfGoods_UNLocode.Properties).MaxLength = 17;
+            gcConsignment_LocationOfGoods_UNLocode.Properties.MaxLength = 17;
 
             gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber.DropDownWidth = 300;
             gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber.AddColumn("CELU_DEP", 50, "Číslo CÚ");
@@ -116,7 +116,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_CELU_DEP"], new[] { "POPIS", "CELU_DEP" });
             gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber.DisplayMember = "CELU_DEP";
             gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber.ValueMember = "CELU_DEP";
-            ((RepositoryItemTextEdit)gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber.Properties).MaxLength =
+            gcConsignment_LocationOfGoods_CustomsOffice_referenceNumber.Properties.MaxLength =
                 8;
 
             gcTemporaryStorage_LocationOfGoods_UNLocode.DropDownWidth = 238;
@@ -126,7 +126,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_UNLOCEXT"], new[] { "POPIS", "UNLOCEXT" });
             gcTemporaryStorage_LocationOfGoods_UNLocode.DisplayMember = "UNLOCEXT";
             gcTemporaryStorage_LocationOfGoods_UNLocode.ValueMember = "UNLOCEXT";
-            ((RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_UNLocode.Properties).MaxLength = 17;
+            gcTemporaryStorage_LocationOfGoods_UNLocode.Properties.MaxLength = 17;
 
             gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.DropDownWidth = 300;
             gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.AddColumn("CELU_DEP", 50, "Číslo CÚ");
@@ -135,7 +135,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_CELU_DEP"], new[] { "POPIS", "CELU_DEP" });
             gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.DisplayMember = "CELU_DEP";
             gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.ValueMember = "CELU_DEP";
-            ((RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Properties).MaxLength =
+            gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Properties.MaxLength =
                 8;
 
             gcConsignment_LocationOfGoods_Address_country.AddColumn("ZEME9", 50, "Kód");
@@ -144,7 +144,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_ZEME9"], new[] { "POPIS", "ZEME9" });
             gcConsignment_LocationOfGoods_Address_country.DisplayMember = "ZEME9";
             gcConsignment_LocationOfGoods_Address_country.ValueMember = "ZEME9";
-            ((RepositoryItemTextEdit)gcConsignment_LocationOfGoods_Address_country.Properties).MaxLength = 2;
+            gcConsignment_LocationOfGoods_Address_country.Properties.MaxLength = 2;
 
             gcConsignment_LocationOfGoods_PostcodeAddress_country.AddColumn("ZEMPSC", 50, "Kód");
             gcConsignment_LocationOfGoods_PostcodeAddress_country.AddColumn("POPIS", 150, "Popis");
@@ -152,7 +152,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_ZEMPSC"], new[] { "POPIS", "ZEMPSC" });
             gcConsignment_LocationOfGoods_PostcodeAddress_country.DisplayMember = "ZEMPSC";
             gcConsignment_LocationOfGoods_PostcodeAddress_country.ValueMember = "ZEMPSC";
-            ((RepositoryItemTextEdit)gcConsignment_LocationOfGoods_PostcodeAddress_country.Properties).MaxLength = 2;
+            gcConsignment_LocationOfGoods_PostcodeAddress_country.Properties.MaxLength = 2;
 
             gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.AddColumn("ZEMPSC", 50, "Kód");
             gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.AddColumn("POPIS", 150, "Popis");
@@ -172,7 +172,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_ZPUPROC"], new[] { "POPIS", "ZPUPROC" });
             gcTemporaryStorage_customsClearanceMethod.DisplayMember = "ZPUPROC";
             gcTemporaryStorage_customsClearanceMethod.ValueMember = "ZPUPROC";
-            ((RepositoryItemTextEdit)gcTemporaryStorage_customsClearanceMethod.Properties).MaxLength = 1;
+            gcTemporaryStorage_customsClearanceMethod.Properties.MaxLength = 1;
 
             // Here the data source and members are set on Properties before the columns are added,
             // unlike the other dropdowns.
@@ -182,7 +182,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             gcTemporaryStorage_Guarantee_guaranteeType.Properties.ValueMember = "JISTOTA";
             gcTemporaryStorage_Guarantee_guaranteeType.AddColumn("JISTOTA", 50, "Kód");
             gcTemporaryStorage_Guarantee_guaranteeType.AddColumn("POPIS", 150, "Popis");
-            ((RepositoryItemTextEdit)gcTemporaryStorage_Guarantee_guaranteeType.Properties).MaxLength = 4;
+            gcTemporaryStorage_Guarantee_guaranteeType.Properties.MaxLength = 4;
 
             gcTemporaryStorage_LocationOfGoods_Address_country.AddColumn("ZEME9", 50, "Kód");
             gcTemporaryStorage_LocationOfGoods_Address_country.AddColumn("POPIS", 150, "Popis");
@@ -190,7 +190,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
                 Ciselniky.CreateOptional(cis.Tables["cs_ZEME9"], new[] { "POPIS", "ZEME9" });
             gcTemporaryStorage_LocationOfGoods_Address_country.DisplayMember = "ZEME9";
             gcTemporaryStorage_LocationOfGoods_Address_country.ValueMember = "ZEME9";
-            ((RepositoryItemTextEdit)gcTemporaryStorage_LocationOfGoods_Address_country.Properties).MaxLength = 2;
+            gcTemporaryStorage_LocationOfGoods_Address_country.Properties.MaxLength = 2;
             #endregion
         }
 
@@ -203,7 +203,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             // An MRN is 18 characters.
             teTransitOperation_MRN.Properties.MaxLength = 18;
 
-            ((RepositoryItemTextEdit)beTraderAtDestination_identificationNumber.Properties).MaxLength = 17;
+            beTraderAtDestination_identificationNumber.Properties.MaxLength = 17;
 
             // pro poli TransitOperation.Guarantee.amountToBePaid nastavím maskovací textbox
             teVyseZajisteni.Properties.Mask.EditMask = "###################0.##";
@@ -220,7 +220,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             teConsignment_LocationOfGoods_GNSS_latitude.Properties.MaxLength = 17;
             teConsignment_LocationOfGoods_GNSS_longitude.Properties.MaxLength = 17;
 
-            ((RepositoryItemTextEdit)beConsignment_LocationOfGoods_EconomicOperator_identificationNumber.Properties).MaxLength = 17;
+            beConsignment_LocationOfGoods_EconomicOperator_identificationNumber.Properties.MaxLength = 17;
             teConsignment_LocationOfGoods_Address_streetAndNumber.Properties.MaxLength = 70;
             teConsignment_LocationOfGoods_Address_postcode.Properties.MaxLength = 17;
             teConsignment_LocationOfGoods_Address_city.Properties.MaxLength = 35;
@@ -229,15 +229,15 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
             teConsignment_LocationOfGoods_ContactPerson_name.Properties.MaxLength = 70;
             teConsignment_LocationOfGoods_ContactPerson_phoneNumber.Properties.MaxLength = 35;
             teConsignment_LocationOfGoods_ContactPerson_eMailAddress.Properties.MaxLength = 256;
-            ((RepositoryItemTextEdit)beConsignment_LocationOfGoods_authorisationNumber.Properties).MaxLength = 35;
+            beConsignment_LocationOfGoods_authorisationNumber.Properties.MaxLength = 35;
             teConsignment_LocationOfGoods_additionalIdentifier.Properties.MaxLength = 4;
 
             teTemporaryStorage_Guarantee_otherGuaranteeReference.Properties.MaxLength = 35;
-            ((RepositoryItemTextEdit)beTemporaryStorage_LocationOfGoods_authorisationNumber.Properties).MaxLength = 35;
+            beTemporaryStorage_LocationOfGoods_authorisationNumber.Properties.MaxLength = 35;
             teTemporaryStorage_LocationOfGoods_additionalIdentifier.Properties.MaxLength = 4;
             teTemporaryStorage_LocationOfGoods_GNSS_latitude.Properties.MaxLength = 17;
             teTemporaryStorage_LocationOfGoods_GNSS_longitude.Properties.MaxLength = 17;
-            ((RepositoryItemTextEdit)beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Properties).MaxLength = 17;
+            beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Properties.MaxLength = 17;
             teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Properties.MaxLength = 70;
             teTemporaryStorage_LocationOfGoods_Address_city.Properties.MaxLength = 35;
             teTemporaryStorage_LocationOfGoods_Address_postcode.Properties.MaxLength = 17;

@@ -110,7 +110,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
     {
       var frm = new KódSchválenéhoUZSeznamForm(serverConnection, cis, uCis, true);
 
-      ((XtraForm)frm).Icon = Icon;
+      frm.Icon = Icon;
 
       if (frm.ShowDialog() == DialogResult.OK)
       {
@@ -128,7 +128,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
     {
       var frm = new KódSchválenéhoUZSeznamForm(serverConnection, cis, uCis, true);
 
-      ((XtraForm)frm).Icon = Icon;
+      frm.Icon = Icon;
 
       if (frm.ShowDialog() == DialogResult.OK)
       {
@@ -328,7 +328,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
     {
       var frm = new IdSubjektuSeznamForm(serverConnection, cis, uCis, true);
 
-      ((XtraForm)frm).Icon = Icon;
+      frm.Icon = Icon;
 
       var dr = frm.ShowDialog(this);
 

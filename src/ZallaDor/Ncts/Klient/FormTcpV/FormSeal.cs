@@ -29,7 +29,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
         {
             // Edits go straight into the seal passed to the constructor, which must expose a
             // property named "identifier".
-            this.teIdentifier.DataBindings.Add("Text", (object)this.s, "identifier");
+            this.teIdentifier.DataBindings.Add("Text", this.s, "identifier");
         }
 
         protected override void Dispose(bool disposing)

@@ -359,7 +359,7 @@ namespace ZallaDor.Ncts.Klient.FormVManifest
         {
             using (AdresarForm frmAdresar = new AdresarForm(serverConnection, cis, uCis, true))
             {
-                frmAdresar.Icon = (System.Drawing.Icon)(this.Icon);
+                frmAdresar.Icon = this.Icon;
                 // Cancelling, or closing without a selected address, leaves the document
                 // unchanged.
                 if (frmAdresar.ShowDialog(this) == DialogResult.Cancel) return;

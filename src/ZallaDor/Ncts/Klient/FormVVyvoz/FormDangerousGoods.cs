@@ -35,7 +35,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 			gcUNNumber.DataSource = cis.Tables["cs_NEBZBOZOSN"];
 			gcUNNumber.DisplayMember = "NEBZBOZOSN";
 			gcUNNumber.ValueMember = "NEBZBOZOSN";
-			((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcUNNumber.Properties).MaxLength = 4;
+			gcUNNumber.Properties.MaxLength = 4;
 		}
 	}
 }

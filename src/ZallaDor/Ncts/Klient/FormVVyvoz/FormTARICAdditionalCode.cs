@@ -17,7 +17,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 			InitializeComponent();
 			BindCombos();
 			BindData();
-			((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTaricAdditionalCode.Properties).MaxLength = 4;
+			gcTaricAdditionalCode.Properties.MaxLength = 4;
 		}
 
 		private void BindData()
@@ -35,7 +35,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 			// PKOD is both shown and stored, so tac receives the code itself.
 			gcTaricAdditionalCode.DisplayMember = "PKOD";
 			gcTaricAdditionalCode.ValueMember = "PKOD";
-			((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)gcTaricAdditionalCode.Properties).MaxLength = 4;
+			gcTaricAdditionalCode.Properties.MaxLength = 4;
 		}
 	}
 }
