@@ -63,7 +63,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // edit.
             if (gvPrices.IsEditing)
             {
-                gvPrices.SetFocusedValue(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).EditingValue);
+                gvPrices.SetFocusedValue(gvPrices.EditingValue);
             }
 
             NormalizeFocusedMassCell();
@@ -83,7 +83,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 {
                     if (num.HasValue)
                     {
-                        gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(((decimal?)num * _exchangeRate).GetValueOrDefault() + num2.GetValueOrDefault()));
+                        gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling((num * _exchangeRate).GetValueOrDefault() + num2.GetValueOrDefault()));
                     }
                 }
             }
@@ -135,7 +135,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
         /// </summary>
         private void NormalizeFocusedMassCell()
         {
-            if (gvPrices.FocusedColumn != dcGrossMass && ((DevExpress.XtraGrid.Views.Base.ColumnView)gvPrices).FocusedColumn != dcNetMass)
+            if (gvPrices.FocusedColumn != dcGrossMass && gvPrices.FocusedColumn != dcNetMass)
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 {
                     if (sazba > 0)
                     {
-                        gvPrices.SetFocusedRowCellValue(dcCustomsDutyAmount, hodnotaKeCleni.GetValueOrDefault() * ((decimal?)sazba / (CELY_PROCENT)));
+                        gvPrices.SetFocusedRowCellValue(dcCustomsDutyAmount, hodnotaKeCleni.GetValueOrDefault() * (sazba / (CELY_PROCENT)));
                     }
                 }
             }
@@ -199,7 +199,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                     {
                         if (hodnotaKeCleni > 0)
                         {
-                            gvPrices.SetFocusedRowCellValue(dcCustomsDutyRate, (decimal?)vypocet / (decimal?)hodnotaKeCleni * CELY_PROCENT);
+                            gvPrices.SetFocusedRowCellValue(dcCustomsDutyRate, vypocet / hodnotaKeCleni * CELY_PROCENT);
                         }
                     }
                 }

@@ -314,7 +314,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
                 GrossMass = item.Commodity_GoodsMeasure_grossMass ?? 0m,
                 NetMass = item.Commodity_GoodsMeasure_netMass ?? 0m,
                 PriceInForeign = item.Commodity_InvoiceLine_itemAmountInvoiced ?? 0m,
-                ItemAmountInvoiced = (decimal)(item.Commodity_InvoiceLine_itemAmountInvoiced ?? 0m) * _exchangeRate,
+                ItemAmountInvoiced = (item.Commodity_InvoiceLine_itemAmountInvoiced ?? 0m) * _exchangeRate,
                 StatisticalValue = item.statisticalValue ?? 0m,
                 TransportCostsToPlaceOfEntry = item.DV1_P19 ?? 0m,
                 AdditionalCosts = CountFromAdditionalReference(item, "5820"),

@@ -675,7 +675,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			{
 				string chybovaHláška = string.Format("Toto pole může obsahovat pouze celá čísla (max {0} místo).", PocetCifer);
 				ea.Cancel = true;
-				sender.Select(0,((DevExpress.XtraEditors.TextEdit)sender).Text.Length);
+				sender.Select(0,sender.Text.Length);
 				this.errProvider.SetError(sender, chybovaHláška);
 			}
 		}
@@ -693,7 +693,7 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
 			catch
 			{
 				e.Cancel = true;
-				sender.Select(0,((DevExpress.XtraEditors.TextEdit)sender).Text.Length);
+				sender.Select(0,sender.Text.Length);
 				this.errProvider.SetError(sender, string.Format("Toto pole může obsahovat pouze celá nebo desetinná čísla (max {0} míst celého čísla a {1} desetinné části).", PocetCifer, desMist));
 			}
 		}

@@ -318,7 +318,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
                     if (item.Metadata_CelniHodnota != null)
                         celkemCelni += item.Metadata_CelniHodnota.Value;
             if (tcpv.Metadata_SazbaCelnihoDluhu != null)
-                beVyseZajisteni.Text = ((Decimal)Math.Ceiling(celkemCelni * tcpv.Metadata_SazbaCelnihoDluhu.Value) / 100).ToString();
+                beVyseZajisteni.Text = (Math.Ceiling(celkemCelni * tcpv.Metadata_SazbaCelnihoDluhu.Value) / 100).ToString();
         }
         void beVyseZajisteni_Validated(object sender, EventArgs e)
         {

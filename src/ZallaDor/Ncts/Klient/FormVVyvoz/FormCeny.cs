@@ -435,7 +435,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 				{
 					// rozpouštění do položek na 3 místa ořiznuté
 					gross = (DesetinneCislo) ((decimal) grossSuma / (decimal) netSuma * (doklItem.Commodity_GoodsMeasure_netMass.HasValue ? doklItem.Commodity_GoodsMeasure_netMass.Value : 0));
-					gross = (decimal) (decimal.Truncate((decimal) gross * new decimal(1000)) / new decimal(1000));
+					gross = decimal.Truncate((decimal) gross * new decimal(1000)) / new decimal(1000);
 				}
 
 				doklItem.Commodity_GoodsMeasure_grossMass = (decimal) gross;
@@ -477,7 +477,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 				{
 					// rozpouštění do položek na 3 místa ořiznuté	
 					net = (DesetinneCislo) ((decimal)cistaSuma / (decimal)hrubaSuma * ((doklItem.Commodity_GoodsMeasure_grossMass.HasValue ? doklItem.Commodity_GoodsMeasure_grossMass.Value : 0)));
-					net = (decimal) (decimal.Truncate((decimal) net * new decimal(1000)) / new decimal(1000));
+					net = decimal.Truncate((decimal) net * new decimal(1000)) / new decimal(1000);
 				}
 
 				doklItem.Commodity_GoodsMeasure_netMass = (decimal) net;
