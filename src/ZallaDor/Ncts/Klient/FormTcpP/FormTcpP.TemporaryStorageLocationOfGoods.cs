@@ -30,57 +30,57 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         // The additional-identifier check below reads both the box and tcpp. If that check runs as
         // the box's Text is blanked, it already sees null in tcpp and can disable the additional
         // identifier. With the order reversed, it would still see the old stored value.
-        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = null;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = null;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_latitude.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_longitude.Text = "";
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text = "";
         // The contact person panel is enabled here without clearing it, so names or numbers
         // entered under another qualifier stay.
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.panelTemporaryStorage_LocationOfGoods_PostcodeAddress.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
       else if (text == "X")
       {
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
         this.teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = null;
         this.teTemporaryStorage_LocationOfGoods_Address_city.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_Address_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = null;
         this.gcTemporaryStorage_LocationOfGoods_Address_country.Text = "";
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = null;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = null;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_latitude.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_longitude.Text = "";
         // Under X, the economic operator identification number is enabled and keeps its value.
         // Whether the additional identifier is usable then depends on that value, through the
@@ -88,196 +88,196 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = true;
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.panelTemporaryStorage_LocationOfGoods_PostcodeAddress.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
       else if (text == "Y")
       {
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
         this.teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = null;
         this.teTemporaryStorage_LocationOfGoods_Address_city.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_Address_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = null;
         this.gcTemporaryStorage_LocationOfGoods_Address_country.Text = "";
         // Under Y, the authorisation number is enabled and keeps its value. The economic operator
         // identification number is cleared, so from here on the additional identifier depends on
         // the authorisation number alone.
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Enabled = true;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = null;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = null;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_latitude.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_longitude.Text = "";
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.panelTemporaryStorage_LocationOfGoods_PostcodeAddress.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
       else if (text == "W")
       {
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
         this.teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = null;
         this.teTemporaryStorage_LocationOfGoods_Address_city.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_Address_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = null;
         this.gcTemporaryStorage_LocationOfGoods_Address_country.Text = "";
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = null;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = null;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Text = "";
         // Under W, the GNSS panel is enabled and the latitude and longitude already entered are
         // kept.
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = true;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.panelTemporaryStorage_LocationOfGoods_PostcodeAddress.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
       else if (text == "V")
       {
         // V is the only letter that takes the contact person away. Its three fields are wiped and
         // the panel is disabled; every other letter leaves the contact person panel enabled.
-        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_name = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_name = null;
         this.teTemporaryStorage_LocationOfGoods_ContactPerson_name.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_phoneNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_phoneNumber = null;
         this.teTemporaryStorage_LocationOfGoods_ContactPerson_phoneNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress = null;
         this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = false;
         // Under V, the customs office reference number is enabled but not cleared, so a reference
         // entered earlier survives a switch back to V.
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = true;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = null;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_latitude.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_longitude.Text = "";
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text = "";
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
         this.teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = null;
         this.teTemporaryStorage_LocationOfGoods_Address_city.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_Address_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = null;
         this.gcTemporaryStorage_LocationOfGoods_Address_country.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_PostcodeAddress.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
       else if (text == "U")
       {
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = null;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Text = "";
         // Under U, only the UN/LOCODE is enabled among the identifying fields, and its value is
         // kept. The contact person stays available.
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = true;
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_latitude.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_longitude.Text = "";
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text = "";
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
         this.teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = null;
         this.teTemporaryStorage_LocationOfGoods_Address_city.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_Address_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = null;
         this.gcTemporaryStorage_LocationOfGoods_Address_country.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_PostcodeAddress.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
       else if (text == "T")
       {
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = null;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = null;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_latitude.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_longitude.Text = "";
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text = "";
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
         this.teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = null;
         this.teTemporaryStorage_LocationOfGoods_Address_city.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_Address_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = null;
         this.gcTemporaryStorage_LocationOfGoods_Address_country.Text = "";
         // Under T, the postcode address panel is enabled and its postcode, house number and
         // country are kept. The free-form address is cleared, so only one address form is ever
@@ -292,45 +292,45 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
           return;
         // With no qualifier, every group is disabled and cleared, including the contact person.
         // The only other case that clears the contact person is V.
-        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_name = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_name = null;
         this.teTemporaryStorage_LocationOfGoods_ContactPerson_name.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_phoneNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_phoneNumber = null;
         this.teTemporaryStorage_LocationOfGoods_ContactPerson_phoneNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress = null;
         this.teTemporaryStorage_LocationOfGoods_ContactPerson_eMailAddress.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = false;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber = null;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Text = "";
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_UNLocode = null;
         this.gcTemporaryStorage_LocationOfGoods_UNLocode.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_GNSS.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_latitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_latitude.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_GNSS_longitude = null;
         this.teTemporaryStorage_LocationOfGoods_GNSS_longitude.Text = "";
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text = "";
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber = null;
         this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
         this.teTemporaryStorage_LocationOfGoods_Address_streetAndNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_city = null;
         this.teTemporaryStorage_LocationOfGoods_Address_city.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_Address_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_Address_country = null;
         this.gcTemporaryStorage_LocationOfGoods_Address_country.Text = "";
         this.panelTemporaryStorage_LocationOfGoods_PostcodeAddress.Enabled = false;
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_postcode = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_postcode.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber = null;
         this.teTemporaryStorage_LocationOfGoods_PostcodeAddress_houseNumber.Text = "";
-        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
     }
@@ -358,7 +358,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.teTemporaryStorage_LocationOfGoods_additionalIdentifier.Enabled = false;
         // The stored value is nulled before the box is blanked, so a change event raised by the
         // blanking finds tcpp already empty.
-        this.tcpp.TemporaryStorage_LocationOfGoods_additionalIdentifier = (string) null;
+        this.tcpp.TemporaryStorage_LocationOfGoods_additionalIdentifier = null;
         this.teTemporaryStorage_LocationOfGoods_additionalIdentifier.Text = "";
       }
       else

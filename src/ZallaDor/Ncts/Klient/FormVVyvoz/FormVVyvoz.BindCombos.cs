@@ -22,7 +22,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
       // Clone copies the columns and constraints but no rows. The two extra codes added below
       // therefore go only into this private copy and never into the shared cs_DEKLP3_V table in
       // cis.
-      DataTable dataTable1 = (this.cis.Tables["cs_DEKLP3_V"]).Clone();
+      DataTable dataTable1 = this.cis.Tables["cs_DEKLP3_V"].Clone();
       DataRow dataRow1 = dataTable1.NewRow();
       // Only the first two columns are copied, and they are copied by position. The code list must
       // keep the code at index 0 and the description at index 1. Any further columns stay DBNull
