@@ -73,17 +73,17 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // without a rate or a price.
             if (gvPrices.FocusedColumn.Name == "dcPriceInForeign")
             {
-                decimal? num = (decimal?)gvPrices.GetFocusedRowCellValue(dcPriceInForeign);
-                decimal? num2 = (decimal?)gvPrices.GetFocusedRowCellValue(dcDiscountOrSurcharge);
-                if (num2 == null)
+                decimal? priceInForeign = (decimal?)gvPrices.GetFocusedRowCellValue(dcPriceInForeign);
+                decimal? discountOrSurcharge = (decimal?)gvPrices.GetFocusedRowCellValue(dcDiscountOrSurcharge);
+                if (discountOrSurcharge == null)
                 {
-                    num2 = 0m;
+                    discountOrSurcharge = 0m;
                 }
                 if (_exchangeRate.HasValue)
                 {
-                    if (num.HasValue)
+                    if (priceInForeign.HasValue)
                     {
-                        gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling((num * _exchangeRate).GetValueOrDefault() + num2.GetValueOrDefault()));
+                        gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling((priceInForeign * _exchangeRate).GetValueOrDefault() + discountOrSurcharge.GetValueOrDefault()));
                     }
                 }
             }
@@ -93,13 +93,13 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // cannot read counts as 0.
             if (gvPrices.FocusedColumn.Name == "dcDiscountOrSurcharge")
             {
-                decimal result3;
-                decimal.TryParse(gvPrices.GetFocusedRowCellValue(dcItemAmountInvoiced)?.ToString(), out result3);
-                decimal result4;
-                decimal.TryParse(gvPrices.GetFocusedRowCellValue(dcDiscountOrSurcharge)?.ToString(), out result4);
-                decimal result6;
-                decimal.TryParse(oldEditValue, out result6);
-                gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(result3 - result6 + result4));
+                decimal itemAmountInvoiced;
+                decimal.TryParse(gvPrices.GetFocusedRowCellValue(dcItemAmountInvoiced)?.ToString(), out itemAmountInvoiced);
+                decimal discountOrSurcharge;
+                decimal.TryParse(gvPrices.GetFocusedRowCellValue(dcDiscountOrSurcharge)?.ToString(), out discountOrSurcharge);
+                decimal oldDiscountOrSurcharge;
+                decimal.TryParse(oldEditValue, out oldDiscountOrSurcharge);
+                gvPrices.SetFocusedRowCellValue(dcItemAmountInvoiced, Math.Ceiling(itemAmountInvoiced - oldDiscountOrSurcharge + discountOrSurcharge));
             }
 
             // A rate edit drives the duty amount.
@@ -119,12 +119,12 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             // that step reads the customs value.
             if ("dcPriceInForeign, dcItemAmountInvoiced, dcTransportCostsForStatistical, dcTransportCostsForCustoms, dcTransportCostsToPlaceOfEntry, dcCustomsDutyRate, dcDiscountOrSurcharge".Contains(gvPrices.FocusedColumn.Name))
             {
-                decimal? num4 = (decimal?)gvPrices.GetFocusedRowCellValue(dcItemAmountInvoiced);
-                decimal? num5 = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsForStatistical);
-                decimal? num6 = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsForCustoms);
-                decimal? num7 = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsToPlaceOfEntry);
-                gvPrices.SetFocusedRowCellValue(dcCustomsValue, Math.Ceiling(num4.GetValueOrDefault() + num6.GetValueOrDefault()));
-                gvPrices.SetFocusedRowCellValue(dcStatisticalValue, num4.GetValueOrDefault() + num5.GetValueOrDefault());
+                decimal? itemAmountInvoiced = (decimal?)gvPrices.GetFocusedRowCellValue(dcItemAmountInvoiced);
+                decimal? transportCostsForStatistical = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsForStatistical);
+                decimal? transportCostsForCustoms = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsForCustoms);
+                decimal? transportCostsToPlaceOfEntry = (decimal?)gvPrices.GetFocusedRowCellValue(dcTransportCostsToPlaceOfEntry);
+                gvPrices.SetFocusedRowCellValue(dcCustomsValue, Math.Ceiling(itemAmountInvoiced.GetValueOrDefault() + transportCostsForCustoms.GetValueOrDefault()));
+                gvPrices.SetFocusedRowCellValue(dcStatisticalValue, itemAmountInvoiced.GetValueOrDefault() + transportCostsForStatistical.GetValueOrDefault());
                 VypocitejCastkuDane();
             }
         }

@@ -492,42 +492,42 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
                 G znh = (G) this.znh.G[this.IndexPolozkyZbozi];
                 this.cmbGZB05.EditValue = ckod.pkod;
                 this.txtG_SazbaDPH.Text = ckod.sazba.ToString();
-                string cert_ = ckod.cert_1;
-                bool flag2 = false;
+                string cert1 = ckod.cert_1;
+                bool cert1Exists = false;
                 // An empty certificate code means none is required. Duplicates are checked by
                 // GPD01 only, so each code is added at most once per item.
-                if (cert_ != "")
+                if (cert1 != "")
                 {
                     foreach (GPD gpd in znh.GPD)
                     {
-                        if ((gpd.GPD01 != null) && (cert_ == gpd.GPD01))
+                        if ((gpd.GPD01 != null) && (cert1 == gpd.GPD01))
                         {
-                            flag2 = true;
+                            cert1Exists = true;
                         }
                     }
-                    if (!flag2)
+                    if (!cert1Exists)
                     {
                         GPD item = new GPD {
-                            GPD01 = cert_
+                            GPD01 = cert1
                         };
                         znh.GPD.Add(item);
                     }
                 }
-                string str2 = ckod.cert_2;
-                bool flag3 = false;
-                if (str2 != "")
+                string cert2 = ckod.cert_2;
+                bool cert2Exists = false;
+                if (cert2 != "")
                 {
                     foreach (GPD gpd2 in znh.GPD)
                     {
-                        if ((gpd2.GPD01 != null) && (str2 == gpd2.GPD01))
+                        if ((gpd2.GPD01 != null) && (cert2 == gpd2.GPD01))
                         {
-                            flag3 = true;
+                            cert2Exists = true;
                         }
                     }
-                    if (!flag3)
+                    if (!cert2Exists)
                     {
                         GPD gpd3 = new GPD {
-                            GPD01 = str2
+                            GPD01 = cert2
                         };
                         znh.GPD.Add(gpd3);
                     }

@@ -19,8 +19,8 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
       // The comparison is on the displayed Text, as exact, case-sensitive matches against single
       // letters. A lowercase or longer value matches none of them and ends at the early return
       // below.
-      string text = this.gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.Text;
-      if (text == "Z")
+      string qualifier = this.gcTemporaryStorage_LocationOfGoods_qualifierOfIdentification.Text;
+      if (qualifier == "Z")
       {
         // Under Z, the address panel is enabled and its fields are not touched. Any street, city,
         // postcode or country already entered is kept.
@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
-      else if (text == "X")
+      else if (qualifier == "X")
       {
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
         this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
@@ -95,7 +95,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
-      else if (text == "Y")
+      else if (qualifier == "Y")
       {
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
         this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
@@ -133,7 +133,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
-      else if (text == "W")
+      else if (qualifier == "W")
       {
         this.panelTemporaryStorage_LocationOfGoods_Address.Enabled = false;
         this.tcpp.TemporaryStorage_LocationOfGoods_Address_streetAndNumber = null;
@@ -168,7 +168,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
-      else if (text == "V")
+      else if (qualifier == "V")
       {
         // V is the only letter that takes the contact person away. Its three fields are wiped and
         // the panel is disabled; every other letter leaves the contact person panel enabled.
@@ -213,7 +213,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
-      else if (text == "U")
+      else if (qualifier == "U")
       {
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
@@ -250,7 +250,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
         this.tcpp.TemporaryStorage_LocationOfGoods_PostcodeAddress_country = null;
         this.gcTemporaryStorage_LocationOfGoods_PostcodeAddress_country.Text = "";
       }
-      else if (text == "T")
+      else if (qualifier == "T")
       {
         this.panelTemporaryStorage_LocationOfGoods_ContactPerson.Enabled = true;
         this.gcTemporaryStorage_LocationOfGoods_CustomsOffice_referenceNumber.Enabled = false;
@@ -288,7 +288,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
       {
         // Only an empty qualifier resets the section. Any other text not listed above returns
         // here, leaving both the controls and tcpp exactly as they were.
-        if (!(text == ""))
+        if (!(qualifier == ""))
           return;
         // With no qualifier, every group is disabled and cleared, including the contact person.
         // The only other case that clears the contact person is V.
@@ -344,16 +344,16 @@ namespace ZallaDor.Ncts.Klient.FormTcpP
       object sender,
       System.EventArgs e)
     {
-      // Concatenating with a null gives the other operand (null counts as empty), so text1 is
-      // never null. It is empty only when both the box and the stored value are empty. For
-      // example, box "" and stored null give "", so the number is absent; box "" and stored "A1"
-      // give "A1", so it is present.
-      string text1 = this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text + this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber;
-      string text2 = this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text + this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber;
+      // Concatenating with a null gives the other operand (null counts as empty), so
+      // authorisationNumber is never null. It is empty only when both the box and the stored value
+      // are empty. For example, box "" and stored null give "", so the number is absent; box ""
+      // and stored "A1" give "A1", so it is present.
+      string authorisationNumber = this.beTemporaryStorage_LocationOfGoods_authorisationNumber.Text + this.tcpp.TemporaryStorage_LocationOfGoods_authorisationNumber;
+      string identificationNumber = this.beTemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber.Text + this.tcpp.TemporaryStorage_LocationOfGoods_EconomicOperator_identificationNumber;
       // The additional identifier is disabled and wiped only when both the authorisation number
       // and the economic operator identification number are empty. Having either one is enough to
       // enable it. Enabling it does not bring back a value wiped earlier.
-      if (string.IsNullOrEmpty(text1) && string.IsNullOrEmpty(text2))
+      if (string.IsNullOrEmpty(authorisationNumber) && string.IsNullOrEmpty(identificationNumber))
       {
         this.teTemporaryStorage_LocationOfGoods_additionalIdentifier.Enabled = false;
         // The stored value is nulled before the box is blanked, so a change event raised by the
