@@ -25,18 +25,15 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
         private void UpdateDovozZNHPolozkyZbozi(int Index)
         {
             G item = (G) this.znh.G[Index];
-            G g = item;
-            g.GHZ_Kurz = (this.txtGHZ_Kurz.Text.Length > 0) ? ((DesetinneCislo) this.txtGHZ_Kurz.Text.Trim()) : new DesetinneCislo();
-            G g1 = item;
-            g1.GVV_Kurz = (this.txtGVV_Kurz.Text.Length > 0) ? ((DesetinneCislo) this.txtGVV_Kurz.Text.Trim()) : new DesetinneCislo();
+            item.GHZ_Kurz = (this.txtGHZ_Kurz.Text.Length > 0) ? ((DesetinneCislo) this.txtGHZ_Kurz.Text.Trim()) : new DesetinneCislo();
+            item.GVV_Kurz = (this.txtGVV_Kurz.Text.Length > 0) ? ((DesetinneCislo) this.txtGVV_Kurz.Text.Trim()) : new DesetinneCislo();
             // If the VAT rate is blank it is derived from the goods code before storing, so an
             // item is never saved with a code set and no rate.
             if (this.txtG_SazbaDPH.Text.Length == 0)
             {
                 this.SetSazbaDPH();
             }
-            G g2 = item;
-            g2.G_SazbaDPH = (this.txtG_SazbaDPH.Text.Length > 0) ? ((DesetinneCislo) this.txtG_SazbaDPH.Text.Trim()) : new DesetinneCislo();
+            item.G_SazbaDPH = (this.txtG_SazbaDPH.Text.Length > 0) ? ((DesetinneCislo) this.txtG_SazbaDPH.Text.Trim()) : new DesetinneCislo();
             // Likewise, a blank VAT code is derived from the rate that was just filled in; this
             // must run after the rate step above.
             if (this.txtG_KodDPH.Text.Trim().Length == 0)
@@ -50,13 +47,10 @@ namespace ZallaDor.Ncts.Klient.FormDovozZNH
             item.GZB01 = (this.txtGZB01.Text.Trim().Length > 0) ? this.txtGZB01.Text.Trim() : null;
             item.GZB05 = (this.cmbGZB05.SelectedValue != null) ? this.cmbGZB05.SelectedValue.ToString().Trim() : null;
             item.GHZ01 = (this.cmbGHZ01.SelectedValue != null) ? this.cmbGHZ01.SelectedValue.ToString().Trim() : null;
-            G g3 = item;
-            g3.GHZ02 = (this.txtGHZ02.Text.Length > 0) ? ((DesetinneCislo) this.txtGHZ02.Text.Trim()) : new DesetinneCislo();
+            item.GHZ02 = (this.txtGHZ02.Text.Length > 0) ? ((DesetinneCislo) this.txtGHZ02.Text.Trim()) : new DesetinneCislo();
             item.GVV01 = (this.cmbGVV01.SelectedValue != null) ? this.cmbGVV01.SelectedValue.ToString().Trim() : null;
-            G g4 = item;
-            g4.GVV02 = (this.txtGVV02.Text.Length > 0) ? ((DesetinneCislo) this.txtGVV02.Text.Trim()) : new DesetinneCislo();
-            G g5 = item;
-            g5.G_GrossMass = (this.txtG_GrossMass.Text.Length > 0) ? ((DesetinneCislo) this.txtG_GrossMass.Text.Trim()) : new DesetinneCislo();
+            item.GVV02 = (this.txtGVV02.Text.Length > 0) ? ((DesetinneCislo) this.txtGVV02.Text.Trim()) : new DesetinneCislo();
+            item.G_GrossMass = (this.txtG_GrossMass.Text.Length > 0) ? ((DesetinneCislo) this.txtG_GrossMass.Text.Trim()) : new DesetinneCislo();
         }
 
         /// <summary>

@@ -445,12 +445,11 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
       dictionary.Add(new int?(0), "obecná");
       dictionary.Add(new int?(1), "záruka");
       dictionary.Add(new int?(2), "předchozí dokument");
-      System.Collections.Generic.Dictionary<int?, string> dictionary2 = dictionary;
       // "Key" and "Value" are the property names of KeyValuePair, which is what each dictionary
       // entry exposes when the dictionary is the data source.
       this.gcTransitOperation_amendmentTypeFlag.AddColumn("Key", 50, "Kód");
       this.gcTransitOperation_amendmentTypeFlag.AddColumn("Value", 150, "Popis");
-      this.gcTransitOperation_amendmentTypeFlag.DataSource = dictionary2;
+      this.gcTransitOperation_amendmentTypeFlag.DataSource = dictionary;
       this.gcTransitOperation_amendmentTypeFlag.DisplayMember = "Key";
       // The 1-character cap fits the single-digit keys 0, 1 and 2. A key of 10 or above could not
       // be typed in full.
