@@ -97,7 +97,7 @@ namespace ZallaDor.Ncts.Klient.FormVExs
 
         private void btDel_Click(object sender, EventArgs e)
         {
-            GridView gv = gvMain as GridView;
+            GridView gv = gvMain;
             if (gv.FocusedRowHandle < 0)
             {
                 return;
@@ -118,7 +118,7 @@ namespace ZallaDor.Ncts.Klient.FormVExs
 
         private void btEdit_Click(object sender, EventArgs e)
         {
-            GridView gv = gvMain as GridView;
+            GridView gv = gvMain;
             if (gv.FocusedRowHandle < 0)
             {
                 return;
