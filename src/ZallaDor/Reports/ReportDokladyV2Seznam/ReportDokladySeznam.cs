@@ -141,7 +141,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
 
                         decimal netMass = 0;
                         decimal celMna = 0;
-                        var prezhziy = "";
+                        var rezim = "";
                         // Null measures and values count as zero. A document with no goods items
                         // gets 0 net mass and 0 value rather than an empty cell.
                         foreach (var goodsItem in vVyzov.GoodsShipment_GoodsItem)
@@ -157,14 +157,14 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                             // This is assigned again for each item rather than appended, so the
                             // row shows the requested and additional procedure of the last goods
                             // item only. For example, "10" and "00" give "1000".
-                            prezhziy = goodsItem.Procedure_requestedProcedure != null ? goodsItem.Procedure_requestedProcedure.ToString() : "";
-                            prezhziy += goodsItem.Procedure_AdditionalProcedure != null ? goodsItem.Procedure_AdditionalProcedure.ToString() : "";
+                            rezim = goodsItem.Procedure_requestedProcedure != null ? goodsItem.Procedure_requestedProcedure.ToString() : "";
+                            rezim += goodsItem.Procedure_AdditionalProcedure != null ? goodsItem.Procedure_AdditionalProcedure.ToString() : "";
                         }
 
                         dataRow[dcQPRO01] = vVyzov.ExportOperation_releaseDate != null ? vVyzov.ExportOperation_releaseDate.Value : (object)DBNull.Value;
                         dataRow[dcH01] = vVyzov.ExportOperation_MRN != null ? vVyzov.ExportOperation_MRN : "";
                         dataRow[dcH09] = vVyzov.GoodsShipment_countryOfExport != null ? vVyzov.GoodsShipment_countryOfExport : "";
-                        dataRow[dcG23G24] = prezhziy;
+                        dataRow[dcG23G24] = rezim;
                         dataRow[dcTCR01] = vVyzov.GoodsShipment_Consignment_Consignor_name != null ? vVyzov.GoodsShipment_Consignment_Consignor_name : "";
                         dataRow[dcTCE01] = vVyzov.GoodsShipment_Consignment_Consignee_name != null ? vVyzov.GoodsShipment_Consignment_Consignee_name.ToString() : "";
                         dataRow[dcH06] = vVyzov.GoodsShipment_Consignment_referenceNumberUCR != null ? vVyzov.GoodsShipment_Consignment_referenceNumberUCR : "";
@@ -252,7 +252,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
 
                         decimal netMass = 0;
                         decimal celnaMena = 0;
-                        var prepayments = "";
+                        var rezim = "";
                         // Net mass and customs value are summed over every item of every house
                         // consignment. Missing values count as zero.
                         foreach (var houseConsignment in tcp.Consignment_HouseConsignment)
@@ -267,13 +267,13 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                                     ? consignmentItem.Metadata_CelniHodnota.Value
                                     : decimal.Zero;
 
-                                // This is always true inside the inner loop. It sets prepayments
+                                // This is always true inside the inner loop. It sets rezim
                                 // from the first item of each house consignment, so the last house
                                 // consignment's first item wins.
                                 if (houseConsignment.ConsignmentItem.Count > 0)
                                 {
                                     var consignment = houseConsignment.ConsignmentItem[0];
-                                    prepayments = consignment.previousRegime != null ? consignment.previousRegime : "";
+                                    rezim = consignment.previousRegime != null ? consignment.previousRegime : "";
                                 }
                             }
                         }
@@ -310,7 +310,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                         // The status is stored as text, so an empty string and a missing status
                         // look the same in the report.
                         dataRow[dcH16N] = tcp.Representative_status != null ? tcp.Representative_status.Value.ToString() : "";
-                        dataRow[dcG23G24] = prepayments;
+                        dataRow[dcG23G24] = rezim;
 
                         dtData.Rows.Add(dataRow);
                     }
