@@ -548,7 +548,7 @@ namespace ZallaDor.PostLine.DataEF
             {
                 // The last-modified time is saved before the merge so that defaults cannot replace
                 // it. After the merge it is put back to equal the creation time set above.
-                var stored_nazit = vvystup.Metadata_NaposledyUpraveno;
+                var naposledyUpraveno = vvystup.Metadata_NaposledyUpraveno;
 
                 XDocument doc1 = XDocument.Parse(vvystup.ToXml(), LoadOptions.None);
                 XDocument doc2 = XDocument.Parse(def, LoadOptions.None);
@@ -558,7 +558,7 @@ namespace ZallaDor.PostLine.DataEF
                 // XML may keep their current values, depending on VVystupFromXml.
                 vvystup = VVystup_ToXmlExtension.VVystupFromXml(doc1.ToString(SaveOptions.DisableFormatting), vvystup);
 
-                vvystup.Metadata_NaposledyUpraveno = stored_nazit;
+                vvystup.Metadata_NaposledyUpraveno = naposledyUpraveno;
             }
 
             // Runs last so that an MRN supplied by the defaults is also checked. A duplicate

@@ -118,18 +118,18 @@ namespace ZallaDor.PostLine.DataEF
             if (DU_HouseLevelSN == null && DU_declarationIN == null)
             {
                 //if declarationIN is not set, search the goodsItem in all list of DovozDU.consignment_consignmentHouseLevel
-                var TEST2 = DovozDU.consignment_consignmentHouseLevel.SelectMany(x => x.goodsItem, (x, y) => new { HouseLevel = x, GoodsItem = y }).Where(x => x.GoodsItem.declarationGoodsItemNumber == DU_goodsItemNumber.Value).ToList();
+                var matches = DovozDU.consignment_consignmentHouseLevel.SelectMany(x => x.goodsItem, (x, y) => new { HouseLevel = x, GoodsItem = y }).Where(x => x.GoodsItem.declarationGoodsItemNumber == DU_goodsItemNumber.Value).ToList();
                 // When neither DU_declarationIN nor DU_HouseLevelSN is given, DU_goodsItemNumber
                 // is matched against declarationGoodsItemNumber across all house levels, and the
                 // first hit supplies both the house level and its own goodsItemNumber.
-                if (TEST2.Count == 0)
+                if (matches.Count == 0)
                 {
                     return;
                 }
                 else
                 {
-                    DU_HouseLevelSN = TEST2[0].HouseLevel.sequenceNumber;
-                    DU_goodsItemNumber = TEST2[0].GoodsItem.goodsItemNumber;
+                    DU_HouseLevelSN = matches[0].HouseLevel.sequenceNumber;
+                    DU_goodsItemNumber = matches[0].GoodsItem.goodsItemNumber;
                 }
             }
 

@@ -642,25 +642,25 @@ namespace ZallaDor.PostLine.DataEF
                     // The result is built as "MRN;name;sequence numbers<br/>" for each matching
                     // declaration. Sequence numbers of several matching house consignments are
                     // joined with no separator, for example "12" for sequences 1 and 2.
-                    foreach (var t_prISeX in dc.DovozDU.Where(x => (x.consignment_consignmentHouseLevel.Any(z => z.transportDocumentHouseLevel_referenceNumber == td)) && (x.ID != excludeId) && (x.Metadata_Aktivni == true)))
+                    foreach (var found in dc.DovozDU.Where(x => (x.consignment_consignmentHouseLevel.Any(z => z.transportDocumentHouseLevel_referenceNumber == td)) && (x.ID != excludeId) && (x.Metadata_Aktivni == true)))
                     {
-                        var prISe = DovozDUGet(t_prISeX.UUID, null, true, true, "GetDovozDUDocument", null);
+                        var dovozDU = DovozDUGet(found.UUID, null, true, true, "GetDovozDUDocument", null);
 
-                        if (prISe.temporaryStorageOperation_MRN != null)
+                        if (dovozDU.temporaryStorageOperation_MRN != null)
                         {
-                            result += prISe.temporaryStorageOperation_MRN;
+                            result += dovozDU.temporaryStorageOperation_MRN;
                         }
 
                         result += ";";
 
-                        if (prISe.Metadata_Nazev != null)
+                        if (dovozDU.Metadata_Nazev != null)
                         {
-                            result += prISe.Metadata_Nazev;
+                            result += dovozDU.Metadata_Nazev;
                         }
 
                         result += ";";
 
-                        foreach (var cvp in prISe.consignment_consignmentHouseLevel.Where(x => x.transportDocumentHouseLevel_referenceNumber == td))
+                        foreach (var cvp in dovozDU.consignment_consignmentHouseLevel.Where(x => x.transportDocumentHouseLevel_referenceNumber == td))
                         {
                             result += cvp.sequenceNumber.ToString();
                         }

@@ -23,7 +23,7 @@ namespace ZallaDor.PostLine.DataEF
         public static List<DovozDUNEv> PripojeneDUMRNList(PostLineContext context, string mrn, Guid duUUID)
         {
             List<DovozDUNEv> res = new List<DovozDUNEv>();
-            var cccp = from pd in context.Set<Models.DDovozCP.PreviousDocument>()
+            var dovozCp = from pd in context.Set<Models.DDovozCP.PreviousDocument>()
                        where (pd.type == "N740" || pd.type == "N337")
                         && pd.referenceNumber == mrn
                         && pd.goodsItemIdentifier != null
@@ -44,7 +44,7 @@ namespace ZallaDor.PostLine.DataEF
             // item, so the identifier goes to DU_goodsItemNumber; without one it refers to a
             // declaration-level item and goes to DU_declarationGoodsItemNumber. Exactly one of the
             // two is set per row.
-            res.AddRange(cccp.ToList().Select(x => new DovozDUNEv
+            res.AddRange(dovozCp.ToList().Select(x => new DovozDUNEv
             {
                 Source = "DDovozCP",
                 NEv_MRN = x.ImportOperation_MRN,

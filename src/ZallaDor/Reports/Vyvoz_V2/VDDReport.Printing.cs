@@ -225,10 +225,10 @@ namespace ZallaDor.Reports.Vyvoz_V2
 
         private void PrintDocument_BeginPrint(object sender, PrintEventArgs e)
         {
-            var objek = (sender as
+            var printDocument = (sender as
                  System.Drawing.Printing.PrintDocument);
 
-            ReportPrinterSettings = objek.PrinterSettings;
+            ReportPrinterSettings = printDocument.PrinterSettings;
         }
 
         private void xrTableCell82_PrintOnPage(object sender, PrintOnPageEventArgs e)

@@ -658,10 +658,10 @@ namespace ZallaDor.PostLine.DataEF.Validations
 The data element Declaration annotation (special mention code) - “Z81” data element requires the data element “Measures to be taken by customs authorities” with the value “FR5" in the same instance of the Goods shipment group*/
         public static ValidationResult? ValidateRN0035(string constraint, object? value, ParentInfo parent, DDovozZNH document, ValidationInfo validationInfo, string parentPath, int? parentIndex)
         {
-            var dgsfr = (string?)value;
+            var measuresCode = (string?)value;
 
             // Blank values and "FR5" pass, and any other non-blank value fails.
-            if (!(string.IsNullOrWhiteSpace(dgsfr) || dgsfr == "FR5"))
+            if (!(string.IsNullOrWhiteSpace(measuresCode) || measuresCode == "FR5"))
             {
                 return new ValidationResult
                 {
