@@ -91,14 +91,14 @@ namespace ZallaDor.Reports.DovozReport
             element = rootElement.Element("Id");
             if (element != null)
             {
-                id = (string)element.Value;
+                id = element.Value;
             }
             element = rootElement.Element("Nazev");
             if (element != null)
             {
                 // Both header methods set the same file name from Id and Nazev. Whichever runs
                 // last decides it; both give e.g. "ID 15 - Name".
-                ExportFileName = String.Format("ID {0} - {1}", id, ReportUtils.ReportUtils.RemoveFileNameForbiddenCharacters((string)element.Value));
+                ExportFileName = String.Format("ID {0} - {1}", id, ReportUtils.ReportUtils.RemoveFileNameForbiddenCharacters(element.Value));
             }
             else
             {
@@ -109,15 +109,15 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("H01")) != null)
                 {
-                    headerData.Par0 = (string)element.Value;
+                    headerData.Par0 = element.Value;
                 }
                 if ((element = headerElement.Element("H03A")) != null)
                 {
-                    headerData.Par1A = (string)element.Value;
+                    headerData.Par1A = element.Value;
                 }
                 if ((element = headerElement.Element("H03B")) != null)
                 {
-                    headerData.Par1B = (string)element.Value;
+                    headerData.Par1B = element.Value;
                 }
                 if ((element = headerElement.Element("H43")) != null)
                 {
@@ -137,33 +137,33 @@ namespace ZallaDor.Reports.DovozReport
                 }
                 if ((element = headerElement.Element("H06")) != null)
                 {
-                    headerData.Par7 = (string)element.Value;
+                    headerData.Par7 = element.Value;
                 }
                 if ((element = headerElement.Element("H09")) != null)
                 {
-                    headerData.Par15A = (string)element.Value;
+                    headerData.Par15A = element.Value;
                 }
                 // Box 11 shows the same value as box 15A.
                 headerData.Par11A = headerData.Par15A;
                 if ((element = headerElement.Element("H04")) != null)
                 {
-                    headerData.Par17A = (string)element.Value;
+                    headerData.Par17A = element.Value;
                 }
                 if ((element = headerElement.Element("H78")) != null)
                 {
-                    headerData.Par30 = (string)element.Value;
+                    headerData.Par30 = element.Value;
                 }
                 if ((element = headerElement.Element("H25")) != null)
                 {
-                    headerData.Par19 = (string)element.Value;
+                    headerData.Par19 = element.Value;
                 }
                 if ((element = headerElement.Element("H48")) != null)
                 {
-                    headerData.Par54 = (string)element.Value;
+                    headerData.Par54 = element.Value;
                 }
                 if ((element = headerElement.Element("QH57")) != null)
                 {
-                    headerData.Par12 = (string)element.Value;
+                    headerData.Par12 = element.Value;
                 }
                 if (IsPriravik)
                 {
@@ -209,7 +209,7 @@ namespace ZallaDor.Reports.DovozReport
                 {
                     if ((element = headerElement.Element("CCR02")) != null)
                     {
-                        headerData.ReferencniCislo = (string)element.Value;
+                        headerData.ReferencniCislo = element.Value;
                     }
                 }
             }
@@ -219,11 +219,11 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("TCR01")) != null)
                 {
-                    headerData.Par2Name = (string)element.Value;
+                    headerData.Par2Name = element.Value;
                 }
                 if ((element = headerElement.Element("TCR02")) != null)
                 {
-                    headerData.Par2Street = (string)element.Value;
+                    headerData.Par2Street = element.Value;
                 }
                 string streetPostNo = "";
                 if ((element = headerElement.Element("TCR03")) != null)
@@ -237,11 +237,11 @@ namespace ZallaDor.Reports.DovozReport
                 headerData.Par2PostCodeCity = streetPostNo;
                 if ((element = headerElement.Element("TCR05")) != null)
                 {
-                    headerData.Par2State = (string)element.Value;
+                    headerData.Par2State = element.Value;
                 }
                 if ((element = headerElement.Element("TCR07")) != null)
                 {
-                    headerData.Par2EORI = (string)element.Value;
+                    headerData.Par2EORI = element.Value;
                 }
             }
             // Adresa prijemce
@@ -250,16 +250,16 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("TCE01")) != null)
                 {
-                    headerData.Par8Name = (string)element.Value;
+                    headerData.Par8Name = element.Value;
                 }
                 if ((element = headerElement.Element("TCE02")) != null)
                 {
-                    headerData.Par8Street = (string)element.Value;
+                    headerData.Par8Street = element.Value;
                 }
                 string streetPostNo = "";
                 if ((element = headerElement.Element("TCE03")) != null)
                 {
-                    streetPostNo = (string)element.Value;
+                    streetPostNo = element.Value;
                 }
                 if ((element = headerElement.Element("TCE04")) != null)
                 {
@@ -268,11 +268,11 @@ namespace ZallaDor.Reports.DovozReport
                 headerData.Par8PostCodeCity = streetPostNo;
                 if ((element = headerElement.Element("TCE05")) != null)
                 {
-                    headerData.Par8State = (string)element.Value;
+                    headerData.Par8State = element.Value;
                 }
                 if ((element = headerElement.Element("TCE07")) != null)
                 {
-                    headerData.Par8EORI = (string)element.Value;
+                    headerData.Par8EORI = element.Value;
                 }
             }
 
@@ -321,7 +321,7 @@ namespace ZallaDor.Reports.DovozReport
                 headerData.Par14Row3 = streetPostNo;
                 if ((element = headerElement.Element("TDKL07")) != null)
                 {
-                    headerData.Par14EORI = (string)element.Value;
+                    headerData.Par14EORI = element.Value;
                 }
             }
             else  // 2. Pokud nemame zadaneho celniho deklaranta, tiskneme odesilatele z reprezentanta
@@ -357,7 +357,7 @@ namespace ZallaDor.Reports.DovozReport
                         streetPostNo = "";
                         if ((element = headerElement.Element("REP02N")) != null)
                         {
-                            streetPostNo = (string)element.Value;
+                            streetPostNo = element.Value;
                         }
                         if ((element = headerElement.Element("REP03N")) != null)
                         {
@@ -374,7 +374,7 @@ namespace ZallaDor.Reports.DovozReport
                         headerData.Par14Row2 = streetPostNo;
                         if ((element = headerElement.Element("REP07N")) != null)
                         {
-                            headerData.Par14EORI = (string)element.Value;
+                            headerData.Par14EORI = element.Value;
                         }
                     }
                     streetPostNo = "";
@@ -383,7 +383,7 @@ namespace ZallaDor.Reports.DovozReport
                     {
                         if ((element = headerElement.Element("TDKL07")) != null)
                         {
-                            streetPostNo = (string)element.Value;
+                            streetPostNo = element.Value;
                         }
                         if ((element = headerElement.Element("TDKL01")) != null)
                         {
@@ -434,7 +434,7 @@ namespace ZallaDor.Reports.DovozReport
                         headerData.Par14Row2 = streetPostNo;
                         if ((element = headerElement.Element("TDKL07")) != null)
                         {
-                            headerData.Par14EORI = (string)element.Value;
+                            headerData.Par14EORI = element.Value;
                         }
                     }
                     streetPostNo = "";
@@ -443,7 +443,7 @@ namespace ZallaDor.Reports.DovozReport
                     {
                         if ((element = headerElement.Element("REP07N")) != null)
                         {
-                            streetPostNo = (string)element.Value;
+                            streetPostNo = element.Value;
                         }
                         if ((element = headerElement.Element("REP01N")) != null)
                         {
@@ -476,14 +476,14 @@ namespace ZallaDor.Reports.DovozReport
                 }
                 if ((element = headerElement.Element("DOPRPR02")) != null)
                 {
-                    headerData.Par18B = (string)element.Value;
+                    headerData.Par18B = element.Value;
                 }
                 if (transportElements.Count() > 1)
                 {
                     headerElement = transportElements.Skip(1).First();
                     if ((element = headerElement.Element("DOPRPR01")) != null)
                     {
-                        headerData.Par18A = String.Format("{0} / {1}", headerData.Par18A, (string)element.Value);
+                        headerData.Par18A = String.Format("{0} / {1}", headerData.Par18A, element.Value);
                     }
                 }
             }
@@ -493,11 +493,11 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("DODP01")) != null)
                 {
-                    headerData.Par20A = (string)element.Value;
+                    headerData.Par20A = element.Value;
                 }
                 if ((element = headerElement.Element("DODP02")) != null)
                 {
-                    headerData.Par20B = (string)element.Value;
+                    headerData.Par20B = element.Value;
                 }
                 if ((element = headerElement.Element("DODP03")) != null)
                 {
@@ -514,11 +514,11 @@ namespace ZallaDor.Reports.DovozReport
                 {
                     if ((element = headerElement.Element("PDOPRH01")) != null)
                     {
-                        headerData.Par21A = (string)element.Value;
+                        headerData.Par21A = element.Value;
                     }
                     if ((element = headerElement.Element("PDOPRH02")) != null)
                     {
-                        headerData.Par21B = (string)element.Value;
+                        headerData.Par21B = element.Value;
                     }
                 }
                 if (transportElements.Count() > 1)
@@ -526,7 +526,7 @@ namespace ZallaDor.Reports.DovozReport
                     headerElement = transportElements.Skip(1).First();
                     if ((element = headerElement.Element("PDOPRH01")) != null)
                     {
-                        headerData.Par21A = String.Format("{0} / {1}", headerData.Par21A, (string)element.Value);
+                        headerData.Par21A = String.Format("{0} / {1}", headerData.Par21A, element.Value);
                     }
                 }
             }
@@ -536,7 +536,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("TRAN01")) != null)
                 {
-                    headerData.Par22A = (string)element.Value;
+                    headerData.Par22A = element.Value;
                 }
                 if ((element = headerElement.Element("TRAN02")) != null)
                 {
@@ -614,7 +614,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("POPL04")) != null)
                 {
-                    headerData.Par28A = (string)element.Value;
+                    headerData.Par28A = element.Value;
                 }
                 // Payment details are only labelled and printed when POPL04 has a value. POPL06 is
                 // appended to it after a slash.
@@ -648,7 +648,7 @@ namespace ZallaDor.Reports.DovozReport
             if (headerElement != null)
             {
                 if ((element = headerElement.Element("COE01")) != null)
-                    headerData.Par29 = (string)element.Value;
+                    headerData.Par29 = element.Value;
             }
             // pokud je to zjednoduseny procedury, tak se tam da text z COIMP
             if (IsZNH)
@@ -658,7 +658,7 @@ namespace ZallaDor.Reports.DovozReport
                 {
                     if ((element = headerElement.Element("COIMP01")) != null)
                     {
-                        headerData.Par29 = (string)element.Value;
+                        headerData.Par29 = element.Value;
                     }
                 }
             }
@@ -668,7 +668,7 @@ namespace ZallaDor.Reports.DovozReport
             if (headerElement != null)
             {
                 if ((element = headerElement.Element("POPL01")) != null)
-                    headerData.Par47E = (string)element.Value;
+                    headerData.Par47E = element.Value;
             }
 
             // Vyhrazeno pro úřední záznamy - p. 49
@@ -679,7 +679,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("RHU03")) != null)
                 {
-                    rhuValue = (string)element.Value;
+                    rhuValue = element.Value;
                 }
                 if ((element = headerElement.Element("RHU02")) != null)
                 {
@@ -695,7 +695,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("RHU02")) != null)
                 {
-                    rhuValue = (string)element.Value;
+                    rhuValue = element.Value;
                 }
                 if ((element = headerElement.Element("RHU01")) != null)
                 {
@@ -911,12 +911,12 @@ namespace ZallaDor.Reports.DovozReport
             element = rootElement.Element("Id");
             if (element != null)
             {
-                id = (string)element.Value;
+                id = element.Value;
             }
             element = rootElement.Element("Nazev");
             if (element != null)
             {
-                ExportFileName = String.Format("ID {0} - {1}", id, ReportUtils.ReportUtils.RemoveFileNameForbiddenCharacters((string)element.Value));
+                ExportFileName = String.Format("ID {0} - {1}", id, ReportUtils.ReportUtils.RemoveFileNameForbiddenCharacters(element.Value));
             }
             else
             {
@@ -927,15 +927,15 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("H01")) != null)
                 {
-                    headerData.Par0 = (string)element.Value;
+                    headerData.Par0 = element.Value;
                 }
                 if ((element = headerElement.Element("H03A")) != null)
                 {
-                    headerData.Par1A = (string)element.Value;
+                    headerData.Par1A = element.Value;
                 }
                 if ((element = headerElement.Element("H03B")) != null)
                 {
-                    headerData.Par1B = (string)element.Value;
+                    headerData.Par1B = element.Value;
                 }
                 if ((element = headerElement.Element("H43")) != null)
                 {
@@ -955,29 +955,29 @@ namespace ZallaDor.Reports.DovozReport
                 }
                 if ((element = headerElement.Element("H06")) != null)
                 {
-                    headerData.Par7 = (string)element.Value;
+                    headerData.Par7 = element.Value;
                 }
                 if ((element = headerElement.Element("H09")) != null)
                 {
-                    headerData.Par15A = (string)element.Value;
+                    headerData.Par15A = element.Value;
                 }
                 else
                     headerData.Par15A = "---";
                 if ((element = headerElement.Element("H04")) != null)
                 {
-                    headerData.Par17A = (string)element.Value;
+                    headerData.Par17A = element.Value;
                 }
                 else
                     headerData.Par17A = "---";
                 if ((element = headerElement.Element("H45")) != null)
                 {
-                    headerData.Par35 = (string)element.Value;
+                    headerData.Par35 = element.Value;
                 }
                 else
                     headerData.Par35 = "---";
                 if ((element = headerElement.Element("H25")) != null)
                 {
-                    headerData.Par19 = (string)element.Value;
+                    headerData.Par19 = element.Value;
                 }
             }
             // Adresa odesílatele
@@ -986,11 +986,11 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("TCR01")) != null)
                 {
-                    headerData.Par2Name = (string)element.Value;
+                    headerData.Par2Name = element.Value;
                 }
                 if ((element = headerElement.Element("TCR02")) != null)
                 {
-                    headerData.Par2Street = (string)element.Value;
+                    headerData.Par2Street = element.Value;
                 }
                 string streetPostNo = "";
                 if ((element = headerElement.Element("TCR03")) != null)
@@ -1004,11 +1004,11 @@ namespace ZallaDor.Reports.DovozReport
                 headerData.Par2PostCodeCity = streetPostNo;
                 if ((element = headerElement.Element("TCR05")) != null)
                 {
-                    headerData.Par2State = (string)element.Value;
+                    headerData.Par2State = element.Value;
                 }
                 if ((element = headerElement.Element("TCR07")) != null)
                 {
-                    headerData.Par2EORI = (string)element.Value;
+                    headerData.Par2EORI = element.Value;
                 }
             }
             // Adresa prijemce
@@ -1017,16 +1017,16 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("TCE01")) != null)
                 {
-                    headerData.Par8Name = (string)element.Value;
+                    headerData.Par8Name = element.Value;
                 }
                 if ((element = headerElement.Element("TCE02")) != null)
                 {
-                    headerData.Par8Street = (string)element.Value;
+                    headerData.Par8Street = element.Value;
                 }
                 string streetPostNo = "";
                 if ((element = headerElement.Element("TCE03")) != null)
                 {
-                    streetPostNo = (string)element.Value;
+                    streetPostNo = element.Value;
                 }
                 if ((element = headerElement.Element("TCE04")) != null)
                 {
@@ -1035,11 +1035,11 @@ namespace ZallaDor.Reports.DovozReport
                 headerData.Par8PostCodeCity = streetPostNo;
                 if ((element = headerElement.Element("TCE05")) != null)
                 {
-                    headerData.Par8State = (string)element.Value;
+                    headerData.Par8State = element.Value;
                 }
                 if ((element = headerElement.Element("TCE07")) != null)
                 {
-                    headerData.Par8EORI = (string)element.Value;
+                    headerData.Par8EORI = element.Value;
                 }
             }
             //Odesilatel
@@ -1066,16 +1066,16 @@ namespace ZallaDor.Reports.DovozReport
                 headerData.Par14APostCodeCity = streetPostNo;
                 if ((element = headerElement.Element("TDKL05")) != null)
                 {
-                    headerData.Par14AState = (string)element.Value;
+                    headerData.Par14AState = element.Value;
                 }
                 if ((element = headerElement.Element("TDKL07")) != null)
                 {
-                    headerData.Par14AEORI = (string)element.Value;
+                    headerData.Par14AEORI = element.Value;
                 }
                 // TDKL09, when present, overrides TDKL07 as the EORI.
                 if ((element = headerElement.Element("TDKL09")) != null)
                 {
-                    headerData.Par14AEORI = (string)element.Value;
+                    headerData.Par14AEORI = element.Value;
                 }
             }
             headerElement = rootElement.Element("REP");
@@ -1142,11 +1142,11 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("DODP01")) != null)
                 {
-                    headerData.Par20A = (string)element.Value;
+                    headerData.Par20A = element.Value;
                 }
                 if ((element = headerElement.Element("DODP02")) != null)
                 {
-                    headerData.Par20B = (string)element.Value;
+                    headerData.Par20B = element.Value;
                 }
                 if ((element = headerElement.Element("DODP03")) != null)
                 {
@@ -1159,7 +1159,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("TRAN01")) != null)
                 {
-                    headerData.Par22A = (string)element.Value;
+                    headerData.Par22A = element.Value;
                 }
                 if ((element = headerElement.Element("TRAN02")) != null)
                 {
@@ -1182,9 +1182,9 @@ namespace ZallaDor.Reports.DovozReport
             if (headerElement != null)
             {
                 if ((element = headerElement.Element("POPL01")) != null)
-                    headerData.Par47E = (string)element.Value;
+                    headerData.Par47E = element.Value;
                 if ((element = headerElement.Element("POPL02")) != null)
-                    headerData.Par47 = (string)element.Value;
+                    headerData.Par47 = element.Value;
             }
 
             //  Doklad Souhlas s přidělením URČ - box 44 A, 44 B
@@ -1238,7 +1238,7 @@ namespace ZallaDor.Reports.DovozReport
                 }
                 if ((element = headerElement.Element("QPRO02")) != null)     //prohlaseni o vraceni
                 {
-                    headerData.ParEB = (string)element.Value;
+                    headerData.ParEB = element.Value;
                 }
                 // Appends a text to the control result code. A3 reads differently when Par1A is
                 // "DE". Unknown codes stay as given.
@@ -1274,7 +1274,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = headerElement.Element("COIMP01")) != null)
                 {
-                    headerData.ParEC = (string)element.Value;
+                    headerData.ParEC = element.Value;
                 }
             }
 
@@ -1505,7 +1505,7 @@ namespace ZallaDor.Reports.DovozReport
             }
             if ((element = detailNode.Element("G04")) != null)
             {
-                detailItem.Par31A = (string)element.Value;
+                detailItem.Par31A = element.Value;
             }
             if ((element = detailNode.Element("G06")) != null)
             {
@@ -1517,7 +1517,7 @@ namespace ZallaDor.Reports.DovozReport
             }
             if ((element = detailNode.Element("G12")) != null)
             {
-                detailItem.Par36 = (string)element.Value;
+                detailItem.Par36 = element.Value;
             }
             if ((element = detailNode.Element("G13")) != null)
             {
@@ -1529,7 +1529,7 @@ namespace ZallaDor.Reports.DovozReport
             }
             if ((element = detailNode.Element("G21")) != null)
             {
-                detailItem.Par34A = (string)element.Value;
+                detailItem.Par34A = element.Value;
             }
             if ((element = detailNode.Element("G23")) != null)
             {
@@ -1542,7 +1542,7 @@ namespace ZallaDor.Reports.DovozReport
             detailItem.Par37A = tempString;
             if ((element = detailNode.Element("G25")) != null)
             {
-                detailItem.Par37B = (string)element.Value;
+                detailItem.Par37B = element.Value;
             }
             if ((element = detailNode.Element("G27")) != null)
             {
@@ -1585,7 +1585,7 @@ namespace ZallaDor.Reports.DovozReport
             tempString = "";
             if ((element = detailNode.Element("G15N")) != null)
             {
-                tempString = (string)element.Value;
+                tempString = element.Value;
             }
             if ((element = detailNode.Element("G16N")) != null)
             {
@@ -1594,7 +1594,7 @@ namespace ZallaDor.Reports.DovozReport
             detailItem.Par31D = tempString;
             if ((element = detailNode.Element("G17N")) != null)
             {
-                detailItem.Par31E = (string)element.Value;
+                detailItem.Par31E = element.Value;
             }
             // Pokud je to import NOREG, tak upravujeme box 47 - A00 prevedeme na B00
             // Hmotnost se presune z B00 do 37A, DPH se z A00 uvolni z narodni platby? a hmotnost se nacte z Q06
@@ -1720,7 +1720,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = detailElement.Element("GKV04")) != null)
                 {
-                    detailItem.Par39 = (string)element.Value;
+                    detailItem.Par39 = element.Value;
                 }
             }
             // Doklady
@@ -1730,7 +1730,7 @@ namespace ZallaDor.Reports.DovozReport
                 tempString = "";
                 if ((element = detailElement.Element("GPA03")) != null)
                 {
-                    tempString = (string)element.Value;
+                    tempString = element.Value;
                 }
                 if ((element = detailElement.Element("GPA01")) != null)
                 {
@@ -1807,7 +1807,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = detailElement.Element("GVOZ03")) != null)
                 {
-                    detailItem.Par31B = (string)element.Value;
+                    detailItem.Par31B = element.Value;
                 }
             }
             // Zboží_31
@@ -1817,7 +1817,7 @@ namespace ZallaDor.Reports.DovozReport
             {
                 if ((element = detailElement.Element("GP01")) != null)
                 {
-                    tempString = (string)element.Value;
+                    tempString = element.Value;
                 }
                 if ((element = detailElement.Element("GP05")) != null)
                 {
@@ -2091,7 +2091,7 @@ namespace ZallaDor.Reports.DovozReport
             }
             if ((element = detail2010Node.Element("G04")) != null)
             {
-                detail2010Item.Par31B = (string)element.Value;
+                detail2010Item.Par31B = element.Value;
             }
             if ((element = detail2010Node.Element("G06")) != null)
             {
@@ -2103,7 +2103,7 @@ namespace ZallaDor.Reports.DovozReport
             }
             if ((element = detail2010Node.Element("G12")) != null)
             {
-                detail2010Item.Par36 = (string)element.Value;
+                detail2010Item.Par36 = element.Value;
             }
             if ((element = detail2010Node.Element("G13")) != null)
             {
@@ -2115,7 +2115,7 @@ namespace ZallaDor.Reports.DovozReport
             }
             if ((element = detail2010Node.Element("G21")) != null)
             {
-                detail2010Item.Par34A = (string)element.Value;
+                detail2010Item.Par34A = element.Value;
             }
             if ((element = detail2010Node.Element("G23")) != null)
             {
@@ -2128,7 +2128,7 @@ namespace ZallaDor.Reports.DovozReport
             detail2010Item.Par37A = tempString;
             if ((element = detail2010Node.Element("G25")) != null)
             {
-                detail2010Item.Par37B = (string)element.Value;
+                detail2010Item.Par37B = element.Value;
             }
             if ((element = detail2010Node.Element("G27")) != null)
             {
@@ -2281,7 +2281,7 @@ namespace ZallaDor.Reports.DovozReport
                 tempString = "";
                 if ((element = detailElement.Element("GPA03")) != null)
                 {
-                    tempString = (string)element.Value;
+                    tempString = element.Value;
                 }
                 if ((element = detailElement.Element("GPA01")) != null)
                 {
