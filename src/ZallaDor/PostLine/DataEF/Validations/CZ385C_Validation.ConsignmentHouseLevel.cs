@@ -38,7 +38,7 @@ public static partial class CZ385C_Validation
       Constraints = "G0008"
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag1)
       return validationResult;
     // Indexes are 1-based and advance for every entry, blank ones included. A reported index
@@ -50,9 +50,9 @@ public static partial class CZ385C_Validation
       // Each item gets a ParentInfo that wraps the list under the incoming parent. Constraint
       // rules can then climb from a field to the item, the list, the goods item and so on up the
       // chain.
-      ValidationResult other = item.Validate(parentDataType, new ParentInfo((object) value, parent), document, elementName, parentPath, index);
+      ValidationResult other = item.Validate(parentDataType, new ParentInfo(value, parent), document, elementName, parentPath, index);
       if (!other.IsValid)
-        validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other.Errors);
+        validationResult.Errors.AddRange(other.Errors);
       ++index;
     }
     return validationResult;
@@ -79,29 +79,29 @@ public static partial class CZ385C_Validation
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // Every lookup uses a fixed key. A key missing from ValidationInfoDictionary throws
     // KeyNotFoundException instead of reporting a validation error.
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/sequenceNumber"], str, new int?(index));
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/sequenceNumber"], str, new int?(index));
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.type.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/type"], str, new int?(index));
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.type.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/type"], str, new int?(index));
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/referenceNumber"], str, new int?(index));
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/referenceNumber"], str, new int?(index));
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
-    ValidationResult other4 = value.goodsItemIdentifier.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/goodsItemIdentifier"], str, new int?(index));
+      validationResult.Errors.AddRange(other3.Errors);
+    ValidationResult other4 = value.goodsItemIdentifier.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/goodsItemIdentifier"], str, new int?(index));
     if (!other4.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other4.Errors);
-    ValidationResult other5 = value.grossMass.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/grossMass"], str, new int?(index));
+      validationResult.Errors.AddRange(other4.Errors);
+    ValidationResult other5 = value.grossMass.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/grossMass"], str, new int?(index));
     if (!other5.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other5.Errors);
-    ValidationResult other6 = value.guaranteeAmount.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/guaranteeAmount"], str, new int?(index));
+      validationResult.Errors.AddRange(other5.Errors);
+    ValidationResult other6 = value.guaranteeAmount.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/guaranteeAmount"], str, new int?(index));
     if (!other6.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other6.Errors);
+      validationResult.Errors.AddRange(other6.Errors);
     // Nested lists get the index folded into their path. For example, the second previous document
     // under goods item 3 gives ".../goodsItem[3]/previousDocument[2]/packaging".
-    ValidationResult listWithOwnIndexer = value.packaging.ValidateList(value, new ParentInfo((object) value, parent), document, "packaging", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer = value.packaging.ValidateList(value, new ParentInfo(value, parent), document, "packaging", $"{str}[{index}]");
     if (!listWithOwnIndexer.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer.Errors);
+      validationResult.Errors.AddRange(listWithOwnIndexer.Errors);
     return validationResult;
   }
 
@@ -145,15 +145,15 @@ public static partial class CZ385C_Validation
       Constraints = (string) null
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag)
       return validationResult;
     int index = 1;
     foreach (additionalReference item in value)
     {
-      ValidationResult other = item.Validate(parentDataType, new ParentInfo((object) value, parent), document, elementName, parentPath, index);
+      ValidationResult other = item.Validate(parentDataType, new ParentInfo(value, parent), document, elementName, parentPath, index);
       if (!other.IsValid)
-        validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other.Errors);
+        validationResult.Errors.AddRange(other.Errors);
       ++index;
     }
     return validationResult;
@@ -176,15 +176,15 @@ public static partial class CZ385C_Validation
     if (!value.ValidateIsUsed())
       return validationResult;
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/sequenceNumber"], str, new int?(index));
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/sequenceNumber"], str, new int?(index));
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.type.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/type"], str, new int?(index));
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.type.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/type"], str, new int?(index));
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/referenceNumber"], str, new int?(index));
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/referenceNumber"], str, new int?(index));
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
+      validationResult.Errors.AddRange(other3.Errors);
     return validationResult;
   }
 
@@ -228,15 +228,15 @@ public static partial class CZ385C_Validation
       Constraints = (string) null
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag)
       return validationResult;
     int index = 1;
     foreach (additionalInformation item in value)
     {
-      ValidationResult other = item.Validate(parentDataType, new ParentInfo((object) value, parent), document, elementName, parentPath, index);
+      ValidationResult other = item.Validate(parentDataType, new ParentInfo(value, parent), document, elementName, parentPath, index);
       if (!other.IsValid)
-        validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other.Errors);
+        validationResult.Errors.AddRange(other.Errors);
       ++index;
     }
     return validationResult;
@@ -259,15 +259,15 @@ public static partial class CZ385C_Validation
     if (!value.ValidateIsUsed())
       return validationResult;
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/sequenceNumber"], str, new int?(index));
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/sequenceNumber"], str, new int?(index));
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.code.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/code"], str, new int?(index));
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.code.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/code"], str, new int?(index));
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult other3 = value.text.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/text"], str, new int?(index));
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult other3 = value.text.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/text"], str, new int?(index));
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
+      validationResult.Errors.AddRange(other3.Errors);
     return validationResult;
   }
 
@@ -295,15 +295,15 @@ public static partial class CZ385C_Validation
       Constraints = (string) null
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag)
       return validationResult;
     int index = 1;
     foreach (additionalSupplyChainActor item in value)
     {
-      ValidationResult other = item.Validate(parentDataType, new ParentInfo((object) value, parent), document, elementName, parentPath, index);
+      ValidationResult other = item.Validate(parentDataType, new ParentInfo(value, parent), document, elementName, parentPath, index);
       if (!other.IsValid)
-        validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other.Errors);
+        validationResult.Errors.AddRange(other.Errors);
       ++index;
     }
     return validationResult;
@@ -326,15 +326,15 @@ public static partial class CZ385C_Validation
     if (!value.ValidateIsUsed())
       return validationResult;
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/sequenceNumber"], str, new int?(index));
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/sequenceNumber"], str, new int?(index));
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.identificationNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/identificationNumber"], str, new int?(index));
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/identificationNumber"], str, new int?(index));
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult other3 = value.role.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/role"], str, new int?(index));
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult other3 = value.role.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/role"], str, new int?(index));
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
+      validationResult.Errors.AddRange(other3.Errors);
     return validationResult;
   }
 
@@ -358,7 +358,7 @@ public static partial class CZ385C_Validation
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // The value passed is null and the ParentInfo has no outer parent. The constraint sees only
     // the owning consignment as context, not the chain the caller passed in.
-    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, null), document, new ValidationInfo()
+    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo(value, null), document, new ValidationInfo()
     {
       ElementName = "consignee",
       ValidationType = "consignee",
@@ -367,28 +367,28 @@ public static partial class CZ385C_Validation
       Constraints = (string) null
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag)
       return validationResult;
     // Scalar fields are checked without an index because the party occurs once. Their paths end at
     // ".../consignee/<field>".
-    ValidationResult other1 = value.consignee_name.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/name"], str);
+    ValidationResult other1 = value.consignee_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/name"], str);
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.consignee_identificationNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/identificationNumber"], str);
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.consignee_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/identificationNumber"], str);
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult other3 = value.consignee_typeOfPerson.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/typeOfPerson"], str);
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult other3 = value.consignee_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/typeOfPerson"], str);
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
+      validationResult.Errors.AddRange(other3.Errors);
     // The address is passed as the group name "consignee_address", and the callee reduces it to
     // the "address" step under the consignee path.
-    ValidationResult other4 = value.Validateconsignee_address(new ParentInfo((object) value, parent), document, "consignee_address", str ?? "");
+    ValidationResult other4 = value.Validateconsignee_address(new ParentInfo(value, parent), document, "consignee_address", str ?? "");
     if (!other4.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other4.Errors);
-    ValidationResult other5 = value.consignee_communication.ValidateList(value, new ParentInfo((object) value, parent), document, "consignee_communication", str ?? "");
+      validationResult.Errors.AddRange(other4.Errors);
+    ValidationResult other5 = value.consignee_communication.ValidateList(value, new ParentInfo(value, parent), document, "consignee_communication", str ?? "");
     if (!other5.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other5.Errors);
+      validationResult.Errors.AddRange(other5.Errors);
     return validationResult;
   }
 
@@ -422,15 +422,15 @@ public static partial class CZ385C_Validation
       Constraints = (string) null
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag)
       return validationResult;
     int index = 1;
     foreach (goodsItem item in value)
     {
-      ValidationResult other = item.Validate(parentDataType, new ParentInfo((object) value, parent), document, elementName, parentPath, index);
+      ValidationResult other = item.Validate(parentDataType, new ParentInfo(value, parent), document, elementName, parentPath, index);
       if (!other.IsValid)
-        validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other.Errors);
+        validationResult.Errors.AddRange(other.Errors);
       ++index;
     }
     return validationResult;
@@ -456,41 +456,41 @@ public static partial class CZ385C_Validation
     // The bare str is used for this item's own fields, while nested groups get "str[index]". For
     // example, item 2 gives ".../goodsItem[2]/commodity".
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.goodsItemNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/goodsItemNumber"], str, new int?(index));
+    ValidationResult other1 = value.goodsItemNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/goodsItemNumber"], str, new int?(index));
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.declarationGoodsItemNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/declarationGoodsItemNumber"], str, new int?(index));
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.declarationGoodsItemNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/declarationGoodsItemNumber"], str, new int?(index));
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult listWithOwnIndexer1 = value.additionalInformation.ValidateList(value, new ParentInfo((object) value, parent), document, "additionalInformation", $"{str}[{index}]");
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult listWithOwnIndexer1 = value.additionalInformation.ValidateList(value, new ParentInfo(value, parent), document, "additionalInformation", $"{str}[{index}]");
     if (!listWithOwnIndexer1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer1.Errors);
-    ValidationResult listWithOwnIndexer2 = value.additionalSupplyChainActor.ValidateList(value, new ParentInfo((object) value, parent), document, "additionalSupplyChainActor", $"{str}[{index}]");
+      validationResult.Errors.AddRange(listWithOwnIndexer1.Errors);
+    ValidationResult listWithOwnIndexer2 = value.additionalSupplyChainActor.ValidateList(value, new ParentInfo(value, parent), document, "additionalSupplyChainActor", $"{str}[{index}]");
     if (!listWithOwnIndexer2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer2.Errors);
+      validationResult.Errors.AddRange(listWithOwnIndexer2.Errors);
     // Commodity and weight are single groups on the goods item, not lists. They are validated on
     // the item itself with the indexed path.
-    ValidationResult other3 = value.Validatecommodity(new ParentInfo((object) value, parent), document, "commodity", $"{str}[{index}]");
+    ValidationResult other3 = value.Validatecommodity(new ParentInfo(value, parent), document, "commodity", $"{str}[{index}]");
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
-    ValidationResult other4 = value.Validateweight(new ParentInfo((object) value, parent), document, "weight", $"{str}[{index}]");
+      validationResult.Errors.AddRange(other3.Errors);
+    ValidationResult other4 = value.Validateweight(new ParentInfo(value, parent), document, "weight", $"{str}[{index}]");
     if (!other4.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other4.Errors);
-    ValidationResult listWithOwnIndexer3 = value.packaging.ValidateList(value, new ParentInfo((object) value, parent), document, "packaging", $"{str}[{index}]");
+      validationResult.Errors.AddRange(other4.Errors);
+    ValidationResult listWithOwnIndexer3 = value.packaging.ValidateList(value, new ParentInfo(value, parent), document, "packaging", $"{str}[{index}]");
     if (!listWithOwnIndexer3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer3.Errors);
-    ValidationResult listWithOwnIndexer4 = value.supportingDocuments.ValidateList(value, new ParentInfo((object) value, parent), document, "supportingDocuments", $"{str}[{index}]");
+      validationResult.Errors.AddRange(listWithOwnIndexer3.Errors);
+    ValidationResult listWithOwnIndexer4 = value.supportingDocuments.ValidateList(value, new ParentInfo(value, parent), document, "supportingDocuments", $"{str}[{index}]");
     if (!listWithOwnIndexer4.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer4.Errors);
-    ValidationResult listWithOwnIndexer5 = value.transportEquipment.ValidateList(value, new ParentInfo((object) value, parent), document, "transportEquipment", $"{str}[{index}]");
+      validationResult.Errors.AddRange(listWithOwnIndexer4.Errors);
+    ValidationResult listWithOwnIndexer5 = value.transportEquipment.ValidateList(value, new ParentInfo(value, parent), document, "transportEquipment", $"{str}[{index}]");
     if (!listWithOwnIndexer5.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer5.Errors);
-    ValidationResult listWithOwnIndexer6 = value.previousDocument.ValidateList(value, new ParentInfo((object) value, parent), document, "previousDocument", $"{str}[{index}]");
+      validationResult.Errors.AddRange(listWithOwnIndexer5.Errors);
+    ValidationResult listWithOwnIndexer6 = value.previousDocument.ValidateList(value, new ParentInfo(value, parent), document, "previousDocument", $"{str}[{index}]");
     if (!listWithOwnIndexer6.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer6.Errors);
-    ValidationResult listWithOwnIndexer7 = value.additionalReference.ValidateList(value, new ParentInfo((object) value, parent), document, "additionalReference", $"{str}[{index}]");
+      validationResult.Errors.AddRange(listWithOwnIndexer6.Errors);
+    ValidationResult listWithOwnIndexer7 = value.additionalReference.ValidateList(value, new ParentInfo(value, parent), document, "additionalReference", $"{str}[{index}]");
     if (!listWithOwnIndexer7.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) listWithOwnIndexer7.Errors);
+      validationResult.Errors.AddRange(listWithOwnIndexer7.Errors);
     return validationResult;
   }
 
@@ -510,7 +510,7 @@ public static partial class CZ385C_Validation
     // consignor would therefore be reported there, not by the field checks.
     bool flag = value.ValidateconsignorIsUsed();
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, null), document, new ValidationInfo()
+    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo(value, null), document, new ValidationInfo()
     {
       ElementName = "consignor",
       ValidationType = "consignor",
@@ -519,24 +519,24 @@ public static partial class CZ385C_Validation
       Constraints = (string) null
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag)
       return validationResult;
-    ValidationResult other1 = value.consignor_name.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/name"], str);
+    ValidationResult other1 = value.consignor_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/name"], str);
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.consignor_identificationNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/identificationNumber"], str);
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.consignor_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/identificationNumber"], str);
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult other3 = value.consignor_typeOfPerson.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/typeOfPerson"], str);
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult other3 = value.consignor_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/typeOfPerson"], str);
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
-    ValidationResult other4 = value.Validateconsignor_address(new ParentInfo((object) value, parent), document, "consignor_address", str ?? "");
+      validationResult.Errors.AddRange(other3.Errors);
+    ValidationResult other4 = value.Validateconsignor_address(new ParentInfo(value, parent), document, "consignor_address", str ?? "");
     if (!other4.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other4.Errors);
-    ValidationResult other5 = value.consignor_communication.ValidateList(value, new ParentInfo((object) value, parent), document, "consignor_communication", str ?? "");
+      validationResult.Errors.AddRange(other4.Errors);
+    ValidationResult other5 = value.consignor_communication.ValidateList(value, new ParentInfo(value, parent), document, "consignor_communication", str ?? "");
     if (!other5.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other5.Errors);
+      validationResult.Errors.AddRange(other5.Errors);
     return validationResult;
   }
 
@@ -562,7 +562,7 @@ public static partial class CZ385C_Validation
     string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // As with the other parties, the constraint context is the consignment alone. A rule that
     // needs the outer document gets it through the document argument.
-    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo((object) value, null), document, new ValidationInfo()
+    ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo(value, null), document, new ValidationInfo()
     {
       ElementName = "notifyParty",
       ValidationType = "notifyParty",
@@ -571,24 +571,24 @@ public static partial class CZ385C_Validation
       Constraints = (string) null
     }, parentPath);
     if (constraints != null)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) constraints.Errors);
+      validationResult.Errors.AddRange(constraints.Errors);
     if (!flag)
       return validationResult;
-    ValidationResult other1 = value.notifyParty_name.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/name"], str);
+    ValidationResult other1 = value.notifyParty_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/name"], str);
     if (!other1.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other1.Errors);
-    ValidationResult other2 = value.notifyParty_identificationNumber.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/identificationNumber"], str);
+      validationResult.Errors.AddRange(other1.Errors);
+    ValidationResult other2 = value.notifyParty_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/identificationNumber"], str);
     if (!other2.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other2.Errors);
-    ValidationResult other3 = value.notifyParty_typeOfPerson.Validate(new ParentInfo((object) value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/typeOfPerson"], str);
+      validationResult.Errors.AddRange(other2.Errors);
+    ValidationResult other3 = value.notifyParty_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/typeOfPerson"], str);
     if (!other3.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other3.Errors);
-    ValidationResult other4 = value.ValidatenotifyParty_address(new ParentInfo((object) value, parent), document, "notifyParty_address", str ?? "");
+      validationResult.Errors.AddRange(other3.Errors);
+    ValidationResult other4 = value.ValidatenotifyParty_address(new ParentInfo(value, parent), document, "notifyParty_address", str ?? "");
     if (!other4.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other4.Errors);
-    ValidationResult other5 = value.notifyParty_communication.ValidateList(value, new ParentInfo((object) value, parent), document, "notifyParty_communication", str ?? "");
+      validationResult.Errors.AddRange(other4.Errors);
+    ValidationResult other5 = value.notifyParty_communication.ValidateList(value, new ParentInfo(value, parent), document, "notifyParty_communication", str ?? "");
     if (!other5.IsValid)
-      validationResult.Errors.AddRange((IEnumerable<ValidationFailure>) other5.Errors);
+      validationResult.Errors.AddRange(other5.Errors);
     return validationResult;
   }
 
