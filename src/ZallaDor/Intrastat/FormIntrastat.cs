@@ -396,10 +396,10 @@ namespace ZallaDor.Intrastat
 		private string GetPopis()
 		{
 			string result = "";
-			switch ((string)(gcTyp.SelectedValue as string))
+			switch (gcTyp.SelectedValue as string)
 			{
 			case "P":
-				switch ((string)(gcDruh.SelectedValue as string))
+				switch (gcDruh.SelectedValue as string)
 				{
 				case "N":
 					return "PŘIJETÍ negativní";
@@ -413,7 +413,7 @@ namespace ZallaDor.Intrastat
 					return "PŘIJETÍ";
 				}
 			case "O":
-				switch ((string)(gcDruh.SelectedValue as string))
+				switch (gcDruh.SelectedValue as string)
 				{
 				case "N":
 					return "ODESLÁNÍ negativní";

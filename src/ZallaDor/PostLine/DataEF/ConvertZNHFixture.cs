@@ -164,7 +164,7 @@ namespace ZallaDor.PostLine.DataEF
         {
             // Boxed into an object variable because VlozDoklad takes the document by ref as
             // object.
-            object doklad = (object)CreateFullSample();
+            object doklad = CreateFullSample();
             return db.VlozDoklad(ref doklad, TypDokladu.DovoznacleniZNH).Id;
         }
     }

@@ -175,7 +175,7 @@ namespace ZallaDor.PostLine.DataEF
                         // When Metadata_ZpetnyVystup is null or false, the exit template CZ507C is
                         // used. Only true selects the export template CZ515C. The flag itself is
                         // copied across below.
-                        var ctx = ((originalVVystup.Metadata_ZpetnyVystup == null || originalVVystup.Metadata_ZpetnyVystup == (bool)false) ? "E_ARR_EXT_CZ507C" : "E_EXP_DAT_CZ515C");
+                        var ctx = ((originalVVystup.Metadata_ZpetnyVystup == null || originalVVystup.Metadata_ZpetnyVystup == false) ? "E_ARR_EXT_CZ507C" : "E_EXP_DAT_CZ515C");
                         var vvystup = Extensions.TransformExtension.Transform(crn, ctx).VVystupFromXml();
                         vvystup.ID = 0;
                         vvystup.Metadata_Stav = 1;

@@ -38,7 +38,7 @@ namespace ZallaDor.Reports.TranzitJSDReport
                 Par8State = Pole(root, "TCE", "TCE05"),
                 Par8EORI = Pole(root, "TCE", "TCE07"),
                 Par5 = items.Count,
-                Par6 = root.Elements("G").Elements("GP").Sum(p => (int?)ReportUtils.ParseInt(Pole(p, "GP04")) ?? 0),
+                Par6 = root.Elements("G").Elements("GP").Sum(p => ReportUtils.ParseInt(Pole(p, "GP04")) ?? 0),
                 Par15A = zemeOdeslani,
                 Par17A = zemeUrceni,
                 Par50Name = Pole(root, "PAT", "PAT02"),

@@ -30,8 +30,8 @@ namespace ZallaDor.PostLine.DataEF.Validations
                 // The N830 condition is checked first and takes priority. A reduced dataset
                 // indicator cannot forbid the value on a house consignment that has an N830
                 // previous document.
-                if (ValidateIsUsed(document.Consignment_HouseConsignment[(int)index].PreviousDocument) &&
-                    document.Consignment_HouseConsignment[(int)index].PreviousDocument.Any(a => a.type == "N830"))
+                if (ValidateIsUsed(document.Consignment_HouseConsignment[index].PreviousDocument) &&
+                    document.Consignment_HouseConsignment[index].PreviousDocument.Any(a => a.type == "N830"))
                 {
                     // With an N830 previous document present, the value must be filled.
                     result = localValue != null;
