@@ -157,7 +157,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                             // This is assigned again for each item rather than appended, so the
                             // row shows the requested and additional procedure of the last goods
                             // item only. For example, "10" and "00" give "1000".
-                            rezim = goodsItem.Procedure_requestedProcedure != null ? goodsItem.Procedure_requestedProcedure.ToString() : "";
+                            rezim = goodsItem.Procedure_requestedProcedure != null ? goodsItem.Procedure_requestedProcedure : "";
                             rezim += goodsItem.Procedure_AdditionalProcedure != null ? goodsItem.Procedure_AdditionalProcedure.ToString() : "";
                         }
 
@@ -166,7 +166,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                         dataRow[dcH09] = vVyzov.GoodsShipment_countryOfExport != null ? vVyzov.GoodsShipment_countryOfExport : "";
                         dataRow[dcG23G24] = rezim;
                         dataRow[dcTCR01] = vVyzov.GoodsShipment_Consignment_Consignor_name != null ? vVyzov.GoodsShipment_Consignment_Consignor_name : "";
-                        dataRow[dcTCE01] = vVyzov.GoodsShipment_Consignment_Consignee_name != null ? vVyzov.GoodsShipment_Consignment_Consignee_name.ToString() : "";
+                        dataRow[dcTCE01] = vVyzov.GoodsShipment_Consignment_Consignee_name != null ? vVyzov.GoodsShipment_Consignment_Consignee_name : "";
                         dataRow[dcH06] = vVyzov.GoodsShipment_Consignment_referenceNumberUCR != null ? vVyzov.GoodsShipment_Consignment_referenceNumberUCR : "";
                         dataRow[dcPoznamka] = vVyzov.Metadata_Poznamka != null ? vVyzov.Metadata_Poznamka : "";
                         // Export rows show 0 when the item count is missing, while transit rows
