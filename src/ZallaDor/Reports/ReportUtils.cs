@@ -263,8 +263,7 @@ namespace ZallaDor.Reports
             // Builds a character class from every character that is not allowed in file names and
             // replaces each one with an underscore, e.g. "a:b" becomes "a_b".
             Regex regex = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()))), RegexOptions.Compiled);
-            string res = regex.Replace(path, "_");
-            return res;
+            return regex.Replace(path, "_");
         }
 
     }
