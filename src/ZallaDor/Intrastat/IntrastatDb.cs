@@ -369,8 +369,8 @@ namespace ZallaDor.Intrastat
             rowCounter = 0;
             // rowChanged is the total for progress display, and rowCounter advances in
             // da_P_RowUpdated.
-            DataTable ddd = dtIS_P.GetChanges();
-            if (ddd != null) rowChanged = ddd.Rows.Count;
+            DataTable changes = dtIS_P.GetChanges();
+            if (changes != null) rowChanged = changes.Rows.Count;
             daP.Update(dtIS_P);
             t.Commit();
             cn.Close();
