@@ -140,7 +140,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                         var dataRow = dtData.NewRow();
 
                         decimal netMass = 0;
-                        decimal celMna = 0;
+                        decimal statistickaHodnota = 0;
                         var rezim = "";
                         // Null measures and values count as zero. A document with no goods items
                         // gets 0 net mass and 0 value rather than an empty cell.
@@ -150,7 +150,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                                 ? goodsItem.Commodity_GoodsMeasure_netMass.Value
                                 : decimal.Zero;
 
-                            celMna += goodsItem.statisticalValue.HasValue
+                            statistickaHodnota += goodsItem.statisticalValue.HasValue
                                 ? goodsItem.statisticalValue.Value
                                 : decimal.Zero;
 
@@ -176,7 +176,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                         dataRow[dcG08] = netMass;
                         // For exports dcG27 holds the summed statistical value, and dcG38 stays
                         // empty.
-                        dataRow[dcG27] = celMna;
+                        dataRow[dcG27] = statistickaHodnota;
                         dataRow[dcInfo] = vVyzov.Metadata_Info != null ? vVyzov.Metadata_Info : "";
                         dataRow[dcInfo2] = vVyzov.Metadata_Info2 != null ? vVyzov.Metadata_Info2 : "";
                         dataRow[dcDODP01] = vVyzov.GoodsShipment_DeliveryTerms_incotermCode != null ? vVyzov.GoodsShipment_DeliveryTerms_incotermCode : "";
@@ -251,7 +251,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                         var dataRow = dtData.NewRow();
 
                         decimal netMass = 0;
-                        decimal celnaMena = 0;
+                        decimal celniHodnota = 0;
                         var rezim = "";
                         // Net mass and customs value are summed over every item of every house
                         // consignment. Missing values count as zero.
@@ -263,7 +263,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                                     ? consignmentItem.Commodity_GoodsMeasure_netMass.Value
                                     : decimal.Zero;
 
-                                celnaMena += consignmentItem.Metadata_CelniHodnota.HasValue
+                                celniHodnota += consignmentItem.Metadata_CelniHodnota.HasValue
                                     ? consignmentItem.Metadata_CelniHodnota.Value
                                     : decimal.Zero;
 
@@ -304,7 +304,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
                         // For transit rows dcG27 holds the guarantee total and dcG38 the customs
                         // value, matching the "Výše zajištění" and "Celní hodnota" headers.
                         dataRow[dcG27] = zajisteni;
-                        dataRow[dcG38] = celnaMena;
+                        dataRow[dcG38] = celniHodnota;
                         dataRow[dcInfo] = tcp.Metadata_Info != null ? tcp.Metadata_Info : "";
                         dataRow[dcInfo2] = tcp.Metadata_Info2 != null ? tcp.Metadata_Info2 : "";
                         // The status is stored as text, so an empty string and a missing status
