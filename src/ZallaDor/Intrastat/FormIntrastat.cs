@@ -1106,8 +1106,7 @@ namespace ZallaDor.Intrastat
 			decimal d = 0m;
 			decimal d2 = 0m;
 			decimal d3 = 0m;
-			DataRow[] array2 = array;
-			foreach (DataRow dataRow in array2)
+			foreach (DataRow dataRow in array)
 			{
 				decimal result = 0m;
 				if (dataRow["fakt"] != DBNull.Value)

@@ -260,8 +260,7 @@ namespace ZallaDor.Reports.ReportDokladyV2Seznam
     /// </summary>
     private void xrLabel_DocumentCount_BeforePrint(object sender, PrintEventArgs e)
     {
-      XRLabel sender2 = xrLabel_DocumentCount;
-      sender2.Text = sender2.Text + string.Format("{0}", _count);
+      xrLabel_DocumentCount.Text = xrLabel_DocumentCount.Text + string.Format("{0}", _count);
     }
 
     #region Konstruktor, Dispose
