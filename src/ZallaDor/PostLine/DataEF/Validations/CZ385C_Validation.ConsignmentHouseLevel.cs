@@ -25,8 +25,8 @@ public static partial class CZ385C_Validation
     ValidationResult validationResult = new ValidationResult();
     // ValidateIsUsed enumerates the list, so the list must not be null; a null list throws before
     // any error is gathered.
-    bool flag1 = value.ValidateIsUsed();
-    string str = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
+    bool isUsed = value.ValidateIsUsed();
+    string path = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
     // Constraints get the list itself and the incoming parentPath, not the path that includes the
     // element name, so list-level failures are reported against the owning goods item.
     ValidationResult constraints = value.CheckConstraints(parent, document, new ValidationInfo()
@@ -39,7 +39,7 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag1)
+    if (!isUsed)
       return validationResult;
     // Indexes are 1-based and advance for every entry, blank ones included. A reported index
     // therefore always matches the entry's position in the list, even when earlier entries were
@@ -76,30 +76,30 @@ public static partial class CZ385C_Validation
       return validationResult;
     // The segment after the last "_" becomes the path step; "previousDocument" has no "_" and is
     // used whole. The item index is not in this path and is passed separately to each field check.
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // Every lookup uses a fixed key. A key missing from ValidationInfoDictionary throws
     // KeyNotFoundException instead of reporting a validation error.
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/sequenceNumber"], str, new int?(index));
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/sequenceNumber"], path, new int?(index));
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.type.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/type"], str, new int?(index));
+    ValidationResult other2 = value.type.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/type"], path, new int?(index));
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/referenceNumber"], str, new int?(index));
+    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/referenceNumber"], path, new int?(index));
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
-    ValidationResult other4 = value.goodsItemIdentifier.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/goodsItemIdentifier"], str, new int?(index));
+    ValidationResult other4 = value.goodsItemIdentifier.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/goodsItemIdentifier"], path, new int?(index));
     if (!other4.IsValid)
       validationResult.Errors.AddRange(other4.Errors);
-    ValidationResult other5 = value.grossMass.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/grossMass"], str, new int?(index));
+    ValidationResult other5 = value.grossMass.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/grossMass"], path, new int?(index));
     if (!other5.IsValid)
       validationResult.Errors.AddRange(other5.Errors);
-    ValidationResult other6 = value.guaranteeAmount.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/guaranteeAmount"], str, new int?(index));
+    ValidationResult other6 = value.guaranteeAmount.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/previousDocument/guaranteeAmount"], path, new int?(index));
     if (!other6.IsValid)
       validationResult.Errors.AddRange(other6.Errors);
     // Nested lists get the index folded into their path. For example, the second previous document
     // under goods item 3 gives ".../goodsItem[3]/previousDocument[2]/packaging".
-    ValidationResult listWithOwnIndexer = value.packaging.ValidateList(value, new ParentInfo(value, parent), document, "packaging", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer = value.packaging.ValidateList(value, new ParentInfo(value, parent), document, "packaging", $"{path}[{index}]");
     if (!listWithOwnIndexer.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer.Errors);
     return validationResult;
@@ -134,8 +134,8 @@ public static partial class CZ385C_Validation
     string parentPath)
   {
     ValidationResult validationResult = new ValidationResult();
-    bool flag = value.ValidateIsUsed();
-    string str = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
+    bool isUsed = value.ValidateIsUsed();
+    string path = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
     ValidationResult constraints = value.CheckConstraints(parent, document, new ValidationInfo()
     {
       ElementName = "additionalReference",
@@ -146,7 +146,7 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag)
+    if (!isUsed)
       return validationResult;
     int index = 1;
     foreach (additionalReference item in value)
@@ -175,14 +175,14 @@ public static partial class CZ385C_Validation
     ValidationResult validationResult = new ValidationResult();
     if (!value.ValidateIsUsed())
       return validationResult;
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/sequenceNumber"], str, new int?(index));
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/sequenceNumber"], path, new int?(index));
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.type.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/type"], str, new int?(index));
+    ValidationResult other2 = value.type.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/type"], path, new int?(index));
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/referenceNumber"], str, new int?(index));
+    ValidationResult other3 = value.referenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/goodsItem/additionalReference/referenceNumber"], path, new int?(index));
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
     return validationResult;
@@ -217,8 +217,8 @@ public static partial class CZ385C_Validation
     string parentPath)
   {
     ValidationResult validationResult = new ValidationResult();
-    bool flag = value.ValidateIsUsed();
-    string str = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
+    bool isUsed = value.ValidateIsUsed();
+    string path = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
     ValidationResult constraints = value.CheckConstraints(parent, document, new ValidationInfo()
     {
       ElementName = "additionalInformation",
@@ -229,7 +229,7 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag)
+    if (!isUsed)
       return validationResult;
     int index = 1;
     foreach (additionalInformation item in value)
@@ -258,14 +258,14 @@ public static partial class CZ385C_Validation
     ValidationResult validationResult = new ValidationResult();
     if (!value.ValidateIsUsed())
       return validationResult;
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/sequenceNumber"], str, new int?(index));
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/sequenceNumber"], path, new int?(index));
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.code.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/code"], str, new int?(index));
+    ValidationResult other2 = value.code.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/code"], path, new int?(index));
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult other3 = value.text.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/text"], str, new int?(index));
+    ValidationResult other3 = value.text.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalInformation/text"], path, new int?(index));
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
     return validationResult;
@@ -284,8 +284,8 @@ public static partial class CZ385C_Validation
     string parentPath)
   {
     ValidationResult validationResult = new ValidationResult();
-    bool flag = value.ValidateIsUsed();
-    string str = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
+    bool isUsed = value.ValidateIsUsed();
+    string path = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
     ValidationResult constraints = value.CheckConstraints(parent, document, new ValidationInfo()
     {
       ElementName = "additionalSupplyChainActor",
@@ -296,7 +296,7 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag)
+    if (!isUsed)
       return validationResult;
     int index = 1;
     foreach (additionalSupplyChainActor item in value)
@@ -325,14 +325,14 @@ public static partial class CZ385C_Validation
     ValidationResult validationResult = new ValidationResult();
     if (!value.ValidateIsUsed())
       return validationResult;
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/sequenceNumber"], str, new int?(index));
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    ValidationResult other1 = value.sequenceNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/sequenceNumber"], path, new int?(index));
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/identificationNumber"], str, new int?(index));
+    ValidationResult other2 = value.identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/identificationNumber"], path, new int?(index));
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult other3 = value.role.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/role"], str, new int?(index));
+    ValidationResult other3 = value.role.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/additionalSupplyChainActor/role"], path, new int?(index));
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
     return validationResult;
@@ -352,10 +352,10 @@ public static partial class CZ385C_Validation
     ValidationResult validationResult = new ValidationResult();
     // The "is used" test runs before the constraint check, but the result is only applied after
     // it, so constraints are always reported.
-    bool flag = value.ValidateconsigneeIsUsed();
+    bool isUsed = value.ValidateconsigneeIsUsed();
     // "consignee" contains no "_", so the path step is the name as given, for example
     // ".../consignmentHouseLevel/consignee".
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // The value passed is null and the ParentInfo has no outer parent. The constraint sees only
     // the owning consignment as context, not the chain the caller passed in.
     ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo(value, null), document, new ValidationInfo()
@@ -368,25 +368,25 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag)
+    if (!isUsed)
       return validationResult;
     // Scalar fields are checked without an index because the party occurs once. Their paths end at
     // ".../consignee/<field>".
-    ValidationResult other1 = value.consignee_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/name"], str);
+    ValidationResult other1 = value.consignee_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/name"], path);
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.consignee_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/identificationNumber"], str);
+    ValidationResult other2 = value.consignee_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/identificationNumber"], path);
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult other3 = value.consignee_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/typeOfPerson"], str);
+    ValidationResult other3 = value.consignee_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignee/typeOfPerson"], path);
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
     // The address is passed as the group name "consignee_address", and the callee reduces it to
     // the "address" step under the consignee path.
-    ValidationResult other4 = value.Validateconsignee_address(new ParentInfo(value, parent), document, "consignee_address", str ?? "");
+    ValidationResult other4 = value.Validateconsignee_address(new ParentInfo(value, parent), document, "consignee_address", path ?? "");
     if (!other4.IsValid)
       validationResult.Errors.AddRange(other4.Errors);
-    ValidationResult other5 = value.consignee_communication.ValidateList(value, new ParentInfo(value, parent), document, "consignee_communication", str ?? "");
+    ValidationResult other5 = value.consignee_communication.ValidateList(value, new ParentInfo(value, parent), document, "consignee_communication", path ?? "");
     if (!other5.IsValid)
       validationResult.Errors.AddRange(other5.Errors);
     return validationResult;
@@ -411,8 +411,8 @@ public static partial class CZ385C_Validation
     string parentPath)
   {
     ValidationResult validationResult = new ValidationResult();
-    bool flag = value.ValidateIsUsed();
-    string str = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
+    bool isUsed = value.ValidateIsUsed();
+    string path = $"{parentPath}/{elementName.ExtractSubstringAfterLastDelimiter("_")}";
     ValidationResult constraints = value.CheckConstraints(parent, document, new ValidationInfo()
     {
       ElementName = "goodsItem",
@@ -423,7 +423,7 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag)
+    if (!isUsed)
       return validationResult;
     int index = 1;
     foreach (goodsItem item in value)
@@ -453,42 +453,42 @@ public static partial class CZ385C_Validation
     ValidationResult validationResult = new ValidationResult();
     if (!value.ValidateIsUsed())
       return validationResult;
-    // The bare str is used for this item's own fields, while nested groups get "str[index]". For
+    // The bare path is used for this item's own fields, while nested groups get "path[index]". For
     // example, item 2 gives ".../goodsItem[2]/commodity".
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
-    ValidationResult other1 = value.goodsItemNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/goodsItemNumber"], str, new int?(index));
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    ValidationResult other1 = value.goodsItemNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/goodsItemNumber"], path, new int?(index));
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.declarationGoodsItemNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/declarationGoodsItemNumber"], str, new int?(index));
+    ValidationResult other2 = value.declarationGoodsItemNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/goodsItem/declarationGoodsItemNumber"], path, new int?(index));
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult listWithOwnIndexer1 = value.additionalInformation.ValidateList(value, new ParentInfo(value, parent), document, "additionalInformation", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer1 = value.additionalInformation.ValidateList(value, new ParentInfo(value, parent), document, "additionalInformation", $"{path}[{index}]");
     if (!listWithOwnIndexer1.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer1.Errors);
-    ValidationResult listWithOwnIndexer2 = value.additionalSupplyChainActor.ValidateList(value, new ParentInfo(value, parent), document, "additionalSupplyChainActor", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer2 = value.additionalSupplyChainActor.ValidateList(value, new ParentInfo(value, parent), document, "additionalSupplyChainActor", $"{path}[{index}]");
     if (!listWithOwnIndexer2.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer2.Errors);
     // Commodity and weight are single groups on the goods item, not lists. They are validated on
     // the item itself with the indexed path.
-    ValidationResult other3 = value.Validatecommodity(new ParentInfo(value, parent), document, "commodity", $"{str}[{index}]");
+    ValidationResult other3 = value.Validatecommodity(new ParentInfo(value, parent), document, "commodity", $"{path}[{index}]");
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
-    ValidationResult other4 = value.Validateweight(new ParentInfo(value, parent), document, "weight", $"{str}[{index}]");
+    ValidationResult other4 = value.Validateweight(new ParentInfo(value, parent), document, "weight", $"{path}[{index}]");
     if (!other4.IsValid)
       validationResult.Errors.AddRange(other4.Errors);
-    ValidationResult listWithOwnIndexer3 = value.packaging.ValidateList(value, new ParentInfo(value, parent), document, "packaging", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer3 = value.packaging.ValidateList(value, new ParentInfo(value, parent), document, "packaging", $"{path}[{index}]");
     if (!listWithOwnIndexer3.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer3.Errors);
-    ValidationResult listWithOwnIndexer4 = value.supportingDocuments.ValidateList(value, new ParentInfo(value, parent), document, "supportingDocuments", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer4 = value.supportingDocuments.ValidateList(value, new ParentInfo(value, parent), document, "supportingDocuments", $"{path}[{index}]");
     if (!listWithOwnIndexer4.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer4.Errors);
-    ValidationResult listWithOwnIndexer5 = value.transportEquipment.ValidateList(value, new ParentInfo(value, parent), document, "transportEquipment", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer5 = value.transportEquipment.ValidateList(value, new ParentInfo(value, parent), document, "transportEquipment", $"{path}[{index}]");
     if (!listWithOwnIndexer5.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer5.Errors);
-    ValidationResult listWithOwnIndexer6 = value.previousDocument.ValidateList(value, new ParentInfo(value, parent), document, "previousDocument", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer6 = value.previousDocument.ValidateList(value, new ParentInfo(value, parent), document, "previousDocument", $"{path}[{index}]");
     if (!listWithOwnIndexer6.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer6.Errors);
-    ValidationResult listWithOwnIndexer7 = value.additionalReference.ValidateList(value, new ParentInfo(value, parent), document, "additionalReference", $"{str}[{index}]");
+    ValidationResult listWithOwnIndexer7 = value.additionalReference.ValidateList(value, new ParentInfo(value, parent), document, "additionalReference", $"{path}[{index}]");
     if (!listWithOwnIndexer7.IsValid)
       validationResult.Errors.AddRange(listWithOwnIndexer7.Errors);
     return validationResult;
@@ -508,8 +508,8 @@ public static partial class CZ385C_Validation
     ValidationResult validationResult = new ValidationResult();
     // When no consignor field is filled, only the constraint result is returned. A required
     // consignor would therefore be reported there, not by the field checks.
-    bool flag = value.ValidateconsignorIsUsed();
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    bool isUsed = value.ValidateconsignorIsUsed();
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo(value, null), document, new ValidationInfo()
     {
       ElementName = "consignor",
@@ -520,21 +520,21 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag)
+    if (!isUsed)
       return validationResult;
-    ValidationResult other1 = value.consignor_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/name"], str);
+    ValidationResult other1 = value.consignor_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/name"], path);
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.consignor_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/identificationNumber"], str);
+    ValidationResult other2 = value.consignor_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/identificationNumber"], path);
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult other3 = value.consignor_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/typeOfPerson"], str);
+    ValidationResult other3 = value.consignor_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/consignor/typeOfPerson"], path);
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
-    ValidationResult other4 = value.Validateconsignor_address(new ParentInfo(value, parent), document, "consignor_address", str ?? "");
+    ValidationResult other4 = value.Validateconsignor_address(new ParentInfo(value, parent), document, "consignor_address", path ?? "");
     if (!other4.IsValid)
       validationResult.Errors.AddRange(other4.Errors);
-    ValidationResult other5 = value.consignor_communication.ValidateList(value, new ParentInfo(value, parent), document, "consignor_communication", str ?? "");
+    ValidationResult other5 = value.consignor_communication.ValidateList(value, new ParentInfo(value, parent), document, "consignor_communication", path ?? "");
     if (!other5.IsValid)
       validationResult.Errors.AddRange(other5.Errors);
     return validationResult;
@@ -558,8 +558,8 @@ public static partial class CZ385C_Validation
     string parentPath)
   {
     ValidationResult validationResult = new ValidationResult();
-    bool flag = value.ValidatenotifyPartyIsUsed();
-    string str = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
+    bool isUsed = value.ValidatenotifyPartyIsUsed();
+    string path = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
     // As with the other parties, the constraint context is the consignment alone. A rule that
     // needs the outer document gets it through the document argument.
     ValidationResult constraints = ((object) null).CheckConstraints(new ParentInfo(value, null), document, new ValidationInfo()
@@ -572,21 +572,21 @@ public static partial class CZ385C_Validation
     }, parentPath);
     if (constraints != null)
       validationResult.Errors.AddRange(constraints.Errors);
-    if (!flag)
+    if (!isUsed)
       return validationResult;
-    ValidationResult other1 = value.notifyParty_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/name"], str);
+    ValidationResult other1 = value.notifyParty_name.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/name"], path);
     if (!other1.IsValid)
       validationResult.Errors.AddRange(other1.Errors);
-    ValidationResult other2 = value.notifyParty_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/identificationNumber"], str);
+    ValidationResult other2 = value.notifyParty_identificationNumber.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/identificationNumber"], path);
     if (!other2.IsValid)
       validationResult.Errors.AddRange(other2.Errors);
-    ValidationResult other3 = value.notifyParty_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/typeOfPerson"], str);
+    ValidationResult other3 = value.notifyParty_typeOfPerson.Validate(new ParentInfo(value, parent), document, CZ385C_Validation.ValidationInfoDictionary["/consignment/consignmentHouseLevel/notifyParty/typeOfPerson"], path);
     if (!other3.IsValid)
       validationResult.Errors.AddRange(other3.Errors);
-    ValidationResult other4 = value.ValidatenotifyParty_address(new ParentInfo(value, parent), document, "notifyParty_address", str ?? "");
+    ValidationResult other4 = value.ValidatenotifyParty_address(new ParentInfo(value, parent), document, "notifyParty_address", path ?? "");
     if (!other4.IsValid)
       validationResult.Errors.AddRange(other4.Errors);
-    ValidationResult other5 = value.notifyParty_communication.ValidateList(value, new ParentInfo(value, parent), document, "notifyParty_communication", str ?? "");
+    ValidationResult other5 = value.notifyParty_communication.ValidateList(value, new ParentInfo(value, parent), document, "notifyParty_communication", path ?? "");
     if (!other5.IsValid)
       validationResult.Errors.AddRange(other5.Errors);
     return validationResult;
