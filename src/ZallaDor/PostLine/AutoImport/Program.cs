@@ -342,8 +342,7 @@ namespace ZallaDor.PostLine.AutoImport
                             {
                                 if (tcpVStr.Length > 0)
                                 {
-                                    string docTcpStr = tcpVStr;
-                                    TcpVydane td = TcpVydane.Parse(cis, docTcpStr);
+                                    TcpVydane td = TcpVydane.Parse(cis, tcpVStr);
                                     TcpV tcpV = ConvertTcpVydane.ToEFC(td, db, false);
 
                                     tcpV.Metadata_Aktivni = true;
