@@ -396,7 +396,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             tmpValidationInfo = new ValidationInfo() { ElementName = "ImportOperation", ValidationType = "ImportOperation", Summary = "Dovozní operace", Required = true, Constraints = "RN0001" };
             // Group-level constraints are passed a null value, so they read from the parent or
             // document rather than from the value argument.
-            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, (int?)null);
+            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, null);
             if (tmpValidationResult != null) validationResult.Errors.AddRange(tmpValidationResult.Errors);
 
             if (!isUsed)
@@ -406,7 +406,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
 
             tmpValidationInfo = ValidationInfoDictionary["/ImportOperation/additionalDeclarationType"];
-            tmpValidationResult = Validate(value.ImportOperation_additionalDeclarationType, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.ImportOperation_additionalDeclarationType, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
@@ -436,7 +436,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationInfo tmpValidationInfo;
             string valuePath = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
             tmpValidationInfo = new ValidationInfo() { ElementName = "CustomsOfficeOfImport", ValidationType = "CustomsOfficeOfImport", Summary = "Úřad dovozu", Required = false, Constraints = "CN0026" };
-            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, (int?)null);
+            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, null);
             if (tmpValidationResult != null) validationResult.Errors.AddRange(tmpValidationResult.Errors);
 
             if (!isUsed)
@@ -448,7 +448,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             tmpValidationInfo = ValidationInfoDictionary["/CustomsOfficeOfImport/referenceNumber"];
             // The Validate result is never null here, because IsValid is read without a null
             // check.
-            tmpValidationResult = Validate(value.CustomsOfficeOfImport_referenceNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.CustomsOfficeOfImport_referenceNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
@@ -478,7 +478,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationInfo tmpValidationInfo;
             string valuePath = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
             tmpValidationInfo = new ValidationInfo() { ElementName = "Importer", ValidationType = "Importer", Summary = "Dovozce", Required = true, Constraints = null };
-            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, (int?)null);
+            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, null);
             if (tmpValidationResult != null) validationResult.Errors.AddRange(tmpValidationResult.Errors);
 
             if (!isUsed)
@@ -488,13 +488,13 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
 
             tmpValidationInfo = ValidationInfoDictionary["/Importer/identificationNumber"];
-            tmpValidationResult = Validate(value.Importer_identificationNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.Importer_identificationNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
             }
             tmpValidationInfo = ValidationInfoDictionary["/Importer/name"];
-            tmpValidationResult = Validate(value.Importer_name, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.Importer_name, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
@@ -535,7 +535,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             ValidationInfo tmpValidationInfo;
             string valuePath = parentPath + "/" + elementName.ExtractSubstringAfterLastDelimiter("_");
             tmpValidationInfo = new ValidationInfo() { ElementName = "Declarant", ValidationType = "Declarant", Summary = "Deklarant", Required = true, Constraints = null };
-            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, (int?)null);
+            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, null);
             if (tmpValidationResult != null) validationResult.Errors.AddRange(tmpValidationResult.Errors);
 
             if (!isUsed)
@@ -545,19 +545,19 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
 
             tmpValidationInfo = ValidationInfoDictionary["/Declarant/identificationNumber"];
-            tmpValidationResult = Validate(value.Declarant_identificationNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.Declarant_identificationNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
             }
             tmpValidationInfo = ValidationInfoDictionary["/Declarant/name"];
-            tmpValidationResult = Validate(value.Declarant_name, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.Declarant_name, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
             }
             tmpValidationInfo = ValidationInfoDictionary["/Declarant/CRSKey"];
-            tmpValidationResult = Validate(value.Declarant_CRSKey, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.Declarant_CRSKey, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
@@ -600,7 +600,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             // Representative is optional, but CN0065 runs regardless of whether it is filled. It
             // can therefore require the group from elsewhere in the document.
             tmpValidationInfo = new ValidationInfo() { ElementName = "Representative", ValidationType = "Representative", Summary = "Zástupce", Required = false, Constraints = "CN0065" };
-            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, (int?)null);
+            tmpValidationResult = CheckConstraints(null, new ParentInfo(value, null), document, tmpValidationInfo, parentPath, null);
             if (tmpValidationResult != null) validationResult.Errors.AddRange(tmpValidationResult.Errors);
 
             if (!isUsed)
@@ -610,13 +610,13 @@ namespace ZallaDor.PostLine.DataEF.Validations
 
 
             tmpValidationInfo = ValidationInfoDictionary["/Representative/identificationNumber"];
-            tmpValidationResult = Validate(value.Representative_identificationNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.Representative_identificationNumber, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
             }
             tmpValidationInfo = ValidationInfoDictionary["/Representative/status"];
-            tmpValidationResult = Validate(value.Representative_status, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, (int?)null);
+            tmpValidationResult = Validate(value.Representative_status, new ParentInfo(value, null), document, tmpValidationInfo, valuePath, null);
             if (!tmpValidationResult.IsValid)
             {
                 validationResult.Errors.AddRange(tmpValidationResult.Errors);
@@ -656,7 +656,7 @@ namespace ZallaDor.PostLine.DataEF.Validations
             tmpValidationInfo = new ValidationInfo() { ElementName = "Guarantee", ValidationType = "Guarantee", Summary = "Jistota", Required = false, Constraints = "CN0060" };
             // Unlike the single groups, the list itself is passed as the value, so CN0060 can
             // inspect the count or content.
-            tmpValidationResult = CheckConstraints(value, parent, document, tmpValidationInfo, parentPath, (int?)null);
+            tmpValidationResult = CheckConstraints(value, parent, document, tmpValidationInfo, parentPath, null);
             if (tmpValidationResult != null) validationResult.Errors.AddRange(tmpValidationResult.Errors);
 
             if (!isUsed)
