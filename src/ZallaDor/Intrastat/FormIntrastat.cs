@@ -1094,46 +1094,46 @@ namespace ZallaDor.Intrastat
 				return;
 			}
 			object focusedRowCellValue = viewIS_P.GetFocusedRowCellValue("PEv");
-			string text = "";
+			string pev = "";
 			if (focusedRowCellValue is string)
 			{
-				text = (string)focusedRowCellValue;
+				pev = (string)focusedRowCellValue;
 			}
 			// A blank PEv matches rows where PEv is empty or null. Quotes are doubled because the
 			// value is put into a DataTable.Select expression.
-			string value = ((text != null && text.Trim() != "") ? ("PEv='" + text.Trim().Replace("'", "''") + "'") : "PEv='' or PEv is null");
-			DataRow[] array = dtIS_P.Select(value, "", DataViewRowState.CurrentRows);
-			decimal d = 0m;
-			decimal d2 = 0m;
-			decimal d3 = 0m;
-			foreach (DataRow dataRow in array)
+			string filter = ((pev != null && pev.Trim() != "") ? ("PEv='" + pev.Trim().Replace("'", "''") + "'") : "PEv='' or PEv is null");
+			DataRow[] rows = dtIS_P.Select(filter, "", DataViewRowState.CurrentRows);
+			decimal faktSum = 0m;
+			decimal statSum = 0m;
+			decimal cenaSum = 0m;
+			foreach (DataRow dataRow in rows)
 			{
-				decimal result = 0m;
+				decimal faktValue = 0m;
 				if (dataRow["fakt"] != DBNull.Value)
 				{
 					// Values that are not numeric count as 0 in the sums instead of stopping the
 					// calculation.
-					decimal.TryParse(dataRow["fakt"].ToString(), out result);
+					decimal.TryParse(dataRow["fakt"].ToString(), out faktValue);
 				}
-				d += result;
-				decimal result2 = 0m;
+				faktSum += faktValue;
+				decimal statValue = 0m;
 				if (dataRow["stat"] != DBNull.Value)
 				{
-					decimal.TryParse(dataRow["stat"].ToString(), out result2);
+					decimal.TryParse(dataRow["stat"].ToString(), out statValue);
 				}
-				d2 += result2;
-				decimal result3 = 0m;
+				statSum += statValue;
+				decimal cenaValue = 0m;
 				if (dataRow["cena"] != DBNull.Value)
 				{
-					decimal.TryParse(dataRow["cena"].ToString(), out result3);
+					decimal.TryParse(dataRow["cena"].ToString(), out cenaValue);
 				}
-				d3 += result3;
+				cenaSum += cenaValue;
 			}
 			formSet = new FormSet();
-			formSet.teFaktFreight.EditValue = d - d3;
-			formSet.teStatFreight.EditValue = d2 - d3;
-			formSet.ceFreight.Text = formSet.ceFreight.Text + " pro PEv: " + text;
-			formSet.rowFilter = value;
+			formSet.teFaktFreight.EditValue = faktSum - cenaSum;
+			formSet.teStatFreight.EditValue = statSum - cenaSum;
+			formSet.ceFreight.Text = formSet.ceFreight.Text + " pro PEv: " + pev;
+			formSet.rowFilter = filter;
 			if (formSet.ShowDialog(this) == DialogResult.OK)
 			{
 				try
@@ -1145,9 +1145,9 @@ namespace ZallaDor.Intrastat
 					FormWait formWait = new FormWait(this);
 					formWait.ShowDialog();
 				}
-				catch (Exception txt)
+				catch (Exception ex)
 				{
-					Log.Write("Intrastat - Chyba při nastavení: " + txt);
+					Log.Write("Intrastat - Chyba při nastavení: " + ex);
 					XtraMessageBox.Show("Ověřte zda máte nastaveny všechny hlavičkové údaje.", "Nastavení se nezdařilo !!!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
