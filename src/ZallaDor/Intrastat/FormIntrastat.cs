@@ -811,19 +811,19 @@ namespace ZallaDor.Intrastat
 		/// </summary>
 		private void viewIS_P_InitNewRow(object sender, InitNewRowEventArgs e)
 		{
-			int num = 0;
+			int maxPc = 0;
 			if (dtIS_P.Select(null, null, DataViewRowState.CurrentRows).Length > 0)
 			{
 				// Compute is not run on an empty table. With no rows, numbering starts at 1.
-				num = Convert.ToInt32(dtIS_P.Compute("max(pc)", string.Empty));
+				maxPc = Convert.ToInt32(dtIS_P.Compute("max(pc)", string.Empty));
 			}
-			viewIS_P.SetRowCellValue(e.RowHandle, viewIS_P.Columns["pc"], num + 1);
-			int num2 = viewIS_P.DataRowCount - 1;
-			if (!viewIS_P.IsValidRowHandle(num2))
+			viewIS_P.SetRowCellValue(e.RowHandle, viewIS_P.Columns["pc"], maxPc + 1);
+			int lastRowHandle = viewIS_P.DataRowCount - 1;
+			if (!viewIS_P.IsValidRowHandle(lastRowHandle))
 			{
 				return;
 			}
-			int dataSourceRowIndex = dtIS_P.Rows.IndexOf(viewIS_P.GetDataRow(num2));
+			int dataSourceRowIndex = dtIS_P.Rows.IndexOf(viewIS_P.GetDataRow(lastRowHandle));
 			if (viewIS_P.FocusedColumn.FieldName != "partner_DIC")
 			{
 				viewIS_P.SetRowCellValue(e.RowHandle, colpartner_DIC, dtIS_P.Rows[dataSourceRowIndex]["partner_DIC"]);
@@ -889,12 +889,12 @@ namespace ZallaDor.Intrastat
 		private void viewIS_P_RowDeleted(object sender, RowDeletedEventArgs e)
 		{
 			viewIS_P.BeginDataUpdate();
-			int num = 0;
-			DataRow[] array = dtIS_P.Select(null, "pc", DataViewRowState.CurrentRows);
-			foreach (DataRow dataRow in array)
+			int number = 0;
+			DataRow[] rows = dtIS_P.Select(null, "pc", DataViewRowState.CurrentRows);
+			foreach (DataRow dataRow in rows)
 			{
-				num++;
-				dataRow["pc"] = num;
+				number++;
+				dataRow["pc"] = number;
 			}
 			viewIS_P.EndDataUpdate();
 		}
@@ -951,15 +951,15 @@ namespace ZallaDor.Intrastat
 			SetControls();
 			try
 			{
-				string text = "";
-				text = (string)((GridCombo)sender).SelectedValue;
+				string druh = "";
+				druh = (string)((GridCombo)sender).SelectedValue;
 				// Negative declarations (N, X) must have no lines. Rows are deleted from the end
 				// so the indexes stay valid while deleting.
-				if ((text == "N" || text == "X") && dtIS_P.Rows.Count > 0 && XtraMessageBox.Show("Negativní hlášení nesmí mít žádné položky." + Environment.NewLine + "Mají se tedy všechny položky odstranit?", "Potvrzení", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+				if ((druh == "N" || druh == "X") && dtIS_P.Rows.Count > 0 && XtraMessageBox.Show("Negativní hlášení nesmí mít žádné položky." + Environment.NewLine + "Mají se tedy všechny položky odstranit?", "Potvrzení", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 				{
-					for (int num = dtIS_P.Rows.Count - 1; num >= 0; num--)
+					for (int i = dtIS_P.Rows.Count - 1; i >= 0; i--)
 					{
-						dtIS_P.Rows[num].Delete();
+						dtIS_P.Rows[i].Delete();
 					}
 				}
 			}
@@ -1323,18 +1323,18 @@ namespace ZallaDor.Intrastat
 		/// </summary>
 		private void viewIS_P_ClipboardRowPasting(object sender, ClipboardRowPastingEventArgs e)
 		{
-			int num = 0;
+			int maxPc = 0;
 			if (dtIS_P.Select(null, null, DataViewRowState.CurrentRows).Length > 0)
 			{
-				num = Convert.ToInt32(dtIS_P.Compute("max(pc)", string.Empty));
+				maxPc = Convert.ToInt32(dtIS_P.Compute("max(pc)", string.Empty));
 			}
-			string text = e.OriginalValues[0].ToString();
-			DataRow[] array = dtIS_P.Select("pc=" + text);
-			if (array.Length != 0)
+			string pastedPc = e.OriginalValues[0].ToString();
+			DataRow[] rows = dtIS_P.Select("pc=" + pastedPc);
+			if (rows.Length != 0)
 			{
 				DataRow dataRow = dtIS_P.NewRow();
-				dataRow.ItemArray = array[0].ItemArray.Clone() as object[];
-				dataRow["pc"] = num + 1;
+				dataRow.ItemArray = rows[0].ItemArray.Clone() as object[];
+				dataRow["pc"] = maxPc + 1;
 				dataRow["id_IS_P"] = DBNull.Value;
 				dtIS_P.Rows.Add(dataRow);
 			}
