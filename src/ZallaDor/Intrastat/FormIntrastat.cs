@@ -1050,10 +1050,10 @@ namespace ZallaDor.Intrastat
 					exchangeRate = 1m;
 				}
 				// A converted result of 0 leaves the typed value in place rather than writing 0.
-				decimal num = IntrastatDb.FVal(e.Value, exchangeRate, 0);
-				if (num != 0m)
+				decimal converted = IntrastatDb.FVal(e.Value, exchangeRate, 0);
+				if (converted != 0m)
 				{
-					e.Value = num;
+					e.Value = converted;
 				}
 			}
 			if (columnView.FocusedColumn == colhm || columnView.FocusedColumn == colmn)
@@ -1061,14 +1061,14 @@ namespace ZallaDor.Intrastat
 				e.Value = IntrastatDb.FormatPrice(e.Value);
 				// Weight and quantity keep 3 decimals below 1 and are rounded to whole numbers
 				// from 1 up. For example, 0.4567 becomes 0.457, and 12.6 becomes 13.
-				decimal? num2 = IntrastatDb.FVal(e.Value, 1m, 3);
-				if (num2 >= 1m)
+				decimal? amount = IntrastatDb.FVal(e.Value, 1m, 3);
+				if (amount >= 1m)
 				{
-					num2 = decimal.Round((decimal)num2);
+					amount = decimal.Round((decimal)amount);
 				}
-				if (num2 != 0m)
+				if (amount != 0m)
 				{
-					e.Value = num2;
+					e.Value = amount;
 				}
 			}
 			// This is only a warning: the date is kept even if KlistCNB has no rate for that day.
@@ -1165,57 +1165,57 @@ namespace ZallaDor.Intrastat
 			IntrastatDb.SetCodeDictionaries(IntrastatDb.GetObdobiFilter(teObdobi.Text));
 			// Both freight amounts are parsed as whole numbers, so a value with decimals or one
 			// that is not numeric fails the parse and allocates 0.
-			long freight = 0L;
-			long.TryParse(formSet.teStatFreight.EditValue.ToString(), out freight);
-			long freight2 = 0L;
-			long.TryParse(formSet.teFaktFreight.EditValue.ToString(), out freight2);
-			List<decimal> cena = null;
-			List<decimal> list = null;
-			List<decimal> list2 = null;
-			DataRow[] array = dtIS_P.Select("", "", DataViewRowState.CurrentRows);
+			long statFreight = 0L;
+			long.TryParse(formSet.teStatFreight.EditValue.ToString(), out statFreight);
+			long faktFreight = 0L;
+			long.TryParse(formSet.teFaktFreight.EditValue.ToString(), out faktFreight);
+			List<decimal> weights = null;
+			List<decimal> faktShares = null;
+			List<decimal> statShares = null;
+			DataRow[] rows = dtIS_P.Select("", "", DataViewRowState.CurrentRows);
 			// Freight allocation uses only the rows matching formSet.rowFilter, meaning the PEv
-			// group of the focused line. The weight list is built in the same order as array2, so
-			// list[j] belongs to array2[j].
+			// group of the focused line. The weight list is built in the same order as freightRows, so
+			// faktShares[j] and statShares[j] belong to freightRows[j].
 			if (formSet.ceFreight.Checked)
 			{
-				DataRow[] array2 = dtIS_P.Select(formSet.rowFilter, "", DataViewRowState.CurrentRows);
-				cena = new List<decimal>();
-				for (int i = 0; i < array2.Count(); i++)
+				DataRow[] freightRows = dtIS_P.Select(formSet.rowFilter, "", DataViewRowState.CurrentRows);
+				weights = new List<decimal>();
+				for (int i = 0; i < freightRows.Count(); i++)
 				{
-					decimal result = 0m;
+					decimal weight = 0m;
 					// An rgFreight value of 0 spreads freight by weight (hm); any other value
 					// spreads it by net price (cena).
 					if ((int)formSet.rgFreight.EditValue == 0)
 					{
-						decimal.TryParse(IntrastatDb.FormatPrice(array2[i]["hm"]), out result);
+						decimal.TryParse(IntrastatDb.FormatPrice(freightRows[i]["hm"]), out weight);
 					}
 					else
 					{
-						decimal.TryParse(IntrastatDb.FormatPrice(array2[i]["cena"]), out result);
+						decimal.TryParse(IntrastatDb.FormatPrice(freightRows[i]["cena"]), out weight);
 					}
-					cena.Add(result);
+					weights.Add(weight);
 				}
 				// The invoiced and statistical freight are spread separately over the same
 				// weights. Each row gets cena plus its share, so running this twice does not add
 				// freight twice.
-				list = IntrastatDb.CountFreight(cena, freight2);
-				list2 = IntrastatDb.CountFreight(cena, freight);
-				for (int j = 0; j < array2.Count(); j++)
+				faktShares = IntrastatDb.CountFreight(weights, faktFreight);
+				statShares = IntrastatDb.CountFreight(weights, statFreight);
+				for (int j = 0; j < freightRows.Count(); j++)
 				{
-					decimal num = IntrastatDb.FVal(array2[j]["cena"], 1m, 0);
-					if (list != null)
+					decimal rowCena = IntrastatDb.FVal(freightRows[j]["cena"], 1m, 0);
+					if (faktShares != null)
 					{
-						array2[j]["fakt"] = num + list[j];
+						freightRows[j]["fakt"] = rowCena + faktShares[j];
 					}
-					if (list2 != null)
+					if (statShares != null)
 					{
-						array2[j]["stat"] = num + list2[j];
+						freightRows[j]["stat"] = rowCena + statShares[j];
 					}
 				}
 			}
-			for (int k = 0; k < array.Count(); k++)
+			for (int k = 0; k < rows.Count(); k++)
 			{
-				DataRow dataRow = array[k];
+				DataRow dataRow = rows[k];
 				IntrastatDb.rowCounter++;
 				// The message loop is pumped every 100 rows so the wait form stays responsive.
 				// rowCounter is reset by btSet_Click before this runs.
@@ -1254,9 +1254,9 @@ namespace ZallaDor.Intrastat
 				// the dictionary does not contain sets mj to null.
 				if (formSet.ceUpdateMj.Checked && (dataRow["Nom"] == DBNull.Value || dataRow["Nom"].ToString().Trim().Length == 8))
 				{
-					string text = "";
-					IntrastatDb.dictNomMj.TryGetValue(dataRow["Nom"].ToString(), out text);
-					dataRow["mj"] = text;
+					string unit = "";
+					IntrastatDb.dictNomMj.TryGetValue(dataRow["Nom"].ToString(), out unit);
+					dataRow["mj"] = unit;
 				}
 				if (formSet.ceHm0.Checked && dataRow["Nom"] != DBNull.Value && dataRow["Nom"].ToString() == "99500000")
 				{
@@ -1299,9 +1299,9 @@ namespace ZallaDor.Intrastat
 				// original order.
 				if (formSet.ceSwapStat.Checked)
 				{
-					object obj = dataRow["stat_1"];
+					object stat1 = dataRow["stat_1"];
 					dataRow["stat_1"] = dataRow["stat_2"];
-					dataRow["stat_2"] = obj;
+					dataRow["stat_2"] = stat1;
 				}
 			}
 			gridIS_P.EndUpdate();
