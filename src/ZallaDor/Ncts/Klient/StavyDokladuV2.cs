@@ -32,7 +32,7 @@ namespace ZallaDor.Ncts.Klient
     }
 
     /// <summary>
-    /// Stav dovozu CP (v2), ve kterém serverový import (ServerImport.11) posílá doklad k posouzení; DDovozCPStav
+    /// Stav dovozu CP (v2), ve kterém serverový import (ServerImport.VyvozVystupDokumenty.cs) posílá doklad k posouzení; DDovozCPStav
     /// jej nezná, proto má číslo za jeho rozsahem.
     /// </summary>
     public enum DovozStav

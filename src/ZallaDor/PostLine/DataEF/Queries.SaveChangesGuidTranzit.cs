@@ -818,7 +818,7 @@ namespace ZallaDor.PostLine.DataEF
 
         #region SearchIn
         // The lookups behind the *GetUUIdBy* methods above: the UUID of the first document whose
-        // number matches, Guid.Empty when none does (as VVystupGetUUIdByMrn in Queries.17).
+        // number matches, Guid.Empty when none does (as VVystupGetUUIdByMrn in Queries.GuidVyvozDovoz.cs).
         private static Guid? SearchInTcpVBezAsync(string mrn, PostLineContext dc)
             => dc.TcpV.Where(e => e.TransitOperation_MRN == mrn).Select(e => (Guid?)e.UUID).FirstOrDefault() ?? Guid.Empty;
         private static async Task<Guid?> SearchInTcpV(string mrn, PostLineContext dc)
