@@ -121,7 +121,6 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
 
         private void gvGoodsItem_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            // #CR 6.9.2021 #84
             btCeny.Enabled = vvyvoz.GoodsShipment_GoodsItem != null && vvyvoz.GoodsShipment_GoodsItem.Count > 0;
             btWebTaric.Enabled = btCeny.Enabled;
 
@@ -133,7 +132,7 @@ namespace ZallaDor.Ncts.Klient.FormVVyvoz
             btGoodsItemUp.Enabled = pcGoodItem.Enabled;
             btGoodsItemDown.Enabled = pcGoodItem.Enabled;
             // Copying needs a focused row and at least two rows.
-            btCopyItem.Enabled = v.FocusedRowHandle >= 0 && v.RowCount >1; // #CR 7.4.2021 #77
+            btCopyItem.Enabled = v.FocusedRowHandle >= 0 && v.RowCount >1;
 
             // With no focused row, the editors get a blank item to bind to. The method returns
             // before the child grids are rebound.
