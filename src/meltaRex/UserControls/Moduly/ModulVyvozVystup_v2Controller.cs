@@ -346,18 +346,18 @@ namespace meltaRex.UserControls.Moduly
           // branches.
           if (duvodStorna != null)
           {
-            string text = "E_EXT_RER_CZ572C";
+            string transformName = "E_EXT_RER_CZ572C";
             string messageCode = "CZ572C";
             vVystup.Metadata_DeklarantGuidScenare = this.mc.Páťa.GetScenarioGuid("").ToUpper();
             vVystup.ExportOperation_revokeExitRequestSubmissionReason = duvodStorna;
             vVystup.ExitCarrier_identificationNumber = vVystup.GoodsShipment_Consignment_ExitCarrier_identificationNumber;
             // The transform runs before the envelope is built, so the reason and carrier number
             // copied onto the record above end up in the message body.
-            string text2 = vVystup.ToXml().Transform(text);
+            string message = vVystup.ToXml().Transform(transformName);
             string eCREnvelope = ECR20Helpers.GetECREnvelope20(vVystup.ID, vVystup.ExportOperation_MRN, null, vVystup.Metadata_IdSubjektu, vVystup.Metadata_DeklarantGuidScenare, messageCode, "NCTS", false);
-            if (ECR20Helpers.SignMessageInECREnvelope20(vVystup.ID, text, ref text2, eCREnvelope, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
+            if (ECR20Helpers.SignMessageInECREnvelope20(vVystup.ID, transformName, ref message, eCREnvelope, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
             {
-              this.mc.SendVVystupInECREnvelope20(vVystup.ID, text2, vVystup.ExportOperation_MRN, messageCode, isSilent);
+              this.mc.SendVVystupInECREnvelope20(vVystup.ID, message, vVystup.ExportOperation_MRN, messageCode, isSilent);
               // Each successful send keeps the old state in Metadata_PredchoziStav before setting
               // the new one: 14 after cancellation, 21 after CZ570C, 4 after CZ507C, and 16 in
               // SendOznameni.
@@ -419,15 +419,15 @@ namespace meltaRex.UserControls.Moduly
             // becomes Consignment, and GoodsItem becomes ConsignmentItem. The order matters.
             // Removing the Consignment tags first stops the renamed GoodsShipment tags from being
             // stripped as well.
-            string text3 = vVystup.ToXml().Replace("<Consignment>", "").Replace("</Consignment>", "").Replace("<GoodsShipment>", "<Consignment>").Replace("</GoodsShipment>", "</Consignment>").Replace("<GoodsItem>", "<ConsignmentItem>").Replace("</GoodsItem>", "</ConsignmentItem>")
+            string message = vVystup.ToXml().Replace("<Consignment>", "").Replace("</Consignment>", "").Replace("<GoodsShipment>", "<Consignment>").Replace("</GoodsShipment>", "</Consignment>").Replace("<GoodsItem>", "<ConsignmentItem>").Replace("</GoodsItem>", "</ConsignmentItem>")
               .Transform(transformName);
             vVystup.Metadata_DeklarantGuidScenare = this.mc.Páťa.GetScenarioGuid("").ToUpper();
             // CZ570C is addressed by LRN with no MRN, so the LRN generated above must be in place
             // before this call.
             string eCREnvelope2 = ECR20Helpers.GetECREnvelope20(vVystup.ID, null, vVystup.ExportOperation_LRN, vVystup.Metadata_IdSubjektu, vVystup.Metadata_DeklarantGuidScenare, messageCode, "NCTS", envelopeFlag);
-            if (ECR20Helpers.SignMessageInECREnvelope20(vVystup.ID, transformName, ref text3, eCREnvelope2, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
+            if (ECR20Helpers.SignMessageInECREnvelope20(vVystup.ID, transformName, ref message, eCREnvelope2, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
             {
-              this.mc.SendTcpVInECREnvelope20(vVystup.ID, text3, vVystup.ExportOperation_LRN, messageCode, isSilent);
+              this.mc.SendTcpVInECREnvelope20(vVystup.ID, message, vVystup.ExportOperation_LRN, messageCode, isSilent);
               vVystup.Metadata_PredchoziStav = vVystup.Metadata_Stav;
               vVystup.Metadata_Stav = new int?(21);
               vVystup.Metadata_DeklaracePodana = new DateTime?(this.mc.Páťa.AppServerNow());
@@ -476,7 +476,7 @@ namespace meltaRex.UserControls.Moduly
             bool envelopeFlag = false;
             // The message body is transformed before the validation dialog, so edits made through
             // OnUpravit are not in this text. That path returns false anyway.
-            string text4 = vVystup.ToXml().Transform(transformName);
+            string message = vVystup.ToXml().Transform(transformName);
             if (flag)
             {
               // Yes opens the record for editing and stops. Cancel stops. Any other answer sends,
@@ -504,9 +504,9 @@ namespace meltaRex.UserControls.Moduly
             }
             vVystup.Metadata_DeklarantGuidScenare = this.mc.Páťa.GetScenarioGuid("").ToUpper();
             string eCREnvelope3 = ECR20Helpers.GetECREnvelope20(vVystup.ID, vVystup.ExportOperation_MRN, null, vVystup.Metadata_IdSubjektu, vVystup.Metadata_DeklarantGuidScenare, messageCode, "NCTS", envelopeFlag);
-            if (ECR20Helpers.SignMessageInECREnvelope20(vVystup.ID, transformName, ref text4, eCREnvelope3, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
+            if (ECR20Helpers.SignMessageInECREnvelope20(vVystup.ID, transformName, ref message, eCREnvelope3, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
             {
-              this.mc.SendVVystupInECREnvelope20(vVystup.ID, text4, vVystup.ExportOperation_MRN, messageCode, isSilent);
+              this.mc.SendVVystupInECREnvelope20(vVystup.ID, message, vVystup.ExportOperation_MRN, messageCode, isSilent);
               vVystup.Metadata_PredchoziStav = vVystup.Metadata_Stav;
               vVystup.Metadata_Stav = new int?(4);
               vVystup.Metadata_DeklaracePodana = new DateTime?(this.mc.Páťa.AppServerNow());
@@ -711,30 +711,30 @@ namespace meltaRex.UserControls.Moduly
         dok.PassageExit_exitDate = infoData.PassageExit_exitDate.Value.Date;
       }
       dok.ExitCarrier_identificationNumber = dok.GoodsShipment_Consignment_ExitCarrier_identificationNumber;
-      string text = "E_EXT_NOT_CZ590C";
+      string transformName = "E_EXT_NOT_CZ590C";
       string messageCode = "CZ590C";
-      string text2 = dok.ToXml().Transform(text);
+      string message = dok.ToXml().Transform(transformName);
       // When no discrepancies are reported, or the flag is empty, every GoodsShipment element is
       // removed from the message before signing. The loop runs backwards because the node list is
       // live and shrinks as nodes are removed.
       if (!dok.ExportOperation_discrepanciesExistAtExit.GetValueOrDefault())
       {
         XmlDocument xmlDocument = new XmlDocument();
-        xmlDocument.LoadXml(text2);
+        xmlDocument.LoadXml(message);
         XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("GoodsShipment");
         for (int i = elementsByTagName.Count - 1; i >= 0; i--)
         {
           elementsByTagName[i].ParentNode.RemoveChild(elementsByTagName[i]);
         }
-        text2 = xmlDocument.OuterXml;
+        message = xmlDocument.OuterXml;
       }
       try
       {
         Cursor.Current = Cursors.WaitCursor;
         string eCREnvelope = ECR20Helpers.GetECREnvelope20(dok.ID, dok.ExportOperation_MRN, "", dok.Metadata_IdSubjektu, dok.Metadata_DeklarantGuidScenare, messageCode, "NCTS", false);
-        if (ECR20Helpers.SignMessageInECREnvelope20(dok.ID, text, ref text2, eCREnvelope, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
+        if (ECR20Helpers.SignMessageInECREnvelope20(dok.ID, transformName, ref message, eCREnvelope, this.mc.Uživatel.PodpisovýCertifikát, isSilent))
         {
-          this.mc.SendVVystupInECREnvelope20(dok.ID, text2, dok.ExportOperation_MRN, messageCode, isSilent);
+          this.mc.SendVVystupInECREnvelope20(dok.ID, message, dok.ExportOperation_MRN, messageCode, isSilent);
           dok.Metadata_PredchoziStav = dok.Metadata_Stav;
           dok.Metadata_Stav = new int?(16);
           dok.Metadata_DeklaracePodana = new DateTime?(this.mc.Páťa.AppServerNow());
@@ -825,8 +825,8 @@ namespace meltaRex.UserControls.Moduly
           Cursor.Current = Cursors.WaitCursor;
           // The first chosen file's extension picks the mode. XML imports every chosen file. Excel
           // imports only the first file.
-          string text = System.IO.Path.GetExtension(openFileDialog.FileNames[0]).ToLower();
-          if (text != ".xls" && text != ".xlsx")
+          string extension = System.IO.Path.GetExtension(openFileDialog.FileNames[0]).ToLower();
+          if (extension != ".xls" && extension != ".xlsx")
           {
             string[] fileNames = openFileDialog.FileNames;
             for (int i = 0; i < fileNames.Length; i++)
@@ -872,13 +872,13 @@ namespace meltaRex.UserControls.Moduly
           // num stays -1 if the Excel file gave no non-empty documents. The grid then focuses id
           // -1.
           int num = -1;
-          foreach (string text2 in importExcel.documents)
+          foreach (string documentXml in importExcel.documents)
           {
-            if (text2.Length <= 0)
+            if (documentXml.Length <= 0)
             {
               continue;
             }
-            VVystup vVystup2 = VVystup_ToXmlExtension.VVystupFromXml(text2, null);
+            VVystup vVystup2 = VVystup_ToXmlExtension.VVystupFromXml(documentXml, null);
             vVystup2.Metadata_Aktivni = new bool?(true);
             vVystup2.Metadata_VlastnikId = new long?((long)this.mc.Uživatel.Id);
             // Excel imports use local time rather than the server time used for XML imports, and
@@ -1063,13 +1063,13 @@ namespace meltaRex.UserControls.Moduly
           try
           {
             VUReport vUReport = new VUReport(vUResult.DataSource, $"{vUResult.DocumentTypeName} za období od {vUResult.DateFrom.ToString("dd.MM.yyyy")} do {vUResult.DateTo.ToString("dd.MM.yyyy")}", $"Filtr: Stav {vUResult.State}");
-            string text = System.IO.Path.Combine(BaseModulController.PostLineDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
-            vUReport.Show(PrintSettings.Load(text));
+            string printSettingsPath = System.IO.Path.Combine(BaseModulController.PostLineDataDirectoryPath, "JalveNixPrinterSettingsVU.xml");
+            vUReport.Show(PrintSettings.Load(printSettingsPath));
             // Print settings are saved back after preview unless the app setting
             // NeukladatNastaveniTisku is "true", in any letter case.
             if (vUReport.PrintSettings != null && ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower() != "true")
             {
-              vUReport.PrintSettings.Save(text);
+              vUReport.PrintSettings.Save(printSettingsPath);
             }
           }
           catch (Exception ex)
