@@ -413,19 +413,19 @@ namespace meltaRex.UserControls.Moduly
 							}
 							return false;
 						}
-						string text4 = "E_TSD_DAT_CZ385C";
-						string text5 = "CZ385C";
-						bool flag3 = false;
+						string envelopeAlias = "E_TSD_DAT_CZ385C";
+						string documentType = "CZ385C";
+						bool linkDocumentsToExistingTransportOperation = false;
 						// The XML is built from a FixCN001 copy, so the stripped name and address
 						// fields never touch the tracked entity or the database.
-						string text2 = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(text4);
+						string message = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(envelopeAlias);
 						if (flag)
 						{
 							// Yes opens the editor and Cancel aborts. Any other answer sends only
 							// if the state stored in the database is still 1. This repeat check
 							// covers the case where the document was sent elsewhere while the
 							// dialog was open.
-							switch (base.ShellEditValidation(dovozDU, text5, "DovozDU"))
+							switch (base.ShellEditValidation(dovozDU, documentType, "DovozDU"))
 							{
 							case DialogResult.Yes:
 								this.OnUpravit();
@@ -448,15 +448,15 @@ namespace meltaRex.UserControls.Moduly
 						// The scenario GUID is fetched right before building the envelope, and the
 						// same value goes into both the envelope and the saved record.
 						dovozDU.Metadata_DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
-						string text3 = ECR20Helpers.GetECREnvelope20(dovozDU.ID, null, dovozDU.temporaryStorageOperation_LRN, dovozDU.Metadata_IdSubjektu, dovozDU.Metadata_DeklarantGuidScenare, text5, "ICS", flag3);
-						// Signing replaces text2 through the ref parameter with the signed
+						string parameters = ECR20Helpers.GetECREnvelope20(dovozDU.ID, null, dovozDU.temporaryStorageOperation_LRN, dovozDU.Metadata_IdSubjektu, dovozDU.Metadata_DeklarantGuidScenare, documentType, "ICS", linkDocumentsToExistingTransportOperation);
+						// Signing replaces message through the ref parameter with the signed
 						// envelope. A false result leaves the state unchanged and nothing is
 						// saved.
-						if (!ECR20Helpers.SignMessageInECREnvelope20(dovozDU.ID, text4, ref text2, text3, mc.Uživatel.PodpisovýCertifikát, isSilent))
+						if (!ECR20Helpers.SignMessageInECREnvelope20(dovozDU.ID, envelopeAlias, ref message, parameters, mc.Uživatel.PodpisovýCertifikát, isSilent))
 						{
 							return false;
 						}
-						mc.SendDovozDUInECREnvelope20(dovozDU.ID, text2, dovozDU.temporaryStorageOperation_LRN, text5, isSilent);
+						mc.SendDovozDUInECREnvelope20(dovozDU.ID, message, dovozDU.temporaryStorageOperation_LRN, documentType, isSilent);
 						// The state is changed only after the message has been handed to
 						// SendDovozDUInECREnvelope20. If that call throws, the catch returns false
 						// and SaveChanges is never reached, so the document stays in state 1.
@@ -492,13 +492,13 @@ namespace meltaRex.UserControls.Moduly
 					{
 						string envelopeAlias = string.Empty;
 						string documentType = string.Empty;
-						string text6 = string.Empty;
+						string message = string.Empty;
 						bool linkDocumentsToExistingTransportOperation = false;
 						if (isDotazNaStav)
 						{
 							envelopeAlias = "E_TSD_REQ_CZ302C";
 							documentType = "CZ302C";
-							text6 = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(envelopeAlias);
+							message = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(envelopeAlias);
 						}
 						else
 						{
@@ -518,7 +518,7 @@ namespace meltaRex.UserControls.Moduly
 							dovozDU.temporaryStorageOperation_amendmentRequestDateAndTime = new DateTime?(mc.Páťa.AppServerNow());
 							envelopeAlias = "E_TSD_AMD_CZ383C";
 							documentType = "CZ383C";
-							text6 = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(envelopeAlias);
+							message = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(envelopeAlias);
 							if (flag)
 							{
 								// The amendment is validated against the CZ385C schema name, not
@@ -548,11 +548,11 @@ namespace meltaRex.UserControls.Moduly
 						string parameters = ECR20Helpers.GetECREnvelope20(dovozDU.ID, dovozDU.temporaryStorageOperation_MRN, dovozDU.temporaryStorageOperation_LRN, dovozDU.Metadata_IdSubjektu, dovozDU.Metadata_DeklarantGuidScenare, documentType, "ICS", linkDocumentsToExistingTransportOperation);
 						// In this branch the signing and sending calls always pass false for
 						// silence, even when isSilent is true.
-						if (!ECR20Helpers.SignMessageInECREnvelope20(dovozDU.ID, envelopeAlias, ref text6, parameters, mc.Uživatel.PodpisovýCertifikát, false))
+						if (!ECR20Helpers.SignMessageInECREnvelope20(dovozDU.ID, envelopeAlias, ref message, parameters, mc.Uživatel.PodpisovýCertifikát, false))
 						{
 							return false;
 						}
-						mc.SendDovozDUInECREnvelope20(dovozDU.ID, text6, dovozDU.temporaryStorageOperation_LRN, documentType, false);
+						mc.SendDovozDUInECREnvelope20(dovozDU.ID, message, dovozDU.temporaryStorageOperation_LRN, documentType, false);
 						dovozDU.Metadata_PredchoziStav = dovozDU.Metadata_Stav;
 						// For example, a status query from state 5 saves Metadata_PredchoziStav =
 						// 5 and Metadata_Stav = 20. An amendment saves 5 and 6.
@@ -774,9 +774,9 @@ namespace meltaRex.UserControls.Moduly
 							{
 								DovozZNH dovozZNH = (xmlDocument != null) ? new DovozZNH(xmlDocument) : new DovozZNH();
 								consignmentHouseLevel consignmentHouseLevel = Enumerable.First<consignmentHouseLevel>(current);
-								string text = consignmentHouseLevel?.transportDocumentHouseLevel_referenceNumber;
-								string text2 = consignmentHouseLevel?.referenceNumberUCR_referenceNumberUCR;
-								dovozZNH.Nazev = (text ?? "");
+								string referenceNumber = consignmentHouseLevel?.transportDocumentHouseLevel_referenceNumber;
+								string ucr = consignmentHouseLevel?.referenceNumberUCR_referenceNumberUCR;
+								dovozZNH.Nazev = (referenceNumber ?? "");
 								dovozZNH.Poznamka = dovozDU2.Metadata_Poznamka;
 								dovozZNH.IdSubjektu = dovozDU2.Metadata_IdSubjektu;
 								dovozZNH.Status = dovozDU2.Metadata_Status;
@@ -789,9 +789,9 @@ namespace meltaRex.UserControls.Moduly
 								{
 									dovozZNH.H01 = dovozDU2.temporaryStorageOperation_MRN;
 								}
-								if (!string.IsNullOrEmpty(text2))
+								if (!string.IsNullOrEmpty(ucr))
 								{
-									dovozZNH.H06 = text2;
+									dovozZNH.H06 = ucr;
 								}
 								else if (!string.IsNullOrEmpty(dovozDU2.consignment_referenceNumberUCR_referenceNumberUCR))
 								{
@@ -915,18 +915,18 @@ namespace meltaRex.UserControls.Moduly
 								dovozZNH.TDKL03 = dovozZNH.TCE03;
 								dovozZNH.TDKL04 = dovozZNH.TCE04;
 								dovozZNH.TDKL05 = dovozZNH.TCE05;
-								int num2 = 0;
+								int itemNumber = 0;
 								foreach (consignmentHouseLevel consignmentHouseLevel4 in current)
 								{
 									foreach (goodsItem goodsItem2 in consignmentHouseLevel4.goodsItem)
 									{
-										num2++;
+										itemNumber++;
 										// Every goods row is a deep copy of template row G[0],
 										// which is removed after the loop. The template must
 										// therefore contain at least one G row. Rows are numbered
 										// from 1 across the whole group.
 										G g = (G)ObjectExtensions.DeepCopy(dovozZNH.G[0], true);
-										g.G01 = new CeleCislo((long)num2);
+										g.G01 = new CeleCislo((long)itemNumber);
 										g.G04 = goodsItem2.commodity_descriptionOfGoods;
 										if (!string.IsNullOrEmpty(goodsItem2.commodity_commodityCode_harmonizedSystemSubHeadingCode))
 										{
@@ -968,23 +968,23 @@ namespace meltaRex.UserControls.Moduly
 								mc.Páťa.VlozDoklad(text3, TypDokladu.DovozZNH);
 							}
 							int count = list.Count;
-							string text4 = string.Empty;
+							string message = string.Empty;
 							// Czech plural forms: 1 uses the singular, 2 to 4 use the "doklady"
 							// form, and any other count uses "dokladů".
 							int num3 = count;
 							if (num3 == 1)
 							{
-								text4 = "Byl vytvořen 1 doklad Dovoz ZNH.";
+								message = "Byl vytvořen 1 doklad Dovoz ZNH.";
 							}
 							else if (num3 >= 2 && num3 <= 4)
 							{
-								text4 = string.Format("Byly vytvořeny {0} doklady Dovoz ZNH.", count);
+								message = string.Format("Byly vytvořeny {0} doklady Dovoz ZNH.", count);
 							}
 							else
 							{
-								text4 = string.Format("Bylo vytvořeno {0} dokladů Dovoz ZNH.", count);
+								message = string.Format("Bylo vytvořeno {0} dokladů Dovoz ZNH.", count);
 							}
-							XtraMessageBox.Show(text4, "Vytvoření Dovoz ZNH", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+							XtraMessageBox.Show(message, "Vytvoření Dovoz ZNH", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
 					}
 					finally
@@ -1045,18 +1045,18 @@ namespace meltaRex.UserControls.Moduly
 						return;
 					}
 					Cursor.Current = Cursors.WaitCursor;
-					string text = Path.GetExtension(openFileDialog.FileNames[0]).ToLower();
-					if (text == ".xml")
+					string extension = Path.GetExtension(openFileDialog.FileNames[0]).ToLower();
+					if (extension == ".xml")
 					{
 						string[] array = File.ReadAllLines(openFileDialog.FileNames[0]);
 						// An .xml file whose second line is <LetisteDovoz> is treated as EPE. The
 						// check reads the whole file into memory.
 						if (Enumerable.Count<string>(array) > 1 && array[1].Trim() == "<LetisteDovoz>")
 						{
-							text = ".epe";
+							extension = ".epe";
 						}
 					}
-					if (text == ".xls" || text == ".xlsx" || text == ".epe")
+					if (extension == ".xls" || extension == ".xlsx" || extension == ".epe")
 					{
 						string editedTransportDocument = null;
 						Guid guid = Guid.Empty;
@@ -1095,27 +1095,27 @@ namespace meltaRex.UserControls.Moduly
 									DovozDU dovozDU = ConvertDovozSD.ToEFC(DovozSD.Parse(mc.Číselníky, editedTransportDocument2), mc.Databáze, false);
 									dovozDU.Metadata_Aktivni = new bool?(true);
 									dovozDU.Metadata_VlastnikId = new long?((long)mc.Uživatel.Id);
-									int num2 = Queries.DocAdd(dovozDU, TypDokladu.DovozDU, false);
+									int id = Queries.DocAdd(dovozDU, TypDokladu.DovozDU, false);
 									mc.GridDovozDU.Reload(true, -1);
-									mc.GridDovozDU.SetFocusedRowById(num2);
+									mc.GridDovozDU.SetFocusedRowById(id);
 									mc.GridDovozDU.gridView.TopRowIndex = mc.GridDovozDU.FocusedRowHandle;
-									mc.RaiseListInvalid(num2, TypOperace.Pridani, TypDokladu.DovozDU);
+									mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.DovozDU);
 								}
 							}
 						}
 						else
 						{
-							foreach (string text2 in importExcel.documents)
+							foreach (string documentXml in importExcel.documents)
 							{
-								if (text2.Length > 0)
+								if (documentXml.Length > 0)
 								{
 									int id = -1;
 									// Documents without a UUID are inserted as new. Any other
 									// document is merged into the document focused before the
 									// import, whatever UUID it carries.
-									if (DovozDU_ToXmlExtension.DovozDUFromXml(text2, null).UUID == Guid.Empty)
+									if (DovozDU_ToXmlExtension.DovozDUFromXml(documentXml, null).UUID == Guid.Empty)
 									{
-										DovozDU dovozDU2 = DovozDU_ToXmlExtension.DovozDUFromXml(text2, null);
+										DovozDU dovozDU2 = DovozDU_ToXmlExtension.DovozDUFromXml(documentXml, null);
 										dovozDU2.Metadata_Aktivni = new bool?(true);
 										dovozDU2.Metadata_VlastnikId = new long?((long)mc.Uživatel.Id);
 										dovozDU2.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
@@ -1138,7 +1138,7 @@ namespace meltaRex.UserControls.Moduly
 										try
 										{
 											DovozDU dovozDU = Queries.DovozDUGet(guid, postLineContext, true, true, "GetDovozDUDocument", null);
-											dovozDU = DovozDU_ToXmlExtension.DovozDUFromXml(text2, dovozDU);
+											dovozDU = DovozDU_ToXmlExtension.DovozDUFromXml(documentXml, dovozDU);
 											dovozDU.Metadata_Aktivni = new bool?(true);
 											dovozDU.Metadata_VlastnikId = new long?((long)mc.Uživatel.Id);
 											dovozDU.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
@@ -1167,13 +1167,13 @@ namespace meltaRex.UserControls.Moduly
 					}
 					else
 					{
-						foreach (string text3 in openFileDialog.FileNames)
+						foreach (string fileName in openFileDialog.FileNames)
 						{
 							try
 							{
 								XmlDocument xmlDocument = new XmlDocument();
 								xmlDocument.XmlResolver = null;
-								xmlDocument.Load(text3);
+								xmlDocument.Load(fileName);
 								// UUID elements are removed before deserializing, so the import
 								// never reuses the exported document's identity.
 								XmlNodeList elementsByTagName = xmlDocument.DocumentElement.GetElementsByTagName("UUID");
@@ -1198,21 +1198,21 @@ namespace meltaRex.UserControls.Moduly
 								// without stopping the rest.
 								if (Functions.DuplicationExist(dovozDU3.temporaryStorageOperation_MRN, dovozDU3.UUID, TypDokladu.DovozDU))
 								{
-									XtraMessageBox.Show("Nelze importovat - MRN: " + dovozDU3.temporaryStorageOperation_MRN + " již existuje ! " + text3);
+									XtraMessageBox.Show("Nelze importovat - MRN: " + dovozDU3.temporaryStorageOperation_MRN + " již existuje ! " + fileName);
 								}
 								else
 								{
-									int num3 = Queries.DocAdd(dovozDU3, TypDokladu.DovozDU, false);
+									int id = Queries.DocAdd(dovozDU3, TypDokladu.DovozDU, false);
 									mc.GridDovozDU.Reload(true, -1);
-									mc.GridDovozDU.SetFocusedRowById(num3);
+									mc.GridDovozDU.SetFocusedRowById(id);
 									mc.GridDovozDU.gridView.TopRowIndex = mc.GridDovozDU.FocusedRowHandle;
-									mc.RaiseListInvalid(num3, TypOperace.Pridani, TypDokladu.DovozDU);
+									mc.RaiseListInvalid(id, TypOperace.Pridani, TypDokladu.DovozDU);
 								}
 							}
 							catch (Exception)
 							{
-								XtraMessageBox.Show("Import: Nepodařilo se načíst soubor " + text3);
-								Log.Write("Import: Nepodařilo se načíst soubor " + text3);
+								XtraMessageBox.Show("Import: Nepodařilo se načíst soubor " + fileName);
+								Log.Write("Import: Nepodařilo se načíst soubor " + fileName);
 							}
 						}
 					}
@@ -1243,9 +1243,9 @@ namespace meltaRex.UserControls.Moduly
 					return;
 				}
 				DovozDU dovozDU = (DovozDU)mc.GridDovozDU.FocusedDataRow;
-				string text = string.IsNullOrEmpty(dovozDU.Metadata_Nazev) ? "Export" : dovozDU.Metadata_Nazev.Trim();
-				string text2 = DateTime.Now.ToString("yyyyMMdd_HHmmss_");
-				saveFileDialog.FileName = BaseModulController.SanitizeFileName(string.Format("{0}DovozDU_{1}", text2, text));
+				string name = string.IsNullOrEmpty(dovozDU.Metadata_Nazev) ? "Export" : dovozDU.Metadata_Nazev.Trim();
+				string timestamp = DateTime.Now.ToString("yyyyMMdd_HHmmss_");
+				saveFileDialog.FileName = BaseModulController.SanitizeFileName(string.Format("{0}DovozDU_{1}", timestamp, name));
 				saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 				saveFileDialog.Filter = "Export do formátu Xml (*.xml)|*.xml";
 				// The overwrite prompt is shown manually below so that Cancel returns without
@@ -1327,17 +1327,17 @@ namespace meltaRex.UserControls.Moduly
 			}
 			// The message list is filtered to rows whose MRN column matches either this document's
 			// MRN or its LRN, both upper-cased. A null value yields an empty string in the filter.
-			string text = ((DovozDU)mc.GridDovozDU.FocusedDataRow).operation_MRN;
-			string text2 = ((DovozDU)mc.GridDovozDU.FocusedDataRow).operation_LRN;
+			string mrn = ((DovozDU)mc.GridDovozDU.FocusedDataRow).operation_MRN;
+			string lrn = ((DovozDU)mc.GridDovozDU.FocusedDataRow).operation_LRN;
 			mc.SkokNaZpravySNavratem();
 			// The value is concatenated into the filter string unescaped, so an apostrophe in an
 			// MRN or LRN changes the filter expression.
 			mc.GridSeznamZprav.gridView.Columns["MRN"].FilterInfo = new ColumnFilterInfo(string.Concat(new string[]
 			{
 				"[MRN] In ('",
-				text?.ToUpper(),
+				mrn?.ToUpper(),
 				"','",
-				text2?.ToUpper(),
+				lrn?.ToUpper(),
 				"')"
 			}));
 			mc.GridSeznamZprav.gridView.GuessAutoFilterRowValuesFromFilter();
