@@ -964,19 +964,17 @@ namespace meltaRex.UserControls.Moduly
 									}
 								}
 								dovozZNH.G.RemoveAt(0);
-								string text3 = dovozZNH.ToString();
-								mc.Páťa.VlozDoklad(text3, TypDokladu.DovozZNH);
+								mc.Páťa.VlozDoklad(dovozZNH.ToString(), TypDokladu.DovozZNH);
 							}
 							int count = list.Count;
 							string message = string.Empty;
 							// Czech plural forms: 1 uses the singular, 2 to 4 use the "doklady"
 							// form, and any other count uses "dokladů".
-							int num3 = count;
-							if (num3 == 1)
+							if (count == 1)
 							{
 								message = "Byl vytvořen 1 doklad Dovoz ZNH.";
 							}
-							else if (num3 >= 2 && num3 <= 4)
+							else if (count >= 2 && count <= 4)
 							{
 								message = string.Format("Byly vytvořeny {0} doklady Dovoz ZNH.", count);
 							}
