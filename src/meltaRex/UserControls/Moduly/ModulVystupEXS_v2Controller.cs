@@ -247,7 +247,7 @@ namespace meltaRex.UserControls.Moduly
                     return false;
                 }
                 
-                if (((long) (long)this.mc.Uživatel.Oprávnění & 65536L) != 0L && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || vexs.Metadata_VlastnikPracoviste == this.mc.Uživatel.Pracoviště && ((long) (long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long) (long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
+                if (((long)this.mc.Uživatel.Oprávnění & 65536L) != 0L && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || vexs.Metadata_VlastnikPracoviste == this.mc.Uživatel.Pracoviště && ((long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
                 {
                     string ediMessage = "";
                     string msgType = "";
@@ -489,7 +489,7 @@ namespace meltaRex.UserControls.Moduly
             new ArrayList();
             try
             {
-                if (((long) (long)this.mc.Uživatel.Oprávnění & 16384L) == 0L)
+                if (((long)this.mc.Uživatel.Oprávnění & 16384L) == 0L)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového dokladu pomocí importu vývozu ze souboru.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -846,7 +846,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (this.mc.GridVystupEXS_v2.DataRowCount == 0)
                     return;
-                if (((long) (long)this.mc.Uživatel.Oprávnění & 8192L) == 0L)
+                if (((long)this.mc.Uživatel.Oprávnění & 8192L) == 0L)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -868,7 +868,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 if (this.mc.GridVystupEXS_v2.DataRowCount == 0)
                     return;
-                if (((long) (long)this.mc.Uživatel.Oprávnění & 8192L) == 0L)
+                if (((long)this.mc.Uživatel.Oprávnění & 8192L) == 0L)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }

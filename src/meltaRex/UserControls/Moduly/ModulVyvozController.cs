@@ -76,7 +76,7 @@ namespace meltaRex.UserControls.Moduly
         {
             // Creating a new declaration is gated on the "view all workplace documents" permission
             // bit.
-            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 FormVyvoz frm = new FormVyvoz(false, mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, status());
@@ -115,7 +115,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnEvidencniKniha()
         {
-            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -140,7 +140,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
 
 
-            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportEvidenčníKnihy) == 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportEvidenčníKnihy) == 0)
             {
                 XtraMessageBox.Show("Nemáte dostatečná oprávnění pro otevření evidenční knihy. Pro tuto operaci je vyžadováno oprávnění pro Prohlížení vývozů v rámci celé firmy.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -416,8 +416,8 @@ namespace meltaRex.UserControls.Moduly
                 // Because && binds tighter than ||, the last clause is on its own. Someone with
                 // the edit-anything bit passes whatever the owner or workplace is.
                 if (vyvoz.VlastnikId == (int)mc.Uživatel.Id ||
-                    (mc.Uživatel.Pracoviště == vyvoz.VlastnikPracoviste && ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) != 0 ||
-                    ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) != 0))
+                    (mc.Uživatel.Pracoviště == vyvoz.VlastnikPracoviste && ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) != 0 ||
+                    ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) != 0))
                 {
                     FormVyvoz frm = new FormVyvoz(mc.Páťa, mc.Číselníky, mc.uživatelskéČíselníky, mc.mainForm, (int)mc.GridVyvoz.FocusedDataRow["Id"], status());
                     Cursor.Current = Cursors.Default;
@@ -467,7 +467,7 @@ namespace meltaRex.UserControls.Moduly
             // Users with the delete-anything bit may delete in any state. Everyone else may delete
             // only Nový or T2L drafts. Any other state asks for a second confirmation before
             // deleting.
-            if ((((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozSmazáníDokladůCokoliv) > 0) || stav == VyvozStav.Nový || stav == VyvozStav.T2L)
+            if ((((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozSmazáníDokladůCokoliv) > 0) || stav == VyvozStav.Nový || stav == VyvozStav.T2L)
             {
                 if (XtraMessageBox.Show("Chcete opravdu smazat tento doklad ?", "Smazání dokladu", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -505,7 +505,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override void OnNovyPodleSablony()
         {
-            if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
+            if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) != 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 // The false flag opens a new declaration from the stored template.
@@ -773,10 +773,10 @@ namespace meltaRex.UserControls.Moduly
                     // Sending is refused when the user lacks the VyvozStornování bit. It is also
                     // refused when the user is not the owner and has neither workplace edit rights
                     // for the owner's workplace nor the edit-anything right.
-                    if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozStornování) == 0 ||
+                    if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozStornování) == 0 ||
                         (vyvoz.VlastnikId != (int)mc.Uživatel.Id &&
-                        (vyvoz.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) == 0)
-                        && ((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) == 0))
+                        (vyvoz.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) == 0)
+                        && ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) == 0))
                     {
                         XtraMessageBox.Show("Nemáte dostatečná oprávnění k odeslání vývozu.", "Nedostatečná oprávnění",
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -999,7 +999,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1157,7 +1157,7 @@ namespace meltaRex.UserControls.Moduly
             int uspesneImportovany = 0;
             try
             {
-                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí importu vývozu ze souboru.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2036,7 +2036,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového vývozu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2070,7 +2070,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.TranzitZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.TranzitZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového TcpV pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2181,7 +2181,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportSezVývVstupů) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.ExportSezVývVstupů) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového výstupu pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2251,7 +2251,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového CMR pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2312,7 +2312,7 @@ namespace meltaRex.UserControls.Moduly
                 if (mc.GridVyvoz.DataRowCount == 0)
                     return;
 
-                if (((long)(long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
+                if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozZobrazeníVšechDokladůPracoviště) == 0)
                 {
                     XtraMessageBox.Show("Nemáte dostatečná oprávnění k založení nového CMR pomocí kopie ze stávajícího vývozu.", "Nedostatečná oprávnění",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
