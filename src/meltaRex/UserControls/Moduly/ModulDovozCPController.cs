@@ -491,7 +491,7 @@ namespace meltaRex.UserControls.Moduly
 			DovozCPStav historieOdpovidajicichStavu = (DovozCPStav)mc.GridDovozCP.FocusedDataRow["StavId"];
 			// Bit 2147483648 is the admin right. It allows deletion in any state, but the second
 			// warning below still asks for confirmation.
-			if (((long)mc.Uživatel.Oprávnění & (Int64)2147483648L) > 0)
+			if (((long)mc.Uživatel.Oprávnění & 2147483648L) > 0)
 			{
 				// mažeme
 			}
@@ -3148,9 +3148,9 @@ namespace meltaRex.UserControls.Moduly
 			DovozCP d = DovozCP.Parse(mc.Číselníky, mc.Páťa.NactiDovozCP((int)mc.GridDovozCP.FocusedDataRow["Id"]));
 			if (!((CeleCislo)mc.Uživatel.Id == d.VlastnikId))
 			{
-				if (!(mc.Uživatel.Pracoviště == d.VlastnikPracoviste) || ((long)mc.Uživatel.Oprávnění & (Int64)67108864L) == 0L)
+				if (!(mc.Uživatel.Pracoviště == d.VlastnikPracoviste) || ((long)mc.Uživatel.Oprávnění & 67108864L) == 0L)
 				{
-					if (((long)mc.Uživatel.Oprávnění & (Int64)268435456L) == 0L)
+					if (((long)mc.Uživatel.Oprávnění & 268435456L) == 0L)
 					{
 						Cursor.Current = Cursors.Default;
 						XtraMessageBox.Show("Nemáte dostatečná oprávnění k úpravě tohoto dovozu.",
