@@ -232,7 +232,7 @@ namespace meltaRex.UserControls.Moduly
         /// </summary>
         private DovozZNH FixC501(DovozZNH znh)
         {
-            DovozZNH dovozZ = DovozZNH.Parse(((object)znh).ToString());
+            DovozZNH dovozZ = DovozZNH.Parse(znh.ToString());
             if (!string.IsNullOrEmpty(dovozZ.TDKL07))
             {
                 dovozZ.TDKL01 = null;
@@ -280,7 +280,7 @@ namespace meltaRex.UserControls.Moduly
             foreach (long item in this.mc.GridDovozZNH.selectedId)
             {
                 int id = (int)item;
-                if (((ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH)(object)this.mc.Databáze.NactiDoklad(id, TypDokladu.@DovozZNH, this.mc.Číselníky)).Stav == DovozZNHStav.Rozpracován)
+                if (((ZallaDor.Ncts.Klient.Dovoz_ZNH.DovozZNH)this.mc.Databáze.NactiDoklad(id, TypDokladu.@DovozZNH, this.mc.Číselníky)).Stav == DovozZNHStav.Rozpracován)
                 {
                     this.OdesliDovozZNH("CZ485A", id, true);
                 }
@@ -355,7 +355,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 Cursor.Current = Cursors.WaitCursor;
                 int id = (int)this.mc.GridDovozZNH.FocusedDataRow["Id"];
-                DovozZNH dovozZ = (DovozZNH)(object)this.mc.Databáze.NactiDoklad(id, TypDokladu.@DovozZNH, this.mc.Číselníky);
+                DovozZNH dovozZ = (DovozZNH)this.mc.Databáze.NactiDoklad(id, TypDokladu.@DovozZNH, this.mc.Číselníky);
                 if (dovozZ.Status == "D")
                 {
                     this.mc.DemoMsg();
@@ -374,7 +374,7 @@ namespace meltaRex.UserControls.Moduly
             catch (Exception ex)
             {
                 Cursor.Current = Cursors.Default;
-                XtraMessageBox.Show(string.Format("Nepodařilo se konvertovat doklad do DDovozZNH.{0}{1}", (object)Environment.NewLine, (object)ex.Message), "Chyba konverze", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                XtraMessageBox.Show(string.Format("Nepodařilo se konvertovat doklad do DDovozZNH.{0}{1}", Environment.NewLine, ex.Message), "Chyba konverze", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Log.Write("OnKopieDoDDovozZNH (DovozZNH→DDovozZNH) - Chyba: " + ex.ToString());
             }
             finally
@@ -427,7 +427,7 @@ namespace meltaRex.UserControls.Moduly
                             return;
                         }
                         Log.Write($"Vyhledávám zprávu DovozZNH s ID {id}");
-                        DovozZNH dovozZ = (DovozZNH)(object)this.mc.Databáze.NactiDoklad(id, TypDokladu.@DovozZNH, this.mc.Číselníky);
+                        DovozZNH dovozZ = (DovozZNH)this.mc.Databáze.NactiDoklad(id, TypDokladu.@DovozZNH, this.mc.Číselníky);
                         // Demo-status documents, Status "D", are never sent.
                         if (dovozZ.Status == "D")
                             {
@@ -571,7 +571,7 @@ namespace meltaRex.UserControls.Moduly
                                     {
                                         // Both strings are sent: the signed message and the full
                                         // document XML, which may hold the LRN and GUID set above.
-                                        this.mc.Páťa.OdesliDoklad(XMLzprava1, ((object)dovozZ).ToString(), rootName, TypDokladu.@DovozZNH);
+                                        this.mc.Páťa.OdesliDoklad(XMLzprava1, dovozZ.ToString(), rootName, TypDokladu.@DovozZNH);
                                         Log.Write($"Zpráva odeslána - DovozZNH s ID {dovozZ.Id}");
                                     }
                                 }
@@ -632,11 +632,11 @@ namespace meltaRex.UserControls.Moduly
                 DovozZNH dovozZNH1 = DovozZNH.Parse(this.mc.Páťa.NactiDoklad((int)this.mc.GridDovozZNH.FocusedDataRow["Id"], TypDokladu.@DovozZNH));
                 // Serialising and parsing again gives an independent copy, so the source object
                 // keeps its values for Status.
-                DovozZNH dovozZNH2 = DovozZNH.Parse(((object)dovozZNH1).ToString());
+                DovozZNH dovozZNH2 = DovozZNH.Parse(dovozZNH1.ToString());
                 dovozZNH2.Id.UnSet();
-                dovozZNH2.H01 = (string)null;
-                dovozZNH2.H02 = (string)null;
-                dovozZNH2.GuidScenare = (string)null;
+                dovozZNH2.H01 = null;
+                dovozZNH2.H02 = null;
+                dovozZNH2.GuidScenare = null;
                 dovozZNH2.Vytvoreno.UnSet();
                 dovozZNH2.NaposledyUpraveno.UnSet();
                 dovozZNH2.DeklaracePodana.UnSet();
@@ -653,23 +653,23 @@ namespace meltaRex.UserControls.Moduly
                 dovozZNH2.VlastnikPracoviste = this.mc.Uživatel.Pracoviště;
                 dovozZNH2.PredchoziStav = DovozZNHStav.Nedefinován;
                 dovozZNH2.Stav = DovozZNHStav.Rozpracován;
-                dovozZNH2.PrijmovyDoklad = (string)null;
+                dovozZNH2.PrijmovyDoklad = null;
                 dovozZNH2.POPL02.UnSet();
                 dovozZNH2.POPL03.UnSet();
-                dovozZNH2.POPL04 = (string)null;
-                dovozZNH2.POPL05 = (string)null;
-                dovozZNH2.POPL06 = (string)null;
+                dovozZNH2.POPL04 = null;
+                dovozZNH2.POPL05 = null;
+                dovozZNH2.POPL06 = null;
                 dovozZNH2.POPL09.UnSet();
                 dovozZNH2.QPRO01.UnSet();
-                dovozZNH2.QPRO02 = (string)null;
-                dovozZNH2.QPRO04 = (string)null;
+                dovozZNH2.QPRO02 = null;
+                dovozZNH2.QPRO04 = null;
                 dovozZNH2.QPRO05.UnSet();
                 dovozZNH2.QZPO01.UnSet();
-                dovozZNH2.QZPO03 = (string)null;
-                dovozZNH2.QZPO04 = (string)null;
+                dovozZNH2.QZPO03 = null;
+                dovozZNH2.QZPO04 = null;
                 dovozZNH2.QZPO05.UnSet();
                 dovozZNH2.QPRI01.UnSet();
-                XDocument xdocument = XDocument.Parse(((object)dovozZNH2).ToString());
+                XDocument xdocument = XDocument.Parse(dovozZNH2.ToString());
                 // An optional DovozZNHKopieVynechat.txt next to the executable lists one XPath per
                 // line. Matching elements are removed from the copy. If this fails, it is only
                 // logged, and the copy is saved without these removals.
@@ -678,7 +678,7 @@ namespace meltaRex.UserControls.Moduly
                     try
                     {
                         string[] array = File.ReadAllLines($"{Path.GetDirectoryName(Application.ExecutablePath)}{Path.DirectorySeparatorChar}DovozZNHKopieVynechat.txt");
-                        xdocument = XDocument.Parse(((object)dovozZNH2).ToString());
+                        xdocument = XDocument.Parse(dovozZNH2.ToString());
                         foreach (string xpath in array)
                             xdocument.XPathSelectElements(xpath).Remove();
                         dovozZNH2 = DovozZNH.Parse(xdocument.ToString());
@@ -688,10 +688,10 @@ namespace meltaRex.UserControls.Moduly
                         Log.Write("Došlo k chybě při mazání elementů z kopie DovozZNH " + ex.ToString());
                     }
                 }
-                this.mc.Páťa.VlozDoklad(((object)dovozZNH2).ToString(), TypDokladu.@DovozZNH);
+                this.mc.Páťa.VlozDoklad(dovozZNH2.ToString(), TypDokladu.@DovozZNH);
                 // dovozZNH2.Id was unset before insert and is not updated from the VlozDoklad
                 // result, so the id passed here comes from that unset value.
-                this.DocumentSavedOrClosed((object)null, new DocumentSavedOrClosedArgs((int)dovozZNH2.Id, false));
+                this.DocumentSavedOrClosed(null, new DocumentSavedOrClosedArgs((int)dovozZNH2.Id, false));
             }
             catch (Exception ex)
             {
@@ -794,7 +794,7 @@ namespace meltaRex.UserControls.Moduly
                         datumCas = dovozZNH1.QPRI01;
                     else if (dovozZNH1.QPRO01.IsSet)
                         datumCas = dovozZNH1.QPRO01;
-                    DovozCP dovozCp = DovozCP.Parse(this.mc.Číselníky, ((object)dovozZNH1).ToString());
+                    DovozCP dovozCp = DovozCP.Parse(this.mc.Číselníky, dovozZNH1.ToString());
                     // The assessment date is taken from QPRI01 and cut down to a date for QH68.
                     dovozCp.QH68 = new Datum(datumCas.ToDateTime());
                     if (dovozCp.Status == "D")
@@ -803,7 +803,7 @@ namespace meltaRex.UserControls.Moduly
                     }
                     else
                     {
-                        DovozCVReport report = new DovozCVReport(((object)dovozCp).ToString(), true);
+                        DovozCVReport report = new DovozCVReport(dovozCp.ToString(), true);
                         var path = Path.Combine(BaseModulController.PostLineDataDirectoryPath, "PostLinePrinterSettingsDovozZNHCV.xml");
                         var printSettings = ZallaDor.Reports.PrintSettings.Load(path);
                         report.Show(printSettings);
@@ -816,8 +816,8 @@ namespace meltaRex.UserControls.Moduly
                 }
                 catch (Exception ex)
                 {
-                    Log.Write(string.Format("OnCelniVymer - při tisku celniho výměru došlo k následující chybě: {0}{1}", (object)Environment.NewLine, (object)ex.ToString()));
-                    XtraMessageBox.Show(string.Format("Při tisku celního výměru došlo k chybě.{0}Podrobnosti v logu aplikace.", (object)Environment.NewLine), "Tisk celního výměru", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    Log.Write(string.Format("OnCelniVymer - při tisku celniho výměru došlo k následující chybě: {0}{1}", Environment.NewLine, ex.ToString()));
+                    XtraMessageBox.Show(string.Format("Při tisku celního výměru došlo k chybě.{0}Podrobnosti v logu aplikace.", Environment.NewLine), "Tisk celního výměru", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
@@ -832,7 +832,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
             }
             Cursor current = Cursor.Current;
-            ReportPrintTool reportPrintTool = (ReportPrintTool)null;
+            ReportPrintTool reportPrintTool = null;
             var path = Path.Combine(BaseModulController.PostLineDataDirectoryPath, "PostLinePrinterSettingsSoupiskaZNH.xml");
             try
             {
@@ -840,7 +840,7 @@ namespace meltaRex.UserControls.Moduly
                 ArrayList ids = new ArrayList();
                 for (int index = 0; index < this.mc.GridDovozZNH.DataRowCount; ++index)
                 {
-                    ids.Add((object)(int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"]);
+                    ids.Add((int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"]);
                 }
                 reportPrintTool = new ReportPrintTool((IReport)new ReportDovozSeznamZNH(ids, this.mc.Číselníky, this.mc.Páťa));
                 reportPrintTool.Report.CreateDocument(false);
@@ -872,7 +872,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 catch (Exception ex)
                 {
-                    Log.Write(string.Format("OnSoupiskaZNH: Nepodařilo se uložit soubor s nastavením tisku. {0}{1}", (object)Environment.NewLine, (object)ex.ToString()));
+                    Log.Write(string.Format("OnSoupiskaZNH: Nepodařilo se uložit soubor s nastavením tisku. {0}{1}", Environment.NewLine, ex.ToString()));
                 }
             }
         }
@@ -890,7 +890,7 @@ namespace meltaRex.UserControls.Moduly
             DataRow focusedDataRow = this.mc.GridDovozZNH.FocusedDataRow;
             FormServis formServis = new FormServis(this.mc.Páťa, this.mc.Číselníky);
             formServis.Icon = this.mc.meltaRexIcon;
-            formServis.ShowDialog((int)focusedDataRow["Id"], (DovozZNHStav)focusedDataRow["StavId"], Convert.ToString(focusedDataRow["Stav"]), (IWin32Window)this.mc.mainForm);
+            formServis.ShowDialog((int)focusedDataRow["Id"], (DovozZNHStav)focusedDataRow["StavId"], Convert.ToString(focusedDataRow["Stav"]), this.mc.mainForm);
             formServis.Dispose();
         }
 
@@ -942,7 +942,7 @@ namespace meltaRex.UserControls.Moduly
                 ArrayList ids = new ArrayList();
                 for (int index = 0; index < this.mc.GridDovozZNH.DataRowCount; ++index)
                 {
-                    ids.Add((object)(int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"]);
+                    ids.Add((int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"]);
                 }
                 XtraReportPreviewExtensions.ShowPreview((IReport)new ReportDovozSeznam2ZNH(ids, this.mc.Číselníky, this.mc.Páťa));
             }
@@ -964,7 +964,7 @@ namespace meltaRex.UserControls.Moduly
                 ArrayList ids = new ArrayList();
                 for (int index = 0; index < this.mc.GridDovozZNH.DataRowCount; ++index)
                 {
-                    ids.Add((object)(int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"]);
+                    ids.Add((int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"]);
                 }
                 new Export01(ids, this.mc.Páťa).Show();
             }
@@ -1000,9 +1000,9 @@ namespace meltaRex.UserControls.Moduly
                     stringBuilder.Append("|Excel 97-2003 (*.xls)|*.xls");
                     stringBuilder.Append("|Excel (*.xlsx)|*.xlsx");
                     foreach (IImportModule item in this.mc.ImportníModulyDovozCP)
-                        stringBuilder.AppendFormat("|{0} (*.{1})|*.{1}", (object)item.PopisImportovanéhoFormátu, (object)item.KoncovkaImportovanéhoFormátu);
+                        stringBuilder.AppendFormat("|{0} (*.{1})|*.{1}", item.PopisImportovanéhoFormátu, item.KoncovkaImportovanéhoFormátu);
                     openFileDialog.Filter = stringBuilder.ToString();
-                    if (openFileDialog.ShowDialog((IWin32Window)this.mc.mainForm) != DialogResult.OK || openFileDialog.FileNames.Length == 0)
+                    if (openFileDialog.ShowDialog(this.mc.mainForm) != DialogResult.OK || openFileDialog.FileNames.Length == 0)
                         return;
                     Cursor.Current = Cursors.WaitCursor;
                     string extension = Path.GetExtension(openFileDialog.FileNames[0]).ToLower();
@@ -1049,7 +1049,7 @@ namespace meltaRex.UserControls.Moduly
                         }
                         // The large document strings are released and a collection is forced
                         // before the grid refresh starts again.
-                        Array.Clear((Array)importExcel.documents, 0, importExcel.documents.Length);
+                        Array.Clear(importExcel.documents, 0, importExcel.documents.Length);
                         GC.Collect();
                         Application.DoEvents();
                         }
@@ -1073,7 +1073,7 @@ namespace meltaRex.UserControls.Moduly
                                 // entities named in the file.
                                 xmlDocument.XmlResolver = null;
                                 xmlDocument.Load(fileName);
-                                arrayList.Add((object)xmlDocument);
+                                arrayList.Add(xmlDocument);
                             }
                             catch
                             {
@@ -1106,7 +1106,7 @@ namespace meltaRex.UserControls.Moduly
                                     dovozZNH2.Stav = DovozZNHStav.Rozpracován;
                                     dovozZNH2.VlastnikId = (CeleCislo)(long)this.mc.Uživatel.Id;
                                     dovozZNH2.VlastnikPracoviste = this.mc.Uživatel.Pracoviště;
-                                    UpravaVysledek upravaVysledek = this.mc.Páťa.VlozDoklad(((object)dovozZNH2).ToString(), TypDokladu.@DovozZNH);
+                                    UpravaVysledek upravaVysledek = this.mc.Páťa.VlozDoklad(dovozZNH2.ToString(), TypDokladu.@DovozZNH);
                                     // The id given by the database is copied onto the object
                                     // before conversion, so the DDovozZNH conversion sees the
                                     // stored id.
@@ -1122,7 +1122,7 @@ namespace meltaRex.UserControls.Moduly
                                 catch (Exception ex)
                                 {
                                     XtraMessageBox.Show(string.Format("Došlo k chybě při importu.{0}{1}", Environment.NewLine, ex.Message));
-                                    Log.Write(string.Format("Došlo k chybě při importu.{0}{1}", (object)Environment.NewLine, (object)ex.ToString()));
+                                    Log.Write(string.Format("Došlo k chybě při importu.{0}{1}", Environment.NewLine, ex.ToString()));
                                 }
                             }
                         }
@@ -1131,7 +1131,7 @@ namespace meltaRex.UserControls.Moduly
             }
             catch (Exception ex)
             {
-                XtraMessageBox.Show(string.Format("Při importu došlo k chybě.{0}{1}", (object)Environment.NewLine, (object)ex.Message), "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                XtraMessageBox.Show(string.Format("Při importu došlo k chybě.{0}{1}", Environment.NewLine, ex.Message), "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
