@@ -63,10 +63,10 @@ namespace meltaRex.UserControls.Moduly
             if (((long)this.mc.Uživatel.Oprávnění & (long) 16384) != 0L)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                CommonForms.FormUtils.ShowCenteredOnScreen((XtraForm) new FormVExs(Guid.Empty, mc.GetFormParams(), status())
+                CommonForms.FormUtils.ShowCenteredOnScreen(new FormVExs(Guid.Empty, mc.GetFormParams(), status())
                 {
                     Icon = this.mc.meltaRexIcon
-                }, (Form) this.mc.mainForm);
+                }, this.mc.mainForm);
             }
             else
             {
@@ -87,14 +87,14 @@ namespace meltaRex.UserControls.Moduly
                 VExs vexs = DataEF.Queries.VExsGet(uuid, context, false, true);
                 vexs.Metadata_Aktivni = new bool?(true);
                 DataEF.Queries.SaveChanges(context, new int?());
-                this.mc.Databáze.ZapišDoLogu(this.mc.Uživatel.Id, string.Format("Uživatel obnovil smazaný VýstupExs s id {0}", (object) vexs.ID), 168);
+                this.mc.Databáze.ZapišDoLogu(this.mc.Uživatel.Id, string.Format("Uživatel obnovil smazaný VýstupExs s id {0}", vexs.ID), 168);
                 this.mc.RaiseListInvalid(focusedId, TypOperace.Update, TypDokladu.VystupEXS);
             }
             catch (Exception ex)
             {
                 Cursor.Current = Cursors.Default;
                 int num = (int) XtraMessageBox.Show(ex.Message, "Chyba při pokusu o obnovení smazaného dokladu s Id " + focusedId.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                Log.Write(string.Format("Chyba při pokusu o obnovení smazaného dokladu s id {0}: {1}", (object) focusedId, (object) ex));
+                Log.Write(string.Format("Chyba při pokusu o obnovení smazaného dokladu s id {0}: {1}", focusedId, ex));
             }
             finally
             {
@@ -119,19 +119,19 @@ namespace meltaRex.UserControls.Moduly
             Guid uuid = this.mc.GridVystupEXS_v2.FocusedUUID;
             if (uuid.Equals(Guid.Empty))
                 return;
-            VExs vexs = DataEF.Queries.VExsGet(uuid, (PostLineContext) null, false, true);
+            VExs vexs = DataEF.Queries.VExsGet(uuid, null, false, true);
             if (!vexs.Metadata_Aktivni.Value)
                 return;
             VystupEXSStav stav = (VystupEXSStav) vexs.Metadata_Stav.Value;
             bool lzeUpravit = stav == VystupEXSStav.Porizovano || stav == VystupEXSStav.ZAMITNUTA_TOCL || stav == VystupEXSStav.OBSAHUJICI_CHYBY_TOCL;
-            if (lzeUpravit && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || this.mc.Uživatel.Pracoviště == vexs.Metadata_VlastnikPracoviste && ((long) (long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long) (long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
+            if (lzeUpravit && (vexs.Metadata_VlastnikId == (long) this.mc.Uživatel.Id || this.mc.Uživatel.Pracoviště == vexs.Metadata_VlastnikPracoviste && ((long)this.mc.Uživatel.Oprávnění & 524288L) != 0L || ((long)this.mc.Uživatel.Oprávnění & 2097152L) != 0L))
             {
-                if (!FormHelper.CanShowForm(uuid, (Type) null))
+                if (!FormHelper.CanShowForm(uuid, null))
                     return;
                 FormVExs formVexs = new FormVExs(uuid, mc.GetFormParams(), status());
                 Cursor.Current = Cursors.Default;
                 formVexs.Icon = this.mc.meltaRexIcon;
-                CommonForms.FormUtils.ShowCenteredOnScreen((XtraForm) formVexs, (Form) this.mc.mainForm);
+                CommonForms.FormUtils.ShowCenteredOnScreen(formVexs, this.mc.mainForm);
                 return;
             }
             Cursor.Current = Cursors.Default;
@@ -180,7 +180,7 @@ namespace meltaRex.UserControls.Moduly
                 string DocRef = string.Empty;
                 foreach (Guid lid in this.mc.GridVystupEXS_v2.selectedUUIDs)
                 {
-                    intx = DataEF.Queries.GetDocState(lid, TypDokladu.VystupEXS, (PostLineContext) null);
+                    intx = DataEF.Queries.GetDocState(lid, TypDokladu.VystupEXS, null);
                     if (intx.GetValueOrDefault() == 1)
                     {
                         try
@@ -223,7 +223,7 @@ namespace meltaRex.UserControls.Moduly
             this.isEnabledOdeslat = false;
             int num1 = uuid == Guid.Empty && duvodStorna == null ? 1 : 0;
             PostLineContext context = DataEF.Queries.GetNewDbContext();
-            VExs vexs = (VExs) null;
+            VExs vexs = null;
             this.AplikujRychlouZmenuDoMenu();
             try
             {
@@ -297,7 +297,7 @@ namespace meltaRex.UserControls.Moduly
                                         this.OnUpravit();
                                         return false;
                                     default:
-                                        if (DataEF.Queries.GetDocState(uuid, TypDokladu.VystupEXS, (PostLineContext) null).GetValueOrDefault() != 1)
+                                        if (DataEF.Queries.GetDocState(uuid, TypDokladu.VystupEXS, null).GetValueOrDefault() != 1)
                                         {
                                             if (!isSilent)
                                                 XtraMessageBox.Show("Tento doklad nelze odeslat, protože byl již odeslán.", "Odeslání dokladu", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -320,7 +320,7 @@ namespace meltaRex.UserControls.Moduly
                     }
                     string LRN = vexs.ExportOperation_LRN;
                     if (vexs.ExportOperation_MRN != null)
-                        vexs.ExportOperation_LRN = (string) null;
+                        vexs.ExportOperation_LRN = null;
                     vexs.Metadata_DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                     string env = ECR20Helpers.GetECREnvelope20(vexs.ID, vexs.ExportOperation_MRN, vexs.ExportOperation_LRN, vexs.Metadata_IdSubjektu, vexs.Metadata_DeklarantGuidScenare, msgType, AplikaceZdroj.NCTS.ToString(), isSilent);
                     if (ECR20Helpers.SignMessageInECREnvelope20(vexs.ID, mode, ref ediMessage, env,
@@ -373,7 +373,7 @@ namespace meltaRex.UserControls.Moduly
 
         private VExs FixC0050(VExs vexs)
         {
-            VExs MyVexs = DataEF.Extensions.VExs_ToXmlExtension.VExsFromXml(vexs.ToXml(), (VExs) null);
+            VExs MyVexs = DataEF.Extensions.VExs_ToXmlExtension.VExsFromXml(vexs.ToXml(), null);
             if (!string.IsNullOrEmpty(MyVexs.Consignment_Consignor_identificationNumber))
             {
                 MyVexs.Consignment_Consignor_name = null;
@@ -425,7 +425,7 @@ namespace meltaRex.UserControls.Moduly
             VExs focusedVexs = this.mc.GridVystupEXS_v2.gridView.GetFocusedRow() as VExs;
             if (focusedVexs == null)
                 return;
-            VExs vexs = DataEF.Queries.VExsGet(focusedVexs.UUID, (PostLineContext) null, true, true);
+            VExs vexs = DataEF.Queries.VExsGet(focusedVexs.UUID, null, true, true);
             try
             {
                 html = vexs.ToXml().Transform("ViewVExs");
@@ -435,13 +435,13 @@ namespace meltaRex.UserControls.Moduly
                 Log.Write("Došlo k chybě při transformaci dokladu Výsup Exs do html pro zobrazení.\n" + ex.ToString());
                 html = "<html><head><META http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body>\n<p>Došlo k chybě, Výsup Exs nelze zobrazit.</p><p><pre>" + ex.ToString() + "</pre></p></body></html>";
             }
-            this.mc.Databáze.ZapišDoLogu(this.mc.Uživatel.Id, string.Format("Uživatel si zobrazil VýstupExs s id {0}", (object) vexs.ID), 164);
+            this.mc.Databáze.ZapišDoLogu(this.mc.Uživatel.Id, string.Format("Uživatel si zobrazil VýstupExs s id {0}", vexs.ID), 164);
             new WebViewForm(html, false)
             {
                 Text = "Prohlížení Výstup EXS",
                 Icon = this.mc.meltaRexIcon,
                 WindowState = FormWindowState.Maximized
-            }.Show((IWin32Window) this.mc.mainForm);
+            }.Show(this.mc.mainForm);
         }
 
         public override void OnKopirovat()
@@ -472,7 +472,7 @@ namespace meltaRex.UserControls.Moduly
                 FormStorno formStorno = new FormStorno();
                 Cursor.Current = Cursors.Default;
                 formStorno.Icon = this.mc.meltaRexIcon;
-                formStorno.ShowDialog((IWin32Window) this.mc.mainForm);
+                formStorno.ShowDialog(this.mc.mainForm);
                 if (formStorno.DialogResult != DialogResult.OK)
                     return;
                 string text = formStorno.txtDuvodStorna.Text;
@@ -504,9 +504,9 @@ namespace meltaRex.UserControls.Moduly
                     stringBuilder.Append("|Excel 97-2003 (*.xls)|*.xls");
                     stringBuilder.Append("|Excel (*.xlsx)|*.xlsx");
                     foreach (IImportModule importModule in this.mc.ImportníModulyVyvoz)
-                        stringBuilder.AppendFormat("|{0} (*.{1})|*.{1}", (object)importModule.PopisImportovanéhoFormátu, (object)importModule.KoncovkaImportovanéhoFormátu);
+                        stringBuilder.AppendFormat("|{0} (*.{1})|*.{1}", importModule.PopisImportovanéhoFormátu, importModule.KoncovkaImportovanéhoFormátu);
                     openFileDialog.Filter = stringBuilder.ToString();
-                    if (openFileDialog.ShowDialog((IWin32Window)this.mc.mainForm) != DialogResult.OK)
+                    if (openFileDialog.ShowDialog(this.mc.mainForm) != DialogResult.OK)
                         return;
                     if (openFileDialog.FileNames.Length == 0)
                         return;
@@ -515,7 +515,7 @@ namespace meltaRex.UserControls.Moduly
                     if (lower == ".xls" || lower == ".xlsx")
                     {
                         Ciselniky cis1 = this.mc.Číselníky;
-                        foreach (string documentXml in new ImportExcel(TypDokladu.Vyvoz, openFileDialog.FileNames[0], cis1, (string) null,(string) null,  "", new long?(), (string) null, (string) null).documents)
+                        foreach (string documentXml in new ImportExcel(TypDokladu.Vyvoz, openFileDialog.FileNames[0], cis1, null,null,  "", new long?(), null, null).documents)
                         {
                             VExs vexs = new VExs();
                             if (documentXml.Length > 0)
@@ -526,8 +526,8 @@ namespace meltaRex.UserControls.Moduly
                                 data.Metadata_VlastnikId = new long?((long) this.mc.Uživatel.Id);
                                 data.Metadata_Vytvoreno = new DateTime?(this.mc.Páťa.AppServerNow());
                                 data.Metadata_NaposledyUpraveno = data.Metadata_Vytvoreno;
-                                data.ExportOperation_LRN = (string) null;
-                                int vyvozId = DataEF.Queries.DocAdd((object) data, TypDokladu.VEXs, false);
+                                data.ExportOperation_LRN = null;
+                                int vyvozId = DataEF.Queries.DocAdd(data, TypDokladu.VEXs, false);
                                 this.mc.RaiseListInvalid(vyvozId, TypOperace.Create, TypDokladu.VystupEXS);
                             }
                         }
@@ -549,7 +549,7 @@ namespace meltaRex.UserControls.Moduly
                                 VExs.Metadata_Stav = new int?(1);
                                 VExs.Metadata_Vytvoreno = new DateTime?(this.mc.Páťa.AppServerNow());
                                 VExs.Metadata_NaposledyUpraveno = new DateTime?(this.mc.Páťa.AppServerNow());
-                                int docId = DataEF.Queries.DocAdd((object) VExs, TypDokladu.VEXs, false);
+                                int docId = DataEF.Queries.DocAdd(VExs, TypDokladu.VEXs, false);
                                 this.mc.GridVystupEXS_v2.Reload(true, -1);
                                 this.mc.GridVystupEXS_v2.SetFocusedRowById(docId);
                                 this.mc.GridVystupEXS_v2.gridView.TopRowIndex = this.mc.GridVyvoz_v2.FocusedRowHandle;
@@ -558,7 +558,7 @@ namespace meltaRex.UserControls.Moduly
                             catch (Exception ex)
                             {
                                 int num = (int) XtraMessageBox.Show("Import: Nepodařilo se načíst soubor " + fileName, "Chyba");
-                                Log.Write(string.Format("Import: Nepodařilo se načíst soubor {0} - {1}", (object) fileName, (object) ex));
+                                Log.Write(string.Format("Import: Nepodařilo se načíst soubor {0} - {1}", fileName, ex));
                             }
                         }
                     }
@@ -566,7 +566,7 @@ namespace meltaRex.UserControls.Moduly
             }
             catch (Exception ex)
             {
-                int num = (int) XtraMessageBox.Show(string.Format("Při importu došlo k chybě.{0}{1}", (object)Environment.NewLine, (object)ex.Message), "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                int num = (int) XtraMessageBox.Show(string.Format("Při importu došlo k chybě.{0}{1}", Environment.NewLine, ex.Message), "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -589,12 +589,12 @@ namespace meltaRex.UserControls.Moduly
                 saveFileDialog.Filter = "Export do formátu Xml (*.xml)|*.xml|Export do formátu EJSD (*.csv)|*.csv";
                 saveFileDialog.FileName = text.Length == 0 || text.IndexOfAny(this.mc.InvalidFileNameChars) != -1 ? "export" : text;
                 saveFileDialog.OverwritePrompt = false;
-                if (saveFileDialog.ShowDialog((IWin32Window)this.mc.mainForm) != DialogResult.OK)
+                if (saveFileDialog.ShowDialog(this.mc.mainForm) != DialogResult.OK)
                     return;
                 if (File.Exists(saveFileDialog.FileName) && XtraMessageBox.Show("Soubor " + saveFileDialog.FileName + " již existuje. Chcete ho přepsat?", "Potvrzení", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     return;
-                VExs vexs = DataEF.Queries.VExsGet(currentRowAsVexs.UUID, (PostLineContext) null, true, true);
-                string xml = DataEF.Queries.SerializeXml((object) vexs);
+                VExs vexs = DataEF.Queries.VExsGet(currentRowAsVexs.UUID, null, true, true);
+                string xml = DataEF.Queries.SerializeXml(vexs);
                 if (vexs.Metadata_Status == "D")
                 {
                     this.mc.DemoMsg();
@@ -650,9 +650,9 @@ namespace meltaRex.UserControls.Moduly
                 for (int index = 0; index < this.mc.GridVystupEXS_v2.DataRowCount; ++index)
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    ids.Add((object) (int) ((VExs)this.mc.GridVystupEXS_v2.gridView.GetRow(index)).ID);
+                    ids.Add((int) ((VExs)this.mc.GridVystupEXS_v2.gridView.GetRow(index)).ID);
                 }
-                ReportSeznam report = new ReportSeznam(ids, (Form) this.mc.mainForm, TypDokladu.VystupEXS);
+                ReportSeznam report = new ReportSeznam(ids, this.mc.mainForm, TypDokladu.VystupEXS);
                 if (!report.DataLoaded)
                     return;
                 XtraReportPreviewExtensions.ShowRibbonPreview(report);
@@ -676,9 +676,9 @@ namespace meltaRex.UserControls.Moduly
                 for (int index = 0; index < this.mc.GridVystupEXS_v2.DataRowCount; ++index)
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    ids.Add((object) (int) ((VExs)this.mc.GridVystupEXS_v2.gridView.GetRow(index)).ID);
+                    ids.Add((int) ((VExs)this.mc.GridVystupEXS_v2.gridView.GetRow(index)).ID);
                 }
-                ReportExsSeznam2 report = new ReportExsSeznam2(ids, (Form) this.mc.mainForm);
+                ReportExsSeznam2 report = new ReportExsSeznam2(ids, this.mc.mainForm);
                 if (!report.DataLoaded)
                     return;
                 XtraReportPreviewExtensions.ShowRibbonPreview(report);
@@ -731,7 +731,7 @@ namespace meltaRex.UserControls.Moduly
                 if (this.mc.GridVystupEXS_v2.DataRowCount == 0)
                     return;
                 Cursor.Current = Cursors.WaitCursor;
-                VExs vexs = DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.gridView.GetFocusedRow()).UUID, (PostLineContext)null, true, true);
+                VExs vexs = DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.gridView.GetFocusedRow()).UUID, null, true, true);
                 if (vexs.Metadata_Status == "D")
                 {
                     this.mc.DemoMsg();
@@ -769,7 +769,7 @@ namespace meltaRex.UserControls.Moduly
             VDDReport report = null;
             foreach (int id in this.mc.GridVystupEXS_v2.selectedId)
             {
-                VExs vexs = DataEF.Queries.VExsGet(DataEF.Queries.DocUUIDById(id, TypDokladu.VystupEXS), (PostLineContext) null, true, true);
+                VExs vexs = DataEF.Queries.VExsGet(DataEF.Queries.DocUUIDById(id, TypDokladu.VystupEXS), null, true, true);
                 VVyvoz data = DataEF.ConvertVystupEXS.ToVVyvoz(vexs);
                 data.ExportOperation_declarationAcceptanceDate = vexs.ExportOperation_declarationAcceptanceDate;
                 data.ExportOperation_MRN = vexs.ExportOperation_MRN;
@@ -793,7 +793,7 @@ namespace meltaRex.UserControls.Moduly
         }
         public VDDReport CreateReportVDD(VVyvoz data, Ciselniky cis, bool ignoreStamp = false, string datumVystupu = null, bool isUPS = false)
         {
-            VDDReport report = (VDDReport) null;
+            VDDReport report = null;
             if (this.PrepareVDDData(data))
             {
                 int num1 = -1;
@@ -852,7 +852,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 else
                 {
-                    DataEF.Queries.DocAdd((object)DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, (PostLineContext)null, true, true)), TypDokladu.VVyvoz, false);
+                    DataEF.Queries.DocAdd(DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, null, true, true)), TypDokladu.VVyvoz, false);
                 }
             }
             catch (Exception ex)
@@ -874,7 +874,7 @@ namespace meltaRex.UserControls.Moduly
                 }
                 else
                 {
-                    DataEF.Queries.DocAdd((object) DataEF.ConvertVyvoz.ToVVystup(DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, (PostLineContext)null, true, true)), (string) null), TypDokladu.VVystup, false);
+                    DataEF.Queries.DocAdd(DataEF.ConvertVyvoz.ToVVystup(DataEF.ConvertVystupEXS.ToVVyvoz(DataEF.Queries.VExsGet(((VExs)this.mc.GridVystupEXS_v2.FocusedDataRow).UUID, null, true, true)), null), TypDokladu.VVystup, false);
                 }
             }
             catch (Exception ex)
