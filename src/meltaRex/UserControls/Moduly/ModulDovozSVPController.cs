@@ -337,7 +337,7 @@ namespace meltaRex.UserControls.Moduly
                         // still returns normally.
                         if (flag != false)
                         {
-                            ZallaDor.Common.Log.Write(string.Format("Zpráva podepsána, začínám odesílat zprávu DovozSVP s ID {0}", (object)dovozSVP.Id));
+                            ZallaDor.Common.Log.Write(string.Format("Zpráva podepsána, začínám odesílat zprávu DovozSVP s ID {0}", dovozSVP.Id));
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                             // The signed transfer data and the full serialized declaration are
                             // sent together. Any fields filled in above, such as a new LRN or the
@@ -345,7 +345,7 @@ namespace meltaRex.UserControls.Moduly
                             // through this call.
                             mc.Páťa.OdesliDovozSVP(transferData, dovozSVP.ToString(), messageCode);
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-                            ZallaDor.Common.Log.Write(string.Format("Zpráva odeslána - DovozSVP s ID {0}", (object)dovozSVP.Id));
+                            ZallaDor.Common.Log.Write(string.Format("Zpráva odeslána - DovozSVP s ID {0}", dovozSVP.Id));
                         }
                     }
                     finally

@@ -180,7 +180,7 @@ namespace meltaRex.UserControls.Moduly
             // The message is built from a copy made by a round trip through XML, so clearing the
             // party names and addresses below never changes the entity tracked by the caller's
             // context, which is saved later with the new status.
-            TETDO copy = ((string)etd.ToXml()).TETDOFromXml();//aby se nemodifikovala generovaná zpráva
+            TETDO copy = etd.ToXml().TETDOFromXml();//aby se nemodifikovala generovaná zpráva
             // When the consignor has an identification number, its name and address are dropped
             // from the outgoing message; parties without a number keep them. An empty string
             // counts as no number.

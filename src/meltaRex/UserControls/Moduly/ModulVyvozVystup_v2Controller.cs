@@ -131,7 +131,7 @@ namespace meltaRex.UserControls.Moduly
       if (((long)this.mc.Uživatel.Oprávnění & 16384L) != 0L)
       {
         Cursor.Current = Cursors.WaitCursor;
-        FormManifest obj = new FormManifest(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, (Form)this.mc.mainForm);
+        FormManifest obj = new FormManifest(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, this.mc.mainForm);
         Cursor.Current = Cursors.Default;
         obj.Icon = this.mc.meltaRexIcon;
         CommonForms.FormUtils.ShowCenteredOnScreen(obj, this.mc.mainForm);
@@ -251,7 +251,7 @@ namespace meltaRex.UserControls.Moduly
       if (((long)this.mc.Uživatel.Oprávnění & 16384L) != 0L)
       {
         Cursor.Current = Cursors.WaitCursor;
-        FormVystup obj = new FormVystup(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, (Form)this.mc.mainForm, false, this.mc.Páťa.NačtiŠablonuVystup(), this.mc.Páťa);
+        FormVystup obj = new FormVystup(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, this.mc.mainForm, false, this.mc.Páťa.NačtiŠablonuVystup(), this.mc.Páťa);
         Cursor.Current = Cursors.Default;
         obj.Icon = this.mc.meltaRexIcon;
         obj.ShowInTaskbar = false;
@@ -263,7 +263,7 @@ namespace meltaRex.UserControls.Moduly
     public override void OnUpravitSablonu()
     {
       Cursor.Current = Cursors.WaitCursor;
-      FormVystup obj = new FormVystup(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, (Form)this.mc.mainForm, true, this.mc.Páťa.NačtiŠablonuVystup(), this.mc.Páťa);
+      FormVystup obj = new FormVystup(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, this.mc.mainForm, true, this.mc.Páťa.NačtiŠablonuVystup(), this.mc.Páťa);
       Cursor.Current = Cursors.Default;
       obj.Icon = this.mc.meltaRexIcon;
       obj.ShowInTaskbar = false;

@@ -973,7 +973,7 @@ namespace meltaRex.UserControls.Moduly
             bool isDeleted = false;
             if (focusedRow != null)
             {
-                var property = ((Type)focusedRow.GetType()).GetProperty("Metadata_Aktivni");
+                var property = focusedRow.GetType().GetProperty("Metadata_Aktivni");
                 if (property != null)
                 {
                     isDeleted = !(bool)property.GetValue(focusedRow);

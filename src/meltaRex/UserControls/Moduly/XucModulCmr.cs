@@ -287,7 +287,7 @@ namespace meltaRex.UserControls.Moduly
 				// states open in the CMR form.
 				if (tmpcmr.Stav != CMRStav.MRNPApotvrzeno)
 				{
-					var DetailFormCmr = new ZallaDor.Ncts.Klient.FormCMR.FormCMR(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, (Form)this.mc.mainForm,
+					var DetailFormCmr = new ZallaDor.Ncts.Klient.FormCMR.FormCMR(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, this.mc.mainForm,
 						(int)this.GridCmr.FocusedDataRow["Id"]);
 					DetailFormCmr.Icon = meltaRexIcon;
 					Cursor.Current = Cursors.Default;
@@ -296,7 +296,7 @@ namespace meltaRex.UserControls.Moduly
 				else
 				{
 					//prevzaty
-					var DetailFormCmrIMODGD = new ZallaDor.Ncts.Klient.FormCMR.FormIMODGD(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, (Form)this.mc.mainForm,
+					var DetailFormCmrIMODGD = new ZallaDor.Ncts.Klient.FormCMR.FormIMODGD(this.mc.Páťa, this.mc.Číselníky, this.mc.uživatelskéČíselníky, this.mc.mainForm,
 						(int)this.GridCmr.FocusedDataRow["Id"]);
 					DetailFormCmrIMODGD.Icon = meltaRexIcon;
 					Cursor.Current = Cursors.Default;

@@ -151,10 +151,10 @@ namespace meltaRex.UserControls.OldCustomControls
 
 				// Margins apply to the whole page; the title and the header line both stretch to
 				// ClientPageSize.Width, the width left inside them.
-				reportGraph.PrintingSystem.PageMargins.Left = (int)60;
-				reportGraph.PrintingSystem.PageMargins.Top = (int)60;
-				reportGraph.PrintingSystem.PageMargins.Right = (int)60;
-				reportGraph.PrintingSystem.PageMargins.Bottom = (int)60;
+				reportGraph.PrintingSystem.PageMargins.Left = 60;
+				reportGraph.PrintingSystem.PageMargins.Top = 60;
+				reportGraph.PrintingSystem.PageMargins.Right = 60;
+				reportGraph.PrintingSystem.PageMargins.Bottom = 60;
 				reportGraph.PrintingSystem.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.A4;
 
 				// Every later rectangle, width and line position is given in millimetres because
