@@ -108,22 +108,22 @@ namespace meltaRex.Controllers {
       XmlNode prvek = vystupVýměnnýKontejner.SelectSingleNode("//H01");
 
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).H01;
+        prvek.InnerText = vyvoz.H01;
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//H45");
 
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).H45.ToString();
+        prvek.InnerText = vyvoz.H45.ToString();
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//H09");
 
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).H09;
+        prvek.InnerText = vyvoz.H09;
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//H04");
 
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).H04;
+        prvek.InnerText = vyvoz.H04;
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//H16N");
 
@@ -133,8 +133,8 @@ namespace meltaRex.Controllers {
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//H36");
 
       // "not set" is treated as no value and written as an empty element.
-      if (prvek != null && ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).H36 != "not set")
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).H36;
+      if (prvek != null && vyvoz.H36 != "not set")
+        prvek.InnerText = vyvoz.H36;
       else
         prvek.InnerText = "";
 
@@ -142,14 +142,14 @@ namespace meltaRex.Controllers {
 
       // CRES14 in the output takes the value of CRES02, not CRES14.
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).CRES02;
+        prvek.InnerText = vyvoz.CRES02;
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//CRES15");
 
       // CRES15 is used first. When CRES15 is "not set", CRES12 is used instead, and the element is
       // empty only when both are "not set".
-      if (prvek != null && ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).CRES15 != "not set")
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).CRES15;
+      if (prvek != null && vyvoz.CRES15 != "not set")
+        prvek.InnerText = vyvoz.CRES15;
       else if (prvek != null && vyvoz.CRES12 != "not set")
         prvek.InnerText = vyvoz.CRES12;
       else
@@ -158,17 +158,17 @@ namespace meltaRex.Controllers {
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//STHCELKEM");
 
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).G27Sum.ToString();
+        prvek.InnerText = vyvoz.G27Sum.ToString();
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//TDKL01");
 
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).TDKL01;
+        prvek.InnerText = vyvoz.TDKL01;
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//TDKL07");
 
       if (prvek != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).TDKL07;
+        prvek.InnerText = vyvoz.TDKL07;
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//REP01");
 
@@ -182,16 +182,16 @@ namespace meltaRex.Controllers {
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//COEXP01");
 
-      if (prvek != null && ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).COEXP01 != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).COEXP01;
+      if (prvek != null && vyvoz.COEXP01 != null)
+        prvek.InnerText = vyvoz.COEXP01;
       else
         prvek.InnerText = "";
 
       prvek = vystupVýměnnýKontejner.SelectSingleNode("//COPEX01");
 
       // COPEX01 is filled from COEXIT01.
-      if (prvek != null && ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).COEXIT01 != null)
-        prvek.InnerText = ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).COEXIT01;
+      if (prvek != null && vyvoz.COEXIT01 != null)
+        prvek.InnerText = vyvoz.COEXIT01;
       else
         prvek.InnerText = "";
 
@@ -199,7 +199,7 @@ namespace meltaRex.Controllers {
 
       // One G element is appended under JSD for each item, in list order. An empty list leaves JSD
       // with only the header sections.
-      foreach (G g in ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)vyvoz).G) {
+      foreach (G g in vyvoz.G) {
         XmlNode gNode = vystupVýměnnýKontejner.CreateElement("G");
 
         prvek = vystupVýměnnýKontejner.CreateElement("G01");
