@@ -97,7 +97,7 @@ namespace BRADATIA.TimeStamper
                     int encodedValue = 0;
                     int actualEncodedValue;
 
-                    byte[] result = new byte[(int)(base32Data.Length * 5 / 8)];
+                    byte[] result = new byte[base32Data.Length * 5 / 8];
                     // The byte index limits decoded output to 255 bytes, which means at most about
                     // 408 characters of input.
                     byte actualDataIndex = 0;
@@ -161,7 +161,7 @@ namespace BRADATIA.TimeStamper
             {
                 if (base32Data.Length >= 2)
                 {
-                    return (int)(base32Data.Length * 5 / 8);
+                    return base32Data.Length * 5 / 8;
                 }
                 else
                 {

@@ -14,8 +14,8 @@ namespace meltaRex.UserControls.CellFormat
         DevExpress.XtraEditors.FormatConditionRuleBase rule = !string.IsNullOrEmpty(cellValue) ? (DevExpress.XtraEditors.FormatConditionRuleBase) this.CreateFormatConditionRuleValue(colorFormatValue, condition, cellValue) : (DevExpress.XtraEditors.FormatConditionRuleBase) this.CreateFormatConditionRuleExpression(colorFormatValue, column, condition);
         // Appearance is set on the rule before it is wrapped, so the GridFormatRule carries the
         // finished formatting.
-        this.ApplyFormatSettings((object) rule, colorFormatValue);
-        return new DevExpress.XtraGrid.GridFormatRule((DevExpress.XtraEditors.FormatConditionRuleBase) rule)
+        this.ApplyFormatSettings(rule, colorFormatValue);
+        return new DevExpress.XtraGrid.GridFormatRule(rule)
         {
           ApplyToRow = applyToRow,
           Column = column
@@ -44,7 +44,7 @@ namespace meltaRex.UserControls.CellFormat
         return new DevExpress.XtraEditors.FormatConditionRuleValue()
         {
           Condition = condition,
-          Value1 = (object) cellValue
+          Value1 = cellValue
         };
       }
 

@@ -1022,7 +1022,7 @@ namespace meltaRex.UserControls.Moduly
                     Text = "Prohlížení Tranzit vydaný",
                     Icon = base.mc.meltaRexIcon,
                     WindowState = FormWindowState.Maximized
-                }.Show((IWin32Window)base.mc.mainForm);
+                }.Show(base.mc.mainForm);
             }
             finally
             {

@@ -455,7 +455,7 @@ namespace meltaRex.UserControls.Moduly
                 string result = mc.Páťa.VlozVystupEXS(copy.ToString());
                 VystupEXS newVyvoz = VystupEXS.Parse(mc.Číselníky, result);
 
-                this.DocumentSavedOrClosed((object)newVyvoz, new DocumentSavedOrClosedArgs(((int)newVyvoz.Id), false));
+                this.DocumentSavedOrClosed(newVyvoz, new DocumentSavedOrClosedArgs(((int)newVyvoz.Id), false));
             }
             catch (Exception ex)
             {
@@ -489,7 +489,7 @@ namespace meltaRex.UserControls.Moduly
                 sb.Append("Excel 97-2003 (*.xls)|*.xls");
                 sb.Append("|Excel (*.xlsx)|*.xlsx");
 
-                foreach (IImportModule module in (ArrayList)mc.ImportníModulyVyvoz)
+                foreach (IImportModule module in mc.ImportníModulyVyvoz)
                 {
                     sb.AppendFormat("|{0} (*.{1})|*.{1}", module.PopisImportovanéhoFormátu, module.KoncovkaImportovanéhoFormátu);
                 }
@@ -546,7 +546,7 @@ namespace meltaRex.UserControls.Moduly
                                 try
                                 {
                                     doc = new XmlDocument();
-                                    doc = (XmlDocument)((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 3]).
+                                    doc = ((IImportModule)mc.ImportníModulyVyvoz[importujVyvoz.FilterIndex - 3]).
                                         Importuj(fileName, mc.uživatelskéČíselníky, mc.Uživatel.Jméno, mc.Uživatel.Login, mc.Uživatel.Pracoviště, mc.Uživatel.Nastavení.Jazyk);
                                 }
                                 catch (ImportException ex)

@@ -2629,7 +2629,7 @@ namespace meltaRex.UserControls.Moduly
             finally
             {
                 Cursor.Current = Cursors.Default;
-                ((Form)fs).Close();
+                fs.Close();
             }
         }
 

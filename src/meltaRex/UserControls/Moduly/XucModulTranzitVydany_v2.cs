@@ -276,7 +276,7 @@ namespace meltaRex.UserControls.Moduly
 
         public override NctsGridControl Grid => null;
 
-        public override ModulGrid GridM => (ModulGrid) GridTcpV_v2;
+        public override ModulGrid GridM => GridTcpV_v2;
 
         /// <summary>
         /// Načíst celý seznam dokladů
