@@ -405,7 +405,7 @@ namespace meltaRex.UserControls.Moduly
 					}
 					if (string.IsNullOrEmpty(dovozDU.temporaryStorageOperation_MRN))
 					{
-						if (dovozDU.Metadata_Stav.GetValueOrDefault() != 1)
+						if (dovozDU.Metadata_Stav.GetValueOrDefault() != (int)DovozDUStav.Porizovano)
 						{
 							if (!isSilent)
 							{
@@ -433,7 +433,7 @@ namespace meltaRex.UserControls.Moduly
 							case DialogResult.Cancel:
 								return false;
 							default:
-								if (Queries.GetDocState(uuid, TypDokladu.DovozDU, null).GetValueOrDefault() != 1)
+								if (Queries.GetDocState(uuid, TypDokladu.DovozDU, null).GetValueOrDefault() != (int)DovozDUStav.Porizovano)
 								{
 									if (!isSilent)
 									{
@@ -461,7 +461,7 @@ namespace meltaRex.UserControls.Moduly
 						// SendDovozDUInECREnvelope20. If that call throws, the catch returns false
 						// and SaveChanges is never reached, so the document stays in state 1.
 						dovozDU.Metadata_PredchoziStav = dovozDU.Metadata_Stav;
-						dovozDU.Metadata_Stav = new int?(2);
+						dovozDU.Metadata_Stav = new int?((int)DovozDUStav.Odeslano);
 						dovozDU.Metadata_Aktivni = new bool?(true);
 						dovozDU.Metadata_DeklaracePodana = new DateTime?(mc.Páťa.AppServerNow());
 						dovozDU.Metadata_NaposledyUpraveno = dovozDU.Metadata_DeklaracePodana;
@@ -504,7 +504,7 @@ namespace meltaRex.UserControls.Moduly
 						{
 							// An amendment is sent only from state 5. Any other state is reported
 							// as already sent.
-							if (dovozDU.Metadata_Stav.GetValueOrDefault() != 5)
+							if (dovozDU.Metadata_Stav.GetValueOrDefault() != (int)DovozDUStav.Opravovano)
 							{
 								if (!isSilent)
 								{
@@ -531,7 +531,7 @@ namespace meltaRex.UserControls.Moduly
 								case DialogResult.Cancel:
 									return false;
 								default:
-									if (Queries.GetDocState(uuid, TypDokladu.DovozDU, null).GetValueOrDefault() != 5)
+									if (Queries.GetDocState(uuid, TypDokladu.DovozDU, null).GetValueOrDefault() != (int)DovozDUStav.Opravovano)
 									{
 										if (!isSilent)
 										{
@@ -556,7 +556,7 @@ namespace meltaRex.UserControls.Moduly
 						dovozDU.Metadata_PredchoziStav = dovozDU.Metadata_Stav;
 						// For example, a status query from state 5 saves Metadata_PredchoziStav =
 						// 5 and Metadata_Stav = 20. An amendment saves 5 and 6.
-						dovozDU.Metadata_Stav = new int?((!isDotazNaStav) ? 6 : 20);
+						dovozDU.Metadata_Stav = new int?((!isDotazNaStav) ? (int)DovozDUStav.OpravaOdeslana : (int)DovozDUStav.ZadostODataOdeslano);
 						dovozDU.Metadata_NaposledyUpraveno = new DateTime?(mc.Páťa.AppServerNow());
 						dovozDU.Metadata_Aktivni = new bool?(true);
 						long? metadata_VlastnikId = dovozDU.Metadata_VlastnikId;
