@@ -251,14 +251,14 @@ namespace meltaRex.UserControls.Moduly
 		public override void OnDotazStavSD()
 		{
 			this.IsEnabledDotazStavSD = false;
-			bool flag = false;
+			bool odeslano = false;
 			try
 			{
-				flag = this.OdesliDovozDU(default(Guid), null, false, true);
+				odeslano = this.OdesliDovozDU(default(Guid), null, false, true);
 			}
 			finally
 			{
-				if (!flag)
+				if (!odeslano)
 				{
 					this.IsEnabledDotazStavSD = true;
 				}
@@ -276,14 +276,14 @@ namespace meltaRex.UserControls.Moduly
 			}
 			Cursor.Current = Cursors.WaitCursor;
 			int focusedId = mc.GridDovozDU.FocusedId;
-			int num = mc.Páťa.NajdiPosledníZprávuKDovozDU(focusedId);
+			int zpravaId = mc.Páťa.NajdiPosledníZprávuKDovozDU(focusedId);
 			Cursor.Current = Cursors.Default;
-			if (num == -1)
+			if (zpravaId == -1)
 			{
 				XtraMessageBox.Show("K tomuto dokladu není žádná zpráva.", "Poslední zpráva", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			mc.ZobrazZprávu(num);
+			mc.ZobrazZprávu(zpravaId);
 		}
 
 		public override void OnSmazat()
@@ -325,11 +325,11 @@ namespace meltaRex.UserControls.Moduly
 		public bool OdesliDovozDU(Guid uuid = default(Guid), string duvodStorna = null, bool isSilent = false, bool isDotazNaStav = false)
 		{
 			this.isEnabledOdeslat = false;
-			// flag is true only when no uuid and no cancellation reason are passed, which is how
-			// the toolbar calls this method. Only then does it run the interactive edit validation
-			// and refresh the grid in the finally block. Bulk sends pass a uuid, so they skip
-			// both.
-			bool flag = uuid == Guid.Empty && duvodStorna == null;
+			// isInteractive is true only when no uuid and no cancellation reason are passed, which
+			// is how the toolbar calls this method. Only then does it run the interactive edit
+			// validation and refresh the grid in the finally block. Bulk sends pass a uuid, so they
+			// skip both.
+			bool isInteractive = uuid == Guid.Empty && duvodStorna == null;
 			PostLineContext postLineContext = Queries.GetNewDbContext();
 			DovozDU dovozDU = null;
 			// Called here and again in the finally block, so the menu reflects isEnabledOdeslat
@@ -419,7 +419,7 @@ namespace meltaRex.UserControls.Moduly
 						// The XML is built from a FixCN001 copy, so the stripped name and address
 						// fields never touch the tracked entity or the database.
 						string message = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(envelopeAlias);
-						if (flag)
+						if (isInteractive)
 						{
 							// Yes opens the editor and Cancel aborts. Any other answer sends only
 							// if the state stored in the database is still 1. This repeat check
@@ -519,7 +519,7 @@ namespace meltaRex.UserControls.Moduly
 							envelopeAlias = "E_TSD_AMD_CZ383C";
 							documentType = "CZ383C";
 							message = DovozDU_ToXmlExtension.ToXml(this.FixCN001(dovozDU)).Transform(envelopeAlias);
-							if (flag)
+							if (isInteractive)
 							{
 								// The amendment is validated against the CZ385C schema name, not
 								// CZ383C. After the dialog, the stored state must still be 5.
@@ -603,7 +603,7 @@ namespace meltaRex.UserControls.Moduly
 				if (!this.DisableCursorReset)
 				{
 					Cursor.Current = Cursors.Default;
-					if ((flag || isDotazNaStav) && dovozDU != null)
+					if ((isInteractive || isDotazNaStav) && dovozDU != null)
 					{
 						mc.RaiseListInvalid(dovozDU.ID, TypOperace.Editace, TypDokladu.DovozDU);
 					}

@@ -332,10 +332,10 @@ namespace meltaRex.UserControls.Moduly
                         // declaration carry this value.
                         dovozSVP.DeklarantGuidScenare = mc.Páťa.GetScenarioGuid("").ToUpper();
                         string envelope = ZallaDor.Common.ECR20Helpers.GetECREnvelope20((int)dovozSVP.Id, dovozSVP.H01, dovozSVP.H02, dovozSVP.IdSubjektu, dovozSVP.DeklarantGuidScenare, pMessageCode, "ICS", false);
-                        bool flag = ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20((int)dovozSVP.Id, messageCode, ref transferData, envelope, mc.Uživatel.PodpisovýCertifikát, false);
+                        bool podepsano = ZallaDor.Common.ECR20Helpers.SignMessageInECREnvelope20((int)dovozSVP.Id, messageCode, ref transferData, envelope, mc.Uživatel.PodpisovýCertifikát, false);
                         // If signing fails, nothing is sent and no message is shown. The method
                         // still returns normally.
-                        if (flag != false)
+                        if (podepsano != false)
                         {
                             ZallaDor.Common.Log.Write(string.Format("Zpráva podepsána, začínám odesílat zprávu DovozSVP s ID {0}", dovozSVP.Id));
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;

@@ -180,15 +180,15 @@ namespace meltaRex.UserControls.Moduly
             }
             Cursor.Current = Cursors.WaitCursor;
             int id = (int)this.mc.GridDovozZNH.FocusedDataRow["Id"];
-            int num = this.mc.Páťa.NajdiPosledníZprávuKDokladu(id, TypDokladu.@DovozZNH);
+            int zpravaId = this.mc.Páťa.NajdiPosledníZprávuKDokladu(id, TypDokladu.@DovozZNH);
             Cursor.Current = Cursors.Default;
-            if (num == -1)
+            if (zpravaId == -1)
             {
                 XtraMessageBox.Show("K tomuto DovozZNH není žádná zpráva.", "Poslední zpráva", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                this.mc.ZobrazZprávu(num);
+                this.mc.ZobrazZprávu(zpravaId);
             }
         }
 
@@ -563,11 +563,11 @@ namespace meltaRex.UserControls.Moduly
                                 {
                                     Cursor.Current = Cursors.WaitCursor;
                                     dovozZ.DeklarantGuidScenare = this.mc.Páťa.GetScenarioGuid(string.Empty).ToUpper();
-                                    string str = ECR20Helpers.GetECREnvelope20((int)dovozZ.Id, dovozZ.H01, dovozZ.H02, dovozZ.IdSubjektu, dovozZ.DeklarantGuidScenare, zpravaKod, "ICS", false);
+                                    string ecrEnvelope = ECR20Helpers.GetECREnvelope20((int)dovozZ.Id, dovozZ.H01, dovozZ.H02, dovozZ.IdSubjektu, dovozZ.DeklarantGuidScenare, zpravaKod, "ICS", false);
                                     // The message is handed to OdesliDoklad only when signing
                                     // reports success. A false result sends nothing and shows no
                                     // message.
-                                    if (ECR20Helpers.SignMessageInECREnvelope20((int)dovozZ.Id, rootName, ref XMLzprava1, str, this.mc.Uživatel.PodpisovýCertifikát, false))
+                                    if (ECR20Helpers.SignMessageInECREnvelope20((int)dovozZ.Id, rootName, ref XMLzprava1, ecrEnvelope, this.mc.Uživatel.PodpisovýCertifikát, false))
                                     {
                                         // Both strings are sent: the signed message and the full
                                         // document XML, which may hold the LRN and GUID set above.
@@ -707,9 +707,9 @@ namespace meltaRex.UserControls.Moduly
         public override void OnZakazatKopii()
         {
             int id = (int)this.mc.GridDovozZNH.FocusedDataRow["Id"];
-            bool flag = (int)this.mc.GridDovozZNH.FocusedDataRow["KopieZakazana"] != 1;
-            this.mc.GridDovozZNH.FocusedDataRow["KopieZakazana"] = flag ? 1 : 0;
-            this.mc.Páťa.UpravKopieZakazana(id, flag, TypDokladu.@DovozZNH);
+            bool kopieZakazana = (int)this.mc.GridDovozZNH.FocusedDataRow["KopieZakazana"] != 1;
+            this.mc.GridDovozZNH.FocusedDataRow["KopieZakazana"] = kopieZakazana ? 1 : 0;
+            this.mc.Páťa.UpravKopieZakazana(id, kopieZakazana, TypDokladu.@DovozZNH);
         }
 
         public override void OnStorno()

@@ -190,8 +190,8 @@ namespace meltaRex.UserControls.Moduly
                         // NeukladatNastaveniTisku is "true", compared case-insensitively. A
                         // missing key still saves. The back-page settings below ignore this switch
                         // and are always saved when present.
-                        string str2 = ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower();
-                        if ((str2 == null) || (str2 != "true"))
+                        string skipPS = ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower();
+                        if ((skipPS == null) || (skipPS != "true"))
                         {
                             report.PrintSettings.Save(path);
                         }
@@ -225,8 +225,8 @@ namespace meltaRex.UserControls.Moduly
                     report.Show(ZallaDor.Reports.PrintSettings.Load(path), true);
                     if (report.PrintSettings != null)
                     {
-                        string str2 = ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower();
-                        if ((str2 == null) || (str2 != "true"))
+                        string skipPS = ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower();
+                        if ((skipPS == null) || (skipPS != "true"))
                         {
                             report.PrintSettings.Save(path);
                         }
@@ -260,8 +260,8 @@ namespace meltaRex.UserControls.Moduly
                     report.Show(ZallaDor.Reports.PrintSettings.Load(path), XucModulNastaveni.PrintATRItemLines);
                     if (report.PrintSettings != null)
                     {
-                        string str2 = ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower();
-                        if ((str2 == null) || (str2 != "true"))
+                        string skipPS = ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower();
+                        if ((skipPS == null) || (skipPS != "true"))
                         {
                             report.PrintSettings.Save(path);
                         }

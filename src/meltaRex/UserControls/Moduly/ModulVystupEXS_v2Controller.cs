@@ -740,7 +740,7 @@ namespace meltaRex.UserControls.Moduly
                 {
                     Cursor.Current = Cursors.Default;
                     string path2 = "PostLinePrinterSettingsVDD.xml";
-                    string str = Path.Combine(PostLineDataDirectoryPath, path2);
+                    string printSettingsPath = Path.Combine(PostLineDataDirectoryPath, path2);
                     VVyvoz data = DataEF.ConvertVystupEXS.ToVVyvoz(vexs);
                     data.ExportOperation_declarationAcceptanceDate = vexs.ExportOperation_declarationAcceptanceDate;
                     data.ExportOperation_MRN = vexs.ExportOperation_MRN;
@@ -748,9 +748,9 @@ namespace meltaRex.UserControls.Moduly
                     report2 = this.CreateReportVDD(data, null, datumVystupu: vexs.Metadata_CRES15.HasValue ? vexs.Metadata_CRES15.Value.ToString("yyyy-MM-dd") : "" );
                     if (report2 != null)
                     {
-                        report2.Show(PrintSettings.Load(str), "");
+                        report2.Show(PrintSettings.Load(printSettingsPath), "");
                         if (report2.PrintSettings != null && ConfigurationManager.AppSettings["NeukladatNastaveniTisku"]?.ToLower() != "true" )
-                            report2.PrintSettings.Save(str);
+                            report2.PrintSettings.Save(printSettingsPath);
                     }
                 }
             }
@@ -786,10 +786,10 @@ namespace meltaRex.UserControls.Moduly
             if (report == null)
                 return;
             string path2 = "PostLinePrinterSettingsVDD.xml";
-            string str = Path.Combine(PostLineDataDirectoryPath, path2);
-            report.Show(PrintSettings.Load(str), "");
+            string printSettingsPath = Path.Combine(PostLineDataDirectoryPath, path2);
+            report.Show(PrintSettings.Load(printSettingsPath), "");
             if (report.PrintSettings != null)
-                report.PrintSettings.Save(str);
+                report.PrintSettings.Save(printSettingsPath);
         }
         public VDDReport CreateReportVDD(VVyvoz data, Ciselniky cis, bool ignoreStamp = false, string datumVystupu = null, bool isUPS = false)
         {

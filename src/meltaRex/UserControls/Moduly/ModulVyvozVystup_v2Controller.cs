@@ -231,15 +231,15 @@ namespace meltaRex.UserControls.Moduly
       }
       Cursor.Current = Cursors.WaitCursor;
       int id = this.mc.GridVystup_v2.FocusedId;
-      int num = this.mc.Páťa.NajdiPosledníZprávuKVystup(id);
+      int zpravaId = this.mc.Páťa.NajdiPosledníZprávuKVystup(id);
       Cursor.Current = Cursors.Default;
-      if (num == -1)
+      if (zpravaId == -1)
       {
         XtraMessageBox.Show("K tomuto výstupu není žádná zpráva.", "Poslední zpráva", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
       else
       {
-        this.mc.ZobrazZprávu(num);
+        this.mc.ZobrazZprávu(zpravaId);
       }
     }
     public override void OnSmazat()
@@ -292,10 +292,10 @@ namespace meltaRex.UserControls.Moduly
       // Odeslat stays disabled for the whole call, and finally turns it back on on every return
       // path, including early returns.
       base.isEnabledOdeslat = false;
-      // flag is true only for an interactive single send: no uuid passed and no cancellation
-      // reason. Only then is the validation dialog shown and the list refreshed afterwards in
-      // finally.
-      bool flag = uuid == Guid.Empty && duvodStorna == null;
+      // isInteractive is true only for an interactive single send: no uuid passed and no
+      // cancellation reason. Only then is the validation dialog shown and the list refreshed
+      // afterwards in finally.
+      bool isInteractive = uuid == Guid.Empty && duvodStorna == null;
       PostLineContext context = Queries.GetNewDbContext();
       VVystup vVystup = null;
       this.AplikujRychlouZmenuDoMenu();
@@ -477,7 +477,7 @@ namespace meltaRex.UserControls.Moduly
             // The message body is transformed before the validation dialog, so edits made through
             // OnUpravit are not in this text. That path returns false anyway.
             string message = vVystup.ToXml().Transform(transformName);
-            if (flag)
+            if (isInteractive)
             {
               // Yes opens the record for editing and stops. Cancel stops. Any other answer sends,
               // but only after the state is read again from the database, because the record may
@@ -541,7 +541,7 @@ namespace meltaRex.UserControls.Moduly
         if (!base.DisableCursorReset)
         {
           Cursor.Current = Cursors.Default;
-          if (flag && vVystup != null)
+          if (isInteractive && vVystup != null)
           {
             this.mc.RaiseListInvalid(vVystup.ID, TypOperace.Update, TypDokladu.VVystup);
           }
@@ -869,9 +869,9 @@ namespace meltaRex.UserControls.Moduly
             return;
           }
           ImportExcel importExcel = new ImportExcel(TypDokladu.VVystup, openFileDialog.FileNames[0], this.mc.Číselníky, null, null, "", null, null, null);
-          // num stays -1 if the Excel file gave no non-empty documents. The grid then focuses id
-          // -1.
-          int num = -1;
+          // vystupId stays -1 if the Excel file gave no non-empty documents. The grid then
+          // focuses id -1.
+          int vystupId = -1;
           foreach (string documentXml in importExcel.documents)
           {
             if (documentXml.Length <= 0)
@@ -885,12 +885,12 @@ namespace meltaRex.UserControls.Moduly
             // they are given the current user as owner.
             vVystup2.Metadata_NaposledyUpraveno = new DateTime?(DateTime.Now);
             vVystup2.Metadata_Vytvoreno = vVystup2.Metadata_NaposledyUpraveno;
-            num = Queries.DocAdd(vVystup2, TypDokladu.VVystup, false);
+            vystupId = Queries.DocAdd(vVystup2, TypDokladu.VVystup, false);
           }
           this.mc.GridVystup_v2.Reload(true, -1);
-          this.mc.GridVystup_v2.SetFocusedRowById(num);
+          this.mc.GridVystup_v2.SetFocusedRowById(vystupId);
           this.mc.GridVystup_v2.gridView.TopRowIndex = this.mc.GridVystup_v2.FocusedRowHandle;
-          this.mc.RaiseListInvalid(num, TypOperace.Create, TypDokladu.VVystup);
+          this.mc.RaiseListInvalid(vystupId, TypOperace.Create, TypDokladu.VVystup);
         }
       }
       catch (Exception ex2)
