@@ -73,9 +73,9 @@ namespace meltaRex.UserControls.Moduly
 				{
 					return;
 				}
-				Guid empty = Guid.Empty;
-				bool flag = (Control.ModifierKeys & Keys.Control) == Keys.Control && (Control.ModifierKeys & Keys.Shift) == Keys.Shift;
-				if (flag)
+				Guid uuid = Guid.Empty;
+				bool generateTestDocument = (Control.ModifierKeys & Keys.Control) == Keys.Control && (Control.ModifierKeys & Keys.Shift) == Keys.Shift;
+				if (generateTestDocument)
 				{
 					try
 					{
@@ -98,7 +98,7 @@ namespace meltaRex.UserControls.Moduly
 						postLineContext.DovozDU.Add(dovozDU);
 						Queries.AutoTruncateStringToMaxLength(postLineContext);
 						Queries.SaveChanges(postLineContext, null);
-						empty = dovozDU.UUID;
+						uuid = dovozDU.UUID;
 						mc.RaiseListInvalid(dovozDU.ID, TypOperace.Pridani, TypDokladu.DovozDU);
 					}
 					finally
@@ -107,7 +107,7 @@ namespace meltaRex.UserControls.Moduly
 					}
 				}
 				Cursor.Current = Cursors.WaitCursor;
-				FormDovozDU formDovozDU = new FormDovozDU(empty, mc.GetFormParams(), this.status(), null);
+				FormDovozDU formDovozDU = new FormDovozDU(uuid, mc.GetFormParams(), this.status(), null);
 				Cursor.Current = Cursors.Default;
 				formDovozDU.Icon = mc.meltaRexIcon;
 				FormUtils.ShowCenteredOnScreen(formDovozDU, mc.mainForm);
@@ -816,7 +816,7 @@ namespace meltaRex.UserControls.Moduly
 								// only when packaging is null, not when it is empty. For example,
 								// packagings of 2 and 3 plus a null-packaging item with PocetNK 4
 								// give 9.
-								int num = 0;
+								int packageCount = 0;
 								foreach (consignmentHouseLevel consignmentHouseLevel3 in current)
 								{
 									foreach (goodsItem goodsItem in consignmentHouseLevel3.goodsItem)
@@ -827,19 +827,19 @@ namespace meltaRex.UserControls.Moduly
 											{
 												if (packaging.numberOfPackages.HasValue)
 												{
-													num += packaging.numberOfPackages.Value;
+													packageCount += packaging.numberOfPackages.Value;
 												}
 											}
 										}
 										else if (goodsItem.Metadata_PocetNK.HasValue)
 										{
-											num += goodsItem.Metadata_PocetNK.Value;
+											packageCount += goodsItem.Metadata_PocetNK.Value;
 										}
 									}
 								}
-								if (num > 0)
+								if (packageCount > 0)
 								{
-									dovozZNH.H44 = new CeleCislo((long)num);
+									dovozZNH.H44 = new CeleCislo((long)packageCount);
 								}
 								if (!string.IsNullOrEmpty(dovozDU2.consignment_locationOfGoods_authorisationNumber))
 								{

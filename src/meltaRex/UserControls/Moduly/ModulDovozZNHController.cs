@@ -263,12 +263,12 @@ namespace meltaRex.UserControls.Moduly
             {
                 return;
             }
-            int num = 0;
+            int sleepTime = 0;
             if (ConfigurationSettings.AppSettings["SendZNHSleepTime"] != null)
             {
                 try
                 {
-                    num = Convert.ToInt32(ConfigurationSettings.AppSettings["SendZNHSleepTime"]);
+                    sleepTime = Convert.ToInt32(ConfigurationSettings.AppSettings["SendZNHSleepTime"]);
                 }
                 catch
                 {
@@ -284,9 +284,9 @@ namespace meltaRex.UserControls.Moduly
                 {
                     this.OdesliDovozZNH("CZ485A", id, true);
                 }
-                if (num != 0)
+                if (sleepTime != 0)
                 {
-                    Thread.Sleep(num);
+                    Thread.Sleep(sleepTime);
                 }
             }
             this.mc.ActivateGridsRefresh();
@@ -1187,9 +1187,9 @@ namespace meltaRex.UserControls.Moduly
         {
             for (int index = 0; index < this.mc.GridDovozZNH.DataRowCount; ++index)
             {
-                int num = (int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"];
-                if (!this.mc.GridDovozZNH.selectedId.Contains(num))
-                    this.mc.GridDovozZNH.selectedId.Add(num);
+                int id = (int)((DataRowView)((BaseView)this.mc.GridDovozZNH.gridView).GetRow(index)).Row["Id"];
+                if (!this.mc.GridDovozZNH.selectedId.Contains(id))
+                    this.mc.GridDovozZNH.selectedId.Add(id);
             }
             this.mc.GridDovozZNH.RefreshDataSource();
         }
