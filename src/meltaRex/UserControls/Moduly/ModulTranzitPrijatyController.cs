@@ -1273,7 +1273,7 @@ namespace meltaRex.UserControls.Moduly
                                 ZallaDor.PostLine.DataEF.ConvertTcpPrijate.ToEFC(
                                     TcpPrijate.Parse(
                                         mc.Číselníky,
-                                        mc.Páťa.NačtiTcpPřijaté((int)id)),
+                                        mc.Páťa.NačtiTcpPřijaté(id)),
                                         mc.Databáze),
                                 TypDokladu.TranzitPrijatyEFC,
                                 delParentDocLinkAttr: true);

@@ -415,7 +415,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 // Because && binds tighter than ||, the last clause is on its own. Someone with
                 // the edit-anything bit passes whatever the owner or workplace is.
-                if (vyvoz.VlastnikId == (int)mc.Uživatel.Id ||
+                if (vyvoz.VlastnikId == mc.Uživatel.Id ||
                     (mc.Uživatel.Pracoviště == vyvoz.VlastnikPracoviste && ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) != 0 ||
                     ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) != 0))
                 {
@@ -774,7 +774,7 @@ namespace meltaRex.UserControls.Moduly
                     // refused when the user is not the owner and has neither workplace edit rights
                     // for the owner's workplace nor the edit-anything right.
                     if (((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozStornování) == 0 ||
-                        (vyvoz.VlastnikId != (int)mc.Uživatel.Id &&
+                        (vyvoz.VlastnikId != mc.Uživatel.Id &&
                         (vyvoz.VlastnikPracoviste != mc.Uživatel.Pracoviště || ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůPracoviště) == 0)
                         && ((long)mc.Uživatel.Oprávnění & (long)TypUdaleObchodníka.VyvozÚpravaDokladůCokoliv) == 0))
                     {
@@ -1015,7 +1015,7 @@ namespace meltaRex.UserControls.Moduly
                 vyvozNew.Nazev = (status() == "D" ? "Demoverze - " : "") + "Kopie " + vyvozNew.Nazev;
                 vyvozNew.Stav = VyvozStav.Nový;
                 vyvozNew.PredchoziStav = VyvozStav.Nový;
-                vyvozNew.VlastnikId = (int)mc.Uživatel.Id;
+                vyvozNew.VlastnikId = mc.Uživatel.Id;
                 vyvozNew.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
                 // Identity, LRN/MRN, submission, response and cancellation fields are cleared, so
@@ -1337,7 +1337,7 @@ namespace meltaRex.UserControls.Moduly
                             if (v.Stav != VyvozStav.T2L)
                                 v.Stav = VyvozStav.Nový;
 
-                            v.VlastnikId = (int)mc.Uživatel.Id;
+                            v.VlastnikId = mc.Uživatel.Id;
                             v.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
                             mc.Páťa.VložVyvoz(v.ToString());
@@ -2051,7 +2051,7 @@ namespace meltaRex.UserControls.Moduly
 
                 tcpvNew.Nazev = "Kopie " + tcpvNew.Nazev;
                 tcpvNew.Stav = TcpVydaneStav.Rozpracován;
-                tcpvNew.VlastnikId = (int)mc.Uživatel.Id;
+                tcpvNew.VlastnikId = mc.Uživatel.Id;
                 tcpvNew.VlastnikPracoviste = mc.Uživatel.Pracoviště;
                 mc.Páťa.VložTcpVydané(tcpvNew.ToString());
             }
@@ -2161,7 +2161,7 @@ namespace meltaRex.UserControls.Moduly
 
                 tcpvNew.Nazev = "Kopie " + tcpvNew.Nazev;
                 tcpvNew.Stav = TcpVydaneStav.Rozpracován;
-                tcpvNew.VlastnikId = (int)mc.Uživatel.Id;
+                tcpvNew.VlastnikId = mc.Uživatel.Id;
                 tcpvNew.VlastnikPracoviste = mc.Uživatel.Pracoviště;
                 mc.Páťa.VložTcpVydané(tcpvNew.ToString());
             }
@@ -2213,7 +2213,7 @@ namespace meltaRex.UserControls.Moduly
                 vystupNew.H36.UnSet();
                 vystupNew.Stav = VystupStav.Porizovano;
                 vystupNew.PredchoziStav = VystupStav.Unset;
-                vystupNew.VlastnikId = (int)mc.Uživatel.Id;
+                vystupNew.VlastnikId = mc.Uživatel.Id;
                 vystupNew.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
                 vystupNew.H30 = vyvoz.H36;
@@ -2270,7 +2270,7 @@ namespace meltaRex.UserControls.Moduly
                 CMR cmrNew = CMR.Parse(mc.Číselníky, vyvoz.ToString());
                 cmrNew.Nazev = "Kopie " + cmrNew.Nazev;
                 cmrNew.Id.UnSet();
-                cmrNew.VlastnikId = (int)mc.Uživatel.Id;
+                cmrNew.VlastnikId = mc.Uživatel.Id;
                 cmrNew.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
                 mc.Páťa.VlozCMR(cmrNew.ToString());
@@ -2390,7 +2390,7 @@ namespace meltaRex.UserControls.Moduly
                     Log.Write("Kopie do EUR1 - Nepodařilo se zkopírovat speciální údaje pro LEGO");
                 }
 
-                eurNew.VlastnikId = (int)mc.Uživatel.Id;
+                eurNew.VlastnikId = mc.Uživatel.Id;
                 eurNew.VlastnikPracoviste = mc.Uživatel.Pracoviště;
 
                 mc.Páťa.VlozEUR1(eurNew.ToString());
