@@ -166,7 +166,7 @@ namespace ZallaDor.Common
                 throw new ArgumentException(string.Format(@"Název ""{0}"" není podporovaným názvem kódování.", responseEncoding), ex);
             }
 
-            // odstraníme https// PRIKAZ-2020-223-521 - OPRAVA CHYBY HTTPS// ve url (pokud tam je )
+            // odstraníme https// - OPRAVA CHYBY HTTPS// ve url (pokud tam je )
             url = url.Replace("https//", "https://");
 
             HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url.ToString());

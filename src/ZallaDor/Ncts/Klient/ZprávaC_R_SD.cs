@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient
             this.páťa.UpravDovozSD(ref this.dovozSD);
 
             // The message is stored after UpravDovozSD, so it works with the saved declaration.
-            SaveGeniusSummaryDeclarationMessage(dovozSD); // NPO-2179 S086a - ukládání XML zprávy
+            SaveGeniusSummaryDeclarationMessage(dovozSD); // S086a - ukládání XML zprávy
         }
 
         protected override void ZalogujAVytvořZprávu()

@@ -100,7 +100,7 @@ namespace ZallaDor.Ncts.Klient
             {
                 if ((dovozdu.Metadata_Stav != (int)DovozDUStav.Potvrzen) 
                     && (dovozdu.Metadata_Stav != (int)DovozDUStav.Odbaveno) 
-                    && (dovozdu.Metadata_Stav != (int)DovozDUStav.DUPropustenaCZ151C) // DOVOZ-207
+                    && (dovozdu.Metadata_Stav != (int)DovozDUStav.DUPropustenaCZ151C)
                     && (dovozdu.Metadata_Stav != (int)DovozDUStav.Propuštěná)
                     && (dovozdu.Metadata_Stav != (int)DovozDUStav.DUCastPropustena)
                     && (dovozdu.Metadata_Stav != (int)DovozDUStav.EPNaPropuštěnéUmístěno)

@@ -60,7 +60,7 @@ namespace meltaRex.UserControls.Moduly
             GridTcpV_v2.SetStavy(default(TcpVydaneStav));
             // If the key is missing, the grid keeps its own default limit. A value that is not a
             // number makes Convert.ToInt32 throw, so the module fails to construct.
-            if (ConfigurationSettings.AppSettings["FilterDaysLimit"] != null) // NEEx-4495
+            if (ConfigurationSettings.AppSettings["FilterDaysLimit"] != null)
             {
                 GridTcpV_v2.filterDaysLimit = Convert.ToInt32(ConfigurationSettings.AppSettings["FilterDaysLimit"]);
             }
@@ -140,9 +140,9 @@ namespace meltaRex.UserControls.Moduly
 
             // Výkon uživatelů je vidět všem uživatelům
             _modulController.IsEnabledVykonUzivatelu = true;
-            _modulController.IsEnabledVyuzitiZaruk = true; // NEEx-2849
-            _modulController.IsEnabledUpravitSablonu = false; //NEEx-2697
-            _modulController.IsEnabledUlozitNastaveni = false; //NEEx-2704
+            _modulController.IsEnabledVyuzitiZaruk = true;
+            _modulController.IsEnabledUpravitSablonu = false;
+            _modulController.IsEnabledUlozitNastaveni = false;
 
             foreach (DictionaryEntry item in mc.ObecnéModulyTcpV)
             {
@@ -163,7 +163,7 @@ namespace meltaRex.UserControls.Moduly
                 return;
 
             _modulController.IsEnabledZaznamy = true;
-            // NEEx-1790: zakaz create summary
+            // zakaz create summary
             if (ConfigurationSettings.AppSettings["Priravik"] != null && ConfigurationSettings.AppSettings["Priravik"].ToLower().Trim() == "true") {
                 _modulController.IsEnabledPrijmovyDoklad = false;
             }
@@ -184,8 +184,8 @@ namespace meltaRex.UserControls.Moduly
             switch (stav)
             {
                 case TcpVydaneStav.Uloženo:
-                case TcpVydaneStav.KontrolaNoOK: // #25330
-	            case TcpVydaneStav.KSInformován: // #25330
+                case TcpVydaneStav.KontrolaNoOK:
+	            case TcpVydaneStav.KSInformován:
                 case TcpVydaneStav.MRNKdoNeexistuje:
                 case TcpVydaneStav.Opravovano: // oprava (CZ013C)
                     _modulController.IsEnabledOdeslat = true;
@@ -203,8 +203,8 @@ namespace meltaRex.UserControls.Moduly
             switch (stav)
             {
                 case TcpVydaneStav.Uloženo:
-                case TcpVydaneStav.KontrolaNoOK: // #25330
-                case TcpVydaneStav.KSInformován: // #25330
+                case TcpVydaneStav.KontrolaNoOK:
+                case TcpVydaneStav.KSInformován:
                 case TcpVydaneStav.Prijato:
                 case TcpVydaneStav.MRNKdoNeexistuje:
                 case TcpVydaneStav.OVRZamítnuto:
@@ -248,7 +248,7 @@ namespace meltaRex.UserControls.Moduly
             mc.AkceVsechny[MoznostiEnum.TiskTDD].Text = "Tisk - TDD";
             mc.AkceVsechny[MoznostiEnum.TiskTDD].TextLong = "Tisk - TDD";
             _modulController.IsEnabledTiskTDD = true;
-            _modulController.IsEnabledTiskAD = true; //#11471
+            _modulController.IsEnabledTiskAD = true;
             _modulController.IsEnabledTiskTBDD = true;
             _modulController.IsEnabledTiskTDDNew = true;
 
@@ -261,7 +261,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 _modulController.IsEnabledReseniNesrovnalosti = true;
             }
-            if (stav == TcpVydaneStav.Uloženo || stav == TcpVydaneStav.KontrolaNoOK) // #25330
+            if (stav == TcpVydaneStav.Uloženo || stav == TcpVydaneStav.KontrolaNoOK)
             {
                 _modulController.IsEnabledOdeslat = true;
             }

@@ -107,7 +107,7 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
             {
                 tcpv = PostLine.DataEF.Queries.TcpVGet(uuid, formDataContext, true, true);
 
-                //aby byl nadřazený doklad, pokud je importovaný v konektoru od jiného dopravce. HEXA-685
+                //aby byl nadřazený doklad, pokud je importovaný v konektoru od jiného dopravce.
                 tcpv.Consignment_PreviousDocument.Where(pd => pd.houseConsignmentSequenceNumber == 0).ToList().ForEach(pd => pd.houseConsignmentSequenceNumber = null);
 
                 // A houseConsignmentSequenceNumber of 0 on previous documents is treated as unset.
@@ -301,7 +301,6 @@ namespace ZallaDor.Ncts.Klient.FormTcpV
             }
             NewGoodsItems.Clear(); //Musí se vyprázdnit bez rozlišení, jestli se jedná o nový doklad nebo ne
 
-            //HEXA-1654
             var expectedDateTime = DateTime.Now.AddDays(8);
             // Transit offices with no estimated arrival get now plus 8 days. For example, a save
             // at 10:00 on the 3rd fills 10:00 on the 11th. Offices that already have a value are
