@@ -1361,7 +1361,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			this.txtNazev.Leave+=new EventHandler(this.txtNazev_Leave);
 
             this.cmbH16N.Validated += new System.EventHandler(this.QP31_SetEnabled);
-            this.cmbH16N.EditValueChanged += new EventHandler(cmbH16N_EditValueChanged);// #35659 Pokud je s. 1 Komunikačního povolení RHÚ rovna 2 nebo 3, pak systém automaticky předvyplní kolonky s. 16 Zástupce odesílatele/vývozce s.1, 2. 3, 4, 5 nebo 7 z vyplněných polí v Uživatelské nápovědě programu.
+            this.cmbH16N.EditValueChanged += new EventHandler(cmbH16N_EditValueChanged);// Pokud je s. 1 Komunikačního povolení RHÚ rovna 2 nebo 3, pak systém automaticky předvyplní kolonky s. 16 Zástupce odesílatele/vývozce s.1, 2. 3, 4, 5 nebo 7 z vyplněných polí v Uživatelské nápovědě programu.
             txtHCO11.Validating += new System.ComponentModel.CancelEventHandler(txtDatum_Validating);
 		}
         private void cmbH16N_EditValueChanged(object sender, EventArgs e)
