@@ -884,8 +884,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_ZNH
 				}
 				else
 				{
-					string truncatedString = input.Remove(0, correctIndex);
-					return truncatedString;
+					return input.Remove(0, correctIndex);
 				}
 			}
 		}

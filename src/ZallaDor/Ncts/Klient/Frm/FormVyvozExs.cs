@@ -60,7 +60,7 @@ namespace ZallaDor.Ncts.Klient.Frm
                 this.btExport.Enabled = this.gcOutput.Enabled;
                 if (source.Count == 0)
                 {
-                    int num = (int)MessageBox.Show(this, "V daném datovém rozpětí nebyl žádný výstup ukončen.", "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, "V daném datovém rozpětí nebyl žádný výstup ukončen.", "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             finally
@@ -117,7 +117,7 @@ namespace ZallaDor.Ncts.Klient.Frm
             }
             // Individual generation errors are not caught here; the message points the user to the
             // application log.
-            int num3 = (int)MessageBox.Show(this, string.Format("Zpracování zpráv ukončeno.{0}{0}Počet zpracovaných zpráv: {1}{0}{0}Případné chyby najdete popsané v logovacím souboru aplikace. ", (object)Environment.NewLine, (object)num1), "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, string.Format("Zpracování zpráv ukončeno.{0}{0}Počet zpracovaných zpráv: {1}{0}{0}Případné chyby najdete popsané v logovacím souboru aplikace. ", (object)Environment.NewLine, (object)num1), "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Clearing the source leaves the export button disabled until a new search runs.
             this.gcOutput.DataSource = (object)null;
             this.gcSelectDates.Enabled = true;

@@ -465,8 +465,7 @@ namespace ZallaDor.Ncts.Klient.Import
         {
             // Each call returns a fresh copy, so rows never share one instance. Without a template
             // a blank item is used.
-            var ci = this.defaultConsignmentItem?.DeepCopyJson() ?? new ConsignmentItem();
-            return ci;
+            return this.defaultConsignmentItem?.DeepCopyJson() ?? new ConsignmentItem();
         }
 
         private void ExtractDefaultPreviousDocument()
@@ -479,8 +478,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
         private PreviousDocument GetPreviousDocument()
         {
-            var pd = this.defaultPreviousDocument?.DeepCopyJson() ?? new PreviousDocument();
-            return pd;
+            return this.defaultPreviousDocument?.DeepCopyJson() ?? new PreviousDocument();
         }
 
         private void ExtractDefaultTransportDocument()
@@ -492,8 +490,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
         private TransportDocument GetTransportDocument()
         {
-            var td = this.defaultTransportDocument?.DeepCopyJson() ?? new TransportDocument();
-            return td;
+            return this.defaultTransportDocument?.DeepCopyJson() ?? new TransportDocument();
         }
         private void ExtractDefaultValues(TcpV tcpv)
         {
