@@ -38,16 +38,16 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         {
             // The active item's own weight is taken from the text box first, so the checks and the
             // sum below use what is currently typed in and not the last value stored.
-            G g = (G)((VyvozVystupData)vyvoz).G[IndexPoložkyZboží];
+            G g = (G)vyvoz.G[IndexPoložkyZboží];
             if (txtG08.Text.Trim().Length > 0)
                 g.G08 = (DesetinneCislo)txtG08.Text.Trim();
             else
                 g.G08.UnSet();
             // nejprve musí být vyplněna  a o) a nesmí být nula pro všechy položky zboží.
             // Pokud ne, vyskočí chybová hláška
-            for (int i = 0; i < ((VyvozVystupData)vyvoz).G.Count; i++)
+            for (int i = 0; i < vyvoz.G.Count; i++)
             {
-                g = (G)((VyvozVystupData)vyvoz).G[i];
+                g = (G)vyvoz.G[i];
                 if (!g.G08.IsSet)
                 {
                     // The message shows the zero-based index i, so the first item is reported as
@@ -63,9 +63,9 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             }
             // Nejprve spočítam SUMU všech vlastních hmotností pro poměrový přepočet k zadané hrubé hmotnosti
             DesetinneCislo sumaVlastníHmotnosti = new DesetinneCislo(0m);
-            for (int i = 0; i < ((VyvozVystupData)vyvoz).G.Count; i++)
+            for (int i = 0; i < vyvoz.G.Count; i++)
                 {
-                    g = (G)((VyvozVystupData)vyvoz).G[i];
+                    g = (G)vyvoz.G[i];
                     // The loop above has already returned if any item lacked an own weight, so
                     // this IsSet test is always true at this point.
                     if (g.G08.IsSet)
@@ -87,15 +87,15 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             // a total of 10 give a factor of 1.25, so the gross weights are 2.5 and 7.5. The
             // checks above ensure the sum is above zero, so this division cannot be by zero.
             DesetinneCislo poměr = zadanáHrubáHmotnost / sumaVlastníHmotnosti;
-            for (int i = 0; i < ((VyvozVystupData)vyvoz).G.Count; i++)
+            for (int i = 0; i < vyvoz.G.Count; i++)
                 {
-                    g = (G)((VyvozVystupData)vyvoz).G[i];
+                    g = (G)vyvoz.G[i];
                     // Each item is rounded to 3 decimals on its own, so the gross weights may
                     // differ from the entered total by a few thousandths.
                     g.G06 = (DesetinneCislo)Math.Round((decimal)g.G08 * (decimal)poměr, 3);
                 }
                 // Nakonec vytáhnu aktuální výsledek pro aktivní položku a vrátím do formuláře.
-                g = (G)((VyvozVystupData)vyvoz).G[IndexPoložkyZboží];
+                g = (G)vyvoz.G[IndexPoložkyZboží];
                 txtG06.Text = g.G06.ToString();
 
         }
@@ -162,7 +162,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         private void txtECDopravne_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             UpdateVyvoz();
-            FormDopravne frmDopravne = new FormDopravne(((VyvozVystupData)vyvoz).ECDopravneSum);
+            FormDopravne frmDopravne = new FormDopravne(vyvoz.ECDopravneSum);
             if (frmDopravne.ShowDialog() == DialogResult.Cancel)
                 return;
 
@@ -325,17 +325,17 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                     XmlNode p32 = n.SelectSingleNode("P32");
                     if (p32!=null)
                         code = Convert.ToInt32(p32.InnerText);
-                    if (code > 0 && code <= ((VyvozVystupData)vyvoz).G.Count) {
+                    if (code > 0 && code <= vyvoz.G.Count) {
                         foreach (XmlNode nCert in n.SelectNodes(".//CERT")) {
                             if (přiřaditKCertifikátu.IndexOf(nCert.InnerText) >= 0) {
-                                ((G)((VyvozVystupData)vyvoz).G[code - 1]).GPD.Add(new GPD() { GPD01 = nCert.InnerText, GPD02 = "-" });
+                                ((G)vyvoz.G[code - 1]).GPD.Add(new GPD() { GPD01 = nCert.InnerText, GPD02 = "-" });
                             }
                         }
                     }
                 }
                 // Looping backwards keeps the remaining indexes valid while RemoveAt deletes
                 // entries.
-                foreach (G g in ((VyvozVystupData)vyvoz).G) {
+                foreach (G g in vyvoz.G) {
                     for (int i = g.GPD.Count - 1; i >= 0; i--) {
                         if (přiřaditKVP.IndexOf(((GPD)g.GPD[i]).GPD01) >= 0)
                             g.GPD.RemoveAt(i);
@@ -365,10 +365,10 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                 exportt3Data.HEAD = new TARICObjects_ExportT3.EXPORTT3HEAD();
                 // The request is stamped with the current local time.
                 exportt3Data.HEAD.AB = DateTime.Now;
-                exportt3Data.HEAD.P17 = ((VyvozVystupData)vyvoz).H04;
+                exportt3Data.HEAD.P17 = vyvoz.H04;
                 // Define goods
                 List<TARICObjects_ExportT3.EXPORTT3GOODS> goods = new List<TARICObjects_ExportT3.EXPORTT3GOODS>();
-                foreach (G g in ((VyvozVystupData)vyvoz).G) {
+                foreach (G g in vyvoz.G) {
                     TARICObjects_ExportT3.EXPORTT3GOODS goodsItem = new TARICObjects_ExportT3.EXPORTT3GOODS();
                     goodsItem.P32 = g.G01.ToString();
                     // P33 joins the two parts of the goods code. A null part is treated as empty.
@@ -464,7 +464,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                     string code = r["dcCode"].ToString();
                     // dcG01 is a one-based item number and is turned into an index. The empty
                     // catch below quietly skips all remaining rows after the first bad row.
-                    G goodsItem = (G)((VyvozVystupData)vyvoz).G[Convert.ToInt16(r["dcG01"].ToString()) - 1];
+                    G goodsItem = (G)vyvoz.G[Convert.ToInt16(r["dcG01"].ToString()) - 1];
                     // add additional for EU/NEU
                     if (r["dcType"].ToString() == "GZB" && goodsItem.GZB03 != code && goodsItem.GZB04 != code) {
                         if (goodsItem.GZB03 == null || goodsItem.GZB03 == "") {
@@ -515,10 +515,10 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             if (IndexPoložkyZboží < 1)
                 return;
             UpdateTcpPolozkyZbozi(IndexPoložkyZboží);
-            G goodsItem = (G)((VyvozVystupData)vyvoz).G[IndexPoložkyZboží];
-            ((VyvozVystupData)vyvoz).G.RemoveAt(IndexPoložkyZboží);
+            G goodsItem = (G)vyvoz.G[IndexPoložkyZboží];
+            vyvoz.G.RemoveAt(IndexPoložkyZboží);
             IndexPoložkyZboží--;
-            ((VyvozVystupData)vyvoz).G.Insert(IndexPoložkyZboží, goodsItem);
+            vyvoz.G.Insert(IndexPoložkyZboží, goodsItem);
             // The items are renumbered after the swap so that G01 again follows list order.
             PřeindexujPoložkyZboží();
             UpdateTabPolozkyZbozi();
@@ -528,13 +528,13 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         private void btItemDown_Click(object sender, EventArgs e)
         {
             // The last item cannot move down.
-            if (IndexPoložkyZboží >= ((VyvozVystupData)vyvoz).G.Count-1)
+            if (IndexPoložkyZboží >= vyvoz.G.Count-1)
                 return;
             UpdateTcpPolozkyZbozi(IndexPoložkyZboží);
-            G goodsItem = (G)((VyvozVystupData)vyvoz).G[IndexPoložkyZboží];
-            ((VyvozVystupData)vyvoz).G.RemoveAt(IndexPoložkyZboží);
+            G goodsItem = (G)vyvoz.G[IndexPoložkyZboží];
+            vyvoz.G.RemoveAt(IndexPoložkyZboží);
             IndexPoložkyZboží++;
-            ((VyvozVystupData)vyvoz).G.Insert(IndexPoložkyZboží, goodsItem);
+            vyvoz.G.Insert(IndexPoložkyZboží, goodsItem);
             PřeindexujPoložkyZboží();
             UpdateTabPolozkyZbozi();
             UpdateGridPolozkyZbozi(IndexPoložkyZboží);
@@ -548,7 +548,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
             else
                 UpdateTcpPolozkyZbozi(0);
             // Only the first item's goods code is checked, whichever item is active.
-            if (string.IsNullOrEmpty(((G)((VyvozVystupData)vyvoz).G[0]).GZB01)) {
+            if (string.IsNullOrEmpty(((G)vyvoz.G[0]).GZB01)) {
                 XtraMessageBox.Show("Nejprve vyplňte kód položky zboží.", "Nelze zobrazit");
                 return;
             }
@@ -567,7 +567,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                         XtraMessageBox.Show("Opravdu kopírovat všechny položky zboží?", "Historie zboží", MessageBoxButtons.YesNo) == DialogResult.Yes) {
                     // import!
                     foreach (KeyValuePair<string, DataTable> pár in pridavneKodyKPridani) {
-                        foreach (G zboží in ((VyvozVystupData)vyvoz).G) {
+                        foreach (G zboží in vyvoz.G) {
                             if (pár.Key == zboží.GZB01) {
                                 foreach (DataRow dr in pár.Value.Rows) {
                                     // Every item whose goods code matches is overwritten. When
@@ -582,7 +582,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
                         }
                     }
                     foreach (KeyValuePair<string, DataTable> pár in predlozeneDokladyKPridani) {
-                        foreach (G zboží in ((VyvozVystupData)vyvoz).G) {
+                        foreach (G zboží in vyvoz.G) {
                             if (pár.Key == zboží.GZB01) {
                                 foreach (DataRow dr in pár.Value.Rows) {
                                     // Documents from the history are added without a duplicate
@@ -604,7 +604,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         private Dictionary <string, List<string>> GetPredlozeneDokladyFromForm()
         {
             Dictionary<string, List<string>> res = new Dictionary<string, List<string>>();
-            foreach (G zboží in ((VyvozVystupData)vyvoz).G) {
+            foreach (G zboží in vyvoz.G) {
                 List<string> předložené = new List<string>();
                 foreach (GPD doklad in zboží.GPD) {
                     předložené.Add(doklad.GPD01);

@@ -565,7 +565,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         {
             // Opens the consignor address of the goods item selected in the grid, not of the whole
             // shipment.
-            G g = (G)((VyvozVystupData)vyvoz).G[IndexPoložkyZboží];
+            G g = (G)vyvoz.G[IndexPoložkyZboží];
             Adresa adr = new Adresa();
             adr.NázevJméno = g.GTE01;
             adr.Ulice = g.GTE02;

@@ -37,7 +37,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 DataTable dt = ds.Tables[2];
                 import.SetExcelColumnName(ref dt);
 
-                string from = ((VyvozVystupData)vyvoz).H04;
+                string from = vyvoz.H04;
                 // Default zone used when the origin is not found in any of the three lookup column
                 // pairs.
                 string sazba = "14";
@@ -100,7 +100,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
                 // The weight is read as whole shipment weight; every band comparison below is
                 // against this value.
-                decimal hmotnost = Convert.ToDecimal((decimal)((VyvozVystupData)vyvoz).H45);
+                decimal hmotnost = Convert.ToDecimal((decimal)vyvoz.H45);
                 decimal cena = 0;
                 decimal cena2 = 0;
 

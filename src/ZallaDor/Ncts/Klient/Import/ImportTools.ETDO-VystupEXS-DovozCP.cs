@@ -810,7 +810,7 @@ namespace ZallaDor.Ncts.Klient.Import
             string mrn = dr["MRN"].ToString();
             // The export is loaded again only when the MRN differs from the last one; v is passed
             // by value, so it stays null on every call and every row triggers a lookup.
-            if (v == null || ((VyvozVystupData)v).H01 != mrn)
+            if (v == null || v.H01 != mrn)
             {
                 int idVyvozu = Database.NajdiVyvozSMrn(mrn);
                 if (idVyvozu < 0)
@@ -829,7 +829,7 @@ namespace ZallaDor.Ncts.Klient.Import
             bool found = false;
             // The first export item with the same HS code and unit is linked, and its item number
             // goes into QGPA04.
-            foreach (ZallaDor.Ncts.Klient.Vyvoz.G vg in ((VyvozVystupData)v).G)
+            foreach (ZallaDor.Ncts.Klient.Vyvoz.G vg in v.G)
             {
                 if (vg.GZB01 == hs && vg.GMJZ01 == unitCode)
                 {

@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 case "Vyvoz001":
                     dt = XlsToDs(filePath, false).Tables[0];
                     sumG04 = false;
-                    ((VyvozVystupData)v).H06 = dt.Rows[6][ColGrossMass].ToString();
+                    v.H06 = dt.Rows[6][ColGrossMass].ToString();
                     break;
 
                 case "Vyvoz002":
@@ -109,8 +109,8 @@ namespace ZallaDor.Ncts.Klient.Import
 
                     // Keeps only G[0]. Every row handler deep-copies G[0] as the template for a
                     // new item, so it must survive until the rows are processed.
-                    for (Int32 i = ((VyvozVystupData)v).G.Count - 1; i > 0; i--)
-                        ((VyvozVystupData)v).G.RemoveAt(i);
+                    for (Int32 i = v.G.Count - 1; i > 0; i--)
+                        v.G.RemoveAt(i);
 
                     dt = XlsToDs(filePath, true).Tables[0];
                     sumG04 = true;
@@ -122,7 +122,7 @@ namespace ZallaDor.Ncts.Klient.Import
                         v.TRAN03 = codeLists.GetExchangeRate(v.TRAN01);
                     }
                     catch { }
-                    ((VyvozVystupData)v).H06 = dt.Rows[0][9].ToString();
+                    v.H06 = dt.Rows[0][9].ToString();
                     break;
 
                 case "Vyvoz008":
@@ -202,18 +202,18 @@ namespace ZallaDor.Ncts.Klient.Import
                         // the template, so it is removed once the row has been added.
                         v = new VyvozData(codeLists, def);// use base data
                         ProcessRowVyvoz009(v, dt.Rows[i], i);
-                        ((VyvozVystupData)v).G.RemoveAt(0);
+                        v.G.RemoveAt(0);
                         v.SetH44();
-                        ((VyvozVystupData)v).H25 = 0L;
-                        ((VyvozVystupData)v).H40 = "CS";
-                        ((VyvozVystupData)v).CRES02 = "A3";
+                        v.H25 = 0L;
+                        v.H40 = "CS";
+                        v.CRES02 = "A3";
 
                         imVyvoz.Add(v.ToString());
                         break;
                 }
             }
 
-            ((VyvozVystupData)v).G.RemoveAt(0);
+            v.G.RemoveAt(0);
 
             // Vyvoz006, 008 and 009 keep one item per row. The other layouts merge items that
             // share tariff code, unit, G21 and G25.
@@ -232,9 +232,9 @@ namespace ZallaDor.Ncts.Klient.Import
             }
 
             // Items are renumbered from 1 after the template is removed and items are merged.
-            for (Int32 i = 0; i < ((VyvozVystupData)v).G.Count; i++)
+            for (Int32 i = 0; i < v.G.Count; i++)
             {
-                GoodsItem2 g = (GoodsItem2)((VyvozVystupData)v).G[i];
+                GoodsItem2 g = (GoodsItem2)v.G[i];
                 g.G01 = i + 1;
 
                 switch (code)
@@ -359,17 +359,17 @@ namespace ZallaDor.Ncts.Klient.Import
         /// </summary>
         public void MergeItemsVyvoz(VyvozData v)
         {
-            if (((VyvozVystupData)v).G.Count == 0) return;
-            ArrayList ar = (ArrayList)((VyvozVystupData)v).G.Clone();
-            ((VyvozVystupData)v).G.Clear();
-            ((VyvozVystupData)v).G.Add(((GoodsItem2)ar[0]).DeepCopy());
+            if (v.G.Count == 0) return;
+            ArrayList ar = (ArrayList)v.G.Clone();
+            v.G.Clear();
+            v.G.Add(((GoodsItem2)ar[0]).DeepCopy());
 
             for (Int32 k = 1; k < ar.Count; k++)
             {
                 Int32 i = -1;
-                for (Int32 m = 0; m < ((VyvozVystupData)v).G.Count; m++)
+                for (Int32 m = 0; m < v.G.Count; m++)
                 {
-                    if (MergeCheckItemVyvoz((GoodsItem2)ar[k], (GoodsItem2)((VyvozVystupData)v).G[m]))
+                    if (MergeCheckItemVyvoz((GoodsItem2)ar[k], (GoodsItem2)v.G[m]))
                     {
                         i = m;
                         break;
@@ -378,11 +378,11 @@ namespace ZallaDor.Ncts.Klient.Import
 
                 if (i >= 0)
                 {
-                    MergeItemVyvoz((GoodsItem2)ar[k], (GoodsItem2)((VyvozVystupData)v).G[i]);
+                    MergeItemVyvoz((GoodsItem2)ar[k], (GoodsItem2)v.G[i]);
                 }
                 else
                 {
-                    ((VyvozVystupData)v).G.Add((GoodsItem2)ar[k]);
+                    v.G.Add((GoodsItem2)ar[k]);
                 }
             }
         }
@@ -448,7 +448,7 @@ namespace ZallaDor.Ncts.Klient.Import
             {
                 // Every handler starts from a deep copy of the template G[0], so defaults from def
                 // carry into each item.
-                GoodsItem2 g = (GoodsItem2)((VyvozVystupData)v).G[0].DeepCopy();
+                GoodsItem2 g = (GoodsItem2)v.G[0].DeepCopy();
                 try
                 {
                     if (dr[1] != DBNull.Value) g.G26 = dr[1].ToString();
@@ -471,9 +471,9 @@ namespace ZallaDor.Ncts.Klient.Import
                     if (dr[38] != DBNull.Value) g.G21 = dr[38].ToString();
 
                     g.GP.Add(new GoodsPackage("-", "PX", 0, default(CeleCislo)));
-                    if (((VyvozVystupData)v).H06 != null && ((VyvozVystupData)v).H06.ToString().Trim().Length > 0)
+                    if (v.H06 != null && v.H06.ToString().Trim().Length > 0)
                     {
-                        g.GPD.Add(new GoodsDocument("N325", ((VyvozVystupData)v).H06, "CZ", null, null, null, null, default(DesetinneCislo)));
+                        g.GPD.Add(new GoodsDocument("N325", v.H06, "CZ", null, null, null, null, default(DesetinneCislo)));
                     }
 
                     // The invoice currency and rate come from the first row that supplies them.
@@ -491,7 +491,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     throw new Exception("Row: " + (i + 1).ToString() + " >>> " + ex.Message);
                 }
 
-                ((VyvozVystupData)v).G.Add(g);
+                v.G.Add(g);
             }
         }
 
@@ -504,7 +504,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // are skipped.
                 if (Decimal.TryParse(dr[0].ToString(), out d))
                 {
-                    GoodsItem2 g = (GoodsItem2)((VyvozVystupData)v).G[0].DeepCopy();
+                    GoodsItem2 g = (GoodsItem2)v.G[0].DeepCopy();
                     try
                     {
                         if (dr[6] != DBNull.Value) g.G26 = dr[6].ToString();
@@ -546,15 +546,15 @@ namespace ZallaDor.Ncts.Klient.Import
                         v.TRAN02 = (Decimal)v.TRAN02 + (Decimal)(DesetinneCislo)GetPriceValue(dr[8].ToString().Trim() + " " + v.TRAN01);
 
                         // H06 takes the first row's document number.
-                        if (((VyvozVystupData)v).H06 == null || ((VyvozVystupData)v).H06.Length == 0)
-                            ((VyvozVystupData)v).H06 = dr[0].ToString();
+                        if (v.H06 == null || v.H06.Length == 0)
+                            v.H06 = dr[0].ToString();
                     }
                     catch (Exception ex)
                     {
                         throw new Exception("Row: " + (i + 1).ToString() + " >>> " + ex.Message);
                     }
 
-                    ((VyvozVystupData)v).G.Add(g);
+                    v.G.Add(g);
                 }
             }
         }
@@ -566,7 +566,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 Decimal d;
                 if (Decimal.TryParse(dr[0].ToString(), out d))
                 {
-                    GoodsItem2 g = (GoodsItem2)((VyvozVystupData)v).G[0].DeepCopy();
+                    GoodsItem2 g = (GoodsItem2)v.G[0].DeepCopy();
                     try
                     {
                         g.GZB01 = dr[0] != DBNull.Value ? dr[0].ToString().Trim() : "";
@@ -602,15 +602,15 @@ namespace ZallaDor.Ncts.Klient.Import
                         if (!v.TRAN02.IsSet) v.TRAN02 = 0;
                         v.TRAN02 = (Decimal)v.TRAN02 + (Decimal)(DesetinneCislo)GetPriceValue(dr[3].ToString().Trim() + " EUR");
 
-                        if (((VyvozVystupData)v).H06 == null || ((VyvozVystupData)v).H06.Length == 0)
-                            ((VyvozVystupData)v).H06 = dr[6].ToString();
+                        if (v.H06 == null || v.H06.Length == 0)
+                            v.H06 = dr[6].ToString();
                     }
                     catch (Exception ex)
                     {
                         throw new Exception("Row: " + (i + 1).ToString() + " >>> " + ex.Message);
                     }
 
-                    ((VyvozVystupData)v).G.Add(g);
+                    v.G.Add(g);
                 }
             }
         }
@@ -619,12 +619,12 @@ namespace ZallaDor.Ncts.Klient.Import
         {
             if (dr[0] != DBNull.Value && dr[0].ToString().Trim() != "")
             {
-                GoodsItem2 g = (GoodsItem2)((VyvozVystupData)v).G[0].DeepCopy();
+                GoodsItem2 g = (GoodsItem2)v.G[0].DeepCopy();
                 try
                 {
                     // DODP01 takes the first non-empty value in column 0.
-                    if (((VyvozVystupData)v).DODP01 == null || ((VyvozVystupData)v).DODP01.Length == 0)
-                        ((VyvozVystupData)v).DODP01 = dr[0].ToString();
+                    if (v.DODP01 == null || v.DODP01.Length == 0)
+                        v.DODP01 = dr[0].ToString();
                     g.GZB01 = dr[1] != DBNull.Value ? dr[1].ToString().Trim() : "";
                     if (g.GZB01.Length >= ColActiveTransportType) g.GZB01MJ = GetMeasurementUnit(g.GZB01);
 
@@ -676,7 +676,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     throw new Exception("Row: " + (i + 1).ToString() + " >>> " + ex.Message);
                 }
 
-                ((VyvozVystupData)v).G.Add(g);
+                v.G.Add(g);
             }
         }
 

@@ -18,7 +18,7 @@ namespace ZallaDor.Ncts.Klient.Import
             if (dr[4] == DBNull.Value || (dr[4].ToString().Trim().ToUpper() != "KS" && dr[4].ToString().Trim().ToUpper() != "M")) return;
 
             // kopie 
-            global::ZallaDor.Ncts.Klient.Vyvoz.G ng = (global::ZallaDor.Ncts.Klient.Vyvoz.G)((global::ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
+            global::ZallaDor.Ncts.Klient.Vyvoz.G ng = (global::ZallaDor.Ncts.Klient.Vyvoz.G)v.G[0].DeepCopy(); // kopie zaznamu
 
             try
             {
@@ -61,7 +61,7 @@ namespace ZallaDor.Ncts.Klient.Import
             };
 
             // pridam vstup do seznamu
-            ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G.Add(ng);
+            v.G.Add(ng);
         }
 
 
@@ -87,7 +87,7 @@ namespace ZallaDor.Ncts.Klient.Import
             foreach (System.Data.DataRow dr in dt.Rows) { string s = (dr["Column0"] != DBNull.Value ? dr["Column0"].ToString().Trim() : ""); dr["GZB01"] = s.Length > 8 ? s.Substring(0, 8) : s; }
 
             int i = 0;
-            foreach (GoodsItem2 ng in ((VyvozVystupData)v).G)
+            foreach (GoodsItem2 ng in v.G)
             {
                 i += 1;
                 // Metres map to MTR, every other unit to NAR.
@@ -122,7 +122,7 @@ namespace ZallaDor.Ncts.Klient.Import
         private void ProcessRowVyvoz006(ZallaDor.Ncts.Klient.Vyvoz.VyvozData v, System.Data.DataRow dr, int i)
         {
             // kopie 
-            global::ZallaDor.Ncts.Klient.Vyvoz.G ng = (global::ZallaDor.Ncts.Klient.Vyvoz.G)((global::ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
+            global::ZallaDor.Ncts.Klient.Vyvoz.G ng = (global::ZallaDor.Ncts.Klient.Vyvoz.G)v.G[0].DeepCopy(); // kopie zaznamu
             try
             {
                 ng.GZB01 = (dr[1] != DBNull.Value ? dr[1].ToString().Trim() : "");
@@ -141,7 +141,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     ((GoodsDocument)ng.GPD[0]).GPD02 = dr[7].ToString().Trim();
                     // The document reference from the first row that has one also becomes the
                     // header reference.
-                    if (String.IsNullOrEmpty(((VyvozVystupData)v).H06)) ((VyvozVystupData)v).H06 = dr[7].ToString().Trim();
+                    if (String.IsNullOrEmpty(v.H06)) v.H06 = dr[7].ToString().Trim();
                 }
                 if (dr[5] != DBNull.Value) ng.G08 = dr[5].ToString();
                 if (dr[6] != DBNull.Value) ng.G21 = dr[6].ToString();
@@ -158,7 +158,7 @@ namespace ZallaDor.Ncts.Klient.Import
             };
 
             // pridam vstup do seznamu
-            ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G.Add(ng);
+            v.G.Add(ng);
         }
 
         private void ProcessRowVyvoz007(ZallaDor.Ncts.Klient.Vyvoz.VyvozData v, System.Data.DataRow dr, int i)
@@ -167,7 +167,7 @@ namespace ZallaDor.Ncts.Klient.Import
             if (dr[0] == DBNull.Value || dr[0].ToString().Trim() == "") return;
 
             // kopie 
-            GoodsItem2 ng = (GoodsItem2)((VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
+            GoodsItem2 ng = (GoodsItem2)v.G[0].DeepCopy(); // kopie zaznamu
             try
             {
                 ng.GZB01 = (dr[2] != DBNull.Value ? dr[2].ToString().Trim() : "");
@@ -206,7 +206,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
                 // The invoice document uses the header reference, so H06 must be set before rows
                 // are processed.
-                ng.GPD.Add(new GoodsDocument("N380", ((VyvozVystupData)v).H06, "CZ"));
+                ng.GPD.Add(new GoodsDocument("N380", v.H06, "CZ"));
             }
             catch (System.Exception ex)
             {
@@ -214,7 +214,7 @@ namespace ZallaDor.Ncts.Klient.Import
             };
 
             // pridam vstup do seznamu
-            ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G.Add(ng);
+            v.G.Add(ng);
         }
 
         private void CorrectAmount(GoodsItem2 ng)
@@ -398,7 +398,7 @@ namespace ZallaDor.Ncts.Klient.Import
             dt = dtDesc;
 
             // namapujeme do struktury XML
-            foreach (GoodsItem2 ng in ((VyvozVystupData)v).G)
+            foreach (GoodsItem2 ng in v.G)
             {
                 hs = (ng.GZB01 != null ? ng.GZB01 : "");
                 co = (ng.G21 != null ? ng.G21 : "");
@@ -444,7 +444,7 @@ namespace ZallaDor.Ncts.Klient.Import
         private void ProcessRowVyvoz008(ZallaDor.Ncts.Klient.Vyvoz.VyvozData v, System.Data.DataRow dr, int i)
         {
             // ukladani vystupu
-            GoodsItem2 ng = (GoodsItem2)((VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
+            GoodsItem2 ng = (GoodsItem2)v.G[0].DeepCopy(); // kopie zaznamu
             try
             {
                 string s1 = dr["B"].ToString();
@@ -500,7 +500,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
 
             // pridam vstup do seznamu
-            ((ZallaDor.Ncts.Klient.Vyvoz.VyvozVystupData)v).G.Add(ng);
+            v.G.Add(ng);
         }
 
         private void ProcessRowVyvoz009(ZallaDor.Ncts.Klient.Vyvoz.VyvozData v, System.Data.DataRow dr, int i)
@@ -508,25 +508,25 @@ namespace ZallaDor.Ncts.Klient.Import
             // Each non-empty row sets header fields, so in this layout the last row's values win.
             if (dr[0] == DBNull.Value || dr[0].ToString().Trim() == "") return;
             // ukladani vystupu
-            GoodsItem2 ng = (GoodsItem2)((VyvozVystupData)v).G[0].DeepCopy(); // kopie zaznamu
+            GoodsItem2 ng = (GoodsItem2)v.G[0].DeepCopy(); // kopie zaznamu
 
             try
             {
-                ((VyvozVystupData)v).Poznamka = ((VyvozVystupData)v).H06 = ((VyvozVystupData)v).Nazev = dr["A"].ToString();
-                ((VyvozVystupData)v).CRES03 = (Datum)System.DateTime.Today.AddDays(20);
-                ((VyvozVystupData)v).H04 = dr["G"].ToString();
-                ((VyvozVystupData)v).H03A = IsEU(((VyvozVystupData)v).H04) ? "EU" : "EX";
-                ((VyvozVystupData)v).DODP02 = dr["E"].ToString();
+                v.Poznamka = v.H06 = v.Nazev = dr["A"].ToString();
+                v.CRES03 = (Datum)System.DateTime.Today.AddDays(20);
+                v.H04 = dr["G"].ToString();
+                v.H03A = IsEU(v.H04) ? "EU" : "EX";
+                v.DODP02 = dr["E"].ToString();
                 v.TRAN01 = dr["L"].ToString();
                 // The header total is converted to CZK from column K.
                 v.TRAN02 = PriceConverToCZK(dr["K"].ToString(), true, 0);
                 v.TRAN03 = GetExchangeRate(v.TRAN01);
                 v.REP01 = dr["M"].ToString();
-                ((VyvozVystupData)v).TCE01 = dr["C"].ToString();
-                ((VyvozVystupData)v).TCE02 = dr["D"].ToString();
-                ((VyvozVystupData)v).TCE04 = dr["E"].ToString();
-                ((VyvozVystupData)v).TCE03 = dr["F"].ToString();
-                ((VyvozVystupData)v).TCE05 = dr["G"].ToString();
+                v.TCE01 = dr["C"].ToString();
+                v.TCE02 = dr["D"].ToString();
+                v.TCE04 = dr["E"].ToString();
+                v.TCE03 = dr["F"].ToString();
+                v.TCE05 = dr["G"].ToString();
 
                 ng.GZB01 = dr["N"].ToString();
                 if (ng.GZB01.Length >= 8) ng.GZB01MJ = GetMeasurementUnit(ng.GZB01);
@@ -537,7 +537,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 ng.G06 = (ZallaDor.Common.DesetinneCislo)(decimal.Ceiling((decimal)ng.G06 * 1000M) / 1000M);
                 ng.G08 = dr["O"].ToString();
                 ng.G08 = (ZallaDor.Common.DesetinneCislo)(decimal.Ceiling((decimal)ng.G08 * 1000M) / 1000M);
-                ((VyvozVystupData)v).G.Add(ng);
+                v.G.Add(ng);
                 // The quantity equals the net weight.
                 ng.G26 = ng.G08;
                 ng.ECCenaCizi = v.TRAN02;
@@ -547,7 +547,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 ng.G27 = (decimal)ng.ECCena + (decimal)ng.ECDopravne;
                 ng.GP.Add(new GoodsPackage("Krabice", "CT", (CeleCislo)dr["H"].ToString()));
                 ng.GPD.Add(new GoodsDocument("N380", dr["B"].ToString()));
-                ng.GPD.Add(new GoodsDocument("N740", ((VyvozVystupData)v).Nazev));
+                ng.GPD.Add(new GoodsDocument("N740", v.Nazev));
                 ng.GPD.Add(new GoodsDocument("Y935", "---"));
                 ng.GPD.Add(new GoodsDocument("Y901", "---"));
                 ng.GPD.Add(new GoodsDocument("Y903", "---"));
