@@ -103,7 +103,7 @@ namespace ZallaDor.Ncts.Klient.Frm
                     this.Páťa.GenerateExsToPdfFiles(selectedExs.MRN, selectedExs.ExitDate);
                     // Integer percentage of processed rows, e.g. row 3 of 8 gives 100*3/8 = 37,
                     // and the last row always gives 100.
-                    this.progressBar.EditValue = (object)(100 * num2 / num1);
+                    this.progressBar.EditValue = 100 * num2 / num1;
                     // Keeps the progress bar repainting between blocking server calls.
                     Application.DoEvents();
                     if (this.IsDisposed)
@@ -117,9 +117,9 @@ namespace ZallaDor.Ncts.Klient.Frm
             }
             // Individual generation errors are not caught here; the message points the user to the
             // application log.
-            MessageBox.Show(this, string.Format("Zpracování zpráv ukončeno.{0}{0}Počet zpracovaných zpráv: {1}{0}{0}Případné chyby najdete popsané v logovacím souboru aplikace. ", (object)Environment.NewLine, (object)num1), "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, string.Format("Zpracování zpráv ukončeno.{0}{0}Počet zpracovaných zpráv: {1}{0}{0}Případné chyby najdete popsané v logovacím souboru aplikace. ", Environment.NewLine, num1), "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Clearing the source leaves the export button disabled until a new search runs.
-            this.gcOutput.DataSource = (object)null;
+            this.gcOutput.DataSource = null;
             this.gcSelectDates.Enabled = true;
             this.btnOK.Enabled = true;
             this.progressBar.Visible = false;

@@ -27,12 +27,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             // typed earlier cannot remain in the declaration unseen.
             if (!grpZucastnenyOdesilatel.Enabled)
             {
-                txtTCR01.Text = (string)null;
-                txtTCR02.Text = (string)null;
-                txtTCR03.Text = (string)null;
-                txtTCR04.Text = (string)null;
-                cmbTCR05.SelectedValue = (object)null;
-                txtTCR07.Text = (string)null;
+                txtTCR01.Text = null;
+                txtTCR02.Text = null;
+                txtTCR03.Text = null;
+                txtTCR04.Text = null;
+                cmbTCR05.SelectedValue = null;
+                txtTCR07.Text = null;
             }
         }
 
@@ -65,7 +65,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             if (!btnGTCRUpravit.Enabled)
             {
-                txtGTCR01.Text = (string)null;
+                txtGTCR01.Text = null;
                 foreach (G g in dovoz.G)
                 {
                     g.GTCR01 = null;
@@ -91,7 +91,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             if (!btnGTCEUpravit.Enabled)
             {
-                txtGTCE01.Text = (string)null;
+                txtGTCE01.Text = null;
                 foreach (G g in dovoz.G)
                 {
                     g.GTCE01 = null;
@@ -120,7 +120,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 txtZJP02.Enabled = true;
 
             if (!txtZJP02.Enabled)
-                txtZJP02.Text = (string)null;
+                txtZJP02.Text = null;
         }
         /// <summary>
         /// For these five GU01 codes the list below cannot be edited, and any rows already entered
@@ -157,10 +157,10 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             // clearing of the header fields and of every item's GKV fields below.
             if (grpGKV.Enabled)
                 return;
-            cmbGKV01.SelectedValue = (object)null;
-            txtGKV02.Text = (string)null;
-            cmbGKV03.SelectedValue = (object)null;
-            txtGKV04.Text = (string)null;
+            cmbGKV01.SelectedValue = null;
+            txtGKV02.Text = null;
+            cmbGKV03.SelectedValue = null;
+            txtGKV04.Text = null;
 
             foreach (G g in dovoz.G)
             {
@@ -181,7 +181,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             if (txtG43.Enabled)
                 return;
-            txtG43.Text = (string)null;
+            txtG43.Text = null;
 
             foreach (G g in dovoz.G)
                 g.G43 = null;
@@ -200,8 +200,8 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             if (grpGMJZ.Enabled)
                 return;
-            cmbGMJZ01.SelectedValue = (object)null;
-            txtGMJZ02.Text = (string)null;
+            cmbGMJZ01.SelectedValue = null;
+            txtGMJZ02.Text = null;
 
             foreach (G g in dovoz.G)
             {
@@ -218,7 +218,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             if (txtQH57.Enabled)
                 return;
-            txtQH57.Text = (string)null;
+            txtQH57.Text = null;
         }
         /// <summary>
         /// Only the item at IndexPoložkyZboží is processed. For each of its GPA entries, the
@@ -262,7 +262,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             if (txtQH68.Enabled)
                 return;
-            txtQH68.Text = (string)null;
+            txtQH68.Text = null;
         }
 
         /// <summary>
@@ -290,13 +290,13 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             }
             // After that, whichever fields are disabled are cleared, so at most one value is kept.
             if (!txtH63.Enabled)
-                txtH63.Text = (string)null;
+                txtH63.Text = null;
             if (!txtH62.Enabled)
-                txtH62.Text = (string)null;
+                txtH62.Text = null;
             if (cmbH78.Enabled)
                 return;
 
-            cmbH78.SelectedValue = (object)null;
+            cmbH78.SelectedValue = null;
         }
         /// <summary>
         /// The representative detail fields can only be edited when H16N is "2" or "3"; otherwise
@@ -325,12 +325,12 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             if (txtREP01N.Enabled)
                 return;
-            txtREP01N.Text = (string)null;
-            txtREP02N.Text = (string)null;
-            txtREP03N.Text = (string)null;
-            txtREP04N.Text = (string)null;
-            cmbREP05N.SelectedValue = (object)null;
-            txtREP07N.Text = (string)null;
+            txtREP01N.Text = null;
+            txtREP02N.Text = null;
+            txtREP03N.Text = null;
+            txtREP04N.Text = null;
+            cmbREP05N.SelectedValue = null;
+            txtREP07N.Text = null;
         }
         private void D001_SetEnabled(object sender, EventArgs e)
         {
@@ -342,7 +342,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             if (cmbTRAN04.Enabled)
                 return;
 
-            cmbTRAN04.SelectedValue = (object)null;
+            cmbTRAN04.SelectedValue = null;
         }
         /// <summary>
         /// CZK needs no exchange rate. For any other currency, the rate per single unit is KURZ

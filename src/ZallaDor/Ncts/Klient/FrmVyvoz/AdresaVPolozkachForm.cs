@@ -46,14 +46,14 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
       get
       {
         Adresa a = new Adresa();
-        a.NázevJméno = this.txtNázevJméno.Text.Length > 0 ? this.txtNázevJméno.Text : (string) null;
-        a.Ulice = this.txtUlice.Text.Length > 0 ? this.txtUlice.Text : (string) null;
-        a.PSČ = this.txtPSČ.Text.Length > 0 ? this.txtPSČ.Text : (string) null;
-        a.Město = this.txtMěsto.Text.Length > 0 ? this.txtMěsto.Text : (string) null;
-        a.Stát = this.cmbStát.SelectedValue != null && this.cmbStát.SelectedValue.ToString().Length > 0 ? this.cmbStát.SelectedValue.ToString() : (string) null;
-        a.TIN = this.txtTIN.Text.Length > 0 ? this.txtTIN.Text : (string) null;
-        a.ZkracenyNazev = this.txtZkracenyNazev.Text.Length > 0 ? this.txtZkracenyNazev.Text : (string) null;
-        a.CisloOP = this.txtCisloOP.Text.Length > 0 ? this.txtCisloOP.Text : (string) null;
+        a.NázevJméno = this.txtNázevJméno.Text.Length > 0 ? this.txtNázevJméno.Text : null;
+        a.Ulice = this.txtUlice.Text.Length > 0 ? this.txtUlice.Text : null;
+        a.PSČ = this.txtPSČ.Text.Length > 0 ? this.txtPSČ.Text : null;
+        a.Město = this.txtMěsto.Text.Length > 0 ? this.txtMěsto.Text : null;
+        a.Stát = this.cmbStát.SelectedValue != null && this.cmbStát.SelectedValue.ToString().Length > 0 ? this.cmbStát.SelectedValue.ToString() : null;
+        a.TIN = this.txtTIN.Text.Length > 0 ? this.txtTIN.Text : null;
+        a.ZkracenyNazev = this.txtZkracenyNazev.Text.Length > 0 ? this.txtZkracenyNazev.Text : null;
+        a.CisloOP = this.txtCisloOP.Text.Length > 0 ? this.txtCisloOP.Text : null;
         return a;
       }
       set
