@@ -1336,7 +1336,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 	        } else {
 		        val = (dcp.G[0] as G).G23 + (dcp.G[0] as G).G24 + dcp.TRAN04.ToString()[0].ToString();
             }
-            if(((DataSet) CommonValidation.cis).Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(val)).Count() == 0) { rtrn = false; }
+            if(CommonValidation.cis.Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(val)).Count() == 0) { rtrn = false; }
 	        if (!rtrn) { return "K009"; }
 	        return "";
         }
@@ -1540,7 +1540,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
             {
                 // The country from H09 must exist in the zeme table. TZEM "1" requires H03A "EU",
                 // and TZEM "0" forbids it. Other TZEM values are not checked.
-                var zemeRows = ((DataSet) CommonValidation.cis).Tables["zeme"].Rows.Cast<DataRow>()
+                var zemeRows = CommonValidation.cis.Tables["zeme"].Rows.Cast<DataRow>()
                     .Where(row => row["ZEME"].ToString() == dcp.H09);
 
                 if (zemeRows.Count() == 0)
@@ -1850,7 +1850,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 		        for (int i = 4; i <= 10; i = i + 2) {
 			        // Single quotes are doubled so the code can sit inside the DataTable filter
 			        // string literal.
-			        DataRow[] obl = ((DataSet) CommonValidation.cis).Tables["cs_oblcislo"].Select("POL = '" + codeFull.Substring(0, i).Replace("'", "''") + "'");
+			        DataRow[] obl = CommonValidation.cis.Tables["cs_oblcislo"].Select("POL = '" + codeFull.Substring(0, i).Replace("'", "''") + "'");
 			        if (System.Linq.Enumerable.Count(obl) > 0) {
 				        foreach (DataRow item in obl)
 				        {
@@ -2067,7 +2067,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 	        // "KGM". Any matching cs_tarzbozi row with a 3-character MJT overrides it, and the
 	        // last such row wins.
 	        if (g.GZB01 != null && g.GZB01.Length == 8 && g.GZB02 != null && g.GZB02.Length == 2) {
-		        DataRow[] pol = ((DataSet) CommonValidation.cis).Tables["cs_tarzbozi"].Select("POLSA='" + (g.GZB01 + g.GZB02).Replace("'", "''") + "'");
+		        DataRow[] pol = CommonValidation.cis.Tables["cs_tarzbozi"].Select("POLSA='" + (g.GZB01 + g.GZB02).Replace("'", "''") + "'");
 		        string mj1 = "KGM";
 		        foreach (DataRow pl in pol)
 		        {
@@ -2147,7 +2147,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 		        // leaves the prefix empty, and an empty prefix matches any udv row.
 		        if (g.G23.Length > 1) { valG23 = g.G23.Substring(0, 2); }
             
-		        if(((DataSet) CommonValidation.cis).Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(valG23)).Count() == 0) { rtrn = false; }
+		        if(CommonValidation.cis.Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(valG23)).Count() == 0) { rtrn = false; }
 	        }
 	        if (!rtrn) { return "K007"; }
 	        return "";
@@ -2179,7 +2179,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 	        } else {
 		        val = g.G23 + g.G24;
 	        }
-	        if(((DataSet) CommonValidation.cis).Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(val)).Count() == 0) { rtrn = false; }
+	        if(CommonValidation.cis.Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(val)).Count() == 0) { rtrn = false; }
 	        if (!rtrn) { return "K008"; }
 	        return "";
         }
@@ -2197,7 +2197,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
 	        } else {
 		        val = g.G23 + g.G24 + dcp.TRAN04.ToString()[0].ToString();
 	        }
-	        if(((DataSet) CommonValidation.cis).Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(val)).Count() == 0) { rtrn = false; }
+	        if(CommonValidation.cis.Tables["udv"].Rows.Cast<DataRow>().Where(row => row["UDV"].ToString().StartsWith(val)).Count() == 0) { rtrn = false; }
 	        if (!rtrn) { return "QP148"; }
 	        return "";
         }
@@ -2661,7 +2661,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
             // no FIKTIVNI value are not checked.
             if (gpd.GPD01 != null && gpd.GPD01.Trim().Length > 0)
             {
-                DataRow[] dates = ((DataSet)CommonValidation.cis).Tables["doktyp_d"].Select("DOKTYP = '" + gpd.GPD01.Replace("'", "''") + "'");
+                DataRow[] dates = CommonValidation.cis.Tables["doktyp_d"].Select("DOKTYP = '" + gpd.GPD01.Replace("'", "''") + "'");
                 if (dates.Count() > 0 && dates[0]["FIKTIVNI"] != System.DBNull.Value)
                 {
                     string fiktivni = dates[0]["FIKTIVNI"].ToString();
@@ -2683,7 +2683,7 @@ namespace ZallaDor.Ncts.Klient.Dovoz_CP
             // and quantity.
             if (gpd.GPD01 != null && gpd.GPD01.Trim().Length > 0)
             {
-                DataRow[] dates = ((DataSet)CommonValidation.cis).Tables["doktyp_d"].Select("DOKTYP = '" + gpd.GPD01.Replace("'", "''") + "'");
+                DataRow[] dates = CommonValidation.cis.Tables["doktyp_d"].Select("DOKTYP = '" + gpd.GPD01.Replace("'", "''") + "'");
                 if (dates.Count() > 0 && dates[0]["FIKTIVNI"] != System.DBNull.Value)
                 {
                     string fiktivni = dates[0]["FIKTIVNI"].ToString();

@@ -160,7 +160,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             dovoz.TRAN03.UnSet();
             if (dovoz.TRAN01 != "CZK")
             {
-                dataSet = ((System.Data.DataSet)cis);
+                dataSet = cis;
                 // Apostrophes are doubled so the currency code stays a single literal inside the
                 // DataTable.Select filter.
                 rows = dataSet.Tables["kurz"].Select("MENA = '" + (dovoz.TRAN01 + "").Replace("'", "''") + "'");
@@ -213,7 +213,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 a_G.G04 = row02["ADS-DS"].ToString();
                 // The tariff description is looked up by the combined 8+2 character code and
                 // appended on a new line after the item text.
-                rows = ((System.Data.DataSet)cis).Tables["polsa"].Select("POLSA = '" + (a_G.GZB01 + a_G.GZB02).Replace("'", "''") + "'");
+                rows = cis.Tables["polsa"].Select("POLSA = '" + (a_G.GZB01 + a_G.GZB02).Replace("'", "''") + "'");
                 if (rows.Length != 0)
                     a_G.G04 = a_G.G04 + System.Environment.NewLine + rows[0]["POPIS"].ToString();
                 

@@ -94,7 +94,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
         private string TestR670(string G42)
         {
             //Data Integrity Rules: The first 2 digits of NCTS02 must be a valid country code.
-            return G42 == null || G42.Length > 1 && ((DataSet)cis).Tables["zeme"].Select("zeme = '" + G42.Substring(0,2).Replace("'", "''") + "'").Length > 0 ? "" : "\n<br><div class=\"vysvetleni\">údaj musí začínat kódem státu</div>";
+            return G42 == null || G42.Length > 1 && cis.Tables["zeme"].Select("zeme = '" + G42.Substring(0,2).Replace("'", "''") + "'").Length > 0 ? "" : "\n<br><div class=\"vysvetleni\">údaj musí začínat kódem státu</div>";
         }
         /// <summary>
         /// Builds sections for missing mandatory fields and broken rules, or a no-errors line. An

@@ -436,7 +436,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
 							// The rate is looked up by currency code, with any quote doubled so
 							// that DataTable.Select gets a valid filter. If no row matches, the
 							// multiplier stays 0 and the item's guarantee becomes 0.
-							DataRow[] kurzy = ((DataSet)cis).Tables["kurz"].Select("MENA = '" + (ai.AISD08 ?? "").Replace("'", "''") + "'");
+							DataRow[] kurzy = cis.Tables["kurz"].Select("MENA = '" + (ai.AISD08 ?? "").Replace("'", "''") + "'");
 							if (kurzy.Length > 0)
 							{
 								mnozstvi = (decimal)(DesetinneCislo)kurzy[0]["KURZ"].ToString();

@@ -1996,7 +1996,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 				// Ctrl+Enter fills the description from the "polsa" codebook entry that matches
 				// the goods code. Quotes are doubled so the code can sit inside the filter
 				// literal.
-				DataRow[] rows = ((DataSet)this.cis).Tables["polsa"].Select("POLSA = '" + this.txtMITD10.Text.Replace("'", "''") + "'");
+				DataRow[] rows = this.cis.Tables["polsa"].Select("POLSA = '" + this.txtMITD10.Text.Replace("'", "''") + "'");
 				if (rows.Length > 0)
 				{
 					this.txtMITD11.Text = rows[0]["POPIS"].ToString();
@@ -2415,14 +2415,14 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 		/// </summary>
 		private void BindCombos()
 		{
-			this.cmbCOPEX01.DataSource = ((DataSet)cis).Tables["celu_exp"];
+			this.cmbCOPEX01.DataSource = cis.Tables["celu_exp"];
 			this.cmbCOPEX01.DisplayMember = "CELU";
 			this.cmbCOPEX01.ValueMember = "CELU";
-			this.cmbMITD06.DataSource = Ciselniky.CreateOptional((DataTable)((DataSet)cis).Tables["baleni"],
+			this.cmbMITD06.DataSource = Ciselniky.CreateOptional(cis.Tables["baleni"],
 				new string[] {"BALENI", "POPIS"}, null, false);
 			this.cmbMITD06.DisplayMember = "BALENI";
 			this.cmbMITD06.ValueMember = "BALENI";
-			this.cmbTLA05.DataSource = Ciselniky.CreateOptional((DataTable)((DataSet)cis).Tables["zeme"],
+			this.cmbTLA05.DataSource = Ciselniky.CreateOptional(cis.Tables["zeme"],
 				new string[] {"ZEME", "POPIS"}, null, false);
 			this.cmbTLA05.DisplayMember = "ZEME";
 			this.cmbTLA05.ValueMember = "ZEME";
@@ -2524,7 +2524,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 		{
 			// Shows the unit for the goods code from the "zbozkod_v" codebook. A matching row with
 			// an empty unit shows "KGM". An unknown code clears the label.
-			DataRow[] rows = ((DataSet)cis).Tables["zbozkod_v"].Select("KN = '" + this.txtMITD10.Text.Replace("'", "''") + "'");
+			DataRow[] rows = cis.Tables["zbozkod_v"].Select("KN = '" + this.txtMITD10.Text.Replace("'", "''") + "'");
 			if (rows.Length > 0)
 			{
 				lblMITD10Mj.Text = rows[0]["MJ"].ToString();
@@ -2541,7 +2541,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 
 		private void txtMITD10SetMJ()
 		{
-			DataRow[] rows = ((DataSet)cis).Tables["zbozkod_v"].Select("KN = '" + this.txtMITD10.Text.Replace("'", "''") + "'");
+			DataRow[] rows = cis.Tables["zbozkod_v"].Select("KN = '" + this.txtMITD10.Text.Replace("'", "''") + "'");
 			if (rows.Length > 0)
 			{
 				lblMITD10Mj.Text = rows[0]["MJ"].ToString();

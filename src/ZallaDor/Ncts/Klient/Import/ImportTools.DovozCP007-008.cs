@@ -542,14 +542,14 @@ namespace ZallaDor.Ncts.Klient.Import
                 if (i == 0)
                 {
                     // Hlavička
-                    if ((dr as DataRow)["H"] != System.DBNull.Value)
+                    if (dr["H"] != System.DBNull.Value)
                     {
-                        d.TRAN01 = (dr as DataRow)["H"].ToString();
+                        d.TRAN01 = dr["H"].ToString();
                         d.TRAN03 = GetExchangeRate(d.TRAN01);
                     }
 
-                    if ((dr as DataRow)["J"] != System.DBNull.Value)
-                        d.H06 = (dr as DataRow)["J"].ToString();
+                    if (dr["J"] != System.DBNull.Value)
+                        d.H06 = dr["J"].ToString();
                 }
 
                 // TRAN02 sums the prices of all groups in the invoice currency, while H45 sums
@@ -557,10 +557,10 @@ namespace ZallaDor.Ncts.Klient.Import
                 if (!d.TRAN02.IsSet)
                     d.TRAN02 = 0;
 
-                d.TRAN02 = d.TRAN02 + (Decimal)(dr as DataRow)["Price"];
-                g.GDV111A = (Decimal)(dr as DataRow)["Price"];
+                d.TRAN02 = d.TRAN02 + (Decimal)dr["Price"];
+                g.GDV111A = (Decimal)dr["Price"];
 
-                g.GZB01 = (dr as DataRow)["HS"].ToString();
+                g.GZB01 = dr["HS"].ToString();
                 g.GMJ01 = GetMeasurementUnit(g.GZB01);
 
                 if (g.GZB01.Length > 8)
@@ -569,13 +569,13 @@ namespace ZallaDor.Ncts.Klient.Import
                     g.GZB01 = g.GZB01.Substring(0, 8);
                 }
 
-                g.G04 = (dr as DataRow)["DES"].ToString();
+                g.G04 = dr["DES"].ToString();
                 // Long merged descriptions are cut to 590 characters plus "...", 593 in total.
                 if (g.G04.Length > 590)
                     g.G04 = g.G04.Substring(0, 590) + "...";
 
-                g.G08 = (Decimal)(dr as DataRow)["NetWeight"];
-                g.G06 = (Decimal)(dr as DataRow)["GrossWeight"];
+                g.G08 = (Decimal)dr["NetWeight"];
+                g.G06 = (Decimal)dr["GrossWeight"];
 
                 if (!d.H45.IsSet)
                     d.H45 = 0;
@@ -584,27 +584,27 @@ namespace ZallaDor.Ncts.Klient.Import
 
                 // For KGM units the quantity is the net weight. For any other unit it is the
                 // summed Amount.
-                g.GMJ02 = (g.GMJ01 == "KGM" ? g.G08 : (Decimal)(dr as DataRow)["Amount"]);
+                g.GMJ02 = (g.GMJ01 == "KGM" ? g.G08 : (Decimal)dr["Amount"]);
 
                 string strtmp = "";
                 // A missing PREF column is tolerated here, and only the value "300" is written to
                 // G12.
                 try
                 {
-                    strtmp = (dr as DataRow)["PREF"].ToString();
+                    strtmp = dr["PREF"].ToString();
                 }
                 catch { }
 
                 if (strtmp == "300")
                     g.G12 = strtmp;
 
-                g.G21 = (dr as DataRow)["GO"].ToString();
-                g.G13Dec = PriceConverToCZK((dr as DataRow)["Price"].ToString().Trim() + " " + d.TRAN01, false);
+                g.G21 = dr["GO"].ToString();
+                g.G13Dec = PriceConverToCZK(dr["Price"].ToString().Trim() + " " + d.TRAN01, false);
                 g.G13 = Convert.ToInt64(Math.Ceiling(g.G13Dec)); // Fakturovaná hodnota
 
                 // Načtení všech faktur
                 string[] strListInvoiceNo;
-                strListInvoiceNo = (dr as DataRow)["ListInvoiceNo"].ToString().Split('#');
+                strListInvoiceNo = dr["ListInvoiceNo"].ToString().Split('#');
 
                 foreach (string strListInvoiceNoTmp in strListInvoiceNo)
                 {
@@ -619,7 +619,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
                 // The comma list of source rows is split into chunks by FormatListRN with the
                 // argument 35, and each chunk becomes its own 9900 document.
-                strListInvoiceNo = FormatListRN((dr as DataRow)["ListRN"].ToString(), 35);
+                strListInvoiceNo = FormatListRN(dr["ListRN"].ToString(), 35);
 
                 foreach (string strListInvoiceNoTmp in strListInvoiceNo)
                 {
@@ -633,7 +633,7 @@ namespace ZallaDor.Ncts.Klient.Import
             }
             catch (Exception ex)
             {
-                throw new Exception("Row: " + (dr as DataRow)["ListRN"].ToString() + " >>> " + ex.Message);
+                throw new Exception("Row: " + dr["ListRN"].ToString() + " >>> " + ex.Message);
             }
 
             d.G.Add(g);

@@ -65,7 +65,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // Looks up the origin country by its name in column C; quotes are doubled so a
                 // name with an apostrophe does not break the filter expression. No match leaves
                 // the origin unchanged from the template item.
-                DataRow[] rows = ((DataSet)codeLists).Tables["zeme_v"].Select("POPISAN='" + dr["C"].ToString().Replace("'", "''") + "'");
+                DataRow[] rows = codeLists.Tables["zeme_v"].Select("POPISAN='" + dr["C"].ToString().Replace("'", "''") + "'");
                 if (rows.Count() > 0) gi.Origin_countryOfOrigin = rows[0]["zeme"].ToString();
                 // The invoiced total starts at 0 on the first row so the nullable sum does not
                 // stay null.

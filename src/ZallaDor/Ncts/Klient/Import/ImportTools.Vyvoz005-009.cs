@@ -455,7 +455,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // The origin is given as a country name and is translated to a country code
                 // through the code list; quotes are doubled for the filter, and an unknown name
                 // leaves the template's origin.
-                System.Data.DataRow[] drs = ((System.Data.DataSet)this.codeLists).Tables["zeme_v"].Select("POPISAN='" + dr["C"].ToString().Replace("'", "''") + "'");
+                System.Data.DataRow[] drs = this.codeLists.Tables["zeme_v"].Select("POPISAN='" + dr["C"].ToString().Replace("'", "''") + "'");
                 if (drs.Count() > 0) ng.G21 = drs[0]["zeme"].ToString();
                 ng.G08 = dr["E"].ToString();
                 ng.G08 = (ZallaDor.Common.DesetinneCislo)(decimal.Ceiling((decimal)ng.G08 * 1000M) / 1000M);
