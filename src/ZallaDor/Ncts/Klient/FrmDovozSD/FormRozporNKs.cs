@@ -265,7 +265,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
 					if (sd2.PDOPRH.Count > 0 && sd.PDOPRH.Count == 0)
 						sd.PDOPRH.Add(sd2.PDOPRH[0].DeepCopy());
 					AISD aisd = (AISD)sd2.AISD[(int)drPTM["colAISD01"] - 1];
-					AISD newAISD = (AISD)aisd.DeepCopy();
+					AISD newAISD = aisd.DeepCopy();
 					newAISD.GPA.Clear();
 					ZallaDor.Ncts.Klient.Dovoz.GPA gpa = new ZallaDor.Ncts.Klient.Dovoz.GPA();
 					gpa.GPA00 = 1;

@@ -351,7 +351,7 @@ namespace ZallaDor.Ncts.Klient.Import
 
                     // Položka: kopie šablony, jinak nová.
                     GoodsShipmentItem gi = templateItem != null
-                        ? (GoodsShipmentItem)templateItem.DeepCopy()
+                        ? templateItem.DeepCopy()
                         : new GoodsShipmentItem();
 
                     gi.goodsItemNumber = nGI;

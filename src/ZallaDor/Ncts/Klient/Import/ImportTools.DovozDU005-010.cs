@@ -26,7 +26,7 @@ namespace ZallaDor.Ncts.Klient.Import
             var hl = new consignmentHouseLevel();
             // The template is deep-copied so that each row gets its own goods item and packaging
             // list. Writing into hl0 directly would make every row share one object.
-            hl = (consignmentHouseLevel)hl0.DeepCopy(true);
+            hl = hl0.DeepCopy(true);
             try
             {
                 hl.sequenceNumber = i + 1;

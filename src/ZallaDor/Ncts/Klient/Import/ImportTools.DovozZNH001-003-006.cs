@@ -164,7 +164,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     // A row with an empty column 0 drops the whole group: the method returns null
                     // even if earlier rows were already added.
                     if (dr[0] == DBNull.Value || dr[0].ToString().Trim() == "") return null; // B
-                    GoodsItem2 f = (GoodsItem2)gtemplate.DeepCopy();
+                    GoodsItem2 f = gtemplate.DeepCopy();
                     f.G01 = r.G.Count + 1;
                     r.G.Add(f);
                     r.TCR01 = dr[6].ToString();
@@ -324,7 +324,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 try
                 {
                     if (dr[0] == DBNull.Value || dr[0].ToString().Trim() == "") return null; // B
-                    GoodsItem2 f = (GoodsItem2)gtemplate.DeepCopy();
+                    GoodsItem2 f = gtemplate.DeepCopy();
                     f.G01 = r.G.Count + 1;
                     r.G.Add(f);
                     if (dr[ColCurrency] != DBNull.Value && dr[ColCurrency].ToString().Length > 0)
@@ -516,7 +516,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 try
                 {
                     if (dr[0] == DBNull.Value || dr[0].ToString().Trim() == "") return null; // B
-                    GoodsItem2 f = (GoodsItem2)gtemplate.DeepCopy();
+                    GoodsItem2 f = gtemplate.DeepCopy();
                     f.G01 = r.G.Count + 1;
                     r.G.Add(f);
                     r.Nazev = dr[4].ToString();

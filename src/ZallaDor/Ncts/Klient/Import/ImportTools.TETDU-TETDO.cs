@@ -195,7 +195,7 @@ namespace ZallaDor.Ncts.Klient.Import {
                 poradi++;
                 SeqNumber++;
                 var hc = new ZallaDor.PostLine.DataEF.Models.TETDU.HouseConsignment();
-                hc = (ZallaDor.PostLine.DataEF.Models.TETDU.HouseConsignment)hc0.DeepCopy(true);
+                hc = hc0.DeepCopy(true);
                 hc.sequenceNumber = poradi;
                 etdu.Consignment_HouseConsignment.Add(hc);
 
@@ -260,7 +260,7 @@ namespace ZallaDor.Ncts.Klient.Import {
             // consignment count, so skipped rows leave no gaps.
             if (dr["A"] == DBNull.Value || dr["A"].ToString().Trim() == "") return;
             var hc = new ZallaDor.PostLine.DataEF.Models.TETDU.HouseConsignment();
-            hc = (ZallaDor.PostLine.DataEF.Models.TETDU.HouseConsignment)hc0.DeepCopy(true);
+            hc = hc0.DeepCopy(true);
             hc.sequenceNumber = etdu.Consignment_HouseConsignment.Count + 1;
             var ci = hc.ConsignmentItem[0];
             ci.declarationGoodsItemNumber = hc.sequenceNumber;
@@ -316,7 +316,7 @@ namespace ZallaDor.Ncts.Klient.Import {
                 SeqNumber1++;
 
                 var hc = new ZallaDor.PostLine.DataEF.Models.TETDU.HouseConsignment();
-                hc = (ZallaDor.PostLine.DataEF.Models.TETDU.HouseConsignment)hc0.DeepCopy(true);
+                hc = hc0.DeepCopy(true);
                 hc.sequenceNumber = SeqNumber;
                 etdu.Consignment_HouseConsignment.Add(hc);
 
@@ -385,7 +385,7 @@ namespace ZallaDor.Ncts.Klient.Import {
             var ci0 = new ZallaDor.PostLine.DataEF.Models.TETDO.ConsignmentItem();
             // The first item of the template consignment is the prototype for every imported item.
             if (hc0.ConsignmentItem.Count > 0)
-                ci0 = (ZallaDor.PostLine.DataEF.Models.TETDO.ConsignmentItem)hc0.ConsignmentItem[0].DeepCopy(true);
+                ci0 = hc0.ConsignmentItem[0].DeepCopy(true);
 
             etdo.Consignment_HouseConsignment.Clear();
             System.Data.DataTable dt = new System.Data.DataTable();
@@ -419,7 +419,7 @@ namespace ZallaDor.Ncts.Klient.Import {
             if (dr["A"] == DBNull.Value || dr["A"].ToString().Trim() == "") return;
 
             var ci = new ZallaDor.PostLine.DataEF.Models.TETDO.ConsignmentItem();
-            ci = (ZallaDor.PostLine.DataEF.Models.TETDO.ConsignmentItem)ci0.DeepCopy(true);
+            ci = ci0.DeepCopy(true);
             ci.goodsItemNumber = hc.ConsignmentItem.Count + 1;
             // Item numbers run 1, 2, 3 in row order and the declaration number equals the item
             // number.

@@ -480,7 +480,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 VVyvoz vvyvoz = def.OuterXml.VVyvozFromXml(null);
                 GoodsItem gi = new GoodsItem();
                 if (vvyvoz.GoodsShipment_GoodsItem.Count > 0)
-                    gi = (GoodsItem)vvyvoz.GoodsShipment_GoodsItem[0].DeepCopy(true);
+                    gi = vvyvoz.GoodsShipment_GoodsItem[0].DeepCopy(true);
                 vvyvoz.GoodsShipment_GoodsItem.Clear();
 
                 // Populate header + goods items; catch per-AWB errors

@@ -16,7 +16,7 @@ namespace ZallaDor.Ncts.Klient.Import
             if (dr["B"] == DBNull.Value || dr["B"].ToString().Trim() == "") return;
             //gi
             GoodsItem gi = new GoodsItem();
-            gi = (GoodsItem)gi0.DeepCopy(true);
+            gi = gi0.DeepCopy(true);
             try
             {
                 gi.declarationGoodsItemNumber = v.GoodsShipment_GoodsItem.Count + 1;
@@ -137,7 +137,7 @@ namespace ZallaDor.Ncts.Klient.Import
             if (dr["A"] == DBNull.Value || dr["A"].ToString().Trim() == "") return;
             //gi
             GoodsItem gi = new GoodsItem();
-            gi = (GoodsItem)gi0.DeepCopy(true);
+            gi = gi0.DeepCopy(true);
             try
             {
                 gi.declarationGoodsItemNumber = v.GoodsShipment_GoodsItem.Count + 1;
@@ -233,7 +233,7 @@ namespace ZallaDor.Ncts.Klient.Import
             if (dr["B"] == DBNull.Value || dr["B"].ToString().Trim() == "") return;
             //gi
             GoodsItem gi = new GoodsItem();
-            gi = (GoodsItem)gi0.DeepCopy(true);
+            gi = gi0.DeepCopy(true);
             try
             {
                 gi.declarationGoodsItemNumber = v.GoodsShipment_GoodsItem.Count + 1;

@@ -30,7 +30,7 @@ namespace ZallaDor.Ncts.Klient.Import
         {
             // Each row starts from a deep copy of the template item, so changes made here never
             // reach the template or other rows.
-            GoodsItem gi = (GoodsItem)ObjectExtensions.DeepCopy(gi0, true);
+            GoodsItem gi = ObjectExtensions.DeepCopy(gi0, true);
             // This is only a provisional number. FinalizeVVyvoz012 renumbers all items.
             int poradoveCislo = vvyvoz.GoodsShipment_GoodsItem.Count + 1;
             gi.declarationGoodsItemNumber = poradoveCislo;
@@ -610,7 +610,7 @@ namespace ZallaDor.Ncts.Klient.Import
             ManifestItem manifestItem = new ManifestItem();
             // The first manifest item in the definition serves as the template for every row, and
             // the definition's own items are then removed.
-            if (vManifest.ManifestItem.Count > 0) manifestItem = (ManifestItem)ObjectExtensions.DeepCopy(vManifest.ManifestItem[0], true);
+            if (vManifest.ManifestItem.Count > 0) manifestItem = ObjectExtensions.DeepCopy(vManifest.ManifestItem[0], true);
             vManifest.ManifestItem.Clear();
             DataTable dtImp = new DataTable();
 
@@ -656,7 +656,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 manif.ExportOperation_destinationAirportCode = dr["MH06"].ToString();
             }
 
-            ManifestItem mi = (ManifestItem)ObjectExtensions.DeepCopy(mi0, true);
+            ManifestItem mi = ObjectExtensions.DeepCopy(mi0, true);
             mi.manifestItemNumber = manif.ManifestItem.Count + 1;
             manif.ManifestItem.Add(mi);
             mi.TransportDocumentData_transportDocumentReference = dr["MITD01"].ToString(); //A

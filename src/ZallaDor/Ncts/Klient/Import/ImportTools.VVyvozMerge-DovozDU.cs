@@ -33,7 +33,7 @@ namespace ZallaDor.Ncts.Klient.Import
             // snapshots and not on entries being removed.
             List<GoodsItem> lgi1 = new List<GoodsItem>();
             foreach (GoodsItem gi in v.GoodsShipment_GoodsItem)
-                lgi1.Add((GoodsItem)gi.DeepCopy());
+                lgi1.Add(gi.DeepCopy());
 
             List<string> gipref1 = null;
             List<string> gipref = null;
@@ -49,7 +49,7 @@ namespace ZallaDor.Ncts.Klient.Import
             }
 
             v.GoodsShipment_GoodsItem.Clear();
-            v.GoodsShipment_GoodsItem.Add((GoodsItem)lgi1[0].DeepCopy());
+            v.GoodsShipment_GoodsItem.Add(lgi1[0].DeepCopy());
 
             if (gipref != null)
                 gipref.Add(gipref1[0]);
@@ -127,7 +127,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // free position in the target's list.
                 sd1.sequenceNumber = gi2.SupportingDocument.Count + 1;
                 if (found)
-                    gi2.SupportingDocument.Add((SupportingDocument)sd1.DeepCopy());
+                    gi2.SupportingDocument.Add(sd1.DeepCopy());
             }
             foreach (AdditionalReference ar1 in gi1.AdditionalReference)
             {
@@ -142,7 +142,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 // type and reference number pair, numbered after the ones already present.
                 ar1.sequenceNumber = gi2.AdditionalReference.Count + 1;
                 if (found)
-                    gi2.AdditionalReference.Add((AdditionalReference)ar1.DeepCopy());
+                    gi2.AdditionalReference.Add(ar1.DeepCopy());
             }
         }
 
@@ -424,7 +424,7 @@ namespace ZallaDor.Ncts.Klient.Import
             // for each row. The template list is cleared so that only rows from the sheet end up
             // in the declaration.
             if (du.consignment_consignmentHouseLevel.Count > 0)
-                hl0 = (consignmentHouseLevel)du.consignment_consignmentHouseLevel[0].DeepCopy();
+                hl0 = du.consignment_consignmentHouseLevel[0].DeepCopy();
             du.consignment_consignmentHouseLevel.Clear();
             goodsItem it = null;
             Dictionary<int, int> fpdfuiupdate = new Dictionary<int, int>();
@@ -478,7 +478,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     // removes it from the house pattern.
                     it = new goodsItem();
                     if (hl0.goodsItem.Count > 0)
-                        it = (goodsItem)hl0.goodsItem[0].DeepCopy();
+                        it = hl0.goodsItem[0].DeepCopy();
                     hl0.goodsItem.Clear();
                     dt = XlsToDs(filePath).Tables[0];
                     dt.Rows.RemoveAt(0);
@@ -540,7 +540,7 @@ namespace ZallaDor.Ncts.Klient.Import
             // Rows with an empty Q column are skipped and do not use up a sequence number.
             if (dr["Q"] == System.DBNull.Value || dr["Q"].ToString().Trim().Length == 0) return;
             
-            var hl = (consignmentHouseLevel)hl0.DeepCopy();
+            var hl = hl0.DeepCopy();
             // Each row becomes its own house consignment, numbered from 1 in order. Its single
             // goods item is item 1 and also carries the declaration-wide item number.
             hl.sequenceNumber = du.consignment_consignmentHouseLevel.Count + 1;
