@@ -805,7 +805,7 @@ namespace ZallaDor.Ncts.Klient.ETD
 				// suffix, which is appended here.
 				rm = new System.Resources.ResourceManager("Templates.templates", Assembly.LoadFile(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Templates.dll")));
 
-				xsttemp = (string)rm.GetString(názevŠablony + ".xsl");
+				xsttemp = rm.GetString(názevŠablony + ".xsl");
 
 				// A missing resource and an empty one are both treated as an error, so a blank
 				// template never reaches the XSL loader.

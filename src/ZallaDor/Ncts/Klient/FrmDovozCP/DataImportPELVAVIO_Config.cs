@@ -57,7 +57,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
             elem = configXml.DocumentElement.SelectSingleNode("appSettings");
 
-            return elem.AppendChild((XmlNode)NewElement);
+            return elem.AppendChild(NewElement);
         }
 
         /// <summary>

@@ -182,7 +182,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             txtG06.Text = zajisteni.ToString();
 
             DefaultHeaders dh = new DefaultHeaders();
-            dovoz = (ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP)ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(cis, dh.MergerHeader(dovoz.ToString(), "DovozCP", dovoz.H63).OuterXml);
+            dovoz = ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP.Parse(cis, dh.MergerHeader(dovoz.ToString(), "DovozCP", dovoz.H63).OuterXml);
             UpdateControls();
         }
 

@@ -27,7 +27,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 
 			// IndexPoložkyZboží must be a valid index into dovoz.G. Otherwise the indexer throws
 			// before any field is filled.
-			Dovoz_CP.G poloziZbozi = (Dovoz_CP.G)dovoz.G[(int)IndexPoložkyZboží];
+			Dovoz_CP.G poloziZbozi = (Dovoz_CP.G)dovoz.G[IndexPoložkyZboží];
 
 			if (poloziZbozi.GZB01 != null)
 				txtGZB01.Text = poloziZbozi.GZB01;
@@ -316,7 +316,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			// Reverses the display join: text longer than 8 characters is split so GZB01 keeps the
 			// first 8 and GZB02 the rest. Example: "0102030499" gives GZB01 "01020304" and GZB02
 			// "99". With 8 or fewer characters GZB02 stays null.
-			Dovoz_CP.G poloziZbozi = (Dovoz_CP.G)dovoz.G[(int)Index];
+			Dovoz_CP.G poloziZbozi = (Dovoz_CP.G)dovoz.G[Index];
 			poloziZbozi.GZB01 = txtGZB01.Text.Trim().Length > 0 ? txtGZB01.Text.Trim() : null;
 			// GZB02 is cleared first so that a code shortened to 8 characters or fewer never keeps
 			// a stale suffix from an earlier save.
@@ -546,7 +546,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 			// never stops the row update.
 			try
 			{
-				gridViewG.FocusedRowHandle = (int)indexVybranéPoložky;
+				gridViewG.FocusedRowHandle = indexVybranéPoložky;
 			}
 			catch
 			{ }

@@ -1101,7 +1101,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
             if (f.DialogResult == DialogResult.OK)
             {
                 // Blank count boxes become a new, empty CeleCislo instead of a converted value.
-                this.gpa.QGPAP.Add(new ZallaDor.Ncts.Klient.Dovoz_SO.QGPAP((string)f.cmbQGPAP01.SelectedValue.ToString().Trim(), f.txtQGPAP02.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP02.Text.Trim() : new ZallaDor.Common.CeleCislo(), f.txtQGPAP03.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP03.Text.Trim() : new ZallaDor.Common.CeleCislo()));
+                this.gpa.QGPAP.Add(new ZallaDor.Ncts.Klient.Dovoz_SO.QGPAP(f.cmbQGPAP01.SelectedValue.ToString().Trim(), f.txtQGPAP02.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP02.Text.Trim() : new ZallaDor.Common.CeleCislo(), f.txtQGPAP03.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP03.Text.Trim() : new ZallaDor.Common.CeleCislo()));
             }
             f.Dispose();
 
@@ -1136,7 +1136,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 // The edited item is replaced by a new QGPAP built from the child dialog's
                 // controls rather than changed in place. The original object may also be held by
                 // the caller's list, because the list was copied with a shallow ArrayList.Clone.
-                this.gpa.QGPAP[gridNakladoveKusy.CurrentRowIndex] = new ZallaDor.Ncts.Klient.Dovoz_SO.QGPAP((string)f.cmbQGPAP01.SelectedValue.ToString().Trim(), f.txtQGPAP02.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP02.Text.Trim() : new ZallaDor.Common.CeleCislo(), f.txtQGPAP03.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP03.Text.Trim() : new ZallaDor.Common.CeleCislo());
+                this.gpa.QGPAP[gridNakladoveKusy.CurrentRowIndex] = new ZallaDor.Ncts.Klient.Dovoz_SO.QGPAP(f.cmbQGPAP01.SelectedValue.ToString().Trim(), f.txtQGPAP02.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP02.Text.Trim() : new ZallaDor.Common.CeleCislo(), f.txtQGPAP03.Text.Length > 0 ? (ZallaDor.Common.CeleCislo)f.txtQGPAP03.Text.Trim() : new ZallaDor.Common.CeleCislo());
             }
             f.Dispose();
 

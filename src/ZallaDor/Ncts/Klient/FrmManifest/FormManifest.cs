@@ -2810,7 +2810,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 			{
 				return;
 			}
-			VyvozVystupData vystup = (VyvozVystupData)VystupData.Parse(cis, Páťa.NačtiVystup((int)tb.Rows[0][0]));
+			VyvozVystupData vystup = VystupData.Parse(cis, Páťa.NačtiVystup((int)tb.Rows[0][0]));
 			UpdateManifest();
 			// The header is saved first, because mi.MITD01 below takes its value from
 			// manifest.Nazev.

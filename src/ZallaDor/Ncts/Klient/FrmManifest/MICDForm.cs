@@ -1078,7 +1078,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
 
                 // Replaces the item in its slot instead of changing the old object, so the list
                 // order and grid position stay the same.
-                this.micd.MIPGP[gridMIPGP.CurrentRowIndex] = (ZallaDor.Ncts.Klient.Manifest.MIPGP)MIPGP;
+                this.micd.MIPGP[gridMIPGP.CurrentRowIndex] = MIPGP;
             }
             frmNakladoveKusy.Dispose();
 
@@ -1140,7 +1140,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
                 MIPGP.MIEXPGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
                 MIPGP.MIEXPGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
                 // Replaces the item in its slot, keeping the list index equal to the grid row.
-                this.micd.MIEXPGP[gridMIEXPGP.CurrentRowIndex] = (ZallaDor.Ncts.Klient.Manifest.MIEXPGP)MIPGP;
+                this.micd.MIEXPGP[gridMIEXPGP.CurrentRowIndex] = MIPGP;
             }
             frmNakladoveKusy.Dispose();
 
@@ -1201,7 +1201,7 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
                 MIPGP.MITRGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
                 MIPGP.MITRGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
                 // Replaces the item in its slot, keeping the list index equal to the grid row.
-                this.micd.MITRGP[gridMITRGP.CurrentRowIndex] = (ZallaDor.Ncts.Klient.Manifest.MITRGP)MIPGP;
+                this.micd.MITRGP[gridMITRGP.CurrentRowIndex] = MIPGP;
             }
             frmNakladoveKusy.Dispose();
 

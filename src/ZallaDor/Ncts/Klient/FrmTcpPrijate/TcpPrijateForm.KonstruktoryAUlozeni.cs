@@ -389,7 +389,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate {
 
             // tcpp is replaced only after the combos are bound, and the grids are pointed at the
             // new instance right after.
-            this.tcpp = (ZallaDor.Ncts.Klient.Tcp.TcpPrijate)ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(cis,db.NačtiTcpPřijaté(id));
+            this.tcpp = ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(cis,db.NačtiTcpPřijaté(id));
 
 			gridQDORS.DataSource = tcpp.QDORS;
 			gridEV.DataSource = TempTables.EV;
@@ -466,7 +466,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpPrijate {
 			this.InitButtonEdits();
 			this.BindCombos();
 
-            this.tcpp = (ZallaDor.Ncts.Klient.Tcp.TcpPrijate)ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(cis,strTcp);
+            this.tcpp = ZallaDor.Ncts.Klient.Tcp.TcpPrijate.Parse(cis,strTcp);
 
 			gridQDORS.DataSource = tcpp.QDORS;
 			gridEV.DataSource = TempTables.EV;

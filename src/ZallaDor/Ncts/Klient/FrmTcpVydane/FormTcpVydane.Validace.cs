@@ -356,7 +356,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
           // catch block. ZkontrolujVelikost(8,3) limits the value to 8 integer digits and 3
           // decimal places.
           číslo = ((TextEdit)sender).Text;
-          if ((bool)číslo.ZkontrolujVelikost(8,3) == false)
+          if (číslo.ZkontrolujVelikost(8,3) == false)
             throw new Exception();
         }
         errProvider.SetError((TextEdit)sender, "");
@@ -406,7 +406,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
           DesetinneCislo číslo;
 
           číslo = ((TextEdit)sender).Text;
-          if ((bool)číslo.ZkontrolujVelikost(8,3) == false)
+          if (číslo.ZkontrolujVelikost(8,3) == false)
             throw new Exception();
         }
         errProvider.SetError((TextEdit)sender, "");
@@ -429,7 +429,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
           
           hod = ((TextEdit)sender).Text;
           // This field allows up to 11 integer digits and 5 decimal places.
-          if ((bool)hod.ZkontrolujVelikost(11,5) == false)
+          if (hod.ZkontrolujVelikost(11,5) == false)
             throw new Exception();
         }
         errProvider.SetError((TextEdit)sender, "");
@@ -578,7 +578,7 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
           VelkeCislo hod;
 
           hod = cislo;
-          if ((bool)hod.ZkontrolujVelikost(10) == false)
+          if (hod.ZkontrolujVelikost(10) == false)
             throw new Exception();
           else if ((long)hod < 0)
             throw new Exception();

@@ -334,13 +334,13 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
       Frm.AdresarForm AF = new Frm.AdresarForm(this.Páťa, this.číselníky, this.UživatelskéČíselníky, true);
       AF.Icon = this.Icon;
       AF.ShowInTaskbar = false;
-      DialogResult result = ((Form) AF).ShowDialog();
+      DialogResult result = AF.ShowDialog();
       // Copied back even on Cancel, since the address book may have changed the user lists while
       // it was open.
       this.UživatelskéČíselníky = AF.UživatelskéČíselníky;
       if (result == DialogResult.Cancel)
       {
-        ((Component) AF).Dispose();
+        AF.Dispose();
       }
       else
       {
@@ -348,7 +348,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
         // A null result means no address was chosen, so the fields are left unchanged.
         if (a == null)
         {
-          ((Component) AF).Dispose();
+          AF.Dispose();
         }
         else
         {
@@ -358,7 +358,7 @@ namespace ZallaDor.Ncts.Klient.FrmVyvoz
           this.txtMěsto.Text = a.Město != null ? a.Město : "";
           this.cmbStát.SelectedValue = a.Stát != null ? (object) a.Stát : (object) "";
           this.txtTIN.Text = a.TIN != null ? a.TIN : "";
-          ((Component) AF).Dispose();
+          AF.Dispose();
         }
       }
     }

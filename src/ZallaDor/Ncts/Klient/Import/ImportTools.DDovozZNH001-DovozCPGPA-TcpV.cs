@@ -590,7 +590,7 @@ namespace ZallaDor.Ncts.Klient.Import
             
 
             // Kopie šablony 
-            var tcpv = (TcpV)tcpv0.DeepCopyJson();
+            var tcpv = tcpv0.DeepCopyJson();
 
             // Extract default values once
             this.ExtractDefaultValues(tcpv);

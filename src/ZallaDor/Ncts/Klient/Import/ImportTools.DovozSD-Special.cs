@@ -263,7 +263,7 @@ namespace ZallaDor.Ncts.Klient.Import
                 if (dr[ColSuppUnit] != DBNull.Value)
                 { aisd1.AISD08 = dr[ColSuppUnit].ToString(); }
                 // The exchange rate is looked up only when a currency code is present.
-                if ((object)aisd1.AISD08 != null && (string)aisd1.AISD08 != "") aisd1.AISD09 = (DesetinneCislo)codeLists.GetExchangeRate(aisd1.AISD08);
+                if ((object)aisd1.AISD08 != null && aisd1.AISD08 != "") aisd1.AISD09 = (DesetinneCislo)codeLists.GetExchangeRate(aisd1.AISD08);
 
                 if (dr[6] != DBNull.Value)
                 { aisd1.GTCR01 = dr[6].ToString(); }

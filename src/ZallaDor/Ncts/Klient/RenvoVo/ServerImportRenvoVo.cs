@@ -294,7 +294,7 @@ namespace ZallaDor.Ncts.Klient.RenvoVo
         {
             object importData = znh;
             // The document is passed by ref as an object, as VlozDoklad requires.
-            appServer.VlozDoklad(ref importData, ((Doklad)znh).TypDokladu);
+            appServer.VlozDoklad(ref importData, znh.TypDokladu);
         }
     }
 }
