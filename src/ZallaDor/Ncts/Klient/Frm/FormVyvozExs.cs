@@ -83,7 +83,7 @@ namespace ZallaDor.Ncts.Klient.Frm
 
         private void btExport_Click(object sender, EventArgs e)
         {
-            int num1 = 0;
+            int count = 0;
             try
             {
                 this.gcOutput.UseWaitCursor = true;
@@ -96,19 +96,19 @@ namespace ZallaDor.Ncts.Klient.Frm
                 this.progressBar.Visible = true;
                 // The count is taken before the loop so the final message reports it even if the
                 // loop ends early; it stays 0 only if the cast or count throws.
-                num1 = ((List<VystupToExsData>)this.gcOutput.DataSource).Count;
-                int num2 = 1;
+                count = ((List<VystupToExsData>)this.gcOutput.DataSource).Count;
+                int row = 1;
                 foreach (VystupToExsData selectedExs in (List<VystupToExsData>)this.gcOutput.DataSource)
                 {
                     this.Páťa.GenerateExsToPdfFiles(selectedExs.MRN, selectedExs.ExitDate);
                     // Integer percentage of processed rows, e.g. row 3 of 8 gives 100*3/8 = 37,
                     // and the last row always gives 100.
-                    this.progressBar.EditValue = 100 * num2 / num1;
+                    this.progressBar.EditValue = 100 * row / count;
                     // Keeps the progress bar repainting between blocking server calls.
                     Application.DoEvents();
                     if (this.IsDisposed)
                         return;
-                    ++num2;
+                    ++row;
                 }
             }
             finally
@@ -117,7 +117,7 @@ namespace ZallaDor.Ncts.Klient.Frm
             }
             // Individual generation errors are not caught here; the message points the user to the
             // application log.
-            MessageBox.Show(this, string.Format("Zpracování zpráv ukončeno.{0}{0}Počet zpracovaných zpráv: {1}{0}{0}Případné chyby najdete popsané v logovacím souboru aplikace. ", Environment.NewLine, num1), "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, string.Format("Zpracování zpráv ukončeno.{0}{0}Počet zpracovaných zpráv: {1}{0}{0}Případné chyby najdete popsané v logovacím souboru aplikace. ", Environment.NewLine, count), "Generování EXS PDF / XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Clearing the source leaves the export button disabled until a new search runs.
             this.gcOutput.DataSource = null;
             this.gcSelectDates.Enabled = true;
