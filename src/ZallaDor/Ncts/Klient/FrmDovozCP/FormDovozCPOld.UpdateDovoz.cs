@@ -37,7 +37,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
                 dovoz.SkutecnyPrijemce = 0;
 
             // "not set" is treated like empty text and stored as null.
-            dovoz.DopravneCR = (txtDopravneCR.Text == null || txtDopravneCR.Text == "" || txtDopravneCR.Text == "not set" ? (CeleCislo)null : txtDopravneCR.Text.ToString().Trim());
+            dovoz.DopravneCR = (txtDopravneCR.Text == null || txtDopravneCR.Text == "" || txtDopravneCR.Text == "not set" ? (CeleCislo)null : txtDopravneCR.Text.Trim());
             dovoz.UcetniIdentifikace = (cbUcetniIdentifikace.Text.Trim().Length > 0 ? cbUcetniIdentifikace.Text.Trim() : null);
             // QPRO01 and H01 are written only when QH16 is checked. When it is unchecked, they
             // keep whatever values they already had.

@@ -562,7 +562,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
             f.ShowDialog(this);
             if (f.DialogResult == DialogResult.OK)
             {
-                ((G)dovozESD.G[IndexPoložkyZboží]).GSM.Add(new GSM(f.txtId.Text.ToString().Trim()));
+                ((G)dovozESD.G[IndexPoložkyZboží]).GSM.Add(new GSM(f.txtId.Text.Trim()));
             }
             f.Dispose();
             UpdateGridZvlastniZaznamy();

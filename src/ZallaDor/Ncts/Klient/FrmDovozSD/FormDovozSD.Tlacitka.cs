@@ -388,7 +388,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
             formZvlastniZaznamy.ShowDialog(this);
             if (formZvlastniZaznamy.DialogResult == DialogResult.OK)
             {
-                ((Dovoz.AISD)dovozSD.AISD[IndexPoložkyZboží]).GSM.Add(new Dovoz.GSM((formZvlastniZaznamy.txtId.Text.ToString().Trim().Length > 0 ? formZvlastniZaznamy.txtId.Text.ToString().Trim() : null)));
+                ((Dovoz.AISD)dovozSD.AISD[IndexPoložkyZboží]).GSM.Add(new Dovoz.GSM((formZvlastniZaznamy.txtId.Text.Trim().Length > 0 ? formZvlastniZaznamy.txtId.Text.Trim() : null)));
             }
             formZvlastniZaznamy.Dispose();
             UpdateGridZvlastniZaznamy();
@@ -420,7 +420,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozSD
                    
                 if (formZvlastniZaznamy.DialogResult == DialogResult.OK)
                 {
-                    ((Dovoz.AISD)dovozSD.AISD[IndexPoložkyZboží]).GSM[gridZvlastniZaznamy.CurrentRowIndex] = new Dovoz.GSM((formZvlastniZaznamy.txtId.Text.ToString().Trim().Length > 0 ? formZvlastniZaznamy.txtId.Text.ToString().Trim() : null));
+                    ((Dovoz.AISD)dovozSD.AISD[IndexPoložkyZboží]).GSM[gridZvlastniZaznamy.CurrentRowIndex] = new Dovoz.GSM((formZvlastniZaznamy.txtId.Text.Trim().Length > 0 ? formZvlastniZaznamy.txtId.Text.Trim() : null));
                 }
                 formZvlastniZaznamy.Dispose();
                 int radek = gridZvlastniZaznamy.CurrentRowIndex;

@@ -178,7 +178,7 @@ namespace ZallaDor.Ncts.Klient.FrmZarukyRegKod
             zarukyRegKod.COG01 = cmbCOG01.EditValue != null ? cmbCOG01.EditValue.ToString().Trim() : null;
             // Unlike the fields around it, GUF01 keeps an empty string rather than null when the
             // editor is blank.
-            zarukyRegKod.GUF01 = this.bteGUF01.Text != null ? this.bteGUF01.Text.ToString().Trim() : null;
+            zarukyRegKod.GUF01 = this.bteGUF01.Text != null ? this.bteGUF01.Text.Trim() : null;
             // The blank first item of cmbGU01D and an empty lookup selection both end up as null
             // here.
             zarukyRegKod.GU01 = cmbGU01.EditValue != null && cmbGU01.EditValue.ToString().Trim().Length>0 ? cmbGU01.EditValue.ToString().Trim() : null;

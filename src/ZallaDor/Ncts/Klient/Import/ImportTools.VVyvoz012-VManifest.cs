@@ -564,7 +564,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     vvyvoz.Metadata_Poznamka = ipk;
                     // The document is created first, because its id is needed to attach the
                     // balance rows that follow.
-                    int doc_id = (int)Queries.DocAdd(vvyvoz, TypDokladu.VVyvoz, false);
+                    int doc_id = Queries.DocAdd(vvyvoz, TypDokladu.VVyvoz, false);
                     string sXml = GetPZSVVyvozPZSInitialState001(dtDoc, prefix);
                     Database.PZS_PP_Insert(sXml, doc_id);
                     radek += dtDoc.Rows.Count;
