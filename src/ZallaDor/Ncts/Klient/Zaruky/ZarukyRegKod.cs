@@ -312,11 +312,11 @@ namespace ZallaDor.Ncts.Klient.Zaruky
 		protected static string EnsureCorrectXmlStart(string input) {
 			if (input.StartsWith("<")) return input;
 			
-			int posista = input.IndexOf("<");
+			int index = input.IndexOf("<");
 			
-			if (posista <= 0) return input;
+			if (index <= 0) return input;
 		
-			return input.Remove(0, posista);
+			return input.Remove(0, index);
 		}
 		#endregion Public metody
 	}
