@@ -325,11 +325,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
             // H09 is cleared before merging; it is left unset even when import data is found.
             kopieTcpv.H09 = null;
             G g = (G)kopieTcpv.G[0];
-            decimal num = default(decimal);
-			int num2 = 0;
-			decimal num3 = default(decimal);
-			long num4 = 0L;
-			int num5 = 0;
+            decimal hrubaHmotnost = default(decimal);
+			int pocetKusuCelkem = 0;
+			decimal zajisteniCelkem = default(decimal);
+			long nksPolozkySD = 0L;
+			int pocetPolozek = 0;
 
             foreach (DataRow dataRow in dtSDID.Rows)
 			{
@@ -349,39 +349,39 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 						XtraMessageBox.Show("Položka " + item.AISD01 + " nebude importována.", "KONTROLA v poznámce:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 						continue;
 					}
-					int num6 = 0;
-					decimal num7 = default(decimal);
-					// num2 is the running package total across all imported items. It feeds the
-					// single GP row on item 0 and the mismatch warning at the end.
-					foreach (ZallaDor.Ncts.Klient.Dovoz.GP item2 in item.GP)
+					int pocetKusuPolozky = 0;
+					decimal zajisteniPolozky = default(decimal);
+					// pocetKusuCelkem is the running package total across all imported items. It feeds
+					// the single GP row on item 0 and the mismatch warning at the end.
+					foreach (ZallaDor.Ncts.Klient.Dovoz.GP gp in item.GP)
 					{
-						if (item2.GP04.IsSet)
+						if (gp.GP04.IsSet)
 						{
-							num2 += (int)item2.GP04;
+							pocetKusuCelkem += (int)gp.GP04;
 						}
 					}
-					// num3 accumulates the security amount across items but is not read after the
-					// loop.
+					// zajisteniCelkem accumulates the security amount across items but is not read after
+					// the loop.
 					if (item.G_Zajisteni.IsSet)
 					{
-						num3 += (decimal)item.G_Zajisteni;
+						zajisteniCelkem += (decimal)item.G_Zajisteni;
 					}
-					// num6 counts packages for this item only, for its own previous-document row;
-					// num2 above counts the total.
-					foreach (ZallaDor.Ncts.Klient.Dovoz.GP item3 in item.GP)
+					// pocetKusuPolozky counts packages for this item only, for its own previous-document
+					// row; pocetKusuCelkem above counts the total.
+					foreach (ZallaDor.Ncts.Klient.Dovoz.GP gp in item.GP)
 					{
-						if (item3.GP04.IsSet)
+						if (gp.GP04.IsSet)
 						{
-							num6 += (int)item3.GP04;
+							pocetKusuPolozky += (int)gp.GP04;
 						}
 					}
 					if (item.G_Zajisteni.IsSet)
 					{
-						num7 = (decimal)item.G_Zajisteni;
+						zajisteniPolozky = (decimal)item.G_Zajisteni;
 					}
 					if (item.G06.IsSet)
 					{
-						num += (decimal)item.G06;
+						hrubaHmotnost += (decimal)item.G06;
 					}
 					ZallaDor.Ncts.Klient.Tcp.GPA gPA = new ZallaDor.Ncts.Klient.Tcp.GPA
 					{
@@ -389,9 +389,9 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 						GPA02 = dovozSD.AOSD01,
 						GPA03 = "X",
 						QGPA04 = item.AISD01,
-						QGPA06 = (CeleCislo)(long)Decimal.Ceiling(num7)
+						QGPA06 = (CeleCislo)(long)Decimal.Ceiling(zajisteniPolozky)
 					};
-					gPA.QGPAP.Add(new ZallaDor.Ncts.Klient.Tcp.QGPAP("CT", (CeleCislo)(long)num6, default(CeleCislo)));
+					gPA.QGPAP.Add(new ZallaDor.Ncts.Klient.Tcp.QGPAP("CT", (CeleCislo)(long)pocetKusuPolozky, default(CeleCislo)));
 					g.GPA.Add(gPA);
 					// Index 0 is skipped here because item 0 received the real row above.
 					for (int i = 1; i <= kopieTcpv.G.Count - 1; i++)
@@ -408,11 +408,11 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 						gPA2.QGPAP.Add(new ZallaDor.Ncts.Klient.Tcp.QGPAP("CT", (CeleCislo)0L, default(CeleCislo)));
 						gitem.GPA.Add(gPA2);
 					}
-					num5++;
+					pocetPolozek++;
 					// The first imported item fixes the approved-place code H63. Any later item
 					// with a different code aborts the whole import, and the caller then discards
 					// the working copy.
-					if (num5 == 1)
+					if (pocetPolozek == 1)
 					{
 						kopieTcpv.H63 = dovozSD.SKL05;
 					}
@@ -429,23 +429,23 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 					}
 					if (item.G_AOSD06.IsSet)
 					{
-						// Each item with G_AOSD06 set overwrites num4, so the last such item
+						// Each item with G_AOSD06 set overwrites nksPolozkySD, so the last such item
 						// decides the value compared below.
-						num4 = (long)item.G_AOSD06;
+						nksPolozkySD = (long)item.G_AOSD06;
 					}
 				}
 			}
 			// G06 is replaced only when full data was requested and the sum is positive; a zero
 			// sum leaves the existing value.
-			if (vsechnaData && num > decimal.Zero)
+			if (vsechnaData && hrubaHmotnost > decimal.Zero)
 			{
-				g.G06 = (DesetinneCislo)num;
+				g.G06 = (DesetinneCislo)hrubaHmotnost;
 			}
 			if (vsechnaData)
 			{
                 // One GP row carries the summed package count, for example 3 and 5 packages give
                 // 8. The other goods items get zero-count rows with the same mark.
-                g.GP.Add(new ZallaDor.Ncts.Klient.Tcp.GP(kopieTcpv.Poznamka, "CT", (CeleCislo)(long)num2, default(CeleCislo)));
+                g.GP.Add(new ZallaDor.Ncts.Klient.Tcp.GP(kopieTcpv.Poznamka, "CT", (CeleCislo)(long)pocetKusuCelkem, default(CeleCislo)));
                 for (int j = 1; j <= kopieTcpv.G.Count - 1; j++)
 				{
 					((G)kopieTcpv.G[j]).GP.Add(new ZallaDor.Ncts.Klient.Tcp.GP(kopieTcpv.Poznamka, "CT", (CeleCislo)0L, default(CeleCislo)));
@@ -457,9 +457,9 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			kopieTcpv = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(this.cis, defaultHeaders.MergerHeader(kopieTcpv.ToString(), "TcpVydane", kopieTcpv.H63).OuterXml);
 			// This only warns. A mismatch between the declared package count and the summed GP04
 			// still keeps the import.
-			if (num4 > 0L && num4 != num2)
+			if (nksPolozkySD > 0L && nksPolozkySD != pocetKusuCelkem)
 			{
-				XtraMessageBox.Show("NKs na položce SD: " + num4 + "  součet nákladových kusů: " + num2, "Nesoulad nákladových kusů:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+				XtraMessageBox.Show("NKs na položce SD: " + nksPolozkySD + "  součet nákladových kusů: " + pocetKusuCelkem, "Nesoulad nákladových kusů:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 		}
 
