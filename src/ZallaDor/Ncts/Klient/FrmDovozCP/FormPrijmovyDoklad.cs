@@ -296,7 +296,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozCP
 						// and the remaining overrides still run.
 						if (dataRow["dcKod"] != DBNull.Value && dataRow["dcKod"].ToString() == "004" && dovoz.POPL02.IsSet)
 						{
-							decimal poplatek = (decimal)(DesetinneCislo)dovoz.POPL02;
+							decimal poplatek = (decimal)dovoz.POPL02;
 							decimal cena = default(decimal);
 							// Before the cutoff the fee for code 004 is tiered. Up to 1214 it is
 							// 30 % rounded up, with a floor of 291. Between 1214 and 14578 it is a

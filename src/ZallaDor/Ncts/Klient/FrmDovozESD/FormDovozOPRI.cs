@@ -1450,7 +1450,7 @@ namespace ZallaDor.Ncts.Klient.FrmDovozESD
 			foreach (CDRD cdrd in ((CDR)dovozOPRI.CDR[gridCDR.CurrentRowIndex]).CDRD)
 			{
 				DataRow row = table.NewRow();
-				row[0] = (int)(CeleCislo)cdrd.CDRD01;
+				row[0] = (int)cdrd.CDRD01;
 				table.Rows.Add(row);
 			}
 

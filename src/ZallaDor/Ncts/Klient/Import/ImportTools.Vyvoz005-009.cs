@@ -417,7 +417,7 @@ namespace ZallaDor.Ncts.Klient.Import
                     ng.G04 = ng.G04 + " " + drs[0]["Amount"].ToString() + " ks";
                 }
                 // A quantity of exactly zero is unset rather than sent as 0.
-                if (((DesetinneCislo)ng.G26).IsSet && (DesetinneCislo)ng.G26 == 0) ng.G26.UnSet();
+                if (ng.G26.IsSet && ng.G26 == 0) ng.G26.UnSet();
             }
         }
 

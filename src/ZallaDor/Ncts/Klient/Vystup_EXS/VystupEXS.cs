@@ -108,12 +108,12 @@ namespace ZallaDor.Ncts.Klient.Vystup_EXS
                     {
                         if (gp.GP04.IsSet)
                         {
-                          this.H44 += (CeleCislo)gp.GP04;
+                          this.H44 += gp.GP04;
                         }
 
                         if (gp.GP05.IsSet)
                         {
-                          this.H44 += (CeleCislo)gp.GP05;
+                          this.H44 += gp.GP05;
                         }
                     }
                 }
@@ -122,7 +122,7 @@ namespace ZallaDor.Ncts.Klient.Vystup_EXS
                 {
                     // H45 sums G06 over every item regardless of its packages; items whose G06 is
                     // unset add nothing.
-                    this.H45 += (DesetinneCislo)g.G06;
+                    this.H45 += g.G06;
                 }
             }
 
