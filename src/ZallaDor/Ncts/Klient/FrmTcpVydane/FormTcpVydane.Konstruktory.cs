@@ -469,36 +469,36 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 		/// </summary>
 		private void CopyDataFromSDOld(DataTable dtSDID, string jcz, bool vsechnaData)
 		{
-			DesetinneCislo desetinneCislo = (DesetinneCislo)0m;
-			foreach (DataRow item in dtSDID.Rows)
+			DesetinneCislo hrubaHmotnost = (DesetinneCislo)0m;
+			foreach (DataRow dataRow in dtSDID.Rows)
 			{
-				ZallaDor.Ncts.Klient.Dovoz.DovozSD dovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD.Parse(this.cis, this.Páťa.NactiDovozSD((int)item[0]));
+				ZallaDor.Ncts.Klient.Dovoz.DovozSD dovozSD = ZallaDor.Ncts.Klient.Dovoz.DovozSD.Parse(this.cis, this.Páťa.NactiDovozSD((int)dataRow[0]));
 				tcpv.H63 = dovozSD.SKL05;
-				foreach (AISD item2 in dovozSD.AISD)
+				foreach (AISD item in dovozSD.AISD)
 				{
-					if (!(item2.G44 == jcz))
+					if (!(item.G44 == jcz))
 					{
 						continue;
 					}
-						if (item2.G_Pozn != null && item2.G_Pozn.ToLower() == "kontrola")
+						if (item.G_Pozn != null && item.G_Pozn.ToLower() == "kontrola")
 					{
-						XtraMessageBox.Show("Položka " + item2.AISD01 + " nebude importována.", "KONTROLA v poznámce:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+						XtraMessageBox.Show("Položka " + item.AISD01 + " nebude importována.", "KONTROLA v poznámce:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 						continue;
 					}
 					G g = (G)tcpv.G[0];
 					if (vsechnaData)
 					{
-						if (item2.G06.IsSet)
+						if (item.G06.IsSet)
 						{
-							desetinneCislo = (DesetinneCislo)((decimal)desetinneCislo + (decimal)item2.G06);
+							hrubaHmotnost = (DesetinneCislo)((decimal)hrubaHmotnost + (decimal)item.G06);
 						}
-						if (item2.GTCR05 != null)
+						if (item.GTCR05 != null)
 						{
-							cmbH09.SelectedValue = item2.GTCR05;
+							cmbH09.SelectedValue = item.GTCR05;
 						}
-						foreach (ZallaDor.Ncts.Klient.Dovoz.GP item3 in item2.GP)
+						foreach (ZallaDor.Ncts.Klient.Dovoz.GP gp in item.GP)
 						{
-							g.GP.Add(new ZallaDor.Ncts.Klient.Tcp.GP(item3.GP01, item3.GP03, item3.GP04, item3.GP05));
+							g.GP.Add(new ZallaDor.Ncts.Klient.Tcp.GP(gp.GP01, gp.GP03, gp.GP04, gp.GP05));
 						}
 						UpdateGridNakladoveKusy();
 						gridNakladoveKusy.CurrentRowIndex = g.GP.Count - 1;
@@ -507,14 +507,14 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 					{
 						GPA01 = "337",
 						GPA02 = dovozSD.AOSD01,
-						QGPA04 = item2.AISD01,
-						QGPA06 = (CeleCislo)(long)decimal.Round((decimal)item2.G_Zajisteni, MidpointRounding.AwayFromZero)
+						QGPA04 = item.AISD01,
+						QGPA06 = (CeleCislo)(long)decimal.Round((decimal)item.G_Zajisteni, MidpointRounding.AwayFromZero)
 					});
 					UpdateGridPredchoziDoklady();
 					gridPredchoziDoklady.CurrentRowIndex = g.GPA.Count - 1;
 				}
 			}
-			txtG06.Text = desetinneCislo.ToString();
+			txtG06.Text = hrubaHmotnost.ToString();
 			DefaultHeaders defaultHeaders = new DefaultHeaders();
 			tcpv = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(cis, defaultHeaders.MergerHeader(tcpv.ToString(), "TcpVydane", tcpv.H63).OuterXml);
 		}
@@ -551,12 +551,12 @@ namespace ZallaDor.Ncts.Klient.FrmTcpVydane
 			dataTable.Columns.Add("Destinace", Type.GetType("System.String"));
 			dataTable.Columns.Add("MimoEU", Type.GetType("System.Decimal"));
 			dataTable.Columns.Add("CZ", Type.GetType("System.Decimal"));
-			string text = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-			string text2 = text + Path.DirectorySeparatorChar + "DopravaPomer.xml";
-			if (File.Exists(text2))
+			string adresar = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+			string cesta = adresar + Path.DirectorySeparatorChar + "DopravaPomer.xml";
+			if (File.Exists(cesta))
 			{
 				XmlDocument xmlDocument = new XmlDocument();
-				xmlDocument.Load(text2);
+				xmlDocument.Load(cesta);
 				SimpleXmlDocumentReader simpleXmlDocumentReader = new SimpleXmlDocumentReader(xmlDocument);
 				// XPath positions start at 1. SelectNodes runs again on every iteration.
 				for (int i = 1; i <= simpleXmlDocumentReader.SelectNodes("/*/ROW").Count; i++)
