@@ -1101,11 +1101,11 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
             frmNakladoveKusy.ShowDialog(this);
             if (frmNakladoveKusy.DialogResult == DialogResult.OK)
             {
-                ZallaDor.Ncts.Klient.Manifest.MIEXPGP MIPGP = new ZallaDor.Ncts.Klient.Manifest.MIEXPGP();
-                MIPGP.MIEXPGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
-                MIPGP.MIEXPGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
+                ZallaDor.Ncts.Klient.Manifest.MIEXPGP MIEXPGP = new ZallaDor.Ncts.Klient.Manifest.MIEXPGP();
+                MIEXPGP.MIEXPGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
+                MIEXPGP.MIEXPGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
 
-                this.micd.MIEXPGP.Add(MIPGP);
+                this.micd.MIEXPGP.Add(MIEXPGP);
             }
             frmNakladoveKusy.Dispose();
 
@@ -1136,11 +1136,11 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
             frmNakladoveKusy.ShowDialog(this);
             if (frmNakladoveKusy.DialogResult == DialogResult.OK)
             {
-                ZallaDor.Ncts.Klient.Manifest.MIEXPGP MIPGP = new ZallaDor.Ncts.Klient.Manifest.MIEXPGP();
-                MIPGP.MIEXPGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
-                MIPGP.MIEXPGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
+                ZallaDor.Ncts.Klient.Manifest.MIEXPGP MIEXPGP = new ZallaDor.Ncts.Klient.Manifest.MIEXPGP();
+                MIEXPGP.MIEXPGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
+                MIEXPGP.MIEXPGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
                 // Replaces the item in its slot, keeping the list index equal to the grid row.
-                this.micd.MIEXPGP[gridMIEXPGP.CurrentRowIndex] = MIPGP;
+                this.micd.MIEXPGP[gridMIEXPGP.CurrentRowIndex] = MIEXPGP;
             }
             frmNakladoveKusy.Dispose();
 
@@ -1162,11 +1162,11 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
             frmNakladoveKusy.ShowDialog(this);
             if (frmNakladoveKusy.DialogResult == DialogResult.OK)
             {
-                ZallaDor.Ncts.Klient.Manifest.MITRGP MIPGP = new ZallaDor.Ncts.Klient.Manifest.MITRGP();
-                MIPGP.MITRGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
-                MIPGP.MITRGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
+                ZallaDor.Ncts.Klient.Manifest.MITRGP MITRGP = new ZallaDor.Ncts.Klient.Manifest.MITRGP();
+                MITRGP.MITRGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
+                MITRGP.MITRGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
 
-                this.micd.MITRGP.Add(MIPGP);
+                this.micd.MITRGP.Add(MITRGP);
             }
             frmNakladoveKusy.Dispose();
 
@@ -1197,11 +1197,11 @@ namespace ZallaDor.Ncts.Klient.FrmManifest
             frmNakladoveKusy.ShowDialog(this);
             if (frmNakladoveKusy.DialogResult == DialogResult.OK)
             {
-                ZallaDor.Ncts.Klient.Manifest.MITRGP MIPGP = new ZallaDor.Ncts.Klient.Manifest.MITRGP();
-                MIPGP.MITRGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
-                MIPGP.MITRGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
+                ZallaDor.Ncts.Klient.Manifest.MITRGP MITRGP = new ZallaDor.Ncts.Klient.Manifest.MITRGP();
+                MITRGP.MITRGP01 = frmNakladoveKusy.cmbDruh.SelectedValue.ToString().Trim();
+                MITRGP.MITRGP02 = frmNakladoveKusy.txtPocetNakladovychKusu.Text.Length > 0 ? (CeleCislo)frmNakladoveKusy.txtPocetNakladovychKusu.Text.Trim() : default(CeleCislo);
                 // Replaces the item in its slot, keeping the list index equal to the grid row.
-                this.micd.MITRGP[gridMITRGP.CurrentRowIndex] = MIPGP;
+                this.micd.MITRGP[gridMITRGP.CurrentRowIndex] = MITRGP;
             }
             frmNakladoveKusy.Dispose();
 
