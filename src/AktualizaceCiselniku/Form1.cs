@@ -471,7 +471,7 @@ namespace AktualizaceCiselniku
 				GC.Collect();
 				using (var stream = File.Open(inputFileName, FileMode.Open))
 				{
-					BinaryFormatter formatter = new BinaryFormatter();
+					BinaryFormatter formatter = new BinaryFormatter { Binder = new DataSetBinder() };
 					ds = (DataSet)formatter.Deserialize(stream);
 				}
 				logMessage("Načítám soubor s číselníky ... Success", false);
@@ -1334,7 +1334,7 @@ namespace AktualizaceCiselniku
 
 				using (var stream = File.Open(inputFileName, FileMode.Open))
 				{
-					BinaryFormatter formatter = new BinaryFormatter();
+					BinaryFormatter formatter = new BinaryFormatter { Binder = new DataSetBinder() };
 					ds = (DataSet)formatter.Deserialize(stream);
 				}
 
@@ -1499,5 +1499,20 @@ namespace AktualizaceCiselniku
 			PrintMessage(String.Format("Aktualizace dokončena za {0} sekund.", Math.Round(watch.Elapsed.TotalSeconds, 2)), true);
 		}
 
+		/// <summary>
+		/// Soubor s číselníky je DataSet: BinaryFormatter z něj smí vytvořit jen typy ze System.Data a verzi
+		/// (System.Version), kterou DataSet zapisuje pod Mono.
+		/// </summary>
+		private sealed class DataSetBinder : System.Runtime.Serialization.SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				if (typeName == typeof(Version).FullName)
+					return typeof(Version);
+				if (assemblyName.StartsWith("System.Data,") && typeName.StartsWith("System.Data."))
+					return typeof(DataSet).Assembly.GetType(typeName, true);
+				throw new System.Runtime.Serialization.SerializationException("Soubor s číselníky obsahuje nepovolený typ " + typeName);
+			}
+		}
 	}
 }
