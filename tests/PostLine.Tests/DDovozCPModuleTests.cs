@@ -166,5 +166,28 @@ namespace PostLine.Tests
             Assert.Equal("Popis zboží 38", položka.Commodity_descriptionOfGoods);
             Assert.Equal(12m, položka.Commodity_GoodsMeasure_grossMass);
         }
+
+        [Fact]
+        public void DDovozCP_BorderTransportNationalityForTheWholeDocument_ReachesEveryShipment()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDDovozCP.FormDDovozCP(Guid.Empty, FormParams(), "D");
+            form.Show();
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+            var zásilky = (ZallaDor.Ncts.Klient.FormDDovozCP.GoodsShipmentGridControl)Field(form, "ucGoodsShipment");
+            zásilky.GetType().GetMethod("BtAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(zásilky, new object[] { zásilky, EventArgs.Empty });
+            // The border transport means' nationality on the "CÚ, Zajištění" page, which a new document shares across all
+            // its shipments, typed and left.
+            ((DevExpress.XtraTab.XtraTabControl)Field(form, "tabControlMain")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(form, "tabGuarantee");
+            System.Windows.Forms.Application.DoEvents();
+            var příslušnost = (System.Windows.Forms.Control)Field(form, "gcGoodsShipment_Consignment_ActiveBorderTransportMeans_nationality");
+            příslušnost.Focus();
+            příslušnost.Text = "DE";
+            ((System.Windows.Forms.Control)Field(form, "teGoodsShipment_DeliveryTerms_location")).Focus();
+            System.Windows.Forms.Application.DoEvents();
+            var cp = (CP.DDovozCP)Field(form, "ddovozCP");
+            form.Dispose();
+
+            Assert.Equal(new[] { "DE", "DE" }, cp.GoodsShipment.Select(z => z.Consignment_ActiveBorderTransportMeans_nationality));
+        }
     }
 }

@@ -285,7 +285,7 @@ namespace ZallaDor.Ncts.Klient.FormDDovozCP
             this.SubscribeDocumentScopeFieldLeaveIfChanged(this.teGoodsShipment_Consignment_LocationOfGoods_PostcodeAddress_houseNumber, this._locationOfGoodsConfig);
             this.SubscribeDocumentScopeFieldLeaveIfChanged(this.teGoodsShipment_Consignment_LocationOfGoods_PostcodeAddress_postcode, this._locationOfGoodsConfig);
             this.SubscribeDocumentScopeFieldLeaveIfChanged(this.gcGoodsShipment_Consignment_LocationOfGoods_PostcodeAddress_country, this._locationOfGoodsConfig);
-            this.SubscribeDocumentScopeFieldLeaveIfChanged(this.gcGoodsShipment_Consignment_ActiveBorderTransportMeans_nationality, this._locationOfGoodsConfig);
+            this.SubscribeDocumentScopeFieldLeaveIfChanged(this.gcGoodsShipment_Consignment_ActiveBorderTransportMeans_nationality, this._activeBorderTransportMeansConfig);
             this.SubscribeDocumentScopeFieldLeaveIfChanged(this.gcGoodsShipment_DeliveryTerms_incotermCode, this._deliveryTermsConfig);
             this.SubscribeDocumentScopeFieldLeaveIfChanged(this.gcGoodsShipment_DeliveryTerms_UNLOCODE, this._deliveryTermsConfig);
             this.SubscribeDocumentScopeFieldLeaveIfChanged(this.teGoodsShipment_DeliveryTerms_location, this._deliveryTermsConfig);
