@@ -451,6 +451,17 @@ namespace PostLine.Tests
             Assert.True(odeslat);
         }
 
+        // The departure list offers "Odpověď na šetření" for a declaration in Šetření, the state E_REQ_MOV leaves and the
+        // only one the controller's answer is sent from.
+        [Fact]
+        public void TcpV_InEnquiry_OffersTheEnquiryAnswer()
+        {
+            var šetřený = StoreTcpV((int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Setreni);
+            bool odpověď = false;
+            VModulu(meltaRex.Base.Enums.TypModuluEnum.TranzitVydany_v2, šetřený.ID, m => odpověď = m.GetModulController.IsEnabledReseniNesrovnalosti);
+            Assert.True(odpověď);
+        }
+
         // "Výběr - smazat" of the departure list deletes the selected drafts.
         [Fact]
         public void TcpV_SelectedDrafts_AreDeletedFromTheList()

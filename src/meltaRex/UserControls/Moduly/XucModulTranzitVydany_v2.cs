@@ -229,8 +229,8 @@ namespace meltaRex.UserControls.Moduly
                     break;
             }
             // This is a plain assignment, so the inquiry answer is off in every state other than
-            // MRNNeplatné.
-            _modulController.IsEnabledReseniNesrovnalosti = stav == TcpVydaneStav.MRNNeplatné;
+            // Setreni, the only state OnReseniNesrovnalosti answers.
+            _modulController.IsEnabledReseniNesrovnalosti = stav == TcpVydaneStav.Setreni;
             _modulController.IsEnabledServis = true;
             _modulController.IsEnabledPrilohy = true;
         }
