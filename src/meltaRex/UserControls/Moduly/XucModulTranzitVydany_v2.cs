@@ -257,7 +257,7 @@ namespace meltaRex.UserControls.Moduly
             {
                 _modulController.IsEnabledStorno = true;
             }
-            if (stav == TcpVydaneStav.MRNChybnéZboží)
+            if (stav == TcpVydaneStav.Setreni)
             {
                 _modulController.IsEnabledReseniNesrovnalosti = true;
             }
