@@ -252,5 +252,50 @@ namespace PostLine.Tests
                 Assert.Equal(Enumerable.Range(1, 10).Select(n => "Radek " + n), popisy);
             }
         }
+
+        // Uživatelé: the right to view users (UŽIVATELÉ_MŮŽE_PROHLÍŽET) lists them; adding, changing and deleting a user
+        // take the administrator's right.
+        [Fact]
+        public void Uzivatele_TheViewRightAlone_NeitherAddsNorChangesNorDeletes_TheAdministratorDoes()
+        {
+            AppServer server = Start();
+            IAppServerConnection admin = server.Login(Login, Heslo);
+            Func<string, Oprávnění, Uživatel> nový = (jméno, oprávnění) =>
+            {
+                string guid = Guid.NewGuid().ToString();
+                return new Uživatel { Login = "v" + Guid.NewGuid().ToString("N").Substring(0, 10), Jméno = jméno, Guid = guid,
+                    Pracoviště = "PostLine", Oprávnění = oprávnění, Heslo = admin.GetPwdHash("heslo", guid) };
+            };
+            Uživatel čtenář = nový("Čtenář", Oprávnění.Login | Oprávnění.UŽIVATELÉ_MŮŽE_PROHLÍŽET), jiný = nový("Jiný", Oprávnění.Login),
+                třetí = nový("Třetí", Oprávnění.Login);
+            admin.VložUživatele(čtenář);
+            admin.VložUživatele(jiný);
+            try
+            {
+                IAppServerConnection jeho = server.Login(čtenář.Login, "heslo");
+                Assert.Contains(jeho.NačtiSeznamUživatelů().Rows.Cast<DataRow>(), r => (string)r["Login"] == jiný.Login);
+
+                jiný.Jméno = "Přejmenovaný";
+                Assert.Throws<ApplicationException>(() => jeho.UpravUživatele(jiný));
+                Assert.Throws<ApplicationException>(() => jeho.VložUživatele(třetí));
+                Assert.Throws<ApplicationException>(() => jeho.SmažUživatele(jiný.Id));
+                Assert.Equal("Jiný", admin.NačtiUživatele(jiný.Login).Jméno);
+                Assert.Null(admin.NačtiUživatele(třetí.Login));
+
+                admin.SmažUživatele(jiný.Id);
+                Assert.Null(server.Login(jiný.Login, "heslo"));
+            }
+            finally
+            {
+                using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+                {
+                    c.Open();
+                    var cmd = new Npgsql.NpgsqlCommand("DELETE FROM dbo.uzivatel WHERE id = ANY(@ids) OR login = @třetí", c);
+                    cmd.Parameters.AddWithValue("ids", new[] { čtenář.Id, jiný.Id });
+                    cmd.Parameters.AddWithValue("třetí", třetí.Login);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
     }
 }

@@ -107,7 +107,7 @@ namespace ZallaDor.Ncts.Klient
 		{
 			try
 			{
-				if ((oprávněníUživatele.Oprávnění & Oprávnění.UŽIVATELÉ_MŮŽE_PROHLÍŽET) == 0)
+				if ((oprávněníUživatele.Oprávnění & Oprávnění.Admin) == 0)
 				{
 					Páťa.ZapišDoLogu(u.Id, "Uživatel se pokusil upravit informace o uživateli id " + u.Id.ToString() + " k čemuž nemá potřebné oprávnění.", LogTypAkce.NEOPRAVNENY_PRISTUP);
 					throw new ApplicationException("Nemáte právo upravit informace o uživateli.");
@@ -128,7 +128,7 @@ namespace ZallaDor.Ncts.Klient
 		{
 			try
 			{
-				if ((oprávněníUživatele.Oprávnění & Oprávnění.UŽIVATELÉ_MŮŽE_PROHLÍŽET) == 0)
+				if ((oprávněníUživatele.Oprávnění & Oprávnění.Admin) == 0)
 				{
 					Páťa.ZapišDoLogu(oprávněníUživatele.Id, "Uživatel se pokusil smazat uživatele id " + id.ToString() + " k čemuž nemá potřebné oprávnění.", LogTypAkce.NEOPRAVNENY_PRISTUP);
 					throw new ApplicationException("Nemáte právo upravit informace o uživateli.");
@@ -149,7 +149,7 @@ namespace ZallaDor.Ncts.Klient
 		{
 			try
 			{
-				if ((oprávněníUživatele.Oprávnění & Oprávnění.UŽIVATELÉ_MŮŽE_PROHLÍŽET) == 0)
+				if ((oprávněníUživatele.Oprávnění & Oprávnění.Admin) == 0)
 				{
 					Páťa.ZapišDoLogu(u.Id, "Uživatel se pokusil vložit nového uživatele k čemuž nemá potřebné oprávnění.", LogTypAkce.NEOPRAVNENY_PRISTUP);
 					throw new ApplicationException("Nemáte právo vložit nového uživatele.");
