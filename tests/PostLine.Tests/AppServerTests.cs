@@ -297,5 +297,45 @@ namespace PostLine.Tests
                 }
             }
         }
+
+        // Odeslat of an old Vývoz (MainController.SendVyvozInECREnvelope20): a user with the right to send exports but no
+        // right to take over another's sends a Vývoz that someone else owns, its owner in the sent copy his own: the
+        // server goes by the owner it holds, refuses the sending and leaves the Vývoz its owner's.
+        [Fact]
+        public void OdesliVyvoz_OfAnotherUsersVyvoz_IsRefused_WhateverOwnerTheSentCopyNames()
+        {
+            AppServer server = Start();
+            IAppServerConnection admin = server.Login(Login, Heslo);
+            string guid = Guid.NewGuid().ToString();
+            var odesílatel = new Uživatel { Login = "o" + Guid.NewGuid().ToString("N").Substring(0, 10), Jméno = "Odesílatel", Guid = guid,
+                Pracoviště = admin.Uživatel.Pracoviště, Oprávnění = Oprávnění.Login | Oprávnění.OdesláníVyvoz, Heslo = admin.GetPwdHash("heslo", guid) };
+            admin.VložUživatele(odesílatel);
+            try
+            {
+                var vyvoz = new ZallaDor.Ncts.Klient.Vyvoz.VyvozData(server.Číselníky) { Nazev = "VYV " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                    Stav = ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano, H02 = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 10),
+                    H43 = (ZallaDor.Common.CeleCislo)(long)0 };
+                int id = admin.VložVyvoz(vyvoz.ToString()).Id;
+                var kopie = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(server.Číselníky, admin.NačtiVyvoz(id), false);
+                kopie.VlastnikId = (ZallaDor.Common.CeleCislo)(long)odesílatel.Id;
+
+                IAppServerConnection jeho = server.Login(odesílatel.Login, "heslo");
+                Assert.Throws<ApplicationException>(() => jeho.OdešliVyvoz("<D_N_PODV>" + kopie.H02 + "</D_N_PODV>", kopie.ToString()));
+
+                var uložený = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(server.Číselníky, admin.NačtiVyvoz(id), false);
+                Assert.Equal(admin.Uživatel.Id.ToString(), uložený.VlastnikId.ToString());
+                Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano, uložený.Stav);
+            }
+            finally
+            {
+                using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+                {
+                    c.Open();
+                    var cmd = new Npgsql.NpgsqlCommand("DELETE FROM dbo.uzivatel WHERE id = @id", c);
+                    cmd.Parameters.AddWithValue("id", odesílatel.Id);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
     }
 }

@@ -249,6 +249,9 @@ namespace ZallaDor.Ncts.Klient {
 
         public void OdešliVyvoz(string podepsanáZpráva, string vyvoz) {
             VyvozData data = VyvozData.Parse(Číselníky, vyvoz, false);
+            VyvozData vyvozVDatabazi = Páťa.NačtiVyvoz((int) data.Id);
+            data.VlastnikId = vyvozVDatabazi.VlastnikId;
+            data.VlastnikPracoviste = vyvozVDatabazi.VlastnikPracoviste;
 
             if ((oprávněníUživatele.Oprávnění & Oprávnění.OdesláníVyvoz) == 0) {
                 Páťa.ZapišDoLogu(this.oprávněníUživatele.Id, "Uživatel se pokusil odeslat vývoz s id " + data.Id + " k čemuž nemá potřebné oprávnění.", LogTypAkce.OdmítnutíEditaceCizíhoDokladu);
