@@ -298,17 +298,18 @@ namespace PostLine.Tests
             }
         }
 
-        // Odeslat of an old Vývoz (MainController.SendVyvozInECREnvelope20): a user with the right to send exports but no
-        // right to take over another's sends a Vývoz that someone else owns, its owner in the sent copy his own: the
-        // server goes by the owner it holds, refuses the sending and leaves the Vývoz its owner's.
+        // Odeslat of an old Vývoz (MainController.SendVyvozInECREnvelope20) and the query on the authorised consignee of an
+        // old transit (ModulTranzitVydanyController): a user with the right to send them but no right to take over
+        // another's sends a document that someone else owns, its owner in the sent copy his own: the server goes by the
+        // owner it holds, refuses the sending and leaves the document its owner's.
         [Fact]
-        public void OdesliVyvoz_OfAnotherUsersVyvoz_IsRefused_WhateverOwnerTheSentCopyNames()
+        public void OdesliVyvozAndDotazNaOvereniSP_OfAnotherUsersDocument_AreRefused_WhateverOwnerTheSentCopyNames()
         {
             AppServer server = Start();
             IAppServerConnection admin = server.Login(Login, Heslo);
             string guid = Guid.NewGuid().ToString();
             var odesílatel = new Uživatel { Login = "o" + Guid.NewGuid().ToString("N").Substring(0, 10), Jméno = "Odesílatel", Guid = guid,
-                Pracoviště = admin.Uživatel.Pracoviště, Oprávnění = Oprávnění.Login | Oprávnění.OdesláníVyvoz, Heslo = admin.GetPwdHash("heslo", guid) };
+                Pracoviště = admin.Uživatel.Pracoviště, Oprávnění = Oprávnění.Login | Oprávnění.OdesláníVyvoz | Oprávnění.TRANZIT_ODESIL_SCHV_PRIJM, Heslo = admin.GetPwdHash("heslo", guid) };
             admin.VložUživatele(odesílatel);
             try
             {
@@ -325,6 +326,15 @@ namespace PostLine.Tests
                 var uložený = ZallaDor.Ncts.Klient.Vyvoz.VyvozData.Parse(server.Číselníky, admin.NačtiVyvoz(id), false);
                 Assert.Equal(admin.Uživatel.Id.ToString(), uložený.VlastnikId.ToString());
                 Assert.Equal(ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Porizovano, uložený.Stav);
+
+                var tcp = new ZallaDor.Ncts.Klient.Tcp.TcpVydane(server.Číselníky) { Nazev = "TCP " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+                tcp.H43 = 0;
+                int tcpId = admin.VložTcpVydané(tcp.ToString()).Id;
+                var kopieTcp = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, admin.NačtiTcpVydané(tcpId));
+                kopieTcp.VlastnikId = (ZallaDor.Common.CeleCislo)(long)odesílatel.Id;
+                Assert.Throws<ApplicationException>(() => jeho.OdešliDotazNaOvěřeníSP("<D_I_SP>" + tcpId + "</D_I_SP>", kopieTcp.ToString()));
+                var uloženýTcp = ZallaDor.Ncts.Klient.Tcp.TcpVydane.Parse(server.Číselníky, admin.NačtiTcpVydané(tcpId));
+                Assert.Equal(admin.Uživatel.Id.ToString(), uloženýTcp.VlastnikId.ToString());
             }
             finally
             {

@@ -21,6 +21,9 @@ namespace ZallaDor.Ncts.Klient
 		public void OdešliDotazNaOvěřeníSP(string podepsanáZpráva, string tcp)
 		{
 			TcpVydane tv = TcpVydane.Parse(Číselníky,tcp);
+			TcpVydane tcpVDatabazi = Páťa.NačtiTcpVydané((int) tv.Id);
+			tv.VlastnikId = tcpVDatabazi.VlastnikId;
+			tv.VlastnikPracoviste = tcpVDatabazi.VlastnikPracoviste;
 
 			if ((oprávněníUživatele.Oprávnění & Oprávnění.TRANZIT_ODESIL_SCHV_PRIJM) == 0)
 			{
