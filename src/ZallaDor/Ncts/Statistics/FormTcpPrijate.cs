@@ -1782,7 +1782,7 @@ namespace ZallaDor.Ncts.Statistics
       #region // debug bloky pro import
       else if (this.tbBtnDebugImport == e.Button)
       {
-        MSSQL DB = new MSSQL("dbserver.example\\TEST", "meltaRex", "sa", "");
+        Databáze DB = DatabaseRef.db;
 
         System.Xml.XmlDocument XD = new System.Xml.XmlDocument();
         XD.Load("c:\\imp1.xml");

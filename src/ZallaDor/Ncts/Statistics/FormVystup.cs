@@ -1723,8 +1723,7 @@ namespace ZallaDor.Ncts.Statistics
 
 			if(tbBtnDebugImport == e.Button)
 			{
-				MSSQL db = new MSSQL("dbserver.example\\TEST", "meltaRex"
-					, "sa", "");
+				Databáze db = DatabaseRef.db;
 
 				XmlDocument doc = new XmlDocument();
 				doc.Load(@"c:\imp1.xml");
