@@ -43,5 +43,29 @@ namespace PostLine.Tests
                 producer.Wait();
             }
         }
+
+        [Fact]
+        public void EventBuffer_DrainedWhileTheServerAddsNotices_LosesNone()
+        {
+            // As in MainController: server notices are added on one thread while the timer drains
+            // the buffer on another; every notice must come out once.
+            var buffer = new FifoEventBuffer<ZallaDor.Ncts.Klient.SeznamIdEventArgs>(e => e.Id);
+            const int počet = 200000;
+            int vyzvednuto = 0;
+            bool hotovo = false;
+            var časovač = System.Threading.Tasks.Task.Run(() =>
+            {
+                while (!System.Threading.Volatile.Read(ref hotovo))
+                    if (buffer.TryDequeue(out _))
+                        vyzvednuto++;
+                while (buffer.TryDequeue(out _))
+                    vyzvednuto++;
+            });
+            for (int id = 0; id < počet; id++)
+                buffer.Enqueue(new ZallaDor.Ncts.Klient.SeznamIdEventArgs(ZallaDor.Ncts.Klient.TypDokladu.Nedefinováno, ZallaDor.Ncts.Klient.TypOperace.Nedefinováno, id));
+            System.Threading.Volatile.Write(ref hotovo, true);
+            časovač.Wait();
+            Assert.Equal(počet, vyzvednuto);
+        }
     }
 }

@@ -43,19 +43,25 @@ namespace meltaRex.Base
 
             int itemId = _idSelector(eventArgs);
 
-            // The add factory can run more than once for one key under contention, and each run
-            // enqueues the ID, so an ID can sit in the order queue twice; TryDequeue skips the
-            // extra entry.
+            // Either factory can run more than once under contention; the last one run is the one
+            // whose value is stored. The ID is enqueued only after an add has stored the item, so
+            // TryDequeue never takes the ID of an item that is not yet in the dictionary.
+            bool added = false;
             _itemsById.AddOrUpdate(
                 itemId,
-                // Add - enqueue to processing order and add to dictionary
+                // Add - add to dictionary; the ID is enqueued below
                 key => {
-                    _processingOrder.Enqueue(key);
+                    added = true;
                     return eventArgs;
                 },
                 // Update - replace in dictionary, keep existing position in queue
-                (key, existingValue) => eventArgs
+                (key, existingValue) => {
+                    added = false;
+                    return eventArgs;
+                }
             );
+            if (added)
+                _processingOrder.Enqueue(itemId);
         }
 
         /// <summary>
