@@ -207,7 +207,7 @@ namespace ZallaDor.Ncts.Print
           Single.Parse(ConfigurationSettings.AppSettings["PrnExplicitScaleX"]);
 
       if (ConfigurationSettings.AppSettings["PrnExplicitScaleY"] != null)
-        this.prn.explicitScaleX =
+        this.prn.explicitScaleY =
           Single.Parse(ConfigurationSettings.AppSettings["PrnExplicitScaleY"]);
 
     }
