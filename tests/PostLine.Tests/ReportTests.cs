@@ -262,6 +262,15 @@ namespace PostLine.Tests
             foreach (var value in new[] { "EX26CZ00000000417", "Sklárna Vrbno a.s.", "Nordic Glass AS", "Sklenice broušené", "Vázy křišťálové" })
                 Assert.Contains(value, text);
         }
+
+        [Fact]
+        public void VDDReport_WithoutData_PrintsTheEmptyFormWithTheOffices()
+        {
+            var report = new ZallaDor.Reports.VDDReport.VDDReport("", -1, "", "CZ510201", "CZ590201");
+            string text = ReportPdf.Text("VDDEmpty", report.PrintPDF);
+            Assert.Contains("CZ510201", text);
+            Assert.Contains("CZ590201", text);
+        }
     }
 }
 

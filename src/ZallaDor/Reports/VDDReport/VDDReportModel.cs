@@ -26,9 +26,8 @@ namespace ZallaDor.Reports.VDDReport
         }
 
         /// <summary>
-        /// Header is assigned only inside PrepareData, so an empty or null xmlData leaves it null
-        /// and the Par29 and Par0CU assignments below throw NullReferenceException. Callers must
-        /// pass non-empty XML.
+        /// An empty or null xmlData gives an empty Header, but for Par29 and Par0CU, and no Detail
+        /// rows.
         /// </summary>
         public VDDReportModel(string xmlData, int stampSetting = -1, string cuDescription = "", string par29 = "", string headerCUDescription = "", bool isPriravik = false, string datumVystupu = null)
         {
@@ -43,6 +42,11 @@ namespace ZallaDor.Reports.VDDReport
             if (!string.IsNullOrEmpty(xmlData))
             {
                 PrepareData(xmlData);
+            }
+            else
+            {
+                Header = new VDDReportHeaderModel();
+                Detail = new List<VDDReportDetailItem>();
             }
             Header.Par29 = par29;
             Header.Par0CU = headerCUDescription;
