@@ -67,6 +67,23 @@ namespace PostLine.Tests
             form.Dispose();
         }
 
+        // A qualifier picked, then another type of location picked: the qualifier is emptied and stays open for the new list.
+        [Fact]
+        public void DovozPN_TypeOfLocationChangedAfterAQualifier_LeavesTheQualifierToBePicked()
+        {
+            var form = new ZallaDor.Ncts.Klient.FormDovozPN.FormDovozPN(Guid.Empty, FormParams());
+            form.Show();
+            Call(form, "btConsignmentItemAdd_Click", form, EventArgs.Empty);
+            var typ = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_typeOfLocation");
+            var kvalifikátor = (DevExpress.XtraEditors.GridLookUpEdit)Field(form, "gcConsignment_locationOfGoods_qualifierOfIdentification");
+            VyberZeSeznamu(typ, "A");
+            VyberZeSeznamu(kvalifikátor, "Z");
+            VyberZeSeznamu(typ, "C");
+            Assert.Equal("", kvalifikátor.Text);
+            Assert.True(kvalifikátor.Enabled);
+            form.Dispose();
+        }
+
         // The editor hands its code lists to its Kontrola: A and Z picked from its lists pass, a made-up type of location typed
         // into its field is named.
         [Fact]

@@ -599,12 +599,12 @@ namespace ZallaDor.Ncts.Klient.FormDovozPN
 
             var entity = (consignment)this.bsGridItem.DataSource;
             this._consignment_locationOfGoods_typeOfLocation_lastValue = tol;
-            this.gcConsignment_locationOfGoods_qualifierOfIdentification.Enabled = true;
 
             // Allowed qualifiers depend on the type, so a new type always drops the previous
             // qualifier before the choice list is rebuilt.
             entity.locationOfGoods_qualifierOfIdentification = null;
             this.gcConsignment_locationOfGoods_qualifierOfIdentification.Text = "";
+            this.gcConsignment_locationOfGoods_qualifierOfIdentification.Enabled = true;
 
             switch (tol)
             {
