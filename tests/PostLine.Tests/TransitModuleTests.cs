@@ -326,6 +326,24 @@ namespace PostLine.Tests
             connection.SmažTcpPřijaté((int)tcpp.Id);
         }
 
+        // Záznamy of a v2 transit (FormZaznamyTcpV): a row taking more than remains is refused although its weight fits.
+        [Fact]
+        public void ZaznamyTcpV_AnAmountAboveTheRemaining_IsRefused_EvenWhenTheWeightFits()
+        {
+            var záznamy = new ZallaDor.Ncts.Klient.FormZaznamy.FormZaznamyTcpV(DatabaseRef.db.GetConnectionString(), new TcpVModel { ID = -1 }, connection);
+            var dt = (DataTable)Field(záznamy, "dtZaznamyTcpV");
+            DataRow řádek = dt.NewRow();
+            řádek["mn"] = 5M;
+            řádek["zmn"] = 3M;
+            řádek["hm"] = 1M;
+            řádek["zhm"] = 2M;
+            dt.Rows.Add(řádek);
+            var e = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(0, řádek);
+            záznamy.GetType().GetMethod("gridViewData_ValidateRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(záznamy, new object[] { záznamy, e });
+            záznamy.Dispose();
+            Assert.False(e.Valid);
+        }
+
         [Fact]
         public void TcpVydane_SavedFromTheOldEditor_ReopensWithItsValues()
         {

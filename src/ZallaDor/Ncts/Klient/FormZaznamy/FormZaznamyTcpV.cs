@@ -290,10 +290,9 @@ namespace ZallaDor.Ncts.Klient.FormZaznamy
             // Negative handles belong to the new-item or filter row, which is not validated here.
             if (e.RowHandle < 0)
             { return; }
-            // The row is rejected only when both the amount and the weight exceed their maximums;
-            // exceeding just one of them passes.
+            // The row is rejected when the amount or the weight exceeds its maximum.
             if (((decimal)gridViewData.GetRowCellValue(e.RowHandle, "zmn") < (decimal)gridViewData.GetRowCellValue(e.RowHandle, "mn"))
-                && ((decimal)gridViewData.GetRowCellValue(e.RowHandle, "zhm") < (decimal)gridViewData.GetRowCellValue(e.RowHandle, "hm")))
+                || ((decimal)gridViewData.GetRowCellValue(e.RowHandle, "zhm") < (decimal)gridViewData.GetRowCellValue(e.RowHandle, "hm")))
             {
                 e.ErrorText = "Zbývající množství musí být větší nebo rovno množství a zbývající hmotnost musí být větší nebo rovna hmotnosti !!!"
                     + System.Environment.NewLine + System.Environment.NewLine;
