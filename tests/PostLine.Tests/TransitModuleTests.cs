@@ -861,6 +861,31 @@ namespace PostLine.Tests
             }
         }
 
+        // A guarantee of the old departure not valid for the EC and two states, opened with Upravit and confirmed with OK,
+        // keeps both restrictions.
+        [Fact]
+        public void TcpVydane_GuaranteeEditedWithOK_KeepsItsRestrictions()
+        {
+            var form = new ZallaDor.Ncts.Klient.FrmTcpVydane.FormTcpVydane(false, connection, server.Číselníky, new DataSet(), mainForm);
+            var seznam = (System.Collections.ArrayList)Field(form, "Zajištění");
+            seznam.Add(new ZallaDor.Ncts.Klient.Tcp.Zajištění { Typ = "1", ReferenčníČíslo = "24CZ0000000000001", NeplatíProES = true, NeplatíProStátyString = "AD SM" });
+            using (var časovač = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    var okno = System.Windows.Forms.Application.OpenForms.OfType<ZallaDor.Ncts.Klient.Frm.FormZajisteni>().FirstOrDefault();
+                    if (okno == null) return;
+                    časovač.Stop();
+                    okno.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                časovač.Start();
+                Click(form, "btnZajisteniUpravit_Click");
+            }
+            var upravené = (ZallaDor.Ncts.Klient.Tcp.Zajištění)seznam[0];
+            form.Dispose();
+            Assert.Equal(new object[] { "24CZ0000000000001", true, "AD SM" }, new object[] { upravené.ReferenčníČíslo, upravené.NeplatíProES, upravené.NeplatíProStátyString });
+        }
+
         // The unloading remarks that InfoOVykladceFormOdeslat puts on an arrival (VYK) are stored with it and read back.
         [Fact]
         public void TcpPrijate_UnloadingRemarks_AreStored_AndReadBack()

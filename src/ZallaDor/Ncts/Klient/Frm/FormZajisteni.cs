@@ -115,10 +115,12 @@ namespace ZallaDor.Ncts.Klient.Frm
 
         private string[] NeplatiProStatyInit { get; set; }
 
+        private bool NeplatiProESInit { get; set; }
+
 
         /// <summary>
-        /// Each get builds a new object from the current, trimmed field values; the set copies the
-        /// fields in and keeps NeplatíProStáty only for the country checkboxes.
+        /// Each get builds a new object from the current, trimmed field values and the restrictions
+        /// the set kept; the set copies the fields in and keeps NeplatíProES and NeplatíProStáty.
         /// </summary>
         public Tcp.Zajištění Zajištění
         {
@@ -133,7 +135,9 @@ namespace ZallaDor.Ncts.Klient.Frm
                     MaximálníVýše = MaximálníVýše,
                     Poznámka = Poznámka,
                     Pracoviste = Pracoviste,
-                    VariabilniSymbol = VariabilniSymbol
+                    VariabilniSymbol = VariabilniSymbol,
+                    NeplatíProES = NeplatiProESInit,
+                    NeplatíProStáty = NeplatiProStatyInit ?? new string[0]
                 };
                 return zajisteni;
             }
@@ -146,6 +150,7 @@ namespace ZallaDor.Ncts.Klient.Frm
                 PřístupovýKód = value.PřístupovýKód;
                 JinéOznačení = value.JinéOznačení;
                 NeplatiProStatyInit = value.NeplatíProStáty;
+                NeplatiProESInit = value.NeplatíProES;
                 MaximálníVýše = value.MaximálníVýše;
                 Poznámka = value.Poznámka;
                 Pracoviste = value.Pracoviste;
