@@ -490,3 +490,30 @@ namespace PostLine.Tests
         }
     }
 }
+
+namespace PostLine.Tests
+{
+    public class PrintingReportTests
+    {
+        /// <summary>TiskVyužitíZáruk's report of a heading and the fields under it: each body field is drawn below the one before.</summary>
+        [Fact]
+        public void PrintPage_DrawsTheSecondFieldUnderTheFirst()
+        {
+            var report = new ZallaDor.Printing.Report.Report();
+            var první = new ZallaDor.Printing.Report.TextField("Záznamy využití záruky");
+            var druhé = new ZallaDor.Printing.Report.TextField("Typ zajištění");
+            report.PrintFields.Add(první);
+            report.PrintFields.Add(druhé);
+            using (var stránka = new System.Drawing.Bitmap(400, 400))
+            using (var g = System.Drawing.Graphics.FromImage(stránka))
+            {
+                g.Clear(System.Drawing.Color.White);
+                var okraje = new System.Drawing.Rectangle(0, 0, 400, 400);
+                report.PrintPage(null, new System.Drawing.Printing.PrintPageEventArgs(g, okraje, okraje, null));
+                // The strip under the first field holds ink only when the second field was drawn there.
+                var řádky = Enumerable.Range((int)první.Height + 1, (int)druhé.Height - 1);
+                Assert.Contains(řádky, y => Enumerable.Range(0, 400).Any(x => stránka.GetPixel(x, y).R < 128));
+            }
+        }
+    }
+}

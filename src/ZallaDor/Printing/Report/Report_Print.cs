@@ -58,6 +58,8 @@ namespace ZallaDor.Printing.Report
 					ea.HasMorePages = true;
 					return;
 				}
+				bodyArea.Y += _printFields[currentField].Height;
+				bodyArea.Height -= _printFields[currentField].Height;
 			}
 
 			ea.HasMorePages = false;
