@@ -516,4 +516,40 @@ namespace PostLine.Tests
             }
         }
     }
+
+    [Collection("Okna")]
+    public class FormAWBReportTests
+    {
+        /// <summary>Enter pressed while an export runs (the message pump of its key loop delivers the key-up) leaves that export alone.</summary>
+        [Fact]
+        public void EnterDuringAnExport_StartsNoSecondExport()
+        {
+            var hlášení = new System.Collections.Generic.List<string>();
+            using (var form = new ZallaDor.Reports.ZensaVo.FormAWBReport("Data Source=127.0.0.1;initial catalog=POSTLINE;User ID=postline;Password=postline", null))
+            using (var časovač = new Timer { Interval = 100 })
+            {
+                časovač.Tick += (o, e) =>
+                {
+                    foreach (var okno in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        hlášení.Add(okno.Text);
+                        okno.Close();
+                    }
+                };
+                form.Show();
+                Application.DoEvents();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((Control)typeof(ZallaDor.Reports.ZensaVo.FormAWBReport).GetField("textEditKey", flags).GetValue(form)).Text = "AWB1234567";
+                var exporting = typeof(ZallaDor.Reports.ZensaVo.FormAWBReport).GetField("exporting", flags);
+                // What Export holds while it searches.
+                exporting.SetValue(form, true);
+                časovač.Start();
+                typeof(Control).GetMethod("OnKeyUp", flags).Invoke(form, new object[] { new KeyEventArgs(Keys.Return) });
+                Application.DoEvents();
+
+                Assert.Empty(hlášení);
+                Assert.True((bool)exporting.GetValue(form));
+            }
+        }
+    }
 }

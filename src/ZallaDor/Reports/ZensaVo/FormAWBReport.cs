@@ -650,7 +650,7 @@ namespace ZallaDor.Reports.ZensaVo
             else if (e.KeyCode == Keys.Return)
             {
                 // Enter starts an export only when the button rules allow it, the same as a click.
-                if (btnExport.Enabled)
+                if (btnExport.Enabled && !exporting)
                 {
                     Export();
                 }
