@@ -173,6 +173,30 @@ namespace PostLine.Tests
         }
 
         [Fact]
+        public void UlozitNastaveni_TheFiltersSenderAndRecipientTin_ComeBackEachAsWritten()
+        {
+            Přihlásit();
+            try
+            {
+                // The list filter's TIN odesílatele and TIN příjemce, saved as MainController.UložNastavení saves them.
+                UživatelskéNastavení nastavení = mc.Uživatel.Nastavení;
+                Filtr filtr = nastavení.Filtr;
+                filtr.Tin = "CZ11111111";
+                filtr.TinPrijemce = "CZ22222222";
+                nastavení.Filtr = filtr;
+                mc.Páťa.UpravNastavení(mc.Uživatel.PodpisovýCertifikát, nastavení);
+
+                Assert.Equal("CZ11111111", mc.Páťa.Uživatel.Nastavení.Filtr.Tin);
+                Assert.Equal("CZ22222222", mc.Páťa.Uživatel.Nastavení.Filtr.TinPrijemce);
+            }
+            finally
+            {
+                // The seeded user starts again without stored settings.
+                Dotaz("UPDATE dbo.uzivatel SET nastaveni = NULL WHERE login = @p0", "admin");
+            }
+        }
+
+        [Fact]
         public void Filtr_RefusesAWrongDate_AndTheDateItKeepsNarrowsTheModuleList()
         {
             Přihlásit();

@@ -202,6 +202,10 @@ namespace ZallaDor.Ncts.Klient
             //MRN.
             if ((xn = x.SelectSingleNode("/*/FiltrMrn")) != null)
                 _filtrMrn = xn.InnerText;
+            if ((xn = x.SelectSingleNode("/*/FiltrTin")) != null)
+                _filtrTin = xn.InnerText;
+            if ((xn = x.SelectSingleNode("/*/FiltrTinPrijemce")) != null)
+                _filtrTinPrijemce = xn.InnerText;
 
             //Poznámka.
             if ((xn = x.SelectSingleNode("/*/FiltrPoznámka")) != null)
@@ -656,7 +660,8 @@ namespace ZallaDor.Ncts.Klient
             xmlElement.InnerText = _filtrMrn;
             document.DocumentElement.AppendChild(xmlElement); xmlElement = document.CreateElement("FiltrTin");
             xmlElement.InnerText = _filtrTin;
-
+            document.DocumentElement.AppendChild(xmlElement);
+            xmlElement = document.CreateElement("FiltrTinPrijemce");
             xmlElement.InnerText = _filtrTinPrijemce;
             document.DocumentElement.AppendChild(xmlElement); ;
 
