@@ -176,6 +176,46 @@ namespace PostLine.Tests
             }
         }
 
+        // ServerImport of the same CRN again (DDovozZNH, CT/MV; DDovozCP, CT/HV) when storing the new declaration fails:
+        // the one imported before stays.
+        [Theory]
+        [InlineData("MV", "ddovozznh", "I5")]
+        [InlineData("HV", "ddovozcp", "I6")]
+        public void ShipmentDroppedAgain_WhoseSavingFails_KeepsItsDeclaration(string status, string tabulka, string přípona)
+        {
+            Start();
+            string crn = "CZ" + (DateTime.Now.Ticks % 10000000000L).ToString("D10") + přípona;
+            Action<string> drop = název =>
+            {
+                int answers = Directory.GetFiles(Dir("import_out")).Length;
+                File.WriteAllText(Path.Combine(Dir("import_msg"), název + ".xml"),
+                    "<Shipment><ShipmentNumber>1Z" + crn + "</ShipmentNumber><Declarations><Declaration>" +
+                    "<DeclarationReferenceNumbers><DeclarationReferenceNumber><Type>CRN</Type><Number>" + crn + "</Number></DeclarationReferenceNumber></DeclarationReferenceNumbers>" +
+                    "<BrokerageStatuses><BrokerageStatus><StatusType>CT</StatusType><StatusValue>" + status + "</StatusValue></BrokerageStatus></BrokerageStatuses>" +
+                    "<TotalWeight>2.5</TotalWeight></Declaration></Declarations></Shipment>");
+                for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == answers; i++)
+                    Thread.Sleep(200);
+            };
+
+            drop("prvni");
+            ZallaDor.PostLine.DataEF.QueriesTestSeams.DocAddOverride = (doc, typ) => { throw new InvalidOperationException("Uložení selhalo."); };
+            try
+            {
+                drop("druhy");
+            }
+            finally
+            {
+                ZallaDor.PostLine.DataEF.QueriesTestSeams.DocAddOverride = null;
+            }
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT count(*) FROM dbo." + tabulka + " WHERE metadata_info = @crn AND metadata_aktivni", c);
+                cmd.Parameters.AddWithValue("crn", crn);
+                Assert.Equal(1L, cmd.ExecuteScalar());
+            }
+        }
+
         // ServerImport's error path: a shipment file that is no XML is deleted (the watcher deletes every file it hands on)
         // and nothing is answered.
         [Fact]

@@ -431,13 +431,6 @@ namespace ZallaDor.Ncts.Klient
                         return;
                         // přeskoč
                     }
-                    else {
-                        // The old document is deleted before the new one is mapped and added. If a
-                        // later step throws, the old document stays deleted and no replacement is
-                        // stored.
-                        ZallaDor.PostLine.DataEF.Queries.DocumentDelete((Guid)OLDID, TypDokladu.DDovozCP);
-                        appServer.RaiseDocListInvalid(-1, TypOperace.Delete, TypDokladu.DDovozCP, -1, "", "", false);
-                    }
                 }
               
                 try
@@ -476,6 +469,14 @@ namespace ZallaDor.Ncts.Klient
                 // uložit do databáze
 
                 ZallaDor.PostLine.DataEF.Queries.DocAdd(dov, TypDokladu.DDovozCP,false);
+
+                // The old document is deleted only after the new one is added, so a step that
+                // throws leaves the old document in place.
+                if (OLDID != null && OLDID != System.Guid.Empty)
+                {
+                    ZallaDor.PostLine.DataEF.Queries.DocumentDelete((Guid)OLDID, TypDokladu.DDovozCP);
+                    appServer.RaiseDocListInvalid(-1, TypOperace.Delete, TypDokladu.DDovozCP, -1, "", "", false);
+                }
 
                 appServer.RaiseDocListInvalid(dov.ID, TypOperace.Add, TypDokladu.DDovozCP, -1, "", "", false);
 

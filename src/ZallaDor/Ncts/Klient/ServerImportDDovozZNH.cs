@@ -41,11 +41,6 @@ namespace ZallaDor.Ncts.Klient
                         ErrAdd("Doklad v tomto stavu nelze měnit.");
                         return;
                     }
-
-                    // The existing document is deleted before the new one is saved, so each CRN
-                    // keeps only one document. If saving fails later, the old one is already gone.
-                    ZallaDor.PostLine.DataEF.Queries.DocumentDelete((Guid)docId, TypDokladu.DDovozZNH);
-                    appServer.RaiseDocListInvalid(-1, TypOperace.Delet, TypDokladu.DDovozZNH, -1, "", "");
                 }
 
                 try
@@ -72,6 +67,13 @@ namespace ZallaDor.Ncts.Klient
                 ddovozZNH.Metadata_PocetPriloh = 0;
 
                 ZallaDor.PostLine.DataEF.Queries.DocAdd(ddovozZNH, TypDokladu.DDovozZNH, false);
+                // The existing document is deleted only after the new one is saved, so each CRN
+                // keeps only one document and a failed mapping or save leaves the old one in place.
+                if (docId != null && docId != Guid.Empty)
+                {
+                    ZallaDor.PostLine.DataEF.Queries.DocumentDelete((Guid)docId, TypDokladu.DDovozZNH);
+                    appServer.RaiseDocListInvalid(-1, TypOperace.Delet, TypDokladu.DDovozZNH, -1, "", "");
+                }
                 appServer.RaiseDocListInvalid(ddovozZNH.ID, TypOperace.NoveUlozeni, TypDokladu.DDovozZNH, -1, "", "");
                 importDoc = true;
             }
