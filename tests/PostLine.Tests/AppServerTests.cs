@@ -43,6 +43,7 @@ namespace PostLine.Tests
                 "<add key=\"DirServerImportMsg\" value=\"" + Dir("import_msg") + "\" /><add key=\"DirServerImportOut\" value=\"" + Dir("import_out") + "\" />" +
                 "<add key=\"UserNameForExternal\" value=\"" + Login + "\" />" +
                 "<add key=\"DirVyvozPrilohy\" value=\"" + Dir("vyvoz_prilohy") + "\" />" +
+                "<add key=\"DirDovozPrilohy\" value=\"" + Dir("dovoz_prilohy") + "\" />" +
                 "<add key=\"DirTranzitVydanyPrilohy\" value=\"" + Dir("tranzit_vydany_prilohy") + "\" />" +
                 "</appSettings></configuration>");
             return new AppServer(true, cfg);
@@ -69,6 +70,31 @@ namespace PostLine.Tests
                     System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
                 Assert.Equal("faktura.txt", Assert.Single(seznam.Rows.Cast<DataRow>())["dcFileName"]);
             }
+        }
+
+        // Index příloh of an old import declaration (VytvorPrilohyInfoSoubor): with an invoice of its item stored in its
+        // attachment folder, "<MRN>.csv" there lists the invoice with the declaration's MRN and LRN, the item and document.
+        [Fact]
+        public void AttachmentIndex_OfAnImport_ListsItsInvoice()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var cp = new ZallaDor.Ncts.Klient.Dovoz_CP.DovozCP { VlastnikId = (ZallaDor.Common.CeleCislo)(long)1, H01 = mrn, H02 = "LRN-1",
+                H43 = (ZallaDor.Common.CeleCislo)(long)1 };
+            var gpd = new ZallaDor.Ncts.Klient.Dovoz_CP.GPD { GPD00 = (ZallaDor.Common.CeleCislo)(long)1, GPD01 = "N380", GPD02 = "F-1" };
+            gpd.GPDH.Add(new ZallaDor.Ncts.Klient.Dovoz_CP.GPDH((ZallaDor.Common.CeleCislo)(long)1, "ABCDEF", null, (ZallaDor.Common.CeleCislo)(long)1));
+            var g = new ZallaDor.Ncts.Klient.Dovoz_CP.G { G01 = (ZallaDor.Common.CeleCislo)(long)1 };
+            g.GPD.Add(gpd);
+            cp.G.Add(g);
+            cp.Id = (ZallaDor.Common.CeleCislo)(long)server.db.VlozDovozCP(cp).Id;
+            server.db.UpravDovozCP(cp);
+            string složka = Path.Combine(Dir("dovoz_prilohy"), string.Format("{0:D12}", (long)cp.Id));
+            Directory.CreateDirectory(složka);
+            File.WriteAllText(Path.Combine(složka, "000000000001.pdf"), "faktura");
+
+            server.VytvorPrilohyInfoSoubor((int)(long)cp.Id);
+
+            Assert.Contains(mrn + ";LRN-1;1;1;N380;F-1;1;ABCDEF;000000000001.pdf", File.ReadAllLines(Path.Combine(složka, mrn + ".csv")));
         }
 
         [Fact]

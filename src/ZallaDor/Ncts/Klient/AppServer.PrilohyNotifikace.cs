@@ -156,6 +156,15 @@ namespace ZallaDor.Ncts.Klient
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("dcFileName", Type.GetType("System.String"));
+            //údaje faktur CP pro index příloh (VytvorPrilohyInfoSoubor)
+            dt.Columns.Add("dcH01", Type.GetType("System.String"));
+            dt.Columns.Add("dcH02", Type.GetType("System.String"));
+            dt.Columns.Add("dcG01", Type.GetType("System.String"));
+            dt.Columns.Add("dcGPD00", Type.GetType("System.String"));
+            dt.Columns.Add("dcGPD01", Type.GetType("System.String"));
+            dt.Columns.Add("dcGPD02", Type.GetType("System.String"));
+            dt.Columns.Add("dcGPDH01", Type.GetType("System.String"));
+            dt.Columns.Add("dcGPDH02", Type.GetType("System.String"));
 
             var glb_dir = GetPrilohyBasePath(typDokladu);
             if (glb_dir == null) return dt;
@@ -177,6 +186,14 @@ namespace ZallaDor.Ncts.Klient
                             {
                                 DataRow newRow = dt.NewRow();
                                 newRow["dcFileName"] = "";
+                                newRow["dcH01"] = dovozCPData.H01;
+                                newRow["dcH02"] = dovozCPData.H02;
+                                newRow["dcG01"] = gi.G01.IsSet ? gi.G01.ToString() : null;
+                                newRow["dcGPD00"] = gpdi.GPD00.IsSet ? gpdi.GPD00.ToString() : null;
+                                newRow["dcGPD01"] = gpdi.GPD01;
+                                newRow["dcGPD02"] = gpdi.GPD02;
+                                newRow["dcGPDH01"] = gpdhi.GPDH01.IsSet ? gpdhi.GPDH01.ToString() : null;
+                                newRow["dcGPDH02"] = gpdhi.GPDH02;
                                 string GPDH_FILENUMBER = ("000000000000" + gpdhi.GPDH_FILENUMBER.ToString().Trim());
                                 GPDH_FILENUMBER = GPDH_FILENUMBER.Substring(GPDH_FILENUMBER.Length - 12, 12);
                                 if (Directory.Exists(glb_dir))
