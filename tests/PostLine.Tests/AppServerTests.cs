@@ -160,6 +160,31 @@ namespace PostLine.Tests
             }
         }
 
+        // ServerImport of a low-value import (DDovozZNH) whose line gives no gross mass (no GWQ quantity): the line
+        // becomes an item of gross mass 0.
+        [Fact]
+        public void ShipmentLineWithoutGrossMass_BecomesAnItemOfTheDeclaration()
+        {
+            Start();
+            string crn = "CZ" + (DateTime.Now.Ticks % 10000000000L).ToString("D10") + "I7";
+            File.WriteAllText(Path.Combine(Dir("import_msg"), "bezhmotnosti.xml"),
+                "<Shipment><ShipmentNumber>1Z" + crn + "</ShipmentNumber><Declarations><Declaration>" +
+                "<DeclarationReferenceNumbers><DeclarationReferenceNumber><Type>CRN</Type><Number>" + crn + "</Number></DeclarationReferenceNumber></DeclarationReferenceNumbers>" +
+                "<BrokerageStatuses><BrokerageStatus><StatusType>CT</StatusType><StatusValue>MV</StatusValue></BrokerageStatus></BrokerageStatuses>" +
+                "<CommodityHeaders><CommodityHeader><LineNumber>1</LineNumber><CommodityEntries><CommodityEntry><TariffNumber>8471300000</TariffNumber>" +
+                "</CommodityEntry></CommodityEntries></CommodityHeader></CommodityHeaders></Declaration></Declarations></Shipment>");
+            for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == 0; i++)
+                Thread.Sleep(200);
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT i.commodity_goodsmeasure_grossmass FROM dbo.ddovozznh d JOIN dbo.ddovozznh_goodsshipmentitem i " +
+                    "ON i.ddovozznhuuid = d.uuid WHERE d.metadata_info = @crn AND d.metadata_aktivni", c);
+                cmd.Parameters.AddWithValue("crn", crn);
+                Assert.Equal(0m, cmd.ExecuteScalar());
+            }
+        }
+
         // ServerImport of a full import declaration (CRN with 'I' at index 12 and the CT/HV status: DDovozCP): the same CRN
         // dropped again while its declaration is in Pořizováno replaces it (the old one deleted) and is answered HOLD.
         [Fact]

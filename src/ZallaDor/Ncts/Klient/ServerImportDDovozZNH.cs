@@ -238,7 +238,7 @@ namespace ZallaDor.Ncts.Klient
 
                 // Gross Mass
                 var grossMassNode = commodityHeader.SelectSingleNode("CommodityEntries/CommodityEntry/LineQuantities/LineQuantity[FunctionCode=\"GWQ\"]");
-                goodsShipmentItem.Commodity_GoodsMeasure_grossMass = GetDecimalDocValue(grossMassNode, "Quantity") ?? 0;
+                goodsShipmentItem.Commodity_GoodsMeasure_grossMass = grossMassNode != null ? GetDecimalDocValue(grossMassNode, "Quantity") ?? 0 : 0;
 
                 // Number of package Mass
                 var packageMassNode = commodityHeader.SelectSingleNode("CommodityEntries/CommodityEntry/LineQuantities/LineQuantity[FunctionCode=\"PKG\"]");
