@@ -415,5 +415,25 @@ namespace PostLine.Tests
             Assert.Equal(2, stored.AISD.Count);
             Assert.Equal(2L, (long)stored.AOSD05);
         }
+
+        // A communication error (C_I_KER, CZ907A) for an ESD import declaration found by its LRN returns it to its state before.
+        [Fact]
+        public void CommunicationErrorOfADovozESD_FoundByItsLrn_ReturnsItToItsStateBefore()
+        {
+            AppServer server = Start();
+            string lrn = "ESD" + DateTime.Now.Ticks;
+            var esd = new ZallaDor.Ncts.Klient.Dovoz.DovozESD(server.Číselníky);
+            esd.H02 = lrn;
+            esd.Stav = ZallaDor.Ncts.Klient.Dovoz.DovozESDStav.Chyba;
+            esd.PredchoziStav = ZallaDor.Ncts.Klient.Dovoz.DovozESDStav.Odeslano;
+            esd.VlastnikId = (ZallaDor.Common.CeleCislo)(long)1;
+            esd.H43 = (ZallaDor.Common.CeleCislo)(long)1;
+            server.db.VlozDovozESD(ref esd);
+
+            Receive(new ZprávaC_I_KER_D(), server, lrn, "", "<root><H><H02>" + lrn + "</H02></H></root>");
+
+            Assert.Equal(ZallaDor.Ncts.Klient.Dovoz.DovozESDStav.Odeslano, server.db.NactiDovozESD((int)esd.Id, server.Číselníky).Stav);
+        }
+
     }
 }

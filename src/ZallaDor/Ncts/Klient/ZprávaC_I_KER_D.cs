@@ -48,7 +48,7 @@ namespace ZallaDor.Ncts.Klient
             //   pokud se nepovede najít nic, vezmi se kód z MRN
             if (lrn != null)
             {
-                dovozEsd = NactiDovozESDSMrn(lrn.ToUpper());
+                dovozEsd = NactiDovozESDSLrn(lrn.ToUpper());
                 if (dovozEsd != null)
                 {
                     // The owner must be set together with the declaration, because the warning

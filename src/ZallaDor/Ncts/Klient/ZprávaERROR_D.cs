@@ -69,8 +69,7 @@ namespace ZallaDor.Ncts.Klient
             // pokud se nepovede najít nic, vezmi se kód z MRN
             if (lrn != null)
             {
-                // On the LRN path, this class looks up ESD by LRN. The C_I_KER handler uses its
-                // MRN lookup here instead.
+                // On the LRN path, this class looks up ESD by LRN, as the C_I_KER handler does.
                 dovozEsd = NactiDovozESDSLrn(lrn.ToUpper());
                 if (dovozEsd != null)
                 {
