@@ -435,5 +435,29 @@ namespace PostLine.Tests
             Assert.Equal(ZallaDor.Ncts.Klient.Dovoz.DovozESDStav.Odeslano, server.db.NactiDovozESD((int)esd.Id, server.Číselníky).Stav);
         }
 
+        // An issued transit as the client stores it: owner 1, the given LRN, MRN and state.
+        static int StoreTcpVydane(AppServer server, string lrn, string mrn, ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav stav)
+        {
+            var tcpv = new ZallaDor.Ncts.Klient.Tcp.TcpVydane(server.Číselníky) { H02 = lrn, H01 = mrn, Stav = stav,
+                VlastnikId = (ZallaDor.Common.CeleCislo)(long)1, H43 = (ZallaDor.Common.CeleCislo)(long)0 };
+            return server.db.VložTcpVydané(tcpv).Id;
+        }
+
+        // A refusal of release (C_R_NPR, CZ051A) of an issued transit found by its LRN (digits, as the envelope's lower
+        // case leaves them) hands on that transit and its owner, as one found by its MRN.
+        [Fact]
+        public void RefusalOfReleaseOfATransit_FoundByItsLrn_HandsOnTheTransitAndItsOwner()
+        {
+            AppServer server = Start();
+            string lrn = DateTime.Now.Ticks.ToString();
+            int id = StoreTcpVydane(server, lrn, null, ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Odeslano);
+
+            var handler = new ZprávaC_R_NPR();
+            Receive(handler, server, lrn, "", "<root><H><H02>" + lrn + "</H02></H></root>");
+
+            Assert.Equal(id, (int)((ZallaDor.Ncts.Klient.Tcp.TcpVydane)handler.doklad).Id);
+            Assert.Equal(1L, (long)handler.vlastníkId);
+        }
+
     }
 }

@@ -22,7 +22,12 @@ namespace ZallaDor
                 if (lrn != null) 
                     this.tcpv = this.NačtiTcpVydanéSLrn(this.lrn);
 
-                if (this.tcpv != null) return;
+                if (this.tcpv != null)
+                {
+                    this.vlastníkId = tcpv.VlastnikId;
+                    this.Tcp = tcpv;
+                    return;
+                }
 
                 this.tcpv = this.NačtiTcpVydanéSMrn(this.mrn);
                 if (tcpv == null)
