@@ -459,5 +459,22 @@ namespace PostLine.Tests
             Assert.Equal(1L, (long)handler.vlastníkId);
         }
 
+        // The departure office's discharge decision after discrepancies (C_I_EODP) ends the ETDO's transit procedure.
+        [Fact]
+        public void DischargeDecisionOfAnEtdo_EndsItsTransitProcedure()
+        {
+            AppServer server = Start();
+            string lrn = DateTime.Now.Ticks.ToString();
+            var etdo = new ZallaDor.Ncts.Klient.ETD.ETD(server.Číselníky) { H02 = lrn, Nazev = lrn, VlastnikId = (ZallaDor.Common.CeleCislo)(long)1,
+                Stav = ZallaDor.Ncts.Klient.ETD.ETDStav.NalezenyNejakyNesrovnalostiNaOdesilajicimCU };
+            object o = etdo;
+            server.db.VlozDoklad(ref o, TypDokladu.ETDO);
+
+            Receive(new ZprávaC_I_EODP(), server, lrn, "", "<root><H><H02>" + lrn + "</H02></H></root>");
+
+            var stored = (ZallaDor.Ncts.Klient.ETD.ETD)server.db.NactiDoklad((int)etdo.Id, TypDokladu.ETDO, server.Číselníky);
+            Assert.Equal(ZallaDor.Ncts.Klient.ETD.ETDStav.UkonceniRezimu, stored.Stav);
+        }
+
     }
 }

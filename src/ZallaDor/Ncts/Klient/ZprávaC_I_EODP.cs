@@ -47,9 +47,9 @@ namespace ZallaDor.Ncts.Klient
             object o = etdo;
             // uložíme si aktuální stav a nastavíme nový
             etdo.PredchoziStav = etdo.Stav;
-            // Propusten replaces the current state. The current state is kept in PredchoziStav so
-            // an error message can restore it.
-            etdo.Stav = ETDStav.Propusten;
+            // UkonceniRezimu replaces the current state, as C_R_EODP sets it for the ETDU. The
+            // current state is kept in PredchoziStav so an error message can restore it.
+            etdo.Stav = ETDStav.UkonceniRezimu;
             // upravíme stav v databázi
             páťa.UpravDoklad(ref o, TypDokladu.ETDO);
         }
