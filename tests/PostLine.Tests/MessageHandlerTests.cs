@@ -459,6 +459,26 @@ namespace PostLine.Tests
             Assert.Equal(1L, (long)handler.vlastníkId);
         }
 
+        // A correction notice (C_I_OPR_T, CZ004A) of an issued transit leaves its owner a message linked to that transit.
+        [Fact]
+        public void CorrectionNoticeOfAnIssuedTransit_LinksTheMessageToIt()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            int id = StoreTcpVydane(server, null, mrn, ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Prijato);
+
+            Receive(new ZprávaC_I_OPR_T(), server, "", mrn,
+                "<root><H><H01>" + mrn + "</H01></H><QOPR><QOPR01>2026-01-02</QOPR01><QOPR04>Oprava</QOPR04></QOPR></root>");
+
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT tcpvydaneid FROM dbo.zprava WHERE mrn = @mrn", c);
+                cmd.Parameters.AddWithValue("mrn", mrn);
+                Assert.Equal(id, (int)cmd.ExecuteScalar());
+            }
+        }
+
         // The departure office's discharge decision after discrepancies (C_I_EODP) ends the ETDO's transit procedure.
         [Fact]
         public void DischargeDecisionOfAnEtdo_EndsItsTransitProcedure()

@@ -88,8 +88,8 @@ namespace ZallaDor.Ncts.Klient
                 "{0}{0}Datum a čas provedení opravy: {2}{0}{0}Odůvodnění: {0}{3}", Environment.NewLine, mrn.ToUpper(), qopr02 ?? "", qopr05 ?? ""); 
 
             zpráva.AdresátId = (int)tcpv.VlastnikId;
-            // The declaration was looked up as issued, yet its id is stored in TcpPřijatéId.
-            zpráva.TcpPřijatéId = (int)tcpv.Id;
+            // The declaration was looked up as issued, so its id is stored in TcpVydanéId.
+            zpráva.TcpVydanéId = (int)tcpv.Id;
             zpráva.Mrn = tcpv.H01;
             zpráva.TypZpravy = "CZ004A";
             páťa.VložZprávu(zpráva);
