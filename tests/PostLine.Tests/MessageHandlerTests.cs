@@ -496,5 +496,24 @@ namespace PostLine.Tests
             Assert.Equal(ZallaDor.Ncts.Klient.ETD.ETDStav.UkonceniRezimu, stored.Stav);
         }
 
+        // Customs' request for supporting documents (E_ADD_DOC, CZ438C) of an import declaration v2 expecting arrival
+        // stores the request's dates and leaves it expecting arrival.
+        [Fact]
+        public void SupportingDocumentsRequest_LeavesTheDDovozCPExpectingArrival()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            var cp = new ZallaDor.PostLine.DataEF.Models.DDovozCP.DDovozCP { ImportOperation_LRN = lrn, Metadata_VlastnikId = 1, Metadata_Aktivni = true,
+                Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ExpectingArrival };
+            Queries.DocAdd(cp, TypDokladu.DDovozCP);
+
+            var handler = new ZprávaE_ADD_DOC_CZ438C();
+            Receive(handler, server, lrn, "", "<CC438C><ImportOperation><LRN>" + lrn + "</LRN></ImportOperation>" +
+                "<ReminderDetails><requestDate>2026-03-01</requestDate><expirationDate>2026-03-15</expirationDate></ReminderDetails></CC438C>");
+
+            var stored = Queries.DDovozCPGet(cp.UUID, null, false, false);
+            Assert.Equal(new DateTime(2026, 3, 15), stored.ReminderDetails_expirationDate);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ExpectingArrival, stored.Metadata_Stav);
+        }
     }
 }

@@ -46,9 +46,9 @@ namespace ZallaDor.Ncts.Klient
         {
             var zpráva = rozšifrovanáZpráva.DDovozCPFromXml();
 
-            // Records the previous state so that the transition to Finished can be traced.
+            // Records the previous state; the document keeps expecting arrival, as the procedure goes on.
             ddovozcp.Metadata_PredchoziStav = ddovozcp.Metadata_Stav;
-            ddovozcp.Metadata_Stav = (int)DDovoz_CP.DDovozCPStav.Finished;
+            ddovozcp.Metadata_Stav = (int)DDovoz_CP.DDovozCPStav.ExpectingArrival;
             ddovozcp.Metadata_NaposledyUpraveno = DateTime.Now;
             // Null dates in the message overwrite the stored ones. No string truncation runs
             // before this save, unlike the CZ435C handler.
