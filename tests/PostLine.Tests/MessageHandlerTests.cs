@@ -515,5 +515,25 @@ namespace PostLine.Tests
             Assert.Equal(new DateTime(2026, 3, 15), stored.ReminderDetails_expirationDate);
             Assert.Equal((int)ZallaDor.Ncts.Klient.DDovoz_CP.DDovozCPStav.ExpectingArrival, stored.Metadata_Stav);
         }
+
+        // The exit notice (E_EXP_NOT, CZ599C) with the date exit was stopped refuses the export v2's exit: it is left not
+        // released, as the refusal the owner is told of says.
+        [Fact]
+        public void ExitNoticeWithTheDateExitWasStopped_LeavesTheExportNotReleased()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var vyvoz = new ZallaDor.PostLine.DataEF.Models.VVyvoz.VVyvoz { ExportOperation_LRN = lrn, ExportOperation_MRN = mrn, Metadata_VlastnikId = 1,
+                Metadata_Aktivni = true, Metadata_Stav = (int)ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.Propusteno };
+            Queries.DocAdd(vyvoz, TypDokladu.VVyvoz);
+
+            var handler = new ZprávaE_EXP_NOT_CC599C();
+            Receive(handler, server, lrn, mrn, "<CC599C><ExportOperation><LRN>" + lrn + "</LRN><MRN>" + mrn + "</MRN></ExportOperation>" +
+                "<ExitControlResult><exitStoppedDate>2026-03-01</exitStoppedDate></ExitControlResult></CC599C>");
+
+            Assert.False(handler.chybaPoradi);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.ExportNotReleased, Queries.VVyvozGet(vyvoz.UUID, Queries.GetNewDbContext()).Metadata_Stav);
+        }
     }
 }

@@ -93,23 +93,10 @@ namespace ZallaDor.Ncts.Klient
                 vvyvoz = VVyvoz_ToXmlExtension.VVyvozFromXml(xDocumentLoaded.ToString(SaveOptions.DisableFormatting), vvyvoz);
             }
 
-            // A real exit-stopped date means exit was refused. A null date or DateTime.MinValue
-            // both count as no date, and the record becomes ExportNotReleased.
+            // A real exit-stopped date means exit was refused, and the record becomes
+            // ExportNotReleased. A null date or DateTime.MinValue both count as no date, and the
+            // record becomes ExportedNotStopped.
             if (vvyvoz.ExitControlResult_exitStoppedDate != null && vvyvoz.ExitControlResult_exitStoppedDate != DateTime.MinValue)
-            {
-                if (vyvoz != null)
-                {
-                    vyvoz.PredchoziStav = vyvoz.Stav;
-                    vyvoz.Stav = VyvozStav.ExportedNotStopped;
-                }
-                else
-                {
-                    vvyvoz.Metadata_PredchoziStav = vvyvoz.Metadata_Stav;
-                    vvyvoz.Metadata_Stav = (int)VyvozStav_V2.ExportedNotStopped;
-                }
-
-            }
-            else
             {
                 if (vyvoz != null)
                 {
@@ -120,6 +107,20 @@ namespace ZallaDor.Ncts.Klient
                 {
                     vvyvoz.Metadata_PredchoziStav = vvyvoz.Metadata_Stav;
                     vvyvoz.Metadata_Stav = (int)VyvozStav_V2.ExportNotReleased;
+                }
+
+            }
+            else
+            {
+                if (vyvoz != null)
+                {
+                    vyvoz.PredchoziStav = vyvoz.Stav;
+                    vyvoz.Stav = VyvozStav.ExportedNotStopped;
+                }
+                else
+                {
+                    vvyvoz.Metadata_PredchoziStav = vvyvoz.Metadata_Stav;
+                    vvyvoz.Metadata_Stav = (int)VyvozStav_V2.ExportedNotStopped;
                 }
             }
             // The older record is saved through páťa.UpravVyvoz. The current model is saved
