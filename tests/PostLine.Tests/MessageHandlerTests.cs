@@ -535,5 +535,31 @@ namespace PostLine.Tests
             Assert.False(handler.chybaPoradi);
             Assert.Equal((int)ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.ExportNotReleased, Queries.VVyvozGet(vyvoz.UUID, Queries.GetNewDbContext()).Metadata_Stav);
         }
+
+        // The type of the message a reply handler left its owner for the MRN.
+        static int TypZprávyProMrn(string mrn)
+        {
+            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
+            {
+                c.Open();
+                var cmd = new Npgsql.NpgsqlCommand("SELECT typ FROM dbo.zprava WHERE mrn = @mrn", c);
+                cmd.Parameters.AddWithValue("mrn", mrn);
+                return (int)cmd.ExecuteScalar();
+            }
+        }
+
+        // The discharge notice (E_WRT_NOT, CZ045C) of a released transit v2 leaves its owner an information message.
+        [Fact]
+        public void DischargeNoticeOfATransit_LeavesItsOwnerAnInformationMessage()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            StoreTcpV(lrn, mrn, (int)ZallaDor.Ncts.Klient.Tcp.TcpVydaneStav.Propusteno);
+
+            Receive(new ZprávaE_WRT_NOT_CC045C(), server, lrn, mrn, "<CC045C><TransitOperation><MRN>" + mrn + "</MRN></TransitOperation></CC045C>");
+
+            Assert.Equal((int)ZallaDor.Ncts.Common.TypZprávy.Informace, TypZprávyProMrn(mrn));
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace ZallaDor.Ncts.Klient
         {
             páťa.db.ZapišDoLogu(-1, string.Format("TcpV - CZ045C - E_WRT_NOT - Informace držiteli režimu tranzit o vyřízení TCP s MRN {0}.", mrn), 0);
             Zpráva z = new Zpráva();
-            z.Typ = TypZprávy.Faktura;
+            z.Typ = TypZprávy.Informace;
             z.Titulek = "TcpV - CZ045C - E_WRT_NOT - Informace držiteli režimu tranzit o vyřízení TCP";
             z.Obsah = string.Format(@"<h3>{1}</h3>Celní úřad odeslání informuje o <span style = ""color: #3a82b0; font-weight: bold;"">ukončení režimu tranzit a uvolnění zajištění celního dluhu</span> pro TCP s MRN {0}", mrn?.ToUpper(), z.Titulek);
             z.AdresátId = (int)tcpv.Metadata_VlastnikId.Value;
