@@ -561,5 +561,21 @@ namespace PostLine.Tests
 
             Assert.Equal((int)ZallaDor.Ncts.Common.TypZprávy.Informace, TypZprávyProMrn(mrn));
         }
+
+        // The acceptance notice (E_ACC_NOT, CZ478C) of a DDovozZNH leaves its owner a message of success, not of an error.
+        [Fact]
+        public void AcceptanceNoticeOfADDovozZNH_LeavesItsOwnerASuccessMessage()
+        {
+            AppServer server = Start();
+            string lrn = "LRN" + Guid.NewGuid().ToString("N").Substring(0, 14).ToUpperInvariant();
+            string mrn = "26CZ59" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var znh = new ZallaDor.PostLine.DataEF.Models.DDovozZNH.DDovozZNH { ImportOperation_LRN = lrn, ImportOperation_MRN = mrn, Metadata_VlastnikId = 1,
+                Metadata_Aktivni = true, Metadata_Stav = (int)ZallaDor.Ncts.Klient.DDovoz_ZNH.DDovozZNHStav.Odeslano };
+            Queries.DocAdd(znh, TypDokladu.DDovozZNH);
+
+            Receive(new ZprávaE_ACC_NOT_CZ478C(), server, lrn, mrn, "<CC478C><ImportOperation><LRN>" + lrn + "</LRN><MRN>" + mrn + "</MRN></ImportOperation></CC478C>");
+
+            Assert.Equal((int)ZallaDor.Ncts.Common.TypZprávy.Ok, TypZprávyProMrn(mrn));
+        }
     }
 }

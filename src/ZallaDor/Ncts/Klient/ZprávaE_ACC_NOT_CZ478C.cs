@@ -85,7 +85,7 @@ namespace ZallaDor.Ncts.Klient
             string documentName = ddovozznh.Metadata_Nazev;
             string mrnText = string.IsNullOrEmpty(this.mrn) ? "---" : this.mrn.ToUpper();
             string lrnText = string.IsNullOrEmpty(this.lrn) ? "---" : this.lrn.ToUpper();
-            Severity severity = Severity.error;
+            Severity severity = Severity.success;
 
             StringBuilder detailsText = new StringBuilder();
 
