@@ -48,9 +48,7 @@ namespace ZallaDor.Ncts.Klient
             UpdateOriginalXml(xDocumentLoaded.Document.Root, xDocumentFromMessage.Document.Root);
             vvystup = VVystup_ToXmlExtension.VVystupFromXml(xDocumentLoaded.ToString(SaveOptions.DisableFormatting), vvystup);
             vvystup.Metadata_PredchoziStav = vvystup.Metadata_Stav;
-            // The status is set from the export status enum, not the exit one, so the saved number
-            // is whatever ExportNotReleased holds in VyvozStav_V2.
-            vvystup.Metadata_Stav = (int)VyvozStav_V2.ExportNotReleased;
+            vvystup.Metadata_Stav = (int)VystupStav_V2.OdmitnutoHlaseniOVystupu;
             vvystup.Metadata_NaposledyUpraveno = DateTime.Now;
             Queries.SaveChanges(_dc);
             
