@@ -21,7 +21,7 @@ namespace PostLine.Tests
         const string TestDb = "Data Source=127.0.0.1;Initial Catalog=POSTLINE;User ID=postline;Password=postline";
         const string TestDbNpgsql = "Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline";
 
-        static string ScriptZip(string updateScript)
+        static string ScriptZip(string updateScript, string initialScript = "-- applied")
         {
             string dir = Path.Combine(Path.GetTempPath(), "du-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -29,7 +29,7 @@ namespace PostLine.Tests
             using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
             {
                 foreach (var (name, text) in new[] { ("00_readme.txt", "scripts"), ("01_notes.txt", "notes"),
-                    ("20240101000000_Initial.sql", "-- applied"), ("20261214000000_ProgramTests.sql", updateScript) })
+                    ("20240101000000_Initial.sql", initialScript), ("20261214000000_ProgramTests.sql", updateScript) })
                     using (var w = new StreamWriter(archive.CreateEntry(name).Open())) w.Write(text);
             }
             return zip;
@@ -88,6 +88,42 @@ namespace PostLine.Tests
             }
             finally
             {
+                DbUpdate.CleanUpTempFolder(folder);
+            }
+        }
+
+        // A database without a migration history gets the zip's first script, batch by batch (split on GO); the scripts
+        // after it follow once it has recorded its migration.
+        [Fact]
+        public void DatabaseUpdateWithoutMigrationHistoryRunsTheFirstScriptOfItsZip()
+        {
+            string zip = ScriptZip("-- next", "CREATE TABLE dbo.programtests_legacy (id int)\nGO\nINSERT INTO dbo.programtests_legacy (id) VALUES (1)\n");
+            var (folder, files) = DbUpdate.ExtractZip(zip);
+            try
+            {
+                using (var connection = new UpdateSql.SqlConnection(TestDb))
+                using (var form = new DbUpdate())
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    // A message box of a failing batch is closed, so the test fails instead of waiting.
+                    timer.Tick += (o, e) =>
+                    {
+                        foreach (var okno in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            okno.Close();
+                    };
+                    timer.Start();
+                    connection.Open();
+                    var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                    typeof(DbUpdate).GetField("connection", flags).SetValue(form, connection);
+                    typeof(DbUpdate).GetField("updateScriptFileName", flags).SetValue(form, zip);
+                    typeof(DbUpdate).GetField("orderedFiles", flags).SetValue(form, files);
+                    typeof(DbUpdate).GetMethod("UpdateDatabaseOld", flags).Invoke(form, null);
+                }
+                Assert.Equal(1L, Count("SELECT count(*) FROM dbo.programtests_legacy"));
+            }
+            finally
+            {
+                using (var c = new NpgsqlConnection(TestDbNpgsql)) { c.Open(); new NpgsqlCommand("DROP TABLE IF EXISTS dbo.programtests_legacy", c).ExecuteNonQuery(); }
                 DbUpdate.CleanUpTempFolder(folder);
             }
         }

@@ -740,15 +740,15 @@ namespace ZallaDor.Ncts.DatabaseUpdate
 		private List<string> orderedFiles = new List<string>();
 		
 		/// <summary>
-		/// Reads updateScriptFileName as a plain SQL text file split on lines equal to GO.
-		/// PrepareDatabase sets that field to the zip path, so this runs only when no migration
-		/// history can be read.
+		/// Reads the first script of the zip as a plain SQL text file split on lines equal to GO.
+		/// This runs only when no migration history can be read; the scripts after it run once it
+		/// has recorded its migration.
 		/// </summary>
 		private void UpdateDatabaseOld()
 		{
 			label_Info.Text = "Probíhá aktualizace databáze aplikace POSTLINE:";
 			Application.DoEvents();
-			TextReader fileReader = new StreamReader(this.updateScriptFileName);
+			TextReader fileReader = new StreamReader(this.orderedFiles[0]);
 			string command = "";
 
 			string line;
@@ -764,7 +764,7 @@ namespace ZallaDor.Ncts.DatabaseUpdate
 			progressBarControl.Properties.Maximum = positionMaximum;
 			fileReader.Close();
 
-			fileReader = new StreamReader(this.updateScriptFileName);
+			fileReader = new StreamReader(this.orderedFiles[0]);
 				
 			while ((line = fileReader.ReadLine()) != null)
 			{
