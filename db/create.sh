@@ -29,13 +29,13 @@ for d in POSTLINE INTRASTAT; do
   load $d compat.sql
 done
 [ -f ef_schema.sql ] && load POSTLINE ef_schema.sql
-# SQL Server compares text case-insensitively: the EF tables' LRN/MRN columns, which the reply handlers look up by the
+# SQL Server compares text case-insensitively: the EF tables' LRN/MRN columns (and the manifest's reference number), which the reply handlers look up by the
 # envelope's lower-cased references, become citext (the EF stand-in sends their values as citext).
 psql_su "-d POSTLINE" >/dev/null <<'SQL'
 CREATE EXTENSION IF NOT EXISTS citext SCHEMA public;
 DO $d$ DECLARE r record; BEGIN
   FOR r IN SELECT c.table_name, c.column_name FROM information_schema.columns c JOIN information_schema.tables t USING (table_schema, table_name)
-           WHERE c.table_schema = 'dbo' AND t.table_type = 'BASE TABLE' AND c.column_name ~ '_(lrn|mrn)$' AND c.data_type IN ('text', 'character varying') LOOP
+           WHERE c.table_schema = 'dbo' AND t.table_type = 'BASE TABLE' AND c.column_name ~ '_(lrn|mrn|manifestreferencenumber)$' AND c.data_type IN ('text', 'character varying') LOOP
     EXECUTE format('ALTER TABLE dbo.%I ALTER COLUMN %I TYPE public.citext', r.table_name, r.column_name);
   END LOOP;
 END $d$;
