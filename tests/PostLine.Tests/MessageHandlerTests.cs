@@ -536,6 +536,45 @@ namespace PostLine.Tests
             Assert.Equal((int)ZallaDor.Ncts.Klient.Vyvoz.VyvozStav.ExportNotReleased, Queries.VVyvozGet(vyvoz.UUID, Queries.GetNewDbContext()).Metadata_Stav);
         }
 
+        // The diversion rejection (E_DIV_REJ, CZ521C) of an exit v2 that must stop, found by its MRN, leaves the exit record
+        // in the exit state of a refused exit notification.
+        [Fact]
+        public void DiversionRejectionOfAnExit_LeavesItsExitNotificationRefused()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ52" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var vystup = new ZallaDor.PostLine.DataEF.Models.VVystup.VVystup { ExportOperation_MRN = mrn, Metadata_VlastnikId = 1,
+                Metadata_Aktivni = true, Metadata_Stav = (int)ZallaDor.Ncts.Klient.Vyvoz.VystupStav.ExitMustStop };
+            Queries.DocAdd(vystup, TypDokladu.VVystup);
+
+            var handler = new ZprávaE_DIV_REJ_CC521C();
+            Receive(handler, server, "", mrn, "<CC521C><ExportOperation><MRN>" + mrn + "</MRN></ExportOperation></CC521C>");
+
+            Assert.False(handler.chybaPoradi);
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Vyvoz.VystupStav.OdmitnutoHlaseniOVystupu, Queries.VVystupGet(vystup.UUID, Queries.GetNewDbContext()).Metadata_Stav);
+        }
+
+        // The cancellation confirmation of a manifest (E_MAN_CAN, CZ550C) and the acceptance of an EXS's amendment
+        // (E_EXS_AAC, CZ604C) find their documents by the MRN, as the exit's messages do, and move them on.
+        [Fact]
+        public void MessagesOfAManifestAndOfAnExs_FoundByTheirMrn_MoveThemOn()
+        {
+            AppServer server = Start();
+            string mrn = "26CZ55" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var manifest = new ZallaDor.PostLine.DataEF.Models.VManifest.VManifest { ExportOperation_manifestReferenceNumber = mrn, Metadata_VlastnikId = 1,
+                Metadata_Aktivni = true, Metadata_Stav = 8 };
+            Queries.DocAdd(manifest, TypDokladu.VManifest);
+            Receive(new ZprávaE_MAN_CAN_CC550C(), server, "", mrn, "<CC550C><ExportOperation><MRN>" + mrn + "</MRN></ExportOperation></CC550C>");
+            Assert.Equal(9, Queries.VManifestGet(manifest.UUID, Queries.GetNewDbContext()).Metadata_Stav);
+
+            mrn = "26CZ60" + (DateTime.Now.Ticks % 1000000000000L).ToString("D12");
+            var exs = new ZallaDor.PostLine.DataEF.Models.VExs.VExs { ExportOperation_MRN = mrn, Metadata_VlastnikId = 1, Metadata_Aktivni = true,
+                Metadata_Stav = (int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.OpravaOdeslana };
+            Queries.DocAdd(exs, TypDokladu.VExs);
+            Receive(new ZprávaE_EXS_AAC_CC604C(), server, "", mrn, "<CC604C><ExportOperation><MRN>" + mrn + "</MRN></ExportOperation></CC604C>");
+            Assert.Equal((int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.akceptovana, Queries.VExsGet(exs.UUID, Queries.GetNewDbContext()).Metadata_Stav);
+        }
+
         // The type of the message a reply handler left its owner for the MRN.
         static int TypZprávyProMrn(string mrn)
         {

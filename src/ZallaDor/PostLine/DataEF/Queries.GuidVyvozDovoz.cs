@@ -71,7 +71,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.VVystup.FirstOrDefaultAsync(e => e.ExportOperation_MRN == mrn);
+                var r = await dc.VVystup.AsNoTracking().FirstOrDefaultAsync(e => e.ExportOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;
@@ -118,7 +118,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.VManifest.FirstOrDefaultAsync(e => e.ExportOperation_manifestReferenceNumber == mrn);
+                var r = await dc.VManifest.AsNoTracking().FirstOrDefaultAsync(e => e.ExportOperation_manifestReferenceNumber == mrn);
                 if (r == null)
                     return Guid.Empty;
                 else
@@ -148,7 +148,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VExs.FirstOrDefault(e => e.ExportOperation_MRN == mrn)?.UUID;
+                var r = dc.VExs.AsNoTracking().FirstOrDefault(e => e.ExportOperation_MRN == mrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -163,7 +163,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.VExs.FirstOrDefaultAsync(e => e.ExportOperation_MRN == mrn);
+                var r = await dc.VExs.AsNoTracking().FirstOrDefaultAsync(e => e.ExportOperation_MRN == mrn);
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;
@@ -210,7 +210,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Guid?> fnc = (PostLineContext dc) =>
             {
-                var r = dc.VExs.FirstOrDefault(e => e.ExportOperation_LRN == lrn)?.UUID;
+                var r = dc.VExs.AsNoTracking().FirstOrDefault(e => e.ExportOperation_LRN == lrn)?.UUID;
                 return r == null ? Guid.Empty : r;
             };
             if (dc != null)
@@ -225,7 +225,7 @@ namespace ZallaDor.PostLine.DataEF
                 return null;
             Func<PostLineContext, Task<Guid?>> fnc = async (PostLineContext dc) =>
             {
-                var r = await dc.VExs.FirstOrDefaultAsync(e => e.ExportOperation_LRN == lrn);
+                var r = await dc.VExs.AsNoTracking().FirstOrDefaultAsync(e => e.ExportOperation_LRN == lrn);
                 if (r == null)
                     return Guid.Empty;
                 return r.UUID;
