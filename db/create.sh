@@ -29,8 +29,9 @@ for d in POSTLINE INTRASTAT; do
   load $d compat.sql
 done
 [ -f ef_schema.sql ] && load POSTLINE ef_schema.sql
-# SQL Server compares text case-insensitively: the EF tables' LRN/MRN columns (and the manifest's reference number), which the reply handlers look up by the
-# envelope's lower-cased references, become citext (the EF stand-in sends their values as citext).
+# SQL Server compares text case-insensitively: the EF tables' LRN/MRN columns (and the manifest's reference number),
+# which the reply handlers look up by the envelope's lower-cased references, become citext (the EF stand-in sends their
+# values as citext).
 psql_su "-d POSTLINE" >/dev/null <<'SQL'
 CREATE EXTENSION IF NOT EXISTS citext SCHEMA public;
 DO $d$ DECLARE r record; BEGIN

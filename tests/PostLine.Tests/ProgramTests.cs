@@ -115,7 +115,6 @@ namespace PostLine.Tests
                     connection.Open();
                     var flags = BindingFlags.Instance | BindingFlags.NonPublic;
                     typeof(DbUpdate).GetField("connection", flags).SetValue(form, connection);
-                    typeof(DbUpdate).GetField("updateScriptFileName", flags).SetValue(form, zip);
                     typeof(DbUpdate).GetField("orderedFiles", flags).SetValue(form, files);
                     typeof(DbUpdate).GetMethod("UpdateDatabaseOld", flags).Invoke(form, null);
                 }
