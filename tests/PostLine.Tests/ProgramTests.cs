@@ -448,9 +448,10 @@ namespace PostLine.Tests
             string dir = Path.Combine(Path.GetTempPath(), "stavmrn-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string p12 = Path.Combine(dir, "stavmrn.p12");
-            // the service's certificate for 127.0.0.1 (README: makecert)
-            RunTool("makecert", "-r -n \"CN=127.0.0.1\" -p12 \"" + p12 + "\" stavmrn");
-            var certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(p12, "stavmrn");
+            // the service's certificate for 127.0.0.1 (README: makecert, again while Mono cannot read its key back)
+            System.Security.Cryptography.X509Certificates.X509Certificate2 certificate;
+            do RunTool("makecert", "-r -n \"CN=127.0.0.1\" -p12 \"" + p12 + "\" stavmrn");
+            while (!(certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(p12, "stavmrn")).HasPrivateKey);
             // what the customs stand-in kept when it allocated the MRN (Celnice.PřidělMrn)
             File.WriteAllText(Path.Combine(dir, "mrn.log"), "26CZ000000010001J2 LRN-STAV-1 2026-12-15T10:00:00" + Environment.NewLine);
             var service = new Customs.StavMrnSluzba(certificate, dir).Spusť(0);

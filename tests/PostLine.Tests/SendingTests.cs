@@ -45,13 +45,16 @@ namespace PostLine.Tests
             {
                 foreach (string d in new[] { "from_van", "to_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "customs" })
                     Directory.CreateDirectory(Dir(d));
-                // The user's signing certificate in the My store with its key, as the README makes it.
-                Run("makecert", "-r -n \"CN=Deklarant\" -p12 \"" + Dir("podpis.p12") + "\" heslo \"" + Dir("podpis") + "\"");
+                // The user's signing certificate in the My store with its key, as the README makes it (again while Mono
+                // cannot read its key back).
+                do Run("makecert", "-r -n \"CN=Deklarant\" -p12 \"" + Dir("podpis.p12") + "\" heslo \"" + Dir("podpis") + "\"");
+                while (!new X509Certificate2(Dir("podpis.p12"), "heslo").HasPrivateKey);
                 Run("certmgr", "-add -c -p heslo My \"" + Dir("podpis.p12") + "\"");
                 Podpis = new X509Certificate2(Dir("podpis.p12"), "heslo");
                 // The customs' key pair: its public part is the server's encryption certificate (AddressBook), the
                 // stand-in holds the private key.
-                Run("makecert", "-r -n \"CN=Celni sprava\" -p12 \"" + Dir("customs.p12") + "\" celnice \"" + Dir("customs") + "\"");
+                do Run("makecert", "-r -n \"CN=Celni sprava\" -p12 \"" + Dir("customs.p12") + "\" celnice \"" + Dir("customs") + "\"");
+                while (!new X509Certificate2(Dir("customs.p12"), "celnice").HasPrivateKey);
                 Celnice = new X509Certificate2(Dir("customs.p12"), "celnice", X509KeyStorageFlags.Exportable);
                 Store(StoreName.AddressBook, s => s.Add(new X509Certificate2(Celnice.RawData)));
 
