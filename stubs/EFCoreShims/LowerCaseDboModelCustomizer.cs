@@ -5,8 +5,9 @@
 // reads and does not write. PostgreSQL cuts identifiers at 63 bytes: a longer name is cut the same
 // way (so T-SQL naming it unquoted still finds it), and where two cut names of one table would meet,
 // the later one ends in a hash of its full name instead. SQL Server's default collation compares text
-// case-insensitively, and the reply handlers look documents up by the envelope's lower-cased LRN/MRN (a manifest's by its reference number): those
-// columns are citext in the database (db/create.sh), and EF sends its values for them as citext.
+// case-insensitively, and the reply handlers look documents up by the envelope's lower-cased LRN/MRN (a manifest's
+// by its reference number): those columns are citext in the database (db/create.sh), and EF sends its values for them
+// as citext.
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;

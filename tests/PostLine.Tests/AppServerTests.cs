@@ -175,14 +175,8 @@ namespace PostLine.Tests
                 "</CommodityEntry></CommodityEntries></CommodityHeader></CommodityHeaders></Declaration></Declarations></Shipment>");
             for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == 0; i++)
                 Thread.Sleep(200);
-            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
-            {
-                c.Open();
-                var cmd = new Npgsql.NpgsqlCommand("SELECT i.commodity_goodsmeasure_grossmass FROM dbo.ddovozznh d JOIN dbo.ddovozznh_goodsshipmentitem i " +
-                    "ON i.ddovozznhuuid = d.uuid WHERE d.metadata_info = @crn AND d.metadata_aktivni", c);
-                cmd.Parameters.AddWithValue("crn", crn);
-                Assert.Equal(0m, cmd.ExecuteScalar());
-            }
+            Assert.Equal(0m, ServerJobTests.Scalar("SELECT i.commodity_goodsmeasure_grossmass FROM dbo.ddovozznh d JOIN dbo.ddovozznh_goodsshipmentitem i " +
+                "ON i.ddovozznhuuid = d.uuid WHERE d.metadata_info = @v AND d.metadata_aktivni", crn));
         }
 
         // ServerImport of a full import declaration (CRN with 'I' at index 12 and the CT/HV status: DDovozCP): the same CRN
@@ -258,13 +252,7 @@ namespace PostLine.Tests
             {
                 ZallaDor.PostLine.DataEF.QueriesTestSeams.DocAddOverride = null;
             }
-            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
-            {
-                c.Open();
-                var cmd = new Npgsql.NpgsqlCommand("SELECT count(*) FROM dbo." + tabulka + " WHERE metadata_info = @crn AND metadata_aktivni", c);
-                cmd.Parameters.AddWithValue("crn", crn);
-                Assert.Equal(1L, cmd.ExecuteScalar());
-            }
+            Assert.Equal(1L, ServerJobTests.Scalar("SELECT count(*) FROM dbo." + tabulka + " WHERE metadata_info = @v AND metadata_aktivni", crn));
         }
 
         // ServerImport's error path: a shipment file that is no XML is deleted (the watcher deletes every file it hands on)

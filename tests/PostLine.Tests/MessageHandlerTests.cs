@@ -470,13 +470,7 @@ namespace PostLine.Tests
             Receive(new ZprávaC_I_OPR_T(), server, "", mrn,
                 "<root><H><H01>" + mrn + "</H01></H><QOPR><QOPR01>2026-01-02</QOPR01><QOPR04>Oprava</QOPR04></QOPR></root>");
 
-            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
-            {
-                c.Open();
-                var cmd = new Npgsql.NpgsqlCommand("SELECT tcpvydaneid FROM dbo.zprava WHERE mrn = @mrn", c);
-                cmd.Parameters.AddWithValue("mrn", mrn);
-                Assert.Equal(id, (int)cmd.ExecuteScalar());
-            }
+            Assert.Equal(id, (int)ServerJobTests.Scalar("SELECT tcpvydaneid FROM dbo.zprava WHERE mrn = @v", mrn));
         }
 
         // The departure office's discharge decision after discrepancies (C_I_EODP) ends the ETDO's transit procedure.
@@ -575,18 +569,6 @@ namespace PostLine.Tests
             Assert.Equal((int)ZallaDor.Ncts.Klient.Vystup_EXS.VystupEXSStav.akceptovana, Queries.VExsGet(exs.UUID, Queries.GetNewDbContext()).Metadata_Stav);
         }
 
-        // The type of the message a reply handler left its owner for the MRN.
-        static int TypZprávyProMrn(string mrn)
-        {
-            using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
-            {
-                c.Open();
-                var cmd = new Npgsql.NpgsqlCommand("SELECT typ FROM dbo.zprava WHERE mrn = @mrn", c);
-                cmd.Parameters.AddWithValue("mrn", mrn);
-                return (int)cmd.ExecuteScalar();
-            }
-        }
-
         // The discharge notice (E_WRT_NOT, CZ045C) of a released transit v2 leaves its owner an information message.
         [Fact]
         public void DischargeNoticeOfATransit_LeavesItsOwnerAnInformationMessage()
@@ -598,7 +580,7 @@ namespace PostLine.Tests
 
             Receive(new ZprávaE_WRT_NOT_CC045C(), server, lrn, mrn, "<CC045C><TransitOperation><MRN>" + mrn + "</MRN></TransitOperation></CC045C>");
 
-            Assert.Equal((int)ZallaDor.Ncts.Common.TypZprávy.Informace, TypZprávyProMrn(mrn));
+            Assert.Equal((int)ZallaDor.Ncts.Common.TypZprávy.Informace, (int)ServerJobTests.Scalar("SELECT typ FROM dbo.zprava WHERE mrn = @v", mrn));
         }
 
         // The acceptance notice (E_ACC_NOT, CZ478C) of a DDovozZNH leaves its owner a message of success, not of an error.
@@ -614,7 +596,7 @@ namespace PostLine.Tests
 
             Receive(new ZprávaE_ACC_NOT_CZ478C(), server, lrn, mrn, "<CC478C><ImportOperation><LRN>" + lrn + "</LRN><MRN>" + mrn + "</MRN></ImportOperation></CC478C>");
 
-            Assert.Equal((int)ZallaDor.Ncts.Common.TypZprávy.Ok, TypZprávyProMrn(mrn));
+            Assert.Equal((int)ZallaDor.Ncts.Common.TypZprávy.Ok, (int)ServerJobTests.Scalar("SELECT typ FROM dbo.zprava WHERE mrn = @v", mrn));
         }
     }
 }

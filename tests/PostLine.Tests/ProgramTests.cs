@@ -450,7 +450,7 @@ namespace PostLine.Tests
             string p12 = Path.Combine(dir, "stavmrn.p12");
             // the service's certificate for 127.0.0.1 (README: makecert, again while Mono cannot read its key back)
             System.Security.Cryptography.X509Certificates.X509Certificate2 certificate;
-            do RunTool("makecert", "-r -n \"CN=127.0.0.1\" -p12 \"" + p12 + "\" stavmrn");
+            do SendingTests.Run("makecert", "-r -n \"CN=127.0.0.1\" -p12 \"" + p12 + "\" stavmrn");
             while (!(certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(p12, "stavmrn")).HasPrivateKey);
             // what the customs stand-in kept when it allocated the MRN (Celnice.PřidělMrn)
             File.WriteAllText(Path.Combine(dir, "mrn.log"), "26CZ000000010001J2 LRN-STAV-1 2026-12-15T10:00:00" + Environment.NewLine);
@@ -492,15 +492,6 @@ namespace PostLine.Tests
                 form.Show();
                 var grid = (System.Windows.Forms.DataGridView)typeof(ZallaDor.Ncts.Klient.FormStavMrn).GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 return grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => r.Cells[c].Value))).ToArray();
-            }
-        }
-
-        static void RunTool(string file, string arguments)
-        {
-            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
             }
         }
 

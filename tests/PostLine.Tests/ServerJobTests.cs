@@ -48,7 +48,7 @@ namespace PostLine.Tests
                 Thread.Sleep(200);
         }
 
-        static object Scalar(string sql, string value)
+        internal static object Scalar(string sql, string value)
         {
             using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
             {
