@@ -25,6 +25,14 @@ namespace PostLine.Tests
             return Path.Combine(folder, name);
         }
 
+        // The server's answer once it is written whole (a file still being written does not parse yet).
+        static string Answer(string file)
+        {
+            string text = File.ReadAllText(file);
+            System.Xml.Linq.XDocument.Parse(text);
+            return text;
+        }
+
         AppServer Start()
         {
             foreach (string d in new[] { "from_van", "archiv_od_cu", "archiv_vadne", "archiv_pro_cu", "to_van", "ts_in", "import_msg", "import_out" })
@@ -149,7 +157,7 @@ namespace PostLine.Tests
 
             for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == 0; i++)
                 Thread.Sleep(200);
-            string response = File.ReadAllText(Directory.GetFiles(Dir("import_out")).Single());
+            string response = ServerJobTests.ReadWritten(() => Answer(Directory.GetFiles(Dir("import_out")).Single()));
             Assert.Contains(crn, response);
             using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
             {
@@ -200,7 +208,7 @@ namespace PostLine.Tests
                     "</CommodityHeaders></Declaration></Declarations></Shipment>");
                 for (int i = 0; i < 100 && Directory.GetFiles(Dir("import_out")).Length == answers; i++)
                     Thread.Sleep(200);
-                return File.ReadAllText(Directory.GetFiles(Dir("import_out")).OrderBy(f => f).Last());
+                return ServerJobTests.ReadWritten(() => Answer(Directory.GetFiles(Dir("import_out")).OrderBy(f => f).Last()));
             };
 
             Assert.Contains("<ResponseStatus>HOLD</ResponseStatus>", drop("Kavovar"));

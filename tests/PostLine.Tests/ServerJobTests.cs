@@ -48,6 +48,14 @@ namespace PostLine.Tests
                 Thread.Sleep(200);
         }
 
+        // A file the server is still writing reads empty or does not parse yet: read it again until it does.
+        internal static T ReadWritten<T>(Func<T> read) where T : class
+        {
+            T value = null;
+            WaitFor(() => { try { value = read(); } catch (IOException) { } catch (System.Xml.XmlException) { } return value != null; });
+            return value;
+        }
+
         internal static object Scalar(string sql, string value)
         {
             using (var c = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=POSTLINE;Username=postline;Password=postline"))
@@ -160,7 +168,7 @@ namespace PostLine.Tests
             File.WriteAllText(Path.Combine(Dir("expeditors_in"), "pozadavek.xml"),
                 "<newdoc type=\"vyvoz\"><root><G><G01>1</G01><G04>" + zbozi + "</G04></G></root></newdoc>");
             WaitFor(() => Directory.Exists(Dir("expeditors_out")) && Directory.GetFiles(Dir("expeditors_out")).Length == 1);
-            var answer = System.Xml.Linq.XDocument.Load(Directory.GetFiles(Dir("expeditors_out")).Single()).Root;
+            var answer = ReadWritten(() => System.Xml.Linq.XDocument.Load(Directory.GetFiles(Dir("expeditors_out")).Single())).Root;
             Assert.Equal("clocanmsg", answer.Name.LocalName);
             Assert.Equal("docdata", (string)answer.Element("type"));
             Assert.Equal("created", (string)answer.Element("state"));
@@ -170,7 +178,7 @@ namespace PostLine.Tests
 
             File.WriteAllText(Path.Combine(Dir("expeditors_in"), "vadny.xml"), "<newdoc type=\"vyvoz\"><root>");
             WaitFor(() => Directory.GetFiles(Dir("expeditors_out")).Length == 2);
-            var error = Directory.GetFiles(Dir("expeditors_out")).Select(f => System.Xml.Linq.XDocument.Load(f).Root)
+            var error = ReadWritten(() => Directory.GetFiles(Dir("expeditors_out")).Select(f => System.Xml.Linq.XDocument.Load(f).Root).ToList())
                 .First(m => (string)m.Element("type") == "error");
             Assert.Equal("vadny.xml", (string)error.Element("filename"));
             Assert.Contains("parsování", (string)error.Element("text"));
@@ -201,8 +209,7 @@ namespace PostLine.Tests
             engine.ProcessExport(new VVyvoz { Metadata_Stav = 11, Metadata_Nazev = nazev, ExportOperation_MRN = "26CZ1234567890ABCD" });
 
             string file = Path.Combine(Dir("bridge"), nazev + ".csv");
-            WaitFor(() => File.Exists(file));
-            Assert.Equal(new[] { "MRN", "26CZ1234567890ABCD" }, File.ReadAllLines(file));
+            Assert.Equal(new[] { "MRN", "26CZ1234567890ABCD" }, ReadWritten(() => File.Exists(file) && new FileInfo(file).Length > 0 ? File.ReadAllLines(file) : null));
             Assert.Single(Directory.GetFiles(Dir("bridge")));
         }
 
@@ -232,8 +239,7 @@ namespace PostLine.Tests
                 engine.ProcessExport(new VVyvoz { Metadata_Stav = 11, Metadata_Nazev = nazev, GoodsShipment_Consignment_grossMass = 12.5m });
 
                 string file = Path.Combine(Dir("bridgexml"), nazev + ".xml");
-                System.Xml.Linq.XDocument doc = null;
-                WaitFor(() => { try { doc = File.Exists(file) ? System.Xml.Linq.XDocument.Load(file) : null; } catch (IOException) { } catch (System.Xml.XmlException) { } return doc != null; });
+                var doc = ReadWritten(() => File.Exists(file) ? System.Xml.Linq.XDocument.Load(file) : null);
                 Assert.Equal("12.5", (string)doc.Root.Element("Hmotnost"));
             }
             finally
